@@ -1,0 +1,1023 @@
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponentPart4()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle18 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle19 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle24 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle25 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle29 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle30 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle31 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle32 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle33 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle34 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle35 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle36 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle37 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.txtVatNumber.TabIndex = 142;
+            this.lblLedgerBal.ControlCode = null;
+            this.lblLedgerBal.Font = new System.Drawing.Font("Palatino Linotype", 9F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLedgerBal.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+            this.lblLedgerBal.Location = new System.Drawing.Point(864, 3);
+            this.lblLedgerBal.Name = "lblLedgerBal";
+            this.lblLedgerBal.Size = new System.Drawing.Size(124, 17);
+            this.lblLedgerBal.TabIndex = 141;
+            this.lblLedgerBal.Text = "Balance";
+            this.lblLedgerBal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // btnLoadGRn
+            // 
+            this.btnLoadGRn.ButtonValue = null;
+            this.btnLoadGRn.ControlCode = null;
+            this.btnLoadGRn.Location = new System.Drawing.Point(117, 94);
+            this.btnLoadGRn.Name = "btnLoadGRn";
+            this.btnLoadGRn.Size = new System.Drawing.Size(22, 23);
+            this.btnLoadGRn.TabIndex = 137;
+            this.btnLoadGRn.Text = "...";
+            this.btnLoadGRn.UseVisualStyleBackColor = true;
+            this.btnLoadGRn.Click += new System.EventHandler(this.btnLoadGRn_Click);
+            // 
+            // txtGRNo
+            // 
+            this.txtGRNo.AllowEmptyString = true;
+            this.txtGRNo.AutoFocusToPreviousControl = true;
+            this.txtGRNo.AutoFoucsToNextControl = true;
+            this.txtGRNo.ControlCode = null;
+            this.txtGRNo.ControlValue = null;
+            this.txtGRNo.Font = new System.Drawing.Font("Calibri", 9F);
+            this.txtGRNo.HideSelection = false;
+            this.txtGRNo.IsValueChanged = false;
+            this.txtGRNo.Location = new System.Drawing.Point(49, 95);
+            this.txtGRNo.Name = "txtGRNo";
+            this.txtGRNo.Size = new System.Drawing.Size(65, 21);
+            this.txtGRNo.TabIndex = 135;
+            this.txtGRNo.TextChanged += new System.EventHandler(this.txtGRNo_TextChanged);
+            // 
+            // label44
+            // 
+            this.label44.AutoSize = true;
+            this.label44.ControlCode = null;
+            this.label44.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label44.Location = new System.Drawing.Point(2, 98);
+            this.label44.Name = "label44";
+            this.label44.Size = new System.Drawing.Size(44, 15);
+            this.label44.TabIndex = 136;
+            this.label44.Text = "GR.No";
+            // 
+            // chkInSearch
+            // 
+            this.chkInSearch.AutoFoucsToNextControl = true;
+            this.chkInSearch.AutoSize = true;
+            this.chkInSearch.Checked = true;
+            this.chkInSearch.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkInSearch.ControlCode = null;
+            this.chkInSearch.ControlValue = null;
+            this.chkInSearch.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.chkInSearch.IsValueChanged = false;
+            this.chkInSearch.Location = new System.Drawing.Point(8, 55);
+            this.chkInSearch.Name = "chkInSearch";
+            this.chkInSearch.Size = new System.Drawing.Size(78, 19);
+            this.chkInSearch.TabIndex = 134;
+            this.chkInSearch.Text = "In Search";
+            this.chkInSearch.UseVisualStyleBackColor = true;
+            this.chkInSearch.CheckedChanged += new System.EventHandler(this.chkInSearch_CheckedChanged);
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.ControlCode = null;
+            this.label28.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label28.Location = new System.Drawing.Point(864, 74);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(81, 15);
+            this.label28.TabIndex = 79;
+            this.label28.Text = "Price Mode";
+            this.label28.Click += new System.EventHandler(this.label28_Click);
+            // 
+            // pnlImport
+            // 
+            this.pnlImport.ControlCode = null;
+            this.pnlImport.Controls.Add(this.btnSet);
+            this.pnlImport.Controls.Add(this.label42);
+            this.pnlImport.Controls.Add(this.txtExchangeRate);
+            this.pnlImport.Controls.Add(this.cbCurrency);
+            this.pnlImport.Controls.Add(this.label43);
+            this.pnlImport.Location = new System.Drawing.Point(144, 95);
+            this.pnlImport.Name = "pnlImport";
+            this.pnlImport.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlImport.Size = new System.Drawing.Size(303, 27);
+            this.pnlImport.TabIndex = 140;
+            // 
+            // btnSet
+            // 
+            this.btnSet.AutoSize = true;
+            this.btnSet.ButtonValue = null;
+            this.btnSet.ControlCode = null;
+            this.btnSet.Location = new System.Drawing.Point(253, 5);
+            this.btnSet.Name = "btnSet";
+            this.btnSet.Size = new System.Drawing.Size(38, 23);
+            this.btnSet.TabIndex = 141;
+            this.btnSet.Text = "&Set";
+            this.btnSet.UseVisualStyleBackColor = true;
+            this.btnSet.Visible = false;
+            this.btnSet.Click += new System.EventHandler(this.btnSet_Click_1);
+            // 
+            // label42
+            // 
+            this.label42.AutoSize = true;
+            this.label42.ControlCode = null;
+            this.label42.Location = new System.Drawing.Point(133, 7);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(45, 13);
+            this.label42.TabIndex = 139;
+            this.label42.Text = "Rate";
+            // 
+            // txtExchangeRate
+            // 
+            this.txtExchangeRate.AllowEmptyString = true;
+            this.txtExchangeRate.AutoFocusToPreviousControl = true;
+            this.txtExchangeRate.AutoFoucsToNextControl = true;
+            this.txtExchangeRate.ControlCode = null;
+            this.txtExchangeRate.ControlValue = null;
+            this.txtExchangeRate.HideSelection = false;
+            this.txtExchangeRate.IsValueChanged = false;
+            this.txtExchangeRate.Location = new System.Drawing.Point(179, 7);
+            this.txtExchangeRate.Name = "txtExchangeRate";
+            this.txtExchangeRate.Size = new System.Drawing.Size(61, 20);
+            this.txtExchangeRate.TabIndex = 140;
+            this.txtExchangeRate.Text = "1";
+            this.txtExchangeRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // cbCurrency
+            // 
+            this.cbCurrency.AllowDrop = true;
+            this.cbCurrency.AllowEmptyString = true;
+            this.cbCurrency.AllowNonListItem = false;
+            this.cbCurrency.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbCurrency.AutoFocusToPreviousControl = true;
+            this.cbCurrency.AutoFoucsToNextControl = true;
+            this.cbCurrency.ControlCode = null;
+            this.cbCurrency.ControlValue = null;
+            this.cbCurrency.FormattingEnabled = true;
+            this.cbCurrency.HasControlKeyPressed = false;
+            this.cbCurrency.IsValueChanged = false;
+            this.cbCurrency.Location = new System.Drawing.Point(51, 4);
+            this.cbCurrency.Name = "cbCurrency";
+            this.cbCurrency.RefreshOnFocus = false;
+            this.cbCurrency.Size = new System.Drawing.Size(80, 21);
+            this.cbCurrency.TabIndex = 135;
+            this.cbCurrency.SelectedIndexChanged += new System.EventHandler(this.cbCurrency_SelectedIndexChanged);
+            // 
+            // label43
+            // 
+            this.label43.AutoSize = true;
+            this.label43.ControlCode = null;
+            this.label43.Location = new System.Drawing.Point(1, 7);
+            this.label43.Name = "label43";
+            this.label43.Size = new System.Drawing.Size(49, 13);
+            this.label43.TabIndex = 136;
+            this.label43.Text = "Currency";
+            // 
+            // barcodeLabelCombo1
+            // 
+            this.barcodeLabelCombo1.AllowDrop = true;
+            this.barcodeLabelCombo1.AllowEmptyString = true;
+            this.barcodeLabelCombo1.AllowNonListItem = false;
+            this.barcodeLabelCombo1.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.barcodeLabelCombo1.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.barcodeLabelCombo1.AutoFocusToPreviousControl = true;
+            this.barcodeLabelCombo1.AutoFoucsToNextControl = true;
+            this.barcodeLabelCombo1.ControlCode = null;
+            this.barcodeLabelCombo1.ControlValue = null;
+            this.barcodeLabelCombo1.FormattingEnabled = true;
+            this.barcodeLabelCombo1.HasControlKeyPressed = false;
+            this.barcodeLabelCombo1.IsValueChanged = false;
+            this.barcodeLabelCombo1.Location = new System.Drawing.Point(945, 70);
+            this.barcodeLabelCombo1.Name = "barcodeLabelCombo1";
+            this.barcodeLabelCombo1.Size = new System.Drawing.Size(111, 21);
+            this.barcodeLabelCombo1.TabIndex = 78;
+            this.barcodeLabelCombo1.SelectedIndexChanged += new System.EventHandler(this.barcodeLabelCombo1_SelectedIndexChanged);
+            // 
+            // btnPartySearch
+            // 
+            this.btnPartySearch.ButtonValue = null;
+            this.btnPartySearch.ControlCode = null;
+            this.btnPartySearch.Location = new System.Drawing.Point(821, 3);
+            this.btnPartySearch.Name = "btnPartySearch";
+            this.btnPartySearch.Size = new System.Drawing.Size(38, 23);
+            this.btnPartySearch.TabIndex = 77;
+            this.btnPartySearch.Text = "&Get";
+            this.btnPartySearch.UseVisualStyleBackColor = true;
+            this.btnPartySearch.Click += new System.EventHandler(this.btnPartySearch_Click);
+            // 
+            // cbPartyCode
+            // 
+            this.cbPartyCode.AccLedgerType = ZenleTo.LedgerCodeCombo.LedgerType.Supplier;
+            this.cbPartyCode.AllowDrop = true;
+            this.cbPartyCode.AllowEmptyString = true;
+            this.cbPartyCode.AllowNonListItem = true;
+            this.cbPartyCode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbPartyCode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbPartyCode.AutoFocusToPreviousControl = true;
+            this.cbPartyCode.AutoFoucsToNextControl = true;
+            this.cbPartyCode.ControlCode = null;
+            this.cbPartyCode.ControlValue = null;
+            this.cbPartyCode.FormattingEnabled = true;
+            this.cbPartyCode.HasControlKeyPressed = false;
+            this.cbPartyCode.IsValueChanged = false;
+            this.cbPartyCode.Location = new System.Drawing.Point(302, 27);
+            this.cbPartyCode.Name = "cbPartyCode";
+            this.cbPartyCode.RefreshOnFocus = false;
+            this.cbPartyCode.Size = new System.Drawing.Size(145, 21);
+            this.cbPartyCode.TabIndex = 1;
+            this.cbPartyCode.Enter += new System.EventHandler(this.cbPartyCode_Enter);
+            this.cbPartyCode.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cbPartyCode_KeyUp);
+            this.cbPartyCode.Leave += new System.EventHandler(this.cbPartyCode_Leave_1);
+            // 
+            // lblCode
+            // 
+            this.lblCode.AutoSize = true;
+            this.lblCode.ControlCode = null;
+            this.lblCode.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.lblCode.Location = new System.Drawing.Point(261, 29);
+            this.lblCode.Name = "lblCode";
+            this.lblCode.Size = new System.Drawing.Size(37, 15);
+            this.lblCode.TabIndex = 76;
+            this.lblCode.Text = "Code";
+            // 
+            // txtAddress2
+            // 
+            this.txtAddress2.AllowEmptyString = true;
+            this.txtAddress2.AutoFocusToPreviousControl = false;
+            this.txtAddress2.AutoFoucsToNextControl = true;
+            this.txtAddress2.ControlCode = null;
+            this.txtAddress2.ControlValue = null;
+            this.txtAddress2.Font = new System.Drawing.Font("Calibri", 9F);
+            this.txtAddress2.HideSelection = false;
+            this.txtAddress2.IsValueChanged = false;
+            this.txtAddress2.Location = new System.Drawing.Point(524, 72);
+            this.txtAddress2.Name = "txtAddress2";
+            this.txtAddress2.Size = new System.Drawing.Size(297, 21);
+            this.txtAddress2.TabIndex = 5;
+            // 
+            // txtAddress
+            // 
+            this.txtAddress.AllowEmptyString = true;
+            this.txtAddress.AutoFocusToPreviousControl = false;
+            this.txtAddress.AutoFoucsToNextControl = true;
+            this.txtAddress.ControlCode = null;
+            this.txtAddress.ControlValue = null;
+            this.txtAddress.Font = new System.Drawing.Font("Calibri", 9F);
+            this.txtAddress.HideSelection = false;
+            this.txtAddress.IsValueChanged = false;
+            this.txtAddress.Location = new System.Drawing.Point(524, 50);
+            this.txtAddress.Name = "txtAddress";
+            this.txtAddress.Size = new System.Drawing.Size(297, 21);
+            this.txtAddress.TabIndex = 4;
+            this.txtAddress.TextChanged += new System.EventHandler(this.txtAddress_TextChanged);
+            this.txtAddress.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtAddress_KeyUp);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.ControlCode = null;
+            this.label6.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label6.Location = new System.Drawing.Point(467, 52);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(53, 15);
+            this.label6.TabIndex = 73;
+            this.label6.Text = "Address";
+            // 
+            // txtPartyName
+            // 
+            this.txtPartyName.AllowEmptyString = true;
+            this.txtPartyName.AutoFocusToPreviousControl = true;
+            this.txtPartyName.AutoFoucsToNextControl = true;
+            this.txtPartyName.ControlCode = null;
+            this.txtPartyName.ControlValue = null;
+            this.txtPartyName.Font = new System.Drawing.Font("Calibri", 9F);
+            this.txtPartyName.HideSelection = false;
+            this.txtPartyName.IsValueChanged = false;
+            this.txtPartyName.Location = new System.Drawing.Point(524, 28);
+            this.txtPartyName.Name = "txtPartyName";
+            this.txtPartyName.Size = new System.Drawing.Size(297, 21);
+            this.txtPartyName.TabIndex = 3;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.ControlCode = null;
+            this.label5.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label5.Location = new System.Drawing.Point(477, 31);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(41, 15);
+            this.label5.TabIndex = 71;
+            this.label5.Text = "Name";
+            // 
+            // dtpRefDate
+            // 
+            this.dtpRefDate.AutoFoucsToNextControl = true;
+            this.dtpRefDate.ControlCode = null;
+            this.dtpRefDate.CustomFormat = "dd-MMM-yyyy";
+            this.dtpRefDate.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.dtpRefDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpRefDate.Location = new System.Drawing.Point(917, 42);
+            this.dtpRefDate.Name = "dtpRefDate";
+            this.dtpRefDate.Size = new System.Drawing.Size(104, 21);
+            this.dtpRefDate.TabIndex = 7;
+            this.dtpRefDate.ValueChanged += new System.EventHandler(this.dtpRefDate_ValueChanged);
+            this.dtpRefDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtpRefDate_KeyDown);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.ControlCode = null;
+            this.label4.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label4.Location = new System.Drawing.Point(862, 44);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(52, 15);
+            this.label4.TabIndex = 70;
+            this.label4.Text = "Ref.Date";
+            // 
+            // cbParty
+            // 
+            this.cbParty.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.Supplier;
+            this.cbParty.AllowDrop = true;
+            this.cbParty.AllowEmptyString = true;
+            this.cbParty.AllowNonListItem = false;
+            this.cbParty.AutoFocusToPreviousControl = true;
+            this.cbParty.AutoFoucsToNextControl = true;
+            this.cbParty.ControlCode = null;
+            this.cbParty.ControlValue = null;
+            this.cbParty.DisplayMember = "LedgerName";
+            this.cbParty.FormattingEnabled = true;
+            this.cbParty.HasControlKeyPressed = false;
+            this.cbParty.IsValueChanged = false;
+            this.cbParty.Location = new System.Drawing.Point(524, 4);
+            this.cbParty.MaxDropDownItems = 15;
+            this.cbParty.Name = "cbParty";
+            this.cbParty.RefreshOnFocus = true;
+            this.cbParty.Size = new System.Drawing.Size(297, 21);
+            this.cbParty.TabIndex = 2;
+            this.cbParty.ValueMember = "LedgerID";
+            this.cbParty.SelectedIndexChanged += new System.EventHandler(this.cbParty_SelectedIndexChanged);
+            // 
+            // lblParty
+            // 
+            this.lblParty.AutoSize = true;
+            this.lblParty.ControlCode = null;
+            this.lblParty.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.lblParty.Location = new System.Drawing.Point(480, 8);
+            this.lblParty.Name = "lblParty";
+            this.lblParty.Size = new System.Drawing.Size(34, 15);
+            this.lblParty.TabIndex = 67;
+            this.lblParty.Text = "Party";
+            // 
+            // cbEmployee
+            // 
+            this.cbEmployee.AllowDrop = true;
+            this.cbEmployee.AllowEmptyString = false;
+            this.cbEmployee.AllowNonListItem = false;
+            this.cbEmployee.AutoFocusToPreviousControl = true;
+            this.cbEmployee.AutoFoucsToNextControl = true;
+            this.cbEmployee.ControlCode = null;
+            this.cbEmployee.ControlValue = null;
+            this.cbEmployee.EmpType = ZenleTo.EmployeeCombo.EmployeeType.All;
+            this.cbEmployee.FormattingEnabled = true;
+            this.cbEmployee.HasControlKeyPressed = false;
+            this.cbEmployee.IsValueChanged = false;
+            this.cbEmployee.Location = new System.Drawing.Point(302, 4);
+            this.cbEmployee.Name = "cbEmployee";
+            this.cbEmployee.RefreshOnFocus = false;
+            this.cbEmployee.Size = new System.Drawing.Size(145, 21);
+            this.cbEmployee.TabIndex = 0;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.ControlCode = null;
+            this.label2.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label2.Location = new System.Drawing.Point(2, 3);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(112, 15);
+            this.label2.TabIndex = 64;
+            this.label2.Text = "Sales Man Name";
+            // 
+            // txtRefNo
+            // 
+            this.txtRefNo.AllowEmptyString = true;
+            this.txtRefNo.AutoFocusToPreviousControl = true;
+            this.txtRefNo.AutoFoucsToNextControl = true;
+            this.txtRefNo.ControlCode = null;
+            this.txtRefNo.ControlValue = null;
+            this.txtRefNo.Font = new System.Drawing.Font("Calibri", 9F);
+            this.txtRefNo.HideSelection = false;
+            this.txtRefNo.IsValueChanged = false;
+            this.txtRefNo.Location = new System.Drawing.Point(917, 20);
+            this.txtRefNo.Name = "txtRefNo";
+            this.txtRefNo.Size = new System.Drawing.Size(104, 21);
+            this.txtRefNo.TabIndex = 6;
+            this.txtRefNo.TextChanged += new System.EventHandler(this.txtRefNo_TextChanged);
+            // 
+            // lblSalesman
+            // 
+            this.lblSalesman.AutoSize = true;
+            this.lblSalesman.ControlCode = null;
+            this.lblSalesman.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.lblSalesman.Location = new System.Drawing.Point(234, 7);
+            this.lblSalesman.Name = "lblSalesman";
+            this.lblSalesman.Size = new System.Drawing.Size(64, 15);
+            this.lblSalesman.TabIndex = 52;
+            this.lblSalesman.Text = "Sales Man";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.ControlCode = null;
+            this.label8.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label8.Location = new System.Drawing.Point(864, 23);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(48, 15);
+            this.label8.TabIndex = 50;
+            this.label8.Text = "Ref.No";
+            // 
+            // dtpTransDate
+            // 
+            this.dtpTransDate.AutoFoucsToNextControl = true;
+            this.dtpTransDate.ControlCode = null;
+            this.dtpTransDate.CustomFormat = "dd-MMM-yyyy";
+            this.dtpTransDate.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.dtpTransDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpTransDate.Location = new System.Drawing.Point(142, 23);
+            this.dtpTransDate.Name = "dtpTransDate";
+            this.dtpTransDate.Size = new System.Drawing.Size(100, 21);
+            this.dtpTransDate.TabIndex = 34;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.ControlCode = null;
+            this.label3.Font = new System.Drawing.Font("Palatino Linotype", 9F);
+            this.label3.Location = new System.Drawing.Point(146, 3);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(33, 15);
+            this.label3.TabIndex = 38;
+            this.label3.Text = "Date";
+            // 
+            // pnlSize
+            // 
+            this.pnlSize.ControlCode = null;
+            this.pnlSize.Controls.Add(this.btnSizeClose);
+            this.pnlSize.Controls.Add(this.txtSizeMargin);
+            this.pnlSize.Controls.Add(this.txtSizeRateDiff);
+            this.pnlSize.Controls.Add(this.label10);
+            this.pnlSize.Controls.Add(this.btnSizeGenerate);
+            this.pnlSize.Controls.Add(this.btnSizeApply);
+            this.pnlSize.Controls.Add(this.dgvSize);
+            this.pnlSize.Controls.Add(this.txtSizeTo);
+            this.pnlSize.Controls.Add(this.txtSizeStep);
+            this.pnlSize.Controls.Add(this.txtSizeFrom);
+            this.pnlSize.Controls.Add(this.label9);
+            this.pnlSize.Controls.Add(this.cbSizeTypes);
+            this.pnlSize.Controls.Add(this.label7);
+            this.pnlSize.Location = new System.Drawing.Point(654, 164);
+            this.pnlSize.Name = "pnlSize";
+            this.pnlSize.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlSize.Size = new System.Drawing.Size(222, 239);
+            this.pnlSize.TabIndex = 126;
+            this.pnlSize.Visible = false;
+            // 
+            // btnSizeClose
+            // 
+            this.btnSizeClose.ButtonValue = null;
+            this.btnSizeClose.ControlCode = null;
+            this.btnSizeClose.Location = new System.Drawing.Point(178, 212);
+            this.btnSizeClose.Name = "btnSizeClose";
+            this.btnSizeClose.Size = new System.Drawing.Size(42, 23);
+            this.btnSizeClose.TabIndex = 127;
+            this.btnSizeClose.Text = "Close";
+            this.btnSizeClose.UseVisualStyleBackColor = true;
+            this.btnSizeClose.Click += new System.EventHandler(this.btnSizeClose_Click);
+            // 
+            // txtSizeMargin
+            // 
+            this.txtSizeMargin.AllowEmptyString = true;
+            this.txtSizeMargin.AutoFocusToPreviousControl = true;
+            this.txtSizeMargin.AutoFoucsToNextControl = true;
+            this.txtSizeMargin.ControlCode = null;
+            this.txtSizeMargin.ControlValue = null;
+            this.txtSizeMargin.HideSelection = false;
+            this.txtSizeMargin.IsValueChanged = false;
+            this.txtSizeMargin.Location = new System.Drawing.Point(152, 3);
+            this.txtSizeMargin.Name = "txtSizeMargin";
+            this.txtSizeMargin.Size = new System.Drawing.Size(43, 20);
+            this.txtSizeMargin.TabIndex = 121;
+            this.txtSizeMargin.Text = "0.00";
+            this.txtSizeMargin.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // txtSizeRateDiff
+            // 
+            this.txtSizeRateDiff.AllowEmptyString = true;
+            this.txtSizeRateDiff.AutoFocusToPreviousControl = true;
+            this.txtSizeRateDiff.AutoFoucsToNextControl = true;
+            this.txtSizeRateDiff.ControlCode = null;
+            this.txtSizeRateDiff.ControlValue = null;
+            this.txtSizeRateDiff.HideSelection = false;
+            this.txtSizeRateDiff.IsValueChanged = false;
+            this.txtSizeRateDiff.Location = new System.Drawing.Point(125, 46);
+            this.txtSizeRateDiff.Name = "txtSizeRateDiff";
+            this.txtSizeRateDiff.Size = new System.Drawing.Size(43, 20);
+            this.txtSizeRateDiff.TabIndex = 125;
+            this.txtSizeRateDiff.Text = "0.00";
+            this.txtSizeRateDiff.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.ControlCode = null;
+            this.label10.Font = new System.Drawing.Font("Palatino Linotype", 9.75F);
+            this.label10.ForeColor = System.Drawing.Color.Blue;
+            this.label10.Location = new System.Drawing.Point(103, 4);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(51, 16);
+            this.label10.TabIndex = 115;
+            this.label10.Text = "Margin";
+            // 
+            // btnSizeGenerate
+            // 
+            this.btnSizeGenerate.ButtonValue = null;
+            this.btnSizeGenerate.ControlCode = null;
+            this.btnSizeGenerate.Location = new System.Drawing.Point(179, 71);
+            this.btnSizeGenerate.Name = "btnSizeGenerate";
+            this.btnSizeGenerate.Size = new System.Drawing.Size(39, 22);
+            this.btnSizeGenerate.TabIndex = 126;
+            this.btnSizeGenerate.Text = "Gen.";
+            this.btnSizeGenerate.UseVisualStyleBackColor = true;
+            this.btnSizeGenerate.Click += new System.EventHandler(this.btnSizeGenerate_Click);
+            // 
+            // btnSizeApply
+            // 
+            this.btnSizeApply.ButtonValue = null;
+            this.btnSizeApply.ControlCode = null;
+            this.btnSizeApply.Location = new System.Drawing.Point(178, 153);
+            this.btnSizeApply.Name = "btnSizeApply";
+            this.btnSizeApply.Size = new System.Drawing.Size(42, 23);
+            this.btnSizeApply.TabIndex = 113;
+            this.btnSizeApply.Text = "Apply";
+            this.btnSizeApply.UseVisualStyleBackColor = true;
+            this.btnSizeApply.Click += new System.EventHandler(this.btnSizeApply_Click);
+            // 
+            // dgvSize
+            // 
+            this.dgvSize.AllowUserToAddRows = false;
+            this.dgvSize.AllowUserToDeleteRows = false;
+            this.dgvSize.AllowUserToOrderColumns = true;
+            dataGridViewCellStyle18.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dgvSize.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle18;
+            dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle19.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle19.Font = new System.Drawing.Font("Palatino Linotype", 8.25F);
+            dataGridViewCellStyle19.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle19.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle19.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle19.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvSize.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle19;
+            this.dgvSize.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvSize.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.sizeName,
+            this.sizeQty,
+            this.sizeRate,
+            this.SizeMargin});
+            this.dgvSize.ControlCode = null;
+            this.dgvSize.CustomeErrorText = "";
+            dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle20.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle20.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            dataGridViewCellStyle20.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle20.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle20.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle20.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvSize.DefaultCellStyle = dataGridViewCellStyle20;
+            this.dgvSize.FirstVisibleWritableColumnIndex = 0;
+            this.dgvSize.GridViewCode = "ptmSize";
+            this.dgvSize.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvSize.Location = new System.Drawing.Point(6, 67);
+            this.dgvSize.MoveToNextOnEnterKey = true;
+            this.dgvSize.Name = "dgvSize";
+            this.dgvSize.RequiredColumnIndex = 0;
+            this.dgvSize.RowHeadersVisible = false;
+            this.dgvSize.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dgvSize.ShowAutoSummary = false;
+            this.dgvSize.ShowSummaryRow = false;
+            this.dgvSize.Size = new System.Drawing.Size(167, 170);
+            this.dgvSize.TabIndex = 112;
+            this.dgvSize.UserNavigation = false;
+            // 
+            // sizeName
+            // 
+            this.sizeName.HeaderText = "Name";
+            this.sizeName.Name = "sizeName";
+            this.sizeName.Width = 40;
+            // 
+            // sizeQty
+            // 
+            this.sizeQty.HeaderText = "Qty";
+            this.sizeQty.Name = "sizeQty";
+            this.sizeQty.Width = 25;
+            // 
+            // sizeRate
+            // 
+            this.sizeRate.HeaderText = "Rate";
+            this.sizeRate.Name = "sizeRate";
+            this.sizeRate.Width = 45;
+            // 
+            // SizeMargin
+            // 
+            this.SizeMargin.HeaderText = "Margin";
+            this.SizeMargin.Name = "SizeMargin";
+            this.SizeMargin.Width = 35;
+            // 
+            // txtSizeTo
+            // 
+            this.txtSizeTo.AllowEmptyString = true;
+            this.txtSizeTo.AutoFocusToPreviousControl = true;
+            this.txtSizeTo.AutoFoucsToNextControl = true;
+            this.txtSizeTo.ControlCode = null;
+            this.txtSizeTo.ControlValue = null;
+            this.txtSizeTo.HideSelection = false;
+            this.txtSizeTo.IsValueChanged = false;
+            this.txtSizeTo.Location = new System.Drawing.Point(43, 44);
+            this.txtSizeTo.Name = "txtSizeTo";
+            this.txtSizeTo.Size = new System.Drawing.Size(37, 20);
+            this.txtSizeTo.TabIndex = 123;
+            // 
+            // txtSizeStep
+            // 
+            this.txtSizeStep.AllowEmptyString = true;
+            this.txtSizeStep.AutoFocusToPreviousControl = true;
+            this.txtSizeStep.AutoFoucsToNextControl = true;
+            this.txtSizeStep.ControlCode = null;
+            this.txtSizeStep.ControlValue = null;
+            this.txtSizeStep.HideSelection = false;
+            this.txtSizeStep.IsValueChanged = false;
+            this.txtSizeStep.Location = new System.Drawing.Point(82, 44);
+            this.txtSizeStep.Name = "txtSizeStep";
+            this.txtSizeStep.Size = new System.Drawing.Size(37, 20);
+            this.txtSizeStep.TabIndex = 124;
+            this.txtSizeStep.Text = "1";
+            // 
+            // txtSizeFrom
+            // 
+            this.txtSizeFrom.AllowEmptyString = true;
+            this.txtSizeFrom.AutoFocusToPreviousControl = true;
+            this.txtSizeFrom.AutoFoucsToNextControl = true;
+            this.txtSizeFrom.ControlCode = null;
+            this.txtSizeFrom.ControlValue = null;
+            this.txtSizeFrom.HideSelection = false;
+            this.txtSizeFrom.IsValueChanged = false;
+            this.txtSizeFrom.Location = new System.Drawing.Point(6, 44);
+            this.txtSizeFrom.Name = "txtSizeFrom";
+            this.txtSizeFrom.Size = new System.Drawing.Size(37, 20);
+            this.txtSizeFrom.TabIndex = 122;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.ControlCode = null;
+            this.label9.Font = new System.Drawing.Font("Palatino Linotype", 9.75F);
+            this.label9.Location = new System.Drawing.Point(6, 25);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(171, 16);
+            this.label9.TabIndex = 2;
+            this.label9.Text = "Sizes Linked to Product";
+            // 
+            // cbSizeTypes
+            // 
+            this.cbSizeTypes.AllowDrop = true;
+            this.cbSizeTypes.AllowEmptyString = true;
+            this.cbSizeTypes.AllowNonListItem = false;
+            this.cbSizeTypes.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbSizeTypes.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbSizeTypes.AutoFocusToPreviousControl = true;
+            this.cbSizeTypes.AutoFoucsToNextControl = true;
+            this.cbSizeTypes.ControlCode = null;
+            this.cbSizeTypes.ControlValue = null;
+            this.cbSizeTypes.FormattingEnabled = true;
+            this.cbSizeTypes.HasControlKeyPressed = false;
+            this.cbSizeTypes.IsValueChanged = false;
+            this.cbSizeTypes.Items.AddRange(new object[] {
+            "MENS",
+            "WOMENS",
+            "KIDS",
+            "HOME",
+            "GENERAL"});
+            this.cbSizeTypes.Location = new System.Drawing.Point(45, 3);
+            this.cbSizeTypes.Name = "cbSizeTypes";
+            this.cbSizeTypes.Size = new System.Drawing.Size(57, 21);
+            this.cbSizeTypes.TabIndex = 120;
+            this.cbSizeTypes.Leave += new System.EventHandler(this.cbSizeTypes_Leave);
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.ControlCode = null;
+            this.label7.Font = new System.Drawing.Font("Palatino Linotype", 9.75F);
+            this.label7.ForeColor = System.Drawing.Color.Blue;
+            this.label7.Location = new System.Drawing.Point(6, 4);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(40, 16);
+            this.label7.TabIndex = 0;
+            this.label7.Text = "Type";
+            // 
+            // dgvInventory
+            // 
+            this.dgvInventory.AllowUserToOrderColumns = true;
+            dataGridViewCellStyle24.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.dgvInventory.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle24;
+            this.dgvInventory.BackgroundColor = System.Drawing.SystemColors.ActiveCaption;
+            dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle25.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle25.Font = new System.Drawing.Font("Palatino Linotype", 8.25F);
+            dataGridViewCellStyle25.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle25.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle25.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle25.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvInventory.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle25;
+            this.dgvInventory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.MRP,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Free,
+            this.Unit,
+            this.UnitID,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.Total,
+            this.Stock,
+            this.ManualBarcode,
+            this.StockDetails,
+            this.Margin,
+            this.SalesPrice,
+            this.LPR,
+            this.LPC,
+            this.StickerQty,
+            this.Profit,
+            this.Size,
+            this.VatPerc,
+            this.VatAmount,
+            this.CST,
+            this.CSTPerc,
+            this.Cost,
+            this.BatchNo,
+            this.MfdDate,
+            this.ExpDate,
+            this.ExpDays,
+            this.BD,
+            this.btnPrintBarcode,
+            this.BarcodePrinted,
+            this.BatchCreated,
+            this.RemoveCol,
+            this.ProductDescription,
+            this.Serial,
+            this.MinSalePrice,
+            this.AdditionalExpense,
+            this.UnitPriceFC,
+            this.Colour,
+            this.Warranty,
+            this.NosQty,
+            this.TotalAddExpense,
+            this.GrossConvert,
+            this.GrossFC,
+            this.UnitID2,
+            this.Unit2Qty,
+            this.Unit2SalesRate,
+            this.Unit2MRP,
+            this.Unit2MBarcode,
+            this.Unit2StickerQty,
+            this.UnitID3,
+            this.Unit3Qty,
+            this.Unit3SalesRate,
+            this.Unit3MRP,
+            this.Unit3MBarcode,
+            this.Unit3StickerQty,
+            this.TagQty,
+            this.BarcodeTagPrinted,
+            this.BarcodeUnit2Printed,
+            this.BarcodeUnit3Printed,
+            this.Location,
+            this.GRTransDetailsID,
+            this.ArabicName,
+            this.SupplierReferenceProductCode,
+            this.POTransDetailsID,
+            this.RatePlusTax,
+            this.WarehouseID,
+            this.SortOrder,
+            this.ProfitPercentage,
+            this.SchemeDiscount,
+            this.Memo,
+            this.MemoEditor});
+            this.dgvInventory.ControlCode = null;
+            this.dgvInventory.CustomeErrorText = "";
+            dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle29.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle29.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            dataGridViewCellStyle29.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle29.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle29.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle29.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvInventory.DefaultCellStyle = dataGridViewCellStyle29;
+            this.dgvInventory.FirstVisibleWritableColumnIndex = 0;
+            this.dgvInventory.GridViewCode = null;
+            this.dgvInventory.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvInventory.Location = new System.Drawing.Point(2, 164);
+            this.dgvInventory.MoveToNextOnEnterKey = true;
+            this.dgvInventory.Name = "dgvInventory";
+            this.dgvInventory.RequiredColumnIndex = 0;
+            dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle30.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle30.Font = new System.Drawing.Font("Palatino Linotype", 8.25F);
+            dataGridViewCellStyle30.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle30.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle30.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle30.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvInventory.RowHeadersDefaultCellStyle = dataGridViewCellStyle30;
+            this.dgvInventory.RowHeadersWidth = 60;
+            this.dgvInventory.ShowAutoSummary = false;
+            this.dgvInventory.ShowCellErrors = false;
+            this.dgvInventory.ShowSummaryRow = false;
+            this.dgvInventory.Size = new System.Drawing.Size(1108, 321);
+            this.dgvInventory.TabIndex = 8;
+            this.dgvInventory.UserNavigation = true;
+            this.dgvInventory.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellClick);
+            this.dgvInventory.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellContentClick);
+            this.dgvInventory.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellEnter_1);
+            this.dgvInventory.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellLeave);
+            this.dgvInventory.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellValidated_1);
+            this.dgvInventory.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellValueChanged);
+            this.dgvInventory.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvInventory_EditingControlShowing);
+            this.dgvInventory.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_RowLeave);
+            this.dgvInventory.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgvInventory_Scroll);
+            this.dgvInventory.SelectionChanged += new System.EventHandler(this.dgvInventory_SelectionChanged);
+            this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown_1);
+            // 
+            // PCode
+            // 
+            this.PCode.HeaderText = "PCode";
+            this.PCode.Name = "PCode";
+            this.PCode.Width = 50;
+            // 
+            // MRP
+            // 
+            this.MRP.HeaderText = "MRP";
+            this.MRP.Name = "MRP";
+            this.MRP.Visible = false;
+            // 
+            // BarCode
+            // 
+            this.BarCode.HeaderText = "BarCode";
+            this.BarCode.Name = "BarCode";
+            // 
+            // ProductBatchID
+            // 
+            this.ProductBatchID.HeaderText = "ProductBatchID";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Visible = false;
+            // 
+            // Product
+            // 
+            this.Product.HeaderText = "Product";
+            this.Product.Name = "Product";
+            this.Product.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Product.Width = 150;
+            // 
+            // ProductID
+            // 
+            this.ProductID.HeaderText = "ProductID";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.Visible = false;
+            // 
+            // Brand
+            // 
+            this.Brand.HeaderText = "Brand";
+            this.Brand.Name = "Brand";
+            this.Brand.Visible = false;
+            this.Brand.Width = 40;
+            // 
+            // BrandID
+            // 
+            this.BrandID.HeaderText = "BrandID";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.Visible = false;
+            // 
+            // Qty
+            // 
+            dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle31.NullValue = null;
+            this.Qty.DefaultCellStyle = dataGridViewCellStyle31;
+            this.Qty.HeaderText = "Qty2";
+            this.Qty.Name = "Qty";
+            this.Qty.Width = 40;
+            // 
+            // Free
+            // 
+            this.Free.HeaderText = "Free";
+            this.Free.Name = "Free";
+            this.Free.Visible = false;
+            // 
+            // Unit
+            // 
+            this.Unit.HeaderText = "Unit";
+            this.Unit.Name = "Unit";
+            this.Unit.ReadOnly = true;
+            this.Unit.Width = 40;
+            // 
+            // UnitID
+            // 
+            this.UnitID.HeaderText = "UnitID";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.Visible = false;
+            // 
+            // UnitPrice
+            // 
+            dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle32.NullValue = null;
+            this.UnitPrice.DefaultCellStyle = dataGridViewCellStyle32;
+            this.UnitPrice.HeaderText = "UnitPrice";
+            this.UnitPrice.Name = "UnitPrice";
+            this.UnitPrice.Width = 75;
+            // 
+            // Gross
+            // 
+            dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle33.NullValue = null;
+            this.Gross.DefaultCellStyle = dataGridViewCellStyle33;
+            this.Gross.HeaderText = "Gross";
+            this.Gross.Name = "Gross";
+            this.Gross.ReadOnly = true;
+            this.Gross.Width = 75;
+            // 
+            // DiscPerc
+            // 
+            dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle34.NullValue = null;
+            this.DiscPerc.DefaultCellStyle = dataGridViewCellStyle34;
+            this.DiscPerc.HeaderText = "Disc%";
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.Width = 40;
+            // 
+            // Discount
+            // 
+            dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle35.NullValue = null;
+            this.Discount.DefaultCellStyle = dataGridViewCellStyle35;
+            this.Discount.HeaderText = "Disc";
+            this.Discount.Name = "Discount";
+            this.Discount.Width = 55;
+            // 
+            // NetValue
+            // 
+            dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle36.NullValue = null;
+            this.NetValue.DefaultCellStyle = dataGridViewCellStyle36;
+            this.NetValue.HeaderText = "Net";
+            this.NetValue.Name = "NetValue";
+            this.NetValue.ReadOnly = true;
+            this.NetValue.Visible = false;
+            this.NetValue.Width = 75;
+            // 
+            // Total
+            // 
+            dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle37.ForeColor = System.Drawing.Color.Red;
+            dataGridViewCellStyle37.NullValue = null;
+            this.Total.DefaultCellStyle = dataGridViewCellStyle37;
+            this.Total.HeaderText = "Amount";
+            this.Total.Name = "Total";
+            this.Total.ReadOnly = true;
+            this.Total.Width = 80;
+        }
+
+        #endregion
+    }
+}

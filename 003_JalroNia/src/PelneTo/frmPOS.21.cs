@@ -1,0 +1,29 @@
+namespace PelneTo
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class frmPOS : ZenbeVia.Windows.Forms.Form
+    {
+        #region Declaration
+        int LastSelectedRowNumber = 0;
+        public double RedeemPoint = 0;// Redeemed Point (not money) 
+        string SelectedProductBatchID = "";// for fastmovingbuttons.
+        public bool IsAuthorised;
+        double RedeemDiscountAmt = 0;//what is the money to give for reemPoint
+        string VOUCHERTYPE = "";
+        bool isEdit = false;
+        #endregion
+
+        private void lblAddNewPrivCard_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            ZenbeVia.General.LAST_CREATED_CENTRALIZED_PRIV_CARD = "";
+            new PelneTo.Masters.frmLoyaltyCard(txtLoyaltyCardNo.Text).ShowDialog();
+            if (ZenbeVia.General.LAST_CREATED_CENTRALIZED_PRIV_CARD != "")
+            {
+                txtLoyaltyCardNo.Text = ZenbeVia.General.LAST_CREATED_CENTRALIZED_PRIV_CARD;
+                LoadLoyaltyCardDetails();
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZenbeVia
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class Class1
+    {
+    }
+}

@@ -1,0 +1,145 @@
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace ValvoLio
+{
+	/// <summary>
+	/// Test class: the constructor prints and previews numbered sample pages straight away.
+	/// </summary>
+	public class WinPrinter
+	{
+		/// <summary>
+		/// Weak list of every instance created, kept only for edit-and-continue support.
+		/// </summary>
+		private static List<WeakReference> __ENCList;
+
+		[AccessedThroughProperty("PD")]
+		private PrintDocument _PD;
+
+		private PrintPreviewDialog _previewDialog;
+
+		private int _pageNumber;
+
+		private int _paperSourceCount;
+
+		[DebuggerNonUserCode]
+		static WinPrinter()
+		{
+            __ENCList = new List<WeakReference>();
+        }
+
+		[DebuggerNonUserCode]
+		private static void __ENCAddToList(object value)
+		{
+            List<WeakReference> list = __ENCList;
+			bool flag = false;
+			int num;
+			try
+			{
+				Monitor.Enter(list, ref flag);
+				// Before the list would grow, dead references are compacted out and the capacity
+				// is trimmed.
+				bool flag2 = __ENCList.Count == __ENCList.Capacity;
+				if (flag2)
+				{
+					int num2 = 0;
+                    num = checked(__ENCList.Count - 1);
+					for (int index = 0; index <= num; index = checked(index + 1))
+					{
+						WeakReference weakReference = __ENCList[index];
+						flag2 = weakReference.IsAlive;
+						if (flag2)
+						{
+							bool flag3 = index != num2;
+							if (flag3)
+							{
+								__ENCList[num2] = __ENCList[index];
+							}
+							num2 = checked(num2 + 1);
+						}
+					}
+					__ENCList.RemoveRange(num2, checked(__ENCList.Count - num2));
+					__ENCList.Capacity = __ENCList.Count;
+				}
+				__ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
+			}
+			finally
+			{
+				bool flag4 = flag;
+				if (flag4)
+				{
+					Monitor.Exit(list);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Replacing the document unhooks the handlers from the old one and hooks them to the new
+		/// one, so events never fire twice.
+		/// </summary>
+		private PrintDocument PD
+		{
+			[DebuggerNonUserCode]
+			get
+			{
+				PrintDocument pd = _PD;
+				return pd;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
+			set
+			{
+				PrintPageEventHandler printPageHandler = new PrintPageEventHandler(PD_PrintPage);
+				QueryPageSettingsEventHandler queryPageSettingsHandler = new QueryPageSettingsEventHandler(PD_QueryPageSettings);
+				bool flag = _PD != null;
+				if (flag)
+				{
+					_PD.PrintPage -= printPageHandler;
+					_PD.QueryPageSettings -= queryPageSettingsHandler;
+				}
+				_PD = value;
+				flag = (_PD != null);
+				if (flag)
+				{
+					_PD.PrintPage += printPageHandler;
+					_PD.QueryPageSettings += queryPageSettingsHandler;
+				}
+			}
+		}
+
+		public WinPrinter()
+		{
+            WinPrinter.__ENCAddToList(this);
+            this.PD = new PrintDocument();
+            this._previewDialog = new PrintPreviewDialog();
+            this._previewDialog.Document = this.PD;
+            // Only stored. Reading it needs a valid default printer.
+            this._paperSourceCount = this.PD.PrinterSettings.PaperSources.Count;
+            // Print sends the pages to the default printer and then leaves the page counter at 10.
+            // The preview that follows renders starting at page 10, so it shows a single page.
+            this.PD.Print();
+            this._previewDialog.ShowDialog();
+		}
+
+		private void PD_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)
+		{
+		}
+
+		private void PD_PrintPage(object sender, PrintPageEventArgs e)
+		{
+            // A new Font is created on every page and never disposed.
+            e.Graphics.DrawString("pg#" + this._pageNumber.ToString(), new Font("Courier New", 10f), Brushes.Black, 10f, 100f);
+            // The counter is incremented between the two draws, so the top label shows n and the
+            // lower one shows n+1. Pages stop when the counter reaches 10, giving labels 0 to 9.
+            this._pageNumber = checked(this._pageNumber + 1);
+            e.HasMorePages = (_pageNumber < 10);
+            e.Graphics.DrawString("pg#" + this._pageNumber.ToString(), new Font("Tahoma", 12f), Brushes.Black, 100f, 600f);
+		}
+	}
+}
