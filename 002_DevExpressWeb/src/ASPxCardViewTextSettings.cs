@@ -9,7 +9,6 @@ namespace DevExpress.Web {
 	using DevExpress.Data;
 	using DevExpress.Data.Helpers;
 	using DevExpress.Web.Localization;
-	using DevExpress.Web.ASPxGridView.Internal;
 	using DevExpress.Utils;
 
 	using CheckBoxItemStyleCollection = DevExpress.Web.Rendering.GridViewCheckBoxItemStyleCollection;

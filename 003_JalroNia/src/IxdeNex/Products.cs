@@ -6,65 +6,8 @@ namespace IxdeNex
 {
     namespace Masters
     {
-        public class Products
+        public partial class Products
         {
-            /// <summary>
-            /// Product Master Properties
-            /// </summary>
-            public long ProductID;
-            public bool IsActive { get; set; }
-            public long BasicUnitID { get; set; }
-            public long SupplierLedgerID;
-            public long ProductBatchID { get; set; }
-            public long ShelfID { get; set; }
-            public long AutoBarcode { get; set; }
-            public string MannualBarcode;
-            public long WarehouseID { get; set; }
-            public string BatchNo;
-            public double StdSalesPrice;
-            public DateTime MfgDate { get; set; }
-            public DateTime ExpiryDate { get; set; }
-            public long BrandID { get; set; }
-            public double DisplayCost;
-            public double StdPurchasePrice;
-            public double MRP { get; set; }
-            public string ModelNumber;
-            public string Specification;
-            public string UPCCode;
-            public double Packing;
-            public long PackingUnitID { get; set; }
-
-            public long DefSalesUnitID { get; set; }
-            public long DefPurchaseUnitID { get; set; }
-            public long DefReportUnitID { get; set; }
-
-            public double OpeningStock { get; set; }
-            public double OpeningStockNOs { get; set; }
-            public DateTime OpeningDate { get; set; }
-            public string WarrantyPeriod { get; set; }
-            public string PartNumber { get; set; }
-            public long RefItemID { get; set; }
-            public string RefItemName;
-            public double MargingPerc;
-            public double LandingCost;
-            public double StockInNOs;
-            public string OnlineStatus;
-            public int UnitID;
-            public long PrevBasicUnitID;
-            public double MinSalePrice;
-            public long PrevProductBatchID;
-            public int Unit2ID;
-            public int Unit3ID;
-            public double Unit2Qty;
-            public double Unit3Qty;
-            public string Unit2Barcode;
-            public string Unit3Barcode;
-            public double Unit2SalesPrice;
-            public double Unit3SalesPrice; public double Unit2MRP; public double Unit3MRP; public double Unit2MinSalesRate;
-            public double Unit3MinSalesRate;
-            public DateTime TransDate;
-            public string Location;
-            public string BaseUnitRemarks;
             /// <summary>
             /// Inserts a new batch for ProductID under the current branch and user, and returns the
             /// new batch key, or 0 on any failure.

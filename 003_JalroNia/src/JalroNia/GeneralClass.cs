@@ -102,7 +102,7 @@ namespace JalroNia
             }
             if (PGeneral.RELEASE_VERSION < 8.0)
             {
-                General.frmUpgradeVersion frm = new General.frmUpgradeVersion();
+                ZenbeVia.General.frmUpgradeVersion frm = new ZenbeVia.General.frmUpgradeVersion();
                 frm.ShowDialog();
                 if (!PGeneral.VersionMigrated)
                 {
@@ -141,7 +141,7 @@ namespace JalroNia
                     // through the same upgrade dialog as an old release.
                     if (!IsProductRegistered)
                     {
-                        General.frmUpgradeVersion frm = new General.frmUpgradeVersion();
+                        ZenbeVia.General.frmUpgradeVersion frm = new ZenbeVia.General.frmUpgradeVersion();
                         frm.ShowDialog();
                         if (!PGeneral.VersionMigrated)
                         {

@@ -355,7 +355,7 @@ MessageBoxOptions.DefaultDesktopOnly, false);
                         ZenbeVia.General.ShowMessageBox("F10432-Version verification failed.Please re-download new version.",
                             "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                                MessageBoxOptions.DefaultDesktopOnly, false);
-                        new General.frmCheckForUpdates().ShowDialog();
+                        new ZenbeVia.General.frmCheckForUpdates().ShowDialog();
                         return;
                     }
 

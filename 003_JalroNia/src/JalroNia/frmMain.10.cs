@@ -74,7 +74,7 @@ namespace JalroNia
                     case AccountsConst.ACTUV_BALANCE_SHEET_10:
                         // This layout is offered only when branch id is 0. In any other branch the
                         // code falls to the final clear without opening anything.
-                        if (General.BRANCHID == 0)
+                        if (ZenbeVia.General.BRANCHID == 0)
                         {
                             if (UserRights.HasShowRight(AccountsConst.SHOW_BALANCE))
                                 ShowBalanceSheet(AccountsConst.BALANCE1);
@@ -84,7 +84,7 @@ namespace JalroNia
                     case AccountsConst.ACTUV_BALANCE_SHEET_PLUS:
                         // This case is limited to branch id 0, in the same way as the balance
                         // sheet case above.
-                        if (General.BRANCHID == 0)
+                        if (ZenbeVia.General.BRANCHID == 0)
                         {
                             if (UserRights.HasShowRight(AccountsConst.SHOW_BALANCE))
                                 ShowBalanceSheet(AccountsConst.BALANCE1P);
@@ -184,7 +184,7 @@ namespace JalroNia
                     case AccountsConst.ACTUV_P_L_10:
                         // This P&L variant is limited to branch id 0. Other branches just get the
                         // box cleared at the end.
-                        if (General.BRANCHID == 0)
+                        if (ZenbeVia.General.BRANCHID == 0)
                         {
                             if (UserRights.HasShowRight(AccountsConst.SHOW_PL))
                                 ShowProfitLoss(AccountsConst.SHOW_PL_VAL1);
@@ -222,7 +222,7 @@ namespace JalroNia
                         {
                             // Group SMS needs two things: the SMS setting turned on and one
                             // specific database id. If either is missing, nothing opens.
-                            if (General.DBID_VALUE == "JALRARIX")
+                            if (ZenbeVia.General.DBID_VALUE == "JALRARIX")
                             {
                                 new JalroNia.General.frmGroupSMS().Show();
                             }
@@ -270,7 +270,7 @@ namespace JalroNia
                         }
                         else
                         {
-                            General.ShowMessageBox(Messages.NOT_INSTALLED_PDT_ADDON, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox(Messages.NOT_INSTALLED_PDT_ADDON, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                         txtShortCut.Text = "";
                         break;
@@ -356,14 +356,14 @@ namespace JalroNia
                     case InventoryConst.ACTUV_RDP_TEST:
                         // This shows whether the session is detected as a remote desktop
                         // connection, as the text of a bool.
-                        General.ShowMessageBox(General.IsRDPConnection.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox(ZenbeVia.General.IsRDPConnection.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         break;
                     case InventoryConst.ACTUV_SYNC:
                         // Sync runs only when this is not branch 1 and not the sync server
                         // database. A download is tried before the upload, so local data is
                         // refreshed first. Each timestamp is stored only when its step reports
                         // success.
-                        if (General.BRANCHID != 1 && General.IsSyncServerDB == false)
+                        if (ZenbeVia.General.BRANCHID != 1 && ZenbeVia.General.IsSyncServerDB == false)
                         {
                             if (new SyncFramework(true, true).Download())
                                 SetLastSyncDownloadedTime();
@@ -371,32 +371,32 @@ namespace JalroNia
                                 SetLastSyncUploadTime();
                             // This completion message appears whether or not the download or
                             // upload succeeded. Only the stored sync times show the real outcome.
-                            General.ShowMessageBox(Messages.SYNC_COMPLETED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox(Messages.SYNC_COMPLETED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                         break;
                     case InventoryConst.ACTUV_SYNC_DOWNLOAD:
-                        if (General.BRANCHID != 1 && General.IsSyncServerDB == false)
+                        if (ZenbeVia.General.BRANCHID != 1 && ZenbeVia.General.IsSyncServerDB == false)
                         {
                             if (new SyncFramework(true, true).Download())
                                 SetLastSyncDownloadedTime();
                             // As with full sync, this message appears even when the download
                             // returns false.
-                            General.ShowMessageBox(Messages.SYNC_DOWNLOAD_COMPLETED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox(Messages.SYNC_DOWNLOAD_COMPLETED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                         break;
                     case InventoryConst.ACTUV_SYNC_UPLOAD:
-                        if (General.BRANCHID != 1 && General.IsSyncServerDB == false)
+                        if (ZenbeVia.General.BRANCHID != 1 && ZenbeVia.General.IsSyncServerDB == false)
                         {
                             if (new SyncFramework(true, false).Upload())
                                 SetLastSyncUploadTime();
                             // This message appears whatever Upload returned.
-                            General.ShowMessageBox(Messages.SYNC_UPLOAD_COMPLETED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox(Messages.SYNC_UPLOAD_COMPLETED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                         break;
                     case InventoryConst.ACTUV_SYNC_ANALYSIS:
                         // The sync analysis screen follows the same branch and database rule as
                         // the sync actions.
-                        if (General.BRANCHID != 1 && General.IsSyncServerDB == false)
+                        if (ZenbeVia.General.BRANCHID != 1 && ZenbeVia.General.IsSyncServerDB == false)
                         {
                             new JalroNia.General.frmSyncAnalysis().Show();
                         }
@@ -404,7 +404,7 @@ namespace JalroNia
                     case InventoryConst.ACTUV_BTO_MODIFY:
                         // These BTO actions are the reverse of the sync rule. They open only on
                         // branch 1 when connected to the sync server database.
-                        if ((General.BRANCHID == 1) && General.IsSyncServerDB == true)
+                        if ((ZenbeVia.General.BRANCHID == 1) && ZenbeVia.General.IsSyncServerDB == true)
                         {
                             new General.frmBTOModify().ShowDialog();
                         }
@@ -412,7 +412,7 @@ namespace JalroNia
                     case InventoryConst.ACTUV_SWITCH_PUR_BRANCH_TO_TOS_BRANCH:
                         // This switch is limited to the main branch on the sync server database,
                         // like the BTO modify case.
-                        if ((General.BRANCHID == 1) && General.IsSyncServerDB == true)
+                        if ((ZenbeVia.General.BRANCHID == 1) && ZenbeVia.General.IsSyncServerDB == true)
                         {
                             new Inventory.Transactions.frmSwitchPurchaseFromOtherBranchToMain().ShowDialog();
                         }
@@ -747,9 +747,9 @@ namespace JalroNia
                     case InventoryConst.ACTUV_ALL_BRANCH_SALES_REPORT:
                         // Only admin and system manager user types can open this report. It starts
                         // with the software date as the from date and today as the to date.
-                        if (General.USERTYPECODE == UserTypes.ADMIN || General.USERTYPECODE == UserTypes.SYSTEMMANAGER)
+                        if (ZenbeVia.General.USERTYPECODE == UserTypes.ADMIN || ZenbeVia.General.USERTYPECODE == UserTypes.SYSTEMMANAGER)
                         {
-                            Inventory.Reports.GridviewReports.frmAllBranchSalesReport allBranchSales = new Inventory.Reports.GridviewReports.frmAllBranchSalesReport(General.SoftwareDate.Date, DateTime.Today);
+                            Inventory.Reports.GridviewReports.frmAllBranchSalesReport allBranchSales = new Inventory.Reports.GridviewReports.frmAllBranchSalesReport(ZenbeVia.General.SoftwareDate.Date, DateTime.Today);
                             allBranchSales.MdiParent = this;
                             allBranchSales.Show();
                         }
@@ -794,7 +794,7 @@ namespace JalroNia
                     case InventoryConst.ACTUV_UOM:
                         // The UOM master is also limited to admin and system manager user types,
                         // not to a UserRights entry.
-                        if (General.USERTYPECODE == UserTypes.ADMIN || General.USERTYPECODE == UserTypes.SYSTEMMANAGER)
+                        if (ZenbeVia.General.USERTYPECODE == UserTypes.ADMIN || ZenbeVia.General.USERTYPECODE == UserTypes.SYSTEMMANAGER)
                             ShowGenerealMaster(Inventory.Masters.frmGeneralSettings.FormType.UOM, ControlNames.UOM_SETTINGS, 0, 0);
                         txtShortCut.Text = "";
                         break;
@@ -803,14 +803,14 @@ namespace JalroNia
                         salesReceipts.Show();
                         break;
                     case InventoryConst.ACTUV_RECEIPT_SALES_AMOUNT:
-                        if (Settings.AccountsSettings.AllowSalesCounter && General.IsMaintainshift)
+                        if (Settings.AccountsSettings.AllowSalesCounter && ZenbeVia.General.IsMaintainshift)
                         {
                             // With sales counters and shift maintenance both on, a zero counter
                             // shift id means no shift has been started. The receipt screen is held
                             // back until the user starts one.
-                            if (General.COUNTERSHIFTID == 0)
+                            if (ZenbeVia.General.COUNTERSHIFTID == 0)
                             {
-                                General.ShowMessageBox(Messages.COUNTER_SHIFT_NOT_STARTED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                                ZenbeVia.General.ShowMessageBox(Messages.COUNTER_SHIFT_NOT_STARTED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 General.frmCounterShift counterShift = new General.frmCounterShift();
                                 counterShift.ShowDialog();
                                 // This return skips the final clear, so the receipt code stays in
@@ -831,7 +831,7 @@ namespace JalroNia
                         // collection screen addon.
                         if (UserRights.HasShowRight(ControlNames.PAGE_CASH_RECEIPT_COLIMATIC))
                         {
-                            if (General.DBID_VALUE == "LANTAVAN")
+                            if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                             {
                                 JalroNia.Inventory.Transactions.frmSalesReceiptsGarrirel salesReceiptsGarrirel = new Inventory.Transactions.frmSalesReceiptsGarrirel();
                                 // ActivateIfOpened is given the new form's Name, so an open
@@ -917,28 +917,28 @@ namespace JalroNia
                     case InventoryConst.ACTUV_WAREHOUSE_ORDER_LIST:
                         // This database id gates the cases from here through the segregate orders
                         // case. On other databases these codes do nothing.
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             LoadWarehouseAlert();
                         }
                         break;
 
                     case InventoryConst.ACTUV_STOCK_REQUEST_CONFIRMATION:
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             Inventory.Transactions.frmDeliveryConfirmation deliveryConfirmation = new Inventory.Transactions.frmDeliveryConfirmation();
                             deliveryConfirmation.Show();
                         }
                         break;
                     case InventoryConst.ACTUV_JOB_TRACKING_REPORT:
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             JalroNia.Inventory.Reports.GridviewReports.JobTrackDisplayReport jobTrackDisplay = new Inventory.Reports.GridviewReports.JobTrackDisplayReport();
                             jobTrackDisplay.Show();
                         }
                         break;
                     case InventoryConst.ACTUV_DAILY_CLOSING:
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             JalroNia.Accounts.GridviewReports.frmDailyClosingReport dailyClosing = new Accounts.GridviewReports.frmDailyClosingReport();
                             dailyClosing.MdiParent = this;
@@ -947,7 +947,7 @@ namespace JalroNia
                         break;
 
                     case InventoryConst.ACTUV_COVER_FIX:
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             JalroNia.Inventory.Transactions.frmSalesDiscount salesDiscount = new Inventory.Transactions.frmSalesDiscount(TransPrefix.SALESDISCOUNT, "", "", ControlNames.PAGE_INV_SALES_RECEIPT, VanManagementStatus.None);
                             salesDiscount.MdiParent = this;
@@ -956,7 +956,7 @@ namespace JalroNia
                         break;
 
                     case InventoryConst.ACTUV_STOCK_ALERT:
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             Inventory.Transactions.frmStockAlert_Group stockAlert = new Inventory.Transactions.frmStockAlert_Group();
                             // An instance that is already open is reused through ActivateIfOpened.
@@ -970,7 +970,7 @@ namespace JalroNia
                         break;
 
                     case InventoryConst.ACTUV_SEGREGATE_ORDER_SALES:
-                        if (General.DBID_VALUE == "LANTAVAN")
+                        if (ZenbeVia.General.DBID_VALUE == "LANTAVAN")
                         {
                             // The same form opens in its segregate mode through the true argument.
                             // Because it shares a Name with the stock alert form, an open stock

@@ -4,7 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Printing;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Reports;

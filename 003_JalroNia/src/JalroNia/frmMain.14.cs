@@ -132,7 +132,7 @@ namespace JalroNia
 
         private void mnuAuthorisation_Click(object sender, EventArgs e)
         {
-         General.frmAuthorization frm = new General.frmAuthorization();
+         ZenbeVia.General.frmAuthorization frm = new ZenbeVia.General.frmAuthorization();
          frm.MdiParent = this;
          frm.Show();
         }

@@ -307,7 +307,7 @@ namespace JalroNia
                 if (ZenbeVia.General.SUBSCRIPTION_VALID_UNITIL < DateTime.Today.Date.AddDays(-5) && ZenbeVia.General.IsRegistredVersion)
                 {
                     ZenbeVia.General.ShowMessageBox(Constants.DOTNETVERSION_WRONGARCHITECTURE_INFO, "");
-                    new General.frmSubscriptionInfo().ShowDialog();
+                    new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
                 }
             }
         }
@@ -403,13 +403,13 @@ namespace JalroNia
 
         private void mnuSubscriptionInfo_Click(object sender, EventArgs e)
         {
-            new General.frmSubscriptionInfo().ShowDialog();
+            new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
         }
 
 
         private void mnuChangePassword_Click(object sender, EventArgs e)
         {
-            new General.frmChangePassword().ShowDialog();
+            new ZenbeVia.General.frmChangePassword().ShowDialog();
         }
 
         private void dashBoardDesignerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -432,7 +432,7 @@ namespace JalroNia
 
         private void companyProfileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            General.frmCompanyProfile frmCompanyProfile = new General.frmCompanyProfile();
+            ZenbeVia.General.frmCompanyProfile frmCompanyProfile = new ZenbeVia.General.frmCompanyProfile();
             frmCompanyProfile.MdiParent = this;
             frmCompanyProfile.Show();
         }
@@ -446,7 +446,7 @@ namespace JalroNia
 
         private void mnuCheckForUpdate_Click(object sender, EventArgs e)
         {
-            new General.frmCheckForUpdates().ShowDialog();
+            new ZenbeVia.General.frmCheckForUpdates().ShowDialog();
         }
 
         #endregion

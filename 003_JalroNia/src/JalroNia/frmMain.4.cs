@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using ZenbeVia;
 using ZenbeVia.CrystalReport;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Data;
 using JalroNia.Sales.Screens;
 using JalroNia.Ledgers.Screens;

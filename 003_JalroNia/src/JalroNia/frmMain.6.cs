@@ -713,7 +713,7 @@ namespace JalroNia
                         {
                             if (ZenbeVia.General.IsDemoVersion == false)
                             {
-                                new General.frmSubscriptionInfo().ShowDialog();
+                                new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
                             }
                         }
                     }
@@ -724,7 +724,7 @@ namespace JalroNia
                     {
                         if (ZenbeVia.General.IsDemoVersion == false)
                         {
-                            new General.frmSubscriptionInfo().ShowDialog();
+                            new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
                         }
                     }
                 }

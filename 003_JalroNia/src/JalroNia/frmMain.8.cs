@@ -111,7 +111,7 @@ namespace JalroNia
 
         private void btnUserTypeAdd_Click(object sender, EventArgs e)
         {
-            General.frmUserTypes ObjfrmUserType = new General.frmUserTypes();
+            ZenbeVia.General.frmUserTypes ObjfrmUserType = new ZenbeVia.General.frmUserTypes();
             ObjfrmUserType.MdiParent = this;
             ObjfrmUserType.Show();
         }
@@ -265,7 +265,7 @@ namespace JalroNia
         private void SetupAllBranch()
         {
             Boolean Status = false;
-            if (General.BRANCHID == 0)
+            if (ZenbeVia.General.BRANCHID == 0)
             {
                 Status = false;
                 mnuSystem.Enabled = Status;
@@ -327,7 +327,7 @@ namespace JalroNia
         {
             // For this database value, and while BranchClickCount is below 11, setting the branch
             // only reloads the user list. The branch is applied only in the other case.
-            if (General.DBID_VALUE == ProtectedStrings.Get(187601191 >> 3 ^ 23477426) && BranchClickCount < 11)
+            if (ZenbeVia.General.DBID_VALUE == ProtectedStrings.Get(187601191 >> 3 ^ 23477426) && BranchClickCount < 11)
             {
                 ShowUserNameAndPasswordForChangeBranch();
             }
@@ -335,11 +335,11 @@ namespace JalroNia
             {
                 // Order matters here. BRANCHID must be set before the general values, settings and
                 // counter are loaded, because those calls run after it.
-                General.BRANCHID = Convert.ToInt64(cbBranch.SelectedValue);
+                ZenbeVia.General.BRANCHID = Convert.ToInt64(cbBranch.SelectedValue);
                 btnBranchSet.Enabled = false;
-                General.getGeneralValues();
+                ZenbeVia.General.getGeneralValues();
                 this.Text = ProtectedStrings.Get(-134687515 ^ -134425995) + cbBranch.Text;
-                General.BRANCHNAME = cbBranch.Text;
+                ZenbeVia.General.BRANCHNAME = cbBranch.Text;
                 SetupAllBranch();
                 LoadComboUsers();
                 btnSetUser.Enabled = true;
@@ -359,7 +359,7 @@ namespace JalroNia
         /// </summary>
         private void SetupCounter()
         {
-            DataSet ds = General.GetSystemCounterID();
+            DataSet ds = ZenbeVia.General.GetSystemCounterID();
             if (ds.Tables[0].Rows.Count > 0)
             {
                 ZenbeVia.General.COUNTERID = Convert.ToInt64(ds.Tables[0].Rows[0][ProtectedStrings.Get(unchecked(1718329583 - 1186420164) ^ 531916521)].ToString());
@@ -456,21 +456,21 @@ namespace JalroNia
         private void SetSystemOnline()
         {
 
-            ProductRegistrations.ProductRegistration Objregistration = new ProductRegistrations.ProductRegistration(General.PRODUCTCODE);
-            Objregistration.ProductSerial = General.PRODUCTSERIAL;
-            Objregistration.SystemCode = General.SYSTEMCODE;
-            if (General.IsDemoVersion)
+            ProductRegistrations.ProductRegistration Objregistration = new ProductRegistrations.ProductRegistration(ZenbeVia.General.PRODUCTCODE);
+            Objregistration.ProductSerial = ZenbeVia.General.PRODUCTSERIAL;
+            Objregistration.SystemCode = ZenbeVia.General.SYSTEMCODE;
+            if (ZenbeVia.General.IsDemoVersion)
             {
-                Objregistration.PRODUCTVERSION = General.DEMOPRODUCTVERSION;
+                Objregistration.PRODUCTVERSION = ZenbeVia.General.DEMOPRODUCTVERSION;
             }
             else
-            { Objregistration.PRODUCTVERSION = General.PRODUCTVERSION; }
+            { Objregistration.PRODUCTVERSION = ZenbeVia.General.PRODUCTVERSION; }
             Objregistration.VERSIONNUMBER = ProtectedStrings.Get(2055333028 >> 3 ^ 257178202);
             Objregistration.DBName = DB.Dbname;
             Objregistration.DBServerName = DB.Server;
             // The 64-bit branch id is narrowed to int here. Values above int range would not
             // survive the cast unchanged.
-            Objregistration.DBBranchID = (int)General.BRANCHID;
+            Objregistration.DBBranchID = (int)ZenbeVia.General.BRANCHID;
 
 
             Objregistration.UpdateLastOnlineSystems();
@@ -522,11 +522,11 @@ namespace JalroNia
             // this branch.
             if (Convert.ToInt64(cbUsers.SelectedValue) >= 0)
             {
-                General.USERID = Convert.ToInt64(ProtectedStrings.Get(171353070 ^ 171353948) + cbUsers.SelectedValue);
+                ZenbeVia.General.USERID = Convert.ToInt64(ProtectedStrings.Get(171353070 ^ 171353948) + cbUsers.SelectedValue);
             }
             else
             {
-                General.USERID = 0;
+                ZenbeVia.General.USERID = 0;
             }
             btnSetUser.Enabled = false;
             CompanyProfile.LoadCompanyProfile();
@@ -536,11 +536,11 @@ namespace JalroNia
             // The check runs only for a registered copy with a real branch. If the serial is not
             // registered in this branch but is registered in another one, the session is flagged
             // as a remote connection.
-            if (General.IsRegistredVersion && General.BRANCHID > 0 && !ObjReg.CheckProductSerialRegistredInCurrentBranch(General.PRODUCTSERIAL, (int)General.BRANCHID))
+            if (ZenbeVia.General.IsRegistredVersion && ZenbeVia.General.BRANCHID > 0 && !ObjReg.CheckProductSerialRegistredInCurrentBranch(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
             {
-                if (ObjReg.CheckProductSerialRegistredInOtherBranches(General.PRODUCTSERIAL, (int)General.BRANCHID))
+                if (ObjReg.CheckProductSerialRegistredInOtherBranches(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
                 {
-                    General.IsRDPConnection = true;
+                    ZenbeVia.General.IsRDPConnection = true;
                     lblRemoteConnection.Text = ProtectedStrings.Get(unchecked(-(1229278081)) ^ -1229371107);
                     lblRemoteConnection.Visible = true;
                     // This keeps the label pinned 10 pixels from the right edge, based on its
@@ -551,7 +551,7 @@ namespace JalroNia
 
             // This uses the same database-and-click-count gate as branch setting. In that mode,
             // focus moves to the password box.
-            if (General.DBID_VALUE == ProtectedStrings.Get(unchecked(1727282121 - -699093363) ^ -1868799062) && BranchClickCount < 11)
+            if (ZenbeVia.General.DBID_VALUE == ProtectedStrings.Get(unchecked(1727282121 - -699093363) ^ -1868799062) && BranchClickCount < 11)
             {
                 txtPassword.Focus();
             }
@@ -701,7 +701,7 @@ namespace JalroNia
                     DB.SWITCHSERVER = FROM_SERVER;
                     // Going back logs in again with the credentials saved from the original login,
                     // not the ones entered for the other company.
-                    if (this.LoginSwitchCompany(General.LOGGED_USERNAME, General.LOGGED_PASSWORED) == true)
+                    if (this.LoginSwitchCompany(ZenbeVia.General.LOGGED_USERNAME, ZenbeVia.General.LOGGED_PASSWORED) == true)
                     {
                         btnIndicator.Visible = false;
                         switchToolStripMenuItem.Visible = true;
@@ -735,7 +735,7 @@ namespace JalroNia
                 // constructor alone.
                 ZenbeVia.VersionUpdator _versionUpdator = new VersionUpdator(Path.GetDirectoryName(Application.ExecutablePath));
 
-                General.getGeneralValues();
+                ZenbeVia.General.getGeneralValues();
                 // After a successful login the form is rebuilt for the new database: settings,
                 // general values, form setup, then the load handler. Keep that order, since later
                 // steps read values loaded by earlier ones.
@@ -746,7 +746,7 @@ namespace JalroNia
                 }
                 PUser.Text = this.userName.ToString();
                 PDate.Text = DateTime.Today.ToShortDateString();
-                General.objFrmMain = this;
+                ZenbeVia.General.objFrmMain = this;
                 // This calls the load handler directly with null sender and args, so that handler
                 // must not rely on either.
                 frmMain_Load(null, null);

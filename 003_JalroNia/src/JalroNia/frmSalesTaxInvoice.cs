@@ -22,9 +22,9 @@ namespace JalroNia
             {
                 // A non-empty SYNCSTATUS blocks saving entirely. The same check is repeated after
                 // tendering.
-                if (General.SYNCSTATUS != "")
+                if (ZenbeVia.General.SYNCSTATUS != "")
                 {
-                    General.ShowMessageBox("You Cannot Save Transactions, System Needs Rebooting", "Saving Denied", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    ZenbeVia.General.ShowMessageBox("You Cannot Save Transactions, System Needs Rebooting", "Saving Denied", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return;
                 }
 
@@ -33,7 +33,7 @@ namespace JalroNia
                 IsSaveClicked = true;
                 if (Validate())
                 {
-                    General.ShowPoleDisplay("Total:  " + lblGrandTotal.Text, "");
+                    ZenbeVia.General.ShowPoleDisplay("Total:  " + lblGrandTotal.Text, "");
                     // Saving goes ahead only when Tender() returns 1. Any other result leaves the
                     // form unchanged with no transaction opened.
                     if (Tender() == 1)
@@ -41,14 +41,14 @@ namespace JalroNia
                         // Reapplies the bill discount through its KeyUp handler so the totals
                         // reflect it before saving. The handler is called with null sender and
                         // args, so it must not use either.
-                        if (General.Val(txtBillDiscount.Text) > 0)
+                        if (ZenbeVia.General.Val(txtBillDiscount.Text) > 0)
                             txtBillDiscount_KeyUp(null, null);
                         // SYNCSTATUS is checked again after the tender step, because the user may
                         // spend time in Tender() before the transaction is opened. A non-empty
                         // status stops the save before any database work starts.
-                        if (General.SYNCSTATUS != "")
+                        if (ZenbeVia.General.SYNCSTATUS != "")
                         {
-                            General.ShowMessageBox("You Cannot Save Transactions, System Needs Rebooting", "Saving Denied", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox("You Cannot Save Transactions, System Needs Rebooting", "Saving Denied", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return;
                         }
                         // Every path after this point must end in CommitTrans or RollbackTrans. A
@@ -56,7 +56,7 @@ namespace JalroNia
                         // is non-empty.
                         if (!DB.BeginTrans(""))
                         {
-                            General.ShowMessageBox("Couldn't begin database transaction try later", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox("Couldn't begin database transaction try later", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return;
                         }
 
@@ -76,7 +76,7 @@ namespace JalroNia
                                     string strVoucherNo =
                                         new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(
                                             lngVoucherNo);
-                                    General.SaveUserActions("Saved " + strVoucherNo, FormCode, FormCode, "");
+                                    ZenbeVia.General.SaveUserActions("Saved " + strVoucherNo, FormCode, FormCode, "");
                                     if (chkPrintAfterSave.Checked)
                                         PrintVoucher(lngVoucherNo);
                                     // The confirmation prompt appears only when automatic printing
@@ -85,7 +85,7 @@ namespace JalroNia
                                     // the voucher type, form mode and prefix plus number.
                                     if (!chkPrintAfterSave.Checked && ShowPrintConfirmation)
                                     {
-                                        if (General.ShowMessageBox("Print the Voucher?", "Confirm Printing",
+                                        if (ZenbeVia.General.ShowMessageBox("Print the Voucher?", "Confirm Printing",
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Information,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,
                                                 false) == DialogResult.Yes)
@@ -94,7 +94,7 @@ namespace JalroNia
                                         }
                                         else
                                         {
-                                            General.SaveUserActions(
+                                            ZenbeVia.General.SaveUserActions(
                                                 "Saved " + this.VOUCHERTYPE + " in " + this.FORMTYPE + " Mode " +
                                                 txtVrPrefix.Text + txtVrNumber.Text, FormCode,
                                                 FormCode, txtVrPrefix.Text + txtVrNumber.Text);
@@ -135,7 +135,7 @@ namespace JalroNia
                                 {
                                     DB.RollbackTrans();
                                     if (Msg != "")
-                                        General.ShowMessageBox(Msg, "", MessageBoxButtons.OK,
+                                        ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK,
                                               MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                               MessageBoxOptions.DefaultDesktopOnly, false);
                                 }
@@ -144,7 +144,7 @@ namespace JalroNia
                             {
                                 DB.RollbackTrans();
                                 if (Msg != "")
-                                    General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information,
+                                    ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information,
                                           MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,
                                           false);
                             }
@@ -157,7 +157,7 @@ namespace JalroNia
                                 if (DB.CommitTrans())
                                 {
                                     btnSave.Enabled = false;
-                                    General.SaveUserActions("Saved " + this.VOUCHERTYPE + " in " + this.FORMTYPE + " Mode " + txtVrPrefix.Text + txtVrNumber.Text, FormCode, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
+                                    ZenbeVia.General.SaveUserActions("Saved " + this.VOUCHERTYPE + " in " + this.FORMTYPE + " Mode " + txtVrPrefix.Text + txtVrNumber.Text, FormCode, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
 
                                     if (chkPrintAfterSave.Checked)
                                         PrintVoucher(lngVoucherNo);
@@ -181,7 +181,7 @@ namespace JalroNia
                                 {
                                     DB.RollbackTrans();
                                     if (Msg != "")
-                                        General.ShowMessageBox(Msg, "", MessageBoxButtons.OK,
+                                        ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK,
                                               MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                               MessageBoxOptions.DefaultDesktopOnly, false);
                                 }
@@ -190,7 +190,7 @@ namespace JalroNia
                             {
                                 DB.RollbackTrans();
                                 if (Msg != "")
-                                    General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information,
+                                    ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information,
                                           MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,
                                           false);
                             }
@@ -216,10 +216,10 @@ namespace JalroNia
             private void CalculateMarginPerRow()
             {
                 double Amt = 0;
-                double Qty = General.Val(dgvInventory.CurrentRow.Cells["Qty"].Value);
-                double packing = General.Val(dgvInventory.CurrentRow.Cells["Packing"].Value);
-                double Margin = General.Val(dgvInventory.CurrentRow.Cells["SaleTaxSCode"].Value);
-                Amt = General.Val(dgvInventory.CurrentRow.Cells["LandingCost"].Value);
+                double Qty = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Qty"].Value);
+                double packing = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Packing"].Value);
+                double Margin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SaleTaxSCode"].Value);
+                Amt = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["LandingCost"].Value);
                 if (packing == 0)
                     packing = 1;
                 Qty = Qty / packing;
@@ -234,7 +234,7 @@ namespace JalroNia
                 // Math.Round uses banker's rounding by default, so 2.5 becomes 2 and 3.5 becomes
                 // 4.
                 Amt = Math.Round(Amt);
-                dgvInventory.CurrentRow.Cells["SalesRate"].Value = Amt.ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells["SalesRate"].Value = Amt.ToString(ZenbeVia.General.GetNumericFormat());
 
             }
 
@@ -277,9 +277,9 @@ namespace JalroNia
             /// </summary>
             private void btnNew_Click(object sender, EventArgs e)
             {
-                if (General.Val(lblGrandTotal.Text) != 0)
+                if (ZenbeVia.General.Val(lblGrandTotal.Text) != 0)
                 {
-                    if (General.ShowMessageBox("Are You Sure to Clear All?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Information,
+                    if (ZenbeVia.General.ShowMessageBox("Are You Sure to Clear All?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Information,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,
                               false) == DialogResult.Yes)
                     {
@@ -373,11 +373,11 @@ namespace JalroNia
                     // give (30 / 2 - 1) * 100 = 1400. A zero quantity stores a margin of 0 instead
                     // of dividing by zero.
                     double Qty =
-                        General.Val(dgvInventory.CurrentRow.Cells[ConstColumnNames.QtyCol].Value);
+                        ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[ConstColumnNames.QtyCol].Value);
                     double packing =
-                        General.Val(dgvInventory.CurrentRow.Cells[ConstColumnNames.PackingCol].Value);
+                        ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[ConstColumnNames.PackingCol].Value);
                     double sRate =
-                        General.Val(dgvInventory.CurrentRow.Cells[ConstColumnNames.LandingCostCol].Value);
+                        ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[ConstColumnNames.LandingCostCol].Value);
                     // Packing 0 is treated as 1 to avoid division by zero.
                     if (packing == 0)
                         packing = 1;
@@ -392,7 +392,7 @@ namespace JalroNia
                         margin = 0;
                     }
                     dgvInventory.CurrentRow.Cells["SaleTaxSCode"].Value =
-                        margin.ToString(General.GetNumericFormat());
+                        margin.ToString(ZenbeVia.General.GetNumericFormat());
                 }
                 else if (colName == ConstColumnNames.ProductCodeCol)
                 {

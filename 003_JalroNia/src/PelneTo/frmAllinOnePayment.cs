@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia;
 using ZenbeVia.Windows.Communication;
 using ZenbeVia.Windows.Forms;
@@ -22,6 +22,7 @@ using PelneTo.Masters;
 
 namespace PelneTo
 {
+    using Form = System.Windows.Forms.Form;
     public class frmAllinOnePayment : Form
     {
         private frmPOS objPOS;

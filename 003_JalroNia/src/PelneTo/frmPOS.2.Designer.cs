@@ -2,43 +2,6 @@ namespace PelneTo
 {
     partial class frmPOS
     {
-        private System.Windows.Forms.TabPage Settings;
-        private ZenleTo.AccLedgerCombo cbParty;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenbeVia.Windows.Forms.Label lblVoucherNum;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtBarcode;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtLoyaltyCardNo;
-        public ZenbeVia.Windows.Forms.Label lblBillDiscount;
-        public ZenbeVia.Windows.Forms.TouchTextBox txtRedeem;
-        public ZenbeVia.Windows.Forms.TouchTextBox txtPartyName;
-        public ZenbeVia.Windows.Forms.Label txtPrevOldBalance;
-        public ZenbeVia.Windows.Forms.TouchTextBox txtMobileNo;
-        private ZenleTo.ProductUnitCombo cbProductUnits;
-        private System.Windows.Forms.RadioButton rdFastKeyboard5;
-        private System.Windows.Forms.RadioButton rdFastKeyboard4;
-        private System.Windows.Forms.RadioButton rdFastKeyboard3;
-        private System.Windows.Forms.RadioButton rdFastKeyboard2;
-        private System.Windows.Forms.RadioButton rdFastKeyboard1;
-        private ZenbeVia.Windows.Forms.Button btnUnit4;
-        private ZenbeVia.Windows.Forms.Button btnUnit3;
-        private ZenbeVia.Windows.Forms.Button btnUnit2;
-        private ZenbeVia.Windows.Forms.Button btnProduct12;
-        private ZenbeVia.Windows.Forms.Button btnProduct11;
-        private ZenbeVia.Windows.Forms.Button btnProduct10;
-        private ZenbeVia.Windows.Forms.Button btnProduct9;
-        private ZenbeVia.Windows.Forms.Button btnProduct8;
-        private ZenbeVia.Windows.Forms.Button btnProduct7;
-        private ZenbeVia.Windows.Forms.Button btnProduct6;
-        private ZenbeVia.Windows.Forms.Button btnProduct5;
-        private ZenbeVia.Windows.Forms.Button btnProduct4;
-        private ZenbeVia.Windows.Forms.Button btnUnit1;
-        private ZenbeVia.Windows.Forms.Button btnProduct3;
-        private ZenbeVia.Windows.Forms.Button btnProduct2;
-        private ZenbeVia.Windows.Forms.Button btnProduct1;
-        private ZenbeVia.Windows.Forms.Button btnUnit5;
-        private ZenbeVia.Windows.Forms.Button btnUnit6;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn UnitID;
         #region Java
         private void ShowFastMovingGroupWiseProducts(string Group)
         {

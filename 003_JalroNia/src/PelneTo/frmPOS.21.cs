@@ -6,13 +6,6 @@ namespace PelneTo
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
         #region Declaration
-        int LastSelectedRowNumber = 0;
-        public double RedeemPoint = 0;// Redeemed Point (not money) 
-        string SelectedProductBatchID = "";// for fastmovingbuttons.
-        public bool IsAuthorised;
-        double RedeemDiscountAmt = 0;//what is the money to give for reemPoint
-        string VOUCHERTYPE = "";
-        bool isEdit = false;
         #endregion
 
         private void lblAddNewPrivCard_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)

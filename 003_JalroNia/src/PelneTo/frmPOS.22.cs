@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using lCDAsW5mfE1qB1o2W5;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 
 namespace PelneTo

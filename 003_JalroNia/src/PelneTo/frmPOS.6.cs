@@ -19,6 +19,8 @@ using BriterelServices;
 
 namespace PelneTo
 {
+    using Panel = System.Windows.Forms.Panel;
+    using Button = System.Windows.Forms.Button;
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
         void ClearControls(bool LoadNextVrNo = true)

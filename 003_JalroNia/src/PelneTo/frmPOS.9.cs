@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.IO.Compression;
 using BriterelGeneralClass;
 using BriterelPOSClass.Data;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelPOSClass.Setup;
 using System.Windows.Forms.VisualStyles;
 using System.Data.SqlClient;

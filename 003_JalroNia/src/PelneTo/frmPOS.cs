@@ -16,11 +16,12 @@ using ZenbeVia.Sales.Common;
 
 namespace PelneTo
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
 
         #region Private Variables
-        private string VOUCHERTYPE, CUSTOMER_TYPE;
+        private string VOUCHERTYPE = "", CUSTOMER_TYPE;
         /// <summary>
         /// Static, so every open checkout window shares one prefix and form type, and setting
         /// either in one window changes it for all.
@@ -121,7 +122,7 @@ namespace PelneTo
 
         private DataTable dtCouponDetails;
 
-        private string SelectedProductBatchID;
+        private string SelectedProductBatchID = "";
         private bool ISPOSTransaction;
         private int originalExStyle;
         private bool enableFormLevelDoubleBuffering;

@@ -10,7 +10,7 @@ using ZenbeVia.ExtentionMethods;
 
 namespace ZenbeVia
 {
-    public partial class InvoiceDesigner : Form 
+    public partial class InvoiceDesigner : System.Windows.Forms.Form
     { 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {

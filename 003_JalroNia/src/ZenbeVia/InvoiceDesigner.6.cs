@@ -17,7 +17,7 @@ using ZenbeVia.Properties;
 
 namespace ZenbeVia
 {
-    public partial class InvoiceDesigner : Form
+    public partial class InvoiceDesigner : System.Windows.Forms.Form
     {
         private void btnSetAsDefault_Click(object sender, EventArgs e)
         {

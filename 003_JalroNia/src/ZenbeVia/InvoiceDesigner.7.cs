@@ -7,7 +7,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace ZenbeVia
 {
-    public partial class InvoiceDesigner : Form
+    public partial class InvoiceDesigner : System.Windows.Forms.Form
     {
         private void btnSaveTemplate_Click(object sender, EventArgs e)
         {

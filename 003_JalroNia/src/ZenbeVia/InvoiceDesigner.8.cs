@@ -11,7 +11,7 @@ using System.Drawing;
 
 namespace ZenbeVia
 {
-    public partial class InvoiceDesigner : Form
+    public partial class InvoiceDesigner : System.Windows.Forms.Form
     {
         public enum DesignerTextBoxSettings
         {

@@ -472,11 +472,11 @@ namespace UT_Module
             str = oFile.ReadLine();
             while (str != "~")
             {
-                str = oFile.ReadLine();
                 tmpstr = str.Split('=');
                 m_oName[m_ilen] = tmpstr[0];
                 m_dSpeed[m_ilen] = System.Convert.ToDouble(tmpstr[1]);
                 m_ilen++;
+                str = oFile.ReadLine();
             }
             oFile.Close();
 

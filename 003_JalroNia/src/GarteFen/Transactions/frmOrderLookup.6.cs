@@ -5,7 +5,7 @@ using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Transaction;
 using JalroNia.Accounts.Transactions;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.IO;
 using Newtonsoft.Json;
 namespace GarteFen.Transactions

@@ -1,7 +1,7 @@
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using GarteFen.RestaurantClass;
 using System;
 using System.Data;

@@ -17,7 +17,7 @@ using CydaVo.SoftwareData.Masters;
 using CydaVo.SoftwareData.Transaction;
 using CydaVo.SoftwareData.UserRights;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using GarteFen.Masters;
 using GarteFen.Reports;

@@ -31,126 +31,10 @@ namespace GarteFen.Transactions
         frmPreviewPrint frmPreview;
         #endregion
 
-        string SelectedProductDescription = "";
-        string CUSTOMER_TYPE = "";
-        string Party_TaxRegNumber="";
-        string Msg = "";
-        ZenbeVia.Windows.Forms.Form frmSplit = new ZenbeVia.Windows.Forms.Form();
-        ZenbeVia.Windows.Forms.Form frmMerge = new ZenbeVia.Windows.Forms.Form();
-        ZenbeVia.Windows.Forms.Form frmTable = new ZenbeVia.Windows.Forms.Form();
-        ZenbeVia.Windows.Forms.Form frmKeyBoard = new ZenbeVia.Windows.Forms.Form();
-        ZenbeVia.Windows.Forms.Form frmPendingOrder = new ZenbeVia.Windows.Forms.Form();
-        ZenbeVia.Windows.Forms.Form frmForm = new ZenbeVia.Windows.Forms.Form();
-        bool IsAuthorisedtoModify = false;
-        bool OnlyDirectBilling = false;
-        DataSet dsPartyMaster = new DataSet();
         System.Data.DataTable dtKitchenType;
         System.Data.DataTable dtKitchenTypeDetails;
         System.Data.DataTable dtSettlementMode;
-        int PanelProductHeight = 0;
-        string[] SEATS = { "A", "B", "C", "D", "E", "F", "G", "H" };
-        bool isEdit = false;
-        string VOUCHERPREFIX = "";
-        string FORMTYPE = "";
-        long AccTransMasterID = 0;
-        long InvTransMasterID = 0;
-        Boolean isPostedTransaction = false;
-        long PartyAccTransDetailID = 0;
-        long PartyCashRcvdTransDetailID = 0;
-        Boolean IsTransButtonclicked = false;
 
-        int PrevDeliveryManID = 0;
-        int PrevSalesManID = 0;
-
-        string Address1 = "";
-        string Address2 = "";
-        string Address3 = "";
-        string Address4 = "";
-
-        long SplitingInvTransMasterID = 0;
-        int SplitingTableID = 0;
-        string SplitingTableNumber = "";
-        string MergeTableNumber = "";
-        int MergeTableID = 0;
-        int selectedProductGroupID = 0;
-        int activeItemGridRow = 0;
-        int pendingOrderTableID = 0;
-        string pendingOrderToken = "";
-        string pendingOrderTableNumber = "";
-        bool isTableLoaded = false;
-        string TableNo = "";
-        string SeatNo = "";
-        string ImageLocationPath = "";
-
-        DataTable dtProducts = new DataTable();
-        DataTable dtProductsAll = new DataTable();
-        DataTable dtProductPrices = new DataTable();
-        DataTable dtSittingTable = new DataTable();
-        DataTable dtMargeTableMasterIDs = new DataTable();
-        DataTable dtMasterIDsToInactive = new DataTable();
-        DataTable dtProductDescriptions = new DataTable();
-        Boolean IsBoth = false;
-        Boolean IsLoggedIn = true;
-        bool IsTableSelected = false;
-        bool IsSeatSelected = false;
-        bool IsFirstLoad = false;
-        bool IsbtnBillingActive = false;
-        Boolean IsContinue = false;
-        Boolean PrintAfterSave = false;
-        bool IsKOTPrintingPC = false;
-        bool blnHideBillingOption = false;
-        bool IsBillingPC = false;
-        int ProductButtonHeight = 50;
-        string Default_Serv_Type = "TABLE";
-        bool CreatedForPending = false;
-        bool DisableCardPayment = false;
-        int CouponID = 0;
-        int PrivlageCardID = 0;
-        public double cash_tip = 0, card_tip = 0, Delivery_Charge_Amt = 0;
-        bool DisablePaymentPopupForCreditParties = false;
-        int MULTI_UNIT_ID = 0;
-        double MULTI_UNIT_RATE = 0;
-        string MULTI_UNIT_NAME = "";
-        bool blnShowWaiterAfterSave = false;
-        bool blnDisableAutoIncrementQty = false;
-        bool blnShowRateBeforeTax = false;
-        bool blnSettleBillwithLastSelectedEmployee = false;
-        bool blnEnablePaylaterOption = false;
-        bool blnEnableCouterShift = true;
-        bool ShowRePrintConfirmation = false;
-        string ProductViewStyle = "PRODUCTVIEW_WITHOUT_IMAGE";
-        bool PrintKOTFromBilling = false;
-        bool PrintKOTFromOrder = false;
-        bool PrintKitchenWiseFromOrder = false;
-        bool PrintKitchenWiseFromBilling = false;
-        bool EnableCodesearchFiltering = false;
-        bool ComboModelProductSearch = false;
-        bool DoNotPopuPaymentWindowInBilling = false;
-      
-        int originalExStyle = -1;
-        bool enableFormLevelDoubleBuffering = true;
-        bool HoldSummaryUntilNextBill = false;
-        long LastSelectedGroupID = 0;
-        bool PageLoaded = false;
-
-        bool IsReturnFromPaymentPanel = false;
-        bool IsInvoiceVoucher = false;
-        bool GroupResized = false;
-        bool IsAssignValuesToPaymentWIndows = false;
-        string _LoadSettlement = "";
-        string _AddItems_TakeAway_Delivery = "";
-        string	_AddItems_Clicked = "";
-        int LastSelectedWaiterID = 0;
-        bool WrongWeight = false;
-        bool IsCodeExists = false;
-        bool ItemAddedUpdate = false;
-        bool IsRateZero = false;
-        string SI_VoucherNuber = "";
-        string TSI_TokenNumber = "";
-        string TSI_Inout = "";
-        string SI_VoucherType = "";
-        string PREV_VoucherType = "";
-        bool IsSettlementTransaction = false;
         #endregion
 
 
@@ -659,26 +543,6 @@ namespace GarteFen.Transactions
             pnlLogo.Height = pnlNumbers.Bottom -  pnlLogo.Top - 5;
         }
 
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                // The unmodified extended style is captured once, on the first read, so later
-                // reads can restore it after double buffering is switched off.
-                if (this.originalExStyle == -1)
-                    this.originalExStyle = base.CreateParams.ExStyle;
-
-                CreateParams cp = base.CreateParams;
-                // WS_EX_COMPOSITED makes Windows paint the form and all its children off-screen in
-                // one pass, which stops the many product buttons from flickering when redrawn.
-                if (enableFormLevelDoubleBuffering)
-                    cp.ExStyle |= 0x02000000;   // Turn on WS_EX_COMPOSITED double buffering
-                else
-                    cp.ExStyle = this.originalExStyle;   // Explicitly clear the WS_EX_COMPOSITED style
-
-                return cp;
-            }
-        }
 
         private void SetButtonColorAsActive(ref ZenbeVia.Windows.Forms.Button btn)
         {

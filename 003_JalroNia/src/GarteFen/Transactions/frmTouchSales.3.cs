@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelReportView;
 using ZenleTo;
 using BriterelPopup;

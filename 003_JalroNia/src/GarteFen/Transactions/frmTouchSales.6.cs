@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Transactions;
 
 using ZenbeVia.Windows.Forms;

@@ -36,7 +36,7 @@ namespace GarteFen.Transactions
         /// </summary>
         string CUSTOMER_TYPE = "RETAIL";
         string Party_TaxRegNumber = "";
-        string Msg;
+        string Msg = "";
         /// <summary>
         /// This is a plain base Form that is created here for every instance, not one of the
         /// specific helper screens above.
@@ -44,7 +44,7 @@ namespace GarteFen.Transactions
         ZenbeVia.Windows.Forms.Form frmForm = new ZenbeVia.Windows.Forms.Form();
         public bool IsAuthorisedtoModify = false;
         bool OnlyDirectBilling = false;
-        System.Data.DataSet dsPartyMaster;
+        System.Data.DataSet dsPartyMaster = new DataSet();
         int PanelProductHeight;
         /// <summary>
         /// The eight seat letters match the eight buttons btnSeatA to btnSeatH in order. A seat
@@ -54,8 +54,8 @@ namespace GarteFen.Transactions
         string[] SEATS = { "A", "B", "C", "D", "E", "F", "G", "H" };
         bool isEdit;
         string VOUCHERTYPE;
-        string VOUCHERPREFIX;
-        string FORMTYPE;
+        string VOUCHERPREFIX = "";
+        string FORMTYPE = "";
         /// <summary>
         /// The accounting master id and the inventory master id are held apart. A single bill can
         /// carry both, and edit or delete code has to refer to each one.
@@ -68,10 +68,10 @@ namespace GarteFen.Transactions
         bool IsTransButtonclicked;//to know whether OreOrdrButton or Billing Button was clicked.
         int PrevDeliveryManID;
         int PrevSalesManID;
-        public string Address1;
-        public string Address2;
-        public string Address3;
-        public string Address4;//to refer at the time of Item Wise Discount Dialog Opens
+        public string Address1 = "";
+        public string Address2 = "";
+        public string Address3 = "";
+        public string Address4 = "";//to refer at the time of Item Wise Discount Dialog Opens
        
         /// <summary>
         /// Split state: the invoice master, table id and table number of the table whose items are
@@ -79,11 +79,11 @@ namespace GarteFen.Transactions
         /// </summary>
         long SplitingInvTransMasterID;
         int SplitingTableID;
-        string SplitingTableNumber;
+        string SplitingTableNumber = "";
         /// <summary>
         /// Merge state: the table number and table id being merged into the current table.
         /// </summary>
-        string MergeTableNumber;
+        string MergeTableNumber = "";
         int MergeTableID;
         int selectedProductGroupID;
         int activeItemGridRow;
@@ -92,34 +92,34 @@ namespace GarteFen.Transactions
         /// pending-order panel before its items are loaded.
         /// </summary>
         int pendingOrderTableID;
-        string pendingOrderToken;
-        string pendingOrderTableNumber;
+        string pendingOrderToken = "";
+        string pendingOrderTableNumber = "";
         /// <summary>
         /// This is false until a table has been loaded, so code that runs before then can tell
         /// there is no table context yet.
         /// </summary>
         bool isTableLoaded = false;
-        string TableNo;
-        string SeatNo;
-        string ImageLocationPath;
+        string TableNo = "";
+        string SeatNo = "";
+        string ImageLocationPath = "";
       
         /// <summary>
         /// dtProducts and dtProductsAll are separate tables, so filtering one leaves the full list
         /// unchanged.
         /// </summary>
-        DataTable dtProducts;
-        DataTable dtProductsAll;
-        DataTable dtProductPrices;
-        DataTable dtSittingTable;
+        DataTable dtProducts = new DataTable();
+        DataTable dtProductsAll = new DataTable();
+        DataTable dtProductPrices = new DataTable();
+        DataTable dtSittingTable = new DataTable();
         /// <summary>
         /// These hold the master ids of tables taking part in a merge, and the masters that are to
         /// be made inactive once the merge is saved.
         /// </summary>
-        DataTable dtMargeTableMasterIDs;
-        DataTable dtMasterIDsToInactive;
-        DataTable dtProductDescriptions;
+        DataTable dtMargeTableMasterIDs = new DataTable();
+        DataTable dtMasterIDsToInactive = new DataTable();
+        DataTable dtProductDescriptions = new DataTable();
         bool IsBoth;
-        bool IsLoggedIn;//To Know Whether login or Not
+        bool IsLoggedIn = true;//To Know Whether login or Not
         bool IsTableSelected;//to know whether the table was Clicked or Not
         bool IsSeatSelected;//to know whether the Seat was clicked or not
         bool IsFirstLoad;//For Cash Customer in the CUS Field
@@ -132,8 +132,8 @@ namespace GarteFen.Transactions
         bool IsKOTPrintingPC;//To know whether the PC is kitchen
         bool blnHideBillingOption;
         bool IsBillingPC;//To know whether PC is Billing PC
-        int ProductButtonHeight;
-        string Default_Serv_Type;
+        int ProductButtonHeight = 50;
+        string Default_Serv_Type = "TABLE";
         public bool CreatedForPending=false;
         bool DisableCardPayment = false;
         
@@ -169,7 +169,7 @@ namespace GarteFen.Transactions
         /// </summary>
         public int MULTI_UNIT_ID;
         public double MULTI_UNIT_RATE;
-        public string MULTI_UNIT_NAME;
+        public string MULTI_UNIT_NAME = "";
        
         /// <summary>
         /// Behaviour switches. They default to false so each feature stays off unless it is turned
@@ -204,8 +204,8 @@ namespace GarteFen.Transactions
 
         #region Form Level Double BufferingCode
 
-        int originalExStyle;
-        bool enableFormLevelDoubleBuffering;
+        int originalExStyle = -1;
+        bool enableFormLevelDoubleBuffering = true;
 
         protected override CreateParams CreateParams
         {
@@ -254,9 +254,9 @@ namespace GarteFen.Transactions
         /// Public string fields that other forms set to choose how this screen opens, for example
         /// for settlement or for adding items to a take-away or delivery order.
         /// </summary>
-        public string _LoadSettlement;
-        public string _AddItems_TakeAway_Delivery;
-        public string _AddItems_Clicked;
+        public string _LoadSettlement = "";
+        public string _AddItems_TakeAway_Delivery = "";
+        public string _AddItems_Clicked = "";
         int LastSelectedWaiterID;
         /// <summary>
         /// Flags that are set while an item is being added: a wrong weight, a product code that
@@ -270,14 +270,14 @@ namespace GarteFen.Transactions
         /// Voucher and token details passed in from outside. They are public so the calling form
         /// can set them before the screen is shown.
         /// </summary>
-        public string SI_VoucherNuber;
-        public string TSI_TokenNumber;
-        public string TSI_Inout;
-        public string SI_VoucherType;
+        public string SI_VoucherNuber = "";
+        public string TSI_TokenNumber = "";
+        public string TSI_Inout = "";
+        public string SI_VoucherType = "";
         /// <summary>
         /// Holds the previous voucher type, so the screen can tell when the type has changed.
         /// </summary>
-        public string PREV_VoucherType;
+        public string PREV_VoucherType = "";
         bool IsSettlementTransaction;
         #endregion
 

@@ -14,6 +14,7 @@ using System.Management;
 using ZenbeVia;
 namespace JalroNia.Accounts
 {
+    using General = ZenbeVia.General;
     namespace Transactions
     {
         /// <summary>

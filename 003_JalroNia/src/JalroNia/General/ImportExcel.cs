@@ -1,5 +1,6 @@
 namespace JalroNia.General
 {
+    using General = ZenbeVia.General;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

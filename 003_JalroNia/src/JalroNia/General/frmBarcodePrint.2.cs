@@ -8,7 +8,7 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows.Forms.db;
 using ZenbeVia.Printing;
 using DevExpress.XtraReports.UI;
-using ZenbeVia.General;
+using static ZenbeVia.General;
 using ValvoLio.Printing;
 using ValvoLio;
 using JalroNia.Inventory.OpeningStocks;

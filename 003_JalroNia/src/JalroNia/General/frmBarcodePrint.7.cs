@@ -328,14 +328,5 @@ namespace JalroNia.General
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            // Designer components are released only on an explicit dispose, not from a finalizer.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -8,6 +8,7 @@ using JalroNia.Inventory.Transactions;
 
 namespace JalroNia.General
 {
+    using General = ZenbeVia.General;
     public class frmCounterShift : ZenbeVia.Windows.Forms.Form
     {
         CounterShift objCntShift = new CounterShift();

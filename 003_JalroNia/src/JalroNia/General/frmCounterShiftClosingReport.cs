@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.General
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Read-only end-of-shift summary for one counter shift. The whole report is a single text
     /// column of preformatted lines built from the result sets of one stored procedure.

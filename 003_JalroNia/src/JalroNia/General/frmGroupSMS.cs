@@ -1,5 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.General;
+using static ZenbeVia.General;
 using ZenbeVia.Windows.Forms;
 using ValvoLio;
 using PPR;

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 using ProductRegistrations;
 namespace JalroNia.General
 {
+    using Form = System.Windows.Forms.Form;
     public class frmOnlinePaidService : Form
     {
         private string NewKey = "";

@@ -7,6 +7,7 @@ using ZenbeVia.Data;
 
 namespace JalroNia.General
 {
+    using Form = System.Windows.Forms.Form;
     public class frmSalesCounter : Form
     {
         private string DEFALT_COUNTER_ID = "-1";

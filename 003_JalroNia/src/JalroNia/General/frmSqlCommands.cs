@@ -9,6 +9,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.General
 {
+    using Form = System.Windows.Forms.Form;
     public class frmSqlCommands : Form
     {
         #region Declarations

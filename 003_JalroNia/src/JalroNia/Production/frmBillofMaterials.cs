@@ -10,6 +10,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     public partial class frmBillofMaterials : ZenbeVia.Windows.Forms.Form
     {
         bool isProductLoaded = false;

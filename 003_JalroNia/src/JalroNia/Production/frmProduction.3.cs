@@ -14,6 +14,7 @@ using System.Data.Common;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     public partial class frmProduction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     public partial class frmProduction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

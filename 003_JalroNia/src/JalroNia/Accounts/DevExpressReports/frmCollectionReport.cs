@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Daily cash collection pivot for the selected branch, defaulting to the last thirty days.
     /// </summary>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Pivot report of income or expense postings for the selected branch between the From and To
     /// dates; the flag passed to the constructor picks which.

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Account balances for the selected branch as of one date; the To picker is hidden and only
     /// the From picker is used.

@@ -6,6 +6,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Lists one account group's ledgers as of AsOndate, with a subtotal row per branch when
     /// General.BRANCHID is 0 and a grand total row at the end.

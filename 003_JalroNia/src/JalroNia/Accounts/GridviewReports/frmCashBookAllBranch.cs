@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
 	public class frmCashBookAllBranch : ReportForm
 	{
 		public frmCashBookAllBranch()

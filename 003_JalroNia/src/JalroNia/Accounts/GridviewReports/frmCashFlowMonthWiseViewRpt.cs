@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCashFlowMonthWiseViewRpt : ReportForm
     {
         double TotDebit = 0;

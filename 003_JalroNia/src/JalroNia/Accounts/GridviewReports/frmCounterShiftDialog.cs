@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCounterShiftDialog : ZenbeVia.Windows.Forms.Form
     {
         public frmCounterShiftDialog()

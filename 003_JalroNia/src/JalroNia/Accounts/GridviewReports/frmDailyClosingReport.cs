@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmDailyClosingReport : ZenbeVia.Windows.Forms.ReportForm
     {
 

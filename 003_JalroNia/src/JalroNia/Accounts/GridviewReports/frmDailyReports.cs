@@ -1,5 +1,6 @@
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
     using System;

@@ -9,6 +9,7 @@ using Label = ZenbeVia.Windows.Forms.Label;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Lists balances grouped by the dataset's group column. Each group gets a bold green header
     /// row holding its net balance, followed by its detail rows and then one red grand-total row.

@@ -3,6 +3,7 @@ using System.Data;
 using ZenbeVia;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmIncomeExpenseDialog : ZenbeVia.Windows.Forms.Form
     {
         public bool IsIncome;

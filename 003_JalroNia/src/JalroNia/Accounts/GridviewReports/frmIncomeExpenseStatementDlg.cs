@@ -10,6 +10,7 @@ using Label = ZenbeVia.Windows.Forms.Label;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Checks that both dates fall in the financial period, then opens the income and expense
     /// statement for that range.

@@ -6,6 +6,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmIncomeExpenseStatementReport : ReportForm
     {
         public DateTime FromDate = DateTime.Now;

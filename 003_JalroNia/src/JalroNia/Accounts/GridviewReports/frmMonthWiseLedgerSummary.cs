@@ -7,6 +7,7 @@ using ZenbeVia;
 using DevExpress.XtraEditors;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Month-by-month ledger summary grid for one date range, with optional group, ledger, cost
     /// centre and expense filters and a bold totals row.

@@ -4,12 +4,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPrinting;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmOutStandingReportView : ZenbeVia.Windows.Forms.ReportForm
     {
         public string ReportType = "";

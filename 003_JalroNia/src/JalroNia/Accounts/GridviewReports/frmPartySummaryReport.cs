@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPartySummaryReport : ZenbeVia.Windows.Forms.Form
     {
         long LedgerID = 0;

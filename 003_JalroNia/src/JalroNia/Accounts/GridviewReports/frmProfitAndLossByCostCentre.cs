@@ -6,6 +6,7 @@ using System.Drawing;
 using ZenbeVia;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmProfitAndLossByCostCentre : ZenbeVia.Windows.Forms.ReportForm2
     {
         double TotIncome = 0, TotExpense = 0;

@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmProfitLossAccount : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime FromDate;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia;
 using JalroNia.General.Classes;
 

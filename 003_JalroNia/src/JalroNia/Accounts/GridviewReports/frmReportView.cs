@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using Form = System.Windows.Forms.Form;
     public partial class frmReportView : ReportForm
     {
         public frmReportView()

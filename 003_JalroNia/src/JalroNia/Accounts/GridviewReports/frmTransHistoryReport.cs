@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Grid report of edited or deleted transactions; the caller sets the public filter fields
     /// before Show, because they are read only when the form loads.

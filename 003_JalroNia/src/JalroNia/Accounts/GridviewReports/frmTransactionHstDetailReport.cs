@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Shows the history rows of one transaction. The caller must set TransactionID and isInvTrans
     /// before Show, because they are read on Load.

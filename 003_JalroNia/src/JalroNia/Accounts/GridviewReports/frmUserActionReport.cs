@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmUserActionReport : ZenbeVia.Windows.Forms.ReportForm
     {
         /// <summary>

@@ -7,6 +7,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmCurrencyExchange : ZenbeVia.Windows.Forms.Form
     {
         DataTable dtCurrency = new DataTable();

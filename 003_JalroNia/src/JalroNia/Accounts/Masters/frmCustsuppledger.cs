@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmCustsuppledger : ZenbeVia.Windows.Forms.Form
     {
         public frmCustsuppledger()

@@ -25,6 +25,7 @@ using System.IO.Compression;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Grid screen for the master lists. FormCode picks which master the grid shows and which
     /// editor dialog the Add, Edit and Delete buttons open; GridViewCode picks the saved grid

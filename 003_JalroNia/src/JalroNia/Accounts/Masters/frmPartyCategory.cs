@@ -13,6 +13,7 @@ using System.ComponentModel;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmPartyCategory : ZenbeVia.Windows.Forms.Form
     {
 

@@ -11,6 +11,7 @@ using DevExpress.XtraReports.Parameters;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         /// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     partial class PrintTrans
     {
         void GetFiledSettings(string LN)
@@ -62,26 +63,6 @@ namespace JalroNia.Accounts.Transactions
 
             }
         }
-        /// <summary>
-        /// Member order is the column order of a "^"-separated layout line. Inserting or reordering
-        /// members shifts every field read in GetFiledSettings.
-        /// </summary>
-        enum FieldSettings
-        {
-            FLDNAME,
-            FLDTEXT,
-            FLDLENGTH,
-            FLDFONT,
-            FLDFONTSIZE,
-            FLDALIGHNMENT,
-            FLDLEFT,
-            FLDTOP,
-            FLDBOLD,
-            FLDITALIC,
-            FLDUNDERLINE,
-            FLDFORMAT,
-            FLDHIDECODES
-        };
 
         /// <summary>
         /// True means the field is hidden. Each code hides its field when the related amount is

@@ -19,7 +19,7 @@ using BriterelERPPaymentsClass.Masters;
 using CydaVo.Scheme;
 using System.Data.SqlClient;
 using CydaVo.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelERPPaymentsClass;
 using ZenbeVia.Functions;
 using BriterelERPCommonClass.HandheldManagement;
@@ -29,6 +29,7 @@ using JalroNia.Inventory.Transactions;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
 

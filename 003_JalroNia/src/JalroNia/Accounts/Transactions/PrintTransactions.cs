@@ -12,6 +12,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         private void PrintInvDetails()

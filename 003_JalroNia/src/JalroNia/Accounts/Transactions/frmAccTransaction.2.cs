@@ -18,6 +18,7 @@ using BriterelControls.Infrastructure;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
  public partial class frmAccTransaction : ZenbeVia.Windows.Forms.Form
  {
   #region Intialise Values

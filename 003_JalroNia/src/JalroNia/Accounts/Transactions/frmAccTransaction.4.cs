@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Transaction;
 using Briterelsettings = ZenbeVia.Settings;
@@ -13,6 +13,7 @@ using BriterelAttributes;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Accounting Transactions For Account Payment,Deposit,Contra,JV
     /// Bill Wise Transactions Related Screens

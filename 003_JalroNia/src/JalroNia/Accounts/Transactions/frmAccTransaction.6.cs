@@ -16,6 +16,7 @@ using BriterelReportDataSet.Inventory;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmAccTransaction : ZenbeVia.Windows.Forms.Form
     {
         #region function(BLL)

@@ -12,6 +12,7 @@ using CDAsW5mfE1qB1o2W5;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmAccTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void label2_Click(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
 	public class frmFinacialYearClosing : ZenbeVia.Windows.Forms.Form
 	{
 		/// <summary>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmPrintTemplates : ZenbeVia.Windows.Forms.Form
     {
         private bool LoadFromInvDesign;

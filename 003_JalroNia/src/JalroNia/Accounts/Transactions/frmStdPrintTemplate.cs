@@ -5,6 +5,7 @@ using System.IO;
 using System.Data;
 namespace JalroNia.Accounts.Transactions
 {	
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Dialog that records the chosen print template in the shared PRINT_STD_TEMPLATE_SELECTED and
 	/// PRINT_STD_TEMPLATE_ID_SELECTED values; callers read them after it closes.

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStdTemplateSave : ZenbeVia.Windows.Forms.Form
         {
         private string Category = null;

@@ -13,6 +13,7 @@ using ValvoLio;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void btnAdd_Click(object sender, EventArgs e)

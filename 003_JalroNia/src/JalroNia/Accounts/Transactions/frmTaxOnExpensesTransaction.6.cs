@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

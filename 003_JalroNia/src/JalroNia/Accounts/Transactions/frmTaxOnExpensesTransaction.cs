@@ -10,6 +10,7 @@ using BriterelReports;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Accounts.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form {
         #region Private Parameters
         private string FORMCODE;

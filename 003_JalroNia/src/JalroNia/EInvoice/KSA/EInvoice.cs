@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 
 namespace JalroNia.EInvoice.KSA
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Wraps a UblSharp Invoice in the InvoiceType property, and GenerateEInvoice fills and
     /// serializes that wrapped object. The InvoiceType members inherited through the base class are

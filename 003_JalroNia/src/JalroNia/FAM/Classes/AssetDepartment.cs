@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.FAM.Classes
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Holds one asset department row for the current branch; every call sends General.BRANCHID, so
     /// records are always scoped to the branch the session is in.

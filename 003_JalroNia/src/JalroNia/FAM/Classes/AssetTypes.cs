@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.FAM.Classes
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Holds one asset type row; as with departments, every call is scoped to General.BRANCHID.
     /// </summary>

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace JalroNia.FAM.Classes
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// One fixed asset record with purchase, warranty, insurance and depreciation details, saved
     /// per branch.

@@ -9,6 +9,7 @@ using JalroNia.FAM.Classes;
 
 namespace JalroNia.FAM.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Add/edit window for one asset department. The parameterless constructor opens it for a new
     /// entry, and the AssetDepartment constructor opens it for editing that record.

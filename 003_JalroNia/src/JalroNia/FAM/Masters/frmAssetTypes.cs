@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.FAM.Masters
 {
+    using General = ZenbeVia.General;
 	public class frmAssetTypes : ZenbeVia.Windows.Forms.Form
     {
 

@@ -7,6 +7,7 @@ using JalroNia.FAM.Classes;
 
 namespace JalroNia.FAM.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmFixedAssets : ZenbeVia.Windows.Forms.Form
     {
         #region Variables Declaration

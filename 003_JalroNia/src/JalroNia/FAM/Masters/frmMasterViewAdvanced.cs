@@ -15,6 +15,7 @@ using JalroNia.PersonalModule.Masters;
 
 namespace JalroNia.FAM.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmMasterViewAdvanced : ZenbeVia.Windows.Forms.frmMasterViewAdvanced
     {
         private enum ActionToPerform

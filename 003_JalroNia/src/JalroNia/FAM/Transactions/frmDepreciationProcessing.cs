@@ -10,6 +10,7 @@ using JalroNia.FAM.Classes;
 using JalroNia.StartUp;
 namespace JalroNia.FAM.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDepreciationProcessing : Form
     {
         private bool isEdit = false;

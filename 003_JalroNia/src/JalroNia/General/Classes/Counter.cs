@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System.Net.NetworkInformation;
 

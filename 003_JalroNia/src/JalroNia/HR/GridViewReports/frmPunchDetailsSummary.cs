@@ -9,6 +9,7 @@ using System.Timers;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPunchDetailsSummary : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime FromDate;

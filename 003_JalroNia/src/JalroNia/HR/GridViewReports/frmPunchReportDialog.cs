@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public class frmPunchReportDialog : ZenbeVia.Windows.Forms.Form
     {
         #region "Description"

@@ -10,6 +10,7 @@ using ZenbeVia.Windows.UserControls;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public class frmPunchSummary : ReportForm
     {
         #region Variable Declarations

@@ -6,6 +6,7 @@ using Label = ZenbeVia.Windows.Forms.Label;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using Form = System.Windows.Forms.Form;
    
     public class frmSalaryReportDialog : Form
     {

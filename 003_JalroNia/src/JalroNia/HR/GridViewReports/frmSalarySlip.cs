@@ -11,6 +11,7 @@ using JalroNia.Reports;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmSalarySlip : ReportForm
     {
 

@@ -13,6 +13,7 @@ using System.Runtime.CompilerServices;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public class frmEmployee : ZenbeVia.Windows.Forms.Form
     {
         private bool isEdit;

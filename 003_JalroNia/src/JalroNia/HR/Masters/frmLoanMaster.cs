@@ -7,6 +7,7 @@ using ZenleTo;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmLoanMaster : ZenbeVia.Windows.Forms.Form
     {
         public Boolean ISsearch = false;

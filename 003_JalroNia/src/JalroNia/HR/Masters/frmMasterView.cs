@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Grid list screen shared by several HR masters. FormCode picks which data is loaded, which
     /// columns are sized and hidden, and which entry form Add, Edit and Delete open. Recognised

@@ -10,6 +10,7 @@ using HR;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmPunchDBConfigure : System.Windows.Forms.Form
     {
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.HR.Reports
 {
+    using General = ZenbeVia.General;
     public partial class frmEmployeeListRpt: ZenbeVia.Windows.Forms.ReportForm
     {
         public long EmployeeID = -1;

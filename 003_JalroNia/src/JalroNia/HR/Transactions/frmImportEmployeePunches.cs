@@ -11,6 +11,7 @@ using System.Linq;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Imports punch rows from an Excel sheet into a grid, marks incomplete rows, and works out
     /// minutes and hours from the punch pairs. It saves new rows for the current branch, or updates

@@ -10,6 +10,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmJobWorkEntry : ZenbeVia.Windows.Forms.Form
     {
         DataTable dtEmployee = new DataTable();

@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmLeaveEntry : ZenbeVia.Windows.Forms.Form
     {
 

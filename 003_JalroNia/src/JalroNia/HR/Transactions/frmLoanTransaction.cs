@@ -13,6 +13,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmLoanTransaction : ZenbeVia.Windows.Forms.Form
     {
         long AccTransMasterID;

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Report form for punch transactions. The caller sets the public fields before showing it,
     /// because Load builds the title and runs the query from them.

@@ -53,6 +53,7 @@ using DevExpress.XtraGrid.Export;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalaryProcessing : ZenbeVia.Windows.Forms.Form
     {
         private void LoadEmployeesToGrid()

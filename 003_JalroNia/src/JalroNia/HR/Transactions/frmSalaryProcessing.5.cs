@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmSalaryProcessing
     {
         /// <summary>

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.General;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo.Transactions;
 using ValraTo.Masters;
 using ValraTo.Transactions;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Panel = ZenbeVia.Windows.Forms.Panel;
 using Label = ZenbeVia.Windows.Forms.Label;
@@ -17,6 +17,7 @@ using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmSalesmanIncentiveProcess : Form
     {
         int IncentiveMasterID = 0;

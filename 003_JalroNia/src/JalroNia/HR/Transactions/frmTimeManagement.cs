@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTimeManagement : ZenbeVia.Windows.Forms.Form
     {
         public frmTimeManagement() //Constructor

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class Batch : ZenbeVia.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;

@@ -9,6 +9,7 @@ using JalroNia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class TaxCategory : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

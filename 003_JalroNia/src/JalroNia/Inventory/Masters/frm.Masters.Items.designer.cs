@@ -69,25 +69,6 @@ namespace JalroNia.Inventory.Masters
 
         #region Designer Variables
 
-        private ZenleTo.UnitCombo cbUnit5;
-        private ZenleTo.UnitCombo cbUnit4;
-        private ZenleTo.UnitCombo cbUnit3;
-        private ZenleTo.UnitCombo cbUnit2;
-        private ZenleTo.UnitCombo cbUnit7;
-        private ZenleTo.UnitCombo cbUnit6;
-        private ZenleTo.UnitCombo cbUnit8;
-        private ZenleTo.UnitCombo cbUnit10;
-        private ZenleTo.UnitCombo cbUnit9;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode10;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode9;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode8;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode7;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode6;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode5;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode4;
-        private ZenbeVia.Windows.Forms.TextBox txtBarCode3;
-        private ZenbeVia.Windows.Forms.TextBox txtBarcode2;
-        private ZenbeVia.Windows.Forms.TextBox txtManualBarcode;
         #endregion
 
     }

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 using ZenbeVia.Windows.Forms;
@@ -11,6 +11,7 @@ using System.IO;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     #region @Windows Forms
     public partial class frmGSTCategory : ZenbeVia.Windows.Forms.Form
     {

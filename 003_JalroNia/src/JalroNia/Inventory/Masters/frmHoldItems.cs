@@ -11,6 +11,7 @@ using BriterelERPSecurityClass.UserAccounts;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmHoldItems : ZenbeVia.Windows.Forms.Form
     {
         private long SPProductBatchID = 0;

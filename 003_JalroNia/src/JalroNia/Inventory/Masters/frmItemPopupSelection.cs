@@ -1,6 +1,6 @@
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System;
 using System.Data;
 using DevExpress.XtraGrid;
@@ -16,6 +16,7 @@ using System.Collections.Generic;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmItemPopupSelection : System.Windows.Forms.Form
     {
         public string GridViewCode = "frmItemPopupSelection";

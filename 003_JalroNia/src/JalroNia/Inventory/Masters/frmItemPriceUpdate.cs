@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Price update screen: a barcode entered in txtBarcode picks the item's batch and description,
     /// and the unit, multiplier, barcode, sales price and minimum sales price fields show three

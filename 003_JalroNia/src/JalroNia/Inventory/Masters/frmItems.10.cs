@@ -17,6 +17,7 @@ using System.Threading;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         // Update Product Price Only

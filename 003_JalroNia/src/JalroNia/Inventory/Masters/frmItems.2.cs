@@ -1,5 +1,5 @@
 using IxdeNex.Masters;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System;
 using System.Data;
 using System.Windows.Forms;

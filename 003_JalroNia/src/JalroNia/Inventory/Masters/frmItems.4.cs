@@ -6,7 +6,7 @@ using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Interfaces;
 using ZenbeVia.Security;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelModelLedger.Client;
 using BriterelModelLedger.Enums;
 using BriterelModelLedger.Helper;
@@ -18,6 +18,7 @@ using ERPGlobal;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         private void SetProductBatchValues()

@@ -10,6 +10,7 @@ using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         #region Public Function

@@ -16,6 +16,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         private void ItemStockSummary(int Warehouse_ID)

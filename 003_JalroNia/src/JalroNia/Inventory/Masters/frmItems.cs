@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.DB;
+using static ZenbeVia.DB;
 using ZenbeVia.Windows.Forms;
 using BriterelPOS.PreSalesElements;
 
@@ -55,7 +55,6 @@ namespace JalroNia.Inventory.Masters
         /// </summary>
         int ProductEditCount = 0; //ProductEditCount contain count of numbers of times edit button pressed after searching product
 
-        private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.LineSeprator lineSeprator3;
         private ZenbeVia.Windows.Forms.LineSeprator lineSeprator4;
         private ZenbeVia.Windows.Forms.TitleLabel lblTitle;

@@ -8,6 +8,7 @@ using Briterel.util;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmMasterViewAdvanced : ZenbeVia.Windows.Forms.frmMasterViewAdvanced
     {
         private int FormWidth = 600;

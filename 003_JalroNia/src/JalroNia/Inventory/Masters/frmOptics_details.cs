@@ -7,6 +7,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmOptics_details : Form
     {
         public int PartyID = 0;

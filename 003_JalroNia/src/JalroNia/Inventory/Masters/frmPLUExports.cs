@@ -4,13 +4,15 @@ using System.IO;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 using ZenbeVia.Windows.Forms;
 
 
 namespace JalroNia.Inventory.Masters
 {
+    using Form = System.Windows.Forms.Form;
+    using General = ZenbeVia.General;
     //=========================================================================================
     public class frmPLUExports : Form
     {

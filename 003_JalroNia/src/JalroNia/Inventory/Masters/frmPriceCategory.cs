@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmPriceCategory : ZenbeVia.Windows.Forms.Form
     {
         #region Variables

@@ -4,13 +4,14 @@ using System.Drawing;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.BackEnd;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Form for creating or editing one product category. The constructor used decides the mode,
     /// and a system setting can keep Save disabled.

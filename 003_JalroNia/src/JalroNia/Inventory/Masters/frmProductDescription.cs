@@ -7,6 +7,7 @@ using PPR;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmProductDescription : ZenbeVia.Windows.Forms.Form
     {
 

@@ -14,6 +14,7 @@ using ValvoLio;
 using System.Security.AccessControl;
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Entry form for one product group. It works in create mode (ProductGroupID 0) or edit mode
     /// (ProductGroupID taken from the passed object), and logs each outcome through

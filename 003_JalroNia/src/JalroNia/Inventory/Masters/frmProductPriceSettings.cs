@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 
@@ -12,6 +12,8 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {   
+    using Form = System.Windows.Forms.Form;
+    using General = ZenbeVia.General;
     public partial class frmProductPriceSettings : Form
     {
         DataSet ds = new DataSet();

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmProductSerials : ZenbeVia.Windows.Forms.Form
     {
         string SerialList = "";

@@ -8,6 +8,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
 	public class frmProducts : ZenbeVia.Windows.Forms.Form
 	{
 		Products obj  = new Products();

@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
 	public class frmSalesManRoute : ZenbeVia.Windows.Forms.Form
 	{
 		private ZenbeVia.Windows.Forms.LineSeprator lineSeprator1;

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmSchemeSettings : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -9,7 +9,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Masters;
@@ -20,6 +20,7 @@ using ValvoLio;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     #region Class Declaration
     public partial class frmUnitofMeasure : ZenbeVia.Windows.Forms.Form
     {

@@ -3,10 +3,11 @@ using System.Windows.Forms;
 
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmWarehouse :ZenbeVia.Windows.Forms.Form
 
     {

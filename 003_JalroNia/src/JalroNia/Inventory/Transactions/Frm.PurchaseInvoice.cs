@@ -17,6 +17,7 @@ using Session;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         private void cbWarranty_SelectedIndexChanged(object sender, EventArgs e)

@@ -109,9 +109,10 @@ namespace JalroNia.Inventory.Transactions
         }
     }
     /// <summary>
-    /// On focus, this box makes itself the target for on-screen keypad entry.
+    /// On focus, this box makes itself the target for on-screen keypad entry, here as well as in
+    /// General.ActiveTouchTextBox like every touch text box.
     /// </summary>
-    public class TouchTextBox : ZenbeVia.Windows.Forms.TextBox
+    public class TouchTextBox : ZenbeVia.Windows.Forms.TouchTextBox
     {
         public TouchTextBox()
         {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmBillToBillReceipt : System.Windows.Forms.Form
     {
         public Int64 PartyLedgerID = 0;

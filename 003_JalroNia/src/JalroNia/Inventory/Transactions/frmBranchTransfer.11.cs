@@ -9,7 +9,7 @@ using System.Linq;
 using IxdeNex.Transaction;
 using ResourceAPI;
 using P = IxdeNex.Parameters;
-using ZenbeVia.DB;
+using static ZenbeVia.DB;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia.Clients.Licence;
@@ -23,6 +23,7 @@ using static IxdeNex.Parameters.GeneralParameters.AccountingTypes;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     #region Frm_SalesInvoice
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {

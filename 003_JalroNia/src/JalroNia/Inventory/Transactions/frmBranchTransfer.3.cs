@@ -7,7 +7,7 @@ using IxdeNex.Transaction.PrintResource;
 using IxdeNex.Transaction.Template;
 using Briterel_Data_Access_and_Reporting_Classes;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelReport.Inventory.Transactions;
 using JalroNia.AccountsWindows.Masters.Main;
 using JalroNia.Accounts.Transaction;
@@ -22,6 +22,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
 	{
 		/// <summary>

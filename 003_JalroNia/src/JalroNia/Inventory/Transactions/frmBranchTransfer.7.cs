@@ -1,7 +1,7 @@
 using PPR;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.ComponentModel;
@@ -10,6 +10,7 @@ using System.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : Form
     {
         #region "[ Auto Code ]"

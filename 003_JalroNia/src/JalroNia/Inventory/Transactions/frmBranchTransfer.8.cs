@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     using ZenbeVia;
 
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form

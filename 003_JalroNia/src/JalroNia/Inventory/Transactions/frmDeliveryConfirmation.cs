@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmDeliveryConfirmation : ZenbeVia.Windows.Forms.Form
     {
         public ZenbeVia.Windows.Forms.Button ActiveButton = null;

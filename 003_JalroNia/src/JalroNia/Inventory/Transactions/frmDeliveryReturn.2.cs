@@ -8,12 +8,13 @@ using ZenbeVia;
 using CydaVo.Transaction;
 using BriterelERPHistoryClass;
 using ValvoLio.Inventory.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo.Masters;
 using BriterelClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         private void SetUserRights()

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Utilities.Text;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
@@ -22,6 +22,7 @@ using JalroNia.Inventory.Masters;
 
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form {
         #region Methods
 

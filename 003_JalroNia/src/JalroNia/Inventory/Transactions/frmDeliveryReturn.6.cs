@@ -22,7 +22,7 @@ using BriterelCaching;
 using IxdeNex.PrintSettings;
 using ZenbeVia;
 using ZenbeVia.Windows;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelForms.Reports.Detailed;
 using ValvoLio;
 using Form = ZenbeVia.Windows.Form;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using ZenbeVia.BriterelControlPanel;
 using IxdeNex.Masters;
@@ -16,6 +16,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)

@@ -10,6 +10,7 @@ using BriterelERPClasses;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         #region Event Procedures

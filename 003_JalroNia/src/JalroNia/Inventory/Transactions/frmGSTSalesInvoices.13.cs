@@ -9,7 +9,7 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia.Drawing;
 using ZenbeVia.Caches;
 using ZenbeVia.Security;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo;
 using CydaVo.Masters;
 using IxdeNex;
@@ -41,6 +41,7 @@ using System.IO.Compression;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -11,12 +11,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
-        long InvTransMasterID = 0; 
-        ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        PriceCategoryCombo cbPriceCategory;
-        ProductUnitCombo cbProductUnits;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn UnitID;
 
         /// <summary>
         /// Deletes the stored inventory transaction for InvTransMasterID. It returns false both

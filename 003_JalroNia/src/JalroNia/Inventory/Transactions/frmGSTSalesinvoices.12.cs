@@ -8,12 +8,13 @@ using System.Windows.Forms;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 #endregion
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

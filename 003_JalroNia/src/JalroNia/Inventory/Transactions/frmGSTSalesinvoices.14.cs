@@ -23,6 +23,7 @@ using DevExpress.XtraReports.UI;
 using System.Drawing.Drawing2D;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmGSTSalesinvoices: ZenbeVia.Windows.Forms.Form
 	{
 		private void btnPrint_Click(object sender, EventArgs e)

@@ -23,6 +23,7 @@ using DevExpress.XtraGrid.Columns;
 using ZenleTo;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         private void btnSave_Click(object sender, EventArgs e)

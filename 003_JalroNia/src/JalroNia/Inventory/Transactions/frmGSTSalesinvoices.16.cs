@@ -21,6 +21,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         #region Code Region

@@ -7,7 +7,7 @@ using IxdeNex.Masters;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelERPAccountClass.Transaction;
 using Button = ZenbeVia.Windows.Forms.Button;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
@@ -23,6 +23,7 @@ using ZenbeVia.SDP;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         #region Designer

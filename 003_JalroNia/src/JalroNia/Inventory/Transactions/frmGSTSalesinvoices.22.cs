@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         #region ConsolidatedDelieveryItems

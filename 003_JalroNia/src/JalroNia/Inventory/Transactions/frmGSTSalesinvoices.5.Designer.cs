@@ -2,7 +2,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
-    using ZenbeVia.Windows.Forms.DataGridView;
+    using static ZenbeVia.Windows.Forms.DataGridView;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -8,6 +8,7 @@ using Settings = ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : Form
     {
         #region Data Save Methods

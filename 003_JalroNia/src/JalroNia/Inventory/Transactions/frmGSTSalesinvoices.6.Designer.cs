@@ -328,20 +328,5 @@ namespace JalroNia.Inventory.Transactions
            
         }
         
-        private ZenbeVia.Windows.Forms.Label lblParty;
-        private AccLedgerCombo cbParty;
-        private ZenbeVia.Windows.Forms.Label label4;
-        private DateTimePicker dtpRefDate;
-        private Text txtMannualInvoiceNumber;
-        private ZenbeVia.Windows.Forms.Label label8;
-        private ZenbeVia.Windows.Forms.Label lblSalesman;
-        private DateTimePicker dtpTransDate;
-        private ZenbeVia.Windows.Forms.Label label3;
-        private EmployeeCombo cbSalesMan;
-        private ZenbeVia.Windows.Forms.Label label5;
-        private PolPanel pnlProductBatches;
-        private BriterelGrid dgvProductBatches;
-        private BriterelGrid dgvProduct;
-        private ZenbeVia.Windows.Forms.Label lblproductName;
     }
 }

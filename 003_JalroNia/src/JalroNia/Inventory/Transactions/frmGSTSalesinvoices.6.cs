@@ -14,7 +14,7 @@ using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using IxdeNex;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using static ZenbeVia.General;
 using IxdeNex.Masters.StockTransfer;
 using BRITERELERP_VOUCHERS;
@@ -26,6 +26,7 @@ using JalroNia.Accounts.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         #region "-- Save and Delete Procedures ---------"

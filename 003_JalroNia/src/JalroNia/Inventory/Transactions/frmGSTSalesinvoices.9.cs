@@ -24,6 +24,7 @@ using DataTable = System.Data.DataTable;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmGSTSalesinvoices: ZenbeVia.Windows.Forms.Form
 	{
 		#region Methods

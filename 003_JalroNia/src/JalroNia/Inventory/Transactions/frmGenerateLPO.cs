@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.IO;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelUSER;
 using IxdeNex.Transaction;
 using ZenleTo;
@@ -16,6 +16,7 @@ using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmGenerateLPO : ZenbeVia.Windows.Forms.Form
     {
         bool UpdateMinAndMaxStockDetails;

@@ -35,6 +35,7 @@ using DevExpress.XtraGrid.Repository;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         #region state functions

@@ -25,6 +25,7 @@ using BriterelERPDBTransactionClass.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         #region Control Events

@@ -20,6 +20,7 @@ using BriterelGeneralRoutines.Properties;
 using BriterelERPAccounts.Transactions;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

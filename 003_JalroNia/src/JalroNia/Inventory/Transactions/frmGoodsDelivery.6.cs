@@ -12,6 +12,7 @@ using BriterelERP5.Inventory.Masters;
 using BriterelERP5.BasicMasters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Security.Cryptography;
 using System.Drawing;
 using System.Net.NetworkInformation;
@@ -31,6 +31,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
 	{
 	    /// <summary>

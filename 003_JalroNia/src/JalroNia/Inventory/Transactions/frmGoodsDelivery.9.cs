@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia.Extensions;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Data;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
@@ -13,6 +13,7 @@ using System.Drawing.Design;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)

@@ -14,7 +14,7 @@ using ZenbeVia.Access;
 using ZenbeVia.Accounting;
 using ZenbeVia.Accounting.Transaction;
 using ZenbeVia.Inventory;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ValvoLio;
 namespace JalroNia.Inventory.Transactions {
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form {

@@ -11,6 +11,7 @@ using BriterelERPFramework.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
 

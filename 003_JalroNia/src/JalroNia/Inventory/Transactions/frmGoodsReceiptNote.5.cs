@@ -4,7 +4,7 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Transactions;
 using BriterelMasterEntryClass.Masters;
@@ -14,6 +14,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
 

@@ -25,6 +25,7 @@ using JalroNia.Common.Misc;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -5,6 +5,7 @@ using ZenleTo;
 using BriterelGrid;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : Form
     {
         #region General

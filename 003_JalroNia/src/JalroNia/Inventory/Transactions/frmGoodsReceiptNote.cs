@@ -70,7 +70,6 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         public System.DateTime dtpPendingRefDate = System.DateTime.Today.Date;
 
-        private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.Panel pnlMasters;
         private ZenbeVia.Windows.Forms.TextBox txtRefNo;
         private ZenbeVia.Windows.Forms.Label lblSalesman;

@@ -8,6 +8,7 @@ using ZenbeVia.JSON;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmInvAccTransaction : ZenbeVia.Windows.Forms.Form
 	{
 		//Form control handler variables

@@ -1,5 +1,7 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using Button = System.Windows.Forms.Button;
+    using General = ZenbeVia.General;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
@@ -19,7 +21,7 @@ namespace JalroNia.Inventory.Transactions
     using BriterelERPPayrollClass.Masters;
     using BriterelERPSecurityClass.Masters;
     using ZenbeVia;
-    using ZenbeVia.Settings;
+    using static ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;
     using JalroNia.Accounts.Transactions;
     using System;

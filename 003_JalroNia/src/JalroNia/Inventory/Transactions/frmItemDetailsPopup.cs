@@ -4,6 +4,7 @@ using ZenbeVia;
 using System.Data;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmItemDetailsPopup : ZenbeVia.Windows.Forms.Form
     {
         #region Veriables And Objects

@@ -11,6 +11,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Back-office form with four tabs, added in this order: Job Slips (index 0), Job Tracking (1),
 	/// Finish Job (2) and Sales Return Slips (3). Code that tests SelectedIndex depends on this

@@ -14,6 +14,7 @@ using BriterelERPGlobalClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Summary description for frmLoadSalesForReturn.
     /// </summary>

@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmMannQtyFactor : ZenbeVia.Windows.Forms.Form
     {
         #region  --  Variables  --

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
@@ -11,6 +11,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form {
 
         private void loadInvTransactionDetails(string strDrCr = "") {

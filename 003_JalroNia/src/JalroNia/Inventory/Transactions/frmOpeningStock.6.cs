@@ -7,6 +7,7 @@ using JalroNia.General;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form
     {
         private void btnLoadExcel_Click(object sender, EventArgs e)
@@ -142,7 +143,7 @@ namespace JalroNia.Inventory.Transactions
                                 // catch absorbs.
                                 if (txtVrNumber.Text != "")
                                 {
-                                    General.frmDocumentProperties f = new General.frmDocumentProperties(VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text), VOUCHERPREFIX, FORMTYPE);
+                                    JalroNia.General.frmDocumentProperties f = new JalroNia.General.frmDocumentProperties(VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text), VOUCHERPREFIX, FORMTYPE);
                                     f.ShowDialog();
                                 }
                             }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPostTransactions : ZenbeVia.Windows.Forms.Form
     {
         private bool isVoucherLoaded;

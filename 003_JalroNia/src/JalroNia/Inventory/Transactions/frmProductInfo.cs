@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
     using System;
     using System.ComponentModel;

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 using ZenbeVia.Authentication;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using CydaVo.Masters;
@@ -26,10 +26,10 @@ using System.Data.SqlClient;
 using DevExpress.Utils;
 using BriterelERPCommonClass.Masters;
 using System.Resources;
-using StringEncryption;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {
         #region Save Routine

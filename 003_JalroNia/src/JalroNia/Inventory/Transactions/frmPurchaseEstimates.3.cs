@@ -14,6 +14,7 @@ using Microsoft.ApplicationBlocks.Data;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {
         #region Create Batch

@@ -22,6 +22,7 @@ using System.Reflection;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {
         private void loadInvTransactionDetails(string strDrCr = "")

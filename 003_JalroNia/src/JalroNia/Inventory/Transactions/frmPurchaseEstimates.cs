@@ -3,14 +3,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CydaVo.Account;
-using ZenbeVia.DB;
+using static ZenbeVia.DB;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex.Master;
 using IxdeNex.Transaction;
 using static ZenbeVia.General;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenleTo;
 using DataTable = System.Data.DataTable;
 using DataSet = System.Data.DataSet;
@@ -31,6 +31,7 @@ using System.ComponentModel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : Form
     {
         private string VOUCHERTYPE;

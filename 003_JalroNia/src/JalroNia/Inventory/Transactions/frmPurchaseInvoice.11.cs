@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows.Forms.DataEntryGrid;
 using IxdeNex.Transactions;
@@ -10,6 +10,7 @@ using IxdeNex.Masters;
 using CydaVo.Masters;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form {
         
         /// <summary>

@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     #region common
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -14,7 +15,7 @@ namespace JalroNia.Inventory.Transactions
     using BriterelBusinessRules;
     using ZenleTo;
     using ZenbeVia;
-    using ZenbeVia.Settings;
+    using static ZenbeVia.Settings;
     using BriterelDataAccess;
     using BriterelDataAccess.Master;
     #endregion

@@ -13,6 +13,7 @@ using ZenbeVia.ReportWindow;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         private void btnSizeGenerate_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ using ValvoLio;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using Briterel_Crypt_Library;
-using ZenbeVia.General;
+using static ZenbeVia.General;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using ZenbeVia;

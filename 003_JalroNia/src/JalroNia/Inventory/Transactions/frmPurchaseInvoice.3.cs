@@ -15,6 +15,7 @@ using ZenbeVia.Transactions;
 using BriterelInterfaces;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         #region Methods

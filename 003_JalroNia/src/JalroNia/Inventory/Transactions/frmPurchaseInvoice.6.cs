@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using PPR;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenleTo;
 using IxdeNex;
 
@@ -19,6 +19,7 @@ using TextBox = ZenbeVia.Windows.Forms.TextBox;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : Form
     {
         #region Batch

@@ -5,7 +5,7 @@ using CydaVo.Masters;
 using CydaVo.Reports;
 using CydaVo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
@@ -27,6 +27,7 @@ using JalroNia.Inventory.CommercialFiles;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
 	{
         private void CalculateTotal()

@@ -18,6 +18,7 @@ using ZenbeVia.Providers;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -7,6 +7,7 @@ using IxdeNex;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         #region ******************** Subs *******************************

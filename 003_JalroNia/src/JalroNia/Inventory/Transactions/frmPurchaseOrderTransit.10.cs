@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_KeyDown(object sender, KeyEventArgs e)

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia.Windows.Forms;
@@ -12,6 +12,7 @@ using CydaVo.Transactions.Sales_and_Purchase;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
         #region Save_Inv_Trans_Details

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
 	{
 		private void CalculateRowAmount()

@@ -7,7 +7,7 @@ using BriterelProperties;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using DevExpress.Utils;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

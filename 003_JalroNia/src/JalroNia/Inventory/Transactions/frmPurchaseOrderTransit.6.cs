@@ -30,6 +30,7 @@ using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
 

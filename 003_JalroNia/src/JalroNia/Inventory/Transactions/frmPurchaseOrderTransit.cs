@@ -16,7 +16,7 @@ using JalroNia.Accounts;
 using JalroNia.Inventory.Lists;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Data.SqlTypes;
 using ZenleTo.OtherClasses;
 using ZenbeVia.AccTransactions;
@@ -27,6 +27,7 @@ using ZenleTo.Customers;
 using ZenbeVia.SMS.SMSSending;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
         string VOUCHERTYPE, VOUCHERPREFIX, FORMTYPE, StockUpdate;

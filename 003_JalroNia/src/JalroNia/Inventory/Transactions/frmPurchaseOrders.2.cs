@@ -10,6 +10,7 @@ using System.Drawing;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : global::ZenbeVia.Windows.Forms.Form
     {
         private long SaveInvTranMaster()

@@ -16,6 +16,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Localization;
 using IxdeNex.Register;
 using IxdeNex.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Utils;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Reports.Transactions;
@@ -21,6 +21,7 @@ using System.Data;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
 using ZenbeVia.Master;
@@ -25,6 +25,7 @@ using BriterelERPMrpClass.Transactions;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form {
 
         /// <summary>

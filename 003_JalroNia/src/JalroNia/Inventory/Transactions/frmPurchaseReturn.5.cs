@@ -21,6 +21,7 @@ using JalroNia.CommonPageSetup;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
     {
         #region Load Detail Functions

@@ -12,6 +12,7 @@ using ValvoLio;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : global::ZenbeVia.Windows.Forms.Form
     {
         #region "Size"

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo.Transaction;
 using CydaVo.Masters;
 using IxdeNex.Masters;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmQtyFactors : ZenbeVia.Windows.Forms.Form
     {
         #region Form Variable

@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmRecieptSalesAmount : ZenbeVia.Windows.Forms.Form
     {
         private long InvTransactionMasterID;

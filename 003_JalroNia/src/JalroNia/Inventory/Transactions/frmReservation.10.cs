@@ -8,7 +8,7 @@ using CydaVo.Masters;
 using CydaVo.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Linq;
 using JalroNia.Printing;
 using JalroNia.Accounts.GridviewReports;
@@ -19,6 +19,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         void tsbPartySummary_Click(object sender, EventArgs e)

@@ -10,6 +10,7 @@ using BriterelReportPreview;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         #region Quotation Load

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using IxdeNex.PrivilegeCards;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         #region Form Initializations

@@ -8,6 +8,7 @@ using System.IO.Ports;
 using CydaVo.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
        

@@ -15,6 +15,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         private void LoadProductDetailsByAutoBarcode(bool UseProductCode = false)

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         private void LoadSchemeDiscount(long PID)

@@ -15,6 +15,7 @@ using ZenbeVia.BCLEntities.Filed;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmReservation : ZenbeVia.Windows.Forms.Form
 	{
 

@@ -34,6 +34,7 @@ using System.Runtime.CompilerServices;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         #region event procedures

@@ -15,6 +15,7 @@ using tlw9Y1r6X3YU9N69BA;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         private string VOUCHERTYPE = "";

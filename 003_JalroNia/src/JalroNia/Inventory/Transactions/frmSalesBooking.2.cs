@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxdeNex;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using JalroNia.Utilities;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
@@ -13,6 +13,7 @@ using JalroNia.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

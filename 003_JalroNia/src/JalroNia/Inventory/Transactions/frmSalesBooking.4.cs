@@ -24,6 +24,7 @@ using System.Xml.XPath;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {
         private void ProductBatchDetailsToGrid()

@@ -14,6 +14,7 @@ using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {
         #region Event Handlers

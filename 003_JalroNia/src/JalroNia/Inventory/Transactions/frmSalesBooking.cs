@@ -6,7 +6,7 @@ using System.Management;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 
@@ -20,6 +20,7 @@ using ValvoLio;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {
 

@@ -6,7 +6,7 @@ using IxdeNex.Setup;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Enumeration;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Actions;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows.FormUtilities;
@@ -14,6 +14,7 @@ using EncodedText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmSalesDiscount : Form
 	{
 		/// <summary>

@@ -11,11 +11,12 @@ using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ValvoLio;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -1,6 +1,6 @@
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount : ZenbeVia.Windows.Forms.Form
     {
         void LoadSchemeDiscount(Int64 PID)

@@ -7,6 +7,7 @@ using IxdeNex;
 using static ZenbeVia.General;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount
     {
         #region Functions

@@ -16,6 +16,7 @@ using ZenleTo;
 #endregion
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -14,6 +14,7 @@ using ValvoLio;
 using CydaVo.Reports;
 namespace JalroNia.Inventory.Transactions    
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form    
     {
         private long SaveInvTransDetails(long MasterID)

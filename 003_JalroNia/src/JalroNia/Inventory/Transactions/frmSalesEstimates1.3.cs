@@ -18,6 +18,7 @@ using BriterelSettingsClasses;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         #region Class Local Variables

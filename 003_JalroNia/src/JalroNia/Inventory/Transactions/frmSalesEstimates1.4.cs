@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.ControlBuilder;
 using ValvoLio;
 using IxdeNex;
@@ -18,6 +18,7 @@ using BriterelERP.Inventory.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -3,7 +3,7 @@ using ZenleTo;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Data;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Services;
 using ZenbeVia.Windows.Forms;
 using System;
@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         #region Events

@@ -18,6 +18,7 @@ using ValvoLio.Common;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         private void chkUseBarcode_CheckedChanged(object sender, EventArgs e)

@@ -12,6 +12,7 @@ using ValvoLio;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         String VOUCHERTYPE;

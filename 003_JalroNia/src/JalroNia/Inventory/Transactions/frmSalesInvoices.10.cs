@@ -33,6 +33,7 @@ using BriterelDatabaseExistence;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         #region FUNCTIONS TO HANDLE UI EVENTS

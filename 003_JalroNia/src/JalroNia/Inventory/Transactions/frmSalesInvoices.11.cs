@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Grid;
 using IxdeNex;
@@ -12,6 +12,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices
     {
         public void LoadProductDetailsByAutoBarcode(bool UseProductCode = false)

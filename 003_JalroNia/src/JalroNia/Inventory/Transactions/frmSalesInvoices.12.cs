@@ -1,9 +1,10 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using ZenleTo;
     using CydaVo.Masters;
     using ZenbeVia;
-    using ZenbeVia.Settings;
+    using static ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;
     using System;
     using System.CodeDom.Compiler;

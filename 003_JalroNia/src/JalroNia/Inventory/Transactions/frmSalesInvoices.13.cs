@@ -19,6 +19,7 @@ using JalroNia.CustomModules.JobTracking;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : global::ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

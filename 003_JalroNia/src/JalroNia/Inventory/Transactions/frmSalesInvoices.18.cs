@@ -17,6 +17,7 @@ using ZenbeVia.UserControls;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         private void txtOrderCardNo_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)

@@ -24,6 +24,7 @@ using BriterelERPCommonClass;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

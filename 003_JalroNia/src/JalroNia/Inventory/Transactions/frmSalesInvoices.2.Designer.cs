@@ -5,22 +5,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
-        private System.Data.DataSet dsPartyMaster;
-        private bool isInvokingTrans;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenleTo.AccLedgerCombo cbParty;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtBillDiscount;
-        private ZenbeVia.Windows.Forms.TextBox txtVrPrefix;
-        private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
-        private ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
-        private System.Windows.Forms.TextBox txtData;
-        private System.Windows.Forms.ToolStripButton btnSettings;
-        private ZenbeVia.Windows.Forms.Label lblproductName;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
-        private ZenleTo.WarehouseCombo cbWarehouse;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtBillDiscPerc;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
-        private ZenleTo.AccLedgerCombo cbCreditAccount;
         private void dgvInventory_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Return)

@@ -25,6 +25,7 @@ using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -6,6 +6,7 @@ using IxdeNex.Masters;
 using JalroNia.Inventory.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_TextChanged(object sender, EventArgs e)

@@ -11,7 +11,7 @@ using ZenleTo;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 

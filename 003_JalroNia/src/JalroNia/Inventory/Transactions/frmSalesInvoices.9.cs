@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using InternetClass;
 using Microsoft.Win32;
 using IxdeNex.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 using System.Web.Services.Description;
 using DevExpress.XtraEditors.Repository;

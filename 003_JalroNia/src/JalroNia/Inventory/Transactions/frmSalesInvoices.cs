@@ -140,10 +140,6 @@ namespace JalroNia.Inventory.Transactions {
         #endregion
 
         #region [CONTROLS]
-        /// <summary>
-        /// Designer container field, left null here.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.Panel pnlMasters;
         private ZenbeVia.Windows.Forms.TextBox txtMannualInvoiceNumber;
         private ZenbeVia.Windows.Forms.Label lblSalesman;

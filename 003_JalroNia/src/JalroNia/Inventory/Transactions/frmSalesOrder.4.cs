@@ -8,11 +8,12 @@ using IxdeNex.Masters;
 using IxdeNex.Integration;
 using IxdeNex.Transaction;
 using ZenleTo;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelWin4BNS;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         private void upDownButton1_DownClick(object myObject, string ButtonName)

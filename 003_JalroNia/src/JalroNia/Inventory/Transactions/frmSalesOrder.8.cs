@@ -9,11 +9,6 @@ namespace JalroNia.Inventory.Transactions
 {
   public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
   {
-    ZenbeVia.Windows.Forms.Panel pnlProductBatches;
-    ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
-    ZenbeVia.Windows.Forms.DataGridView dgvProduct;
-    TextBox txtData;
-    ZenbeVia.Windows.Forms.Label lblproductName;
     /// <summary>
     /// Handles keys on the product grid: Enter opens the selected product's batches, Escape hides
     /// the batch panel, Backspace trims the search text.

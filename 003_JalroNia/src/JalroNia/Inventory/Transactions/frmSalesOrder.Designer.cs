@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using static lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmSalesOrder
     {
 

@@ -5,12 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.DataAccess;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         string VOUCHERTYPE;
@@ -39,7 +40,6 @@ namespace JalroNia.Inventory.Transactions
         bool IsSaveClicked;
         bool blnDetailsNotCleared;
 
-        private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.Panel pnlMasters;
         private ZenbeVia.Windows.Forms.TextBox txtRefNo;
         private ZenbeVia.Windows.Forms.Label lblSalesman;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenleTo;
 using PPR;
 using ValvoLio;
@@ -12,6 +12,7 @@ using WindowsForm.Uc;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -3,7 +3,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using PPR.Print;
 using JalroNia.Inventory.Masters;
 using JalroNia.Accounts.Masters;

@@ -6,7 +6,7 @@ using PPR;
 using System.IO;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Transactions;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,6 +12,7 @@ using BriterelERPCommonClass.Taxation.Reusables;
 using ZenbeVia.Databinding;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         #region User Rights

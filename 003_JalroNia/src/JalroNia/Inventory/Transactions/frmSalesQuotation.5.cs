@@ -19,6 +19,7 @@ using BriterelWinERPServices.Emails;
 using iTextSharp.text;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         #region "Others"

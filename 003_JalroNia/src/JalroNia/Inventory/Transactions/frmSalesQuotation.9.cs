@@ -26,6 +26,7 @@ using clsAccount = BriterelERPFinaceClass.Masters.clsAccount;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         private void btnNew_Click(object sender, EventArgs e)

@@ -21,6 +21,7 @@ using LinkLabel = ZenbeVia.Windows.Forms.LinkLabel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
 

@@ -6,13 +6,14 @@ using ZenbeVia;
 using ZenleTo;
 using CydaVo;
 using IxdeNex.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo.Transactions;
 using JalroNia.Accounts;
 using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
     {
         #region ACCOUNTS

@@ -34,7 +34,7 @@ using Microsoft.Office.Interop.Excel;
 
 using System.Linq;
 
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelERPRetailClass.Transaction;
 using BriterelERPISettingsClass.Tools;
 

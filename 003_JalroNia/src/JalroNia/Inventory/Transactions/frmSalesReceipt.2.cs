@@ -19,6 +19,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceipt : ZenbeVia.Windows.Forms.Form
     {
         private string GetIdString(DataSet ds)

@@ -7,6 +7,7 @@ using System;
 #endregion
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceipt : ZenbeVia.Windows.Forms.Form
     {
         #region Functions Declaration

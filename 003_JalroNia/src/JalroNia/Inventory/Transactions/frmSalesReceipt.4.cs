@@ -12,6 +12,7 @@ using ZenbeVia.Reports.Temp;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceipt : ZenbeVia.Windows.Forms.Form
     {
         private void keypadBtnPressed(string value)

@@ -14,6 +14,7 @@ using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceipt : ZenbeVia.Windows.Forms.Form
     {
         public void RefreshCollectionReport()

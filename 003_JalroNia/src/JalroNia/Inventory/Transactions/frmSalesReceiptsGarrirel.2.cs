@@ -21,6 +21,7 @@ using DevExpress.XtraReports.UserDesigner;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsGarrirel : ZenbeVia.Windows.Forms.Form
     {
         private void btnKeypadEnter_Click(object sender, EventArgs e)

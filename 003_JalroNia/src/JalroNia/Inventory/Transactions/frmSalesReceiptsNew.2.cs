@@ -14,6 +14,7 @@ using DevExpress.XtraPrintingLinks;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

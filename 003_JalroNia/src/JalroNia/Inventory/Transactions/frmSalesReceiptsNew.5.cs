@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Dynamics;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Data;
 using System.Data.SqlClient;
 using CydaVo.Masters;
@@ -12,6 +12,7 @@ using System.Collections.Generic;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form
     {
         #region AccountsEntry

@@ -19,6 +19,7 @@ using System.Data.SqlTypes;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         #region"Functions"

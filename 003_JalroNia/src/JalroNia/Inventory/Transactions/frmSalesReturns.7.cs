@@ -14,6 +14,7 @@ using JalroNia.Accounts.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {       
         #region "Bill Wise Cylinder Accounting for LPG"

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using IxdeNex;
 using IxdeNex.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia;
 using ZenleTo;
 using CydaVo.Masters;
@@ -12,6 +12,7 @@ using CydaVo.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -19,6 +19,7 @@ using TextBox = ZenbeVia.Windows.Forms.TextBox;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : Form
     {
         /// <summary>

@@ -18,7 +18,7 @@ using ZenbeVia.CLASS.Security;
 using ZenbeVia.Utility;
 using ZenbeVia.Enums;
 using ZenbeVia.Session;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using DevExpress.XtraPrinting;
 using ZenbeVia.Windows.Forms.DbEdit;
 using BriterelERP.Domain.SR.POS;

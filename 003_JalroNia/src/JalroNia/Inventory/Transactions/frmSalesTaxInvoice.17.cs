@@ -38,6 +38,7 @@ using System.Web.UI.WebControls;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

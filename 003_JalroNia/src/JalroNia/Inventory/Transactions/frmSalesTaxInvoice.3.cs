@@ -2,7 +2,7 @@ using CydaVo.Transaction;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using System;

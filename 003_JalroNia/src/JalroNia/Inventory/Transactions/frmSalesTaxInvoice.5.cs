@@ -9,7 +9,7 @@ using IxdeNex.Transaction;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using CydaVo.Masters;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
@@ -17,6 +17,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -9,13 +9,14 @@ using IxdeNex;
 using ValvoLio;
 using CydaVo;
 using IxdeNex.Masters;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.RatesAndQuotations;
 using ZenbeVia.DataAccessLayer;
 using System.Linq.Expressions;
 using CydaVo.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using Briterel_ERP.DashBoards;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -28,6 +28,7 @@ using ZenbeVia.Others.MiscForms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         private void cbProduct_SelectedIndexChanged(object sender, EventArgs e)

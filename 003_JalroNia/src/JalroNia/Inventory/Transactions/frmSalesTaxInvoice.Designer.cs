@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmSalesTaxInvoice
     {
         private void dgvInventory_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Cryptography;
 using ZenbeVia.DatabaseAccess;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using BriterelLibrary.General;
 using BriterelLibrary.PPRIntegration;
 using BriterelLibrary.Inventory;
@@ -33,11 +33,6 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         public frmSalesTaxInvoice obParent = null;
         public frmSalesTaxInvoice obChild = null;
-        /// <summary>
-        /// Static, so the product table is shared by every open instance of this form and not
-        /// reloaded per window.
-        /// </summary>
-        static DataTable dtProductMaster;
         DataSet dsPartyMaster = new DataSet();
         bool isInvokingTrans = false;
         bool IsSaveClicked = false;

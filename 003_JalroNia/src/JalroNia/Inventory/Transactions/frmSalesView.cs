@@ -7,6 +7,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmSalesView : ZenbeVia.Windows.Forms.Form
     {
         long InvTransactionMasterID, VoucherNumber;

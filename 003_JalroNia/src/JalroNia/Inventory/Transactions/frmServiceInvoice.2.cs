@@ -5,10 +5,11 @@ using ZenbeVia.Windows.Forms;
 using BriterelInvScripClass;
 using IxdeNex.Transaction;
 using ZenleTo;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo.Transactions;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoice : ZenbeVia.Windows.Forms.Form
     {
         #region Inventory Entries 

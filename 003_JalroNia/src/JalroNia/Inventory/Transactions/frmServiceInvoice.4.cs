@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using CydaVo.Transaction;
@@ -13,6 +13,7 @@ using CydaVo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoice : ZenbeVia.Windows.Forms.Form
     {
         void loadInvTransactionDetails(string strDrCr = "")

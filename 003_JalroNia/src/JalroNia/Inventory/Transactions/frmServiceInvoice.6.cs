@@ -16,6 +16,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoice : ZenbeVia.Windows.Forms.Form
     {
 

@@ -7,6 +7,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceReturn : ZenbeVia.Windows.Forms.Form
     {
         private void cbProduct_SelectedIndexChanged(object sender, EventArgs e)

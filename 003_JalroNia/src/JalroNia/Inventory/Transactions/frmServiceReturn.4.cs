@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceReturn : ZenbeVia.Windows.Forms.Form
     {
         private void btnDelete_Click(object sender, EventArgs e)

@@ -19,6 +19,7 @@ using Ag = ZenbeVia.AgConv;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmServiceReturn
     {
         

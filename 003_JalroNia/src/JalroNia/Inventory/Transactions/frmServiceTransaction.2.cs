@@ -7,6 +7,7 @@ using JalroNia.Inventory.Transactions.Class;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         #region Events

@@ -10,13 +10,14 @@ using System.Management;
 using JalroNia.Inventory.Transactions.Class;
 using JalroNia.Inventory.Transactions.Classhelper;
 using System.IO.Ports;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using static ZenbeVia.Windows.Forms.Form;
 
 
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -12,6 +12,7 @@ using OpenPOS;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {      
         private void txtData_TextChanged(object sender, EventArgs e)

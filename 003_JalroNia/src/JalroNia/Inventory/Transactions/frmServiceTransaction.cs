@@ -14,6 +14,7 @@ using JalroNia.Inventory.Transactions.Class;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         DataGridViewRow Roww = new DataGridViewRow();
@@ -39,7 +40,6 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         long ServiceTransID = 0;
 
-        private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.Panel panel1;
         private ZenbeVia.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage Order;

@@ -8,6 +8,7 @@ using IxdeNex;
 using IxdeNex.Transaction;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public class frmStockAdjuster : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using TextBox = ZenbeVia.Windows.Forms.TextBox;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmStockAdjusters : ZenbeVia.Windows.Forms.Form
 	{
         bool ValidateControls()

@@ -8,6 +8,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockAdjusters : ZenbeVia.Windows.Forms.Form
     {
         private void btnLoadStockCount_Click(object sender, EventArgs e)

@@ -16,6 +16,7 @@ using ZenbeVia.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// User Interface for Stock Adjuster Transactions
     /// </summary>

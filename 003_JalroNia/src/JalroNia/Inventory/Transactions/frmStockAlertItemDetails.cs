@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockAlertItemDetails : ZenbeVia.Windows.Forms.Form
     {
         public string gv_location = "";

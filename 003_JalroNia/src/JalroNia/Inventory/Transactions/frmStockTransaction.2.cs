@@ -13,6 +13,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -11,6 +11,7 @@ using BriterelERPCommonClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_TextChanged(object sender, EventArgs e)

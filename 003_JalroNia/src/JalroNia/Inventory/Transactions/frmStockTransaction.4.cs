@@ -2,10 +2,11 @@ using System.Windows.Forms;
 using System;
 using System.Windows;
 using IxdeNex.Report.DataSet;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void PrintVoucher(long InvTransMasterID)

@@ -18,7 +18,7 @@ using IxdeNex.Transactions;
 using ZenbeVia;
 using ZenbeVia.Mail;
 using ZenbeVia.Report;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using BriterelWinCommon.CommonControls;
 using JalroNia.Accounting;
@@ -29,6 +29,7 @@ using JalroNia.Reporting.Transactions;
 using Svcl;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
   public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form {
     private bool Validate() {
       int RowCounter = dgvInventory.FirstFreeRow;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.General;
+using static ZenbeVia.General;
 using Microsoft.SqlServer.Server;
 
 using System.Data.SqlClient;
@@ -36,25 +36,10 @@ using DevExpress.XtraGrid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
     {
         #region DataMembers
-
-        string VOUCHERTYPE = "SU";
-        string FORMTYPE = ZenbeVia.InventoryConstants.TRANSSUBSTITUTE;
-
-        bool isEdit = false;
-        bool IsRowEdit = false;
-        long InvTransMasterID = 0;
-        bool isInvokingTrans = false;
-        bool IsSaveClicked = false;
-        long PartyAccTransDetailID = 0;
-        long PartyCashRcvdTransDetailID = 0;
-        long OldLedgerID = 0;
-        int PrivilageCardID = 0;
-
-        DataSet DsBillWiseTrans = null;
-
         #endregion
 
         #region Save

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
 
     {

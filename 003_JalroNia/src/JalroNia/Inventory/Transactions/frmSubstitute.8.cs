@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia.DataEntity;
 using CydaVo.VoucherEntry;
 using CydaVo.Settings;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Calculator;
 using ZenbeVia;
 using CydaVo;
@@ -17,6 +17,7 @@ using JalroNia.Inventory.Reports.ICBIReports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
     {
         #region ==============================CONSTRUCTORS AND DESTRUCTOR ==========================

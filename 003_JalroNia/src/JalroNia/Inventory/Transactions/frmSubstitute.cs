@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions
 
         string VOUCHERPREFIX;
 
-        string FORMTYPE;
+        string FORMTYPE = ZenbeVia.InventoryConstants.TRANSSUBSTITUTE;
 
         string StockUpdate;
 

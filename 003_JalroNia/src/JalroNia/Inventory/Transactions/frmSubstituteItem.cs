@@ -1,7 +1,7 @@
 namespace JalroNia.Inventory.Transactions
 {
     using ZenbeVia;
-    using ZenbeVia.Settings;
+    using static ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;
     using System;
     using System.Collections;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using IxdeNex.Transactions;
 using JalroNia.Models;
 using System.Data;
@@ -12,6 +12,7 @@ using IxdeNex;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTempStockTransfer : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

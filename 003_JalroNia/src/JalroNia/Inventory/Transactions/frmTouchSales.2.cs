@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.DataSourceServices;
 using JalroNia.Properties;
 using System;
@@ -16,23 +16,11 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
 
         #region Variables
-
-        bool isEdit = false;
-        string VOUCHERTYPE = "";
-        string VOUCHERPREFIX = "";
-        string FORMTYPE = "";        
-        long InvTransMasterID = 0;
-        long PartyAccTransDetailID = 0;
-        long PartyCashRcvdTransDetailID = 0;
-        
-        /// <summary>
-        /// This table id is written to both split masters and the merged master.
-        /// </summary>
-        int SplitingTableID = 0;
 
         #endregion
 

@@ -17,7 +17,7 @@ namespace JalroNia.Inventory.Transactions
         public static TouchTextBox ActiveTextBox;
         private string[] SEATS = new string[] { "A", "B", "C", "D", "E", "F", "G", "H" };
         private bool isEdit = false;
-        private string VOUCHERTYPE;
+        private string VOUCHERTYPE = "";
         private string VOUCHERPREFIX = "";
         private string FORMTYPE = "";
         private long AccTransMasterID = 0;
@@ -27,6 +27,9 @@ namespace JalroNia.Inventory.Transactions
         private long PartyCashRcvdTransDetailID = 0;
         private bool IsTransButtonclicked = false;
         private long SplitingInvTransMasterID = 0;
+        /// <summary>
+        /// This table id is written to both split masters and the merged master.
+        /// </summary>
         private int SplitingTableID = 0;
         private string SplitingTableNumber = "";
         private string MergeTableNumber = "";

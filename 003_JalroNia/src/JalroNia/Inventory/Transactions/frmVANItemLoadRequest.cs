@@ -16,6 +16,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmVANItemLoadRequest : ZenbeVia.Windows.Forms.Form
     {
         bool isEdit = false;

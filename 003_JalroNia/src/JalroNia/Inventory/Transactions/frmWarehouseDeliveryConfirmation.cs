@@ -8,6 +8,7 @@ using ValraTo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmWarehouseDeliveryConfirmation : Form
     {
         public frmWarehouseDeliveryConfirmation()

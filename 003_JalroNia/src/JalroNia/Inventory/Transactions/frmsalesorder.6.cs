@@ -26,6 +26,7 @@ using IxdeNex.Utility;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

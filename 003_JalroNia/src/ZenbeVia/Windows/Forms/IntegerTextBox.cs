@@ -5,9 +5,9 @@ namespace ZenbeVia.Windows.Forms
 {
     /// <summary>
     /// Text box that accepts only digits, Enter and Backspace, and shows "0" instead of an empty
-    /// value.
+    /// value. It has the data-entry members of TextBox.
     /// </summary>
-    public sealed class IntegerTextBox : System.Windows.Forms.TextBox
+    public sealed class IntegerTextBox : TextBox
     {
         public IntegerTextBox()
         {

@@ -1035,7 +1035,7 @@ namespace ZenbeVia.Windows.Forms
         {
             // Unlike the other boxes, this one has no setting to turn off moving focus to the next
             // control.
-            ZenbeVia.Windows.Forms.General.SetFocustoNextControl(e.KeyChar);
+            General.SetFocustoNextControl(e.KeyChar);
         }
 
         private void MaskedTextBox_Leave(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.RdlcReport.RdlcForms
 {
+    using General = ZenbeVia.General;
     public class OutStandingBillWise : Form
     {
         public OutStandingBillWise()

@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.Charts
 {
+    using General = ZenbeVia.General;
     public partial class frmChartView : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

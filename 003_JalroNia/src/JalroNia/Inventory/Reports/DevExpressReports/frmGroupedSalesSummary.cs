@@ -14,6 +14,7 @@ using DevExpress.Utils;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public class frmGroupedSalesSummary : ZenbeVia.Windows.Forms.ReportFormDevExp
     {
         private System.ComponentModel.IContainer components = null;

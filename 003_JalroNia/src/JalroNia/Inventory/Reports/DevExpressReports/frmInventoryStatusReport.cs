@@ -11,6 +11,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmInventoryStatusReport : ZenbeVia.Windows.Forms.ReportFormAdvanced
     {
         public long InvTransactionMasterID;

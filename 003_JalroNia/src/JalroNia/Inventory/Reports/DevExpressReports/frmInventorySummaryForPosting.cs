@@ -8,6 +8,7 @@ using System.Data;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmInventorySummaryForPosting : ReportFormDevExp
     {
        

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using Form = System.Windows.Forms.Form;
     public partial class frmPaymentAdjustedTransactions : Form
     {
      

@@ -23,6 +23,7 @@ using ZenbeVia.Classes;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmRoutewiseSalesAndCollectionsReport : ZenbeVia.Windows.Forms.ReportFormDevExp
     {
         /// <summary>

@@ -1,7 +1,7 @@
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.ComponentModel;
@@ -11,6 +11,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// This is the stock report screen. The public filter fields are set by the caller or the
     /// options dialog before ShowReport runs, and they are passed unchanged to the stored

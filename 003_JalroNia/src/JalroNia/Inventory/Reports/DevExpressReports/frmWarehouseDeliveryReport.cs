@@ -20,6 +20,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmWarehouseDeliveryReport : ReportFormAdvanced
     {
         public long InvTransactionMasterID;

@@ -25,6 +25,7 @@ using DataTableExtensionsNameSpace;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Fixed-layout VAT return grid. Every calculation addresses cells by row and column index, so
     /// the row order built in InitializeGrid is a contract: rows 1-5 are sales, 6 is total sales,

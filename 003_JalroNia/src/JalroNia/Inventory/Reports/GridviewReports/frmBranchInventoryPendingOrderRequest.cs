@@ -14,6 +14,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchInventoryPendingOrderRequest : ZenbeVia.Windows.Forms.Form
     {
         public long ProductID = 0;

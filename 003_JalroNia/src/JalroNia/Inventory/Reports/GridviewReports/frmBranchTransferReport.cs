@@ -6,6 +6,7 @@ using ZenbeVia;
 using System.Drawing;
 
 namespace JalroNia.Inventory.Reports.GridviewReports {
+    using General = ZenbeVia.General;
     public class frmBranchTransferReport : ZenbeVia.Windows.Forms.ReportForm {
         public string VType;
         public DateTime DateFrom;

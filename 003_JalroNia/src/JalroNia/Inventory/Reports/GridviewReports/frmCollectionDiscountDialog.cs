@@ -1,10 +1,11 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Collects a date range and optional route, salesman and counter filters, then opens the
     /// collection discount report with them. An ID of -1 tells the report that the filter is off.

@@ -14,6 +14,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCounterReport : ZenbeVia.Windows.Forms.ReportForm
     {
         #region Globals For Functionality

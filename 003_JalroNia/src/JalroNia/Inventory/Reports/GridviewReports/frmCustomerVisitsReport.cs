@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmCustomerVisitsReport : ReportForm
     {
         private System.ComponentModel.IContainer components = null;

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmDailyBalanceDialog : ZenbeVia.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
 
     /// <summary>

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
     /// <summary>
     /// Form that summarises each account's debit, credit and closing balance for the chosen dates

@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Filter dialog for the free-of-charge register. It either opens a new register or writes the
 	/// choices back into the report it was created from.

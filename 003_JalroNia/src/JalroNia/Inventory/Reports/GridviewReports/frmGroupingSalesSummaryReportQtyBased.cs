@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmGroupingSalesSummaryReportQtyBased : ZenbeVia.Windows.Forms.GroupReportForm
     {
         private bool ColumnHeaderClicked;

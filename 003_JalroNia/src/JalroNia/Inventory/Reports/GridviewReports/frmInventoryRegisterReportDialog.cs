@@ -7,13 +7,14 @@ using System.Windows.Forms;
 
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 #endregion USING DIRECTIVES
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmInventoryRegisterReportDialog : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -9,6 +9,7 @@ using JalroNia.Global;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmItemsUsedForService : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime FromDate;

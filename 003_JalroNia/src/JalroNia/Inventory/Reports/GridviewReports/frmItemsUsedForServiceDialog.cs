@@ -12,6 +12,7 @@ using System.Data.OleDb;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
 	public partial class frmItemsUsedForServiceDialog : System.Windows.Forms.Form
 	{
 		public frmItemsUsedForServiceDialog()

@@ -14,6 +14,7 @@ using ZenbeVia.Other;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmItemwiseInventorySummaryReport : ReportForm
     {
         public DateTime dtFrom;

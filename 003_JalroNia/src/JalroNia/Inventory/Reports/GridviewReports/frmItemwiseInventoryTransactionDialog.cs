@@ -12,6 +12,7 @@ using DateTimePicker = ZenbeVia.Windows.Forms.DateTimePicker;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Filter dialog for the itemwise summary report. It collects dates and optional filters, opens
     /// frmItemwiseInventorySummaryReport as an MDI child, then closes itself. Every filter is gated

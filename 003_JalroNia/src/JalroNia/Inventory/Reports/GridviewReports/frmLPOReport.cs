@@ -10,6 +10,7 @@ using ZenbeVia.Utils.SSRS;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmLPOReport : ReportForm
     {
         public frmLPOReport()

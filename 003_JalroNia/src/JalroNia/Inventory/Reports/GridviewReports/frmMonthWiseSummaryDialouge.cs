@@ -1,12 +1,14 @@
 using System;
 using System.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using Form = System.Windows.Forms.Form;
+    using General = ZenbeVia.General;
     public partial class frmMonthWiseSummaryDialouge : Form
     {
         #region --- Variable Declarations ---

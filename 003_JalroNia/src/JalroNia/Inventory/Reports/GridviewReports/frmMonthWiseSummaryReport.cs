@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmMonthWiseSummaryReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime FromDate;

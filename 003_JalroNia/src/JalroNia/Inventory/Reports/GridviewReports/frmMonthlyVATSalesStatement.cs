@@ -8,6 +8,7 @@ using ZenbeVia.EControls;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmMonthlyVATSalesStatement : ZenbeVia.Windows.Forms.ReportForm2
     {
         public frmMonthlyVATSalesStatement()

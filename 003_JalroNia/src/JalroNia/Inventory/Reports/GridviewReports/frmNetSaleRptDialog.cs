@@ -3,10 +3,12 @@ using System.Windows.Forms;
 using CydaVo.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using Form = System.Windows.Forms.Form;
+    using General = ZenbeVia.General;
     public partial class frmNetSaleRptDialog : Form
     {
         public string VoucherType;

@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmNoOfDaysFromLastTrans : ReportForm
     {
         public long SalesRouteID = -1;

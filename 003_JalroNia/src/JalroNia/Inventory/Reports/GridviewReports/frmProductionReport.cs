@@ -8,6 +8,7 @@ using Briterel.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmProductionReport : ZenbeVia.Windows.Forms.ReportForm
     {
         DataSet ds;

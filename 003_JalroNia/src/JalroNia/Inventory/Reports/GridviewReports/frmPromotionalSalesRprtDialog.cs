@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPromotionalSalesRprtDialog : ZenbeVia.Windows.Forms.Form
     {
         frmPromotionalSalesReport RptView;

@@ -10,6 +10,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmSalesSalesReturnRpt : ZenbeVia.Windows.Forms.Form
     {
         public frmSalesSalesReturnRpt()

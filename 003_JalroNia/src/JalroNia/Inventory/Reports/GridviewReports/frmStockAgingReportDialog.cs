@@ -11,6 +11,7 @@ using RadioButton = ZenbeVia.Windows.Forms.RadioButton;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
    public class frmStockAgingReportDialog : ZenbeVia.Windows.Forms.Form
    {
        public int P1 = 0;

@@ -8,6 +8,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
 	public class frmStockDetailedReport : ReportForm
 	{
 		private IContainer components;

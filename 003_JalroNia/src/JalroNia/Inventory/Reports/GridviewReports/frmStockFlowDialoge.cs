@@ -8,6 +8,7 @@ using ZenbeVia.Configuration;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Dialog that collects the stock-flow filters, runs the report query for the current branch
     /// and opens frmStockFlowReport with the same filters.

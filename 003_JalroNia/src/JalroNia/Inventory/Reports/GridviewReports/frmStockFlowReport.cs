@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmStockFlowReport : ZenbeVia.Windows.Forms.ReportForm
     {
 

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmStockJournalDialog : ZenbeVia.Windows.Forms.Form
     {
         string VOUCHERTYPE = "";

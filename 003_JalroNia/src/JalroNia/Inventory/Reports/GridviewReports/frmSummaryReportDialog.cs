@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmSummaryReportDialog : ZenbeVia.Windows.Forms.Form
     {
         public string VoucherType;

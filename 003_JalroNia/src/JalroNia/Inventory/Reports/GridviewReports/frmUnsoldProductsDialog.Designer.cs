@@ -11,6 +11,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmUnsoldProductsDialog : Form
     {
       

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using Form = System.Windows.Forms.Form;
     public partial class frmVATTransactionSummaryReportDialog : Form
     {
         public string VoucherType;

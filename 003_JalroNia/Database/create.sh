@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Creates the program's database afresh in MariaDB: the database, its login, then the tables,
+# the procedures and the first data. $MARIADB is the client command with root rights
+# (stubs/SqlServer/start.sh sets it); ERP_DB_NAME, ERP_DB_USER and ERP_DB_PASSWORD name the rest.
+set -euo pipefail
+cd "$(dirname "$0")"
+MARIADB="${MARIADB:-mariadb -uroot}"
+DB="${ERP_DB_NAME:-ERPDB}" U="${ERP_DB_USER:-erp}" P="${ERP_DB_PASSWORD:-erp}"
+$MARIADB <<SQL
+DROP DATABASE IF EXISTS \`$DB\`;
+CREATE DATABASE \`$DB\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+CREATE USER IF NOT EXISTS '$U'@'localhost' IDENTIFIED BY '$P';
+CREATE USER IF NOT EXISTS '$U'@'127.0.0.1' IDENTIFIED BY '$P';
+GRANT ALL ON \`$DB\`.* TO '$U'@'localhost';
+GRANT ALL ON \`$DB\`.* TO '$U'@'127.0.0.1';
+SQL
+cat tables.sql procedures.sql data.sql | $MARIADB --database="$DB"

@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+using UT_Module;
+using Xunit;
+
+namespace Enterprise.Tests.Part004
+{
+    public class UltrasonicTests
+    {
+        [Fact]
+        public void MaterialSpeedsAreLookedUpByNameIgnoringCase()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var speeds = new MaterialSpd();
+            Assert.Equal(4430, speeds.getSpeed("BRASS"));    // sorted to the front with its speed
+            Assert.Equal(5900, speeds.getSpeed("steel"));
+            Assert.Throws<Exception>(() => speeds.getSpeed("Wood"));
+        }
+
+        [Fact]
+        public void EchoCorrelationPeakGivesThicknessAndWeakEchoGivesNone()
+        {
+            // A 5 MHz, 60-sample burst at 20 MS/s, echoed at half strength 200 samples (10 µs) later.
+            var reference = new double[800];
+            var echo = new double[800];
+            for (int i = 0; i < 60; i++)
+            {
+                reference[i] = 2 * Math.Sin(Math.PI * i / 2);
+                echo[i + 200] = reference[i] / 2;
+            }
+            var analyzer = new WaveFormAnalyzer { Sampling_Rate = 20e6, Samples = 65, Sonic_Speed = 5900 };
+            var corr = new double[800];
+            analyzer.calCorrelation(echo, reference, corr, 65);
+
+            int peak;
+            Assert.Equal(29.5, analyzer.calThick(corr, 40, out peak), 6);   // 5900 m/s * 10 µs / 2
+            Assert.Equal(200, peak);
+            Assert.Equal(60, analyzer.getCorr(corr, 40));
+
+            Assert.Equal(0, analyzer.calThick(corr, 61, out peak));
+            Assert.Equal(0, peak);
+            Assert.Equal(0, analyzer.getCorr(corr, 61));
+        }
+
+        [Fact]
+        public void ImageProcessingCountsTheRegionAndFindsTheProbeCentroid()
+        {
+            // A red 4x3 probe at x 5..8, y 2..4 on white; width 21 gives padded rows when locked.
+            Bitmap Image()
+            {
+                var bm = new Bitmap(21, 10);
+                using (var g = Graphics.FromImage(bm))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Red, 5, 2, 4, 3);
+                }
+                return bm;
+            }
+
+            Assert.Equal(new Point(6, 3), ImageProcessing.findProbe4(Image(), 255, 0, 0, 30));
+            Bitmap locked = Image();
+            Assert.Equal(new Point(6, 3), ImageProcessing.findProbe7(ref locked, 255, 0, 0, 30, 72));
+            Assert.Equal(12, ImageProcessing.RegionPixelCount(Image(), 6, 3, 10));
+            Assert.Equal(21 * 10 - 12, ImageProcessing.RegionPixelCount(Image(), 0, 0, 10));
+        }
+    }
+}
