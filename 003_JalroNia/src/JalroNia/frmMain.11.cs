@@ -4,8 +4,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Common;
-using ZenbeVia.PrinterUtility;
 using System.IO;
 using PPR;
 using ZenbeVia.Windows.Forms;

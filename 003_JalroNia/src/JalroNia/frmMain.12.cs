@@ -3,12 +3,9 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using ZenbeVia.Printing;
 using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
-using JalroNia.Accounts.Reports;
-using JalroNia.Accounts.Reports.Masters;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Accounts.GridviewReports;
 using JalroNia.General;
@@ -19,11 +16,9 @@ using JalroNia.HR.Transactions;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Inventory.Reports;
-using JalroNia.Inventory.Reports.Masters;
 using JalroNia.Inventory.Transactions;
 using ZenbeVia;
 using DevExpress.XtraBars;
-using JalroNia.Inventory.Reports.TransactionReports;
 
 
 namespace JalroNia

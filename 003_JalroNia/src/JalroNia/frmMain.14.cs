@@ -5,21 +5,7 @@ using ZenbeVia.Windows.Forms;
 using ValraTo.Masters;
 using ZenbeVia;
 using ValraTo.Transactions;
-using BriterelTalliesDBClass.Modules;
-using BriterelTalliesDBClass.Core.TransactionCoreFactory.Transactions;
-using BriterelDB.Windows.Forms;
-using BriterelTalliesDBClass.Core.TransactionCoreFactory.MasterCoreFactory;
-using BriterelTalliesDBClass.Core.TransactionCoreFactory.Master;
 using ValvoLio;
-using BriterelReports;
-using BriterelReportsDB.Windows.Forms;
-using BriterelInventoryReports.Grid;
-using BriterelInventoryReports.Grid.Report;
-using ValraTo.Admin;
-using PrintReports;
-using ValraTo.Product;
-using BriterelTalliesDBClass.Modules.GeneralFormBOs;
-using JalroNia.CustomCode;
 
 namespace JalroNia
 {

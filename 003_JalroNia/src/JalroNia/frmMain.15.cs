@@ -6,12 +6,10 @@ using System.IO;
 using ZenbeVia;
 using ValvoLio;
 using Newtonsoft.Json;
-using DevExpress.Utils.Svg;
 using DevExpress.Utils;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using System.ComponentModel;
-using DevExpress.Dashboard.Win;
 
 namespace JalroNia
 {

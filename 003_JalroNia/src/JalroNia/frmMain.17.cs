@@ -3,12 +3,8 @@ using System.IO;
 using System.Drawing;
 using ZenbeVia;
 using System.Windows.Forms;
-using JalroNia.HR.LaborReports;
-using BriterelReport;
 using DevExpress.XtraCharts;
-using ZenbeVia.DBSQL;
 using System.Drawing.Drawing2D;
-using DevExpress.Utils.Paint;
 
 
 namespace JalroNia

@@ -8,10 +8,7 @@ using System.Data;
 
 using System.Drawing;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.NumericKeyPad;
 using JalroNia.General.Classes;
-using ZenbeVia.Utils;
-using JalroNia.Purchase;
 
 namespace JalroNia
 {

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelInventory;
 using ValvoLio;
 using System;
 using System.Globalization;

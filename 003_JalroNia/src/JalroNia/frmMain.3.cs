@@ -1,8 +1,6 @@
-using DevExpress.XtraBars.Docking;
 using System.Windows.Forms;
 using System.Resources;
 using ZenbeVia;
-using DevExpress.XtraTreeList;
 using System.Data.SqlClient;
 
 namespace JalroNia

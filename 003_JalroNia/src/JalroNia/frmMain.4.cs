@@ -3,18 +3,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing;
 using ZenbeVia;
-using ZenbeVia.CrystalReport;
 using static ZenbeVia.Settings;
 using System.Data;
-using JalroNia.Sales.Screens;
-using JalroNia.Ledgers.Screens;
-using JalroNia.Ledgers.Classes;
-using JalroNia.Sales.Classes;
 using JalroNia.General.Classes;
-using ZenleTo.Classes;
-using JalroNia.MainControls;
-using JalroNia.Referencers;
-using JalroNia.Purchase_Return.Screens;
 using System.Xml.Serialization;
 using System.IO;
 using JalroNia.General;
@@ -23,8 +14,6 @@ using System.Data.SqlTypes;
 using System.Net;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.HP;
-using ZenbeVia.DBManipulation;
 
 namespace JalroNia
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Management;
 using System.Windows.Forms;
-using JalroNia.Reports;
 using JalroNia.Inventory.Reports;
 using JalroNia.General;
 using JalroNia.Accounts.Masters;
@@ -12,10 +11,8 @@ using JalroNia.HR.Masters;
 using JalroNia.Inventory.Masters;
 using ValvoLio;
 using PPR;
-using JalroNia.Accounts.Reports;
 using JalroNia.HR.Transactions;
 using JalroNia.HR.Reports;
-using JalroNia.Services.Reports;
 
 namespace JalroNia
 {

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using JalroNia.App_Code;
 using System.IO;
 using System.Drawing.Drawing2D;
 

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using System.IO;
 
 using ZenbeVia;
-using ZenbeVia.Classes;
 using ZenbeVia.Windows.Forms;
-using StringProtection;
 using System.Diagnostics;
-using BriterelReports.DataSets;
 
 namespace JalroNia
 {

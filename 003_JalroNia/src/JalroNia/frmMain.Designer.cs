@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using BriterelProducts.NotificationBar;
 using ZenleTo;
-using Briterel_ERP.Barcode;
-using Briterel_ERP;
 using ZenbeVia;
 using PPR;
-using JalroNia.MessageHub;
-using JalroNia.Common;
 
 namespace JalroNia
 {

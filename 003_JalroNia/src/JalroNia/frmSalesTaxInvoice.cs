@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Threading;
 using System.Windows.Forms;
 using IxdeNex.Masters;
-using IxdeNex.Salesman;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;

@@ -9,11 +9,7 @@ using System.Windows.Forms;
 
 using static ZenbeVia.Settings;
 using ZenbeVia;
-using ZenbeVia.Windows.Communication;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.ErrorReporting;
-using ZenbeVia.Windows.Processing;
-using ZenbeVia.Windows.Data;
 
 using CydaVo.Masters;
 using PelneTo.Masters;

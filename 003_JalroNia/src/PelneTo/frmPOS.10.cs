@@ -2,13 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Media;
 using ZenbeVia;
-using PelneTo.DataObjects;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.ListForms;
 using System.Data.SqlClient;
 using ZenleTo;
-using BriterelDataObjectReports;
-using BriterelDataAccess;
 using DevExpress.XtraPrinting;
 
 namespace PelneTo

@@ -3,18 +3,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data;
-using InventoryDataset = IxdeNex.InventoryDataset;
 using CydaVo.Masters;
 using AccLedgers = CydaVo.Masters.AccountLedgers;
 using ZenleTo;
 using CydaVo;
-using ZenbeVia.Print;
 using ZenbeVia.Windows.Forms;
-using CydaVo.Transaction;
 using IxdeNex.Transaction;
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
-using Department = IxdeNex.Department;
 using Size = System.Drawing.Size;
 
 namespace PelneTo

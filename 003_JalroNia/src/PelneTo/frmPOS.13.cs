@@ -7,13 +7,8 @@ using ZenbeVia.Windows.Forms;
 using System.Management;
 using PPR;
 using ValvoLio;
-using BriterelListView;
-using BriterelReportViewer;
-using PelneTo.inventory.POS;
 using ZenleTo;
 using CydaVo.Transactions;
-using BriterelManagement;
-using IxdeNex.MasterClasses;
 
 namespace PelneTo
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Drawing.Printing;
-using Briterel_ReportGenerator;
 using System.Drawing.Imaging;
 using System.ServiceProcess;
 

@@ -12,36 +12,14 @@ using System.Resources;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using IxdeNex.Modal;
-using BriterelERPVoucherClass.Transaction;
-using BriterelERPAccountClass.Transaction;
-using BriterelERPAccountClass.Reporting;
 using IxdeNex;
-using IxdeNex.Reporting;
-using BriterelWinERP2005.Inward;
-using BriterelWinERP2005.General;
-using BriterelWinERP2005.Sales;
-using BriterelERPAccountClass.MultiOperation;
-using BriterelERPAccountClass.Masters;
-using BriterelWinERP2005.Sales.POS;
-using IxdeNex.MultiOperations;
-using JalroNia.Sales;
 using JalroNia.General.Classes;
-using ZenbeVia.Windows.Forms.BriterelControls;
-using BriterelPPR;
 using System.Windows.Forms.DataVisualization.Charting;
-using BriterelERPAccountClass.Transaction.Vouchers;
-using BriterelERPAccountClass.Masters.Common;
 using System.Data.SqlTypes;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.UI;
-using BriterelWinERP2005.Inward.Purchase_Indent;
 using ValvoLio;
-using JalroNia.CustomPrints;
-using ValvoLio.GST;
-using BriterelWinERP2005.NonMasters.POS;
-using BriterelWinERPInventory.Inward;
 
 namespace PelneTo
 {

@@ -3,13 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using IxdeNex;
 using ZenbeVia.Windows.Forms;
-using DevExpress.XtraTab;
 using IxdeNex.Reports;
-using PelneTo.PointOfSales;
 using ValvoLio;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ValvoLio.BriterelThermalPrint;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace PelneTo

@@ -2,16 +2,12 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using BriterelERPAccount;
-using BriterelERPAccountClass;
 using ZenleTo;
 using ZenbeVia;
 using ValvoLio;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
 using JalroNia.General;
-using BriterelERPInventory;
-using BriterelERPAccountClass.Masters;
 using Briterel;
 
 namespace PelneTo

@@ -3,8 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Registrator;
-using TransactEntry;
 using Microsoft.Reporting.WinForms;
 using System.Management;
 using System.Data.SqlClient;

@@ -5,19 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelSoftware;
-using BriterelSoftware.Administration.Users;
-using BriterelSoftware.General.CustomerDB;
-using BriterelSoftware.Inventory.ManageBatch;
-using BriterelSoftware.Inventory.OtherMasters;
-using BriterelSoftware.Reports;
-using BriterelSoftware.Reports.UserControls;
-using BriterelSoftware.Reports.UserControls.InventoryReports;
-using BriterelSoftware.Reports.UserControls.InvoiceFormat;
-using BriterelSoftware.Sales.CustomerOrder;
-using BriterelSoftware.Sales.CustomerOrder.Reports;
-using BriterelSoftware.Sales.POS___SalesInvoice;
-using BriterelSoftware.Sales.POS___SalesInvoice.POS;
 
 namespace PelneTo {
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form {

@@ -12,10 +12,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelLedger;
 using DataView = System.Data.DataView;
 using DevExpress.XtraPrintingLinks;
-using BriterelServices;
 
 namespace PelneTo
 {

@@ -2,37 +2,18 @@ namespace PelneTo
 {
     using DevExpress.XtraEditors;
     using Microsoft.VisualBasic.PowerPacks;
-    using Microsoft.VisualBasic.PowerPacks.Printing;
     using Newtonsoft.Json;
     using ZenleTo;
-    using CydaVo.Masters.CORP;
-    using CydaVo.Masters.CORP.Special;
     using IxdeNex;
-    using IxdeNex.Masters.CORP;
-    using IxdeNex.Masters.CORP.KSA;
-    using IxdeNex.Masters.CORP.PRODUCTSRECIPE;
-    using IxdeNex.Masters.CORP.Special;
-    using IxdeNex.Masters.CORP.Sunmi;
-    using IxdeNex.Masters.CORP.TPG;
     using IxdeNex.Transaction;
     using ZenbeVia;
     using ZenbeVia.Windows;
     using ZenbeVia.Windows.Forms;
-    using PelneTo.AMC.AMCPaymentVoucher.AMCPaymentModeNew;
-    using PelneTo.Controls;
-    using BriterelPOS.Model;
-    using BriterelPOS.New;
-    using BriterelPPR.Model.Custom;
-    using ValvoLios;
     using JalroNia;
     using JalroNia.Accounts.Masters;
-    using JalroNia.Accounts.Masters.Chart_Of_Accounts;
     using JalroNia.Accounts.Transactions;
-    using JalroNia.Administration;
     using JalroNia.Inventory.Masters;
     using JalroNia.Inventory.Transactions;
-    using JalroNia.POS;
-    using POSReports;
     using System;
     using System.IO.Compression;
     using System.Linq;
@@ -43,11 +24,7 @@ namespace PelneTo
 
 
 
-    using PPR.Controller;
-    using PPR.Controller.Promotions;
-    using BriterelPOS.New.Workers;
 
-    using PPR.Model;
 
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using PelneTo.Reports;
-using ZenbeVia.Utilities;
 using DevExpress.XtraEditors;
 using System.IO.Compression;
 

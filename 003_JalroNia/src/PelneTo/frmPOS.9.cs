@@ -2,36 +2,22 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using BriterelPOSClass.Controllers.CommonControllers;
-using BriterelPOSClass.Transactions;
 
-using BriterelPOSClass.Controllers.InventoryControllers;
 using ZenleTo;
 
-using BriterelGeneralClass.Result;
-using BriterelPOSClass.Settings;
-using BriterelPOSClass.Masters;
 
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO.Compression;
-using BriterelGeneralClass;
-using BriterelPOSClass.Data;
 using static ZenbeVia.Settings;
-using BriterelPOSClass.Setup;
 using System.Windows.Forms.VisualStyles;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using BriterelPOSClass.Interface;
-using BriterelPOSClass.Utils;
 using Microsoft.Reporting.WinForms;
-using PelneTo.Lib;
 using ZenbeVia;
 using System.Data.SqlTypes;
-using BriterelPOSClass;
 using System.Management;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using BriterelPOSClass.Masters.Customers;
 
 namespace PelneTo
 {

@@ -1,17 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelAccounts;
-using BriterelCommon;
-using BriterelMasters;
-using BriterelVariantControls;
-using BriterelReference;
-using BriterelInventory;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
-using BriterelUtilitites;
-using ZenbeVia.Sales.Common;
 
 
 namespace PelneTo

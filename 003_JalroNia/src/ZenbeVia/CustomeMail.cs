@@ -8,7 +8,6 @@ using System.Text;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using ProgrammingBasics;
 using PPR;
 using System.Configuration;
 using DevExpress.XtraReports;

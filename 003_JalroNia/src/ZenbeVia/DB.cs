@@ -11,6 +11,13 @@ namespace ZenbeVia
     /// </summary>
     public static class DB
     {
+        // Prefix of stored procedure parameter names, and the schema of the report procedures.
+        public const string ALIAS_PREFIX = "@";
+        public const string SchemaName = "dbo";
+        public static class SP
+        {
+            public const string LDGR_SEL_LEDGER_MTHWSE_TRANS = "LDGR_SEL_LEDGER_MTHWSE_TRANS";
+        }
         static SqlConnection SQLCON = new SqlConnection();
         public static string Dbname;
         static SqlTransaction sqltrans;

@@ -13,10 +13,11 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
+using ZenbeVia.ExtentionMethods;
 
 namespace ZenbeVia
 {
-    public static class General
+    public static partial class General
     {
         #region Variable Declarations
         public const int RELEASE_VERSION_NUMBER = 47;

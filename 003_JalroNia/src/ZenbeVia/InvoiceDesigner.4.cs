@@ -6,7 +6,6 @@ using System.IO;
 using System.Drawing.Printing;
 using ZenbeVia.Windows.Forms;
 using System.Resources;
-using ZenbeVia.ExtentionMethods;
 
 namespace ZenbeVia
 {

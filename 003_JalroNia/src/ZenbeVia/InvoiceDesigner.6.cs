@@ -1,18 +1,11 @@
 using System;
-using PPR.AccountingEngine.Voucher;
-using ZenbeVia.Data;
 using System.Windows.Forms;
 using PPR;
-using ZenbeVia.ReportDesigners;
 using ValvoLio;
-using ValvoLio.Reports;
-using PPR.Tag;
-using PPR.Inventory;
 using ZenbeVia.Windows.Forms;
 using System.Management;
 using System.Collections;
 using System.Drawing.Printing;
-using ZenbeVia.Properties;
 
 
 namespace ZenbeVia

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Management;
 using DevExpress.XtraPrinting;
 using ValvoLio;
-using ValvoLioing;
 using PPR;
 using ZenbeVia.Windows.Forms;
 

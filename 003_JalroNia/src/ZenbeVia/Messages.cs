@@ -11,6 +11,12 @@ namespace ZenbeVia
     /// </summary>
     public class Messages:ZenbeVia.Windows.Forms.Form
     {
+        public const string NOT_INSTALLED_PDT_ADDON = "The PDT add-on is not installed.";
+        public const string SYNC_COMPLETED = "Synchronization completed.";
+        public const string SYNC_DOWNLOAD_COMPLETED = "Download completed.";
+        public const string SYNC_UPLOAD_COMPLETED = "Upload completed.";
+        public const string COUNTER_SHIFT_NOT_STARTED = "The counter shift is not started.";
+        public const string exitMessage = "Do you want to exit without saving?";
         public Messages()
         {
             MaximizeBox = false;

@@ -12,6 +12,8 @@ namespace ZenbeVia
 {
     public static class MultiLang
     {
+        // The name the language menu sets for Arabic.
+        public const string LANG_ARABIC = "Arabic";
         /// <summary>
         /// Holds the active language state in static fields, so every form in the process shares
         /// one language at a time.

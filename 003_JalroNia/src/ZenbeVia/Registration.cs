@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet;
 using System;
 using System.Management;
 namespace ZenbeVia

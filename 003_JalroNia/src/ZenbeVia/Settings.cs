@@ -304,7 +304,7 @@ namespace ZenbeVia
         /// addproc_GetDefaultSettings_FromMulti_Setting. Errors are swallowed, and the method never
         /// returns null: on failure the caller receives an empty DataSet.
         /// </summary>
-        private static DataSet GetSettings()
+        internal static DataSet GetSettings()
         {
             DataSet OptionalSettings = new DataSet();
             try
@@ -344,6 +344,18 @@ namespace ZenbeVia
             /// </summary>
             public static int Tax_DecimalPoint = 2;
             public static int UnitPrice_decimalPoint = 2;
+            public static int DecimalPoint { get { return decimalPoints; } }
+            public static string AmountFormat { get { return "N" + decimalPoints; } }
+            // The status an edited voucher is put back to when its editing is undone.
+            public const string ChangeTransactionStatusOnEdit = "EDIT_UNDO";
+            public const string DB_GARVITOR = "GARVITOR";
+            // Local currency codes of the VAT return, by country.
+            public const string CURRENCY_LOCAL_UAE = "AED";
+            public const string CURRENCY_LOCAL_KSA = "SAR";
+            public const string CURRENCY_LOCAL_OMAN = "OMR";
+            public const string CURRENCY_LOCAL_KUWAIT = "KWD";
+            public const string CURRENCY_LOCAL_QATAR = "QAR";
+            public const string CURRENCY_LOCAL_BAHRAIN = "BHD";
             public static string RoundingMethod;
             public static string POSRoundingMethod;
             public static string DefaultPurchaseFormType;
@@ -424,6 +436,7 @@ namespace ZenbeVia
             public static long DefaultCashLedgerID;
             public static long DefaultSuspenseLedgerID;
             public static string BlockOnCreditLimit;
+            public const string BlockOnCreditLimit_No = "No";
             public static bool MaintainCostCenter;
             public static bool AllowSalesCounter;
             public static bool MaintainProjectSite;
@@ -458,6 +471,11 @@ namespace ZenbeVia
         /// </summary>
         public static class InventorySettings
         {
+            public static int DecimalPoints { get { return MainSettings.decimalPoints; } }
+            public static int RateDecimalPoints { get { return MainSettings.UnitPrice_decimalPoint; } }
+            public static string PriceFormat { get { return "N" + MainSettings.UnitPrice_decimalPoint; } }
+            public static string PurchasePriceDecimal { get { return "N" + MainSettings.UnitPrice_decimalPoint; } }
+            public static string SalePriceDecimal { get { return "N" + MainSettings.UnitPrice_decimalPoint; } }
             public static long purchaseTaxAccount;
             public static long salesTaxAccount;
             public static long purchaseCSTAccount;
@@ -556,5 +574,11 @@ namespace ZenbeVia
             public static long OutputSGSTLedgerID;
 
         }
+
+        // Kinds of weighing-scale barcode (InventorySettings.WeighingScaleBarcodeType holds the number).
+        public enum WeighingBarcodeTypes { Prefix2Digit = 1, Prefix2DigitPrice = 2, WithoutStartBit = 3, Auto = 4 }
+        public enum BusinessTypes { Grocery = 1, Pharmacy = 2 }
+        public enum GeneralObjectTypes { Purchase_Invoice_Modification = 1 }
+        public enum GeneralObjectAction { ModifyVisitor = 1 }
     }
 }

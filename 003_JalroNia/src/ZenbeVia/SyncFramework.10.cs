@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using System;
-using DevExpress.Spreadsheet;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using JalroNia.SYNCSERVICE;
@@ -9,8 +8,6 @@ using System.Xml.XPath;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Security.Cryptography;
-using BriterelERP4;
-using BriterelERP5.SYNCSERVICE;
 
 namespace ZenbeVia
 {

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using JalroNia;
-using JalroNia.Entry;
 using System;
 using System.Net.NetworkInformation;
 using System.Data;

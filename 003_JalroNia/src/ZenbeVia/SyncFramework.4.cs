@@ -4,7 +4,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using WinERPClient;
 using JalroNia.SYNCSERVICE;
 
 namespace ZenbeVia
@@ -36,7 +35,7 @@ namespace ZenbeVia
                         // Only rows the service accepted as a batch are cleared, so IsModified
                         // stays 1 for every row if the upload returns false and they are sent
                         // again next run.
-                        DB.ExecuteNonQuery("Update " + WinERPClient.General.TRANSTABLESPREFIX + "Transactions Set IsModified=0 Where BranchID=" + General.BRANCHID.ToString() + " And ID=" + SMId.ToString());
+                        DB.ExecuteNonQuery("Update " + General.TRANSTABLESPREFIX + "Transactions Set IsModified=0 Where BranchID=" + General.BRANCHID.ToString() + " And ID=" + SMId.ToString());
                         SetProgressMessage("Updating Uploaded Transactions " + i.ToString());
                     }
                 }
@@ -116,7 +115,7 @@ namespace ZenbeVia
                         // CONVID is stored negative locally, so it is negated back the same way as
                         // ID1 above, with the same Int32 limit.
                         CId = Convert.ToInt32("-" + dsConvertedTrans.Tables[0].Rows[i]["CONVID"].ToString());
-                        DB.ExecuteNonQuery("Update " + WinERPClient.General.TRANSTABLESPREFIX + "Conversion Set IsModified=0 Where BranchID=" + General.BRANCHID.ToString() + " And CONVID=" + CId.ToString());
+                        DB.ExecuteNonQuery("Update " + General.TRANSTABLESPREFIX + "Conversion Set IsModified=0 Where BranchID=" + General.BRANCHID.ToString() + " And CONVID=" + CId.ToString());
                         SetProgressMessage("Updating Uploaded Trans Conversions " + i.ToString());
                     }
                 }

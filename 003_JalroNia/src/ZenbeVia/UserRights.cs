@@ -12,6 +12,13 @@ namespace ZenbeVia
     {
         public static DataSet dsUserRights;
         public static DataTable dtUserRights;
+        // The two administrator user types, and the rights of the menu items that check them.
+        public const string ADMIN = "USTC0001";
+        public const string SUPERUSER = "USTC0002";
+        public const string GOODSREQUEST_FORM_RIGHT = "UID0457";
+        public const string DAILYSUMMARYRESTAURANT_FORM_RIGHT = "UID0229";
+        public const string CONSOLIDATEDSUMMARY_FORM_RIGHT = "CONSOLIDATEDSUMMARY";
+        public const string frmItems = "frmItems";
 
         /// <summary>
         /// Saves one form's rights string for a user type in the current branch and records

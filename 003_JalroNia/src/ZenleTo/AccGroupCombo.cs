@@ -3,7 +3,6 @@ using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;
 using CydaVo.Masters;
-using ZenbeVia.Master;
 
 namespace ZenleTo
 {

@@ -4,7 +4,6 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using BriterelERPDB;
 
 namespace ZenleTo
 {

@@ -5,8 +5,6 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using CydaVo.ChequeManagement;
-using BriterelERPDB;
 
 namespace ZenleTo
 {

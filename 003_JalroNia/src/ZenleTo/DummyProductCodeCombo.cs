@@ -6,7 +6,6 @@ using ZenbeVia;
 using System.ComponentModel;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using BriterelERPDB;
 
 namespace ZenleTo
 {

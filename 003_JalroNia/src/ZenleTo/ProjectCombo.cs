@@ -5,7 +5,6 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using BriterelERPDB;
 
 namespace ZenleTo
 {

@@ -4,8 +4,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Drawing;
 using System.Data.SqlClient;
-using ZenbeVia.SupportTypes;
-using StringProtection;
 
 namespace ZenleTo
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows;
 using System.Windows.Forms;
-using ZenbeVia.System;
 using ZenbeVia;
 
 namespace CydaVo.Masters

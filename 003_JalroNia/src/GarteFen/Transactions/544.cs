@@ -1,8 +1,5 @@
-using DevExpress.XtraSplashScreen;
 using Microsoft.Win32;
 using ZenbeVia;
-using BriterelInventoryClass;
-using GarteFen.Masters;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -5,11 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Transactions;
 using ValvoLio;
 using IxdeNex.Transaction;
-using PPR.Administration;
-using PPR.Transactions;
 
 namespace GarteFen.Transactions
 {

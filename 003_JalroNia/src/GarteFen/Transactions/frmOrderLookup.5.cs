@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ValvoLio;
-using ValvoLio.ReportPrinter;
-using ZenbeVia.Printing;
 
 
 namespace GarteFen.Transactions

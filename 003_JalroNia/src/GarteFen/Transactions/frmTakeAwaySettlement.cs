@@ -7,7 +7,6 @@ using System.Threading;
 using Microsoft.VisualBasic.PowerPacks;
 using ZenbeVia;
 using JalroNia.Accounts.Transactions;
-using FormEvents = ZenbeVia.FormEvents;
 using ErrorHandler = ZenbeVia.ErrorHandler;
 using BackgroundWorker = System.ComponentModel.BackgroundWorker;
 using CydaVo.Transactions;

@@ -9,7 +9,6 @@ using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using System.Drawing.Drawing2D;
-using IxdeNex.Settings;
 
 namespace GarteFen.Transactions
 {

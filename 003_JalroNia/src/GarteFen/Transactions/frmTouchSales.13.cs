@@ -2,7 +2,6 @@ using CydaVo.Masters;
 using CydaVo.Transactions;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using GarteFen.RestaurantClass;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Management;
 using ZenbeVia;
-using GarteFen.Entities;
 using System.Net.Sockets;
-using DevExpress.Docs;
 
 namespace GarteFen.Transactions
 {

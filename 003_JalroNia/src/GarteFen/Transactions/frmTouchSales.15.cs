@@ -7,14 +7,7 @@ using ZenbeVia;
 using ValvoLio;
 
 using IxdeNex.Masters;
-using IxdeNex.Masters.PRO;
-using IxdeNex.Masters.BASIC;
-using IxdeNex.Masters.REPAIR;
-using IxdeNex.Masters.POS;
-using IxdeNex.Masters.KOT;
-using ValvoLioDocument;
 using System.Management;
-using IxdeNex.Masters.LIC;
 using ZenbeVia.Windows.Forms;
 using System.ServiceProcess;
 

@@ -12,16 +12,12 @@ using Briterel.Security;
 using DevExpress.XtraPrinting;
 using ZenleTo;
 using static ZenbeVia.Connections.CSql;
-using GarteFen.Reports.Repository_KOT2021;
-using ZenbeVia.Connections;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using static ZenbeVia.General;
 using static ZenbeVia.Settings;
-using ZenbeVia.Windows.Services;
-using Briterel_PreMastersNoSeriesDLL;
 
 namespace GarteFen.Transactions
 {

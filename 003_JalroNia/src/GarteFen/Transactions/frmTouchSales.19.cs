@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZenbeVia.Windows;
-using GarteFen.Controller;
 using GarteFen.Report;
 using System.Data.SqlTypes;
 using ZenleTo;

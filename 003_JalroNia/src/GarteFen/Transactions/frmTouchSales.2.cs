@@ -4,13 +4,10 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using CydaVo.Reports;
-using CydaVo.Transaction;
 using ZenbeVia;
 using IxdeNex.Transaction;
 
 using IxdeNex.Masters;
-using ZenbeVia.Options;
 using ValvoLio;
 using System.Windows.Forms.DataVisualization.Charting;
 

@@ -2,11 +2,6 @@ namespace GarteFen.Transactions
 {
      using DevExpress.XtraGrid.Views.Grid;
      using Briterel;
-     using Briterel.OutputControls;
-     using Briterel.Syncronizations;
-     using BriterelDAL.DataLogic;
-     using BriterelDAL.DataObject;
-     using BriterelDatabaseServices;
      using ZenbeVia.Windows;
      using ValvoLio;
      using JalroNia.Properties;

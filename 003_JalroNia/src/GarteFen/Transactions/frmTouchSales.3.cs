@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using BriterelReportView;
 using ZenleTo;
-using BriterelPopup;
 
 namespace GarteFen.Transactions
 {

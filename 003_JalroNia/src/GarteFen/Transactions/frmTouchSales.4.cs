@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.IO;
-using GarteFen.Transactions.bl;
 
 namespace GarteFen.Transactions
 {

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using ZenbeVia.Transactions;
 
 using ZenbeVia.Windows.Forms;
-using ZenbeViaPPR.Windows.Forms;
 
 
 namespace GarteFen.Transactions

@@ -3,27 +3,15 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using CydaVo.Inventory;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using CydaVo.Masters_InvTransactionDetails;
-using CydaVo.Utilities_InvTransactionMaster;
-using CydaVo.Masters_InvTransactionMaster;
-using CydaVo.Utilities_InvTransactionDetails;
-using CydaVo.Utilities_Common;
-using CydaVo.Masters_AccTransactionMaster;
-using CydaVo.Masters_AccTransactionDetails;
-using CydaVo.Utilities;
 
 using System.ComponentModel.Design.Serialization;
 
 using System.Resources;
 using JalroNia;
 using JalroNia.Accounts.Transactions;
-using ZenbeVia.Tools;
-using GarteFen.Master.Kitchen;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Transactions;
 using JalroNia.Inventory;
 using JalroNia.Accounts;
 using JalroNia.Accounts.Masters;

@@ -1,9 +1,7 @@
-using ZenbeVia.DataGridViewComp;
 using JalroNia.Properties;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DataGridViewTextBoxColumn = ZenbeVia.DataGridViewComp.DataGridViewTextBoxColumn;
 
 namespace GarteFen.Transactions
 {

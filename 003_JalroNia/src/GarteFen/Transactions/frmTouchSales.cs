@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using ValvoLio.FoodPrint;
 using System.Collections.Generic;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -10,10 +9,7 @@ using ValvoLio;
 using System.Net.NetworkInformation;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using TalnoDor;
 using ZenleTo;
-using GarteFen.POfflineMnu;
-using GarteFen.frmKOTForm;
 
 namespace GarteFen.Transactions
 {

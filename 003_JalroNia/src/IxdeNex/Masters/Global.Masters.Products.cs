@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Web.UI.WebControls;
 
 using ZenbeVia;
-using PPRFrameWork;
 
 namespace IxdeNex.Masters
 {

@@ -5,7 +5,6 @@ using ZenbeVia;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using System.Web.UI.WebControls;
-using ProductClass;
 
 namespace IxdeNex.Masters
 {

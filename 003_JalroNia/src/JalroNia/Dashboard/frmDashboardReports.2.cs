@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JalroNia.AlertMessage;
 namespace JalroNia.Dashboard
 {
     public partial class frmDashboardReports : ZenbeVia.Windows.Forms.Form

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ZenbeVia;
-using BriterelReportFrameWork;
 
 namespace JalroNia.Dashboard
 {

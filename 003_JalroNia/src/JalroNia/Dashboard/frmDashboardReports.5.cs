@@ -3,8 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using ValvoLio;
-using ZenbeVia.Security;
-using JalroNia.Emails;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using ZenbeVia;

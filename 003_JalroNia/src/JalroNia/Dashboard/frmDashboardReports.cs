@@ -1,7 +1,4 @@
 using AGaugeApp;
-using ZenbeVia.Data;
-using ZenbeVia.Dialogs;
-using ZenbeVia.SqlDBHelper;
 using System;
 using System.Data;
 using System.Windows.Forms;

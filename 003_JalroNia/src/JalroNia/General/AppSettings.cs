@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting.Native;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System;

@@ -20,7 +20,6 @@ using JalroNia.General;
 
 using PPR;
 
-using JalroNia.Class;
 
 using ZenbeVia.Windows.Forms;
 
@@ -32,9 +31,7 @@ using System.Drawing.Printing;
 
 using Microsoft.SqlServer.Management.Common;
 
-using ZenbeVia.Generic.Printing;
 
-using ZenbeVia.Printing;
 
 using System.Diagnostics;
 

@@ -8,7 +8,6 @@ using System.Net;
 using System.Windows.Forms;
 using JalroNia.Registration.Briterel.com;
 using ZenbeVia;
-using ZenbeVia.Utility;
 using ZenbeVia.Windows.Forms;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Label = ZenbeVia.Windows.Forms.Label;

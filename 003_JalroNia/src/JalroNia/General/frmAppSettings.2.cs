@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data.SqlClient;
-using JalroNia.UserControls.Controls;
 using JalroNia.General.Classes;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Label = ZenbeVia.Windows.Forms.Label;
@@ -12,8 +11,6 @@ using ComboBox = ZenbeVia.Windows.Forms.ComboBox;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 using System.Drawing.Printing;
-using JalroNia.UserControls;
-using JalroNia.Global;
 
 namespace JalroNia.General
 {

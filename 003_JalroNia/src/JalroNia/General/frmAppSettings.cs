@@ -13,9 +13,7 @@ using System.Management;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using ValvoLio;
-using BriterelSync;
 using CydaVo;
-using BriterelERP8.Masters.POS;
 
 namespace JalroNia.General
 {

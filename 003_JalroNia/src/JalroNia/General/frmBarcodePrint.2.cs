@@ -1,26 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZenbeVia.Ruler;
 using ZenleTo;
 using DevExpress.XtraPrinting;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.db;
-using ZenbeVia.Printing;
 using DevExpress.XtraReports.UI;
 using static ZenbeVia.General;
-using ValvoLio.Printing;
 using ValvoLio;
-using JalroNia.Inventory.OpeningStocks;
 using IxdeNex.Masters;
-using CydaVo.General;
-using CydaVo.Dataload;
-using CydaVo.Events;
-using IxdeNex.Events;
-using IxdeNex.Vouchers;
-using IxdeNex.Vouchers.Purchase;
-using IxdeNex.Vouchers.Delivery_Note;
-using IxdeNex.Vouchers.Sales_Order;
 using System.Data.SqlClient;
 
 

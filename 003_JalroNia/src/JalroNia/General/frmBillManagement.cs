@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ValraTo.Masters;
 using System.Data.SqlClient;
-using ZenbeVia.Briterel_Reports.Reporting_Starts;
 
 
 namespace JalroNia.General

@@ -3,10 +3,8 @@ using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriterelExtender;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Modules.Shared;
 using System.IO;
 
 namespace JalroNia.General

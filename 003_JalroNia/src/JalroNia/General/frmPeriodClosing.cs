@@ -1,5 +1,4 @@
 using CydaVo.Transactions;
-using CydaVo.Settings;
 using System;
 using System.Windows.Forms;
 using ZenbeVia;

@@ -15,6 +15,7 @@ using System.ServiceProcess;
 
 namespace JalroNia.General
 {
+    using Registration = JalroNia.General.Classes.Registration;
     /// <summary>
     /// Licence registration form. It collects billing and contact details, activates a trial or
     /// full edition online or from a manually typed key, records the result in the local database,

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
-using ZenbeVia.Data;
 
 namespace JalroNia.General
 {

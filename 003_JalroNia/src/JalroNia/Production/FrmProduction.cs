@@ -5,8 +5,6 @@ using System.Drawing;
 using DevExpress.XtraReports.UI;
 using ZenbeVia;
 using ValvoLio;
-using PSqlDataLayer;
-using ValvoLio.Settings;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace JalroNia.Production

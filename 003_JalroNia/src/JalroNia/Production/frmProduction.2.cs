@@ -1,7 +1,5 @@
 using ZenbeVia;
 using static ZenbeVia.General;
-using ZenbeVia.Language;
-using ZenbeVia.Services;
 using ZenbeVia.Windows.Forms;
 using ValvoLio;
 using System;

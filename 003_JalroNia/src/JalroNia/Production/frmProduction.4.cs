@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraTab;
-using IxdeNex.Lists;
 using ZenbeVia;
 using System;
 using System.Data;

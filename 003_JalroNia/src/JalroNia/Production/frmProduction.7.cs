@@ -7,8 +7,6 @@ using IxdeNex;
 using CydaVo;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General;
-using JalroNia.ToolsFunctions;
-using RI_PPL_POS;
 using System.Linq;
 
 namespace JalroNia.Production

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using System.Runtime.CompilerServices;
 using ZenbeVia;
-using IxdeNex.Report;
 
 namespace JalroNia.Production
 {

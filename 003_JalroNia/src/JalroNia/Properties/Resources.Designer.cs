@@ -1,4 +1,3 @@
-using StringProtection;
 namespace JalroNia.Properties
 {
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2657,6 +2656,497 @@ namespace JalroNia.Properties
             get {
                 object obj = ResourceManager.GetObject(StringDecoder.Decode(-1615457486 ^ -1615663740), resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        public static System.Drawing.Bitmap Delete
+        {
+            get {
+                object obj = ResourceManager.GetObject("Delete", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        public static string strReceipts
+        {
+            get {
+                return ResourceManager.GetString("strReceipts", resourceCulture);
+            }
+        }
+        public static string UDFPERIODSTATUSCLOSED
+        {
+            get {
+                return ResourceManager.GetString("UDFPERIODSTATUSCLOSED", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0001
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0001", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0001Header
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0001Header", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0003
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0003", resourceCulture);
+            }
+        }
+        public static string CreditStopped
+        {
+            get {
+                return ResourceManager.GetString("CreditStopped", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0005
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0005", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0005Header
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0005Header", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0006
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0006", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0006a
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0006a", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0007
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0007", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0007Rate
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0007Rate", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0007pRate
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0007pRate", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0008
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0008", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0008a
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0008a", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0009
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0009", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0013
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0013", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0013_Header
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0013_Header", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0014
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0014", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0015
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0015", resourceCulture);
+            }
+        }
+        public static string INVALIDATE0015Header
+        {
+            get {
+                return ResourceManager.GetString("INVALIDATE0015Header", resourceCulture);
+            }
+        }
+        public static class Messages
+        {
+            public static string cashReceipt
+            {
+                get {
+                    return ResourceManager.GetString("cashReceipt", resourceCulture);
+                }
+            }
+            public static string BankReceipt
+            {
+                get {
+                    return ResourceManager.GetString("BankReceipt", resourceCulture);
+                }
+            }
+        }
+        public static class VisualMessages
+        {
+            public static string MSG_BELOW_PURCHASE_PRICE
+            {
+                get {
+                    return ResourceManager.GetString("MSG_BELOW_PURCHASE_PRICE", resourceCulture);
+                }
+            }
+            public static string MSG_BELOW_REQIRED_MIN_SALES_PRICE
+            {
+                get {
+                    return ResourceManager.GetString("MSG_BELOW_REQIRED_MIN_SALES_PRICE", resourceCulture);
+                }
+            }
+        }
+        // The names of these strings are hidden from a reader; the resource file holds none of them.
+        public static class PicPicResources
+        {
+            public static string Ai
+            {
+                get {
+                    return ResourceManager.GetString("Ai", resourceCulture);
+                }
+            }
+            public static string ba
+            {
+                get {
+                    return ResourceManager.GetString("ba", resourceCulture);
+                }
+            }
+            public static string bk
+            {
+                get {
+                    return ResourceManager.GetString("bk", resourceCulture);
+                }
+            }
+            public static string BZ
+            {
+                get {
+                    return ResourceManager.GetString("BZ", resourceCulture);
+                }
+            }
+            public static string DI
+            {
+                get {
+                    return ResourceManager.GetString("DI", resourceCulture);
+                }
+            }
+            public static string Dn
+            {
+                get {
+                    return ResourceManager.GetString("Dn", resourceCulture);
+                }
+            }
+            public static string E5
+            {
+                get {
+                    return ResourceManager.GetString("E5", resourceCulture);
+                }
+            }
+            public static string ea
+            {
+                get {
+                    return ResourceManager.GetString("ea", resourceCulture);
+                }
+            }
+            public static string gc
+            {
+                get {
+                    return ResourceManager.GetString("gc", resourceCulture);
+                }
+            }
+            public static string gi
+            {
+                get {
+                    return ResourceManager.GetString("gi", resourceCulture);
+                }
+            }
+            public static string Gs
+            {
+                get {
+                    return ResourceManager.GetString("Gs", resourceCulture);
+                }
+            }
+            public static string h6
+            {
+                get {
+                    return ResourceManager.GetString("h6", resourceCulture);
+                }
+            }
+            public static string h8
+            {
+                get {
+                    return ResourceManager.GetString("h8", resourceCulture);
+                }
+            }
+            public static string hv
+            {
+                get {
+                    return ResourceManager.GetString("hv", resourceCulture);
+                }
+            }
+            public static string Hz
+            {
+                get {
+                    return ResourceManager.GetString("Hz", resourceCulture);
+                }
+            }
+            public static string IK
+            {
+                get {
+                    return ResourceManager.GetString("IK", resourceCulture);
+                }
+            }
+            public static string Iq
+            {
+                get {
+                    return ResourceManager.GetString("Iq", resourceCulture);
+                }
+            }
+            public static string Kv
+            {
+                get {
+                    return ResourceManager.GetString("Kv", resourceCulture);
+                }
+            }
+            public static string lc
+            {
+                get {
+                    return ResourceManager.GetString("lc", resourceCulture);
+                }
+            }
+            public static string lp
+            {
+                get {
+                    return ResourceManager.GetString("lp", resourceCulture);
+                }
+            }
+            public static string N4
+            {
+                get {
+                    return ResourceManager.GetString("N4", resourceCulture);
+                }
+            }
+            public static string n7
+            {
+                get {
+                    return ResourceManager.GetString("n7", resourceCulture);
+                }
+            }
+            public static string Ni
+            {
+                get {
+                    return ResourceManager.GetString("Ni", resourceCulture);
+                }
+            }
+            public static string O2
+            {
+                get {
+                    return ResourceManager.GetString("O2", resourceCulture);
+                }
+            }
+            public static string OA
+            {
+                get {
+                    return ResourceManager.GetString("OA", resourceCulture);
+                }
+            }
+            public static string or
+            {
+                get {
+                    return ResourceManager.GetString("or", resourceCulture);
+                }
+            }
+            public static string P1
+            {
+                get {
+                    return ResourceManager.GetString("P1", resourceCulture);
+                }
+            }
+            public static string pe
+            {
+                get {
+                    return ResourceManager.GetString("pe", resourceCulture);
+                }
+            }
+            public static string Pl
+            {
+                get {
+                    return ResourceManager.GetString("Pl", resourceCulture);
+                }
+            }
+            public static string Pn
+            {
+                get {
+                    return ResourceManager.GetString("Pn", resourceCulture);
+                }
+            }
+            public static string QA
+            {
+                get {
+                    return ResourceManager.GetString("QA", resourceCulture);
+                }
+            }
+            public static string QB
+            {
+                get {
+                    return ResourceManager.GetString("QB", resourceCulture);
+                }
+            }
+            public static string QJ
+            {
+                get {
+                    return ResourceManager.GetString("QJ", resourceCulture);
+                }
+            }
+            public static string Qn
+            {
+                get {
+                    return ResourceManager.GetString("Qn", resourceCulture);
+                }
+            }
+            public static string R6
+            {
+                get {
+                    return ResourceManager.GetString("R6", resourceCulture);
+                }
+            }
+            public static string Rd
+            {
+                get {
+                    return ResourceManager.GetString("Rd", resourceCulture);
+                }
+            }
+            public static string RE
+            {
+                get {
+                    return ResourceManager.GetString("RE", resourceCulture);
+                }
+            }
+            public static string s3
+            {
+                get {
+                    return ResourceManager.GetString("s3", resourceCulture);
+                }
+            }
+            public static string S6
+            {
+                get {
+                    return ResourceManager.GetString("S6", resourceCulture);
+                }
+            }
+            public static string Si
+            {
+                get {
+                    return ResourceManager.GetString("Si", resourceCulture);
+                }
+            }
+            public static string Ss
+            {
+                get {
+                    return ResourceManager.GetString("Ss", resourceCulture);
+                }
+            }
+            public static string Sv
+            {
+                get {
+                    return ResourceManager.GetString("Sv", resourceCulture);
+                }
+            }
+            public static string ti
+            {
+                get {
+                    return ResourceManager.GetString("ti", resourceCulture);
+                }
+            }
+            public static string tz
+            {
+                get {
+                    return ResourceManager.GetString("tz", resourceCulture);
+                }
+            }
+            public static string U4
+            {
+                get {
+                    return ResourceManager.GetString("U4", resourceCulture);
+                }
+            }
+            public static string UA
+            {
+                get {
+                    return ResourceManager.GetString("UA", resourceCulture);
+                }
+            }
+            public static string Vn
+            {
+                get {
+                    return ResourceManager.GetString("Vn", resourceCulture);
+                }
+            }
+            public static string X1
+            {
+                get {
+                    return ResourceManager.GetString("X1", resourceCulture);
+                }
+            }
+            public static string X4
+            {
+                get {
+                    return ResourceManager.GetString("X4", resourceCulture);
+                }
+            }
+            public static string XA
+            {
+                get {
+                    return ResourceManager.GetString("XA", resourceCulture);
+                }
+            }
+            public static string xi
+            {
+                get {
+                    return ResourceManager.GetString("xi", resourceCulture);
+                }
+            }
+            public static string Yc
+            {
+                get {
+                    return ResourceManager.GetString("Yc", resourceCulture);
+                }
+            }
+            public static string Yo
+            {
+                get {
+                    return ResourceManager.GetString("Yo", resourceCulture);
+                }
+            }
+            public static string Zj
+            {
+                get {
+                    return ResourceManager.GetString("Zj", resourceCulture);
+                }
             }
         }
     }

@@ -37,7 +37,7 @@ namespace JalroNia.Properties
 		[ApplicationScopedSetting]
 		[DebuggerNonUserCode]
 		[SpecialSetting(SpecialSetting.WebServiceUrl)]
-		[DefaultSettingValue("http://localhost:2922/sync/syncservice.asmx")]
+		[DefaultSettingValue("http://127.0.0.1:8732/SyncService.asmx")]
 		public string Briterel_ERP_7_0_SYNCSERVICE_SyncService
 		{
 			get
@@ -48,7 +48,7 @@ namespace JalroNia.Properties
 
 		[ApplicationScopedSetting]
 		[SpecialSetting(SpecialSetting.WebServiceUrl)]
-		[DefaultSettingValue("http://lang.vendor.example/langsyncservice.asmx")]
+		[DefaultSettingValue("http://127.0.0.1:8734/LangSyncService.asmx")]
 		[DebuggerNonUserCode]
 		public string Briterel_ERP_7_5_com_briterel_language_dictionary_LangSyncService
 		{
@@ -60,7 +60,7 @@ namespace JalroNia.Properties
 
 		[DebuggerNonUserCode]
 		[SpecialSetting(SpecialSetting.WebServiceUrl)]
-		[DefaultSettingValue("http://reg.vendor.example/WEBSERVICE/RegWebService.asmx")]
+		[DefaultSettingValue("http://127.0.0.1:8731/RegWebService.asmx")]
 		[ApplicationScopedSetting]
 		public string Briterel_ERP_7_5_com_briterel_reg_RegWebService
 		{
@@ -77,7 +77,7 @@ namespace JalroNia.Properties
 		public string BILLWISETESTConnectionString => (string)this[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1070534258 ^ 1070206596)];
 
 		[ApplicationScopedSetting]
-		[DefaultSettingValue("http://points.vendor.example/cardtransactionservice.asmx")]
+		[DefaultSettingValue("http://127.0.0.1:8733/CardTransactionService.asmx")]
 		[SpecialSetting(SpecialSetting.WebServiceUrl)]
 		[DebuggerNonUserCode]
 		public string Briterel_ERP_7_5_com_briterel_points_CardTransactionService
@@ -87,6 +87,46 @@ namespace JalroNia.Properties
 				return (string)this[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-2051896165 ^ -2051568215)];
 			}
 		}
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue(".")]
+		public string InventorySettingPath => (string)this["InventorySettingPath"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("BranchTransferReport")]
+		public string BranchTransferReport => (string)this["BranchTransferReport"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("frmBranchTransferReport")]
+		public string BranchTransferReportForm => (string)this["BranchTransferReportForm"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("dgvReport")]
+		public string BranchTransferReportFormControl => (string)this["BranchTransferReportFormControl"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("BranchTransferReportGridView")]
+		public string BranchTransferReportFormControlGridView => (string)this["BranchTransferReportFormControlGridView"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("0.00")]
+		public string ApplicationCurrencyFormat => (string)this["ApplicationCurrencyFormat"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("/PosBarcode.txt")]
+		public string PosBarcodeFile => (string)this["PosBarcodeFile"];
+
+		[ApplicationScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("/ShowProductInfo.txt")]
+		public string ShowProductInfoFile => (string)this["ShowProductInfoFile"];
 
 		static Settings()
 		{

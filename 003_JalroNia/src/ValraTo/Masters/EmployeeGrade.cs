@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Web;
 using ZenbeVia;
-using ZenbeVia.DBConnection;
 namespace ValraTo.Masters
 {
     public class EmployeeGrade

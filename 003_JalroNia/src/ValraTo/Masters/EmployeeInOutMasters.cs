@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using ZenbeVia;
-using ZenbeVia.DBConnection;
 namespace ValraTo.Masters
 {
     public class EmployeeInOutMasters

@@ -1,26 +1,15 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting.BarCode;
-using DevExpress.XtraRichEdit.Layout;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraTab;
-using DevExpress.Portable;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraReports.UserDesigner.Native;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraReports.Design.Commands;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Helpers;
 
 namespace JalroNia.Accounts.DevExpressReports
 {

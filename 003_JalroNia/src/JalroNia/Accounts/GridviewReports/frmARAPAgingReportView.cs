@@ -3,12 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.GenericDialoge;
-using ZenbeVia.Reporting;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using JalroNia.General.ComboFill;
-using JalroNia.Inventory.ImportExport;
 using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports

@@ -10,7 +10,6 @@ using ZenbeVia.Windows.Forms;
 
 using JalroNia.General.Classes;
 
-using BriterelReports;
 
 namespace JalroNia.Accounts.GridviewReports
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using BriterelReports;
 using DXCL = DevExpress.XtraCharts;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;

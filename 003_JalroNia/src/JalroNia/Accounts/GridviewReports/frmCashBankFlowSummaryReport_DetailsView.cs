@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.Reports;
 using System.Data;
 
 namespace JalroNia.Accounts.GridviewReports

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 
-using JalroNia.Reports;
 using ZenbeVia;
 using JalroNia.General.Classes;
 namespace JalroNia.Accounts.GridviewReports

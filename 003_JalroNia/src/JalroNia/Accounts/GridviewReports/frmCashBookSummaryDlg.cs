@@ -3,14 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.Inventory.DataSets;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.Controls;
 using JalroNia.General.Classes;
 using DevExpress.XtraEditors;
-using JalroNia.PrintExcel;
-using JalroNia.Inventory.Forms;
-using JalroNia.Sales.Controls;
 
 namespace JalroNia.Accounts.GridviewReports
 {

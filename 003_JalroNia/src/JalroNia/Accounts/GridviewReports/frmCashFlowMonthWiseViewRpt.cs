@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Windows.iOSBarControl;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Accounts.GridviewReports

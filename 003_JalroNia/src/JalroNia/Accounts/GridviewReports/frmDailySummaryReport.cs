@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ZenbeVia.Windows.Model;
 using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports

@@ -1,4 +1,3 @@
-using ZenbeVia.KeyBoardKey;
 using System;
 using System.Windows.Forms;
 

@@ -7,7 +7,6 @@ using A = ZenbeVia.General;
 using DB = ZenbeVia.DB;
 using M = ZenbeVia.Messages;
 using S = ZenbeVia.Settings.MainSettings;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Security;
 
 
 namespace JalroNia.Accounts.GridviewReports

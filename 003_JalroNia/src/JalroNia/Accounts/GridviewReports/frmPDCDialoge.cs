@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.DataImplementation.DaoImplementation;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelLogic;
 
 namespace JalroNia.Accounts.GridviewReports
 {

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.Utilities;
 using ZenbeVia;
-using DevExpress.XtraReports.Native.Utils;
 
 namespace JalroNia.Accounts.GridviewReports
 {

@@ -1,12 +1,10 @@
 using ZenbeVia;
-using JalroNia.ERPManager;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using UtilityLibrary.Managers;
 using CydaVo.Masters;
 
 namespace JalroNia.Accounts.Masters

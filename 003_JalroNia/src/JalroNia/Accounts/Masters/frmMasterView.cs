@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using BriterelForms;
 using PPR;
 using ValvoLio;
 using DevExpress.XtraBars;

@@ -15,10 +15,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Text.RegularExpressions;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraTreeList.Columns;
 using DevExpress.Utils;
 using System.IO.Compression;
 

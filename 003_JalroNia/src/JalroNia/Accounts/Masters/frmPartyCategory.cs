@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Accounts;
-using ZenbeVia.Accounts.AccountsGlobal;
 
 using CydaVo.Masters;
 using CydaVo;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraPrinting;
 using System.Drawing;
 using System.Linq;

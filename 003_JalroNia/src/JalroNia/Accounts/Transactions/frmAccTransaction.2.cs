@@ -2,19 +2,14 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelERPInventory;
 using ValvoLio;
 using ZenleTo;
 using CydaVo;
 using CydaVo.Transactions;
-using BriterelERPDataSets;
 using DevExpress.XtraReports.UI;
 using CydaVo.Masters;
-using BriterelERPDataSets.AccountsDataSetTableAdapters;
 using System.Net.NetworkInformation;
 using System.Data.SqlClient;
-using BriterelERPPayroll;
-using BriterelControls.Infrastructure;
 
 namespace JalroNia.Accounts.Transactions
 {

@@ -9,7 +9,6 @@ using ZenbeVia;
 using DevExpress.XtraEditors.Controls;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelAttributes;
 
 namespace JalroNia.Accounts.Transactions
 {

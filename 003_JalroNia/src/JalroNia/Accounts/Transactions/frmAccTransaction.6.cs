@@ -5,13 +5,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using CydaVo;
-using CydaVo.Helpers;
 using CydaVo.Transactions;
-using IxdeNex.CostControl;
-using IxdeNex.Helper;
-using BriterelERPVehicleClass;
-using BriterelReportClass;
-using BriterelReportDataSet.Inventory;
 #endregion
 
 namespace JalroNia.Accounts.Transactions

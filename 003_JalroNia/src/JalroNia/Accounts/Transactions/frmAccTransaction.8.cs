@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using static JalroNia.General.frmEmailSend;
 
 using ZenbeVia;
-using ZenbeVia.Windows.VisualControls;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using ZenbeVia.ReportWindows.Forms;
-using ZenbeVia.Print;
-using ZenbeVia.BarCode;
 
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -20,13 +16,10 @@ using DevExpress.XtraReports.Parameters;
 using Microsoft.SqlServer.Server;
 
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ZenbeVia.Controls;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using System.Web.Services.Description;
 using System.Web.UI.WebControls;
-using JalroNia.Reports;
-using ZenbeVia.Data;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions

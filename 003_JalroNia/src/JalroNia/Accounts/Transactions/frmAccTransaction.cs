@@ -1,10 +1,6 @@
 using DevExpress.XtraReports.UI;
 using CydaVo;
-using CydaVo.Reports;
 using IxdeNex;
-using BriterelERPPointOfSaleClass;
-using BriterelERPPointOfSaleClass.Failover;
-using BriterelERPStoreClass;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System;

@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using CydaVo.Transactions;
-using BriterelSQLStore;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.ExtensionMethods;
 using CydaVo;
-using JalroNia.Sales.SalesInvoice;
-using JalroNia.Inventory.Order;
 
 namespace JalroNia.Accounts.Transactions
 {

@@ -6,9 +6,7 @@ using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using JalroNia.Library;
 using DevExpress.XtraEditors;
-using JalroNia.Common;
 using ValvoLio;
 
 namespace JalroNia.Accounts.Transactions

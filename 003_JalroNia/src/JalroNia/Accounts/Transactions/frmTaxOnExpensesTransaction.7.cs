@@ -1,14 +1,11 @@
 using ZenleTo;
-using BriterelERP3.Windows;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using IxdeNex.Common;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using ValvoLioerDialog;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -2,11 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
-using BriterelERP5Class.Accounts.Transactions;
 using ZenbeVia;
-using ZenbeVia.Accounts;
-using ZenbeVia.Export;
-using BriterelReports;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Accounts.Transactions {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using UblSharp;
-using UblSharp.CoreComponentTypes;
 using UblSharp.UnqualifiedDataTypes;
 using System.Xml;
 using System.IO;

@@ -10,7 +10,6 @@ using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using JalroNia.PersonalModule.Masters;
 
 
 namespace JalroNia.FAM.Masters

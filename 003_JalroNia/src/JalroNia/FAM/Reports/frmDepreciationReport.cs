@@ -8,7 +8,6 @@ namespace JalroNia.FAM.Reports
     using DevExpress.Data.PivotGrid;
     using DevExpress.Utils;
     using System.Drawing;
-    using DevExpress.Dashboard.Common;
     using DevExpress.XtraPrinting.Preview;
     using DevExpress.XtraPrinting;
 

@@ -7,7 +7,6 @@ using CydaVo.Transactions;
 using Microsoft.VisualBasic.PowerPacks;
 using ZenbeVia;
 using JalroNia.FAM.Classes;
-using JalroNia.StartUp;
 namespace JalroNia.FAM.Transactions
 {
     using General = ZenbeVia.General;

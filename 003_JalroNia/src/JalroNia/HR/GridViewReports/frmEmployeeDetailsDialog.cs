@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Reports;
 
-using HR;
 namespace JalroNia.HR.GridViewReports
 {
     public partial class frmEmployeeDetailsDialog : System.Windows.Forms.Form

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
-using JalroNia.Reports;
 
 
 

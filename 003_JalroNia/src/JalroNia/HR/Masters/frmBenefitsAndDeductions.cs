@@ -1,4 +1,3 @@
-using DevExpress.Utils.Frames;
 using System;
 using System.Linq;
 using ZenbeVia;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ValraTo.Transactions;
 using ValraTo.Masters;
-using ValraTo.Payroll;
 namespace JalroNia.HR.Masters
 {
     public partial class frmEmpDocuments : ZenbeVia.Windows.Forms.Form

@@ -8,7 +8,6 @@ using ZenbeVia;
 using JalroNia;
 using ValvoLio;
 using ValraTo.Masters;
-using DevExpress.XtraPrinting.Export.Diagnostic;
 using System.Data.SqlClient;
 using JalroNia.HR.Transactions;
 using System.IO;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Reports;
 using System.Data;
-using HR;
 
 namespace JalroNia.HR.Masters
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using ZenbeVia.Windows.Forms;
-using BriterelExceptionHandling;
 namespace JalroNia.HR.Transactions
 {
     public class frmEmpBenefitsDeducts : ZenbeVia.Windows.Forms.Form

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Controller;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.HR.Transactions

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using ValraTo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Properties;
-using ZenbeVia.UI;
 using ZenbeVia.Windows.Forms;
 
 using ZenleTo;

@@ -10,16 +10,10 @@ using static ZenbeVia.Settings;
 using CydaVo.Transactions;
 using ValraTo.Masters;
 using ValraTo.Transactions;
-using ZenbeVia.SQL;
 using ZenleTo;
 using DevExpress.XtraReports.UI;
 using ValvoLio;
-using DevExpress.XtraCharts.Native;
-using DevExpress.SpreadsheetSource.BoundModel;
 using System.Data.Odbc;
-using DevExpress.DataAccess.Native.Web;
-using DevExpress.DataAccess.Native.Sql;
-using ValraTo.Settings;
 
 namespace JalroNia.HR.Transactions
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
-using ZenbeVia.Documents;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
 

@@ -1,12 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BEGSoft.NumberToWord;
 using ZenbeVia;
-using BriterelERPCommonClass.CommonDefaults;
 using IxdeNex.Masters;
-using IxdeNex.UtilitiesDefaults;
-using BriterelERPSecurityClass.UserAccounts;
 
 
 namespace JalroNia.Inventory.Masters

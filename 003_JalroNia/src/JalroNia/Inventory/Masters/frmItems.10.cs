@@ -6,7 +6,6 @@ using CydaVo.Masters;
 using IxdeNex;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Classes;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Masters;
@@ -17,6 +16,7 @@ using System.Threading;
 
 namespace JalroNia.Inventory.Masters
 {
+    using Resources = JalroNia.Properties.Resources;
     using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {

@@ -1,17 +1,9 @@
 using System;
 using System.Drawing;
-using BriterelEnities;
 using System.Windows.Forms;
 using System.Net.Mail;
 using ZenbeVia;
-using ZenbeVia.Controls;
-using ZenbeVia.Constant;
 using ZenbeVia.Windows;
-using JalroNia.BillingTransaction;
-using JalroNia.Generic;
-using BriterelBAL.Interface;
-using BriterelBAL;
-using BriterelEnities.Common;
 using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Masters

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PP.BuisnessLogic;
-using PP.DataManager;
-using PP.SystemCore;
-using PP.SystemCore.MessageClass;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.DXErrorProvider;
 using JalroNia.Inventory.Masters;
-using DREAM;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -4,17 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Interfaces;
-using ZenbeVia.Security;
 using static ZenbeVia.Settings;
-using BriterelModelLedger.Client;
-using BriterelModelLedger.Enums;
-using BriterelModelLedger.Helper;
-using BriterelModelLedger.TransactionHandler;
-using BriterelModelLedger.Vouchers;
-using ValvoLio.Printing;
-using JalroNia.Lookup;
-using ERPGlobal;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.Class;
 using ZenbeVia;
 using IxdeNex.Masters;
 using Microsoft.SqlServer.Management.Smo.Agent;

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows;
 using ValvoLio;
-using ValvoLio.Report;
 using System.Data.SqlClient;
 using IxdeNex.Masters;
 using System.Globalization;
 using DevExpress.XtraEditors.Controls;
-using BriterelReports;
 using DevExpress.XtraReports.UI;
 
 

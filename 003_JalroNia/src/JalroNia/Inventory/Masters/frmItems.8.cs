@@ -8,7 +8,6 @@ using System.Net.NetworkInformation;
 using System.Web;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using BriterelSecurity;
 using ZenleTo;
 using System.Linq;
 using ValvoLio;

@@ -2,8 +2,6 @@ using DevExpress.XtraReports.UI;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Global;
-using JalroNia.Reports;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1,5 +1,4 @@
 using ZenleTo;
-using JalroNia.ZenleTo;
 using Microsoft.VisualBasic;
 using System.Web;
 using System;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using BriterelVariables;
 using System.ComponentModel;
 using ZenbeVia;
 using JalroNia;

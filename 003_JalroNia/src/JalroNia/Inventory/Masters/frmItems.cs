@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.DB;
 using ZenbeVia.Windows.Forms;
-using BriterelPOS.PreSalesElements;
 
 
 namespace JalroNia.Inventory.Masters

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using System.Linq;
-using Briterel.util;
 
 namespace JalroNia.Inventory.Masters
 {

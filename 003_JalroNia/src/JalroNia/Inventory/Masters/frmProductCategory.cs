@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.BackEnd;
 using static ZenbeVia.Settings;
 using System.Windows.Forms;
 using IxdeNex.Masters;

@@ -7,13 +7,8 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Gateway;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Administration;
-using JalroNia.Common;
-using JalroNia.HumanRecources.Transactions;
-using Session;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPivotGrid;
 
 using Microsoft.Reporting.WinForms;
-using BriterelDataBaseQueries;
 using StringTable = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,21 +4,16 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using ZenbeVia;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Linq;
 using IxdeNex.Transaction;
-using ResourceAPI;
 using P = IxdeNex.Parameters;
 using static ZenbeVia.DB;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using ZenbeVia.Clients.Licence;
 using IxdeNex.Reports;
 using System.Data.SqlClient;
 using static IxdeNex.Parameters.InventoryParameters.InventoryTransactionMasterSP;
 using ZenleTo;
-using IxdeNex.MultilevelPricing.Parameters;
-using IxdeNex.MultilevelPricing;
 using static IxdeNex.Parameters.GeneralParameters.AccountingTypes;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenleTo;
-using BriterelSysAdmin;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelBroadcast;
 using System.IO;
 using System.Windows;
 

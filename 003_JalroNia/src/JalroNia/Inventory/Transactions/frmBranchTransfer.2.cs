@@ -5,32 +5,16 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using ZenbeVia.Forms;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Controllers;
 using ZenbeVia;
 using IxdeNex.Transaction;
 using IxdeNex;
 
 using ValvoLio;
-using ZenbeVia.Text.Runtime;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Sales.Transactions;
 using DevExpress.XtraEditors;
-using ZenbeVia.Windows.Extenders;
-using JalroNia.Masters;
 using JalroNia.Inventory.Masters;
-using JalroNia.Inventory.Masters.Products;
-using JalroNia.Inventory.Masters.SubMasters;
-using ZenbeVia.Windows.Components;
-using IxdeNex.Masters.SubMasters;
-using BriterelERPSalesClass.SalesMasters;
-using CydaVo.Transaction;
-using BriterelPOSClass.POS_Masters;
 using System.Data.SqlClient;
-using JalroNia.Inventory.Masters.Products.Promotions;
-using JalroNia.Inventory.PriceProtection;
-using JalroNia.PDT_UI;
 
 
 

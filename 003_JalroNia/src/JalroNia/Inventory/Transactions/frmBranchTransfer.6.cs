@@ -1,18 +1,13 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DBOperation;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Data.SqlClient;
 using JalroNia.Properties;
 using DevExpress.XtraReports.UI;
 using PPR;
-using NhaMavMath.BarcodeMap;
 using JalroNia.Accounts;
-using JalroNia.SalesMarketing.Transactions;
-using JalroNia.Printing;
 
 namespace JalroNia.Inventory.Transactions
 {

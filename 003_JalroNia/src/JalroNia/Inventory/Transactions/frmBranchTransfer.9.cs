@@ -7,17 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Printing;
-using PPR.Reports;
-using BriterelERPCommon.General;
-using BriterelERPCommon.Masters;
-using BriterelERPCommon.Transactions.Inventory;
 using IxdeNex.Masters;
-using IxdeNex.Transactions.Sales;
 using IxdeNex.Reports;
-using JalroNia.hrm.Transactions;
 
-using BriterelERPPrinting.SalesTransactions;
 
 
 #endregion

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using ZenbeVia.Windows.Forms;
-using Briterel.Printing;
 using IxdeNex.Transaction;
-using CydaVo.Transaction;
 using System.Data.SqlClient;
 namespace JalroNia.Inventory.Transactions
 {

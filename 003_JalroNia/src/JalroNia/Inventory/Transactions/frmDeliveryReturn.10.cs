@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia; using ZenbeVia.Windows.Forms; using Form = ZenbeVia.Windows.Forms.Form; 
 using IxdeNex;
 using Microsoft.VisualBasic;
-using JalroNia.Transactions;
 
 
 

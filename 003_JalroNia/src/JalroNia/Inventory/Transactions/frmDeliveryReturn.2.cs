@@ -1,16 +1,10 @@
 using System;
 using System.Windows.Forms;
-using briterel_AextaX;
-using AstroERPPlatformClass;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using CydaVo.Transaction;
-using BriterelERPHistoryClass;
-using ValvoLio.Inventory.Transaction;
 using static ZenbeVia.Settings;
 using CydaVo.Masters;
-using BriterelClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

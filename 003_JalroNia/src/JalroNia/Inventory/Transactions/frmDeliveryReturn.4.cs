@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using ZenbeVia.Utilities.Text;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Transactions;
@@ -11,13 +10,9 @@ using CydaVo.Masters;
 using CydaVo.Transactions;
 using System.IO.Ports;
 using System.Threading;
-using ZenbeVia.Utilities.POSFormat;
-using ZenbeVia.Message;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using ZenbeVia.Helper;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.PopUpWindow;
 using JalroNia.Inventory.Masters;
 
 

@@ -4,13 +4,10 @@ using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
 using IxdeNex.Transaction;
-using ZenbeVia.BriterelControlPanel;
 using IxdeNex.Masters;
-using CydaVo.Transaction;
 using JalroNia.Inventory.Masters;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Accounts.Transaction;
 using ZenleTo;
 using System.Data.SqlClient;
 

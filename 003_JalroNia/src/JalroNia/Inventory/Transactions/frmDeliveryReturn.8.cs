@@ -6,7 +6,6 @@ using IxdeNex;
 using IxdeNex.Masters;
 using System;
 using System.Drawing;
-using BriterelERPClasses;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,7 +7,6 @@ using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using ValvoLio;
-using POS;
 using PPR;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ValvoLio;
-using ValvoLio.Data;
 using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions

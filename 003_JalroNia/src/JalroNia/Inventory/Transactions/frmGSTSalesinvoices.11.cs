@@ -7,7 +7,6 @@ using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex;
 using JalroNia.Inventory.Masters;
-using BriterelReports;
 using System.Linq;
 using static ZenbeVia.General;
 using ZenbeVia.Windows.Forms;

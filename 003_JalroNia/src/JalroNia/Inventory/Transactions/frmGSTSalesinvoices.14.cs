@@ -6,18 +6,11 @@ using System.IO;
 using System.Threading;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ERPReceipt = PPR.Classes.Receipt;
 
-using PPR.Classes;
 
 using IxdeNex.Transaction;
-using CydaVo.Transaction;
 using System.Drawing.Imaging;
-using BriterelHelpClass;
-using JalroNia.Administrator.Configuration;
 using System.Data.OleDb;
-using JalroNia.Administrator.Database;
-using JalroNia.Administrator.Database.DataMigration;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Drawing2D;

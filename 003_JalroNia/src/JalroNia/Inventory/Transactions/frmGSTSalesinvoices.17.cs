@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Transactions;
 using ZenbeVia.Windows.Forms;
-using JalroNia.DataSets;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 

@@ -6,7 +6,6 @@ using ZenleTo;
 using System.Data;
 using CydaVo;
 using CydaVo.Masters;
-using DevExpress.XtraPrinting.Barcode;
 using DevExpress.XtraEditors;
 using System.IO.Ports;
 using System.Data.SqlClient;

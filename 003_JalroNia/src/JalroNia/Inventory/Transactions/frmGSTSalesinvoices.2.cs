@@ -8,18 +8,11 @@ using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using static ZenbeVia.Settings;
-using BriterelERPAccountClass.Transaction;
 using Button = ZenbeVia.Windows.Forms.Button;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
 using ComboBox = ZenbeVia.Windows.Forms.ComboBox;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 using Label = ZenbeVia.Windows.Forms.Label;
-using BriterelERPAccountClass.Masters;
-using IxdeNex.Common;
-using IxdeNex.PurchaseOrder;
-using JalroNia.Settings;
-using ZenbeVia.Reports;
-using ZenbeVia.SDP;
 
 namespace JalroNia.Inventory.Transactions
 {

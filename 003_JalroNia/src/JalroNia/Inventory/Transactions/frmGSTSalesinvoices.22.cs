@@ -9,11 +9,7 @@ using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ValraTo.Masters;
-using ValraTo.Reports;
 using ZenleTo;
-using BriterelAccountClass.Masters;
-using BriterelAccountClass.Transactions;
-using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace JalroNia.Inventory.Transactions
 {

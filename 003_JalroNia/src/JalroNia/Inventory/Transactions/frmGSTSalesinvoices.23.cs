@@ -9,27 +9,16 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using System.Drawing;
-using DevExpress.XtraSplashScreen;
-using DevExpress.Spreadsheet;
-using DevExpress.Dashboard;
-using Briterel.ValvoLio;
 using DevExpress.Data;
 using JalroNia.Inventory.Masters;
-using BriterelDBAccess;
-using BriterelExceptionHandling;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Controls;
 using System.Data.SqlClient;
-using BriterelCommonUtilities;
-using BriterelSharedLibClass;
 using System.IO.Ports;
-using ProPrinting;
 using System.Drawing.Printing;
 using Point = System.Drawing.Point;
 using DevExpress.XtraGrid;
 using Image = System.Drawing.Image;
 using PixelFormat = System.Drawing.Imaging.PixelFormat;
-using JalroNia.com.att;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,6 +1,4 @@
-using JalroNia.Class;
 using JalroNia.Inventory.Masters;
-using JalroNia.Inventory.Queries;
 using System.Data;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,10 +1,6 @@
 using System;
-using BriterelERP5.Common;
-using BriterelERP5.Elements;
 using CydaVo.Masters;
-using BriterelERPEmployeeClass.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Settings;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms; 

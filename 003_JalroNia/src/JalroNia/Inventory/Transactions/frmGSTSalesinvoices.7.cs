@@ -2,11 +2,7 @@ using Newtonsoft.Json;
 using ZenleTo;
 using ZenbeVia;
 using IxdeNex.Transaction;
-using ValvoLio.Engines;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Inventory.PriceCategory;
-using JalroNia.Inventory.ProductCategory;
-using JalroNia.Inventory.ProductHeads;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -24,13 +20,10 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.UI;
 using JalroNia;
 using IxdeNex.Reports;
-using ValvoLio.Engines.Email;
 using JalroNia.General;
-using DevExpress.XtraEditors.ViewInfo;
 using ValvoLio;
 using System.Windows;
 using Point = System.Drawing.Point;
-using JalroNia.Accounts.ChartofAccounts;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Data;
 using System.Data.OleDb;
 using System.Drawing.Printing;
 using ZenleTo;
@@ -14,7 +13,6 @@ using ValvoLio;
 using Microsoft.VisualBasic.PowerPacks;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
-using BriterelIntegration;
 using PPR;
 
 namespace JalroNia.Inventory.Transactions

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using ZenbeVia;
 using System.IO;
 using static ZenbeVia.Settings;
-using BriterelUSER;
 using IxdeNex.Transaction;
 using ZenleTo;
-using BriterelPOS;
 using IxdeNex.Reports;
 
 

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Utility;
-using ProductContract = IxdeNex.Contract.Products;
-using TransactionContract = IxdeNex.Contract.InventoryTransactions;
-using UnitofMeasure = IxdeNex.Contract.UnitofMeasures;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,31 +6,17 @@ using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.FileSend;
-using DevExpress.XtraGrid.Language;
 using System.Linq;
-using ZenbeVia.Printing;
 using ValvoLio;
-using ZenleTo.Layout;
 using DevExpress.XtraPrinting;
 using ZenbeVia.Grid;
 using Briterel.Security;
-using JalroNia.Accounting.InvokingVouchers;
 using DevExpress.XtraReports.UI;
-using JalroNia.Inventory.Printing;
-using JalroNia.Company;
 using Briterel;
-using Briterel.PickListCommon;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
-using JalroNia.Reports.Inventory;
-using BriterelERPInventory.Masters;
-using BriterelERPInventory.Transaction;
-using JalroNia.Accounting.Payments;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Repository;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Systems;
-using JalroNia.Reports.Inventory.Transactions;
 using System.Data.SqlClient;
-using JalroNia.QueryCarrier;
-using JalroNia.SystemsPersistence;
-using ZenbeVia.Print;
-using JalroNia.Accounts.Configuration;
 
 
 namespace JalroNia.Inventory.Transactions

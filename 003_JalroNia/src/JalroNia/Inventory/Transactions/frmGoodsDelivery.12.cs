@@ -5,23 +5,13 @@ using System.Windows.Forms;
 using System.Transactions;
 
 using ZenbeVia;
-using ZenbeVia.Connections;
-using ZenbeVia.Db;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Controls;
-using ZenbeVia.Win.Forms;
 
 using Microsoft.SqlServer.Management.Smo;
 
-using ValvoLio.Barcode;
 
-using BriterelERPPOSClass.Transactions;
-using IxdeNex.Tax;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
-using BriterelERPDBTransactionClass;
-using BriterelERPDBTransactionClass.Masters;
-using BriterelERPDBTransactionClass.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

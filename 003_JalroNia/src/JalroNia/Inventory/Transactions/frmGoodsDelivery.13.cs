@@ -9,15 +9,10 @@ using IxdeNex.Masters;
 using IxdeNex.Transactions;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using BriterelERPAccounts.Masters;
 using ZenbeVia;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 
-using iBriterel_ExceptionHandler;
-using BriterelGeneralRoutines.Provider;
-using BriterelGeneralRoutines.Properties;
-using BriterelERPAccounts.Transactions;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

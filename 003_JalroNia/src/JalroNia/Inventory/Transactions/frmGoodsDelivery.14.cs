@@ -5,13 +5,9 @@ using System.IO;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using IxdeNex.SP_T;
-using IxdeNex.Master;
-using BriterelERPFinanceClass.Transaction;
 using ValraTo.Masters;
 using JalroNia.General;
 using DevExpress.XtraReports;
-using IxdeNex.Statement;
 
 namespace JalroNia.Inventory.Transactions
 {

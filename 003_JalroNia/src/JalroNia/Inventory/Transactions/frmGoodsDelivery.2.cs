@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
-using CydaVo.Transaction;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 

@@ -1,15 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelControls;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 using ValraTo.Masters;
-using BriterelERPAuthenticationClass;
-using BriterelERP5.Inventory.Masters;
-using BriterelERP5.BasicMasters;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

@@ -8,24 +8,12 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography.X509Certificates;
 using ValvoLio;
-using ZenbeVia.Windows.Reports;
-using BriterelERPAccounts;
-using ZenbeVia.Windows.Skins;
-using ZenbeVia.Windows.Classes;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using CydaVo;
-using BriterelPOSClass;
-using BriterelPPRClass;
-using BriterelPPR;
-using BriterelERPAccounts.BPosForms;
 using IxdeNex.Masters;
-using Briterel.VMS;
 using DevExpress.XtraGrid.Columns;
-using ZenbeVia.Windows.Controls;
 using CydaVo.Masters;
-using BriterelDBEncryption;
-using BriterelClientLicenseClasses;
 using DevExpress.XtraEditors.Controls;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ZenbeVia.Extensions;
 using static ZenbeVia.Settings;
 using System.Data;
 using ZenbeVia.Windows.Forms;

@@ -9,11 +9,6 @@ using System.Windows.Forms;
 using JalroNia.Properties;
 
 using ZenbeVia;
-using ZenbeVia.Printing;
-using ZenbeVia.Access;
-using ZenbeVia.Accounting;
-using ZenbeVia.Accounting.Transaction;
-using ZenbeVia.Inventory;
 using static ZenbeVia.Settings;
 using ValvoLio;
 namespace JalroNia.Inventory.Transactions {

@@ -6,7 +6,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using BriterelERPFramework.Masters;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
-using JalroNia.Accounting.Masters;
-using JalroNia.Accounting.Transactions;
 using JalroNia.Inventory.Masters;
 using ZenbeVia;
 using PPR;

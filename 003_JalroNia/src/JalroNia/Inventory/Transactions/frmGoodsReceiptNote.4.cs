@@ -5,12 +5,8 @@ namespace JalroNia.Inventory.Transactions
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraTab;
-    using BriterelERPAccountClass.Masters;
-    using BriterelERPAccountClass.Transactions;
     using IxdeNex.Masters;
     using IxdeNex.Transactions;
     using ZenbeVia;

@@ -7,9 +7,7 @@ using ZenbeVia;
 using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Transactions;
-using BriterelMasterEntryClass.Masters;
 using IxdeNex.Transaction;
-using BriterelInventoryElements;
 using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions

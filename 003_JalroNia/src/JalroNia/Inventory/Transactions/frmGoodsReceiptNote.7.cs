@@ -7,21 +7,12 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using IxdeNex;
-using BriterelERPAccountingClass.Transactions;
-using BriterelERPAccountingClass.Tables;
 using ZenleTo;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using System.Linq.Dynamic;
-using BriterelHelper;
-using ME;
-using BriterelWinERP4.Accounts.EBank;
-using JalroNia.Accounts.EBANK;
-using JalroNia.Common;
 using Microsoft.SqlServer.Management.Smo;
 using JalroNia.Properties;
 using DevExpress.XtraEditors;
-using JalroNia.Common.Misc;
 
 namespace JalroNia.Inventory.Transactions
 {

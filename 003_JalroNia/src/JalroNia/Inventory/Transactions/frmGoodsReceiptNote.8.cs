@@ -6,21 +6,14 @@ using DevExpress.XtraPrinting;
 using ZenbeVia;
 
 using ValvoLio;
-using BriterelERPInventoryDevExp.Print;
 using DevExpress.XtraPivotGrid;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using IxdeNex.Masters;
 using System.Linq;
 using System.Security.Cryptography;
-using ZenbeVia.Utilities;
 using DevExpress.XtraGrid.Columns;
-using BriterelPW.Website.ERPInventory.Classes;
-using DevExpress.Utils.Win;
-using DevExpress.Printing;
 using DevExpress.XtraPrintingLinks;
-using BriterelERPInventoryDevExp.Masters;
-using CydaVo.AccountsReports;
 
 
 

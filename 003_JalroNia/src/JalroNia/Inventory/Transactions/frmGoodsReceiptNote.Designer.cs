@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelGrid;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelERPCommon;
 using ZenbeVia;
 using System.Resources;
-using ZenbeVia.JSON;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,16 +10,12 @@ namespace JalroNia.Inventory.Transactions
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Layout;
     using ZenleTo;
     using CydaVo;
     using CydaVo.Masters;
     using CydaVo.Transactions;
     using IxdeNex.Masters;
-    using IxdeNex.Posting;
     using IxdeNex.Transaction;
-    using BriterelERPPayrollClass.Masters;
-    using BriterelERPSecurityClass.Masters;
     using ZenbeVia;
     using static ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;

@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using IxdeNex.Master;
-using IxdeNex.Utilities;
-using BriterelERPGlobalClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

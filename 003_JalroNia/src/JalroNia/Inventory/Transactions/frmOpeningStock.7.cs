@@ -1,9 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using BriterelBLL.BusinessLogicLayer.A_Administration;
-using BriterelBLL.BusinessLogicLayer.B_POS;
-using BriterelBLL.BusinessLogicLayer.D_Product;
-using BriterelBLL.BusinessLogicLayer.Constants;
-using ZenbeVia.BusinessLogicLayer.A_Administration;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using static JalroNia.Inventory.Transactions.frmOpeningStock;

@@ -1,4 +1,3 @@
-using BriterelERPCommon;
 using System;
 using System.Data;
 using System.Windows.Forms;

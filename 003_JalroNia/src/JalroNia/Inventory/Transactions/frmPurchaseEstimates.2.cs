@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using ZenbeVia.Authentication;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using static ZenbeVia.Settings;
@@ -14,17 +13,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Stock;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
-using BriterelERPCommonClass.Settings;
 
 #endregion // Using directives
-using ZenbeVia.VoucherNumbers;
 using ZenleTo;
 using System.Data.SqlClient;
 using DevExpress.Utils;
-using BriterelERPCommonClass.Masters;
 using System.Resources;
 
 namespace JalroNia.Inventory.Transactions

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Windows.UI;
 using ZenleTo;
 using System.IO.Ports;
 using System.Management;
-using ZenbeVia.SQLServer;
-using Microsoft.ApplicationBlocks.Data;
 
 namespace JalroNia.Inventory.Transactions
 {

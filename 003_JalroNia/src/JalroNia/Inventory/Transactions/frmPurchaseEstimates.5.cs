@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BriterelInventoryTransactions.ClassesDatabase.Transactions;
 using IxdeNex.Transactions;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,26 +6,16 @@ namespace JalroNia.Inventory.Transactions
     using System.Drawing;
     using System.Windows.Forms;
     using System.IO;
-    using BriterelERPClass;
-    using BriterelERPClass.DataClass;
     using ZenbeVia;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using PPR;
     using DevExpress.XtraEditors;
-    using PPR.DataComp;
     using DevExpress.XtraEditors.Controls;
     using Microsoft.Win32;
-    using BriterelERPClass.CommonClasses;
-    using JalroNia.Customer_Suppliers;
-    using JalroNia.CommonForms;
     using DevExpress.LookAndFeel;
-    using JalroNia.PropagatedTimers;
     using IxdeNex.Transactions;
-    using static JalroNia.General;
-    using JalroNia.DataHelpers;
-    using DevExpress.XtraPivotGrid.Localization;
-    using JalroNia.ReportForms;
+    using JalroNia.General;
 
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {

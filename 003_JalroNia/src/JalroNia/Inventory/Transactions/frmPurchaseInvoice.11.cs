@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.DataEntryGrid;
 using IxdeNex.Transactions;
 using IxdeNex.Masters;
 using CydaVo.Masters;

@@ -12,16 +12,12 @@ namespace JalroNia.Inventory.Transactions
     using System.Windows.Forms;
     #endregion
     #region BriterelERP
-    using BriterelBusinessRules;
     using ZenleTo;
     using ZenbeVia;
     using static ZenbeVia.Settings;
-    using BriterelDataAccess;
-    using BriterelDataAccess.Master;
     #endregion
     using System.Data.SqlTypes;
     using ZenbeVia.Windows.Forms;
-    using PWProgressBar;
     #region Structures
     using static global::ZenleTo.Controls;
     using static global::ZenbeVia.BriterelEnums;

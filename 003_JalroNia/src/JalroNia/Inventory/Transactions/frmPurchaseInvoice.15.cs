@@ -2,34 +2,22 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MD.MASTER.UOM;
 using ZenbeVia;
 using ValvoLio;
-using ValvoLio.Treasury;
-using BriterelProject.EInvoice;
 using JalroNia.General;
-using JalroNia.Finance;
-using JalroNia.Finance.Base;
 using ZenleTo;
-using BriterelProject.EInvoice.API;
-using BriterelProject.EInvoice.MDSelfInv;
-using JalroNia.Inventory.Settings;
 using static ZenbeVia.General;
 
 ////Using Dll Files
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
 using DevExpress.Utils;
 using DevExpress.Data;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 
-using ValvoLio.Inventory;
-using JalroNia.Inventory.Views;
 using System.Windows.Forms.DataVisualization.Charting;
 namespace JalroNia.Inventory.Transactions {
   public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form {

@@ -6,10 +6,8 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using System.Data.SqlClient;
 using ZenleTo;
-using ZenbeVia.Security;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using ZenbeVia.ReportWindow;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,29 +4,16 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Controls;
 using ZenleTo;
 using CydaVo.Masters;
-using CydaVo.Transaction;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using JalroNia.Reports.WinReports.FrmReports;
-using JalroNia.System;
 using DevExpress.XtraEditors;
-using Milky.OpenSource;
-using Milky.OpenSource.NinjaBackwoods;
-using DataAccess;
-using ZenleTo.Datatables;
-using BriterelReports;
-using BriterelReports.Src.Masters.AccLedgerReports;
-using DevExpress.XtraExport;
 using System.Web.Services;
 using System.Web;
 using System.Data.SqlClient;
-using BriterelEInvoicing;
 using PPR;
 
-using BriterelERPReptsRWClass.Parameters;
 #endregion
 
 namespace JalroNia.Inventory.Transactions

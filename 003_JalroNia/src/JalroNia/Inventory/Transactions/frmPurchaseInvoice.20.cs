@@ -5,7 +5,6 @@ using ZenbeVia.Windows.Forms;
 using ValvoLio;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using Briterel_Crypt_Library;
 using static ZenbeVia.General;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Web.UI;
 using System.Windows.Forms;
 using ZenleTo;
-using BriterelFunctions;
 
 namespace JalroNia.Inventory.Transactions
 {

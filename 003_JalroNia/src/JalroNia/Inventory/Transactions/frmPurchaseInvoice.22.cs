@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.Sql;
 using ZenbeVia.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
 using System.Data.SqlClient;
@@ -13,10 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Web.Services;
 using DevExpress.XtraReports.UI;
 using ValvoLio;
-using JalroNia.Organization.StockMaintenance;
 using PPR;
-using BriterelGateWay;
-using JalroNia.Account.Transactions;
 using Microsoft.Win32;
 
 namespace JalroNia.Inventory.Transactions

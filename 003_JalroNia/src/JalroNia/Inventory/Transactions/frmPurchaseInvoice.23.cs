@@ -2,13 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BriterelFunctions;
-using JalroNia.PricingPolicy;
-using JalroNia.Administration.Setttings;
-using JalroNia.AccountsTransactions;
-using JalroNia.Reports;
 using System.Security.Cryptography;
-using JalroNia.Code.BarcodeTag;
 
 namespace JalroNia.Inventory.Transactions
 {

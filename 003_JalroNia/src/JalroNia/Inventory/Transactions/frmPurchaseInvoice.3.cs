@@ -4,15 +4,9 @@ using ZenbeVia;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using IxdeNex.Report;
-using BriterelPresentation;
-using IxdeNex.Reports.Frameworks;
 using CydaVo.Masters;
 using IxdeNex.Transaction;
 using System.Management;
-using ZenbeVia.AccessManager;
-using ZenbeVia.Transactions;
-using BriterelInterfaces;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Billing.Reports;
 using JalroNia.General;
-using JalroNia.Inventory.MasterReports;
 
 using System.Data.OleDb;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,8 +1,4 @@
-using BriterelCommonControls.PLS_Objects;
-using BriterelCommonControls.PLS_Objects.InputBoxs;
-using BriterelCommonControls.PLS_Objects.Logger;
 using CydaVo.Masters;
-using CydaVo.Reports;
 using CydaVo.Transactions;
 using ZenbeVia;
 using static ZenbeVia.Settings;
@@ -10,20 +6,15 @@ using ZenbeVia.Windows;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
-using BriterelERPPayRollClass.Masters;
 using ValvoLio;
-using JalroNia.Common;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using PRINTER;
 using System;
 using System.CodeDom.Compiler;
 using System.Data;
 using System.Linq;
 using System.Security.Policy;
 using System.Windows.Forms;
-using JalroNia.Accounts.Reports;
-using JalroNia.Inventory.CommercialFiles;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,19 +2,13 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Validations;
-using ZenbeVia.Information.Tools;
 using IxdeNex.Transaction;
-using IxdeNex.Transaction.Functions;
 using CydaVo.Transactions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using ZenbeVia.Information.Datatables;
-using BriterelReports;
 
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Transactions;
-using ZenbeVia.Providers;
 
 namespace JalroNia.Inventory.Transactions
 {

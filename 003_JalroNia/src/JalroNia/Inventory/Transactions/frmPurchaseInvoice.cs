@@ -9,19 +9,10 @@ using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex;
-using IxdeNex.Barcodes;
 using IxdeNex.Masters;
-using BriterelERPPayrollClass;
-using BriterelERPPayrollClass.Masters;
-using IxdeNex.Masters.Structure;
 using IxdeNex.Transactions;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Classes;
-using ZenbeVia.Windows.Print;
-using ZenbeVia.OfflineSync;
-using ZenbeVia.SMS;
-using ZenbeVia.GlobalTrans;
 using ValvoLio;
 
 namespace JalroNia.Inventory.Transactions

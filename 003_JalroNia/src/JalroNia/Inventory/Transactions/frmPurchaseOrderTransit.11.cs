@@ -5,14 +5,10 @@ using System.Data;
 using System.Data.SqlClient;
 using CydaVo;
 using ZenbeVia;
-using JalroNia.Inventory.Reports.PrintFormats;
 using JalroNia.General;
-using DevExpress.XtraCharts.Native;
 using Microsoft.SqlServer.Management.Common;
 using System.Media;
 using DevExpress.XtraReports.UI;
-using CydaVo.Inventory.Transactions;
-using CydaVo.Accounts;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using JalroNia.Inventory.Masters;
-using CydaVo.Transactions.Sales_and_Purchase;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelProperties;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using DevExpress.Utils;

@@ -12,19 +12,12 @@ using DevExpress.XtraPrinting;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using ZenleTo.Print;
-using ZenleTo.Print.ReportsBuilder;
 using IxdeNex.Masters;
-using IxdeNex.Accounts;
-using IxdeNex.Inventory.Masters;
-using ValvoLio.Formats;
 
-using IxdeNex.TransactionNmaspace;
 
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Masters;
 
-using PPR.Masters;
 using ToolTip = System.Windows.Forms.ToolTip;
 
 

@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows;
 using ZenbeVia;
-using BriterelTransactionClasses;
-using BriterelTransactionClasses.Transactions.SalesTransaction;
 using IxdeNex;
-using IxdeNex.Transactions.SalesTransaction;
 using IxdeNex.Masters;
-using ZenbeVia.AutoComplete;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,24 +7,15 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.BarCodeFunctions;
-using ZenbeVia.BarCodeScale;
-using ZenbeVia.Forex;
 using ZenbeVia.Windows.Forms;
 using ValvoLio;
 using JalroNia.Accounts;
-using JalroNia.Inventory.Lists;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
 using static ZenbeVia.Settings;
 using System.Data.SqlTypes;
-using ZenleTo.OtherClasses;
-using ZenbeVia.AccTransactions;
-using JalroNia.Pos.Transactions;
 using System.Dynamic;
 using System.IO.Ports;
-using ZenleTo.Customers;
-using ZenbeVia.SMS.SMSSending;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using RegistrySettings = JalroNia.Properties.Settings;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
         #region "--- User Subs And Functions ---"

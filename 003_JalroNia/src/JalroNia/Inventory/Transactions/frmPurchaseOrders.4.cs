@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Data.SqlClient;
 
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Controls;
 using ZenbeVia;
 using ZenleTo;
 using CydaVo;

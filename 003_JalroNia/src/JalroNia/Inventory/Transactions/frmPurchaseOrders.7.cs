@@ -6,12 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit;
 using ZenbeVia;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Network;
-using BriterelAccountsClass;
 
 #endregion
 

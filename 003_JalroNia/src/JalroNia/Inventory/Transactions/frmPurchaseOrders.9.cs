@@ -12,7 +12,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using JalroNia;
-using JalroNia.Products;
 #endregion
 
 namespace JalroNia.Inventory.Transactions

@@ -4,18 +4,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Localization;
-using IxdeNex.Register;
 using IxdeNex.Transaction;
 using static ZenbeVia.Settings;
-using ZenbeVia.Utils;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.Reports.Transactions;
-using JalroNia.Inventory.Transactions.PendingPurchaseOrders;
-using IxdeNex.Master;
 using System.Windows.Forms.DataVisualization.Charting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using ZenbeVia.Utils.ExcelHelper;
 using System.Data;
 #endregion
 

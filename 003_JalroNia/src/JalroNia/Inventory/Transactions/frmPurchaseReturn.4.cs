@@ -6,22 +6,8 @@ using ZenbeVia;
 using static ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
-using ZenbeVia.Master;
-using IxdeNex.Master;
-using IxdeNex.Common;
 using ZenleTo;
-using BriterelERPPrint;
-using CydaVo.Common;
-using BriterelERPComputationClass;
-using CydaVo.Master;
-using ValvoLioDesigner;
-using BriterelClientServerData;
-using BriterelSQLHelper;
-using BriterelERPDialogClass.Transactions;
-using BriterelERPDialogClass.Masters;
-using BriterelERPDialogClass.Common;
 using Newtonsoft.Json;
-using BriterelERPMrpClass.Transactions;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions {

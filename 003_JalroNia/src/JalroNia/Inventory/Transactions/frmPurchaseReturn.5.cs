@@ -12,11 +12,8 @@ using IxdeNex.Transactions;
 using IxdeNex.Reports;
 using IxdeNex.Masters;
 using ZenleTo;
-using ZenbeVia.Database;
 
 using ZenbeVia;
-using BriterelGenericControls.Utilities;
-using JalroNia.CommonPageSetup;
 
 
 namespace JalroNia.Inventory.Transactions

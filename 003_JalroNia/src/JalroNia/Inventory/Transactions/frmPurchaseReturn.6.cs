@@ -9,7 +9,6 @@ using ZenbeVia.Windows.Forms;
 using System.IO;
 using System.Drawing.Printing;
 using System.Media;
-using ZenbeVia.Printer;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions

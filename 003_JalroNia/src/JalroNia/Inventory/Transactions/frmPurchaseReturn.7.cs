@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ValvoLio.PurchaseTransactions;
 using ValvoLio;
 using DevExpress.XtraEditors;
 using ZenleTo;

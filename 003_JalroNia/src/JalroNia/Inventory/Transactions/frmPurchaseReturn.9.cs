@@ -6,8 +6,6 @@ using System.Drawing;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using System.IO;
-using DevExpress.XtraTab;
-using DevExpress.Utils.Drawing;
 using ValvoLio;
 
 namespace JalroNia.Inventory.Transactions

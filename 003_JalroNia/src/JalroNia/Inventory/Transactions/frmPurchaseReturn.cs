@@ -2,13 +2,9 @@ using System;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using CydaVo.Masters;
-using CydaVo.Transaction;
-using BriterelSetUp.MasterForms;
 using IxdeNex.Transaction;
-using BriterelSecureClass;
 using System.Data;
 using ZenleTo;
-using ReportDesignes;
 using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using static ZenbeVia.Settings;
-using CydaVo.Transaction;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;

@@ -565,12 +565,12 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnCR_Click(object sender, EventArgs e)
         {
-            ShowAccTransForm(VoucherType.Receipt, ZenbeVia.Resources.Messages.cashReceipt, "DR");
+            ShowAccTransForm(VoucherType.Receipt, Properties.Resources.Messages.cashReceipt, "DR");
         }
 
         private void btnBR_Click(object sender, EventArgs e)
         {
-            ShowAccTransForm(VoucherType.BankReceipt, ZenbeVia.Resources.Messages.BankReceipt, "Dr");
+            ShowAccTransForm(VoucherType.BankReceipt, Properties.Resources.Messages.BankReceipt, "Dr");
         }
     }
 }

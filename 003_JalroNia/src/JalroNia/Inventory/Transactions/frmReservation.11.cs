@@ -6,7 +6,6 @@ using ZenbeVia;
 using System.ServiceProcess;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using BriterelReportPreview;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,14 +3,11 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using BriterelReports.Inventory.Transactions;
-using BriterelReportsInventory.Masters;
 using IxdeNex.Reports;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using System.Windows.Forms;
 
-using IxdeNex.PrivilegeCards;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

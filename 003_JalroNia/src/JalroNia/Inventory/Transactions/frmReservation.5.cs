@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.BriterelControls;
-using ZenbeVia.Windows.Forms.ZenleTo;
 using IxdeNex;
 using ZenleTo;
 using IxdeNex.Masters;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using BriterelERPAccountClasses.Masters;
 using ZenleTo;
 using IxdeNex.Transactions;
 using IxdeNex;

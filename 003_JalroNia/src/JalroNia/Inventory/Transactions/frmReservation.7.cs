@@ -6,10 +6,8 @@ using ZenbeVia;
 using IxdeNex.Masters;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using ZenbeVia.ServerConfig;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
-using CydaVo.Transaction;
 using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions

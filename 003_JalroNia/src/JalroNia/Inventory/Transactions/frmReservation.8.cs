@@ -5,13 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Inventory.Transactions;
-using IxdeNex.Worksheet;
 using IxdeNex.Masters;
-using IxdeNex.Accounting.Transactions;
 using ValvoLio;
-using ZenbeVia.Printing;
-using ZenbeVia.BCLEntities.Filed;
 
 namespace JalroNia.Inventory.Transactions
 {

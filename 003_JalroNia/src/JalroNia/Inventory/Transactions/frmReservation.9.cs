@@ -8,11 +8,7 @@ using DevExpress.XtraPrinting;
 using JalroNia.Accounts;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.Print;
 using JalroNia.Inventory.Reports.GridviewReports;
-using JalroNia.Masters;
-using JalroNia.Finance;
-using ZenbeVia.Driver;
 
 using ZenbeVia;
 using Newtonsoft.Json;
@@ -20,14 +16,9 @@ using System.Data.SqlClient;
 using DevExpress.XtraReports.Parameters;
 using CydaVo.Transactions;
 using DevExpress.XtraEditors;
-using ZenbeVia.Licensing;
-using JalroNia.Masters.PrintTemplate;
 
 
 #region namespaces for POS Printing
-using PPR.Drawing;
-using PPR.Driver;
-using ZenbeVia.Entities.Masters.Transactions.Sales;
 using System.Runtime.CompilerServices;
 #endregion
 

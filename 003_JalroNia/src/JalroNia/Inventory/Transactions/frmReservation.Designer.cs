@@ -1,8 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
-    using BriterelConstants.Windows;
     using ZenleTo;
-    using WLAS;
 
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {

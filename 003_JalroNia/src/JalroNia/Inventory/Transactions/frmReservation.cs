@@ -1,17 +1,10 @@
-using DevExpress.PivotGrid;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Accounting;
-using ZenbeVia.Common;
-using ZenbeVia.Inventory;
-using ZenbeVia.Inventory.Reports;
-using ZenbeVia.Reports;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using tlw9Y1r6X3YU9N69BA;
 
 namespace JalroNia.Inventory.Transactions
 {

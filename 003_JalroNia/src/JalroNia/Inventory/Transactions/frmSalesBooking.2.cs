@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using IxdeNex;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using JalroNia.Utilities;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ValvoLio;
-using JalroNia.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using IxdeNex;
-using IxdeNex.General;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;

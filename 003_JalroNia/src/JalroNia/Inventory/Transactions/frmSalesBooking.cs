@@ -12,7 +12,6 @@ using ZenbeVia.Windows.Forms;
 
 using ZenleTo;
 
-using IxdeNex.ServerCommunication;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 

@@ -1,15 +1,10 @@
 using System;
 using System.Data;
 using CydaVo.Transactions;
-using IxdeNex.Master;
-using IxdeNex.Setup;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Enumeration;
 using static ZenbeVia.Settings;
-using ZenbeVia.Windows.Actions;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.FormUtilities;
 using EncodedText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e;
 
 namespace JalroNia.Inventory.Transactions

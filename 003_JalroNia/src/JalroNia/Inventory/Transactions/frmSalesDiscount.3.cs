@@ -5,8 +5,6 @@ using DevExpress.XtraReports.UI;
 using ZenleTo;
 using CydaVo;
 using CydaVo.Masters;
-using CydaVo.Transaction;
-using BriterelERPBankingClass;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;

@@ -11,7 +11,6 @@ using CydaVo.Transactions;
 using CydaVo;
 using JalroNia.Accounts.Transactions;
 using ValvoLio;
-using CydaVo.Reports;
 namespace JalroNia.Inventory.Transactions    
 {
     using General = ZenbeVia.General;

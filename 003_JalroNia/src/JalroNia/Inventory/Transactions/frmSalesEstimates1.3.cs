@@ -8,12 +8,6 @@ using IxdeNex.Masters;
 using CydaVo.Masters;
 using IxdeNex;
 using CydaVo.Transactions;
-using Barcode;
-using JalroNia.Billing.BillTransactions;
-using IxdeNex.Management;
-using BriterelERPBillingClass.Transaction;
-using ZenbeVia.Barcodes;
-using BriterelSettingsClasses;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -7,14 +7,9 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using ZenbeVia.Windows.ControlBuilder;
 using ValvoLio;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelERPInventoryRepositories;
-using BriterelERPTaxationRepositories;
-using BriterelERPTaxationClass;
-using BriterelERP.Inventory.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

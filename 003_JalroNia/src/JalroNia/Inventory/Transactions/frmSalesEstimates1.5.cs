@@ -1,10 +1,7 @@
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using ZenleTo;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Data;
 using static ZenbeVia.Settings;
-using ZenbeVia.Services;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;

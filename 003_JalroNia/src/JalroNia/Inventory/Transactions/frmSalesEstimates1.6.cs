@@ -10,11 +10,8 @@ using System.Drawing.Printing;
 using System.Drawing.Text;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Controls;
-using DS_SalesTableAdapters;
 using System.Data.SqlClient;
 using ValvoLio;
-using ValvoLio.Common;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,26 +10,18 @@ using System.Security.Cryptography.X509Certificates;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelReports;
 using PPR;
 using IxdeNex;
-using IxdeNex.Settings;
-using chkDatabaseExistence;
-using ProdCfg;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
 
 using Microsoft.VisualBasic.Devices;
-using System.IO.Packaging;
 
-using BriterelERPFinanceClass.Accounting;
-using QTMaster;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
 using System.Security.Policy;
-using BriterelDatabaseExistence;
 
 namespace JalroNia.Inventory.Transactions
 {

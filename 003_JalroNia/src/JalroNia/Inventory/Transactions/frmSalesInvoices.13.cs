@@ -5,17 +5,9 @@ using System.Windows.Forms;
 using System.Data;
 
 using ZenbeVia;
-using BriterelData.Transactions;
 using JalroNia.Accounts.Transactions;
 using IxdeNex.Transaction;
-using BriterelReports.Inventory;
-using BriterelReports.Accounts;
-using JalroNia.Common;
-using BriterelReportClasses;
-using BriterelERPPayRoll.Transaction;
-using JalroNia.PPR.Transaction;
 using ZenbeVia.Windows.Forms;
-using JalroNia.CustomModules.JobTracking;
 
 namespace JalroNia.Inventory.Transactions
 {

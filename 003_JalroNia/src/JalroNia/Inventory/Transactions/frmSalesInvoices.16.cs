@@ -5,12 +5,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using IxdeNex.Reports;
-using ZenbeVia.Forms;
-using ZenbeVia.Security.Forms;
 using ValvoLio;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using CydaVo.Classes;
 using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,22 +4,15 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using IxdeNex.DSTableAdapters;
-using BriterelERPSalesClass.Transactions;
 using DevExpress.XtraBars;
 using System.Net.NetworkInformation;
-using ES.InkPadBriterel;
 using Control = System.Windows.Forms.Control;
 using DevExpress.XtraPrinting;
 using ValvoLio;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using JalroNia.Inventory.Reports;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraEditors.Repository;
-using JalroNia.CommonUI;
-using DevExpress.XtraBars.Docking;
 
 namespace JalroNia.Inventory.Transactions
 {

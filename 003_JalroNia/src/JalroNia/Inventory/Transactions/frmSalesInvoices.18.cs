@@ -1,19 +1,14 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Controls;
 using System.IO.Ports;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using IxdeNex.Models;
 using CydaVo.Masters;
-using BriterelERPMasterClass;
 using System.Data;
 using PPR;
 using ValvoLio;
-using BriterelIO;
-using ZenbeVia.UserControls;
 
 namespace JalroNia.Inventory.Transactions
 {

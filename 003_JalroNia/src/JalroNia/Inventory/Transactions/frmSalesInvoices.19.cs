@@ -7,20 +7,15 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 
 using ZenbeVia;
-using ZenbeVia.Controls;
-using ZenbeVia.DataControls;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.InputControls;
 
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 
-using BriterelERPCommonClass.Masters;
 using ValraTo.Masters;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelERPCommonClass;
 
 namespace JalroNia.Inventory.Transactions
 {

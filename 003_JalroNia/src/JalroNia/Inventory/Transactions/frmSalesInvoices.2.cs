@@ -9,19 +9,13 @@ using System.Data.OleDb;
 using DevExpress.XtraEditors;
 
 using ZenbeVia;
-using ZenbeVia.Windows.Navigation;
-using ZenbeVia.Windows.Controls;
 
-using CydaVo.Settlements;
-using CydaVo.General;
 using CydaVo.Masters;
-using CydaVo.Transaction;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Reports;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
-using IxdeNex.Others;
 using System.IO.Ports;
 
 namespace JalroNia.Inventory.Transactions

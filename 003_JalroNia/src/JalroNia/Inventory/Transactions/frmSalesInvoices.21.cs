@@ -1,9 +1,4 @@
-using PopUpWindow;
 using PPR;
-using PPR.ClassesPPR;
-using BriterelERPAcc;
-using BriterelERPAcc.Masters;
-using BriterelERPAcc.Transaction;
 using ValraTo;
 using ValraTo.Masters;
 using IxdeNex;
@@ -11,7 +6,6 @@ using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
 using ValvoLio;
 using System;

@@ -11,7 +11,6 @@ using ZenleTo;
 using JalroNia.General;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using CydaVo.Transactions.Struct;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
-using IxdeNex.Inventory_Classes;
 using ZenleTo;
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,7 +6,6 @@ using IxdeNex.Masters;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
-using TransactionDetails = IxdeNex.Transaction.TransactionDetails;
 using ZenleTo;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
@@ -24,14 +23,10 @@ using TextBox = ZenbeVia.Windows.Forms.TextBox;
 using Label = ZenbeVia.Windows.Forms.Label;
 using System.Data.SqlClient;
 using JalroNia.General;
-using BriterelCache;
 using JalroNia.Inventory.Masters;
 using ValraTo.Masters;
 using IxdeNex;
-using BriterelDataAccess;
-using ZenleTo.BriterelAccountDataGridView;
 using System.Collections.Concurrent;
-using JalroNia.Retail.Sales;
 
 using JalroNia.Inventory.Transactions;
 

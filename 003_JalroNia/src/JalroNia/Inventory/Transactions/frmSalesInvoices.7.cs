@@ -3,18 +3,10 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelAccess;
 using System.Threading;
 using System.Web;
-using DevExpress.PivotGrid.OLAP.Adomd;
 using DevExpress.XtraPrinting;
-using JalroNia.Inventory.Transactions.DynamicLayouts;
-using DevExpress.XtraPrinting.Export.Pdf;
-using BriterelAccess.Services;
-using BriterelAccess.Services.Settings;
-using JalroNia.AppStart.FormSettings;
 using JalroNia.Properties;
-using ZenbeVia.Classes;
 using Settings = ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,12 +1,9 @@
 using CydaVo.Masters;
 using ZenbeVia;
-using JalroNia.AppConfig;
 using JalroNia.General;
 using JalroNia.Inventory;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.Inventory.SalesTransactions;
-using JalroNia.Inventory.ONLINE;
 using System;
 using System.Data;
 using System.Windows.Forms;

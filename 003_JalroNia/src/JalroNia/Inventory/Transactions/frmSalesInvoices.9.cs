@@ -2,7 +2,6 @@ using System;
 
 using System.Data;
 using System.Windows.Forms;
-using InternetClass;
 using Microsoft.Win32;
 using IxdeNex.Transaction;
 using static ZenbeVia.Settings;
@@ -10,10 +9,7 @@ using static ZenbeVia.Settings;
 using System.Web.Services.Description;
 using DevExpress.XtraEditors.Repository;
 using static ZenbeVia.General;
-using ZenbeVia.Settings.Inventory;
-using ZenbeVia.Settings.AppLiveSupport;
 using System.Data.SqlClient;
-using DevExpress.XtraRichEdit.Model;
 using CydaVo.Transactions;
 
 

@@ -1,19 +1,14 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using ZenbeVia.Controls;
 using ZenbeVia;
-using ZenbeVia.UI;
 using ValvoLio;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using IxdeNex.Masters.EInvoice;
-using IxdeNex.Masters.EInvoice.MasterClasses;
 using Newtonsoft.Json;
-using IxdeNex.Collection;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
@@ -30,7 +25,7 @@ namespace JalroNia.Inventory.Transactions
             // no message from this method. Any other result lets validation go on.
             if (General.ValiddateTransactionDate(dtpTransDate.Value, false) == 0)
             {
-                General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0001, ZenbeVia.Resources.INVALIDATE0001Header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                General.ShowMessageBox(Properties.Resources.INVALIDATE0001, Properties.Resources.INVALIDATE0001Header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 
                 return false;
             }
@@ -40,12 +35,12 @@ namespace JalroNia.Inventory.Transactions
             }
             else if (General.Val(lblGrandTotal.Text) < 0)
             {
-                General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0003, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                General.ShowMessageBox(Properties.Resources.INVALIDATE0003, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return false;
             }
             else if (CreditStopped)
             {
-                General.ShowMessageBox(ZenbeVia.Resources.CreditStopped, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                General.ShowMessageBox(Properties.Resources.CreditStopped, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return false;
             }
             
@@ -57,7 +52,7 @@ namespace JalroNia.Inventory.Transactions
                     // account into a cash or bank account.
                     if(new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)))
                     {
-                        General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0014, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        General.ShowMessageBox(Properties.Resources.INVALIDATE0014, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
                         return false;
                     }
@@ -68,13 +63,13 @@ namespace JalroNia.Inventory.Transactions
                 // >=, a date equal to the closing date is also rejected.
                 if (new InvAccTransactions().GetClosedDate("INC").Date >= dtpTransDate.Value.Date)
                 {
-                    General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0015, ZenbeVia.Resources.INVALIDATE0015Header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    General.ShowMessageBox(Properties.Resources.INVALIDATE0015, Properties.Resources.INVALIDATE0015Header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
                 }
                 // A customer must be selected. SelectedIndex -1 means nothing is chosen.
                 if (cbParty.SelectedIndex == -1)
                 {
-                    General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0005, ZenbeVia.Resources.INVALIDATE0005Header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    General.ShowMessageBox(Properties.Resources.INVALIDATE0005, Properties.Resources.INVALIDATE0005Header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
                 }
                 
@@ -90,7 +85,7 @@ namespace JalroNia.Inventory.Transactions
                     // zero is rejected and its row number is reported 1-based.
                     if (General.Val(dgvInventory.Rows[i].Cells[1].FormattedValue.ToString()) == 0)
                     {
-                        General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0006 + (i + 1).ToString() + ZenbeVia.Resources.INVALIDATE0006a, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        General.ShowMessageBox(Properties.Resources.INVALIDATE0006 + (i + 1).ToString() + Properties.Resources.INVALIDATE0006a, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
                     }
                 }
@@ -115,7 +110,7 @@ namespace JalroNia.Inventory.Transactions
                         // amount of 28 is rejected.
                         if ((pr * aq) > wrt  && pr > 0)
                         {
-                            General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0007 + (i + 1) + ZenbeVia.Resources.INVALIDATE0007Rate, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            General.ShowMessageBox(Properties.Resources.INVALIDATE0007 + (i + 1) + Properties.Resources.INVALIDATE0007Rate, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return false;
                         }
                         // With no purchase rate, the selling rate times quantity is the floor
@@ -123,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
                         // rejects the line.
                         if ((rt * aq) > wrt && pr == 0)
                         {
-                            General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0007 + (i + 1) + ZenbeVia.Resources.INVALIDATE0007pRate, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            General.ShowMessageBox(Properties.Resources.INVALIDATE0007 + (i + 1) + Properties.Resources.INVALIDATE0007pRate, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return false;
                         }
                         
@@ -149,7 +144,7 @@ namespace JalroNia.Inventory.Transactions
                         double palpableQty = General.Val(dgvInventory.Rows[i].Cells["dgvTxt_QoH"].FormattedValue);
                         if (TrQty > palpableQty)
                         {
-                            General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0008 + (i + 1) + ZenbeVia.Resources.INVALIDATE0008a, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            General.ShowMessageBox(Properties.Resources.INVALIDATE0008 + (i + 1) + Properties.Resources.INVALIDATE0008a, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return false;
                         }
                     }
@@ -164,7 +159,7 @@ namespace JalroNia.Inventory.Transactions
                     if (new System.IO.FileInfo(General.MyStorePath + "\\Briterel_Cashshopping.dll").Exists)
                     {
                     }
-                    else if (General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0013 + (i + 1).ToString() + ZenbeVia.Resources.INVALIDATE0013, ZenbeVia.Resources.INVALIDATE0013_Header, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
+                    else if (General.ShowMessageBox(Properties.Resources.INVALIDATE0013 + (i + 1).ToString() + Properties.Resources.INVALIDATE0013, Properties.Resources.INVALIDATE0013_Header, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                     {
                         // Answering No puts the cursor on the offending line's item cell so it can
                         // be corrected.
@@ -180,7 +175,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dgvInventory.Rows[i].Cells["dgvTxt_ItemName"].FormattedValue.ToString() != "")
 
                 {
-                    General.ShowMessageBox(ZenbeVia.Resources.INVALIDATE0009 + (k + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    General.ShowMessageBox(Properties.Resources.INVALIDATE0009 + (k + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
     
                     return false;
                 }

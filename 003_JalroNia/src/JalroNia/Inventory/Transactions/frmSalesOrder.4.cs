@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using IxdeNex.Integration;
 using IxdeNex.Transaction;
 using ZenleTo;
 using static ZenbeVia.Settings;
-using BriterelWin4BNS;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Data.SqlClient;
-using BriterelAdmin;
-using BriterelAccounts;
 
 namespace JalroNia.Inventory.Transactions
 {

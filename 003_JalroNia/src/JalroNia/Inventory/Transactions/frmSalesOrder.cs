@@ -4,10 +4,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DataAccess;
 using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Accounts.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

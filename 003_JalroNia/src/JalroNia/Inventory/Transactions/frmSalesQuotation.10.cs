@@ -6,12 +6,11 @@ using static ZenbeVia.Settings;
 using ZenleTo;
 using PPR;
 using ValvoLio;
-using ValvoLio.BriterelPosPrinting;
 using JalroNia.Inventory.Masters;
-using WindowsForm.Uc;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using Resources = JalroNia.Properties.Resources;
     using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {

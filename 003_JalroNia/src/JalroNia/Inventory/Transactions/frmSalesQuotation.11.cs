@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using PPR.Print;
 using JalroNia.Inventory.Masters;
 using JalroNia.Accounts.Masters;
-using JalroNia.Sales.Reports;
 using System.Data;
 using System.Management;
 

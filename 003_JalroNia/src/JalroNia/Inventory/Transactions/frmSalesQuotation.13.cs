@@ -4,17 +4,10 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.OperationManager;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelSetup;
-using BriterelSettings;
-using BriterelFiles;
 using ValvoLio;
-using ZenbeVia.Reports;
-using UIControls;
 using DevExpress.XtraReports.UI;
-using JalroNia.Appclasses;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.BarcodePrint;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelERPCommonClass.Taxation.Reusables;
-using ZenbeVia.Databinding;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

@@ -3,10 +3,7 @@ namespace JalroNia.Inventory.Transactions
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using PEAConstants;
     using ZenbeVia;
-    using ZenbeVia.Resources;
-    using ZenbeVia.Windows.Forms.Base;
     using JalroNia;
     using System;
     using System.Windows.Forms;

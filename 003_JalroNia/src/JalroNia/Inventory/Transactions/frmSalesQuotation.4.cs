@@ -3,7 +3,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.General_Forms;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,24 +1,19 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.Data.Mask;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 using ZenleTo;
-using BriterelePOS.VAT;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Web.UI.WebControls;
 using ZenbeVia.Windows.Forms;
-using JalroNia._RestaurantEnterprising;
-using BriterelWinERPServices.Docs;
-using BriterelWinERPServices.Emails;
 using iTextSharp.text;
 namespace JalroNia.Inventory.Transactions
 {
+    using Resources = JalroNia.Properties.Resources;
     using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {

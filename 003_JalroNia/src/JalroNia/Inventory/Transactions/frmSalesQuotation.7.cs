@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using JalroNia.Sales;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

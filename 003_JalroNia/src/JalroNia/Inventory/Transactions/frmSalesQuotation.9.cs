@@ -15,13 +15,10 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPivotGrid;
 using Microsoft.Reporting.WinForms;
-using BriterelUtility;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
-using IxdeNex.Tables;
-using clsAccount = BriterelERPFinaceClass.Masters.clsAccount;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -8,35 +8,20 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using DataAccessLayer;
-using ControlLayer;
-using PPR.Documents;
 using ZenleTo;
-using DragNDrop;
-using BriterelERPBusinessclasses;
 using CydaVo;
 using IxdeNex;
-using IxdeNex.Products;
 using IxdeNex.Transaction;
-using BriterelERPISettingsClass;
-using BriterelSettings;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraExport;
-using DevExpress.XtraSpellChecker;
-using automatic_printing_32bit_new;
 using IxdeNex.Masters;
-using Briterel.Tools;
 using CydaVo.Masters;
 using System.Data.Common;
-using webCETHODS;
 
 using Microsoft.Office.Interop.Excel;
 
 using System.Linq;
 
 using static ZenbeVia.Settings;
-using BriterelERPRetailClass.Transaction;
-using BriterelERPISettingsClass.Tools;
 
 #endregion
 

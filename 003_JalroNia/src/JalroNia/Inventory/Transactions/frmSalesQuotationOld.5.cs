@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.Windows.Forms.Grid;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form

@@ -7,13 +7,6 @@ using System.Linq;
 
 using ZenbeVia;
 using ValraTo.Masters;
-using BriterelQueryBuilder;
-using Briterel.Common.Constants;
-using Briterel.Common.Extensions;
-using Briterel.Common.Utilities;
-using ZenbeVia.DalBase;
-using BriterelDal.InvTransactionMaster;
-using BriterelDal.Vouchers;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
 

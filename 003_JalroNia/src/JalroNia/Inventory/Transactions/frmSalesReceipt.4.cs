@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using ZenbeVia;
-using ZenbeVia.Libraries.Printing;
 using System.Linq.Expressions;
 
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Reports.Temp;
 
 namespace JalroNia.Inventory.Transactions
 {

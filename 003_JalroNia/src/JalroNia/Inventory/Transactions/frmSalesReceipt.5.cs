@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using JalroNia.Reports;
-using BriterelVelsara01.Inventory.Reports;
 
 using DevExpress.XtraEditors;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 
 namespace JalroNia.Inventory.Transactions
 {

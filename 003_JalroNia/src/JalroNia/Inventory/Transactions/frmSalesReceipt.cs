@@ -8,11 +8,7 @@ using ZenbeVia;
 using DevExpress.XtraPrinting;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Cache;
-using DevExpress.XtraEditors.Drawing;
 using iTextSharp.text.pdf;
-using ZenbeVia.Utility;
-using ValvoLio.Model;
 
 
 namespace JalroNia.Inventory.Transactions

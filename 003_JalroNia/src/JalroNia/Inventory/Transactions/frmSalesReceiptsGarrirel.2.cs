@@ -12,10 +12,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
-using JalroNia.Security;
 using System.Management;
-using JalroNia.ASP.Utility;
-using JalroNia.NonGeneric;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UserDesigner;
 

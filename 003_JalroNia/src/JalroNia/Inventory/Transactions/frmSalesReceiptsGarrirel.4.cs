@@ -6,16 +6,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using JalroNia.Accounts.Transactions;
-using ValvoLio1.PrintTemplate;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UserDesigner;
 using ZenbeVia.Windows.Forms;
-using BriterelReports.Inventory.Roombook;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.Office.Utils;
-using DevExpress.Utils.CommonDialogs.Internal;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,7 +8,6 @@ using ZenbeVia;
 using System.Data.SqlClient;
 using ZenleTo;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.LinkPrint;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 

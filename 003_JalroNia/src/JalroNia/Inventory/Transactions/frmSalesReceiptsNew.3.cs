@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Printing;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;

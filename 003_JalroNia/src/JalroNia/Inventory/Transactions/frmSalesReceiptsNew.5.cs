@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Dynamics;
 using static ZenbeVia.Settings;
 using System.Data;
 using System.Data.SqlClient;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelInventoryClass.Masters;
 using System.Collections.Generic;
 
 namespace JalroNia.Inventory.Transactions

@@ -8,16 +8,10 @@ using System.Data.SqlClient;
 using System.Media;
 
 using ZenbeVia;
-using ZenbeVia.Reports;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Dbase;
 
-using JalroNia.Master;
-using JalroNia.Master.UserSettings;
-using JalroNia.Master.ModuleSettings;
 
-using BriterelReports.Inventory;
 
 using ZenleTo;
 

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelReports.Inventory;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 

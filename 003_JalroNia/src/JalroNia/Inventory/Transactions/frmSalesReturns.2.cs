@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelERPGloabalClass.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;

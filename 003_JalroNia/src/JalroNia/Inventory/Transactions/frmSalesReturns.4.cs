@@ -1,15 +1,9 @@
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using BriterelDTO.InventoryDTO.TransactionsDTO;
-using ZenbeVia.Data;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using BriterelDTO.CAFinancialDTO;
-using BriterelWinERP.CAFinancial;
-using BriterelWinERP.Inventory;
-using BriterelWinERP.Masters.InventoryForms;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,10 +10,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using BriterelReports;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using JalroNia.Supplementary;
 using System.Data.SqlTypes;
 
 

@@ -10,7 +10,6 @@ using System.IO;
 using IxdeNex;
 using System.Windows;
 using DevExpress.XtraPrinting;
-using JalroNia.Accounts.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,11 +5,9 @@ using ZenbeVia;
 using CydaVo;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using BriterelERPGenaral;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
-using ZenbeVia.Windows.QueryBuilder;
 using System.Linq;
 
 namespace JalroNia.Inventory.Transactions

@@ -13,11 +13,9 @@ using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
 using static IxdeNex.Transactions.InventoryTransactionMaster;
-using IxdeNex.Class;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Accounts.GridviewReports;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Inventory.Reports.RDLCReports;
 using System.Web.UI;
 using static JalroNia.Inventory.Transactions.frmSales;
 

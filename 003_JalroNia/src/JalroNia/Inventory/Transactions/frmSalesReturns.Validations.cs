@@ -8,7 +8,6 @@ using ZenleTo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using System.IO.Compression;
-using CydaVo.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

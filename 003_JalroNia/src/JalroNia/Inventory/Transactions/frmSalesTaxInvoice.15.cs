@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using JalroNia.DataEntry;
 using ZenbeVia;
 using IxdeNex.Masters;
 
@@ -22,17 +21,11 @@ using ValraTo.Masters;
 
 using IxdeNex.Transaction;
 
-using ZenbeVia.Popups;
 using System.IO.IsolatedStorage;
 using DevExpress.XtraReports.UI;
 using ValvoLio;
-using BriterelERPClass.Masters;
 using JalroNia.Accounts.Masters;
-using JalroNia.Core;
 using JalroNia;
-using ZenbeVia.Windows.Forms.Text;
-using DevExpress.XtraRichEdit.Export.Rtf;
-using JalroNia.CloudPOS.SalesInvoice.PreciseSolutions;
 using System.Linq.Expressions;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,18 +4,14 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Transaction;
-using ZenbeVia.DataControl;
 
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ValraTo.Masters;
-using BriterelERPAccountingClass.Transaction;
 
 using JalroNia;
 using JalroNia.Inventory.Masters;
-using BriterelReports.Inventory.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,4 +1,3 @@
-using CydaVo.Transaction;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;

@@ -1,15 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BriterelDataProvider;
 using ZenbeVia;
 using CydaVo;
 using IxdeNex;
-using IxdeNexes;
-using BriterelERP8;
-using CreatePrintFile;
 using System.Transactions;
-using PposRet;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,8 +10,6 @@ using ValvoLio;
 using CydaVo;
 using IxdeNex.Masters;
 using static ZenbeVia.Settings;
-using IxdeNex.RatesAndQuotations;
-using ZenbeVia.DataAccessLayer;
 using System.Linq.Expressions;
 using CydaVo.Masters;
 namespace JalroNia.Inventory.Transactions

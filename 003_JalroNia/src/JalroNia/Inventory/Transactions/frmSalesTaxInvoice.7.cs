@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.DateChooser;
 using ValraTo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
@@ -11,8 +10,6 @@ using CydaVo.Masters;
 using JalroNia.Inventory.Masters;
 using ValvoLio;
 using JalroNia.Accounts;
-using ValvoLio.DataSource;
-using Briterel_ERP.DashBoards;
 
 namespace JalroNia.Inventory.Transactions
 {

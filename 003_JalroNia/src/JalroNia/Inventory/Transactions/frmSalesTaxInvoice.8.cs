@@ -2,29 +2,16 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BriterelERP5;
 using ZenbeVia;
-using ValvoLio.SalesPrint;
-using ValvoLio.SalesReport;
 using DevExpress.XtraReports.UI;
-using BriterelERP5.Mapping;
 using JalroNia.Inventory.Masters;
-using JalroNia.Administration;
-using ZenbeVia.Others;
 using ZenbeVia.Windows.Forms;
 using Variables = ZenbeVia.Variables;
 using IxdeNex.Transactions;
-using ZenbeVia.Security;
 using JalroNia.Inventory.Reports;
 using ValvoLio;
-using ZenbeVia.Query;
-using ZenbeVia.CustomException;
 using JalroNia.Accounts.Transactions;
 using IxdeNex.Masters;
-using BriterelERPPrint;
-using ZenbeVia.Windows.UserControls;
-using ValvoLio.GeneralPrint;
-using ZenbeVia.Others.MiscForms;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,12 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.Cryptography;
-using ZenbeVia.DatabaseAccess;
 using static ZenbeVia.Settings;
-using BriterelLibrary.General;
-using BriterelLibrary.PPRIntegration;
-using BriterelLibrary.Inventory;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelInvScripClass;
 using IxdeNex.Transaction;
 using ZenleTo;
 using static ZenbeVia.Settings;

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelFrmWkFunctions;
 using System.Data.SqlClient;
-using BriterelUSystemClass;
-using ZenmenexBriterelDCClass;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;

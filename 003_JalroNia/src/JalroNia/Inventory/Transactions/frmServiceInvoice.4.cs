@@ -8,7 +8,6 @@ using ZenbeVia;
 using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using CydaVo.Transaction;
 using CydaVo;
 
 namespace JalroNia.Inventory.Transactions

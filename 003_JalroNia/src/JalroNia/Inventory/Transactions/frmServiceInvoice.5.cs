@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 
 
 using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraReports.Design;
 
 using ValvoLio;
 
@@ -22,8 +21,6 @@ using ValvoLio;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
 
-using BriterelERPMaster.Masters;
-using BriterelERPMaster.Transactions;
 using IxdeNex;
 
 namespace JalroNia.Inventory.Transactions

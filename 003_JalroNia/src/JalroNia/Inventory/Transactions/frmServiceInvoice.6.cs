@@ -6,12 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using IxdeNex.Masters;
-using IxdeNex.Print;
-using BriterelERPClass.Masters;
 using IxdeNex.Transaction;
-using ZenbeVia.Report;
-using BriterelERPClass.PrintUtils;
-using BriterelERPGeneralClass.Transaction;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Library;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
 using CydaVo.Masters;

@@ -6,13 +6,7 @@ using JalroNia.Accounts.Transactions;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
 using ValvoLio;
-using BriterelReports;
-using STI = JalroNia.Settings;
-using DMI = JalroNia.Reports.Inventories.CreateDataSource;
-using PP = JalroNia.PrintStuffs.PrintPreview;
-using JalroNia.Class.Option;
 using ZenbeVia.Windows.Forms;
-using Ag = ZenbeVia.AgConv;
 
 
 

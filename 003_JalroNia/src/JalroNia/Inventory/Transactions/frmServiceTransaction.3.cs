@@ -1,11 +1,7 @@
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraTreeList;
-using IxdeNex.Master;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.UI;
-using JalroNia.CommonControls;
 using System;
 using System.Data;
 using System.Windows.Forms;

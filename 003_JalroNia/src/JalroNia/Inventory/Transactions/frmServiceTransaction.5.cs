@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using System.Management;
 using JalroNia.Inventory.Transactions.Class;
-using JalroNia.Inventory.Transactions.Classhelper;
 using System.IO.Ports;
 using static ZenbeVia.Settings;
 using static ZenbeVia.Windows.Forms.Form;

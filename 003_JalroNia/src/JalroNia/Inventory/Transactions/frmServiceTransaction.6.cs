@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Web.Services.Protocols;
-using ZenbeVia.Web.WSProxy;
 using IxdeNex.Masters;
-using OpenPOS;
 
 
 namespace JalroNia.Inventory.Transactions

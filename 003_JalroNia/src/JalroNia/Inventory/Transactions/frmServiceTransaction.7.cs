@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using IxdeNex.Masters;
-using BriterelERP5.Inventory.Masters;
-using BriterelERPclass.Masters; 
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Behaviors;
-using DevExpress.Utils.DragDrop;
 using DevExpress.XtraEditors.Repository;
 
 namespace JalroNia.Inventory.Transactions

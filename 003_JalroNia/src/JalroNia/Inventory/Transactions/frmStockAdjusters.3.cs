@@ -5,12 +5,8 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Masters;
 using ZenbeVia.Windows;
-using ZenbeVia.SQLServer;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.DataGrid;
-using Label = ZenleTo.Label;
 using TabControl = ZenbeVia.Windows.Forms.TabControl;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 

@@ -3,16 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
-using IxdeNex.Transaction.Stocks;
-using IxdeNex.Transaction.Stocks.AdjustmentSettings;
 using IxdeNex;
-using BriterelERPAccounts;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using ValvoLio;
-using ZenbeVia.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

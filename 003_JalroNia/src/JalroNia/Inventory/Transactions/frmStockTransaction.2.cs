@@ -2,13 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using IxdeNex.SISConnection;
 using IxdeNex.Masters;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
-using BriterelERPDataAccessClasses;
-using VoucherEncryption = ZenbeVia.VoucherEncryption;
-using ZenbeVia.Classes;
 using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,8 +6,6 @@ using ZenbeVia;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenleTo;
-using ZenleTo.Inventory;
-using BriterelERPCommonClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

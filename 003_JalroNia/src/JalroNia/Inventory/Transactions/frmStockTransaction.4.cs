@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System;
 using System.Windows;
-using IxdeNex.Report.DataSet;
 using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions

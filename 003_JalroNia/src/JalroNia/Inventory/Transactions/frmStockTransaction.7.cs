@@ -3,14 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.DataAccess;
-using ZenbeVia.SystemFunctions.Base;
-using ZenbeVia.Report;
-using ZenbeVia.Controls;
-using ZenbeVia.Misc.Session;
-using BriterelProcedures.SkyManager.ProductRelation;
-using BriterelTransaction.Inventory;
-using ZenbeVia.Misc;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -9,16 +9,13 @@ using System.Xml.Serialization;
 using System.Linq.Expressions;
 using DevExpress.XtraReports.UI;
 using System.ServiceProcess;
-using ZenbeVia.Windows.Forms.UserControls;
 using ZenbeVia.Windows.Forms;
 using System.Management;
 using Microsoft.CSharp;
 using System.IO.Ports;
 using System.IO.Compression;
-using ZenbeVia.Classes.WinForms;
 using DevExpress.XtraEditors;
 using DevExpress.Data;
-using DevExpress.XtraTreeList.Nodes;
 using Newtonsoft.Json;
 using System.Windows.Forms.DataVisualization.Charting;
 namespace JalroNia.Inventory.Transactions

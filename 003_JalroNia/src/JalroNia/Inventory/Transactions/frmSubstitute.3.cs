@@ -5,26 +5,19 @@ using static ZenbeVia.General;
 using Microsoft.SqlServer.Server;
 
 using System.Data.SqlClient;
-using CydaVo.DataClasses;
-using CydaVo.Reports;
-using CydaVo.MyADO;
 using System.Windows.Forms.DataVisualization.Charting;
 using ZenbeVia;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using IxdeNex.MyADO;
 using System.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
-using ZenbeVia.Salon;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using PP.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using API.CommonComponent;
 
 using System.Net.Mail;
 using Newtonsoft.Json.Linq;

@@ -3,13 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.WorkFlow;
 
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using CydaVo;
 using JalroNia.Inventory.Reports;
-using JalroNia.Printing;
 using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,14 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
-using BriterelReports.UI;
-using Briterel.ConfigSettings;
 using IxdeNex;
 using IxdeNex.Masters;
-using IxdeNex.Settings;
 using IxdeNex.Transactions;
-using BriterelERPVouchers;
-using BriterelHandyControls;
 using static JalroNia.ExceptionLogger;
 
 namespace JalroNia.Inventory.Transactions

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex;
-using BriterelERPFinanceClass;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

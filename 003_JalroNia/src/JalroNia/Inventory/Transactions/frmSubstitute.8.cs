@@ -1,19 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZenbeVia.DataEntity;
-using CydaVo.VoucherEntry;
-using CydaVo.Settings;
 using static ZenbeVia.Settings;
-using ZenbeVia.Calculator;
 using ZenbeVia;
 using CydaVo;
 using ZenleTo;
 using System.Drawing.Printing;
-using JalroNia.Inventory.Printing;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.Reports.ICBIReports;
 
 namespace JalroNia.Inventory.Transactions
 {

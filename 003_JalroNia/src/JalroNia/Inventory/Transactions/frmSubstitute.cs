@@ -21,9 +21,7 @@ using ZenleTo;
 
 using DevExpress.XtraReports.UI;
 
-using ZenbeVia.DataAccess;
 
-using ZenbeVia.Data;
 
 using Microsoft.Reporting.WinForms;
 

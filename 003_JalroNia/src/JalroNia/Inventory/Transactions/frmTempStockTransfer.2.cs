@@ -4,7 +4,6 @@ using IxdeNex.Masters;
 using ZenbeVia;
 using static ZenbeVia.Settings;
 using IxdeNex.Transactions;
-using JalroNia.Models;
 using System.Data;
 using Newtonsoft.Json;
 using ZenleTo;

@@ -1,11 +1,8 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelParameters;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Elements;
 using JalroNia.Inventory.Masters;
-using JalroNia.UserActivities.Masters;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -2,16 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using Core.Accounts;
 using System.Drawing;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
-using Core.Inventory;
-using Core.Inventory.Reports;
-using JalroNia.Inventory.SalesReports;
-using ValvoLio.Inventory;
 using ZenleTo;
-using ValvoLio.print;
 
 namespace JalroNia.Inventory.Transactions
 {

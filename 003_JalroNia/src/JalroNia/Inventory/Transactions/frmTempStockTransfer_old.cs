@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using IxdeNex.Barcode;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 

@@ -5,7 +5,6 @@ using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using ZenbeVia.DataSourceServices;
 using JalroNia.Properties;
 using System;
 using System.Data;

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
-using PPRGeneral.Clients;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 #endregion

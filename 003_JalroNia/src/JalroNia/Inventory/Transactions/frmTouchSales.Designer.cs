@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using JalroNia.Controller;
-using ZenbeVia.Fw3;
 using ZenbeVia;
 using System.Windows.Forms;
 

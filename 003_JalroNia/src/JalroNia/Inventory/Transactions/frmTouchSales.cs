@@ -9,10 +9,6 @@ namespace JalroNia.Inventory.Transactions
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
     using ValvoLio;
-    using ValvoLio.Common;
-    using ValvoLio.PrintEnums;
-    using JalroNia.Order;
-    using JalroNia.Settings;
     using IxdeNex.Transaction;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {

@@ -10,7 +10,6 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using Microsoft.VisualBasic;
 using ZenleTo;
-using ZenbeVia.Core;
 using System.Media;
 using JalroNia.Accounts.Transactions;
 

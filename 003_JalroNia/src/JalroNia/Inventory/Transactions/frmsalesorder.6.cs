@@ -9,20 +9,16 @@ using System.Media;
 
 using DevExpress;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
-using JalroNia.Inventory.MastersForms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using IxdeNex.Utility;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,9 +5,9 @@ namespace ZenbeVia.Windows.Forms
 {
     /// <summary>
     /// Text box that switches the keyboard to Arabic on entry and puts the earlier layout back on
-    /// leave.
+    /// leave. It has the data-entry members of TextBox.
     /// </summary>
-    public sealed class ArabicTextBox : System.Windows.Forms.TextBox
+    public sealed class ArabicTextBox : TextBox
     {
         InputLanguage OldLanguage;
         public ArabicTextBox()

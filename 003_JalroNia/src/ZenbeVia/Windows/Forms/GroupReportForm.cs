@@ -692,6 +692,7 @@ namespace ZenbeVia.Windows.Forms
             this.Controls.Add(this.dgvReport);
             this.Controls.Add(this.pnlOptions);
             this.Font = new System.Drawing.Font("Arial", 9F);
+            this.CloseOnEscape = false;
             this.KeyPreview = true;
             this.Name = "ReportForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

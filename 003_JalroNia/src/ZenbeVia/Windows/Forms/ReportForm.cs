@@ -14,7 +14,7 @@ using PPR;
 
 namespace ZenbeVia.Windows.Forms
 {
-    public partial class ReportForm : System.Windows.Forms.Form
+    public partial class ReportForm : Form
     {
         bool EscPressed;
         int SearchRowIndex;
@@ -108,25 +108,25 @@ namespace ZenbeVia.Windows.Forms
             this.tsbClose = new System.Windows.Forms.ToolStripButton();
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
             this.txtSearch = new System.Windows.Forms.ToolStripTextBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.lnkCancel = new System.Windows.Forms.LinkLabel();
-            this.lblReportTitle = new System.Windows.Forms.Label();
-            this.pnlPrintOptions = new System.Windows.Forms.Panel();
-            this.label3 = new System.Windows.Forms.Label();
-            this.chkLandscape = new System.Windows.Forms.CheckBox();
+            this.groupBox1 = new ZenbeVia.Windows.Forms.GroupBox();
+            this.progressBar1 = new ZenbeVia.Windows.Forms.ProgressBar();
+            this.lnkCancel = new ZenbeVia.Windows.Forms.LinkLabel();
+            this.lblReportTitle = new ZenbeVia.Windows.Forms.Label();
+            this.pnlPrintOptions = new ZenbeVia.Windows.Forms.Panel();
+            this.label3 = new ZenbeVia.Windows.Forms.Label();
+            this.chkLandscape = new ZenbeVia.Windows.Forms.CheckBox();
             this.updownTopMargin = new ZenbeVia.Windows.Forms.UpDownButton();
             this.updownLeftMargin = new ZenbeVia.Windows.Forms.UpDownButton();
-            this.txtTopMargin = new System.Windows.Forms.TextBox();
-            this.txtLeftMargin = new System.Windows.Forms.TextBox();
-            this.bntCancel = new System.Windows.Forms.Button();
-            this.btnPreviewReport = new System.Windows.Forms.Button();
-            this.btnPrintReport = new System.Windows.Forms.Button();
-            this.chkPrintLineBetweenCols = new System.Windows.Forms.CheckBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.chkPrintLineBetweenRow = new System.Windows.Forms.CheckBox();
-            this.dgvReport = new System.Windows.Forms.DataGridView();
+            this.txtTopMargin = new ZenbeVia.Windows.Forms.TextBox();
+            this.txtLeftMargin = new ZenbeVia.Windows.Forms.TextBox();
+            this.bntCancel = new ZenbeVia.Windows.Forms.Button();
+            this.btnPreviewReport = new ZenbeVia.Windows.Forms.Button();
+            this.btnPrintReport = new ZenbeVia.Windows.Forms.Button();
+            this.chkPrintLineBetweenCols = new ZenbeVia.Windows.Forms.CheckBox();
+            this.label2 = new ZenbeVia.Windows.Forms.Label();
+            this.label1 = new ZenbeVia.Windows.Forms.Label();
+            this.chkPrintLineBetweenRow = new ZenbeVia.Windows.Forms.CheckBox();
+            this.dgvReport = new ZenbeVia.Windows.Forms.DataGridView();
             this.tsButtons.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.pnlPrintOptions.SuspendLayout();
@@ -434,8 +434,8 @@ namespace ZenbeVia.Windows.Forms
             // updownTopMargin
             // 
             this.updownTopMargin.Location = new System.Drawing.Point(183, 119);
-            this.updownTopMargin.Maximum = ((long)(5000000));
-            this.updownTopMargin.Minimum = ((long)(-999999999));
+            this.updownTopMargin.Maximum = ((int)(5000000));
+            this.updownTopMargin.Minimum = ((int)(-999999999));
             this.updownTopMargin.Name = "updownTopMargin";
             this.updownTopMargin.Size = new System.Drawing.Size(18, 21);
             this.updownTopMargin.TabIndex = 24;
@@ -445,8 +445,8 @@ namespace ZenbeVia.Windows.Forms
             // updownLeftMargin
             // 
             this.updownLeftMargin.Location = new System.Drawing.Point(183, 92);
-            this.updownLeftMargin.Maximum = ((long)(500000));
-            this.updownLeftMargin.Minimum = ((long)(-999999999));
+            this.updownLeftMargin.Maximum = ((int)(500000));
+            this.updownLeftMargin.Minimum = ((int)(-999999999));
             this.updownLeftMargin.Name = "updownLeftMargin";
             this.updownLeftMargin.Size = new System.Drawing.Size(18, 21);
             this.updownLeftMargin.TabIndex = 23;

@@ -96,7 +96,7 @@ namespace ZenbeVia.Windows.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportForm2));
             this.lblReportTitle = new ZenbeVia.Windows.Forms.Label();
             this.dgvReport = new ZenbeVia.Windows.Forms.DataGridView();
-            this.tsButtons = new System.Windows.Forms.ToolStrip();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
             this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
             this.btnExportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.btnExportPDF = new System.Windows.Forms.ToolStripMenuItem();
@@ -671,6 +671,7 @@ namespace ZenbeVia.Windows.Forms
             this.Controls.Add(this.dgvReport);
             this.Controls.Add(this.pnlOptions);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.CloseOnEscape = false;
             this.KeyPreview = true;
             this.Name = "ReportForm2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

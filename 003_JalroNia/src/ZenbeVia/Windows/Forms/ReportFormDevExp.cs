@@ -8,7 +8,6 @@ using System.IO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPivotGrid;
 using DevExpress.Utils;
-using BriterelComponents;
 using DevExpress.XtraReports;
 using DevExpress.XtraPrintingLinks;
 

@@ -4,8 +4,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using UblSharp;
-using UblSharp.CoreComponentTypes;
-using UblSharp.CommonBasicComponents;
 using UblSharp.CommonAggregateComponents;
 using UblSharp.UnqualifiedDataTypes;
 using System.Collections.Generic;

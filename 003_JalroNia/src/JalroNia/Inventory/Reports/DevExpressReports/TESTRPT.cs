@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.DataAccess.Sql;
-using DevExpress.DataAccess.ConnectionParameters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPivotGrid;

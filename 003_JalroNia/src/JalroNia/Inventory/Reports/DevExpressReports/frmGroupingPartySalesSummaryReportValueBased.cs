@@ -4,22 +4,15 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ValvoLio;
-using ValvoLio.Settings;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using PPR;
 using DevExpress.XtraGrid;
-using ValvoLio.SettingsReportSign;
-using ValvoLio.Classes;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Nodes;
 using JalroNia;
 using DevExpress.XtraPivotGrid;
-using ZenbeVia.Classes;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 #region SystemDefinedNameSpaces
-using PECP3.CommonBatch;
-using PECP3.SharedLibraries;
 
 #endregion 
 

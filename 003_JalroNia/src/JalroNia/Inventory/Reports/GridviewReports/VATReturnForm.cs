@@ -15,13 +15,8 @@ using UserControl = System.Windows.Forms.UserControl;
 using System.Data;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Windows.Classes;
 using Briterel;
 using JalroNia.Inventory;
-using JalroNia.Administration.Data;
-using JalroNia.Administration;
-using EnumerableExtensionsNameSpace;
-using DataTableExtensionsNameSpace;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

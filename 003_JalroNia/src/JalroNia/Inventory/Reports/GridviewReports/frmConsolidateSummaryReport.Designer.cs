@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Structures;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
-using Briterel.Reports.Framework.GridViewReport;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Structures;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
-using Briterel.Reports.Framework.GridViewReport;
-using Briterel.Reports.Framework.ReportConfigurationTool;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 
 using ZenbeVia; //For General.
 using ValvoLio;
-using ZenbeVia.Data;
-using ValvoLio.Inventory;
-using ValvoLio.Background;
-using ValvoLio.InvFinancial;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
 

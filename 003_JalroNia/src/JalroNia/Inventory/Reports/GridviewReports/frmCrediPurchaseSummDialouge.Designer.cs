@@ -1,6 +1,5 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.DataTable;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

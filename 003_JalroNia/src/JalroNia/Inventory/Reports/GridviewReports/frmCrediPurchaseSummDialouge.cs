@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DataTable;
 using ZenleTo;
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using JalroNia.General.Classes;
-using JalroNia.Inventory.Reports.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -2,13 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriterelBLL.CommonMasters;
-using BriterelBLL.MasterInfo;
-using BriterelBLL.CommonMethods;
-using BriterelBLL.Inventory.Reports;
-using BriterelBLL.Accounts.Report;
-using BriterelBLL.Inventory;
-using BriterelBLL.Text;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -6,16 +6,13 @@ using Newtonsoft.Json;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Controls;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using JalroNia.Accounts;
 using System.Data.SqlClient;
 using System.Globalization;
 using DevExpress.XtraGrid.Views.Grid;
-using ValvoLio.Reports;
 using JalroNia.General.Classes;
-using DevExpress.XtraPivotGrid.Data;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

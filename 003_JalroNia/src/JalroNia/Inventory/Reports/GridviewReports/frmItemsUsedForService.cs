@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Global;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -7,7 +7,6 @@ using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.DataAccess.Excel;
 using System.Data.OleDb;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -3,13 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Controls;
 using DevExpress.XtraPivotGrid;
-using JalroNia.Reports;
 using ZenbeVia;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraRichEdit.Fields;
-using ZenbeVia.Other;
 
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -5,8 +5,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using ZenbeVia.Reporting.Utils;
-using ZenbeVia.Utils.SSRS;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

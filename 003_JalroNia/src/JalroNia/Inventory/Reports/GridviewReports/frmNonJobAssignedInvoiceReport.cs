@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.EControls;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

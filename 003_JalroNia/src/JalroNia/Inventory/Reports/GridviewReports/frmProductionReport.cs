@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using Briterel.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.DTO;
 using System.Data.OleDb;
 using System.Data;
-using ZenbeVia.Services;
-using BriterelCommonERPBase.Classes;
-using IxdeNex.Parameter;
-using ZenbeVia.Classes;
 using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

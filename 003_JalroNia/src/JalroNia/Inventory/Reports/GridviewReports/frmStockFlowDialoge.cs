@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.Configuration;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -8,8 +8,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPrinting;
 using System.Data.SqlClient;
-using ZenbeVia.Server;
-using ZenbeVia.Util;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.PivotGrid;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPivotGrid.Data;
 using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

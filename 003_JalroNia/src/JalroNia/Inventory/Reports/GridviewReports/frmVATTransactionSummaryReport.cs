@@ -7,8 +7,6 @@ using JalroNia.General;
 using System.Data.SqlClient;
 using ZenbeVia;
 using JalroNia.General.Classes;
-using JalroNia.Inventory.Reports.ParameterizedReports;
-using JalroNia.Inventory.Reports.ReportViewer;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 #region SystemDefinedNameSpaces
-using PECP3.CommonBatch;
-using PECP3.SharedLibraries;
 #endregion
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -1,5 +1,4 @@
 using ZenbeVia;
-using JalroNia.Utilities.Attachments;
 using System;
 using System.Data;
 
