@@ -19,6 +19,28 @@ namespace JalroNia.lCDAsW5mfE1qB1o2W5
     }
 }
 
+namespace JalroNia
+{
+    public static class StringTable
+    {
+        public static string Get(int key) { return ""; }
+        public static string VSb8aYHvXo(int key) { return ""; }
+
+        public static class Entries
+        {
+            public static string Get(int key) { return ""; }
+        }
+    }
+}
+
+namespace PelneTo
+{
+    public static class StringTable
+    {
+        public static string Get(int key) { return ""; }
+    }
+}
+
 namespace BusyIndicator
 {
     public static class nLvrU8AQJDKRRZAB7e
@@ -72,25 +94,10 @@ public static class StringEncryption
     public static string Decrypt(string text, string key) { return ""; }
 }
 
-public static class StringTable
-{
-    public static string Get(int key) { return ""; }
-    public static string VSb8aYHvXo(int key) { return ""; }
-
-    public static class Entries
-    {
-        public static string Get(int key) { return ""; }
-    }
-}
 
 public static class EncodedStrings
 {
     public static string Get(int key) { return ""; }
-}
-
-public static class EncodedText
-{
-    public static string VSb8aYHvXo(int key) { return ""; }
 }
 
 public static class TextResources

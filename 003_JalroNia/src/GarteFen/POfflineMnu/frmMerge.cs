@@ -1,0 +1,13 @@
+namespace GarteFen.POfflineMnu
+{
+    /// <summary>
+    /// A popup of the touch sales screen; frmTouchSales moves its own panel into it and sizes it.
+    /// </summary>
+    public partial class frmMerge : ZenbeVia.Windows.Forms.Form
+    {
+        public frmMerge()
+        {
+            InitializeComponent();
+        }
+    }
+}
