@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts
 {
+    using frmCashBookReport = JalroNia.Accounts.GridviewReports.frmCashBookReport;
     public partial class frmCashBook : Form
     {
         public frmCashBook()

@@ -226,7 +226,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            ZenbeVia.Windows.Forms.frmLedgerList aparty = new ZenbeVia.Windows.Forms.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList aparty = new JalroNia.frmLedgerList(ref cbParty);
             aparty.PartyCategory = "MANUAL";
             aparty.AccType = "PC";
             aparty.ShowDialog();

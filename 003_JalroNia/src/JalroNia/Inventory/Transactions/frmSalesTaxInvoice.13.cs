@@ -372,7 +372,7 @@ namespace JalroNia.Inventory.Transactions
         }
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Masters.frmLedgerList SearchForm = new JalroNia.Accounts.Masters.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList SearchForm = new JalroNia.frmLedgerList(ref cbParty);
             SearchForm.PartyCategory = BriterelLiterals.Parties;
             SearchForm.AccType = BriterelLiterals.AccTypeLedgers;
             SearchForm.ShowDialog();
