@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace PelneTo
 {
+    using frmCounterShift = JalroNia.General.frmCounterShift;
     public partial class frmAuthorisations : ZenbeVia.Windows.Forms.Form
     {
         string ActionName = "";

@@ -13,6 +13,7 @@ using Newtonsoft.Json;
 
 namespace PelneTo
 {
+    using frmCounterShift = JalroNia.General.frmCounterShift;
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

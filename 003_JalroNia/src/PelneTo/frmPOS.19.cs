@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace PelneTo
 {
+    using frmCounterShift = JalroNia.General.frmCounterShift;
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
         private void btnShowGrandTotal_Click(object sender, EventArgs e)

@@ -144,6 +144,8 @@ namespace ZenbeVia
         public static string CurrentUserID { get { return USERID.ToString(); } }
         public static string USER_ID { get { return USERID.ToString(); } }
         public static string company_id { get { return COMPANYID.ToString(); } }
+        // The company whose branches the branch lists show.
+        public static long LANGUAGECODE { get { return COMPANYID; } }
 
         public static long GetLoginID()
         {
@@ -266,6 +268,19 @@ namespace ZenbeVia
         public const string exc_beginTrans = "The transaction could not be started. Please try again.";
         public const string DBConnectionErrorMessage = "Database connectivity issue.";
         public const string MSGUSERCONFIRMTOSAVETHEDATA = "Do you want to save the data?";
+
+        /// <summary>
+        /// A message from the language dictionary by its number.
+        /// </summary>
+        public static string CommonMessage(long MessageID)
+        {
+            return MultiLang.GetLangText(MessageID);
+        }
+
+        public static string ShowMessage(string MessageID)
+        {
+            return MultiLang.GetLangText(Convert.ToInt64(MessageID));
+        }
 
         public static class Messages
         {

@@ -17,7 +17,6 @@ using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Accounts.GridviewReports;
 using JalroNia.Accounts.Transactions;
 using System.Web.UI;
-using static JalroNia.Inventory.Transactions.frmSales;
 
 namespace JalroNia.Inventory.Transactions
 {

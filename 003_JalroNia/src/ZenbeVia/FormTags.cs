@@ -1,8 +1,9 @@
-namespace JalroNia
+namespace ZenbeVia
 {
     /// <summary>
     /// Voucher types and tags of the branch transfer lists and transaction screens that the main
-    /// window opens.
+    /// window opens and
+    /// the item-wise transaction report is run for.
     /// </summary>
     public static class FormTags
     {
@@ -13,21 +14,11 @@ namespace JalroNia
         public const string PINV = "PINV";
         public const string PurchaseInvoiceTax = "PurchaseInvoiceTax";
         public const string Register = "Register";
-    }
-
-    /// <summary>
-    /// Database ids (General.DBID_VALUE) of installations with their own behaviour.
-    /// </summary>
-    public static class DBIDValues
-    {
-        public const string SABERS1 = "SABERS1";
-    }
-
-    /// <summary>
-    /// Names of the user actions recorded from the main window.
-    /// </summary>
-    public static class UserActivities
-    {
-        public const string BrowseRecordBTI = "BrowseRecordBTI";
+        public const string PurchaseQuotation = "PurchaseQuotation";
+        public const string OpeningStock = "OpeningStock";
+        public const string Substitute = "Substitute";
+        public const string StockAddition = "StockAddition";
+        public const string StockReduction = "StockReduction";
+        public const string StockDamages = "StockDamages";
     }
 }

@@ -1,11 +1,17 @@
-namespace JalroNia
+namespace ZenbeVia
 {
     /// <summary>
-    /// Codes typed into the main window's shortcut box for the inventory screens (matched after
-    /// ToUpper, so all upper case), each the constant's name without its ACTUV_ prefix.
+    /// The kinds of production line, and the codes typed into the main window's shortcut box
+    /// for the inventory screens (matched after ToUpper, so all upper case), each the
+    /// constant's name without its ACTUV_ prefix.
     /// </summary>
     public static class InventoryConst
     {
+        // Kinds of line of a production voucher (InvTransactionDetailType).
+        public const string RAWMAT = "RAWMAT";
+        public const string FINISHEDGOODS = "FINISHEDGOODS";
+        public const string DAMAGE = "DAMAGE";
+        public const string BYPRODUCT = "BYPRODUCT";
         public const string ACTUV_INVENTORY_SUMMARY_POSTING = "INVENTORY_SUMMARY_POSTING";
         public const string ACTUV_STOCK_AGING = "STOCK_AGING";
         public const string ACTUV_OPTICS_DETAILS = "OPTICS_DETAILS";
