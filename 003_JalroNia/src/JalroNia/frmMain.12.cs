@@ -227,13 +227,13 @@ namespace JalroNia
 
         private void openingStockToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmStockJournalDialog frmStockJournalDialog = new frmStockJournalDialog(ZenbeVia.Constants.Constants.OPENINGSTOCK);
+            frmStockJournalDialog frmStockJournalDialog = new frmStockJournalDialog(ZenbeVia.Constants.OPENINGSTOCK);
             frmStockJournalDialog.MdiParent = this;
             frmStockJournalDialog.Show();
         }
         private void salesSalesReturnToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmItemwiseInventoryTransactionDialog frm = new frmItemwiseInventoryTransactionDialog(ZenbeVia.Constants.Constants.SALES);
+            frmItemwiseInventoryTransactionDialog frm = new frmItemwiseInventoryTransactionDialog(ZenbeVia.Constants.SALES);
             frm.MdiParent = this;
             frm.Show();
         }
@@ -420,14 +420,14 @@ namespace JalroNia
 
         private void accountReceivableAginReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmARAPAgingReportDialoge frmARAgingReportDialog = new frmARAPAgingReportDialoge(ZenbeVia.Constants.Constants.RECEIVABLE);
+            frmARAPAgingReportDialoge frmARAgingReportDialog = new frmARAPAgingReportDialoge(ZenbeVia.Constants.RECEIVABLE);
             frmARAgingReportDialog.MdiParent = this;
             frmARAgingReportDialog.Show();
         }
 
         private void mnuAPAgingReportMenuItem_Click(object sender, EventArgs e)
         {
-            frmARAPAgingReportDialoge frmARAgingReportDialog = new frmARAPAgingReportDialoge(ZenbeVia.Constants.Constants.PAYABLE);
+            frmARAPAgingReportDialoge frmARAgingReportDialog = new frmARAPAgingReportDialoge(ZenbeVia.Constants.PAYABLE);
             frmARAgingReportDialog.MdiParent = this;
             frmARAgingReportDialog.Show();
         }
@@ -448,7 +448,7 @@ namespace JalroNia
 
         private void purchaseImportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmPurchaseInvoice frmPurchaseInvoice = new frmPurchaseInvoice("Purchase Imports", "", "Purchase", ZenbeVia.Constants.Constants.PURCHASEIMPORT, ZenbeVia.Constants.Constants.PURCHASEIMPORT);
+            frmPurchaseInvoice frmPurchaseInvoice = new frmPurchaseInvoice("Purchase Imports", "", "Purchase", ZenbeVia.Constants.PURCHASEIMPORT, ZenbeVia.Constants.PURCHASEIMPORT);
             frmPurchaseInvoice.MdiParent = this;
             frmPurchaseInvoice.Show();
         }

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows.Forms;
 using DGV = ZenbeVia.Windows.Forms.DataGridView;
-using ParameterListEventArgs = ZenbeVia.Windows.Forms.ParameterListEventArgs;
 using DialogResult = System.Windows.Forms.DialogResult;
 using Form = ZenbeVia.Windows.Forms.Form;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;

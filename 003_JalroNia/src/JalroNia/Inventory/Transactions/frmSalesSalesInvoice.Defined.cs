@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows;
 using JalroNia.Properties;
-using ControlValidator = ZenbeVia.Windows.Forms.ControlValidator;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,8 +10,8 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
-using DataGridViewComboBoxColumn = ZenbeVia.Windows.Forms.DataGridViewComboBoxColumn;
-using DataGridViewTextBoxColumn = ZenbeVia.Windows.Forms.DataGridViewTextBoxColumn;
+using DataGridViewComboBoxColumn = System.Windows.Forms.DataGridViewComboBoxColumn;
+using DataGridViewTextBoxColumn = System.Windows.Forms.DataGridViewTextBoxColumn;
 using Form = ZenbeVia.Windows.Forms.Form;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 

@@ -9,7 +9,7 @@ using Label = ZenbeVia.Windows.Forms.Label;
 using Font = System.Drawing.Font;
 using Color = System.Drawing.Color;
 using Control = System.Windows.Forms.Control;
-using MessageBox = ZenbeVia.Windows.Forms.MessageBox;
+using MessageBox = System.Windows.Forms.MessageBox;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 using UserControl = System.Windows.Forms.UserControl;
 using System.Data;
