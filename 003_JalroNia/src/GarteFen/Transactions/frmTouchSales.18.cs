@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using Briterel.Security;
 using DevExpress.XtraPrinting;
 using ZenleTo;
-using static ZenbeVia.Connections.CSql;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
 using System.Net.Http;

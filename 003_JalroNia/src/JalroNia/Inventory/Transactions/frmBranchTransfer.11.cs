@@ -12,9 +12,7 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using System.Data.SqlClient;
-using static IxdeNex.Parameters.InventoryParameters.InventoryTransactionMasterSP;
 using ZenleTo;
-using static IxdeNex.Parameters.GeneralParameters.AccountingTypes;
 
 namespace JalroNia.Inventory.Transactions
 {

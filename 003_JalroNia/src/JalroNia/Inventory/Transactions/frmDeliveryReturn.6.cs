@@ -23,7 +23,6 @@ using IxdeNex;
 using PPR;
 using static ZenbeVia.General;
 using static ZenbeVia.Settings.InventorySettings;
-using static BriterelForms.Reports.Detailed.BarcodePrint;
 using Control = System.Windows.Forms.Control;
 using DataTable = System.Data.DataTable;
 using MessageBox = System.Windows.Forms.MessageBox;

@@ -13,9 +13,7 @@ using System;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using static ZenbeVia.Enumerations;
 using static ZenbeVia.General;
-using static JalroNia.Common.PrinterSettings;
 using DataTable = System.Data.DataTable;
 
 namespace JalroNia.Inventory.Transactions

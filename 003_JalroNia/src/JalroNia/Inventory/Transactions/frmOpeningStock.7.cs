@@ -2,7 +2,6 @@ using Microsoft.Office.Interop.Excel;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using static JalroNia.Inventory.Transactions.frmOpeningStock;
-using static BriterelBLL.BusinessLogicLayer.Constants.FormConstants;
 
 namespace JalroNia.Inventory.Transactions
 {

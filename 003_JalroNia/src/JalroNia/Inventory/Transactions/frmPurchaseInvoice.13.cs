@@ -19,10 +19,7 @@ namespace JalroNia.Inventory.Transactions
     using System.Data.SqlTypes;
     using ZenbeVia.Windows.Forms;
     #region Structures
-    using static global::ZenleTo.Controls;
-    using static global::ZenbeVia.BriterelEnums;
     #endregion
-    using static global::ZenbeVia.Classes.Strings;
 
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {

@@ -12,7 +12,7 @@ using CydaVo.Transactions;
 
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
-using static IxdeNex.Transactions.InventoryTransactionMaster;
+using static IxdeNex.Transaction.InventoryTransactionMaster;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Accounts.GridviewReports;
 using JalroNia.Accounts.Transactions;

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transactions;
-using static JalroNia.ExceptionLogger;
 
 namespace JalroNia.Inventory.Transactions
 {
