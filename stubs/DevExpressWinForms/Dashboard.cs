@@ -135,6 +135,7 @@ namespace DevExpress.DashboardWin
         private Dashboard dashboard = new Dashboard();
 
         public DashboardViewer() { Controls.Add(tabs); }
+        public DashboardViewer(IContainer container) : this() { container?.Add(this); }
 
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public event DataLoadingEventHandler DataLoading;

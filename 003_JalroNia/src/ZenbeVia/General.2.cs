@@ -110,6 +110,8 @@ namespace ZenbeVia
         public const string PROJECTNAME_INVPOS = "INVPOS";
         public const string PROJECTNAME_INVPOS_MULTI = "INVPOS_MULTI";
         public const string DBID_PHARMACY = "PHARMACY";
+        // Numbered database ids of customers whose screens work apart.
+        public enum DBArchivedID { FRUITMAN = 1 }
         // Prefix of the local tables that keep what is still to be sent to the server.
         public const string TRANSTABLESPREFIX = "";
         public const string YEARCLOSED = "Closed";

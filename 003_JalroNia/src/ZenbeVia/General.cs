@@ -1363,7 +1363,7 @@ namespace ZenbeVia
             }
         }
 
-        public static void SaveUserActions(string ActionPerformed, string ActionName, string ActionForm, string VoucherNumber = "")
+        public static void SaveUserActions(string ActionPerformed, string ActionName = "", string ActionForm = "", string VoucherNumber = "")
         {
             try
             {

@@ -573,11 +573,19 @@ namespace ZenbeVia
             public static long InputSGSTLedgerID;
             public static long OutputSGSTLedgerID;
 
+            // The sales voucher types that list the items allowed in sales.
+            public const string SALES_INVOICE_LABEL = General.VOUCHER_SALES_INVOICE;
+            public const string SALES_RETURN_LABEL = General.VOUCHER_SALES_RETURN;
+            public const string SALES_ESTIMATE_LABEL = "SALES ESTIMATE";
+            public const string SALES_ESTIMATE_RETURN = "SALES ESTIMATE RETURN";
+            public const string POSSALES = IxdeNex.Transaction.Transaction.VOUCHER_TYPE.POS;
+            public const string POSSalesReturn = "POS SALES RETURN";
+
         }
 
         // Kinds of weighing-scale barcode (InventorySettings.WeighingScaleBarcodeType holds the number).
         public enum WeighingBarcodeTypes { Prefix2Digit = 1, Prefix2DigitPrice = 2, WithoutStartBit = 3, Auto = 4 }
-        public enum BusinessTypes { Grocery = 1, Pharmacy = 2 }
+        public enum BusinessTypes { Grocery = 1, Pharmacy = 2, Jewellery = 3, Supermarket = Grocery, PharmacyAndMedicalStore = Pharmacy }
         public enum GeneralObjectTypes { Purchase_Invoice_Modification = 1 }
         public enum GeneralObjectAction { ModifyVisitor = 1 }
     }

@@ -52,5 +52,13 @@ namespace ZenbeVia
             public const string SaveCancelledKOT = "SAVE CANCELLED KOT";
             public const string Delete = "DELETE";
         }
+
+        // Put in front of a cell or combo value before it is converted to a number; empty, so the
+        // value is converted as it stands.
+        public const string BarcodePrefix = "";
+        public const string LedgerID = "";
+        // The database id of one customer, whose sales screen works apart.
+        public const string dbidfenrolio = "fenrolio";
+        public const string YMDFormat = "yyyy-MM-dd";
     }
 }

@@ -69,7 +69,8 @@ namespace ZenleTo
             Current_Assets,
             Fixed_Assets,
             Indirect_Expenses,
-            Indirect_Income
+            Indirect_Income,
+            Customers = Customer
         }
         /// <summary>
         /// Always loads the list during construction, so AccLedgerType is still its default (All)
@@ -119,6 +120,9 @@ namespace ZenleTo
             this.SelectAll();
         }
         public bool RefreshOnFocus { get { return refreshItems; } set { refreshItems = value; } }
+        // Put in front of a value before it is converted to a number; empty, so the value is
+        // converted as it stands.
+        public string RetunValue { get { return ""; } }
         /// <summary>
         /// Turns AccLedgerType into a filter code and asks AccountLedgers to rebind this control.
         /// ledgerID is passed through; the refresh methods pass 0 for a full list and a real ID to

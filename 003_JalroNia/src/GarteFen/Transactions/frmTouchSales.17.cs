@@ -53,27 +53,27 @@ namespace GarteFen.Transactions
                     case "F11":
                         // Each command opens its form only when the user has the matching show
                         // right. Otherwise it does nothing and shows no message.
-                        if (UserRights.HasShowRight(563))
+                        if (UserRights.HasShowRight("563"))
                         {
                             // The arguments pick the voucher type. This one opens a Bank Entry
                             // under code F11.
-                            JalroNia.Accounts.Transactions.frmAccTransaction f = new JalroNia.Accounts.Transactions.frmAccTransaction(13002, "", "", "BankEntry", "F11", "Bank Entry");
+                            JalroNia.Accounts.Transactions.frmAccTransaction f = new JalroNia.Accounts.Transactions.frmAccTransaction("13002", "", "", "BankEntry", "F11", "Bank Entry");
                             f.MdiParent = this;
                             f.Show();
                         }
                         break;
                     case "F12":
-                        if (UserRights.HasShowRight(14802))
+                        if (UserRights.HasShowRight("14802"))
                         {
-                            JalroNia.Accounts.Transactions.frmAccTransaction f = new JalroNia.Accounts.Transactions.frmAccTransaction(16800, "", "", "Payment", "F12", "Payment");
+                            JalroNia.Accounts.Transactions.frmAccTransaction f = new JalroNia.Accounts.Transactions.frmAccTransaction("16800", "", "", "Payment", "F12", "Payment");
                             f.MdiParent = this;
                             f.Show();
                         }
                         break;
                     case "F7":
-                        if (UserRights.HasShowRight(22003))
+                        if (UserRights.HasShowRight("22003"))
                         {
-                            JalroNia.Accounts.Transactions.frmAccTransaction f = new JalroNia.Accounts.Transactions.frmAccTransaction(21300, "", "", "SalesRetrun", "F7", "Credit Note");
+                            JalroNia.Accounts.Transactions.frmAccTransaction f = new JalroNia.Accounts.Transactions.frmAccTransaction("21300", "", "", "SalesRetrun", "F7", "Credit Note");
                             f.MdiParent = this;
                             f.Show();
                         }
@@ -626,7 +626,7 @@ namespace GarteFen.Transactions
             ShowFullScreenMode(chkLargeView.Checked);
             // The change-image option is shown only to user type 999, and only in large view. For
             // every other user it is hidden and unchecked.
-            if (General.USERTYPECODE == 999)
+            if (General.USERTYPECODE == "999")
             {
                 chkChangeImage.Visible = chkLargeView.Checked;
             }

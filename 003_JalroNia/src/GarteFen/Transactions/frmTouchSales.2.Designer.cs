@@ -67,7 +67,6 @@ namespace GarteFen.Transactions
             this.cbSplitingSeatFrom.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1209302347 ^ -1209356527);
             this.cbSplitingSeatFrom.Size = new System.Drawing.Size(41, 24);
             this.cbSplitingSeatFrom.TabIndex = 27;
-            this.cbSplitingSeatFrom.Click += new System.EventHandler(this.chkManualTbBill_CheckedChanged);
             // 
             // btnSaveSplitTables
             // 

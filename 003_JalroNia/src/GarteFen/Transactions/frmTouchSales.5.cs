@@ -39,7 +39,7 @@ namespace GarteFen.Transactions
             VOUCHERTYPE = BillingVoucherType.Sales;
             if (Settings.MainSettings.MaintainTaxes)
             {
-                FORMTYPE = BriterelCommon.Common.VOUCHER_FORM.SUPPLEMENTARY_INVOICE;
+                FORMTYPE = "INVOICE";
             }
             else
             {
@@ -188,7 +188,7 @@ namespace GarteFen.Transactions
                 // can still be accepted if the user answers Yes.
                 for (int i = 0; i < firstfreerow; i++)
                 {
-                    if (General.Val(dgvItems.Rows[i].Cells[Qty].FormattedValue.ToString()) <= 0)
+                    if (General.Val(dgvItems.Rows[i].Cells[Qty.Index].FormattedValue.ToString()) <= 0)
                     {
                         if (General.ShowMessageBox
                                   ("Enter the quantity for " + (i + 1).ToString() + " Row. Still Do you want Continue?", "Qty : 0", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
@@ -517,7 +517,7 @@ namespace GarteFen.Transactions
                 // setting at save time.
                 if (VOUCHERTYPE == BillingVoucherType.Sales && Settings.MainSettings.MaintainTaxes)
                 {
-                    FORMTYPE = BriterelCommon.Common.VOUCHER_FORM.SUPPLEMENTARY_INVOICE;
+                    FORMTYPE = "INVOICE";
                 }
                 else
                 {

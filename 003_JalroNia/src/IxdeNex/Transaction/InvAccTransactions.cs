@@ -140,7 +140,7 @@ namespace IxdeNex.Transaction
         /// Returns 1 Jan 1753 when the query yields no row or fails. Otherwise it returns the first
         /// column of the first row.
         /// </summary>
-        public DateTime GetClosedDate(string Category)
+        public DateTime GetClosedDate(string Category = "")
         {
             DateTime closedDate = Convert.ToDateTime("Jan 1 1753");
             try

@@ -16,6 +16,11 @@ namespace IxdeNex.Transaction
     /// </summary>
     public class InventoryTransactionMaster
     {
+        // Columns of the master row LoadInvTransactionMasterByVouchNo gives back, and the voucher
+        // type of a sales order.
+        public const string _INVTRANSACTIONMASTERID = "InvTransactionMasterID";
+        public const string _VOUCHERDATE = "TransactionDate";
+        public const string INVOUCHERTYPEID_SALESORDER = ZenbeVia.General.VOUCHER_SALES_ORDER;
         
         /// <summary>
         /// SaveMaster copies InvTransactionMasterID into this field before the save replaces it. It

@@ -15,6 +15,9 @@ using ZenbeVia;
 namespace JalroNia.Accounts
 {
     using General = ZenbeVia.General;
+    using Size = System.Drawing.Size;
+    using FontStyle = System.Drawing.FontStyle;
+    using MessageBoxOptions = System.Windows.Forms.MessageBoxOptions;
     namespace Transactions
     {
         /// <summary>

@@ -13,6 +13,9 @@ namespace ValraTo.Masters
     /// </summary>
     public class Employees
     {
+        // Put in front of an employee id before it is converted to a number; empty, so the id is
+        // converted as it stands.
+        public const string ESSENTIAL_ACCOUNTS_EMPLOYEE_ID_START = "";
         public string EmployeeCode;
         public string EmployeeName;
         public string ShortName;

@@ -11,6 +11,11 @@ namespace ValraTo.Masters
     /// </summary>
     public class Users
     {
+        // Columns of the user rows.
+        public static class Fields
+        {
+            public const string Password = "Passwd";
+        }
         #region Declarations
 
         public Int64 CounterID;

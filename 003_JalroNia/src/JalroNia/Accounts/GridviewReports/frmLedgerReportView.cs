@@ -69,9 +69,9 @@ namespace JalroNia.Accounts.GridviewReports
             InitializeComponent();
             if (CloseFormIfOpened && !invokeFromSummary)
                 CloseOpenedForm(this.Name);
-            ReportCode = 4022;
-            dgvReport.ControlCode = 1220;
-            dgvReport.GridViewCode = 1;
+            ReportCode = "4022";
+            dgvReport.ControlCode = "1220";
+            dgvReport.GridViewCode = "1";
             MdiParent = ZenbeVia.General.objFrmMain;
             btnRefresh.Click += new EventHandler(btnRefresh_Click);
             btnOptions.Click += new EventHandler(btnOptions_Click);
@@ -760,7 +760,7 @@ namespace JalroNia.Accounts.GridviewReports
             {
                 // Sets the grid's GridViewCode to 0 for summary mode; nothing in this class sets
                 // it back to 1.
-                this.dgvReport.GridViewCode = 0;
+                this.dgvReport.GridViewCode = "0";
                 DataRow dr;
                     for (int i = 0; i < 5; i++)
                     {

@@ -361,7 +361,7 @@ namespace JalroNia.Accounts.Transactions
 
             PageTotDebit = PageTotCredit = PageTotAmount = PageTotNetAmount = 0; TotalNetAmount = TotalQty = TotalPageQty = 0;
             QtyWithUnit = "";
-            PF_SEC_TOP = IF_SEC_TOP = PageTotDebit = TotalNetAmount = TotalNetValue = PageTotAmount = TotalQty = SumOfGross = StockTransferTotalSalesValue = 0;
+            PF_SEC_TOP = IF_SEC_TOP = 0; PageTotDebit = TotalNetAmount = TotalNetValue = PageTotAmount = TotalQty = SumOfGross = StockTransferTotalSalesValue = 0;
             QtyWithUnit = "";
             SumOfDisc = 0; SumOfTax = 0; SumOfNetAmt = 0; SumOfVAT = 0; SumOfTotDisc = 0; SumOfCST = 0; SumOfNetValue = 0;
             SumOfMRP = 0; SumOfNosQty = 0; SumOfMRPRate = 0; SumOfSchemDisc = 0; PageTotalofGross = 0; PageTotalofDisc = 0; PageTotalofTax = 0;

@@ -852,7 +852,7 @@ namespace JalroNia.Accounts.Transactions
                     // continuation lines below can split the same text. This first line is cut to
                     // FldLength characters; for example, 70 characters of words with width 40
                     // print characters 0 to 39 here.
-                    CHEQUE_AMOUNTINWORDS = promovalb = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-513597112 ^ -513248484) + new AmountInWords().GetAmountInWords(Convert.ToDouble(CHEQUE_AMOUNT)) + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(603075279 ^ 603545755);
+                    CHEQUE_AMOUNTINWORDS = promovalb = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-513597112 ^ -513248484) + new AmountInWords().GetAmountInWords(Convert.ToDouble(CHEQUE_AMOUNT).ToString()) + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(603075279 ^ 603545755);
                     int intChequeWordsFldLen = Convert.ToInt32(FldLength);
                     if (CHEQUE_AMOUNTINWORDS.Length > intChequeWordsFldLen)
                     {
@@ -863,7 +863,7 @@ namespace JalroNia.Accounts.Transactions
                     // The second line rebuilds the wording only when none is cached. It then
                     // prints from FldLength onward, continuing where the first line stopped.
                     if (CHEQUE_AMOUNTINWORDS == "")
-                        CHEQUE_AMOUNTINWORDS = promovalb = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(163805408 ^ 164113076) + new AmountInWords().GetAmountInWords(Convert.ToDouble(CHEQUE_AMOUNT)) + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1641914110 ^ -1641467050);
+                        CHEQUE_AMOUNTINWORDS = promovalb = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(163805408 ^ 164113076) + new AmountInWords().GetAmountInWords(Convert.ToDouble(CHEQUE_AMOUNT).ToString()) + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1641914110 ^ -1641467050);
                     int intChequeWordsFldLen1 = Convert.ToInt32(FldLength);
                     if (CHEQUE_AMOUNTINWORDS.Length > intChequeWordsFldLen1)
                     {
@@ -878,7 +878,7 @@ namespace JalroNia.Accounts.Transactions
                     // The third line starts at 2 × FldLength. It returns the rest of the text, not
                     // just one line's worth.
                     if (CHEQUE_AMOUNTINWORDS == "")
-                        CHEQUE_AMOUNTINWORDS = promovalb = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-751883856 ^ -752583708) + new AmountInWords().GetAmountInWords(Convert.ToDouble(CHEQUE_AMOUNT)) + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1011759575 ^ -513265045 ^ 584230422);
+                        CHEQUE_AMOUNTINWORDS = promovalb = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-751883856 ^ -752583708) + new AmountInWords().GetAmountInWords(Convert.ToDouble(CHEQUE_AMOUNT).ToString()) + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1011759575 ^ -513265045 ^ 584230422);
                     int intChequeWordsFldLen2 = Convert.ToInt32(FldLength);
                     if (CHEQUE_AMOUNTINWORDS.Length > intChequeWordsFldLen2 * 2)
                     {

@@ -40,15 +40,15 @@ namespace JalroNia.Accounts.Transactions
                 if (dtTransDetails.Rows.Count % LinesPerPage != 0) NoOfPages++;
             }
 
-            // TD_ROW_NO is 1-based and is not reset here, so each print-page call resumes at the
-            // first row not yet printed. Rows are read at TD_ROW_NO - 1.
-            for (; TD_ROW_NO <= dtTransDetails.Rows.Count; TD_ROW_NO++)
+            // R is 1-based and is not reset here, so each print-page call resumes at the
+            // first row not yet printed. Rows are read at R - 1.
+            for (; R <= dtTransDetails.Rows.Count; R++)
             {
                 // Comparison is case-insensitive, so the group header prints only on the first row
                 // of each run of the same group name.
-                if (dtTransDetails.Rows[TD_ROW_NO - 1][Tran.ProductGroup.ProdGroupName].ToString().ToUpper() != LastGroupName.ToUpper())
+                if (dtTransDetails.Rows[R - 1][Tran.ProductGroup.ProdGroupName].ToString().ToUpper() != LastGroupName.ToUpper())
                 {
-                    LastGroupName = dtTransDetails.Rows[TD_ROW_NO - 1][Tran.ProductGroup.ProdGroupName].ToString().ToUpper();
+                    LastGroupName = dtTransDetails.Rows[R - 1][Tran.ProductGroup.ProdGroupName].ToString().ToUpper();
                     HasGroupHeaderPrinting = true;
                 }
                 else
@@ -56,34 +56,34 @@ namespace JalroNia.Accounts.Transactions
                     
                     HasGroupHeaderPrinting = false;
                 }
-                PageTotDebit += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetAmount].ToString());
+                PageTotDebit += General.Val(dtTransDetails.Rows[R - 1][Tran.NetAmount].ToString());
 
                 //Total Qty
-                TotalPageQty += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString());
+                TotalPageQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
 
-                InvQty = Convert.ToInt64(General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()));
-                ProductBatchID = Convert.ToInt64(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.ProductBatchID_].ToString());
+                InvQty = Convert.ToInt64(General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()));
+                ProductBatchID = Convert.ToInt64(dtTransDetails.Rows[R - 1][Tran.ProductBatchID_].ToString());
                 
 
                 //Total Net Amount
-                TotalNetAmount += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetAmount].ToString());
+                TotalNetAmount += General.Val(dtTransDetails.Rows[R - 1][Tran.NetAmount].ToString());
 
                 //Total Net Value
-                TotalNetValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
+                TotalNetValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
 
-                ProdName = dtTransDetails.Rows[TD_ROW_NO - 1][PRODUCT.Name].ToString();
+                ProdName = dtTransDetails.Rows[R - 1][PRODUCT.Name].ToString();
 
-                ProductUnitRemarksOrProductName = ProductUnitRemarks = dtTransDetails.Rows[TD_ROW_NO - 1][Tran.Container_Unit].ToString();
+                ProductUnitRemarksOrProductName = ProductUnitRemarks = dtTransDetails.Rows[R - 1][Tran.Container_Unit].ToString();
                 if (ProductUnitRemarksOrProductName == "")
                 {
                     ProductUnitRemarksOrProductName = ProdName;
                 }
-                ProdDescription = dtTransDetails.Rows[TD_ROW_NO - 1][Tran.Remarks].ToString();
+                ProdDescription = dtTransDetails.Rows[R - 1][Tran.Remarks].ToString();
                
-                ProductCode = dtTransDetails.Rows[TD_ROW_NO - 1][PRODUCT.Code].ToString();
-                ModelNoKOT = dtTransDetails.Rows[TD_ROW_NO - 1][PRODUCT.KOTName].ToString();
-                mBarcode = dtTransDetails.Rows[TD_ROW_NO - 1][PRODUCT.Barcode].ToString();
-                AutoBarcode = dtTransDetails.Rows[TD_ROW_NO - 1][PRODUCT.AutoBarcodeString].ToString();
+                ProductCode = dtTransDetails.Rows[R - 1][PRODUCT.Code].ToString();
+                ModelNoKOT = dtTransDetails.Rows[R - 1][PRODUCT.KOTName].ToString();
+                mBarcode = dtTransDetails.Rows[R - 1][PRODUCT.Barcode].ToString();
+                AutoBarcode = dtTransDetails.Rows[R - 1][PRODUCT.AutoBarcodeString].ToString();
                 if (ProdDescription != "")
                 {
                     // Remarks such as "2X3" give width "2" and height "3". Any further 'X' parts
@@ -101,76 +101,76 @@ namespace JalroNia.Accounts.Transactions
                         PWidth = "";
                         PHeight = "";
                         // Without a size in the remarks, the quantity is shown in its place.
-                        Non_Height_Width = General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()).ToString();
+                        Non_Height_Width = General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()).ToString();
                     }
                 }
                 else
                 {
                     PWidth = "";
                     PHeight = "";
-                    Non_Height_Width = General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()).ToString();
+                    Non_Height_Width = General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()).ToString();
                 }
 
-                if ((General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.MRPRate].ToString()))>0)
+                if ((General.Val(dtTransDetails.Rows[R - 1][Tran.MRPRate].ToString()))>0)
                 {
                     // This accumulates (MRP - NUMINPACKS) × quantity, and only for rows whose MRP
                     // is above 0.
-                    MRPDifference += (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.MRPRate].ToString()) * General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString())) - (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1]["NUMINPACKS"].ToString()) * General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()));
-                    MRPTOTAL += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()) * General.Val(dtTransDetails.Rows [TD_ROW_NO - 1][Tran.MRPRate].ToString());
+                    MRPDifference += (General.Val(dtTransDetails.Rows[R - 1][Tran.MRPRate].ToString()) * General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString())) - (General.Val(dtTransDetails.Rows[R - 1]["NUMINPACKS"].ToString()) * General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()));
+                    MRPTOTAL += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()) * General.Val(dtTransDetails.Rows [R - 1][Tran.MRPRate].ToString());
                 }
                 UnitNetValue = 0;
-                PageTotAmount += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetAmount].ToString());
+                PageTotAmount += General.Val(dtTransDetails.Rows[R - 1][Tran.NetAmount].ToString());
 
                 //Total Qty
-                TotalQty += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString());
+                TotalQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
 
                 //Total Qty
-                TotalPageQty += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString());
+                TotalPageQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
 
-                PageTotFree += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.FreeQty].ToString());
+                PageTotFree += General.Val(dtTransDetails.Rows[R - 1][Tran.FreeQty].ToString());
 
-                TotalFree += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.FreeQty].ToString());
+                TotalFree += General.Val(dtTransDetails.Rows[R - 1][Tran.FreeQty].ToString());
 
-                QtyWithUnit = dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString() + dtTransDetails.Rows[TD_ROW_NO - 1][Tran.Container_Unit].ToString();
+                QtyWithUnit = dtTransDetails.Rows[R - 1][Tran.InvQty].ToString() + dtTransDetails.Rows[R - 1][Tran.Container_Unit].ToString();
                 // This guards the division. A zero quantity gives a unit value of 0, and otherwise
                 // the value is rounded to 4 decimals, e.g. 10 / 3 becomes 3.3333.
-                if (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()) != 0)
+                if (General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()) != 0)
                 {
-                    UnitNetValue = General.Round(General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString()) / General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString()), 4);
+                    UnitNetValue = General.Round(General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString()) / General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString()), 4);
                 }
                 else
                 {
                     UnitNetValue = 0;
                 }
-                SumOfGross += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.GrossAmount].ToString());
-                SumOfDisc += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.Discount].ToString());
-                SumOfNetAmt += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetAmount].ToString());
-                SumOfTotDisc += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TotDisc].ToString());
-                SumOfNetValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
-                SumOfMRP += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.MRPRate].ToString());
-                SumOfNosQty += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString());
-                SumOfMRPRate += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.MRPRate].ToString());
-                SumOfSchemDisc += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1]["TOTDISPER"].ToString());
+                SumOfGross += General.Val(dtTransDetails.Rows[R - 1][Tran.GrossAmount].ToString());
+                SumOfDisc += General.Val(dtTransDetails.Rows[R - 1][Tran.Discount].ToString());
+                SumOfNetAmt += General.Val(dtTransDetails.Rows[R - 1][Tran.NetAmount].ToString());
+                SumOfTotDisc += General.Val(dtTransDetails.Rows[R - 1][Tran.TotDisc].ToString());
+                SumOfNetValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
+                SumOfMRP += General.Val(dtTransDetails.Rows[R - 1][Tran.MRPRate].ToString());
+                SumOfNosQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
+                SumOfMRPRate += General.Val(dtTransDetails.Rows[R - 1][Tran.MRPRate].ToString());
+                SumOfSchemDisc += General.Val(dtTransDetails.Rows[R - 1]["TOTDISPER"].ToString());
 
 
-                PageTotalofGross += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.GrossAmount].ToString());
-                PageTotalofDisc += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.Discount].ToString());
-                PageTotalofNetAmt += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetAmount].ToString());
-                PageTotalofSchmeDisc += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1]["TOTDISPER"].ToString());
-                PageTotalofTotDisc += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TotDisc].ToString());
-                PageTotalofNetValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
-                PageTotalofNosQty += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.InvQty].ToString());
+                PageTotalofGross += General.Val(dtTransDetails.Rows[R - 1][Tran.GrossAmount].ToString());
+                PageTotalofDisc += General.Val(dtTransDetails.Rows[R - 1][Tran.Discount].ToString());
+                PageTotalofNetAmt += General.Val(dtTransDetails.Rows[R - 1][Tran.NetAmount].ToString());
+                PageTotalofSchmeDisc += General.Val(dtTransDetails.Rows[R - 1]["TOTDISPER"].ToString());
+                PageTotalofTotDisc += General.Val(dtTransDetails.Rows[R - 1][Tran.TotDisc].ToString());
+                PageTotalofNetValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
+                PageTotalofNosQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
 
 
 
                 
 
-                StockTransferTotalSalesValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1]["CSTOCKVALUE"].ToString());
+                StockTransferTotalSalesValue += General.Val(dtTransDetails.Rows[R - 1]["CSTOCKVALUE"].ToString());
                 // These strings are rebuilt on every row, so after the last row of a page they
                 // carry that page's running total.
                 PageTotalBarcode = "/PT:" + PageTotAmount.ToString()+"/";
                 InvoiceNumberAndPageTotalBarcode = "/INV#: " + dtTranMaster.Rows[0][Master.Inv_Sale_No].ToString() + "/PT: " + PageTotAmount.ToString() + "/";
-                if (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.FreeQty].ToString()) > 0)
+                if (General.Val(dtTransDetails.Rows[R - 1][Tran.FreeQty].ToString()) > 0)
                 {
                     FreeString = Tran.FreeQty;
                 }
@@ -180,36 +180,36 @@ namespace JalroNia.Accounts.Transactions
                 }
                 // Taxable and tax amounts are bucketed by exact rate. Any rate other than 5, 0 or
                 // 15 falls into the "other" totals.
-                if (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxPercentage].ToString()) == 5)
+                if (General.Val(dtTransDetails.Rows[R - 1][Tran.TaxPercentage].ToString()) == 5)
                 {
-                    Total5PerctaxableValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
-                    Total5PercTaxValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxAmount].ToString());
+                    Total5PerctaxableValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
+                    Total5PercTaxValue += General.Val(dtTransDetails.Rows[R - 1][Tran.TaxAmount].ToString());
                 }
-                else if (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxPercentage].ToString()) == 0)
+                else if (General.Val(dtTransDetails.Rows[R - 1][Tran.TaxPercentage].ToString()) == 0)
                 {
-                    ZeroPercentTaxableValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
-                    ZeroPercentTaxValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxAmount].ToString());
+                    ZeroPercentTaxableValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
+                    ZeroPercentTaxValue += General.Val(dtTransDetails.Rows[R - 1][Tran.TaxAmount].ToString());
                 }
-                else if (General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxPercentage].ToString()) == 15)
+                else if (General.Val(dtTransDetails.Rows[R - 1][Tran.TaxPercentage].ToString()) == 15)
                 {
-                    Total15PerctaxableValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
-                    Total15PercTaxValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxAmount].ToString());
+                    Total15PerctaxableValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
+                    Total15PercTaxValue += General.Val(dtTransDetails.Rows[R - 1][Tran.TaxAmount].ToString());
                 }
                 else
                 {
-                    TotalOtherTaxableValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.NetValue].ToString());
-                    TotalOtherTaxValue += General.Val(dtTransDetails.Rows[TD_ROW_NO - 1][Tran.TaxAmount].ToString());
+                    TotalOtherTaxableValue += General.Val(dtTransDetails.Rows[R - 1][Tran.NetValue].ToString());
+                    TotalOtherTaxValue += General.Val(dtTransDetails.Rows[R - 1][Tran.TaxAmount].ToString());
                 }
                 LastDetailsPrintTop = 0;
                 // The last element of the '~'-split settings is never printed as a detail field.
                 for (int SecIndex = 0; SecIndex < _DT_Sections.Length - 1; SecIndex++)
                 {
-                    PrintWithSettings(_DT_Sections[SecIndex], true, TD_ROW_NO - 1);
+                    PrintWithSettings(_DT_Sections[SecIndex], true, R - 1);
                 }
 
                 //Draw Rectangle for QTY
 
-                if (dtTransDetails.Rows[TD_ROW_NO - 1][Tran.Rate].ToString() == "BOX" && File.Exists(@"\Images\BX001.jpg"))
+                if (dtTransDetails.Rows[R - 1][Tran.Rate].ToString() == "BOX" && File.Exists(@"\Images\BX001.jpg"))
                 {
                     DrawRectangleInQty();
                 }
@@ -222,8 +222,8 @@ namespace JalroNia.Accounts.Transactions
                 LP++;
 
                 if (LinesPerPage != 0)
-                    if (TD_ROW_NO % LinesPerPage == 0)
-                        if (TD_ROW_NO > 1 && TD_ROW_NO != dtTransDetails.Rows.Count)
+                    if (R % LinesPerPage == 0)
+                        if (R > 1 && R != dtTransDetails.Rows.Count)
                         {
                             LP = 0;
                             PrintPageFooter();
@@ -245,7 +245,7 @@ namespace JalroNia.Accounts.Transactions
                                 // Advance by hand because the return skips the loop's own
                                 // increment. The next page event then starts at the following row
                                 // instead of printing this one again.
-                                TD_ROW_NO++;
+                                R++;
                                 WPEvt.HasMorePages = true;
 
                                 IsPHPrinted = false;
@@ -329,14 +329,14 @@ namespace JalroNia.Accounts.Transactions
             // for bill-wise receipts.
             if (FldFont == General.QRCode_Font)
             {
-                if (VOUCHERTYPE != ((int)Transactions.VchType.BillWise_Recpt).ToString())
+                if (VOUCHERTYPE != ZenbeVia.Constants.VOU_REC)
                 {
                     PrintQRCode(FldText, float.Parse(FldLeft) * 6, float.Parse(FldTop) * 12, int.Parse(FldFontSize));
                 }
             }
             else if (FldFont == General.QRCode_Font2)
             {
-                if (VOUCHERTYPE != ((int)Transactions.VchType.BillWise_Recpt).ToString())
+                if (VOUCHERTYPE != ZenbeVia.Constants.VOU_REC)
                 {
                     PrintQRCode2(FldText, float.Parse(FldLeft) * 6, float.Parse(FldTop) * 12, int.Parse(FldFontSize));
                 }

@@ -173,7 +173,7 @@ namespace JalroNia.Accounts.Transactions
         }
         private void lnkLoadNew_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            General.frmInvoicePrintDevExpress voInvPrint = new General.frmInvoicePrintDevExpress();
+            JalroNia.General.frmInvoicePrintDevExpress voInvPrint = new JalroNia.General.frmInvoicePrintDevExpress();
             // Opened modeless; this list is not refreshed when the designer saves.
             voInvPrint.Show();
         }

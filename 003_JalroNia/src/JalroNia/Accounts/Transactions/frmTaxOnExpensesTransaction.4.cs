@@ -161,9 +161,9 @@ namespace JalroNia.Accounts.Transactions
             Int64 LastvrNo = 1;
 
             // LastvrNo starts at 1, so the text box gets that value only when the lookup leaves it
-            // unchanged; out parameters normally overwrite it. The current prefix text is passed
+            // unchanged. The current prefix text is passed
             // in, so a prefix must be in place before this call.
-            ZenbeVia.General.getLastVoucherNumber(FORMTYPE, VOUCHERTYPE, txtVrPrefix.Text, false, out LastVrPrefix, out LastvrNo);
+            ZenbeVia.General.getLastVoucherNumber(FORMTYPE, VOUCHERTYPE, txtVrPrefix.Text, false, ref LastVrPrefix, ref LastvrNo);
             txtVrNumber.Text = LastvrNo.ToString();
         }
 

@@ -19,7 +19,7 @@ namespace JalroNia.HR.Transactions
         private ZenbeVia.Windows.Forms.TextBox txtVrPrefix;
         private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
         private ZenbeVia.Windows.Forms.DateTimePicker dtpDate;
-        private ZenbeVia.Windows.Forms.CheckBox chkLoadHourlyEmployee;
+        protected ZenbeVia.Windows.Forms.CheckBox chkLoadHourlyEmployee;
         private ZenbeVia.Windows.Forms.Panel pnlCostCenter;
         private ZenleTo.AccLedgerCombo cbExpences;
         private System.Windows.Forms.ToolStripButton mnuQatarSIFExport;
@@ -44,7 +44,7 @@ namespace JalroNia.HR.Transactions
         private ZenbeVia.Windows.Forms.DataGridView dgvExportSIFQatar;
         private ZenbeVia.Windows.Forms.Label label2;
         private ZenbeVia.Windows.Forms.Label label1;
-        private System.Windows.Forms.ToolStripDropDownButton btnLoad;
+        private ZenbeVia.Windows.Forms.Button btnLoad;
         private ZenbeVia.Windows.Forms.Label label4;
         private ZenbeVia.Windows.Forms.Label lblNoofDays;
         private ZenbeVia.Windows.Forms.Label label3;
@@ -82,7 +82,8 @@ namespace JalroNia.HR.Transactions
         private System.Windows.Forms.ToolStripButton btnRefresh;
         private System.Windows.Forms.ToolStripButton btnSettings;
         private System.Windows.Forms.ToolStripButton btnRemoveLine;
-        private ZenbeVia.Windows.Forms.Button btnExcel;
+        private System.Windows.Forms.ToolStripButton btnExcel;
+        private new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn Leave;
         private System.Windows.Forms.ToolStripButton btnClose;
     }
 }

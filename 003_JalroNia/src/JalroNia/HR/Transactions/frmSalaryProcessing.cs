@@ -48,7 +48,7 @@ namespace JalroNia.HR.Transactions
             isInitialize = false;
             InitializeSummaryColumns();
             dtpMonthYear.Select();
-            dgvEmp.GridViewCode = (int)ERPGridViews.HrSalaryProcessingDetails;
+            dgvEmp.GridViewCode = ((int)ERPGridViews.HrSalaryProcessingDetails).ToString();
             // Set Form Code 
             this.FormCode = this.FormCode;
             txtVrPrefix.Text = VouchePrefix;
@@ -62,7 +62,7 @@ namespace JalroNia.HR.Transactions
         {
             InitializeComponent();
             InitializeForm();
-            dgvEmp.GridViewCode = (int)ERPGridViews.HrSalaryProcessingDetails; isInitialize = false;
+            dgvEmp.GridViewCode = ((int)ERPGridViews.HrSalaryProcessingDetails).ToString(); isInitialize = false;
             InitializeSummaryColumns();
             dtpMonthYear.Select();
             txtVrNumber.Text = VoucherNo.ToString();

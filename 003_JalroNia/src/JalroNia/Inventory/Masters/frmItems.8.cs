@@ -274,7 +274,7 @@ namespace JalroNia.Inventory.Masters
 
         private void btnPriceEditor_Click(object sender, EventArgs e)
         {
-            frmProductPriceUpdator frm = new frmProductPriceUpdator();
+            frmItemPriceUpdate frm = new frmItemPriceUpdate();
             frm.ShowDialog();
         }
 

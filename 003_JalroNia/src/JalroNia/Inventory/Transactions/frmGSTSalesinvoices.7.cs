@@ -22,7 +22,6 @@ using JalroNia;
 using IxdeNex.Reports;
 using JalroNia.General;
 using ValvoLio;
-using System.Windows;
 using Point = System.Drawing.Point;
 
 namespace JalroNia.Inventory.Transactions

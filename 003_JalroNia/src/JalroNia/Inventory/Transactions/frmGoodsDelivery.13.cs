@@ -168,7 +168,7 @@ namespace JalroNia.Inventory.Transactions
                     case (Keys.I):
                         if (e.Control)
                         {
-                            if (UserRights.HasShowRight(Vouchers.ProductInformation))
+                            if (UserRights.HasShowRight(ZenbeVia.Constants.ccoProductInformation))
                             {
                                 // An empty or non-numeric product cell makes Convert.ToInt64
                                 // throw, and the outer catch ignores it, so nothing opens.

@@ -879,5 +879,368 @@ namespace JalroNia.Inventory.Transactions
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
         }
+
+        private void InitializeComponentPart2()
+        {
+            this.pnlSize.Location = new System.Drawing.Point(300, 150);
+            this.pnlSize.Name = "pnlSize";
+            this.pnlSize.Size = new System.Drawing.Size(440, 300);
+            this.pnlSize.Visible = false;
+            this.dgvSize.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.sizeName,
+            this.sizeQty,
+            this.sizeRate,
+            this.SizeMargin});
+            this.dgvSize.Location = new System.Drawing.Point(8, 70);
+            this.dgvSize.Name = "dgvSize";
+            this.dgvSize.Size = new System.Drawing.Size(424, 220);
+            this.sizeName.HeaderText = "Name";
+            this.sizeName.Name = "sizeName";
+            this.sizeQty.HeaderText = "Qty";
+            this.sizeQty.Name = "sizeQty";
+            this.sizeRate.HeaderText = "Rate";
+            this.sizeRate.Name = "sizeRate";
+            this.SizeMargin.HeaderText = "Margin";
+            this.SizeMargin.Name = "SizeMargin";
+            this.pnlMore.Location = new System.Drawing.Point(300, 150);
+            this.pnlMore.Name = "pnlMore";
+            this.pnlMore.Size = new System.Drawing.Size(440, 140);
+            this.pnlMore.Visible = false;
+            this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnMore.Name = "btnMore";
+            this.btnMore.Text = "More";
+            this.btnMore.Location = new System.Drawing.Point(930, 115);
+            this.btnMore.Size = new System.Drawing.Size(45, 21);
+            this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
+            this.lblPosted.Name = "lblPosted";
+            this.lblPosted.Location = new System.Drawing.Point(780, 2);
+            this.lblPosted.Size = new System.Drawing.Size(200, 20);
+            this.txtData.Name = "txtData";
+            this.txtData.Visible = false;
+            this.txtData.TextChanged += new System.EventHandler(this.txtData_TextChanged);
+            this.txtData.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtData_KeyDown);
+            this.txtData.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtData_KeyPress);
+            // 
+            // cbSizeTypes
+            // 
+            this.cbSizeTypes.Name = "cbSizeTypes";
+            this.cbSizeTypes.Location = new System.Drawing.Point(8, 8);
+            this.cbSizeTypes.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.cbSizeTypes);
+            this.cbSizeTypes.Leave += this.cbSizeTypes_Leave;
+            // 
+            // txtSizeFrom
+            // 
+            this.txtSizeFrom.Name = "txtSizeFrom";
+            this.txtSizeFrom.Location = new System.Drawing.Point(114, 8);
+            this.txtSizeFrom.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.txtSizeFrom);
+            // 
+            // txtSizeTo
+            // 
+            this.txtSizeTo.Name = "txtSizeTo";
+            this.txtSizeTo.Location = new System.Drawing.Point(220, 8);
+            this.txtSizeTo.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.txtSizeTo);
+            // 
+            // txtSizeStep
+            // 
+            this.txtSizeStep.Name = "txtSizeStep";
+            this.txtSizeStep.Location = new System.Drawing.Point(326, 8);
+            this.txtSizeStep.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.txtSizeStep);
+            // 
+            // txtSizeRateDiff
+            // 
+            this.txtSizeRateDiff.Name = "txtSizeRateDiff";
+            this.txtSizeRateDiff.Location = new System.Drawing.Point(432, 8);
+            this.txtSizeRateDiff.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.txtSizeRateDiff);
+            // 
+            // txtSizeMargin
+            // 
+            this.txtSizeMargin.Name = "txtSizeMargin";
+            this.txtSizeMargin.Location = new System.Drawing.Point(538, 8);
+            this.txtSizeMargin.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.txtSizeMargin);
+            // 
+            // btnSizeGenerate
+            // 
+            this.btnSizeGenerate.Name = "btnSizeGenerate";
+            this.btnSizeGenerate.Text = "Size Generate";
+            this.btnSizeGenerate.Location = new System.Drawing.Point(644, 8);
+            this.btnSizeGenerate.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.btnSizeGenerate);
+            this.btnSizeGenerate.Click += this.btnSizeGenerate_Click;
+            // 
+            // btnSizeApply
+            // 
+            this.btnSizeApply.Name = "btnSizeApply";
+            this.btnSizeApply.Text = "Size Apply";
+            this.btnSizeApply.Location = new System.Drawing.Point(750, 8);
+            this.btnSizeApply.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.btnSizeApply);
+            this.btnSizeApply.Click += this.btnSizeApply_Click;
+            // 
+            // btnSizeClose
+            // 
+            this.btnSizeClose.Name = "btnSizeClose";
+            this.btnSizeClose.Text = "Size Close";
+            this.btnSizeClose.Location = new System.Drawing.Point(856, 8);
+            this.btnSizeClose.Size = new System.Drawing.Size(100, 24);
+            this.pnlSize.Controls.Add(this.btnSizeClose);
+            this.btnSizeClose.Click += this.btnSizeClose_Click;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "Save";
+            this.tsButtons.Items.Add(this.btnSave);
+            this.btnSave.Click += this.btnSave_Click;
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "Edit";
+            this.tsButtons.Items.Add(this.btnEdit);
+            this.btnEdit.Click += this.btnEdit_Click;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "Delete";
+            this.tsButtons.Items.Add(this.btnDelete);
+            this.btnDelete.Click += this.btnDelete_Click;
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Text = "Print";
+            this.tsButtons.Items.Add(this.btnPrint);
+            this.btnPrint.Click += this.btnPrint_Click;
+            // 
+            // btnClear
+            // 
+            this.btnClear.Name = "btnClear";
+            this.btnClear.Text = "Clear";
+            this.tsButtons.Items.Add(this.btnClear);
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Text = "Refresh";
+            this.tsButtons.Items.Add(this.btnRefresh);
+            this.btnRefresh.Click += this.btnRefresh_Click;
+            // 
+            // toolStripDropDownButton1
+            // 
+            this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
+            this.toolStripDropDownButton1.Text = "Tool Strip Drop Down Button 1";
+            this.tsButtons.Items.Add(this.toolStripDropDownButton1);
+            // 
+            // btnBarcode
+            // 
+            this.btnBarcode.Name = "btnBarcode";
+            this.btnBarcode.Text = "Barcode";
+            this.tsButtons.Items.Add(this.btnBarcode);
+            // 
+            // btnRemoveLine
+            // 
+            this.btnRemoveLine.Name = "btnRemoveLine";
+            this.btnRemoveLine.Text = "Remove Line";
+            this.tsButtons.Items.Add(this.btnRemoveLine);
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Text = "Settings";
+            this.tsButtons.Items.Add(this.btnSettings);
+            // 
+            // btnProductSumary
+            // 
+            this.btnProductSumary.Name = "btnProductSumary";
+            this.btnProductSumary.Text = "Product Sumary";
+            this.tsButtons.Items.Add(this.btnProductSumary);
+            // 
+            // btnPartySummary
+            // 
+            this.btnPartySummary.Name = "btnPartySummary";
+            this.btnPartySummary.Text = "Party Summary";
+            this.tsButtons.Items.Add(this.btnPartySummary);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "Close";
+            this.tsButtons.Items.Add(this.btnClose);
+            // 
+            // loadToolStripMenuItem
+            // 
+            this.loadToolStripMenuItem.Name = "loadToolStripMenuItem";
+            this.loadToolStripMenuItem.Text = "Load";
+            this.toolStripDropDownButton1.DropDownItems.Add(this.loadToolStripMenuItem);
+            this.loadToolStripMenuItem.Click += this.loadToolStripMenuItem_Click;
+            // 
+            // mnuPendingPurchaseOrders
+            // 
+            this.mnuPendingPurchaseOrders.Name = "mnuPendingPurchaseOrders";
+            this.mnuPendingPurchaseOrders.Text = "Pending Purchase Orders";
+            this.toolStripDropDownButton1.DropDownItems.Add(this.mnuPendingPurchaseOrders);
+            this.mnuPendingPurchaseOrders.Click += this.mnuPendingPurchaseOrders_Click;
+            // 
+            // printStdToolStripMenuItem
+            // 
+            this.printStdToolStripMenuItem.Name = "printStdToolStripMenuItem";
+            this.printStdToolStripMenuItem.Text = "Print Std";
+            this.toolStripDropDownButton1.DropDownItems.Add(this.printStdToolStripMenuItem);
+            this.printStdToolStripMenuItem.Click += this.printStdToolStripMenuItem_Click;
+            // 
+            // txtOrderNo
+            // 
+            this.txtOrderNo.Name = "txtOrderNo";
+            this.txtOrderNo.Location = new System.Drawing.Point(8, 8);
+            this.txtOrderNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtOrderNo);
+            // 
+            // dtpOrder
+            // 
+            this.dtpOrder.Name = "dtpOrder";
+            this.dtpOrder.Location = new System.Drawing.Point(114, 8);
+            this.dtpOrder.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpOrder);
+            // 
+            // txtDeliveryNo
+            // 
+            this.txtDeliveryNo.Name = "txtDeliveryNo";
+            this.txtDeliveryNo.Location = new System.Drawing.Point(220, 8);
+            this.txtDeliveryNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtDeliveryNo);
+            // 
+            // dtpDelivery
+            // 
+            this.dtpDelivery.Name = "dtpDelivery";
+            this.dtpDelivery.Location = new System.Drawing.Point(326, 8);
+            this.dtpDelivery.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpDelivery);
+            // 
+            // txtDespatchNo
+            // 
+            this.txtDespatchNo.Name = "txtDespatchNo";
+            this.txtDespatchNo.Location = new System.Drawing.Point(432, 8);
+            this.txtDespatchNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtDespatchNo);
+            // 
+            // dtpDespatch
+            // 
+            this.dtpDespatch.Name = "dtpDespatch";
+            this.dtpDespatch.Location = new System.Drawing.Point(538, 8);
+            this.dtpDespatch.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpDespatch);
+            // 
+            // txtQuotationNo
+            // 
+            this.txtQuotationNo.Name = "txtQuotationNo";
+            this.txtQuotationNo.Location = new System.Drawing.Point(644, 8);
+            this.txtQuotationNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtQuotationNo);
+            // 
+            // dtpQuotation
+            // 
+            this.dtpQuotation.Name = "dtpQuotation";
+            this.dtpQuotation.Location = new System.Drawing.Point(750, 8);
+            this.dtpQuotation.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpQuotation);
+            // 
+            // dtpPurchase
+            // 
+            this.dtpPurchase.Name = "dtpPurchase";
+            this.dtpPurchase.Location = new System.Drawing.Point(856, 8);
+            this.dtpPurchase.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpPurchase);
+            // 
+            // txtGatePassNo
+            // 
+            this.txtGatePassNo.Name = "txtGatePassNo";
+            this.txtGatePassNo.Location = new System.Drawing.Point(962, 8);
+            this.txtGatePassNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtGatePassNo);
+            // 
+            // txtPINo
+            // 
+            this.txtPINo.Name = "txtPINo";
+            this.txtPINo.Location = new System.Drawing.Point(8, 38);
+            this.txtPINo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtPINo);
+            // 
+            // cbDriver
+            // 
+            this.cbDriver.Name = "cbDriver";
+            this.cbDriver.Location = new System.Drawing.Point(114, 38);
+            this.cbDriver.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.cbDriver);
+            // 
+            // cbVehicle
+            // 
+            this.cbVehicle.Name = "cbVehicle";
+            this.cbVehicle.Location = new System.Drawing.Point(220, 38);
+            this.cbVehicle.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.cbVehicle);
+            // 
+            // cbDeliveryman
+            // 
+            this.cbDeliveryman.Name = "cbDeliveryman";
+            this.cbDeliveryman.Location = new System.Drawing.Point(326, 38);
+            this.cbDeliveryman.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.cbDeliveryman);
+            // 
+            // lblDueDate
+            // 
+            this.lblDueDate.Name = "lblDueDate";
+            this.lblDueDate.Text = "Due Date";
+            this.lblDueDate.Location = new System.Drawing.Point(432, 38);
+            this.lblDueDate.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.lblDueDate);
+            // 
+            // dtpDueDate
+            // 
+            this.dtpDueDate.Name = "dtpDueDate";
+            this.dtpDueDate.Location = new System.Drawing.Point(538, 38);
+            this.dtpDueDate.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpDueDate);
+            // 
+            // txtDueDays
+            // 
+            this.txtDueDays.Name = "txtDueDays";
+            this.txtDueDays.Location = new System.Drawing.Point(644, 38);
+            this.txtDueDays.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtDueDays);
+            // 
+            // txtSalesmanInc
+            // 
+            this.txtSalesmanInc.Name = "txtSalesmanInc";
+            this.txtSalesmanInc.Location = new System.Drawing.Point(750, 38);
+            this.txtSalesmanInc.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtSalesmanInc);
+            this.txtSalesmanInc.KeyDown += this.txtSalesmanInc_KeyDown;
+            // 
+            // lblpnlClose
+            // 
+            this.lblpnlClose.Name = "lblpnlClose";
+            this.lblpnlClose.Text = "Pnl Close";
+            this.lblpnlClose.Location = new System.Drawing.Point(856, 38);
+            this.lblpnlClose.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.lblpnlClose);
+            this.lblpnlClose.Click += this.lblpnlClose_Click;
+            // 
+            // btnLoadPO
+            // 
+            this.btnLoadPO.Name = "btnLoadPO";
+            this.btnLoadPO.Text = "Load PO";
+            this.btnLoadPO.Location = new System.Drawing.Point(8, 8);
+            this.btnLoadPO.Size = new System.Drawing.Size(100, 24);
+            this.pnlMasters.Controls.Add(this.btnLoadPO);
+            this.btnLoadPO.Click += this.btnLoadPO_Click;
+        }
     }
 }

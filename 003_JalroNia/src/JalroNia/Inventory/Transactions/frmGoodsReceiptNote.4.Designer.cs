@@ -4,6 +4,69 @@ namespace JalroNia.Inventory.Transactions
 	{
         private void InitializeComponentPart4()
         {
+            this.dgvcBaseUnit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcPendingQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcVolume = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvColPackingUnit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvColPackingQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcLedgerCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcPONo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvColTaxType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvColRateType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            // 
+            // dgvcBaseUnit
+            // 
+            this.dgvcBaseUnit.HeaderText = "Base Unit";
+            this.dgvcBaseUnit.Name = "dgvcBaseUnit";
+            this.dgvcBaseUnit.Visible = false;
+            // 
+            // dgvcPendingQty
+            // 
+            this.dgvcPendingQty.HeaderText = "Pending Qty";
+            this.dgvcPendingQty.Name = "dgvcPendingQty";
+            this.dgvcPendingQty.Visible = false;
+            // 
+            // dgvcVolume
+            // 
+            this.dgvcVolume.HeaderText = "Volume";
+            this.dgvcVolume.Name = "dgvcVolume";
+            this.dgvcVolume.Visible = false;
+            // 
+            // dgvColPackingUnit
+            // 
+            this.dgvColPackingUnit.HeaderText = "Packing Unit";
+            this.dgvColPackingUnit.Name = "dgvColPackingUnit";
+            this.dgvColPackingUnit.Visible = false;
+            // 
+            // dgvColPackingQty
+            // 
+            this.dgvColPackingQty.HeaderText = "Packing Qty";
+            this.dgvColPackingQty.Name = "dgvColPackingQty";
+            this.dgvColPackingQty.Visible = false;
+            // 
+            // dgvcLedgerCode
+            // 
+            this.dgvcLedgerCode.HeaderText = "Ledger Code";
+            this.dgvcLedgerCode.Name = "dgvcLedgerCode";
+            this.dgvcLedgerCode.Visible = false;
+            // 
+            // dgvcPONo
+            // 
+            this.dgvcPONo.HeaderText = "PO No";
+            this.dgvcPONo.Name = "dgvcPONo";
+            this.dgvcPONo.Visible = false;
+            // 
+            // dgvColTaxType
+            // 
+            this.dgvColTaxType.HeaderText = "Tax Type";
+            this.dgvColTaxType.Name = "dgvColTaxType";
+            this.dgvColTaxType.Visible = false;
+            // 
+            // dgvColRateType
+            // 
+            this.dgvColRateType.HeaderText = "Rate Type";
+            this.dgvColRateType.Name = "dgvColRateType";
+            this.dgvColRateType.Visible = false;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsReceiptNote));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle43 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle44 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -91,6 +154,16 @@ namespace JalroNia.Inventory.Transactions
             this.RefBranchID,
             this.SupplierReferenceProductCode,
             this.WarehouseID});
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgvcBaseUnit,
+            this.dgvcPendingQty,
+            this.dgvcVolume,
+            this.dgvColPackingUnit,
+            this.dgvColPackingQty,
+            this.dgvcLedgerCode,
+            this.dgvcPONo,
+            this.dgvColTaxType,
+            this.dgvColRateType});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle45.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -648,5 +721,15 @@ namespace JalroNia.Inventory.Transactions
             this.PerformLayout();
 
         }
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcBaseUnit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcPendingQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcVolume;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvColPackingUnit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvColPackingQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcLedgerCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcPONo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvColTaxType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvColRateType;
 	}
 }

@@ -40,30 +40,30 @@ namespace JalroNia.Inventory.Transactions
                 for (int i = 0; i < dsInvTransactionDetails.Tables[0].Rows.Count; i++)
                 {
                     dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
-                    dgvInventory.Rows[i].Cells[dgvColBarcode.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Barcode"].ToString();
+                    dgvInventory.Rows[i].Cells[BarCode.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Barcode"].ToString();
                     dgvInventory.Rows[i].Cells[ProductID.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ProductID"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvColBatchNumber.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Batch"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvcItemCode.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ProductCodeOrID"].ToString();
-                    dgvInventory.Rows[i].Cells[colLedgername.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ProductName"].ToString();
+                    dgvInventory.Rows[i].Cells[BatchNo.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Batch"].ToString();
+                    dgvInventory.Rows[i].Cells[PCode.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ProductCodeOrID"].ToString();
+                    dgvInventory.Rows[i].Cells[Product.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ProductName"].ToString();
                     // Quantities are rounded to 4 decimal places for display. A value that cannot
                     // be parsed as a double throws, and the outer catch then stops loading the
                     // remaining rows.
-                    dgvInventory.Rows[i].Cells[dgvcQty.Index].Value = Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["ProductQty"].ToString()).Round(4).ToString();
-                    dgvInventory.Rows[i].Cells[dgvcFreeQty.Index].Value = Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["ProductFreeQty"].ToString()).Round(4).ToString();
-                    dgvInventory.Rows[i].Cells[dgvcUnits.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["UnitName"].ToString();
+                    dgvInventory.Rows[i].Cells[Qty.Index].Value = Math.Round(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["ProductQty"].ToString()), 4).ToString();
+                    dgvInventory.Rows[i].Cells[Free.Index].Value = Math.Round(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["ProductFreeQty"].ToString()), 4).ToString();
+                    dgvInventory.Rows[i].Cells[Unit.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["UnitName"].ToString();
                     dgvInventory.Rows[i].Cells[dgvcBaseUnit.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["BaseUnitName"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvcDisc.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Discount"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvColTotalDisc.Name].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["TotalDisc"].ToString()));
+                    dgvInventory.Rows[i].Cells[DiscPerc.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Discount"].ToString();
+                    dgvInventory.Rows[i].Cells[Discount.Name].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["TotalDisc"].ToString()));
                     dgvInventory.Rows[i].Cells[dgvcPendingQty.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["OrderedQty"].ToString();
                     // Pending quantity is ordered minus already received; this overwrites the raw
                     // OrderedQty written on the line above. Example: ordered 100, received 60
                     // gives 40 pending.
                     dgvInventory.Rows[i].Cells[dgvcPendingQty.Index].Value = (General.Val(dsInvTransactionDetails.Tables[0].Rows[i]["OrderedQty"].ToString()) - General.Val(dsInvTransactionDetails.Tables[0].Rows[i]["ReceivedQty"].ToString())).ToString();
-                    dgvInventory.Rows[i].Cells[dgcColAmt.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["TotalAmt"].ToString();
+                    dgvInventory.Rows[i].Cells[Total.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["TotalAmt"].ToString();
                     dgvInventory.Rows[i].Cells[dgvcVolume.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Volume"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvColMfgDate.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["MfgDate"].ToString();
+                    dgvInventory.Rows[i].Cells[MfdDate.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["MfgDate"].ToString();
                     dgvInventory.Rows[i].Cells["ReceivedQty"].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ReceivedQty"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvColExpiryDate.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ExpiryDate"].ToString();
+                    dgvInventory.Rows[i].Cells[ExpDate.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["ExpiryDate"].ToString();
                     dgvInventory.Rows[i].Cells[dgvColPackingUnit.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["PackingUnit"].ToString();
                     dgvInventory.Rows[i].Cells[dgvColPackingQty.Name].Value = dsInvTransactionDetails.Tables[0].Rows[i]["PackingQty"].ToString();
                     dgvInventory.Rows[i].Cells[dgvcLedgerCode.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["LedgerID"].ToString();
@@ -74,7 +74,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["dgvColPODetailID"].Value = dsInvTransactionDetails.Tables[0].Rows[i]["PODetailID"].ToString();
                     dgvInventory.Rows[i].Cells["Description"].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Description"].ToString();
                     dgvInventory.Rows[i].Cells["Remarks"].Value = dsInvTransactionDetails.Tables[0].Rows[i]["Remarks"].ToString();
-                    dgvInventory.Rows[i].Cells[dgcUnitPrice.Name].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["UnitPrice"].ToString()));
+                    dgvInventory.Rows[i].Cells[UnitPrice.Name].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["UnitPrice"].ToString()));
                     dgvInventory.Rows[i].Cells["dgvColMRP"].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["MRP"].ToString()));
                     dgvInventory.Rows[i].Cells["dgvColSalesRate"].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["SalesRate"].ToString()));
                     dgvInventory.Rows[i].Cells["dgvColTaxAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["TaxAmount"].ToString()));
@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
                     // The PreviousRate cell keeps the previous rate in its Tag and shows
                     // PendingQty as its value. Any exception here is swallowed, so a missing
                     // column leaves the cell unchanged and the row is still loaded.
-                    try { dgvInventory.Rows[i].Cells[dgvColPreviousRate.Index].Tag = dsInvTransactionDetails.Tables[0].Rows[i]["PreviousRate"].ToString(); dgvInventory.Rows[i].Cells[dgvColPreviousRate.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["PendingQty"].ToString(); } catch (Exception) { }
+                    try { dgvInventory.Rows[i].Cells[LPR.Index].Tag = dsInvTransactionDetails.Tables[0].Rows[i]["PreviousRate"].ToString(); dgvInventory.Rows[i].Cells[LPR.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["PendingQty"].ToString(); } catch (Exception) { }
 
 
                     dgvInventory.Rows[i].Cells[dgvcPONo.Index].Value = "";
@@ -94,10 +94,10 @@ namespace JalroNia.Inventory.Transactions
                     // not read from the saved detail.
                     dgvInventory.Rows[i].Cells[dgvColTaxType.Name].Value = "California";
                     dgvInventory.Rows[i].Cells[dgvColRateType.Name].Value = "BaseUnit";
-                    dgvInventory.Rows[i].Cells[dgvColStoreID.Name].Value = Convert.ToString(dsInvTransactionDetails.Tables[0].Rows[i]["StoreID"]);
+                    dgvInventory.Rows[i].Cells[WarehouseID.Name].Value = Convert.ToString(dsInvTransactionDetails.Tables[0].Rows[i]["StoreID"]);
                     // GrossAmt is read inside its own try block, so a missing column does not
                     // abort the row.
-                    try { dgvInventory.Rows[i].Cells[dgvcAmount.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["GrossAmt"].ToString(); } catch (Exception) { }
+                    try { dgvInventory.Rows[i].Cells[Gross.Index].Value = dsInvTransactionDetails.Tables[0].Rows[i]["GrossAmt"].ToString(); } catch (Exception) { }
                 }
 
                 dgvInventory.ShowAutoSummary = true;
@@ -368,9 +368,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Free quantity is cleared before the chosen batch and barcode are written, then
                 // the product details are reloaded by barcode for the new batch.
-                dgvInventory.CurrentRow.Cells[dgvcFreeQty.Index].Value = "";
-                dgvInventory.CurrentRow.Cells[dgvColBatchNumber.Index].Value = dgvProductBatches.CurrentRow.Cells["Batch"].FormattedValue.ToString();
-                dgvInventory.CurrentRow.Cells[dgvColBarcode.Index].Value = dgvProductBatches.CurrentRow.Cells["Barcode"].FormattedValue.ToString();
+                dgvInventory.CurrentRow.Cells[Free.Index].Value = "";
+                dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = dgvProductBatches.CurrentRow.Cells["Batch"].FormattedValue.ToString();
+                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = dgvProductBatches.CurrentRow.Cells["Barcode"].FormattedValue.ToString();
                 LoadProductDetailsByAutoBarcode(false);
                 
                 dgvInventory.Focus();

@@ -141,7 +141,7 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.ShowCloseFormMessage() == System.Windows.Forms.DialogResult.Yes)
                 this.Dispose();
 
-            ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE, gEnums.ActionType.Close, VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
+            ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE, "Close", VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
@@ -183,7 +183,7 @@ namespace JalroNia.Inventory.Transactions
                     ZenbeVia.DB.BeginTrans();
                     if (DeleteInvTransaction() == true)
                     {
-                        ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE + "~~" + txtVrPrefix.Text + txtVrNumber.Text, gEnums.ActionType.Delete, VOUCHERTYPE, this.txtVrPrefix.Text + txtVrNumber.Text);
+                        ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE + "~~" + txtVrPrefix.Text + txtVrNumber.Text, "Delete", VOUCHERTYPE, this.txtVrPrefix.Text + txtVrNumber.Text);
                         DB.CommitTrans();
                         ClearControls(true);
                     }
@@ -270,7 +270,7 @@ namespace JalroNia.Inventory.Transactions
                             // The user action is logged only after the commit succeeds. Printing,
                             // clearing the form and fetching the next voucher number follow in
                             // that order.
-                            ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE + "~~" + txtVrPrefix.Text + txtVrNumber.Text, gEnums.ActionType.Save, VOUCHERTYPE, this.txtVrPrefix.Text + txtVrNumber.Text);
+                            ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE + "~~" + txtVrPrefix.Text + txtVrNumber.Text, "Save", VOUCHERTYPE, this.txtVrPrefix.Text + txtVrNumber.Text);
                             if (chkPrintAfterSave.Checked) PrintVoucher(ID);
                             ClearControls(true);
                             this.isInvokingTrans = false;
@@ -298,7 +298,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         if (ZenbeVia.DB.CommitTrans() == true)
                         {
-                            ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE + "~~" + txtVrPrefix.Text + txtVrNumber.Text, gEnums.ActionType.Save, VOUCHERTYPE, this.txtVrPrefix.Text + txtVrNumber.Text);
+                            ZenbeVia.General.SaveUserActions(Application.ProductName + "~" + VOUCHERTYPE + "~~" + FORMTYPE + "~~" + txtVrPrefix.Text + txtVrNumber.Text, "Save", VOUCHERTYPE, this.txtVrPrefix.Text + txtVrNumber.Text);
                             if (chkPrintAfterSave.Checked) PrintVoucher(ID);
                             ClearControls(true);
                             this.isInvokingTrans = false;

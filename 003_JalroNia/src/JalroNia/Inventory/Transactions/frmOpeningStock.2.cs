@@ -201,13 +201,13 @@ namespace JalroNia.Inventory.Transactions {
                 // A null selection converts to 0.
                 WarehouseID = Convert.ToInt32(cbWarehouse.SelectedValue);
                 if (SearchCriteria == "Code" || SearchCriteria == "AutoBarcode1") {
-                    new JalroNia.Inventory.Masters.frmItemPopupSelection(txtData.Text, "", "", DocumentType: VOUCHERTYPE, WarehouseID: WarehouseID, IsSearch: chkInSearch.Checked).ShowDialog();
+                    new JalroNia.Inventory.Masters.frmItemPopupSelection(txtData.Text, "", "", VOUCHERTYPE, WarehouseID, chkInSearch.Checked).ShowDialog();
                 }
                 else if (SearchCriteria == "ProductName") {
-                    new JalroNia.Inventory.Masters.frmItemPopupSelection("", txtData.Text, "", DocumentType: VOUCHERTYPE, WarehouseID: WarehouseID, IsSearch: chkInSearch.Checked).ShowDialog();
+                    new JalroNia.Inventory.Masters.frmItemPopupSelection("", txtData.Text, "", VOUCHERTYPE, WarehouseID, chkInSearch.Checked).ShowDialog();
                 }
                 else if (SearchCriteria == "barcode") {
-                    new JalroNia.Inventory.Masters.frmItemPopupSelection("", "", txtData.Text, DocumentType: VOUCHERTYPE, WarehouseID: WarehouseID, IsSearch: chkInSearch.Checked).ShowDialog();
+                    new JalroNia.Inventory.Masters.frmItemPopupSelection("", "", txtData.Text, VOUCHERTYPE, WarehouseID, chkInSearch.Checked).ShowDialog();
                 }
                 // The popup fills the shared selection list; the chosen items are added to the
                 // grid only when it is not empty.

@@ -194,7 +194,7 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.AddUserEntryColumns("Rate");
             dgvInventory.AddUserEntryColumns("Unit");
             dgvInventory.AddUserEntryColumns("Size");
-            dgvInventory.AddUserEntryColumns(new string[] { "Cost", "Profit", "Margin", "SalesPrice" });
+            foreach (string col in new string[] { "Cost", "Profit", "Margin", "SalesPrice" }) dgvInventory.AddUserEntryColumns(col);
             dgvInventory.AddUserEntryColumns("Serial");
 
             // Column sorting is turned off so rows stay in the order they were entered. Sorting

@@ -235,14 +235,14 @@ namespace JalroNia.Inventory.Transactions
                 return;
             }
             if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 0) return;
-            if (new IxdeNex.Transaction.InvAccTransactions().GetClosedDate(ZenbeVia.DBAccess.BRANCHID).Date >= dtpTransDate.Value.Date)
+            if (new IxdeNex.Transaction.InvAccTransactions().GetClosedDate().Date >= dtpTransDate.Value.Date)
             {
                 ZenbeVia.General.ShowMessageBox("Accounting period is closed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;
             }
             IxdeNex.Transaction.InventoryTransactionMaster invTr = new IxdeNex.Transaction.InventoryTransactionMaster();
 
-            invTr.TType = IxdeNex.General.TRANSACTION_TYPE;
+            invTr.TType = VOUCHERTYPE;
             invTr.InvTransactionMasterID = InvTransMasterID;
             string str = "";
             str = invTr.SelectTransactionEditMode();
@@ -357,7 +357,7 @@ namespace JalroNia.Inventory.Transactions
             if (pnlSearch.Visible) pnlSearch.Visible = false;
             
             IxdeNex.Transaction.InventoryTransactionMaster invTr = new IxdeNex.Transaction.InventoryTransactionMaster();
-            invTr.TType = IxdeNex.General.TRANSACTION_TYPE;
+            invTr.TType = VOUCHERTYPE;
             invTr.InvTransactionMasterID = InvTransMasterID;
             string str = "";
             str = invTr.SelectTransactionEditMode();

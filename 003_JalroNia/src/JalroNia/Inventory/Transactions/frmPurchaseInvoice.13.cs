@@ -23,6 +23,9 @@ namespace JalroNia.Inventory.Transactions
 
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
+        private const string PrintingTag = "Print the barcode of the current row only?";
+        private const string PrintingByTransText = "Barcode Printing";
+        private const string PrintedTxt = "Printed";
         /// <summary>
         /// Derives the row's selling price from the unit cost and margin percentage. For example, a
         /// purchase price of 120 for 12 received gives a unit cost of 10, and a 25% margin gives
@@ -31,10 +34,10 @@ namespace JalroNia.Inventory.Transactions
         private void CalculateMarginPerRow()
         {
             double PurPrice = 0, MarginPerc = 0, QtyPay, QtyRcd;
-            QtyPay = General.Val(dgvInventory.CurrentRow.Cells[dcPurPrice.Index].Value);
-            QtyRcd = General.Val(dgvInventory.CurrentRow.Cells[dcTQty.Index].Value);
-            MarginPerc = General.Val(dgvInventory.CurrentRow.Cells[dcMargin.Index].Value);
-            PurPrice = General.Val(dgvInventory.CurrentRow.Cells[dcPPrice.Index].Value);
+            QtyPay = General.Val(dgvInventory.CurrentRow.Cells[Total.Index].Value);
+            QtyRcd = General.Val(dgvInventory.CurrentRow.Cells[Qty.Index].Value);
+            MarginPerc = General.Val(dgvInventory.CurrentRow.Cells[Margin.Index].Value);
+            PurPrice = General.Val(dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value);
             // A received quantity of zero is treated as 1, so the division below cannot fail and
             // the purchase price is used as the unit cost.
             if (QtyRcd == 0) QtyRcd = 1;
@@ -48,16 +51,16 @@ namespace JalroNia.Inventory.Transactions
             }
             // When the margin column is hidden, the margin result is discarded and the existing
             // selling price is only re-rounded below.
-            if (!dgvInventory.Columns[dcMargin.Index].Visible)
+            if (!dgvInventory.Columns[Margin.Index].Visible)
             {
-                PurPrice = General.Val(dgvInventory.CurrentRow.Cells[dcSPrice.Index].Value);
+                PurPrice = General.Val(dgvInventory.CurrentRow.Cells[SalesPrice.Index].Value);
             }
             else
             {
                 // Rounding to the configured decimal places happens only when the computed price
                 // differs from the current selling price by more than 0.01. Smaller gaps keep the
                 // unrounded value before the step rounding below.
-                if (Math.Abs(PurPrice - General.Val(dgvInventory.CurrentRow.Cells[dcSPrice.Index].Value)) > 0.01)
+                if (Math.Abs(PurPrice - General.Val(dgvInventory.CurrentRow.Cells[SalesPrice.Index].Value)) > 0.01)
                 {
                     PurPrice = Math.Round(PurPrice, MainSettings.decimalPoints);
                 }
@@ -71,7 +74,7 @@ namespace JalroNia.Inventory.Transactions
             // The selling price cell is overwritten only when there is a positive margin and a
             // positive result. Otherwise any price typed by the user stays.
             if (MarginPerc > 0 && PurPrice > 0)
-                dgvInventory.CurrentRow.Cells[dcSPrice.Index].Value = PurPrice.ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells[SalesPrice.Index].Value = PurPrice.ToString(General.GetNumericFormat());
         }
         /// <summary>
         /// To take the require PartyCode
@@ -88,9 +91,9 @@ namespace JalroNia.Inventory.Transactions
                 dv = dsPartyMaster.Tables[0].DefaultView;
                 // Filters the cached party table by the selected ledger ID. The first matching row
                 // supplies the code.
-                dv.RowFilter = AccLedgersMasterTable.LedgerID + "=" + cbParty.SelectedValue.ToString();
+                dv.RowFilter = "LedgerID" + "=" + cbParty.SelectedValue.ToString();
                 dt = dv.ToTable();
-                PartyCode = dt.Rows[0][AccLedgersMasterTable.LedgerCode].ToString();
+                PartyCode = dt.Rows[0]["LedgerCode"].ToString();
             }
             catch (Exception)
             {
@@ -117,12 +120,12 @@ namespace JalroNia.Inventory.Transactions
             // point is already printed.
             for (int i = 0; i < dgvInventory.Rows.Count - 1; i++)
             {
-                if (dgvInventory.Rows[i].Cells[dcProductName.Index].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString() == "")
                 {
                     IsSinglePrint = false;
                     break;
                 }
-                if (dgvInventory.Rows[i].Cells[dcPrinted.Index].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[BarcodePrinted.Index].FormattedValue.ToString() == "")
                 {
                     IsSinglePrint = false;
                     break;
@@ -143,67 +146,67 @@ namespace JalroNia.Inventory.Transactions
             {
                 // A row with no product name ends the print run, so rows after a blank one are
                 // never printed.
-                if (dgvInventory.Rows[i].Cells[dcProductName.Index].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString() == "")
                     break;
                 // In single print mode, the printed mark is ignored so the current row is
                 // reprinted.
-                if (dgvInventory.Rows[i].Cells[dcPrinted.Index].FormattedValue.ToString() == "" || IsSinglePrint)
+                if (dgvInventory.Rows[i].Cells[BarcodePrinted.Index].FormattedValue.ToString() == "" || IsSinglePrint)
                 {
                     int qty = 0;
 
                     // An explicit label quantity of "0" skips the row. An empty or unparsable
                     // quantity falls back to the received quantity instead.
-                    if (dgvInventory.Rows[i].Cells[dcQty.Index].FormattedValue.ToString() == "0") continue;
-                    qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[dcQty.Index].FormattedValue.ToString()));
+                    if (dgvInventory.Rows[i].Cells[StickerQty.Index].FormattedValue.ToString() == "0") continue;
+                    qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[StickerQty.Index].FormattedValue.ToString()));
 
-                    BarcodePrint.InvQty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[dcTQty.Index].FormattedValue.ToString()));
+                    BarcodePrint.InvQty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[Qty.Index].FormattedValue.ToString()));
 
                     if (qty == 0)
                     {
-                        qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[dcTQty.Index].FormattedValue.ToString()));
+                        qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[Qty.Index].FormattedValue.ToString()));
                     }
 
                     // Rows whose resulting quantity is not positive are left unprinted and
                     // unmarked.
                     if (qty > 0)
                     {
-                        BarcodePrint.AutoBarCode = dgvInventory.Rows[i].Cells[dcAutoBarcode.Index].FormattedValue.ToString();
-                        BarcodePrint.MBarcode = dgvInventory.Rows[i].Cells[dc_ManualBarCode.Index].FormattedValue.ToString();
-                        BarcodePrint.ProductCode = dgvInventory.Rows[i].Cells[dcProductCode.Index].FormattedValue.ToString();
-                        BarcodePrint.ProductName = dgvInventory.Rows[i].Cells[dcProductName.Index].FormattedValue.ToString();
+                        BarcodePrint.AutoBarCode = dgvInventory.Rows[i].Cells[BarCode.Index].FormattedValue.ToString();
+                        BarcodePrint.MBarcode = dgvInventory.Rows[i].Cells[ManualBarcode.Index].FormattedValue.ToString();
+                        BarcodePrint.ProductCode = dgvInventory.Rows[i].Cells[PCode.Index].FormattedValue.ToString();
+                        BarcodePrint.ProductName = dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString();
                         // The "0" prefix turns an empty cell into "0", so the conversion does not
                         // fail on blank product IDs.
-                        BarcodePrint.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[dcProductID.Index].FormattedValue.ToString());
+                        BarcodePrint.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[ProductID.Index].FormattedValue.ToString());
                         BarcodePrint.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescription.Index].FormattedValue.ToString();
-                        BarcodePrint.Size = dgvInventory.Rows[i].Cells[dcSize.Index].FormattedValue.ToString();
+                        BarcodePrint.Size = dgvInventory.Rows[i].Cells[Size.Index].FormattedValue.ToString();
                         // Adding 0 to a string concatenates rather than adds. An empty cell
                         // becomes "0", and a value such as "5" becomes "05", which still parses to
                         // 5.
-                        BarcodePrint.PPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcPPrice.Index].FormattedValue.ToString());
-                        BarcodePrint.Cost = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcCost.Index].FormattedValue.ToString()) + Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
-                        BarcodePrint.SPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcSPrice.Index].FormattedValue.ToString());
-                        BarcodePrint.VatPerc = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcVatPerc.Index].FormattedValue.ToString());
+                        BarcodePrint.PPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[UnitPrice.Index].FormattedValue.ToString());
+                        BarcodePrint.Cost = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[Cost.Index].FormattedValue.ToString()) + Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
+                        BarcodePrint.SPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[SalesPrice.Index].FormattedValue.ToString());
+                        BarcodePrint.VatPerc = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
                         // The tax-inclusive price is passed through the numeric display format, so
                         // it carries the same rounding as the grid. For example, 100 at 5% gives
                         // 105.
                         BarcodePrint.SPriceWithVAT = Convert.ToDouble((BarcodePrint.SPrice + (BarcodePrint.SPrice * BarcodePrint.VatPerc / 100)).ToString(General.GetNumericFormat()));
                         BarcodePrint.MRP = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[MRP.Index].FormattedValue.ToString());
-                        BarcodePrint.MSP = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcMSPrice.Index].FormattedValue.ToString());
+                        BarcodePrint.MSP = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[MinSalePrice.Index].FormattedValue.ToString());
                         // The label serial number is the 1-based grid row position.
                         BarcodePrint.SINo = (i + 1).ToString();
                         BarcodePrint.Qty = qty;
                         BarcodePrint.PartyCode = PartyCode;
-                        BarcodePrint.Unit = dgvInventory.Rows[i].Cells[dcUnit.Index].FormattedValue.ToString();
-                        BarcodePrint.Batch = dgvInventory.Rows[i].Cells[dcBatch.Index].FormattedValue.ToString();
-                        BarcodePrint.ExpDate = dgvInventory.Rows[i].Cells[dcExpDate.Index].FormattedValue.ToString();
-                        BarcodePrint.ExpDays = dgvInventory.Rows[i].Cells[dcExpDays.Index].FormattedValue.ToString();
-                        BarcodePrint.MfdDate = dgvInventory.Rows[i].Cells[dcMfdDate.Index].FormattedValue.ToString();
+                        BarcodePrint.Unit = dgvInventory.Rows[i].Cells[Unit.Index].FormattedValue.ToString();
+                        BarcodePrint.Batch = dgvInventory.Rows[i].Cells[BatchNo.Index].FormattedValue.ToString();
+                        BarcodePrint.ExpDate = dgvInventory.Rows[i].Cells[ExpDate.Index].FormattedValue.ToString();
+                        BarcodePrint.ExpDays = dgvInventory.Rows[i].Cells[ExpDays.Index].FormattedValue.ToString();
+                        BarcodePrint.MfdDate = dgvInventory.Rows[i].Cells[MfdDate.Index].FormattedValue.ToString();
                         BarcodePrint.VocuherNo = txtVrNumber.Text;
                         BarcodePrint.TransDate = dtpTransDate.Value.ToShortDateString();
                         BarcodePrint.PrintLabel(qty);
                         // Marks the row as printed, so the next call either skips it or switches
                         // to single print.
-                        dgvInventory.Rows[i].Cells[dcPrinted.Index].Value = PrintedTxt;
+                        dgvInventory.Rows[i].Cells[BarcodePrinted.Index].Value = PrintedTxt;
                         isPrinted = true;
                     }
                 }
@@ -226,12 +229,12 @@ namespace JalroNia.Inventory.Transactions
             int n = dgvInventory.Rows.Count;
             for (int i = 0; i < dgvInventory.Rows.Count - 1; i++)
             {
-                if (dgvInventory.Rows[i].Cells[dcProductName.Index].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString() == "")
                 {
                     IsSinglePrint = false;
                     break;
                 }
-                if (dgvInventory.Rows[i].Cells[dcPrinted.Index].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[BarcodePrinted.Index].FormattedValue.ToString() == "")
                 {
                     IsSinglePrint = false;
                     break;
@@ -248,53 +251,53 @@ namespace JalroNia.Inventory.Transactions
             }
             for (int i = m; i < n; i++)
             {
-                if (dgvInventory.Rows[i].Cells[dcProductName.Index].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString() == "")
                     break;
-                if (dgvInventory.Rows[i].Cells[dcPrinted.Index].FormattedValue.ToString() == "" || IsSinglePrint)
+                if (dgvInventory.Rows[i].Cells[BarcodePrinted.Index].FormattedValue.ToString() == "" || IsSinglePrint)
                 {
                     int qty = 0;
 
-                    if (dgvInventory.Rows[i].Cells[dcQty.Index].FormattedValue.ToString() == "0") continue;
-                    qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[dcQty.Index].FormattedValue.ToString()));
+                    if (dgvInventory.Rows[i].Cells[StickerQty.Index].FormattedValue.ToString() == "0") continue;
+                    qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[StickerQty.Index].FormattedValue.ToString()));
 
-                    BarcodePrint.InvQty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[dcTQty.Index].FormattedValue.ToString()));
+                    BarcodePrint.InvQty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[Qty.Index].FormattedValue.ToString()));
 
                     if (qty == 0)
                     {
-                        qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[dcTQty.Index].FormattedValue.ToString()));
+                        qty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells[Qty.Index].FormattedValue.ToString()));
                     }
 
                     if (qty > 0)
                     {
-                        BarcodePrint.AutoBarCode = dgvInventory.Rows[i].Cells[dcAutoBarcode.Index].FormattedValue.ToString();
-                        BarcodePrint.MBarcode = dgvInventory.Rows[i].Cells[dc_ManualBarCode.Index].FormattedValue.ToString();
-                        BarcodePrint.ProductCode = dgvInventory.Rows[i].Cells[dcProductCode.Index].FormattedValue.ToString();
-                        BarcodePrint.ProductName = dgvInventory.Rows[i].Cells[dcProductName.Index].FormattedValue.ToString();
-                        BarcodePrint.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[dcProductID.Index].FormattedValue.ToString());
+                        BarcodePrint.AutoBarCode = dgvInventory.Rows[i].Cells[BarCode.Index].FormattedValue.ToString();
+                        BarcodePrint.MBarcode = dgvInventory.Rows[i].Cells[ManualBarcode.Index].FormattedValue.ToString();
+                        BarcodePrint.ProductCode = dgvInventory.Rows[i].Cells[PCode.Index].FormattedValue.ToString();
+                        BarcodePrint.ProductName = dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString();
+                        BarcodePrint.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[ProductID.Index].FormattedValue.ToString());
                         BarcodePrint.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescription.Index].FormattedValue.ToString();
-                        BarcodePrint.Size = dgvInventory.Rows[i].Cells[dcSize.Index].FormattedValue.ToString();
-                        BarcodePrint.PPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcPPrice.Index].FormattedValue.ToString());
-                        BarcodePrint.Cost = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcCost.Index].FormattedValue.ToString()) + Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
-                        BarcodePrint.SPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcSPrice.Index].FormattedValue.ToString());
+                        BarcodePrint.Size = dgvInventory.Rows[i].Cells[Size.Index].FormattedValue.ToString();
+                        BarcodePrint.PPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[UnitPrice.Index].FormattedValue.ToString());
+                        BarcodePrint.Cost = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[Cost.Index].FormattedValue.ToString()) + Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
+                        BarcodePrint.SPrice = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[SalesPrice.Index].FormattedValue.ToString());
                         BarcodePrint.MRP = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[MRP.Index].FormattedValue.ToString());
-                        BarcodePrint.MSP = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcMSPrice.Index].FormattedValue.ToString());
-                        BarcodePrint.VatPerc = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[dcVatPerc.Index].FormattedValue.ToString());
+                        BarcodePrint.MSP = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[MinSalePrice.Index].FormattedValue.ToString());
+                        BarcodePrint.VatPerc = Convert.ToDouble(0 + dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
 
                         BarcodePrint.SPriceWithVAT = Convert.ToDouble((BarcodePrint.SPrice + (BarcodePrint.SPrice * BarcodePrint.VatPerc / 100)).ToString(General.GetNumericFormat()));
                         BarcodePrint.SINo = (i + 1).ToString();
                         BarcodePrint.Qty = qty;
                         BarcodePrint.PartyCode = PartyCode;
-                        BarcodePrint.Unit = dgvInventory.Rows[i].Cells[dcUnit.Index].FormattedValue.ToString();
-                        BarcodePrint.Batch = dgvInventory.Rows[i].Cells[dcBatch.Index].FormattedValue.ToString();
-                        BarcodePrint.ExpDate = dgvInventory.Rows[i].Cells[dcExpDate.Index].FormattedValue.ToString();
-                        BarcodePrint.ExpDays = dgvInventory.Rows[i].Cells[dcExpDays.Index].FormattedValue.ToString();
-                        BarcodePrint.MfdDate = dgvInventory.Rows[i].Cells[dcMfdDate.Index].FormattedValue.ToString();
+                        BarcodePrint.Unit = dgvInventory.Rows[i].Cells[Unit.Index].FormattedValue.ToString();
+                        BarcodePrint.Batch = dgvInventory.Rows[i].Cells[BatchNo.Index].FormattedValue.ToString();
+                        BarcodePrint.ExpDate = dgvInventory.Rows[i].Cells[ExpDate.Index].FormattedValue.ToString();
+                        BarcodePrint.ExpDays = dgvInventory.Rows[i].Cells[ExpDays.Index].FormattedValue.ToString();
+                        BarcodePrint.MfdDate = dgvInventory.Rows[i].Cells[MfdDate.Index].FormattedValue.ToString();
 
                         BarcodePrint.VocuherNo = txtVrNumber.Text;
 
                         BarcodePrint.TransDate = dtpTransDate.Value.ToShortDateString();
                         BarcodePrint.AddLabels(qty);
-                        dgvInventory.Rows[i].Cells[dcPrinted.Index].Value = PrintedTxt;
+                        dgvInventory.Rows[i].Cells[BarcodePrinted.Index].Value = PrintedTxt;
                         isPrinted = true;
                     }
                 }

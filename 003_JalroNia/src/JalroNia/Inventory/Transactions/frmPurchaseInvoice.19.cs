@@ -29,11 +29,11 @@ namespace JalroNia.Inventory.Transactions
                 Mgn = General.Val(txtSizeMargin.Text);
                 if (Mgn > 0)
                 {
-                    Rate = General.Val(dgvInventory.CurrentRow.Cells[colRateFC.Name].Value.ToString());
+                    Rate = General.Val(dgvInventory.CurrentRow.Cells[UnitPriceFC.Name].Value.ToString());
                 }
                 else
                 {
-                    Rate = General.Val(dgvInventory.CurrentRow.Cells[colCP.Name].Value.ToString());
+                    Rate = General.Val(dgvInventory.CurrentRow.Cells[Cost.Name].Value.ToString());
                 }
                 double Diff = General.Val(txtSizeRateDiff.Text);
                 int j = 0;
@@ -85,10 +85,10 @@ namespace JalroNia.Inventory.Transactions
                                 break;
                         }
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[i].Cells[colSize.Index].Value = so;
-                        dgvSize.Rows[i].Cells[colBarcode.Index].Value = dgvInventory.CurrentRow.Cells["dgvInventoryProductCode"].Value.ToString();
+                        dgvSize.Rows[i].Cells[sizeName.Index].Value = so;
+                        dgvSize.Rows[i].Cells[colBarcode.Index].Value = dgvInventory.CurrentRow.Cells["PCode"].Value.ToString();
 
-                        dgvSize.Rows[i].Cells[colNewRate.Index].Value = TempRate.ToString();
+                        dgvSize.Rows[i].Cells[sizeRate.Index].Value = TempRate.ToString();
                         // Guards against dividing by a zero base rate.
                         if (Rate > 0)
                         {
@@ -100,7 +100,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             Com = 0;
                         }
-                        dgvSize.Rows[i].Cells[colPfmoCom.Index].Value = Com.ToString();
+                        dgvSize.Rows[i].Cells[SizeMargin.Index].Value = Com.ToString();
                         TempRate = TempRate + Diff;
                     }
                 }
@@ -111,9 +111,9 @@ namespace JalroNia.Inventory.Transactions
                     for (int i = Fm; i <= To; i = i + Stp)
                     {
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[k].Cells[colSize.Index].Value = i.ToString();
-                        dgvSize.Rows[k].Cells[colBarcode.Index].Value = dgvInventory.CurrentRow.Cells["dgvInventoryProductCode"].Value.ToString();
-                        dgvSize.Rows[k].Cells[colNewRate.Index].Value = TempRate.ToString();
+                        dgvSize.Rows[k].Cells[sizeName.Index].Value = i.ToString();
+                        dgvSize.Rows[k].Cells[colBarcode.Index].Value = dgvInventory.CurrentRow.Cells["PCode"].Value.ToString();
+                        dgvSize.Rows[k].Cells[sizeRate.Index].Value = TempRate.ToString();
                         if (Rate > 0)
                         {
                             Com = Math.Round(((TempRate / Rate) * 100) - 100, 4);
@@ -122,7 +122,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             Com = 0;
                         }
-                        dgvSize.Rows[k].Cells[colPfmoCom.Index].Value = Com.ToString();
+                        dgvSize.Rows[k].Cells[SizeMargin.Index].Value = Com.ToString();
                         TempRate = TempRate + Diff;
                         k = k + 1;
                     }
@@ -151,7 +151,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Stops at the first size row with no size, which is the grid's new-row
                     // placeholder or an unfilled row.
-                    if (dgvSize.Rows[i].Cells[colSize.Name].Value == null)
+                    if (dgvSize.Rows[i].Cells[sizeName.Name].Value == null)
                     {
                         break;
                     }
@@ -163,20 +163,20 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[u + i].Cells[j].Value = dgvInventory.Rows[(u - 1) + i].Cells[j].Value;
                     }
                     // now set new values at current row
-                    dgvInventory.Rows[u + i].Cells[dgvInventoryProductCode.Index].Value = dgvSize.Rows[i].Cells[colBarcode.Name].Value.ToString();
-                    dgvInventory.Rows[u + i].Cells[dgvInventoryProductName.Index].Value = dgvSize.Rows[i].Cells[colSize.Name].Value.ToString();
-                    dgvInventory.Rows[u + i].Cells[dgvInventoryRate.Index].Value = dgvSize.Rows[i].Cells[colNewRate.Name].Value.ToString();
+                    dgvInventory.Rows[u + i].Cells[PCode.Index].Value = dgvSize.Rows[i].Cells[colBarcode.Name].Value.ToString();
+                    dgvInventory.Rows[u + i].Cells[Product.Index].Value = dgvSize.Rows[i].Cells[sizeName.Name].Value.ToString();
+                    dgvInventory.Rows[u + i].Cells[UnitPrice.Index].Value = dgvSize.Rows[i].Cells[sizeRate.Name].Value.ToString();
                     // The rate-with-tax column receives the percentage computed in the size grid,
                     // not a taxed rate.
-                    dgvInventory.Rows[u + i].Cells[dgvInventoryRateWithTax.Index].Value = dgvSize.Rows[i].Cells[colPfmoCom.Name].Value.ToString();
+                    dgvInventory.Rows[u + i].Cells[RatePlusTax.Index].Value = dgvSize.Rows[i].Cells[SizeMargin.Name].Value.ToString();
                     // Row headers are 1-based serial numbers.
                     dgvInventory.Rows[u + i].HeaderCell.Value = (u + i + 1).ToString();
                     p = p + 1;
                 }
-                dgvInventory.Rows[u].Cells[dgvInventoryProductCode.Index].Value = dgvSize.Rows[0].Cells[colBarcode.Name].Value.ToString();
-                dgvInventory.Rows[u].Cells[dgvInventoryProductName.Index].Value = dgvSize.Rows[0].Cells[colSize.Name].Value.ToString();
-                dgvInventory.Rows[u].Cells[dgvInventoryRate.Index].Value = dgvSize.Rows[0].Cells[colNewRate.Name].Value.ToString();
-                dgvInventory.Rows[u].Cells[dgvInventoryRateWithTax.Index].Value = dgvSize.Rows[0].Cells[colPfmoCom.Name].Value.ToString();
+                dgvInventory.Rows[u].Cells[PCode.Index].Value = dgvSize.Rows[0].Cells[colBarcode.Name].Value.ToString();
+                dgvInventory.Rows[u].Cells[Product.Index].Value = dgvSize.Rows[0].Cells[sizeName.Name].Value.ToString();
+                dgvInventory.Rows[u].Cells[UnitPrice.Index].Value = dgvSize.Rows[0].Cells[sizeRate.Name].Value.ToString();
+                dgvInventory.Rows[u].Cells[RatePlusTax.Index].Value = dgvSize.Rows[0].Cells[SizeMargin.Name].Value.ToString();
 
 
                 pnlSize.Visible = false;
@@ -268,7 +268,7 @@ namespace JalroNia.Inventory.Transactions
                 // Enter acts on the column it is pressed in: product code runs the barcode lookup
                 // and jumps to the first free row, batch number opens batch entry, rate with tax
                 // converts gross to unit rate, product name opens serial entry.
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "dgvInventoryProductCode")
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "PCode")
                 {
                     btnBarcode_Click(null, null);
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.FirstFreeRow];
@@ -277,11 +277,11 @@ namespace JalroNia.Inventory.Transactions
                 {
                     ShowBatchForm();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "dgvInventoryRateWithTax")
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "RatePlusTax")
                 {
                     ChangeGrossToUnitRate();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "dgvInventoryProductName")
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Product")
                 {
                     ShowProductSerialForm();
                 }
@@ -478,7 +478,7 @@ namespace JalroNia.Inventory.Transactions
                 long wID = -1;
                 // Prefixing "0" makes an empty product code or unit read as 0, which skips the
                 // report.
-                long pID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["dgvInventoryProductCode"].Value.ToString());
+                long pID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["PCode"].Value.ToString());
                 long uID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["dgvInventoryUnitID"].Value.ToString());
                 // The warehouse filter applies only when warehouses are maintained; -1 otherwise.
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
@@ -551,7 +551,7 @@ namespace JalroNia.Inventory.Transactions
         {
             txtBatchNo.Focus();
             int row = dgvInventory.CurrentRow.Index;
-            if (Convert.ToInt64(dgvInventory.Rows[row].Cells["dgvInventoryProductCode"].Value) > 0)
+            if (Convert.ToInt64(dgvInventory.Rows[row].Cells["PCode"].Value) > 0)
             {
                 dgvInventory.Rows[row].Cells["colBatchNo"].Value = txtBatchNo.Text;
                 // The manufacture column takes the expiry picker's date and the expiry column

@@ -52,7 +52,7 @@ namespace JalroNia.Inventory.Transactions
             VOUCHERPREFIX = VouchePrefix;
             txtVrPrefix.Text = VouchePrefix;
             VOUCHERTYPE = VoucherType;
-            if (ZenbeVia.Settings.MainSettings.BusinessType != (int)Enums.BusinessTypes.Jewellery) btnSize.Visible = false;
+            if (ZenbeVia.General.Val(ZenbeVia.Settings.MainSettings.BusinessType) != (int)ZenbeVia.Settings.BusinessTypes.Jewellery) btnSize.Visible = false;
 
             chkDummyCombo.Checked = ZenbeVia.Settings.InventorySettings.LoadDummyProducts;
             FORMTYPE = FormType;
@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
             txtVrPrefix.Text = VouchePrefix;
             VOUCHERTYPE = VoucherType;
             FORMTYPE = FormType;
-            if (ZenbeVia.Settings.MainSettings.BusinessType != (int)Enums.BusinessTypes.Jewellery) btnSize.Visible = false;
+            if (ZenbeVia.General.Val(ZenbeVia.Settings.MainSettings.BusinessType) != (int)ZenbeVia.Settings.BusinessTypes.Jewellery) btnSize.Visible = false;
             chkDummyCombo.Checked = ZenbeVia.Settings.InventorySettings.LoadDummyProducts;
             SetAccLedgerType();
             btnRefresh_Click(null, null);
@@ -245,7 +245,7 @@ namespace JalroNia.Inventory.Transactions
             txtVrPrefix.Text = VouchePrefix;
             VOUCHERTYPE = "PURCHASEINVOICE";
             FORMTYPE = FormType;
-            if (ZenbeVia.Settings.MainSettings.BusinessType != (int)Enums.BusinessTypes.Jewellery) btnSize.Visible = false;
+            if (ZenbeVia.General.Val(ZenbeVia.Settings.MainSettings.BusinessType) != (int)ZenbeVia.Settings.BusinessTypes.Jewellery) btnSize.Visible = false;
             chkDummyCombo.Checked = ZenbeVia.Settings.InventorySettings.LoadDummyProducts;
             SetAccLedgerType();
             btnRefresh_Click(null, null);

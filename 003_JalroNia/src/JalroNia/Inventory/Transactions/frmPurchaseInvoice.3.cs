@@ -155,10 +155,10 @@ namespace JalroNia.Inventory.Transactions
         {
             double Qty = 0, Amt = 0, Rate = 0, ForeignAmt = 0, ForeignRate = 0;
             Rate = General.Val(dgvInventory.CurrentRow.Cells["cRate"].FormattedValue.ToString());
-            ForeignRate = General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.ForeignCurRateCol].FormattedValue.ToString());
-            Amt = General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.AmountCol].FormattedValue.ToString());
-            ForeignAmt = General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.ForeignAmtCol].FormattedValue.ToString());
-            Qty = General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.QtyCol].FormattedValue.ToString());
+            ForeignRate = General.Val(dgvInventory.CurrentRow.Cells[UnitPriceFC.Index].FormattedValue.ToString());
+            Amt = General.Val(dgvInventory.CurrentRow.Cells[Total.Index].FormattedValue.ToString());
+            ForeignAmt = General.Val(dgvInventory.CurrentRow.Cells[GrossFC.Index].FormattedValue.ToString());
+            Qty = General.Val(dgvInventory.CurrentRow.Cells[Qty.Index].FormattedValue.ToString());
             if (FORMTYPE == ApplicationConstants.InvoiceForms.ImportPurchase)
             {
                 if (ForeignAmt > 0)
@@ -172,7 +172,7 @@ namespace JalroNia.Inventory.Transactions
                         // foreign amount 250 over quantity 10 gives 25.00, and at rate 3.5 the
                         // local rate is 87.50.
                         Rate = ForeignRate * General.Val(txtExchangeRate.Text);
-                        dgvInventory.CurrentRow.Cells[dgvInventory.ForeignCurRateCol].Value = ForeignRate.ToString("0.00");
+                        dgvInventory.CurrentRow.Cells[UnitPriceFC.Index].Value = ForeignRate.ToString("0.00");
                         dgvInventory.CurrentRow.Cells["cRate"].Value = Rate.ToString("0.00");
                         CalculateRowAmount(-1);
                     }

@@ -31,7 +31,7 @@ namespace JalroNia.Inventory.Transactions
             // Batches are not created here on a synchronized client that is not the sync server
             // and uses SQLSync or DataSync.
             if (MainSettings.MaintainSynchronization && !General.IsSyncServerDB
-                && (MainSettings.SyncMethod == SyncingMethod.SQLSync || MainSettings.SyncMethod == SyncingMethod.DataSync))
+                && (MainSettings.SyncMethod == "SQLSync" || MainSettings.SyncMethod == "DataSync"))
                 return;
 
             // A branch above 1 on the sync server that uses main-branch inventory also creates no

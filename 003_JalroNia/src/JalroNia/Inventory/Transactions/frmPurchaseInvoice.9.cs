@@ -20,8 +20,8 @@ namespace JalroNia.Inventory.Transactions
             try
             {              
                DataSet dsInventory = new DataSet();
-                Transaction.InventoryTransactionMaster ITM =
-                new Transaction.InventoryTransactionMaster();
+                IxdeNex.Transaction.InventoryTransactionMaster ITM =
+                new IxdeNex.Transaction.InventoryTransactionMaster();
                 ITM.InvTransactionMasterID = InvTransMasterID;
                 
                 // A BranchID of 0 means no branch was given, so the overload without a branch is

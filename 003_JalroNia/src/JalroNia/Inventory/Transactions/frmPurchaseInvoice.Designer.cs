@@ -10,6 +10,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void InitializeComponentPart4()
         {
+            this.colBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle18 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle19 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -598,7 +599,8 @@ namespace JalroNia.Inventory.Transactions
             this.sizeName,
             this.sizeQty,
             this.sizeRate,
-            this.SizeMargin});
+            this.SizeMargin,
+            this.colBarcode});
             this.dgvSize.ControlCode = null;
             this.dgvSize.CustomeErrorText = "";
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -646,6 +648,12 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.SizeMargin.HeaderText = "Margin";
             this.SizeMargin.Name = "SizeMargin";
+            // 
+            // colBarcode
+            // 
+            this.colBarcode.HeaderText = "Code";
+            this.colBarcode.Name = "colBarcode";
+            this.colBarcode.Visible = false;
             this.SizeMargin.Width = 35;
             // 
             // txtSizeTo
@@ -1019,5 +1027,723 @@ namespace JalroNia.Inventory.Transactions
         }
 
         #endregion
+
+        private void InitializeComponentPart2()
+        {
+            this.dgvProduct.Location = new System.Drawing.Point(3, 3);
+            this.dgvProduct.Name = "dgvProduct";
+            this.dgvProduct.ReadOnly = true;
+            this.dgvProduct.Size = new System.Drawing.Size(763, 130);
+            this.dgvProduct.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProduct_CellContentClick);
+            this.dgvProduct.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProduct_KeyDown);
+            // 
+            // pnlMasters
+            // 
+            this.pnlMasters.Controls.Add(this.barcodeLabelCombo1);
+            this.pnlMasters.Controls.Add(this.btnLoadGRn);
+            this.pnlMasters.Controls.Add(this.btnPartySearch);
+            this.pnlMasters.Controls.Add(this.cbEmployee);
+            this.pnlMasters.Controls.Add(this.cbParty);
+            this.pnlMasters.Controls.Add(this.cbPartyCode);
+            this.pnlMasters.Controls.Add(this.chkInSearch);
+            this.pnlMasters.Controls.Add(this.dtpRefDate);
+            this.pnlMasters.Controls.Add(this.dtpTransDate);
+            this.pnlMasters.Controls.Add(this.label2);
+            this.pnlMasters.Controls.Add(this.label28);
+            this.pnlMasters.Controls.Add(this.label3);
+            this.pnlMasters.Controls.Add(this.label4);
+            this.pnlMasters.Controls.Add(this.label44);
+            this.pnlMasters.Controls.Add(this.label5);
+            this.pnlMasters.Controls.Add(this.label6);
+            this.pnlMasters.Controls.Add(this.label8);
+            this.pnlMasters.Controls.Add(this.lblCode);
+            this.pnlMasters.Controls.Add(this.lblParty);
+            this.pnlMasters.Controls.Add(this.lblSalesman);
+            this.pnlMasters.Controls.Add(this.pnlImport);
+            this.pnlMasters.Controls.Add(this.txtAddress);
+            this.pnlMasters.Controls.Add(this.txtAddress2);
+            this.pnlMasters.Controls.Add(this.txtGRNo);
+            this.pnlMasters.Controls.Add(this.txtPartyName);
+            this.pnlMasters.Controls.Add(this.txtRefNo);
+            this.pnlMasters.Location = new System.Drawing.Point(0, 37);
+            this.pnlMasters.Name = "pnlMasters";
+            this.pnlMasters.Size = new System.Drawing.Size(1110, 125);
+            // 
+            // tsButtons
+            // 
+            this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // pnlAmountSummary
+            // 
+            this.pnlAmountSummary.Location = new System.Drawing.Point(2, 487);
+            this.pnlAmountSummary.Name = "pnlAmountSummary";
+            this.pnlAmountSummary.Size = new System.Drawing.Size(1108, 115);
+            this.pnlAmountSummary.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlAmountSummary_Paint);
+            // 
+            // pnlMore
+            // 
+            this.pnlMore.Location = new System.Drawing.Point(300, 200);
+            this.pnlMore.Name = "pnlMore";
+            this.pnlMore.Size = new System.Drawing.Size(440, 140);
+            this.pnlMore.Visible = false;
+            // 
+            // pnlBatch
+            // 
+            this.pnlBatch.Location = new System.Drawing.Point(300, 200);
+            this.pnlBatch.Name = "pnlBatch";
+            this.pnlBatch.Size = new System.Drawing.Size(440, 80);
+            this.pnlBatch.Visible = false;
+            this.txtVrPrefix.Location = new System.Drawing.Point(8, 62);
+            this.txtVrPrefix.Size = new System.Drawing.Size(40, 21);
+            this.txtVrNumber.Location = new System.Drawing.Point(50, 62);
+            this.txtVrNumber.Size = new System.Drawing.Size(60, 21);
+            this.upDownButton1.Location = new System.Drawing.Point(112, 62);
+            this.upDownButton1.Size = new System.Drawing.Size(22, 21);
+            this.btnMore.Location = new System.Drawing.Point(1060, 140);
+            this.btnMore.Size = new System.Drawing.Size(45, 21);
+            this.lblPosted.Location = new System.Drawing.Point(900, 2);
+            this.lblPosted.Size = new System.Drawing.Size(200, 20);
+            this.updnGridScroll.Location = new System.Drawing.Point(1085, 164);
+            this.updnGridScroll.Size = new System.Drawing.Size(22, 60);
+            this.txtData.Visible = false;
+            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
+            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.txtVrNumber.TextChanged += new System.EventHandler(this.txtVrNumber_TextChanged);
+            this.txtVrNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtVrNumber_KeyUp);
+            this.upDownButton1.UpClick += this.upDownButton1_UpClick;
+            this.upDownButton1.DownClick += this.upDownButton1_DownClick;
+            this.updnGridScroll.UpClick += this.updnGridScroll_UpClick;
+            this.updnGridScroll.DownClick += this.updnGridScroll_DownClick;
+            this.btnMore.Text = "More";
+            this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
+            this.txtData.TextChanged += new System.EventHandler(this.txtData_TextChanged);
+            this.txtData.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtData_KeyDown);
+            this.txtData.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtData_KeyPress);
+        }
+
+        private void InitializeComponentPart3()
+        {
+            // 
+            // btnSave
+            // 
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "Save";
+            this.tsButtons.Items.Add(this.btnSave);
+            this.btnSave.Click += this.btnSave_Click;
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "Edit";
+            this.tsButtons.Items.Add(this.btnEdit);
+            this.btnEdit.Click += this.btnEdit_Click;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "Delete";
+            this.tsButtons.Items.Add(this.btnDelete);
+            this.btnDelete.Click += this.btnDelete_Click;
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Text = "Print";
+            this.tsButtons.Items.Add(this.btnPrint);
+            this.btnPrint.Click += this.btnPrint_Click;
+            // 
+            // btnClear
+            // 
+            this.btnClear.Name = "btnClear";
+            this.btnClear.Text = "Clear";
+            this.tsButtons.Items.Add(this.btnClear);
+            // 
+            // btnLoad
+            // 
+            this.btnLoad.Name = "btnLoad";
+            this.btnLoad.Text = "Load";
+            this.tsButtons.Items.Add(this.btnLoad);
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Text = "Refresh";
+            this.tsButtons.Items.Add(this.btnRefresh);
+            this.btnRefresh.Click += this.btnRefresh_Click;
+            // 
+            // btnRemoveLine
+            // 
+            this.btnRemoveLine.Name = "btnRemoveLine";
+            this.btnRemoveLine.Text = "Remove Line";
+            this.tsButtons.Items.Add(this.btnRemoveLine);
+            this.btnRemoveLine.Click += this.btnRemoveLine_Click;
+            // 
+            // btnBarcode
+            // 
+            this.btnBarcode.Name = "btnBarcode";
+            this.btnBarcode.Text = "Barcode";
+            this.tsButtons.Items.Add(this.btnBarcode);
+            this.btnBarcode.Click += this.btnBarcode_Click;
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Text = "Settings";
+            this.tsButtons.Items.Add(this.btnSettings);
+            this.btnSettings.Click += this.btnSettings_Click;
+            // 
+            // btnProductSumary
+            // 
+            this.btnProductSumary.Name = "btnProductSumary";
+            this.btnProductSumary.Text = "Product Sumary";
+            this.tsButtons.Items.Add(this.btnProductSumary);
+            this.btnProductSumary.Click += this.btnProductSumary_Click;
+            // 
+            // btnSwitchBTO
+            // 
+            this.btnSwitchBTO.Name = "btnSwitchBTO";
+            this.btnSwitchBTO.Text = "Switch BTO";
+            this.tsButtons.Items.Add(this.btnSwitchBTO);
+            // 
+            // tspSearch
+            // 
+            this.tspSearch.Name = "tspSearch";
+            this.tspSearch.Text = "Search";
+            this.tsButtons.Items.Add(this.tspSearch);
+            // 
+            // toolStripButton1
+            // 
+            this.toolStripButton1.Name = "toolStripButton1";
+            this.toolStripButton1.Text = "Tool Strip Button 1";
+            this.tsButtons.Items.Add(this.toolStripButton1);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "Close";
+            this.tsButtons.Items.Add(this.btnClose);
+            this.btnClose.Click += this.btnClose_Click;
+            // 
+            // MnuTempload
+            // 
+            this.MnuTempload.Name = "MnuTempload";
+            this.MnuTempload.Text = "Tempload";
+            this.btnLoad.DropDownItems.Add(this.MnuTempload);
+            // 
+            // pendingGoodsReceiptToolStripMenuItem
+            // 
+            this.pendingGoodsReceiptToolStripMenuItem.Name = "pendingGoodsReceiptToolStripMenuItem";
+            this.pendingGoodsReceiptToolStripMenuItem.Text = "Pending Goods Receipt";
+            this.btnLoad.DropDownItems.Add(this.pendingGoodsReceiptToolStripMenuItem);
+            this.pendingGoodsReceiptToolStripMenuItem.Click += this.pendingGoodsReceiptToolStripMenuItem_Click;
+            // 
+            // pendingPurchaseOrderListToolStripMenuItem
+            // 
+            this.pendingPurchaseOrderListToolStripMenuItem.Name = "pendingPurchaseOrderListToolStripMenuItem";
+            this.pendingPurchaseOrderListToolStripMenuItem.Text = "Pending Purchase Order List";
+            this.btnLoad.DropDownItems.Add(this.pendingPurchaseOrderListToolStripMenuItem);
+            this.pendingPurchaseOrderListToolStripMenuItem.Click += this.pendingPurchaseOrderListToolStripMenuItem_Click;
+            // 
+            // removeBlankRowsToolStripMenuItem
+            // 
+            this.removeBlankRowsToolStripMenuItem.Name = "removeBlankRowsToolStripMenuItem";
+            this.removeBlankRowsToolStripMenuItem.Text = "Remove Blank Rows";
+            this.btnLoad.DropDownItems.Add(this.removeBlankRowsToolStripMenuItem);
+            this.removeBlankRowsToolStripMenuItem.Click += this.removeBlankRowsToolStripMenuItem_Click;
+            // 
+            // lblGrandTotal
+            // 
+            this.lblGrandTotal.Name = "lblGrandTotal";
+            this.lblGrandTotal.Text = "Grand Total";
+            this.lblGrandTotal.Location = new System.Drawing.Point(8, 8);
+            this.lblGrandTotal.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblGrandTotal);
+            // 
+            // txtNetAmount
+            // 
+            this.txtNetAmount.Name = "txtNetAmount";
+            this.txtNetAmount.Location = new System.Drawing.Point(114, 8);
+            this.txtNetAmount.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
+            // 
+            // lblTotTax
+            // 
+            this.lblTotTax.Name = "lblTotTax";
+            this.lblTotTax.Text = "Tot Tax";
+            this.lblTotTax.Location = new System.Drawing.Point(220, 8);
+            this.lblTotTax.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblTotTax);
+            // 
+            // txtBillDiscount
+            // 
+            this.txtBillDiscount.Name = "txtBillDiscount";
+            this.txtBillDiscount.Location = new System.Drawing.Point(326, 8);
+            this.txtBillDiscount.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtBillDiscount);
+            this.txtBillDiscount.TextChanged += this.txtBillDiscount_TextChanged;
+            // 
+            // btnApplydiscountstoItems
+            // 
+            this.btnApplydiscountstoItems.Name = "btnApplydiscountstoItems";
+            this.btnApplydiscountstoItems.Text = "Applydiscountsto Items";
+            this.btnApplydiscountstoItems.Location = new System.Drawing.Point(432, 8);
+            this.btnApplydiscountstoItems.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.btnApplydiscountstoItems);
+            this.btnApplydiscountstoItems.Click += this.btnApplydiscountstoItems_Click;
+            // 
+            // chkRound
+            // 
+            this.chkRound.Name = "chkRound";
+            this.chkRound.Text = "Round";
+            this.chkRound.Location = new System.Drawing.Point(538, 8);
+            this.chkRound.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkRound);
+            // 
+            // txtRoundAmt
+            // 
+            this.txtRoundAmt.Name = "txtRoundAmt";
+            this.txtRoundAmt.Location = new System.Drawing.Point(644, 8);
+            this.txtRoundAmt.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtRoundAmt);
+            // 
+            // lnkAddAmont
+            // 
+            this.lnkAddAmont.Name = "lnkAddAmont";
+            this.lnkAddAmont.Text = "Add Amont";
+            this.lnkAddAmont.Location = new System.Drawing.Point(750, 8);
+            this.lnkAddAmont.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lnkAddAmont);
+            this.lnkAddAmont.LinkClicked += this.lnkAddAmont_LinkClicked;
+            // 
+            // txtAdditionalAmount
+            // 
+            this.txtAdditionalAmount.Name = "txtAdditionalAmount";
+            this.txtAdditionalAmount.Location = new System.Drawing.Point(856, 8);
+            this.txtAdditionalAmount.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtAdditionalAmount);
+            this.txtAdditionalAmount.TextChanged += this.txtAdditionalAmount_TextChanged;
+            // 
+            // chkCashPaid
+            // 
+            this.chkCashPaid.Name = "chkCashPaid";
+            this.chkCashPaid.Text = "Cash Paid";
+            this.chkCashPaid.Location = new System.Drawing.Point(962, 8);
+            this.chkCashPaid.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkCashPaid);
+            this.chkCashPaid.CheckedChanged += this.chkCashPaid_CheckedChanged;
+            // 
+            // txtCashPaid
+            // 
+            this.txtCashPaid.Name = "txtCashPaid";
+            this.txtCashPaid.Location = new System.Drawing.Point(8, 38);
+            this.txtCashPaid.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtCashPaid);
+            // 
+            // lblGrandTotalFC
+            // 
+            this.lblGrandTotalFC.Name = "lblGrandTotalFC";
+            this.lblGrandTotalFC.Text = "Grand Total FC";
+            this.lblGrandTotalFC.Location = new System.Drawing.Point(114, 38);
+            this.lblGrandTotalFC.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblGrandTotalFC);
+            // 
+            // lblTotFC
+            // 
+            this.lblTotFC.Name = "lblTotFC";
+            this.lblTotFC.Text = "Tot FC";
+            this.lblTotFC.Location = new System.Drawing.Point(220, 38);
+            this.lblTotFC.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblTotFC);
+            // 
+            // txtSalesmanInc
+            // 
+            this.txtSalesmanInc.Name = "txtSalesmanInc";
+            this.txtSalesmanInc.Location = new System.Drawing.Point(326, 38);
+            this.txtSalesmanInc.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtSalesmanInc);
+            this.txtSalesmanInc.KeyDown += this.txtSalesmanInc_KeyDown;
+            // 
+            // chkAutoCalculation
+            // 
+            this.chkAutoCalculation.Name = "chkAutoCalculation";
+            this.chkAutoCalculation.Text = "Auto Calculation";
+            this.chkAutoCalculation.Location = new System.Drawing.Point(432, 38);
+            this.chkAutoCalculation.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkAutoCalculation);
+            // 
+            // lblRemarks
+            // 
+            this.lblRemarks.Name = "lblRemarks";
+            this.lblRemarks.Text = "Remarks";
+            this.lblRemarks.Location = new System.Drawing.Point(538, 38);
+            this.lblRemarks.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblRemarks);
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Name = "txtRemarks";
+            this.txtRemarks.Location = new System.Drawing.Point(644, 38);
+            this.txtRemarks.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtRemarks);
+            // 
+            // lblLedgerBal
+            // 
+            this.lblLedgerBal.Name = "lblLedgerBal";
+            this.lblLedgerBal.Text = "Ledger Bal";
+            this.lblLedgerBal.Location = new System.Drawing.Point(750, 38);
+            this.lblLedgerBal.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblLedgerBal);
+            // 
+            // chkPrintAfterSave
+            // 
+            this.chkPrintAfterSave.Name = "chkPrintAfterSave";
+            this.chkPrintAfterSave.Text = "Print After Save";
+            this.chkPrintAfterSave.Location = new System.Drawing.Point(856, 38);
+            this.chkPrintAfterSave.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
+            // 
+            // chkSelectDebitAccount
+            // 
+            this.chkSelectDebitAccount.Name = "chkSelectDebitAccount";
+            this.chkSelectDebitAccount.Text = "Select Debit Account";
+            this.chkSelectDebitAccount.Location = new System.Drawing.Point(962, 38);
+            this.chkSelectDebitAccount.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkSelectDebitAccount);
+            this.chkSelectDebitAccount.CheckedChanged += this.chkSelectDebitAccount_CheckedChanged;
+            // 
+            // cbDebitLedger
+            // 
+            this.cbDebitLedger.Name = "cbDebitLedger";
+            this.cbDebitLedger.Location = new System.Drawing.Point(8, 68);
+            this.cbDebitLedger.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.cbDebitLedger);
+            // 
+            // lblWarehouse
+            // 
+            this.lblWarehouse.Name = "lblWarehouse";
+            this.lblWarehouse.Text = "Warehouse";
+            this.lblWarehouse.Location = new System.Drawing.Point(114, 68);
+            this.lblWarehouse.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblWarehouse);
+            // 
+            // cbWarehouse
+            // 
+            this.cbWarehouse.Name = "cbWarehouse";
+            this.cbWarehouse.Location = new System.Drawing.Point(220, 68);
+            this.cbWarehouse.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.cbWarehouse);
+            this.cbWarehouse.SelectedIndexChanged += this.cbWarehouse_SelectedIndexChanged;
+            // 
+            // lblCostCentre
+            // 
+            this.lblCostCentre.Name = "lblCostCentre";
+            this.lblCostCentre.Text = "Cost Centre";
+            this.lblCostCentre.Location = new System.Drawing.Point(326, 68);
+            this.lblCostCentre.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblCostCentre);
+            // 
+            // cbCostCentre
+            // 
+            this.cbCostCentre.Name = "cbCostCentre";
+            this.cbCostCentre.Location = new System.Drawing.Point(432, 68);
+            this.cbCostCentre.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.cbCostCentre);
+            // 
+            // lblProject
+            // 
+            this.lblProject.Name = "lblProject";
+            this.lblProject.Text = "Project";
+            this.lblProject.Location = new System.Drawing.Point(538, 68);
+            this.lblProject.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblProject);
+            // 
+            // cbProject
+            // 
+            this.cbProject.Name = "cbProject";
+            this.cbProject.Location = new System.Drawing.Point(644, 68);
+            this.cbProject.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.cbProject);
+            // 
+            // lblDueDate
+            // 
+            this.lblDueDate.Name = "lblDueDate";
+            this.lblDueDate.Text = "Due Date";
+            this.lblDueDate.Location = new System.Drawing.Point(750, 68);
+            this.lblDueDate.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.lblDueDate);
+            // 
+            // dtpDueDate
+            // 
+            this.dtpDueDate.Name = "dtpDueDate";
+            this.dtpDueDate.Location = new System.Drawing.Point(856, 68);
+            this.dtpDueDate.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.dtpDueDate);
+            // 
+            // txtDueDays
+            // 
+            this.txtDueDays.Name = "txtDueDays";
+            this.txtDueDays.Location = new System.Drawing.Point(962, 68);
+            this.txtDueDays.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtDueDays);
+            // 
+            // chkTemporaryVATNumber
+            // 
+            this.chkTemporaryVATNumber.Name = "chkTemporaryVATNumber";
+            this.chkTemporaryVATNumber.Text = "Temporary VATNumber";
+            this.chkTemporaryVATNumber.Location = new System.Drawing.Point(8, 98);
+            this.chkTemporaryVATNumber.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkTemporaryVATNumber);
+            this.chkTemporaryVATNumber.CheckedChanged += this.chkTemporaryVATNumber_CheckedChanged;
+            // 
+            // txtVatNumber
+            // 
+            this.txtVatNumber.Name = "txtVatNumber";
+            this.txtVatNumber.Location = new System.Drawing.Point(114, 98);
+            this.txtVatNumber.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.txtVatNumber);
+            // 
+            // chkIsLocked
+            // 
+            this.chkIsLocked.Name = "chkIsLocked";
+            this.chkIsLocked.Text = "Is Locked";
+            this.chkIsLocked.Location = new System.Drawing.Point(220, 98);
+            this.chkIsLocked.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.chkIsLocked);
+            // 
+            // cbPriceCategory
+            // 
+            this.cbPriceCategory.Name = "cbPriceCategory";
+            this.cbPriceCategory.Location = new System.Drawing.Point(326, 98);
+            this.cbPriceCategory.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
+            // 
+            // btnSize
+            // 
+            this.btnSize.Name = "btnSize";
+            this.btnSize.Text = "Size";
+            this.btnSize.Location = new System.Drawing.Point(432, 98);
+            this.btnSize.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.btnSize);
+            this.btnSize.Click += this.btnSize_Click;
+            // 
+            // btnGRNPrint
+            // 
+            this.btnGRNPrint.Name = "btnGRNPrint";
+            this.btnGRNPrint.Text = "GRNPrint";
+            this.btnGRNPrint.Location = new System.Drawing.Point(538, 98);
+            this.btnGRNPrint.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.btnGRNPrint);
+            // 
+            // btnLoadPO
+            // 
+            this.btnLoadPO.Name = "btnLoadPO";
+            this.btnLoadPO.Text = "Load PO";
+            this.btnLoadPO.Location = new System.Drawing.Point(644, 98);
+            this.btnLoadPO.Size = new System.Drawing.Size(100, 24);
+            this.pnlAmountSummary.Controls.Add(this.btnLoadPO);
+            // 
+            // txtOrderNo
+            // 
+            this.txtOrderNo.Name = "txtOrderNo";
+            this.txtOrderNo.Location = new System.Drawing.Point(8, 8);
+            this.txtOrderNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtOrderNo);
+            // 
+            // dtpOrder
+            // 
+            this.dtpOrder.Name = "dtpOrder";
+            this.dtpOrder.Location = new System.Drawing.Point(114, 8);
+            this.dtpOrder.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpOrder);
+            // 
+            // txtDeliveryNo
+            // 
+            this.txtDeliveryNo.Name = "txtDeliveryNo";
+            this.txtDeliveryNo.Location = new System.Drawing.Point(220, 8);
+            this.txtDeliveryNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtDeliveryNo);
+            // 
+            // dtpDelivery
+            // 
+            this.dtpDelivery.Name = "dtpDelivery";
+            this.dtpDelivery.Location = new System.Drawing.Point(326, 8);
+            this.dtpDelivery.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpDelivery);
+            // 
+            // txtDespatchNo
+            // 
+            this.txtDespatchNo.Name = "txtDespatchNo";
+            this.txtDespatchNo.Location = new System.Drawing.Point(432, 8);
+            this.txtDespatchNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtDespatchNo);
+            // 
+            // dtpDespatch
+            // 
+            this.dtpDespatch.Name = "dtpDespatch";
+            this.dtpDespatch.Location = new System.Drawing.Point(538, 8);
+            this.dtpDespatch.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpDespatch);
+            // 
+            // txtQuotationNo
+            // 
+            this.txtQuotationNo.Name = "txtQuotationNo";
+            this.txtQuotationNo.Location = new System.Drawing.Point(644, 8);
+            this.txtQuotationNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtQuotationNo);
+            // 
+            // dtpQuotation
+            // 
+            this.dtpQuotation.Name = "dtpQuotation";
+            this.dtpQuotation.Location = new System.Drawing.Point(750, 8);
+            this.dtpQuotation.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpQuotation);
+            // 
+            // dtpPurchase
+            // 
+            this.dtpPurchase.Name = "dtpPurchase";
+            this.dtpPurchase.Location = new System.Drawing.Point(856, 8);
+            this.dtpPurchase.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.dtpPurchase);
+            // 
+            // txtGatePassNo
+            // 
+            this.txtGatePassNo.Name = "txtGatePassNo";
+            this.txtGatePassNo.Location = new System.Drawing.Point(962, 8);
+            this.txtGatePassNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtGatePassNo);
+            // 
+            // txtPINo
+            // 
+            this.txtPINo.Name = "txtPINo";
+            this.txtPINo.Location = new System.Drawing.Point(8, 38);
+            this.txtPINo.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.txtPINo);
+            // 
+            // cbDriver
+            // 
+            this.cbDriver.Name = "cbDriver";
+            this.cbDriver.Location = new System.Drawing.Point(114, 38);
+            this.cbDriver.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.cbDriver);
+            // 
+            // cbVehicle
+            // 
+            this.cbVehicle.Name = "cbVehicle";
+            this.cbVehicle.Location = new System.Drawing.Point(220, 38);
+            this.cbVehicle.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.cbVehicle);
+            // 
+            // cbDeliveryman
+            // 
+            this.cbDeliveryman.Name = "cbDeliveryman";
+            this.cbDeliveryman.Location = new System.Drawing.Point(326, 38);
+            this.cbDeliveryman.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.cbDeliveryman);
+            // 
+            // lblpnlClose
+            // 
+            this.lblpnlClose.Name = "lblpnlClose";
+            this.lblpnlClose.Text = "Pnl Close";
+            this.lblpnlClose.Location = new System.Drawing.Point(432, 38);
+            this.lblpnlClose.Size = new System.Drawing.Size(100, 24);
+            this.pnlMore.Controls.Add(this.lblpnlClose);
+            this.lblpnlClose.Click += this.lblpnlClose_Click;
+            // 
+            // lblBatchNo
+            // 
+            this.lblBatchNo.Name = "lblBatchNo";
+            this.lblBatchNo.Text = "Batch No";
+            this.lblBatchNo.Location = new System.Drawing.Point(8, 8);
+            this.lblBatchNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.lblBatchNo);
+            // 
+            // txtBatchNo
+            // 
+            this.txtBatchNo.Name = "txtBatchNo";
+            this.txtBatchNo.Location = new System.Drawing.Point(114, 8);
+            this.txtBatchNo.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.txtBatchNo);
+            // 
+            // dtpMfr
+            // 
+            this.dtpMfr.Name = "dtpMfr";
+            this.dtpMfr.Location = new System.Drawing.Point(220, 8);
+            this.dtpMfr.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.dtpMfr);
+            // 
+            // dtpExpDate
+            // 
+            this.dtpExpDate.Name = "dtpExpDate";
+            this.dtpExpDate.Location = new System.Drawing.Point(326, 8);
+            this.dtpExpDate.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.dtpExpDate);
+            // 
+            // txtExpDays
+            // 
+            this.txtExpDays.Name = "txtExpDays";
+            this.txtExpDays.Location = new System.Drawing.Point(432, 8);
+            this.txtExpDays.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.txtExpDays);
+            // 
+            // txtMRP
+            // 
+            this.txtMRP.Name = "txtMRP";
+            this.txtMRP.Location = new System.Drawing.Point(538, 8);
+            this.txtMRP.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.txtMRP);
+            // 
+            // btnSetBatch
+            // 
+            this.btnSetBatch.Name = "btnSetBatch";
+            this.btnSetBatch.Text = "Set Batch";
+            this.btnSetBatch.Location = new System.Drawing.Point(644, 8);
+            this.btnSetBatch.Size = new System.Drawing.Size(100, 24);
+            this.pnlBatch.Controls.Add(this.btnSetBatch);
+            this.btnSetBatch.Click += this.btnSetBatch_Click;
+            // 
+            // cbProductUnits
+            // 
+            this.cbProductUnits.Name = "cbProductUnits";
+            this.cbProductUnits.Location = new System.Drawing.Point(8, 8);
+            this.cbProductUnits.Size = new System.Drawing.Size(100, 24);
+            this.cbProductUnits.Visible = false;
+            this.Controls.Add(this.cbProductUnits);
+            // 
+            // dgvProductBatches
+            // 
+            this.dgvProductBatches.Name = "dgvProductBatches";
+            this.dgvProductBatches.Location = new System.Drawing.Point(8, 8);
+            this.dgvProductBatches.Size = new System.Drawing.Size(200, 140);
+            this.dgvProductBatches.CellDoubleClick += this.dgvProductBatches_CellDoubleClick;
+            this.dgvProductBatches.CellContentClick += this.dgvProductBatches_CellContentClick;
+            this.dgvProductBatches.KeyDown += this.dgvProductBatches_KeyDown;
+            this.dgvProductBatches.Leave += this.dgvProductBatches_Leave;
+            // 
+            // cbDummyCode
+            // 
+            this.cbDummyCode.Name = "cbDummyCode";
+            this.cbDummyCode.Location = new System.Drawing.Point(214, 8);
+            this.cbDummyCode.Size = new System.Drawing.Size(100, 24);
+            this.cbDummyCode.Visible = false;
+            this.cbDummyCode.KeyDown += this.cbDummyCode_KeyDown;
+            this.cbDummyCode.Enter += this.cbDummyCode_Enter;
+            // 
+            // cbColour
+            // 
+            this.cbColour.Name = "cbColour";
+            this.cbColour.Location = new System.Drawing.Point(320, 8);
+            this.cbColour.Size = new System.Drawing.Size(100, 24);
+            this.cbColour.Visible = false;
+            // 
+            // cbWarranty
+            // 
+            this.cbWarranty.Name = "cbWarranty";
+            this.cbWarranty.Location = new System.Drawing.Point(426, 8);
+            this.cbWarranty.Size = new System.Drawing.Size(100, 24);
+            this.cbWarranty.Visible = false;
+        }
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBarcode;
     }
 }

@@ -9,6 +9,48 @@ namespace JalroNia.Inventory.Transactions
             this.lblSalesman = new ZenbeVia.Windows.Forms.Label();
             this.dtpTransDate = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.dgvInventory = new ZenbeVia.Windows.Forms.DataGridView();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RatePlusTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StockDetails = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SMCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesMan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.MinSalePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Free = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Serial = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.AdjQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ConversionFactor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.chkPrintAfterSave = new ZenbeVia.Windows.Forms.CheckBox();
             this.txtAddress = new ZenbeVia.Windows.Forms.TextBox();
             this.txtPartyName = new ZenbeVia.Windows.Forms.TextBox();
@@ -159,6 +201,265 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate.Location = new System.Drawing.Point(586, 8);
             this.dtpTransDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpTransDate);
+            // 
+            // PCode
+            // 
+            this.PCode.HeaderText = "PCode";
+            this.PCode.Name = "PCode";
+            // 
+            // BarCode
+            // 
+            this.BarCode.HeaderText = "Bar Code";
+            this.BarCode.Name = "BarCode";
+            // 
+            // ProductBatchID
+            // 
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Visible = false;
+            // 
+            // Product
+            // 
+            this.Product.HeaderText = "Product";
+            this.Product.Name = "Product";
+            // 
+            // ProductID
+            // 
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.Visible = false;
+            // 
+            // Brand
+            // 
+            this.Brand.HeaderText = "Brand";
+            this.Brand.Name = "Brand";
+            // 
+            // BrandID
+            // 
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.Visible = false;
+            // 
+            // Qty
+            // 
+            this.Qty.HeaderText = "Qty";
+            this.Qty.Name = "Qty";
+            // 
+            // Unit
+            // 
+            this.Unit.HeaderText = "Unit";
+            this.Unit.Name = "Unit";
+            // 
+            // UnitID
+            // 
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.Visible = false;
+            // 
+            // RatePlusTax
+            // 
+            this.RatePlusTax.HeaderText = "Rate Plus Tax";
+            this.RatePlusTax.Name = "RatePlusTax";
+            // 
+            // UnitPrice
+            // 
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.UnitPrice.Name = "UnitPrice";
+            // 
+            // Gross
+            // 
+            this.Gross.HeaderText = "Gross";
+            this.Gross.Name = "Gross";
+            // 
+            // DiscPerc
+            // 
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.DiscPerc.Name = "DiscPerc";
+            // 
+            // Discount
+            // 
+            this.Discount.HeaderText = "Discount";
+            this.Discount.Name = "Discount";
+            // 
+            // NetValue
+            // 
+            this.NetValue.HeaderText = "Net Value";
+            this.NetValue.Name = "NetValue";
+            // 
+            // Total
+            // 
+            this.Total.HeaderText = "Total";
+            this.Total.Name = "Total";
+            // 
+            // StockDetails
+            // 
+            this.StockDetails.HeaderText = "Stock Details";
+            this.StockDetails.Name = "StockDetails";
+            // 
+            // MBarcode
+            // 
+            this.MBarcode.HeaderText = "MBarcode";
+            this.MBarcode.Name = "MBarcode";
+            // 
+            // Margin
+            // 
+            this.Margin.HeaderText = "Margin";
+            this.Margin.Name = "Margin";
+            // 
+            // VatPerc
+            // 
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.VatPerc.Name = "VatPerc";
+            // 
+            // VatAmount
+            // 
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.VatAmount.Name = "VatAmount";
+            // 
+            // CSTPerc
+            // 
+            this.CSTPerc.HeaderText = "CSTPerc";
+            this.CSTPerc.Name = "CSTPerc";
+            // 
+            // CST
+            // 
+            this.CST.HeaderText = "CST";
+            this.CST.Name = "CST";
+            // 
+            // SalesPrice
+            // 
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.SalesPrice.Name = "SalesPrice";
+            // 
+            // Size
+            // 
+            this.Size.HeaderText = "Size";
+            this.Size.Name = "Size";
+            // 
+            // StickerQty
+            // 
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.StickerQty.Name = "StickerQty";
+            // 
+            // Cost
+            // 
+            this.Cost.HeaderText = "Cost";
+            this.Cost.Name = "Cost";
+            // 
+            // BatchCreated
+            // 
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BatchCreated.Name = "BatchCreated";
+            // 
+            // BarcodePrinted
+            // 
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            // 
+            // SMCode
+            // 
+            this.SMCode.HeaderText = "SMCode";
+            this.SMCode.Name = "SMCode";
+            this.SMCode.Visible = false;
+            // 
+            // SalesMan
+            // 
+            this.SalesMan.HeaderText = "Sales Man";
+            this.SalesMan.Name = "SalesMan";
+            // 
+            // PurchasePrice
+            // 
+            this.PurchasePrice.HeaderText = "Purchase Price";
+            this.PurchasePrice.Name = "PurchasePrice";
+            // 
+            // Stock
+            // 
+            this.Stock.HeaderText = "Stock";
+            this.Stock.Name = "Stock";
+            // 
+            // RemoveCol
+            // 
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.RemoveCol.Name = "RemoveCol";
+            // 
+            // MinSalePrice
+            // 
+            this.MinSalePrice.HeaderText = "Min Sale Price";
+            this.MinSalePrice.Name = "MinSalePrice";
+            // 
+            // Free
+            // 
+            this.Free.HeaderText = "Free";
+            this.Free.Name = "Free";
+            // 
+            // ProductDescription
+            // 
+            this.ProductDescription.HeaderText = "Product Description";
+            this.ProductDescription.Name = "ProductDescription";
+            // 
+            // Serial
+            // 
+            this.Serial.HeaderText = "Serial";
+            this.Serial.Name = "Serial";
+            // 
+            // AdjQty
+            // 
+            this.AdjQty.HeaderText = "Adj Qty";
+            this.AdjQty.Name = "AdjQty";
+            // 
+            // BatchNo
+            // 
+            this.BatchNo.HeaderText = "Batch No";
+            this.BatchNo.Name = "BatchNo";
+            // 
+            // ConversionFactor
+            // 
+            this.ConversionFactor.HeaderText = "Conversion Factor";
+            this.ConversionFactor.Name = "ConversionFactor";
+            this.ConversionFactor.Visible = false;
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.UnitID,
+            this.RatePlusTax,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.Total,
+            this.StockDetails,
+            this.MBarcode,
+            this.Margin,
+            this.VatPerc,
+            this.VatAmount,
+            this.CSTPerc,
+            this.CST,
+            this.SalesPrice,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.SMCode,
+            this.SalesMan,
+            this.PurchasePrice,
+            this.Stock,
+            this.RemoveCol,
+            this.MinSalePrice,
+            this.Free,
+            this.ProductDescription,
+            this.Serial,
+            this.AdjQty,
+            this.BatchNo,
+            this.ConversionFactor});
             this.dgvInventory.Name = "dgvInventory";
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
@@ -654,5 +955,7 @@ namespace JalroNia.Inventory.Transactions
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn ConversionFactor;
     }
 }

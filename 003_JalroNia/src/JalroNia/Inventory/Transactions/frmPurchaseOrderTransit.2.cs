@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions
             }
 
             #region CHECK CREDIT LIMIT
-            if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == true)
+            if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "Yes")
                 if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue)))
                 {
                     General.ShowMessageBox("Block on Credit limit reached!!" + "\r\n" +
@@ -55,7 +55,7 @@ namespace JalroNia.Inventory.Transactions
                 }
             // The same credit check runs a second time. It can only be reached when the first
             // check returned false, so this warning never shows.
-            if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == true)
+            if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "Yes")
                 if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue)))
                 {
                     General.ShowMessageBox("Credit limit reached!!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
@@ -119,7 +119,7 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
 
-            if (ZenbeVia.Settings.InventorySettings.ShowNegativeStockWarning == true)
+            if (ZenbeVia.Settings.InventorySettings.ShowNegativeStockWarning == "1")
             {
                 for (Int32 count = 0; count < lastrowindex; count++)
                 {
@@ -146,7 +146,7 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
 
-            if (ZenbeVia.Settings.MainSettings.ShowRateWarnings == true)
+            if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == "YES")
             {
                 for (Int32 count = 0; count < lastrowindex; count++)
                 {

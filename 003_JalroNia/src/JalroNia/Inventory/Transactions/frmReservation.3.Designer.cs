@@ -577,5 +577,387 @@ namespace JalroNia.Inventory.Transactions
             this.PerformLayout();
 
         }
+
+        private void InitializeComponentPart3()
+        {
+            this.cbSalesMan.Location = new System.Drawing.Point(70, 3);
+            this.cbSalesMan.Name = "cbSalesMan";
+            this.cbSalesMan.Size = new System.Drawing.Size(150, 21);
+            this.lblSalesman.Location = new System.Drawing.Point(5, 5);
+            this.lblSalesman.Name = "lblSalesman";
+            this.lblSalesman.Size = new System.Drawing.Size(60, 20);
+            this.lblSalesman.Text = "Salesman";
+            this.dtpTransDate.Location = new System.Drawing.Point(5, 27);
+            this.dtpTransDate.Name = "dtpTransDate";
+            this.dtpTransDate.Size = new System.Drawing.Size(140, 20);
+            this.txtMannualInvoiceNumber.Location = new System.Drawing.Point(230, 54);
+            this.txtMannualInvoiceNumber.Name = "txtMannualInvoiceNumber";
+            this.txtMannualInvoiceNumber.Size = new System.Drawing.Size(120, 20);
+            this.lblParty.Location = new System.Drawing.Point(400, 5);
+            this.lblParty.Name = "lblParty";
+            this.lblParty.Size = new System.Drawing.Size(50, 20);
+            this.lblParty.Text = "Party";
+            this.cbParty.Location = new System.Drawing.Point(453, 3);
+            this.cbParty.Name = "cbParty";
+            this.cbParty.Size = new System.Drawing.Size(290, 21);
+            this.lblPosted.Location = new System.Drawing.Point(700, 2);
+            this.lblPosted.Name = "lblPosted";
+            this.lblPosted.Size = new System.Drawing.Size(200, 20);
+            // 
+            // pnlPrivilage
+            // 
+            this.pnlPrivilage.Controls.Add(this.label11);
+            this.pnlPrivilage.Controls.Add(this.label28);
+            this.pnlPrivilage.Controls.Add(this.label38);
+            this.pnlPrivilage.Controls.Add(this.label39);
+            this.pnlPrivilage.Controls.Add(this.label40);
+            this.pnlPrivilage.Controls.Add(this.label41);
+            this.pnlPrivilage.Controls.Add(this.label9);
+            this.pnlPrivilage.Controls.Add(this.lbl);
+            this.pnlPrivilage.Controls.Add(this.txtAddPrvAmount);
+            this.pnlPrivilage.Controls.Add(this.txtCardNo);
+            this.pnlPrivilage.Controls.Add(this.txtPCardAddress);
+            this.pnlPrivilage.Controls.Add(this.txtPCardCustomer);
+            this.pnlPrivilage.Controls.Add(this.txtPCardMobileNo);
+            this.pnlPrivilage.Controls.Add(this.txtPrevOldBalance);
+            this.pnlPrivilage.Controls.Add(this.txtRedeem);
+            this.pnlPrivilage.Controls.Add(this.txtPBalance);
+            this.pnlPrivilage.Controls.Add(this.lblPrivilageClose);
+            this.pnlPrivilage.Location = new System.Drawing.Point(200, 150);
+            this.pnlPrivilage.Name = "pnlPrivilage";
+            this.pnlPrivilage.Size = new System.Drawing.Size(460, 125);
+            this.pnlPrivilage.Visible = false;
+            this.txtPBalance.Location = new System.Drawing.Point(367, 98);
+            this.txtPBalance.Name = "txtPBalance";
+            this.txtPBalance.Size = new System.Drawing.Size(73, 20);
+            this.lblPrivilageClose.Location = new System.Drawing.Point(440, 2);
+            this.lblPrivilageClose.Name = "lblPrivilageClose";
+            this.lblPrivilageClose.Size = new System.Drawing.Size(15, 15);
+            this.lblPrivilageClose.Text = "X";
+            // 
+            // dgvInventory
+            // 
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.UnitID,
+            this.RatePlusTax,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.Total,
+            this.StockDetails,
+            this.MBarcode,
+            this.Margin,
+            this.VatPerc,
+            this.VatAmount,
+            this.CSTPerc,
+            this.CST,
+            this.SalesPrice,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.SMCode,
+            this.SalesMan,
+            this.PurchasePrice,
+            this.Stock,
+            this.RemoveCol,
+            this.MinSalePrice,
+            this.Free,
+            this.ProductDescription,
+            this.Serial,
+            this.NosQty});
+            this.dgvInventory.Location = new System.Drawing.Point(5, 145);
+            this.dgvInventory.Name = "dgvInventory";
+            this.dgvInventory.Size = new System.Drawing.Size(1000, 312);
+            // 
+            // PCode
+            // 
+            this.PCode.HeaderText = "PCode";
+            this.PCode.Name = "PCode";
+            // 
+            // BarCode
+            // 
+            this.BarCode.HeaderText = "Bar Code";
+            this.BarCode.Name = "BarCode";
+            // 
+            // ProductBatchID
+            // 
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Visible = false;
+            // 
+            // Product
+            // 
+            this.Product.HeaderText = "Product";
+            this.Product.Name = "Product";
+            // 
+            // ProductID
+            // 
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.Visible = false;
+            // 
+            // Brand
+            // 
+            this.Brand.HeaderText = "Brand";
+            this.Brand.Name = "Brand";
+            // 
+            // BrandID
+            // 
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.Visible = false;
+            // 
+            // Qty
+            // 
+            this.Qty.HeaderText = "Qty";
+            this.Qty.Name = "Qty";
+            // 
+            // Unit
+            // 
+            this.Unit.HeaderText = "Unit";
+            this.Unit.Name = "Unit";
+            // 
+            // UnitID
+            // 
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.Visible = false;
+            // 
+            // RatePlusTax
+            // 
+            this.RatePlusTax.HeaderText = "Rate Plus Tax";
+            this.RatePlusTax.Name = "RatePlusTax";
+            // 
+            // UnitPrice
+            // 
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.UnitPrice.Name = "UnitPrice";
+            // 
+            // Gross
+            // 
+            this.Gross.HeaderText = "Gross";
+            this.Gross.Name = "Gross";
+            // 
+            // DiscPerc
+            // 
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.DiscPerc.Name = "DiscPerc";
+            // 
+            // Discount
+            // 
+            this.Discount.HeaderText = "Discount";
+            this.Discount.Name = "Discount";
+            // 
+            // NetValue
+            // 
+            this.NetValue.HeaderText = "Net Value";
+            this.NetValue.Name = "NetValue";
+            // 
+            // Total
+            // 
+            this.Total.HeaderText = "Total";
+            this.Total.Name = "Total";
+            // 
+            // StockDetails
+            // 
+            this.StockDetails.HeaderText = "Stock Details";
+            this.StockDetails.Name = "StockDetails";
+            // 
+            // MBarcode
+            // 
+            this.MBarcode.HeaderText = "MBarcode";
+            this.MBarcode.Name = "MBarcode";
+            // 
+            // Margin
+            // 
+            this.Margin.HeaderText = "Margin";
+            this.Margin.Name = "Margin";
+            // 
+            // VatPerc
+            // 
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.VatPerc.Name = "VatPerc";
+            // 
+            // VatAmount
+            // 
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.VatAmount.Name = "VatAmount";
+            // 
+            // CSTPerc
+            // 
+            this.CSTPerc.HeaderText = "CSTPerc";
+            this.CSTPerc.Name = "CSTPerc";
+            // 
+            // CST
+            // 
+            this.CST.HeaderText = "CST";
+            this.CST.Name = "CST";
+            // 
+            // SalesPrice
+            // 
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.SalesPrice.Name = "SalesPrice";
+            // 
+            // Size
+            // 
+            this.Size.HeaderText = "Size";
+            this.Size.Name = "Size";
+            // 
+            // StickerQty
+            // 
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.StickerQty.Name = "StickerQty";
+            // 
+            // Cost
+            // 
+            this.Cost.HeaderText = "Cost";
+            this.Cost.Name = "Cost";
+            // 
+            // BatchCreated
+            // 
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BatchCreated.Name = "BatchCreated";
+            // 
+            // BarcodePrinted
+            // 
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            // 
+            // SMCode
+            // 
+            this.SMCode.HeaderText = "SMCode";
+            this.SMCode.Name = "SMCode";
+            this.SMCode.Visible = false;
+            // 
+            // SalesMan
+            // 
+            this.SalesMan.HeaderText = "Sales Man";
+            this.SalesMan.Name = "SalesMan";
+            // 
+            // PurchasePrice
+            // 
+            this.PurchasePrice.HeaderText = "Purchase Price";
+            this.PurchasePrice.Name = "PurchasePrice";
+            // 
+            // Stock
+            // 
+            this.Stock.HeaderText = "Stock";
+            this.Stock.Name = "Stock";
+            // 
+            // RemoveCol
+            // 
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.RemoveCol.Name = "RemoveCol";
+            // 
+            // MinSalePrice
+            // 
+            this.MinSalePrice.HeaderText = "Min Sale Price";
+            this.MinSalePrice.Name = "MinSalePrice";
+            // 
+            // Free
+            // 
+            this.Free.HeaderText = "Free";
+            this.Free.Name = "Free";
+            // 
+            // ProductDescription
+            // 
+            this.ProductDescription.HeaderText = "Product Description";
+            this.ProductDescription.Name = "ProductDescription";
+            // 
+            // Serial
+            // 
+            this.Serial.HeaderText = "Serial";
+            this.Serial.Name = "Serial";
+            // 
+            // NosQty
+            // 
+            this.NosQty.HeaderText = "Nos Qty";
+            this.NosQty.Name = "NosQty";
+            // 
+            // cbDriver
+            // 
+            this.cbDriver.Name = "cbDriver";
+            this.cbDriver.Location = new System.Drawing.Point(8, 30);
+            this.cbDriver.Size = new System.Drawing.Size(100, 24);
+            // 
+            // cbDeliveryman
+            // 
+            this.cbDeliveryman.Name = "cbDeliveryman";
+            this.cbDeliveryman.Location = new System.Drawing.Point(114, 30);
+            this.cbDeliveryman.Size = new System.Drawing.Size(100, 24);
+            // 
+            // txtOrderNo
+            // 
+            this.txtOrderNo.Name = "txtOrderNo";
+            this.txtOrderNo.Location = new System.Drawing.Point(8, 60);
+            this.txtOrderNo.Size = new System.Drawing.Size(100, 24);
+            // 
+            // dtpOrder
+            // 
+            this.dtpOrder.Name = "dtpOrder";
+            this.dtpOrder.Location = new System.Drawing.Point(114, 60);
+            this.dtpOrder.Size = new System.Drawing.Size(100, 24);
+            // 
+            // txtDeliveryNo
+            // 
+            this.txtDeliveryNo.Name = "txtDeliveryNo";
+            this.txtDeliveryNo.Location = new System.Drawing.Point(8, 90);
+            this.txtDeliveryNo.Size = new System.Drawing.Size(100, 24);
+            // 
+            // dtpDelivery
+            // 
+            this.dtpDelivery.Name = "dtpDelivery";
+            this.dtpDelivery.Location = new System.Drawing.Point(114, 90);
+            this.dtpDelivery.Size = new System.Drawing.Size(100, 24);
+            // 
+            // txtDespatchNo
+            // 
+            this.txtDespatchNo.Name = "txtDespatchNo";
+            this.txtDespatchNo.Location = new System.Drawing.Point(8, 120);
+            this.txtDespatchNo.Size = new System.Drawing.Size(100, 24);
+            // 
+            // dtpDespatch
+            // 
+            this.dtpDespatch.Name = "dtpDespatch";
+            this.dtpDespatch.Location = new System.Drawing.Point(114, 120);
+            this.dtpDespatch.Size = new System.Drawing.Size(100, 24);
+            // 
+            // txtQuotationNo
+            // 
+            this.txtQuotationNo.Name = "txtQuotationNo";
+            this.txtQuotationNo.Location = new System.Drawing.Point(8, 150);
+            this.txtQuotationNo.Size = new System.Drawing.Size(100, 24);
+            // 
+            // dtpQuotation
+            // 
+            this.dtpQuotation.Name = "dtpQuotation";
+            this.dtpQuotation.Location = new System.Drawing.Point(114, 150);
+            this.dtpQuotation.Size = new System.Drawing.Size(100, 24);
+            // 
+            // dtpPurchase
+            // 
+            this.dtpPurchase.Name = "dtpPurchase";
+            this.dtpPurchase.Location = new System.Drawing.Point(8, 180);
+            this.dtpPurchase.Size = new System.Drawing.Size(100, 24);
+            // 
+            // txtPINo
+            // 
+            this.txtPINo.Name = "txtPINo";
+            this.txtPINo.Location = new System.Drawing.Point(114, 180);
+            this.txtPINo.Size = new System.Drawing.Size(100, 24);
+        }
     }
 }

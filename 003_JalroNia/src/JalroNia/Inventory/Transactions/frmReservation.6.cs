@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtFind.Rows.Count > 1)
             {
 
-                LoadBatchGridToShowMultiProducts(Convert.ToInt64(dtFind.Rows[0][Barcode.BARCODE_BARCODE_CODE].ToString()), dtFind.Rows[0][Barcode.PRODUCT_CODE].ToString() + " - " +  dtFind.Rows[0][Product.PRODUCT_NAME].ToString());
+                LoadBatchGridToShowMultiProducts(Convert.ToInt64(dtFind.Rows[0][Barcode.BARCODE_BARCODE_CODE].ToString()), dtFind.Rows[0][Barcode.PRODUCT_CODE].ToString() + " - " +  dtFind.Rows[0][IxdeNex.Transactions.Product.PRODUCT_NAME].ToString());
             }
             else if (dtFind.Rows.Count == 1)
             {
@@ -328,7 +328,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // With quantity entry on, focus moves to the next visible column after the
                     // product name, so the user can type a quantity or rate.
-                    int col = dgvInventory.GetNextVisibleColumn(TransactionColumnIndex.Rate, dgvInventory.Columns[(int)TransactionColumnIndex.Product_NAME].Index);
+                    int col = dgvInventory.GetNextVisibleColumn("R", dgvInventory.Columns[(int)TransactionColumnIndex.Product_NAME].Index);
                     if (!(col == -1))
                     {
                         dgvInventory.CurrentCell = dgvInventory[col, dgvInventory.CurrentCell.RowIndex];

@@ -66,10 +66,10 @@ namespace JalroNia.Inventory.Transactions
                     // recalculates the row amount once focus has moved on.
                     string ColumnName;
                     ColumnName = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
-                    if (ColumnName == nameof(cQty))
+                    if (ColumnName == nameof(Qty))
                     {
-                        dgvInventory.CurrentRow.Cells[nameof(cQty)].Value = "0";
-                        dgvInventory.CurrentRow.Cells[nameof(cProductName)].Value = "";
+                        dgvInventory.CurrentRow.Cells[nameof(Qty)].Value = "0";
+                        dgvInventory.CurrentRow.Cells[nameof(Product)].Value = "";
                         txtData.Text = "";
 
                         dgvInventory.FocusToNextColumn();
@@ -80,35 +80,35 @@ namespace JalroNia.Inventory.Transactions
                 {
                     string ColumnName;
                     ColumnName = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
-                    if (ColumnName == nameof(cQty))
+                    if (ColumnName == nameof(Qty))
                     {
                         // Space on the quantity column cycles the line to the product's next unit.
                         // The combo is first primed with the row's batch and current unit so that
                         // NextUnitID is computed relative to this row.
-                        cbProductUnits.ProductBatchID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(cBatchId)].Value.ToString());
-                        cbProductUnits.UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells[nameof(cUnitId)].Value.ToString());
+                        cbProductUnits.ProductBatchID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value.ToString());
+                        cbProductUnits.UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells[nameof(UnitID)].Value.ToString());
 
                         int NextUnitID = cbProductUnits.NextUnitID;
 
                         // When NextUnitID equals the current unit, the row is left untouched, so a
                         // product with a single unit does not have its rate reset.
-                        if (Convert.ToInt32(dgvInventory.CurrentRow.Cells[nameof(cUnitId)].Value.ToString()) != NextUnitID)
+                        if (Convert.ToInt32(dgvInventory.CurrentRow.Cells[nameof(UnitID)].Value.ToString()) != NextUnitID)
                         {
-                            dgvInventory.CurrentRow.Cells[nameof(cUnitId)].Value = NextUnitID;
-                            dgvInventory.CurrentRow.Cells[nameof(cUnitName)].Value = cbProductUnits.UnitName;
+                            dgvInventory.CurrentRow.Cells[nameof(UnitID)].Value = NextUnitID;
+                            dgvInventory.CurrentRow.Cells[nameof(Unit)].Value = cbProductUnits.UnitName;
                             // The rate is chosen in order of precedence. It starts from the
                             // standard unit price, a non-zero price-category price replaces it,
                             // and when LoadCustomerLastRate is on, a positive last rate for this
                             // party replaces both.
-                            dgvInventory.CurrentRow.Cells[nameof(cRate)].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
+                            dgvInventory.CurrentRow.Cells[nameof(UnitPrice)].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
 
                             double Price = 0;
                             // The price lookup reads the unit ID back from the cell written just
                             // above, so it must run after that assignment.
-                            Price = (new IxdeNex.Masters.Products()).GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(cBatchId)].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[nameof(cUnitId)].Value));
+                            Price = (new IxdeNex.Masters.Products()).GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[nameof(UnitID)].Value));
                             if (Price != 0)
                             {
-                                dgvInventory.CurrentRow.Cells[nameof(cRate)].Value = Price;
+                                dgvInventory.CurrentRow.Cells[nameof(UnitPrice)].Value = Price;
                             }
 
                             if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate == true)
@@ -117,10 +117,10 @@ namespace JalroNia.Inventory.Transactions
                                 // cbParty.SelectedValue is dereferenced here, so with no party
                                 // selected this throws and the outer catch ends the handler
                                 // silently.
-                                dRate = (new IxdeNex.Masters.Products()).GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[nameof(cBatchId)].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[nameof(cUnitId)].Value.ToString());
+                                dRate = (new IxdeNex.Masters.Products()).GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[nameof(UnitID)].Value.ToString());
                                 if (ZenbeVia.General.Val(dRate) > 0)
                                 {
-                                    dgvInventory.CurrentRow.Cells[nameof(cRate)].Value = dRate;
+                                    dgvInventory.CurrentRow.Cells[nameof(UnitPrice)].Value = dRate;
                                 }
                             }
                         }
@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                     {
-                        case nameof(cProductId):
+                        case nameof(ProductID):
                             // The typed code is stored in the cell before the lookup, so an empty
                             // entry still clears the cell and focus simply moves on.
                             dgvInventory.CurrentCell.Value = txtData.Text;
@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
                             e.SuppressKeyPress = true;
                             break;
 
-                        case nameof(cProductUPC):
+                        case nameof(BarCode):
                             dgvInventory.CurrentCell.Value = txtData.Text;
 
                             if (txtData.Text != "")
@@ -168,7 +168,7 @@ namespace JalroNia.Inventory.Transactions
                             e.Handled = true;
                             break;
 
-                        case nameof(cProductName):
+                        case nameof(Product):
                             if (dgvProduct.Visible == true)
                             {
                                 if (dgvProduct.Rows.Count > 0)
@@ -179,16 +179,16 @@ namespace JalroNia.Inventory.Transactions
                                     // With no current row in the search grid, the first match is
                                     // used. Rows.Count > 0 above guarantees that index 0 exists.
                                     if (dgvProduct.CurrentRow == null) { index = 0; } else { index = dgvProduct.CurrentRow.Index; };
-                                    ProductName = dgvProduct.Rows[index].Cells[nameof(cName)].Value.ToString();
+                                    ProductName = dgvProduct.Rows[index].Cells["Name"].Value.ToString();
                                     txtData.Text = ProductName;
-                                    dgvInventory.CurrentRow.Cells[nameof(cProductName)].Value = dgvProduct.Rows[index].Cells[nameof(cName)].Value;
-                                    dgvInventory.CurrentRow.Cells[nameof(cID)].Value = dgvProduct.Rows[index].Cells[nameof(cID)].Value;
-                                    BatchID = Convert.ToInt64(dgvProduct.Rows[index].Cells[nameof(cID)].Value);
+                                    dgvInventory.CurrentRow.Cells[nameof(Product)].Value = dgvProduct.Rows[index].Cells["Name"].Value;
+                                    dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value = dgvProduct.Rows[index].Cells["ID"].Value;
+                                    BatchID = Convert.ToInt64(dgvProduct.Rows[index].Cells["ID"].Value);
                                     LoadProductBatchGrid(BatchID);
                                     // The product name is written again after
                                     // LoadProductBatchGrid, so the chosen name is what the cell
                                     // ends up showing.
-                                    dgvInventory.CurrentRow.Cells[nameof(cProductName)].Value = ProductName;
+                                    dgvInventory.CurrentRow.Cells[nameof(Product)].Value = ProductName;
                                     // The batch panel opens only when the product has at least one
                                     // batch. Otherwise the search grid stays visible and no batch
                                     // is picked.
@@ -210,7 +210,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             break;
 
-                        case nameof(cQty):
+                        case nameof(Qty):
                             // Non-numeric input becomes 0 through Val before formatting. Quantity
                             // uses the currency format and rate uses the numeric format.
                             dgvInventory.CurrentCell.Value = General.Val(txtData.Text).ToString(General.GetCurrencyFormat());
@@ -218,19 +218,19 @@ namespace JalroNia.Inventory.Transactions
                             e.Handled = true;
                             break;
 
-                        case nameof(cRate):
+                        case nameof(UnitPrice):
                             dgvInventory.CurrentCell.Value = General.Val(txtData.Text).ToString(General.GetNumericFormat());
                             dgvInventory.FocusToNextColumn();
                             e.SuppressKeyPress = true;
                             e.Handled = true;
                             break;
 
-                        case nameof(cDiscPercent):
-                        case nameof(cDiscAmount):
+                        case nameof(DiscPerc):
+                        case nameof(Discount):
                             // From either discount column, Enter jumps to the description column
                             // when it is visible. Otherwise it goes to the first writable column
                             // of the first free row, which starts a new line.
-                            int nextRow = dgvInventory.GetNextVisibleColumn(nameof(cDescription), dgvInventory.CurrentCell.ColumnIndex);
+                            int nextRow = dgvInventory.GetNextVisibleColumn(nameof(ProductDescription), dgvInventory.CurrentCell.ColumnIndex);
                             if (nextRow != -1)
                             {
                                 dgvInventory.CurrentCell = dgvInventory[nextRow, dgvInventory.CurrentCell.RowIndex];
@@ -241,7 +241,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             break;
 
-                        case nameof(cSalesMan):
+                        case nameof(SalesMan):
                             dgvInventory.CurrentCell.Value = txtData.Text;
 
                             if (txtData.Text != "")
@@ -255,10 +255,10 @@ namespace JalroNia.Inventory.Transactions
                                 // Line-level salesman IDs are read from Tag, not from Value.
                                 if (ds.Tables[0].Rows.Count > 0)
                                 {
-                                    dgvInventory.CurrentRow.Cells[nameof(cSalesMan)].Value = ds.Tables[0].Rows[0]["EmployeeName"].ToString();
-                                    dgvInventory.CurrentRow.Cells[nameof(cSalesMan)].Tag = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
+                                    dgvInventory.CurrentRow.Cells[nameof(SalesMan)].Value = ds.Tables[0].Rows[0]["EmployeeName"].ToString();
+                                    dgvInventory.CurrentRow.Cells[nameof(SalesMan)].Tag = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
                                 }
-                                else dgvInventory.CurrentRow.Cells[nameof(cSalesMan)].Tag = cbSalesMan.SelectedValue;
+                                else dgvInventory.CurrentRow.Cells[nameof(SalesMan)].Tag = cbSalesMan.SelectedValue;
                             }
                             else
                             {
@@ -310,14 +310,14 @@ namespace JalroNia.Inventory.Transactions
                 // accept any character.
                 switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                 {
-                    case nameof(cQty):
-                    case nameof(cRate):
-                    case nameof(cPackingQty):
-                    case nameof(cGrossAmount):
-                    case nameof(cExpenseAmount):
-                    case nameof(cDiscPercent):
-                    case nameof(cDiscAmount):
-                    case nameof(cNetAmount):
+                    case nameof(Qty):
+                    case nameof(UnitPrice):
+                    case nameof(NosQty):
+                    case nameof(Gross):
+                    case nameof(Total):
+                    case nameof(DiscPerc):
+                    case nameof(Discount):
+                    case nameof(NetValue):
                         General.IsNumeric(sender, e);
                         break;
                 }
@@ -378,10 +378,10 @@ namespace JalroNia.Inventory.Transactions
                     case Keys.I:
                         if (e.Control)
                         {
-                            if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(cBatchId)].Value) > 0)
+                            if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value) > 0)
                             {
-                                long nProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(cBatchId)].Value);
-                                JalroNia.Masters.frmProductInfo frm = new JalroNia.Masters.frmProductInfo(nProductID);
+                                long nProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value);
+                                JalroNia.Inventory.Masters.frmProductInfo frm = new JalroNia.Inventory.Masters.frmProductInfo(nProductID);
                                 frm.ShowDialog();
                             }
                         }
@@ -459,9 +459,9 @@ namespace JalroNia.Inventory.Transactions
         private void chkUseBarcode_CheckedChanged(object sender, EventArgs e)
         {
             if (chkUseBarcode.Checked)
-                dgvInventory.Columns[nameof(cProductId)].DisplayIndex = dgvInventory.Columns[nameof(cProductUPC)].DisplayIndex;
+                dgvInventory.Columns[nameof(ProductID)].DisplayIndex = dgvInventory.Columns[nameof(BarCode)].DisplayIndex;
             else
-                dgvInventory.Columns[nameof(cProductId)].DisplayIndex = dgvInventory.Columns[nameof(cProductUPC)].DisplayIndex;
+                dgvInventory.Columns[nameof(ProductID)].DisplayIndex = dgvInventory.Columns[nameof(BarCode)].DisplayIndex;
         }
 
         private void txtAddress_TextChanged(object sender, EventArgs e)
@@ -489,8 +489,8 @@ namespace JalroNia.Inventory.Transactions
 
         private void chkDiscAmtReadOnly_CheckedChanged(object sender, EventArgs e)
         {
-            dgvInventory.Columns[nameof(cDiscPercent)].ReadOnly = chkDiscAmtReadOnly.Checked;
-            dgvInventory.Columns[nameof(cDiscAmount)].ReadOnly = chkDiscAmtReadOnly.Checked;
+            dgvInventory.Columns[nameof(DiscPerc)].ReadOnly = chkDiscAmtReadOnly.Checked;
+            dgvInventory.Columns[nameof(Discount)].ReadOnly = chkDiscAmtReadOnly.Checked;
         }
 
         private void cbEmployee_KeyUp(object sender, KeyEventArgs e)
@@ -507,7 +507,7 @@ namespace JalroNia.Inventory.Transactions
         private void dgvInventory_KeyUp(object sender, KeyEventArgs e)
         {
             string ColumnName = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
-            if (ColumnName != nameof(cDiscPercent) && ColumnName != nameof(cDiscAmount))
+            if (ColumnName != nameof(DiscPerc) && ColumnName != nameof(Discount))
             {
                 return;
             }
@@ -537,8 +537,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
             frmLedgerList frm = new frmLedgerList(ref cbParty);
-            frm.PartyCategory = nameof(Inventory_Customer);
-            frm.AccType = nameof(ACCCODE_Debtors);
+            frm.PartyCategory = "Inventory_Customer";
+            frm.AccType = "ACCCODE_Debtors";
             frm.ShowDialog();
 
             txtPartyName.Focus();
@@ -624,8 +624,8 @@ namespace JalroNia.Inventory.Transactions
                 long WareHouseID = -1;
                 // Prefixing "0" makes an empty cell convert to 0 instead of throwing. For example,
                 // "" becomes "0", giving 0, and "25" becomes "025", giving 25.
-                long PID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[nameof(cProductId)].Value.ToString());
-                long BID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[nameof(cBatchId)].Value.ToString());
+                long PID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[nameof(ProductID)].Value.ToString());
+                long BID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
                     WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);

@@ -30,7 +30,8 @@ namespace JalroNia.Inventory.Transactions
         private bool isEdit = false;
         private System.Windows.Forms.TextBox txtData;
         private ZenbeVia.Windows.Forms.TextBox txtDefaultQty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn SchemeDiscount;
+        private double SchemeDiscount = 0;
+        private ZenbeVia.Windows.Forms.TextBox txtDRNo;
         private ZenbeVia.Windows.Forms.CheckBox chkShowProductInfoPopus;
         private ZenbeVia.Windows.Forms.CheckBox chkShowRateBeforeTax;
         private DateTime PrevTransDate;
@@ -174,10 +175,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtOrderNo = new ZenbeVia.Windows.Forms.TextBox();
             this.dtpDelivery = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.chkPrintPreview = new ZenbeVia.Windows.Forms.CheckBox();
-            this.SchemeDiscount = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.SchemeDiscount.Name = "SchemeDiscount";
-            this.SchemeDiscount.HeaderText = "SchemeDiscount";
-            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.SchemeDiscount });
+            this.txtDRNo = new ZenbeVia.Windows.Forms.TextBox();
             System.Windows.Forms.FlowLayoutPanel flow = new System.Windows.Forms.FlowLayoutPanel();
             flow.Dock = System.Windows.Forms.DockStyle.Fill;
             flow.AutoScroll = true;
@@ -191,6 +189,8 @@ namespace JalroNia.Inventory.Transactions
             flow.Controls.Add(this.txtVrNumber);
             this.txtVrPrefix.Name = "txtVrPrefix";
             flow.Controls.Add(this.txtVrPrefix);
+            this.txtDRNo.Name = "txtDRNo";
+            flow.Controls.Add(this.txtDRNo);
             this.chkInSearch.Name = "chkInSearch";
             flow.Controls.Add(this.chkInSearch);
             this.cbWarehouse.Name = "cbWarehouse";

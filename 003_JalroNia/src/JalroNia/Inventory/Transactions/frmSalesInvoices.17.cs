@@ -24,7 +24,7 @@ namespace JalroNia.Inventory.Transactions
             long productID = 0;
             // The current row must exist. Otherwise CurrentRow is null and this throws, and no
             // handler here catches it.
-            productID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ColumnproductID.Name].Value);
+            productID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Name].Value);
             if (productID > 0)
             {
                 DataSet dsProductDetails = new DataSet();
@@ -43,12 +43,12 @@ namespace JalroNia.Inventory.Transactions
                 dgvProductUnitDetails.DataSource = dsProductDetails.Tables[0];
                 // The hidden price columns still get widths below. Setting a width does not make a
                 // column visible again.
-                dgvProductUnitDetails.Columns[colProductUnitID.Name].Visible = false;
+                dgvProductUnitDetails.Columns["ProductUnitID"].Visible = false;
                 dgvProductUnitDetails.Columns["BRDealerPrice"].Visible = false;
                 dgvProductUnitDetails.Columns["BRWholeSalePrice"].Visible = false;
                 dgvProductUnitDetails.Columns["BRPartyOnePrice"].Visible = false;
                 dgvProductUnitDetails.Columns["BRMRP"].Visible = false;
-                dgvProductUnitDetails.Columns[colUnitName.Name].Visible = false;
+                dgvProductUnitDetails.Columns["UnitName"].Visible = false;
                 dgvProductUnitDetails.Columns["BRSemiWholeSalePrice"].Visible = false;
                 dgvProductUnitDetails.Columns["UnitQty"].Width = 60; //QTY
                 dgvProductUnitDetails.Columns["BRMRP"].Width = 70; //MRP
@@ -94,7 +94,7 @@ namespace JalroNia.Inventory.Transactions
                 string currentcolumnname = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
                 // Only amount, discount, rate and quantity columns are limited to numeric input.
                 // Text columns such as the description accept any key.
-                if (currentcolumnname == ColumnAddblAmount.Name || currentcolumnname == ColumnDisc.Name || currentcolumnname == Columnec.Name || currentcolumnname == ColumnRateInclusive.Name || currentcolumnname == ColumnRate.Name || currentcolumnname == ColumnQuantity.Name)
+                if (currentcolumnname == Total.Name || currentcolumnname == Discount.Name || currentcolumnname == CSTPerc.Name || currentcolumnname == RatePlusTax.Name || currentcolumnname == UnitPrice.Name || currentcolumnname == Qty.Name)
                 {
                     ZenbeVia.General.IsNumeric(sender, e);
                 }
@@ -211,15 +211,15 @@ namespace JalroNia.Inventory.Transactions
                     case Keys.I:
                         if (e.Control)
                         {
-                            if (UserRights.HasShowRight(ColumnProductName.Name))
+                            if (UserRights.HasShowRight(Product.Name))
                             {
                                 // A zero or empty product ID means the current row has no product
                                 // yet, so no info form is shown.
-                                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[ColumnproductID.Name].Value) > 0)
+                                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Name].Value) > 0)
                                 {
-                                    Int64 ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ColumnproductID.Name].Value);
-                                    int UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells[ColumnspecialOrderItemUnitID.Name].Value);
-                                    string Name = dgvInventory.CurrentRow.Cells[ColumnProductName.Name].FormattedValue.ToString();
+                                    Int64 ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Name].Value);
+                                    int UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Name].Value);
+                                    string Name = dgvInventory.CurrentRow.Cells[Product.Name].FormattedValue.ToString();
                                     frmProductInfo frmProductInfo = new frmProductInfo(ProductID, UnitID, Name, Convert.ToInt32(cbPriceCategory.SelectedValue));
                                     frmProductInfo.UnitId = UnitID;
                                     frmProductInfo.ShowDialog();
@@ -406,7 +406,7 @@ namespace JalroNia.Inventory.Transactions
         private void dgvInventory_KeyUp(object sender, KeyEventArgs e)
         {
             string curCellColName = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
-            if (curCellColName != ColumnQuantity.Name && curCellColName != ColumnDescription.Name) return;
+            if (curCellColName != Qty.Name && curCellColName != ProductDescription.Name) return;
             if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.CurrentCell.ColumnIndex].FormattedValue.ToString()) == 0)
             {
                 dgvInventory.CustomeErrorText = "The required value column cannot contain a null value, an empty string, or a value set by the DataGridViewColumn.DefaultCellStyle.NullValue property.";

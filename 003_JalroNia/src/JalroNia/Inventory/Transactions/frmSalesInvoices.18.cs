@@ -74,7 +74,7 @@ namespace JalroNia.Inventory.Transactions
         private int Tender()
         {
             // Voucher type 2 skips the tender dialog and is always treated as tendered.
-            if (VOUCHERTYPE == 2)
+            if (VOUCHERTYPE == "2")
                 return 1;
 
 
@@ -167,7 +167,7 @@ namespace JalroNia.Inventory.Transactions
                 cbParty.SelectedValue = General.COUNTERWISECASHLEDGERID;
                 // The party box is locked except for form type 4, and unlocked again when shifts
                 // are not kept, so the lock holds only under shift control.
-                if (FORMTYPE != 4) cbParty.Enabled= false;
+                if (FORMTYPE != "4") cbParty.Enabled= false;
 
                 if (!General.IsMaintainshift)
                 {

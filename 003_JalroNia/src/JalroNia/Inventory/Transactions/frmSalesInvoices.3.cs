@@ -26,7 +26,7 @@ namespace JalroNia.Inventory.Transactions
                 // for it to match.
                 if (ProductBatchID.ToString() == dgvInventory.Rows[I].Cells[this.ProductBatchID.Name].FormattedValue.ToString())
                 {
-                    decimal CurrentQty = ZenbeVia.General.ValDecimal(dgvInventory.Rows[I].Cells[this.Quantity.Name].FormattedValue);
+                    decimal CurrentQty = ZenbeVia.General.ValDecimal(dgvInventory.Rows[I].Cells[this.Qty.Name].FormattedValue);
                     decimal AlreadyTaken = ZenbeVia.General.ValDecimal(dgvInventory.Rows[I].Cells[this.reOrderValue.Name].Tag);
                     // The quantity already taken, kept in the tag of the reorder cell, is taken
                     // off before the quantity is turned into base units, e.g. (5 - 2) * 12 = 36.
@@ -320,7 +320,7 @@ namespace JalroNia.Inventory.Transactions
                 Master.VoucherForm = FORMTYPE;
                 Master.VoucherType = VOUCHERTYPE;
                 Master.SRAmount = ZenbeVia.General.Val(txtSRAmount.Text);
-                Master.TotalGross = dgvInventory.CalculateColumnSum(this.GROSS.Name);
+                Master.TotalGross = dgvInventory.CalculateColumnSum(this.Gross.Name);
                 Master.TotalDiscount = dgvInventory.CalculateColumnSum(this.Discount.Name);
                 Master.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
                 Master.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);

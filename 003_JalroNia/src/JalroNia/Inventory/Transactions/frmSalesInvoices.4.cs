@@ -37,47 +37,47 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Rows after the first empty product cell are never saved, even when later rows
                 // hold data.
-                if (dgvInventory.Rows[i].Cells[ProductID].FormattedValue.ToString() == string.Empty)
+                if (dgvInventory.Rows[i].Cells[ProductID.Index].FormattedValue.ToString() == string.Empty)
                 {
                     break;
                 }
                 
-                ObjInvTransDet.ProductBatchID = System.Convert.ToInt64(dgvInventory.Rows[i].Cells[BatchId].Value.ToString());
-                ObjInvTransDet.ProductID = System.Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID].Value.ToString());
-                ObjInvTransDet.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Qty].FormattedValue.ToString());
+                ObjInvTransDet.ProductBatchID = System.Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Index].Value.ToString());
+                ObjInvTransDet.ProductID = System.Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Index].Value.ToString());
+                ObjInvTransDet.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Qty.Index].FormattedValue.ToString());
                 // The "0" prefix turns an empty cell into "0" so Convert.ToInt64 does not throw. A
                 // cell "12" becomes "012", which is still 12.
-                ObjInvTransDet.QtyInNumbers = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[QtyInNum].FormattedValue.ToString());
-                ObjInvTransDet.BarcodeQty = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[BarcodeQty].FormattedValue.ToString());
-                ObjInvTransDet.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Free].FormattedValue.ToString());
-                ObjInvTransDet.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[UnitPrice].FormattedValue.ToString());
+                ObjInvTransDet.QtyInNumbers = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[NosQty.Index].FormattedValue.ToString());
+                ObjInvTransDet.BarcodeQty = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[StickerQty.Index].FormattedValue.ToString());
+                ObjInvTransDet.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Free.Index].FormattedValue.ToString());
+                ObjInvTransDet.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[UnitPrice.Index].FormattedValue.ToString());
                 ObjInvTransDet.StockUpdate = AllowStockUpdate;
-                ObjInvTransDet.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RateWithTax].FormattedValue.ToString());
+                ObjInvTransDet.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Index].FormattedValue.ToString());
                 // When no tax-inclusive rate was entered, the unit price is used instead so the
                 // rate is never stored as zero.
                 if (ObjInvTransDet.RateWithTax == 0) ObjInvTransDet.RateWithTax = ObjInvTransDet.UnitPrice;
-                ObjInvTransDet.DiscountPer1 = (double.IsNaN(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Discount].FormattedValue.ToString()))) ? 0 : ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Discount].FormattedValue.ToString());
-                ObjInvTransDet.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscAmt].FormattedValue.ToString());
-                ObjInvTransDet.UnitID = System.Convert.ToInt32(dgvInventory.Rows[i].Cells[Unit].Value.ToString());
-                ObjInvTransDet.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Vat].FormattedValue.ToString());
-                ObjInvTransDet.CSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ExciseDutyPer].FormattedValue.ToString());
-                ObjInvTransDet.CSTAmt = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ExciseDutyAmt].FormattedValue.ToString());
-                ObjInvTransDet.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatAmt].FormattedValue.ToString());
-                ObjInvTransDet.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[TotalValue].FormattedValue.ToString());
-                ObjInvTransDet.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetValue].FormattedValue.ToString());
-                ObjInvTransDet.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetAmount].FormattedValue.ToString());
-                ObjInvTransDet.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescr].FormattedValue.ToString();
-                ObjInvTransDet.Color = dgvInventory.Rows[i].Cells[Colors].FormattedValue.ToString();
-                ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[PerUnitCost].FormattedValue.ToString());
+                ObjInvTransDet.DiscountPer1 = (double.IsNaN(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscPerc.Index].FormattedValue.ToString()))) ? 0 : ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscPerc.Index].FormattedValue.ToString());
+                ObjInvTransDet.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Discount.Index].FormattedValue.ToString());
+                ObjInvTransDet.UnitID = System.Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Index].Value.ToString());
+                ObjInvTransDet.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
+                ObjInvTransDet.CSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CSTPerc.Index].FormattedValue.ToString());
+                ObjInvTransDet.CSTAmt = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CST.Index].FormattedValue.ToString());
+                ObjInvTransDet.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatAmount.Index].FormattedValue.ToString());
+                ObjInvTransDet.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Gross.Index].FormattedValue.ToString());
+                ObjInvTransDet.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetValue.Index].FormattedValue.ToString());
+                ObjInvTransDet.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Total.Index].FormattedValue.ToString());
+                ObjInvTransDet.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescription.Index].FormattedValue.ToString();
+                ObjInvTransDet.Color = dgvInventory.Rows[i].Cells[Flavors.Index].FormattedValue.ToString();
+                ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cost.Index].FormattedValue.ToString());
                 // Profit is net value minus cost times quantity. For example, a net value of 500
                 // with cost 40 and quantity 10 gives 100. Free units are not counted in the cost.
                 ObjInvTransDet.TotalProfit = ObjInvTransDet.NetValue - (ObjInvTransDet.CostPerItem * ObjInvTransDet.Quantity);
-                ObjInvTransDet.Memo = dgvInventory.Rows[i].Cells[Memo].FormattedValue.ToString();
+                ObjInvTransDet.Memo = dgvInventory.Rows[i].Cells[Memo.Index].FormattedValue.ToString();
 
                 // A salesman set on the row's cell tag overrides the invoice-level salesman. A tag
                 // of 0 or empty falls back to the combo box.
-                if (System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[SalesMan].Tag) > 0)
-                    ObjInvTransDet.SalesManID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[SalesMan].Tag);
+                if (System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[SalesMan.Index].Tag) > 0)
+                    ObjInvTransDet.SalesManID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[SalesMan.Index].Tag);
                 else
                     ObjInvTransDet.SalesManID = System.Convert.ToInt64("0" + cbSalesMan.SelectedValue);
 
@@ -97,21 +97,21 @@ namespace JalroNia.Inventory.Transactions
                 {
                     try
                     {
-                        if (System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[iWHID].Tag.ToString()) > 0)
+                        if (System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[WarehouseID.Index].Tag.ToString()) > 0)
                         {
-                            ObjInvTransDet.WareHouseID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[iWHID].Tag.ToString());
+                            ObjInvTransDet.WareHouseID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[WarehouseID.Index].Tag.ToString());
                         }
                     }
                     catch (Exception eX)
                     {
                     }
                 }
-                ObjInvTransDet.OrderTransDetailID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[OrdTransDetailID].FormattedValue.ToString());
-                ObjInvTransDet.GDTransDetailID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[GDTransDetailID].FormattedValue.ToString());
-                ObjInvTransDet.RefBranchID = System.Convert.ToInt32("0" + dgvInventory.Rows[i].Cells[RefBranchID].FormattedValue.ToString());
+                ObjInvTransDet.OrderTransDetailID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[SOTransDetailsID.Index].FormattedValue.ToString());
+                ObjInvTransDet.GDTransDetailID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[GDTransDetailsID.Index].FormattedValue.ToString());
+                ObjInvTransDet.RefBranchID = System.Convert.ToInt32("0" + dgvInventory.Rows[i].Cells[RefBranchID.Index].FormattedValue.ToString());
                 ObjInvTransDet.StockUpdate = AllowStockUpdate;
-                ObjInvTransDet.NLA_StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[StdSalePrice].FormattedValue.ToString());
-                if (dgvInventory.Rows[i].Cells[MyHOLD].FormattedValue.ToString() == "Studio")
+                ObjInvTransDet.NLA_StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NLA_SalesPrice.Index].FormattedValue.ToString());
+                if (dgvInventory.Rows[i].Cells[ItemType.Index].FormattedValue.ToString() == "Studio")
                 {
                     ObjInvTransDet.InvStatus = "Studio";
                 }
@@ -122,10 +122,10 @@ namespace JalroNia.Inventory.Transactions
                 // A row whose MRP shows exactly "0.00", or whose hold cell is "KLM", is saved with
                 // status KLM and takes its MRP from the raw-material cell. This replaces the
                 // "Studio" status set just above. All other rows get an MRP of 0.
-                if ((System.Convert.ToString(dgvInventory.Rows[i].Cells[MRP].FormattedValue) == "0.00") || (System.Convert.ToString(dgvInventory.Rows[i].Cells[MyHOLD].FormattedValue) == "KLM"))
+                if ((System.Convert.ToString(dgvInventory.Rows[i].Cells[SalesPrice.Index].FormattedValue) == "0.00") || (System.Convert.ToString(dgvInventory.Rows[i].Cells[ItemType.Index].FormattedValue) == "KLM"))
                 {
                     ObjInvTransDet.InvStatus = "KLM";
-                    ObjInvTransDet.MRP = System.Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[RawMaterial].Value.ToString());
+                    ObjInvTransDet.MRP = System.Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[ActualPrice.Index].Value.ToString());
                 }
                 else
                 {
@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Kit components are saved after the kit row itself, using that row's quantity,
                 // warehouse and net amount. The component save's return value is not checked.
-                if(dgvInventory.Rows[i].Cells[MyHOLD].FormattedValue.ToString() == "KIT")
+                if(dgvInventory.Rows[i].Cells[ItemType.Index].FormattedValue.ToString() == "KIT")
                 {
                     SaveKITProductsToInvTransDetails(MasterID, ObjInvTransDet.ProductID, ObjInvTransDet.Quantity, ObjInvTransDet.WareHouseID,ObjInvTransDet.NetAmount);
                 }

@@ -155,7 +155,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             if (e.Control)
                             {
-                                if (UserRights.HasShowRight(FormCode.PROD_PRODUCT_INFORMATION))
+                                if (UserRights.HasShowRight(ZenbeVia.Constants.ccoProductInformation))
                                 {
                                     // Product information opens only for a row holding a positive
                                     // product id, and only for users with show rights on it.

@@ -179,6 +179,14 @@ namespace JalroNia.Inventory.Transactions
             this.WarehouseID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Customer_LSP = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MinSalePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNMRP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNRackNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNShelfNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNExpiryDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNOrderQuantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNKeySpecification = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNOtherSpecification = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CNEqQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlBatchUnitDetails = new ZenbeVia.Windows.Forms.Panel();
             this.dgvProductUnitDetails = new ZenbeVia.Windows.Forms.DataGridView();
             this.btnLoadSQ = new ZenbeVia.Windows.Forms.Button();
@@ -1756,7 +1764,15 @@ namespace JalroNia.Inventory.Transactions
             this.Serial,
             this.WarehouseID,
             this.Customer_LSP,
-            this.MinSalePrice});
+            this.MinSalePrice,
+            this.CNMRP,
+            this.CNRackNo,
+            this.CNShelfNo,
+            this.CNExpiryDate,
+            this.CNOrderQuantity,
+            this.CNKeySpecification,
+            this.CNOtherSpecification,
+            this.CNEqQty});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -2083,6 +2099,54 @@ namespace JalroNia.Inventory.Transactions
             this.MinSalePrice.ReadOnly = true;
             this.MinSalePrice.Visible = false;
             // 
+            // CNMRP
+            // 
+            this.CNMRP.HeaderText = "MRP";
+            this.CNMRP.Name = "CNMRP";
+            this.CNMRP.Visible = false;
+            // 
+            // CNRackNo
+            // 
+            this.CNRackNo.HeaderText = "Rack No";
+            this.CNRackNo.Name = "CNRackNo";
+            this.CNRackNo.Visible = false;
+            // 
+            // CNShelfNo
+            // 
+            this.CNShelfNo.HeaderText = "Shelf No";
+            this.CNShelfNo.Name = "CNShelfNo";
+            this.CNShelfNo.Visible = false;
+            // 
+            // CNExpiryDate
+            // 
+            this.CNExpiryDate.HeaderText = "Expiry Date";
+            this.CNExpiryDate.Name = "CNExpiryDate";
+            this.CNExpiryDate.Visible = false;
+            // 
+            // CNOrderQuantity
+            // 
+            this.CNOrderQuantity.HeaderText = "Order Quantity";
+            this.CNOrderQuantity.Name = "CNOrderQuantity";
+            this.CNOrderQuantity.Visible = false;
+            // 
+            // CNKeySpecification
+            // 
+            this.CNKeySpecification.HeaderText = "Key Specification";
+            this.CNKeySpecification.Name = "CNKeySpecification";
+            this.CNKeySpecification.Visible = false;
+            // 
+            // CNOtherSpecification
+            // 
+            this.CNOtherSpecification.HeaderText = "Other Specification";
+            this.CNOtherSpecification.Name = "CNOtherSpecification";
+            this.CNOtherSpecification.Visible = false;
+            // 
+            // CNEqQty
+            // 
+            this.CNEqQty.HeaderText = "Equivalent Qty";
+            this.CNEqQty.Name = "CNEqQty";
+            this.CNEqQty.Visible = false;
+            // 
             // pnlBatchUnitDetails
             // 
             this.pnlBatchUnitDetails.ControlCode = null;
@@ -2221,5 +2285,14 @@ namespace JalroNia.Inventory.Transactions
         }
 
         #endregion
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNMRP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNRackNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNShelfNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNExpiryDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNOrderQuantity;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNKeySpecification;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNOtherSpecification;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CNEqQty;
     }
 }

@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
                         return false;
                     }
                 }
-                if (ZenbeVia.Settings.MainSettings.ShowRateWarnings == true)
+                if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == "YES")
                 {
                     for (int i = 0; i < k; i++)
                     {
@@ -126,7 +126,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // The stock check applies only when both the negative-stock setting and the
                 // block-non-stock box are on.
-                if (ZenbeVia.Settings.InventorySettings.ShowNegativeStockWarning == true && this.chkBlockNonStockItems.Checked)
+                if (ZenbeVia.Settings.InventorySettings.ShowNegativeStockWarning == "1" && this.chkBlockNonStockItems.Checked)
                 {
                     for (int i = 0; i < k; i++)
                     {

@@ -25,9 +25,9 @@ namespace JalroNia.Inventory.Transactions
         {
             // The serial form is given paid plus free quantity, since serials are needed for every
             // unit that leaves stock.
-            int Qty = Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[ColProductQty.Name].FormattedValue.ToString())) + Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[ColFreeQty.Name].FormattedValue.ToString()));
+            int Qty = Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[Qty.Name].FormattedValue.ToString())) + Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[Free.Name].FormattedValue.ToString()));
 
-            new frmProductSerials(ref this.dgvInventory, dgvInventory.CurrentRow.Cells[ColProductCode.Name].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells[colProductName.Name].FormattedValue.ToString(), Qty, VOUCHERTYPE, InvTransMasterID);
+            new frmProductSerials(ref this.dgvInventory, dgvInventory.CurrentRow.Cells[PCode.Name].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells[Product.Name].FormattedValue.ToString(), Qty, VOUCHERTYPE, InvTransMasterID);
         }
 
         private void DeleteRow(int Row)
@@ -54,7 +54,7 @@ namespace JalroNia.Inventory.Transactions
                 // without a product code, which marks the end of the entered lines.
                 for (int counter = Row; counter < dgvInventory.Rows.Count; counter++)
                 {
-                    if (dgvInventory.Rows[counter].Cells[ColProductCode.Name].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[counter].Cells[PCode.Name].FormattedValue.ToString() == "")
                     {
                         break;
                     }

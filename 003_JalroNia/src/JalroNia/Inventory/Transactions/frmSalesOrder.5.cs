@@ -22,12 +22,12 @@ namespace JalroNia.Inventory.Transactions
                     double BarcodedItemPrice = 0;
                     // Kept apart from the cell because the weighing-scale decoders rewrite it by
                     // reference into the plain product barcode.
-                    string UpdatedCode = dgvInventory.CurrentRow.Cells[CNBarCode.Index].FormattedValue.ToString();
+                    string UpdatedCode = dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString();
                     string MrpValueForBarcode = "";
                     // The item code is sent with the barcode to the query; when the item code cell
                     // is empty the barcode is sent in both places.
-                    MrpValueForBarcode = dgvInventory.CurrentRow.Cells[CNItemCode.Index].FormattedValue.ToString();
-                    if (MrpValueForBarcode == "") MrpValueForBarcode = dgvInventory.CurrentRow.Cells[CNBarCode.Index].FormattedValue.ToString();
+                    MrpValueForBarcode = dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString();
+                    if (MrpValueForBarcode == "") MrpValueForBarcode = dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString();
                     // Stock is read from warehouse 1 unless warehouses are maintained, in which
                     // case the selected warehouse is used, with "0" prefixed so an unselected
                     // combo gives 0 instead of failing.
@@ -38,13 +38,13 @@ namespace JalroNia.Inventory.Transactions
                         // With multi-warehouse billing, a warehouse id already stored in the stock
                         // cell's Tag overrides the combo, so a line keeps the warehouse it was
                         // first billed from.
-                        if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[CNAvailableStock.Index].Tag) > 0)
+                        if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[WarehouseID.Index].Tag) > 0)
                         {
-                            StockWarehouseID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[CNAvailableStock.Index].Tag);
+                            StockWarehouseID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[WarehouseID.Index].Tag);
                         }
                     }
                     var productsDT = new System.Data.DataTable();
-                    productsDT = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[CNBarCode.Index].FormattedValue.ToString(), MrpValueForBarcode, StockWarehouseID, VOUCHERTYPE, false);
+                    productsDT = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString(), MrpValueForBarcode, StockWarehouseID, VOUCHERTYPE, false);
                     // Dropping zero-stock rows here happens before every fallback filter below, so
                     // a matching nick name, batch or serial with no stock is treated as not found.
                     if (chkBlockNonStockItems.Checked == true)
@@ -63,11 +63,11 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // The barcode is compared as a number, so leading zeros in the typed code
                         // do not matter, but a non-numeric code never matches this filter.
-                        dvProducts.RowFilter = "ProductBarCode = " + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString());
+                        dvProducts.RowFilter = "ProductBarCode = " + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString());
                     }
                     else
                     {
-                        dvProducts.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[CNItemCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString() + "'";
                     }
                     productsDT = dvProducts.ToTable();
                     // When searching by product code, the popup can take over: on no match, or on
@@ -100,7 +100,7 @@ namespace JalroNia.Inventory.Transactions
                         // Each fallback clears the filter first so it runs against the full query
                         // result, not against the previous empty filter.
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "ProductNickName = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "ProductNickName = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                         if (productsDT.Rows.Count > 0) OrderFound = true;
                     }
@@ -111,14 +111,14 @@ namespace JalroNia.Inventory.Transactions
                     if (productsDT.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "ProductMrp = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "ProductMrp = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                         if (productsDT.Rows.Count > 0) newFound = true;
                     }
                     if (productsDT.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "BatchNo = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "BatchNo = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                         if (productsDT.Rows.Count > 0) newFound = true;
                     }
@@ -128,14 +128,14 @@ namespace JalroNia.Inventory.Transactions
                     if (productsDT.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "IMEI = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "IMEI = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                         if (productsDT.Rows.Count > 0) imeiFound = true;
                     }
                     if (productsDT.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "SerialNo = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "SerialNo = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                         if (productsDT.Rows.Count > 0) imeiFound = true;
                     }
@@ -144,13 +144,13 @@ namespace JalroNia.Inventory.Transactions
                     if (productsDT.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "ExpiryDate = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "ExpiryDate = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                     }
                     if (productsDT.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = "ItemCode = '" + dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value.ToString() + "'";
+                        dvProducts.RowFilter = "ItemCode = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                         productsDT = dvProducts.ToTable();
                         // An item-code match picks the barcode or IMEI unit only when the row's
                         // own UnitID equals that unit, and only for a single row. If both are
@@ -175,7 +175,7 @@ namespace JalroNia.Inventory.Transactions
                             if (UpdatedCode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "STARTBIT02QUANTITY")
                             {
                                 ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref UpdatedCode, ref ItemScanQty, true);
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "STARTBIT02PRICE")
                             {
@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Transactions
                                 // so the line is not left at zero.
                                 if (ItemScanQty == 0)
                                     ItemScanQty = 1;
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "STARTBIT0OR1QTYELSEPRICE")
                             {
@@ -204,14 +204,14 @@ namespace JalroNia.Inventory.Transactions
                                 if (FirstDegit >= 0 & FirstDegit < 6)
                                 {
                                     ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref UpdatedCode, ref ItemScanQty, true);
-                                    dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                    dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                                 }
                                 else if (FirstDegit >= 6 & FirstDegit < 10)
                                 {
                                     ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref UpdatedCode, ref BarcodedItemPrice, true, ref ItemScanQty);
                                     if (ItemScanQty == 0)
                                         ItemScanQty = 1;
-                                    dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                    dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                                 }
                             }
                             else if (UpdatedCode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "NOSTARTBITPRICE")
@@ -219,43 +219,43 @@ namespace JalroNia.Inventory.Transactions
                                 ZenbeVia.General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref UpdatedCode, ref BarcodedItemPrice, true, ref ItemScanQty);
                                 if (ItemScanQty == 0)
                                     ItemScanQty = 1;
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length == 14 && UpdatedCode.Substring(0, 3) == "210")
                             {
                                 ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref UpdatedCode, ref ItemScanQty, false);
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length == 14 && UpdatedCode.Substring(0, 2) == "20")
                             {
                                 ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref UpdatedCode, ref BarcodedItemPrice, false, ref ItemScanQty);
                                 if (ItemScanQty == 0)
                                     ItemScanQty = 1;
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length == 13 && UpdatedCode.Substring(0, 2) == "21")
                             {
                                 ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref UpdatedCode, ref ItemScanQty, false);
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length == 13 && UpdatedCode.Substring(0, 1) == "2")
                             {
                                 ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref UpdatedCode, ref BarcodedItemPrice, false, ref ItemScanQty);
                                 if (ItemScanQty == 0)
                                     ItemScanQty = 1;
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             else if (UpdatedCode.Length > 14 && UpdatedCode.Substring(0, 2) == "24")
                             {
                                 ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref UpdatedCode, ref BarcodedItemPrice, false, ref ItemScanQty);
                                 if (ItemScanQty == 0)
                                     ItemScanQty = 1;
-                                dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = UpdatedCode;
+                                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = UpdatedCode;
                             }
                             // Re-queries with the cell value, which the decoders have by now
                             // rewritten to the plain product barcode. If nothing matched, the cell
                             // is unchanged and the query just repeats.
-                            dvProducts = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[CNBarCode.Index].FormattedValue.ToString(), MrpValueForBarcode, StockWarehouseID, VOUCHERTYPE, false).DefaultView;
+                            dvProducts = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString(), MrpValueForBarcode, StockWarehouseID, VOUCHERTYPE, false).DefaultView;
                             productsDT = dvProducts.ToTable();
                         }
                     // Last resort: the code may be the barcode of a non-default unit. Its
@@ -264,7 +264,7 @@ namespace JalroNia.Inventory.Transactions
                     bool UnitFound = false;
                     if (productsDT.Rows.Count == 0)
                     {
-                        productsDT = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[CNBarCode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                        productsDT = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
                         if (productsDT.Rows.Count == 1)
                         {
                             POrate = ZenbeVia.General.Val(productsDT.Rows[0]["UnitConversion"].ToString());
@@ -292,13 +292,13 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else if (productsDT.Rows.Count == 1)
                     {
-                        dgvInventory.CurrentRow.Cells[CNItemCode.Index].Value = productsDT.Rows[0]["ProductCode"].ToString();
-                        dgvInventory.CurrentRow.Cells[CNNickName.Index].Value = productsDT.Rows[0]["ProductName"].ToString();
-                        dgvInventory.CurrentRow.Cells[CNProductID.Index].Value = productsDT.Rows[0]["ProductID"].ToString();
-                        dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = productsDT.Rows[0]["ProductBarCode"].ToString();
-                        dgvInventory.CurrentRow.Cells[CNBatchNo.Index].Value = productsDT.Rows[0]["BatchNo"].ToString();
-                        dgvInventory.CurrentRow.Cells[CNUnit.Index].Value = productsDT.Rows[0]["UnitName"].ToString();
-                        dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value = productsDT.Rows[0]["DefaultUnit"].ToString();
+                        dgvInventory.CurrentRow.Cells[PCode.Index].Value = productsDT.Rows[0]["ProductCode"].ToString();
+                        dgvInventory.CurrentRow.Cells[Product.Index].Value = productsDT.Rows[0]["ProductName"].ToString();
+                        dgvInventory.CurrentRow.Cells[ProductID.Index].Value = productsDT.Rows[0]["ProductID"].ToString();
+                        dgvInventory.CurrentRow.Cells[BarCode.Index].Value = productsDT.Rows[0]["ProductBarCode"].ToString();
+                        dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value = productsDT.Rows[0]["BatchNo"].ToString();
+                        dgvInventory.CurrentRow.Cells[Unit.Index].Value = productsDT.Rows[0]["UnitName"].ToString();
+                        dgvInventory.CurrentRow.Cells[UnitID.Index].Value = productsDT.Rows[0]["DefaultUnit"].ToString();
                         dgvInventory.CurrentRow.Cells[CNRackNo.Index].Value = productsDT.Rows[0]["ProductRackNo"].ToString();
                         // The shelf and order-quantity cells get the stock quantity, so stock is
                         // shown to the user before any unit scaling.
@@ -309,37 +309,37 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentRow.Cells[CNOtherSpecification.Index].Value = productsDT.Rows[0]["OtherSpecification"].ToString();
                         if (ZenbeVia.Settings.InventorySettings.SetDefaultQty == true)
                         {
-                            if (dgvInventory.CurrentRow.Cells[CNQuantity.Index].FormattedValue.ToString() == "")
+                            if (dgvInventory.CurrentRow.Cells[Qty.Index].FormattedValue.ToString() == "")
                             {
-                                dgvInventory.CurrentRow.Cells[CNQuantity.Index].Value = "1";
+                                dgvInventory.CurrentRow.Cells[Qty.Index].Value = "1";
                             }
                         }
                         // A decoded scale quantity overrides both any typed quantity and the
                         // default of 1.
                         if (ItemScanQty > 0)
-                            dgvInventory.CurrentRow.Cells[CNQuantity.Index].Value = ItemScanQty.ToString();
+                            dgvInventory.CurrentRow.Cells[Qty.Index].Value = ItemScanQty.ToString();
                         dgvInventory.CurrentRow.Cells[CNMRP.Index].Value = productsDT.Rows[0]["ProductMrp"].ToString();
                         if (newFound)
                         {
-                            dgvInventory.CurrentRow.Cells[CNUnit.Index].Value = productsDT.Rows[0]["BarcodeUnitName"].ToString();
-                            dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value = productsDT.Rows[0]["BarcodeUnitID"].ToString();
+                            dgvInventory.CurrentRow.Cells[Unit.Index].Value = productsDT.Rows[0]["BarcodeUnitName"].ToString();
+                            dgvInventory.CurrentRow.Cells[UnitID.Index].Value = productsDT.Rows[0]["BarcodeUnitID"].ToString();
                             // Unit rate precedence: the barcode or IMEI unit rate is used first;
                             // if it is zero, SalesRate times the unit conversion is used instead.
                             // Example: SalesRate 10 with a conversion of 12 gives a rate of 120.
                             POrate = Convert.ToDouble(ZenbeVia.General.Val(productsDT.Rows[0]["BarcodeUnitConversion"].ToString()));
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["BarcodeUnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["BarcodeUnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                         }
 
                         if (imeiFound)
                         {
-                            dgvInventory.CurrentRow.Cells[CNUnit.Index].Value = productsDT.Rows[0]["ImeiUnitName"].ToString();
-                            dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value = productsDT.Rows[0]["ImeiUnitID"].ToString();
+                            dgvInventory.CurrentRow.Cells[Unit.Index].Value = productsDT.Rows[0]["ImeiUnitName"].ToString();
+                            dgvInventory.CurrentRow.Cells[UnitID.Index].Value = productsDT.Rows[0]["ImeiUnitID"].ToString();
                             POrate = Convert.ToDouble(ZenbeVia.General.Val(productsDT.Rows[0]["ImeiUnitConversion"].ToString()));
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["ImeiUnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["ImeiUnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                         }
                         if (UnitFound == true && ZenbeVia.General.Val(productsDT.Rows[0]["UnitRate"].ToString()) > 0)
                         {
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["UnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["UnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                         }
                         if (POrate > 0)
                         {
@@ -353,7 +353,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (POrate > 0)
                                 {
                                     double OrderQty = ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString());
-                                    dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = OrderQty * POrate;
+                                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = OrderQty * POrate;
                                 }
                         }
                         else if (imeiFound == true)
@@ -362,21 +362,21 @@ namespace JalroNia.Inventory.Transactions
                                 if (POrate > 0)
                                 {
                                     double OrderQty1 = ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString());
-                                    dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = OrderQty1 * POrate;
+                                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = OrderQty1 * POrate;
                                 }
                         }
                         else if (UnitFound == true && ZenbeVia.General.Val(productsDT.Rows[0]["UnitRate"].ToString()) > 0)
                         {
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["UnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["UnitRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                         }
                         else if (POrate > 0)
                         {
                             double POQty = ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString());
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = (POQty * POrate);
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = (POQty * POrate);
                         }
                         else
                         {
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                         }
                         // When the matched row's UnitID is not the default unit and no other unit
                         // rule applied, that unit's details are loaded. Its stored rate is used
@@ -388,19 +388,19 @@ namespace JalroNia.Inventory.Transactions
                             dtUnits = new IxdeNex.Masters.UnitofMeasures().LoadUnitDetails(productsDT.Rows[0]["BatchNo"].ToString(), productsDT.Rows[0]["UnitID"].ToString());
                             if (dtUnits.Tables[0].Rows.Count > 0)
                             {
-                                dgvInventory.CurrentRow.Cells[CNUnit.Index].Value = dtUnits.Tables[0].Rows[0]["UnitName"].ToString();
+                                dgvInventory.CurrentRow.Cells[Unit.Index].Value = dtUnits.Tables[0].Rows[0]["UnitName"].ToString();
                                 POrate = Convert.ToDouble(dtUnits.Tables[0].Rows[0]["UnitConversion"].ToString());
                             }
 
                             if (dtUnits.Tables[0].Rows.Count > 0 && Convert.ToDouble( dtUnits.Tables[0].Rows[0]["OrderQuantity"]) > 0)
                             {
-                                dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = Convert.ToDouble(dtUnits.Tables[0].Rows[0]["OrderQuantity"]).ToString(ZenbeVia.General.GetNumericFormat());
+                                dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = Convert.ToDouble(dtUnits.Tables[0].Rows[0]["OrderQuantity"]).ToString(ZenbeVia.General.GetNumericFormat());
                             }
                             else
                             {
-                                if (POrate > 0) dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = (ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString()) * POrate).ToString(ZenbeVia.General.GetNumericFormat());
+                                if (POrate > 0) dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = (ZenbeVia.General.Val(productsDT.Rows[0]["SalesRate"].ToString()) * POrate).ToString(ZenbeVia.General.GetNumericFormat());
                             }
-                            dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value = productsDT.Rows[0]["UnitID"].ToString();
+                            dgvInventory.CurrentRow.Cells[UnitID.Index].Value = productsDT.Rows[0]["UnitID"].ToString();
                             dgvInventory.CurrentRow.Cells[CNMRP.Index].Value = productsDT.Rows[0]["ProductMrp"].ToString();
                             if (POrate > 0)
                             {
@@ -413,14 +413,14 @@ namespace JalroNia.Inventory.Transactions
                         // overrides every rate set above, and its discount replaces the line
                         // discount.
                         double NewProductPriceFromPriceCategory = 0;
-                        NewProductPriceFromPriceCategory = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[CNBatchNo.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value));
+                        NewProductPriceFromPriceCategory = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Index].Value));
                         if (NewProductPriceFromPriceCategory != 0)
                         {
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = NewProductPriceFromPriceCategory;
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = NewProductPriceFromPriceCategory;
                             double CustomerDiscountPerFromPriceCategory = 0;
                            
-                            CustomerDiscountPerFromPriceCategory = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells[CNBatchNo.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value));
-                            dgvInventory.CurrentRow.Cells[CNDiscLine.Index].Value = CustomerDiscountPerFromPriceCategory;
+                            CustomerDiscountPerFromPriceCategory = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Index].Value));
+                            dgvInventory.CurrentRow.Cells[DiscPerc.Index].Value = CustomerDiscountPerFromPriceCategory;
                         }
 
                         // Runs again with the same rate so that, when schemes are on, the larger
@@ -428,9 +428,9 @@ namespace JalroNia.Inventory.Transactions
                         // overwrites the discount written just above.
                         if (NewProductPriceFromPriceCategory != 0)
                         {
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = NewProductPriceFromPriceCategory;
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = NewProductPriceFromPriceCategory;
                             double CustomerDiscountPerFromPriceCateg = 0;
-                            CustomerDiscountPerFromPriceCateg = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells[CNBatchNo.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value));
+                            CustomerDiscountPerFromPriceCateg = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Index].Value));
 
                             if (ZenbeVia.Settings.InventorySettings.MaintainSchemes == true)
                             {
@@ -441,7 +441,7 @@ namespace JalroNia.Inventory.Transactions
                                 }
                             }
 
-                            dgvInventory.CurrentRow.Cells[CNDiscLine.Index].Value = CustomerDiscountPerFromPriceCateg;
+                            dgvInventory.CurrentRow.Cells[DiscPerc.Index].Value = CustomerDiscountPerFromPriceCateg;
                         }
                         else
                         {
@@ -450,68 +450,68 @@ namespace JalroNia.Inventory.Transactions
                             if (ZenbeVia.Settings.InventorySettings.MaintainSchemes == true)
                             {
                                 LoadSchemeDiscount(Convert.ToInt64(productsDT.Rows[0]["ProductID"].ToString()));
-                                dgvInventory.CurrentRow.Cells[CNDiscLine.Index].Value = SchemeDiscount;
+                                dgvInventory.CurrentRow.Cells[DiscPerc.Index].Value = SchemeDiscount;
                             }
                         }
-                        dgvInventory.CurrentRow.Cells[CNVATPerc.Index].Value = productsDT.Rows[0]["ProductVAT"].ToString();
+                        dgvInventory.CurrentRow.Cells[VatPerc.Index].Value = productsDT.Rows[0]["ProductVAT"].ToString();
                         // For this database id, a VAT percentage carried over from an old quote
                         // replaces the product VAT.
                         if (ZenbeVia.General.DBID_VALUE == "1081" && OldQuoteVatPercentage > 0)
                         {
-                            dgvInventory.CurrentRow.Cells[CNVATPerc.Index].Value = OldQuoteVatPercentage.ToString("0.00");
+                            dgvInventory.CurrentRow.Cells[VatPerc.Index].Value = OldQuoteVatPercentage.ToString("0.00");
                         }
-                        if (dgvInventory.Columns[CNWarehouseStock.Index].Visible)
+                        if (dgvInventory.Columns[StockDetails.Index].Visible)
                         {
-                            dgvInventory.CurrentRow.Cells[CNWarehouseStock.Index].Value = new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[CNBatchNo.Index].Value.ToString(), "" + StockWarehouseID);
+                            dgvInventory.CurrentRow.Cells[StockDetails.Index].Value = new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value.ToString(), "" + StockWarehouseID);
                         }
                         // A price read from a scale barcode wins over every rate above, including
                         // the category rate.
                         if (BarcodedItemPrice > 0)
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = BarcodedItemPrice.ToString();
-                        // CNTemp holds the rate as a tax-inclusive figure; the before-tax
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = BarcodedItemPrice.ToString();
+                        // RatePlusTax holds the rate as a tax-inclusive figure; the before-tax
                         // conversion below divides it by the VAT factor.
-                        dgvInventory.CurrentRow.Cells[CNTemp.Index].Value = dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value;
+                        dgvInventory.CurrentRow.Cells[RatePlusTax.Index].Value = dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value;
                         double ProductRate = 0;
                         double lineAmt = 0;
                         // Despite its name, ProductRate holds the VAT percentage.
-                        ProductRate = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[CNVATPerc.Index].Value.ToString());
+                        ProductRate = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[VatPerc.Index].Value.ToString());
                         if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate == true)
                         {
                             // Last rate is looked up only for real customers; cash and bank
                             // ledgers are skipped. It goes into the purchase-rate column when that
                             // is visible, else into the rate. Example: last rate 100 at 5% VAT
-                            // sets CNTemp to 105.
+                            // sets RatePlusTax to 105.
                             if (new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue)) == false && new CydaVo.Masters.AccountLedgers().IsBankLedger(Convert.ToInt64(cbParty.SelectedValue)) == false)
                             {
                                 double priceLineAmt = 0;
-                                priceLineAmt = new IxdeNex.Masters.Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[CNBatchNo.Index].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[CNUnitID.Index].Value.ToString());
+                                priceLineAmt = new IxdeNex.Masters.Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[UnitID.Index].Value.ToString());
                                 if (ZenbeVia.General.Val(priceLineAmt) > 0)
                                 {
-                                    if (dgvInventory.Columns[CNPurchaseRate.Index].Visible)
+                                    if (dgvInventory.Columns[PurchasePrice.Index].Visible)
                                     {
-                                        dgvInventory.CurrentRow.Cells[CNPurchaseRate.Index].Value = priceLineAmt;
+                                        dgvInventory.CurrentRow.Cells[PurchasePrice.Index].Value = priceLineAmt;
                                     }
                                     else
                                     {
-                                        dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = priceLineAmt;
+                                        dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = priceLineAmt;
                                     }
-                                    dgvInventory.CurrentRow.Cells[CNTemp.Index].Value = ZenbeVia.General.Round(priceLineAmt * (1 + ProductRate / 100));
+                                    dgvInventory.CurrentRow.Cells[RatePlusTax.Index].Value = ZenbeVia.General.Round(priceLineAmt * (1 + ProductRate / 100));
                                 }
                             }
                         }
 
-                        // Converts the tax-inclusive CNTemp back to a pre-tax rate. Example: 105
+                        // Converts the tax-inclusive RatePlusTax back to a pre-tax rate. Example: 105
                         // at 5% VAT gives 100. The rate cell is therefore overwritten even when no
                         // last rate was found.
                         if (ProductRate > 0 && chkShowRateBeforeTax.Checked == true)
                         {
-                            lineAmt = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[CNTemp.Index].Value.ToString()) / (1 + ProductRate / 100);
-                            dgvInventory.CurrentRow.Cells[CNProductRate.Index].Value = ZenbeVia.General.GetFormattedValue(lineAmt);
+                            lineAmt = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[RatePlusTax.Index].Value.ToString()) / (1 + ProductRate / 100);
+                            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = ZenbeVia.General.GetFormattedValue(lineAmt);
                         }
                         dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
                         // Moves to the next visible column after the name, or to the first
                         // writable cell of the next row when there is none.
-                        int NextColumnNumber = dgvInventory.GetNextVisibleColumn("SrNo", dgvInventory.Columns[CNNickName.Name].Index);
+                        int NextColumnNumber = dgvInventory.GetNextVisibleColumn("SrNo", dgvInventory.Columns[Product.Name].Index);
                         if (!(NextColumnNumber == -1))
                         {
                             dgvInventory.CurrentCell = dgvInventory[NextColumnNumber, dgvInventory.CurrentCell.RowIndex];
@@ -543,15 +543,15 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else if (productsDT.Rows.Count == 0)
                     {
-                        dgvInventory.CurrentRow.Cells[CNBarCode.Index].Value = "";
-                        dgvInventory.CurrentRow.Cells[CNItemCode.Index].Value = "";
+                        dgvInventory.CurrentRow.Cells[BarCode.Index].Value = "";
+                        dgvInventory.CurrentRow.Cells[PCode.Index].Value = "";
                         if (!UseProductCode)
                         {
-                            dgvInventory.CurrentCell = dgvInventory[CNNickName.Index, dgvInventory.CurrentCell.RowIndex];
+                            dgvInventory.CurrentCell = dgvInventory[Product.Index, dgvInventory.CurrentCell.RowIndex];
                         }
                         else
                         {
-                            dgvInventory.CurrentCell = dgvInventory[CNBarCode.Index, dgvInventory.CurrentCell.RowIndex];
+                            dgvInventory.CurrentCell = dgvInventory[BarCode.Index, dgvInventory.CurrentCell.RowIndex];
                         }
                     }
                 }

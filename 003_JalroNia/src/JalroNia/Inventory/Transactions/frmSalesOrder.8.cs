@@ -20,8 +20,8 @@ namespace JalroNia.Inventory.Transactions
         if (dgvProduct.Rows.Count > 0)
         {
           long iProductID = 0;
-          iProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[gcProductID.Index].Value);
-          txtData.Text = dgvProduct.CurrentRow.Cells[gcDescription.Index].Value.ToString();
+          iProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ID"].Value);
+          txtData.Text = dgvProduct.CurrentRow.Cells["ProductName"].Value.ToString();
           LoadProductBatchGrid(iProductID);
           // The batch panel replaces the product grid only when the product has batches; otherwise
           // the product grid stays shown and focused.

@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // The sales return screen is opened non-modally, so this screen stays usable while it
             // is open.
-            frmSalesReturns objfrmInvTransaction = new frmSalesReturns(200, "", "", Convert.ToInt32(frmSalesReceiptsGarrirel.STYLE), "");
+            frmSalesReturns objfrmInvTransaction = new frmSalesReturns("SR", "", "", "Sales Return", "");
             objfrmInvTransaction.Show();
         }
 
@@ -144,7 +144,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPayments_Click(object sender, EventArgs e)
         {
-            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(118, "", "", 2, 160, 132);
+            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(VoucherType.Payment, "", "", VoucherType.Payment, "Payment", "Cr");
             objfrmAccTransaction.Show();
         }
 
@@ -156,7 +156,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnReceipt_Click(object sender, EventArgs e)
         {
-            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(119, "", "", 3, 163, 146);
+            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(VoucherType.Receipt, "", "", VoucherType.Receipt, "Receipt", "Dr");
             objfrmAccTransaction.Show();
         }
 

@@ -32,7 +32,7 @@ namespace JalroNia.Inventory.Transactions
                                                           };
 
             DataSet DS = new DataSet();
-            DS = DB.ExecuteQuery_SP((int)Operations.Restaurant_SalesOrderMasterbyIDForSales, values);
+            DS = DB.ExecuteQuery_SP(Operations.Restaurant_SalesOrderMasterbyIDForSales, values);
 
             // With no header row, nothing is saved and 0 is returned.
             if (DS.Tables[0].Rows.Count > 0)
@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
                     IM.SalesManIncentive = 0;
                     // The voucher number is always stored as 2, whatever the order's own
                     // TransNumber is. TransNumber is kept separately as OrderNumber.
-                    IM.VoucherNumber = 2;
+                    IM.VoucherNumber = "2";
                     IM.VoucherPrefix = DS.Tables[0].Rows[0]["TransPrefix"].ToString();
                     IM.VoucherForm = Settings.MainSettings.MaintainTaxes ? "forms3or6and10" : "";
                     IM.VoucherType = "Sales";
@@ -220,7 +220,7 @@ namespace JalroNia.Inventory.Transactions
                                                           };
 
             DataSet DS = new DataSet();
-            DS = DB.ExecuteQuery_SP((int)Operations.Restaurant_SOTransDetailsbyIDForSales, values);
+            DS = DB.ExecuteQuery_SP(Operations.Restaurant_SOTransDetailsbyIDForSales, values);
 
             long Result = 0;
             IxdeNex.Transaction.InventoryTransactionsDetails ITD = new IxdeNex.Transaction.InventoryTransactionsDetails();

@@ -317,7 +317,7 @@ namespace JalroNia.Inventory.Transactions
                 // The log text names the design string where a voucher number is expected, and
                 // leaves the branch empty.
                 string activityDet = "Printed Voucher No : " + designType + " with Design Type : " + FORMTYPE + " BranchID : ";
-                General.SaveUserActions(activityDet);
+                General.SaveUserActions(activityDet, "Print", FormCode);
             }
             catch (Exception eX)
             {

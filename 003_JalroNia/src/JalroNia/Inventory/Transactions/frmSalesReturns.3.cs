@@ -118,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
             // ClearControls also clears the invoice number box, so the typed number is saved first
             // and put back afterwards.
             string curVrNo = txtSalesInvoiceNumber.Text;
-            ClearControls(DoNotClearVoucherSetting: false);
+            ClearControls(LoadNextVrNo: true);
             txtSalesInvoiceNumber.Text = curVrNo;
             dgvInventory.ClearGridView();
             System.Data.DataSet dsSrTrans = new System.Data.DataSet();
@@ -128,7 +128,7 @@ namespace JalroNia.Inventory.Transactions
             srTrans.VoucherType = "SALESINV";
             srTrans.VoucherForm = FORMTYPE;
             // The action log joins the sales invoice prefix with the return voucher number.
-            General.SaveUserActions("Load:" + VOUCHERTYPE + ":" + FORMTYPE + ":" + txtSIPrefix.Text + txtVrNumber.Text, DateTime.UtcNow.ToUniversalTime(), Session.UserID, txtVrPrefix.Text + txtVrNumber.Text);
+            General.SaveUserActions("Load:" + VOUCHERTYPE + ":" + FORMTYPE + ":" + txtSIPrefix.Text + txtVrNumber.Text, "Load", FormCode, txtVrPrefix.Text + txtVrNumber.Text);
             dsSrTrans = srTrans.LoadInvTransactionMasterByVouchNo(false);
           
 
@@ -409,7 +409,7 @@ namespace JalroNia.Inventory.Transactions
         private void frmInvTransaction_Load(object sender, EventArgs e)
         {
             Initialize();
-            General.SaveUserActions("Open:FRMSALESINVRET", DateTime.UtcNow.ToUniversalTime(), Session.UserID, txtVrPrefix.Text + txtVrNumber.Text);
+            General.SaveUserActions("Open:FRMSALESINVRET", "Open", FormCode, txtVrPrefix.Text + txtVrNumber.Text);
             // In-search is turned off when batches are not kept separate.
             if (Settings.InventorySettings.BatchCriteria != "IS_SEPERATE") chkInSearch.Checked = false;
             SetInsearchOption();

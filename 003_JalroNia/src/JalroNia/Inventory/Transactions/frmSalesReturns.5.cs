@@ -166,19 +166,19 @@ namespace JalroNia.Inventory.Transactions
             // and only when nothing matched by any column. The decoded barcode then replaces the
             // cell value, so the product lookup is repeated with it.
             if (dtblProducts.Rows.Count == 0 && !bProductFoundByBarcode
-                && (ZenbeVia.Settings.MainSettings.BusinessType == (Int32)ZenbeVia.Settings.BusinessTypes.Grocery
-                || ZenbeVia.Settings.MainSettings.BusinessType == (Int32)ZenbeVia.Settings.BusinessTypes.Pharmacy
+                && (ZenbeVia.General.Val(ZenbeVia.Settings.MainSettings.BusinessType) == (Int32)ZenbeVia.Settings.BusinessTypes.Grocery
+                || ZenbeVia.General.Val(ZenbeVia.Settings.MainSettings.BusinessType) == (Int32)ZenbeVia.Settings.BusinessTypes.Pharmacy
                 ))
             {
                 // The configured scale format is checked first. The fixed-prefix rules below
                 // ("209", "21", "27", "0") are reached only when no configured 13-digit format
                 // applies.
-                if (sMainBarcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Prefix2Digit)
+                if (sMainBarcode.Length == 13 && ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType) == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Prefix2Digit)
                 {
                     ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref sMainBarcode, ref dWeighingScaleQty, true);
                     dgvInventory.CurrentRow.Cells[dgvInvBarCode.Name].Value = sMainBarcode;
                 }
-                else if (sMainBarcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Prefix2DigitPrice)
+                else if (sMainBarcode.Length == 13 && ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType) == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Prefix2DigitPrice)
                 {
                     ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref sMainBarcode, ref dWeighingScalePrice, true, ref dWeighingScaleQty);
                     // A price-embedded barcode may carry no quantity. Forcing 1 keeps the line
@@ -186,7 +186,7 @@ namespace JalroNia.Inventory.Transactions
                     if (dWeighingScaleQty == 0) dWeighingScaleQty = 1;
                     dgvInventory.CurrentRow.Cells[dgvInvBarCode.Name].Value = sMainBarcode;
                 }
-                else if (sMainBarcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Auto)
+                else if (sMainBarcode.Length == 13 && ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType) == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Auto)
                 {
                     int iBarcodeType = 0;
                     try
@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
                     }
 
                 }
-                else if (sMainBarcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == (int)ZenbeVia.Settings.WeighingBarcodeTypes.WithoutStartBit)
+                else if (sMainBarcode.Length == 13 && ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType) == (int)ZenbeVia.Settings.WeighingBarcodeTypes.WithoutStartBit)
                 {
                     ZenbeVia.General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref sMainBarcode, ref dWeighingScalePrice, true, ref dWeighingScaleQty);
                     if (dWeighingScaleQty == 0) dWeighingScaleQty = 1;
@@ -522,7 +522,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // The product discount is shown as the margin only in invoice mode; in other modes
                 // the margin is zero.
-                if (FORMTYPE == (int)FormTypes.InvoiceMode)
+                if (FORMTYPE == ZenbeVia.FormTypes.InvoiceMode)
                 {
                     dgvInventory.CurrentRow.Cells[dgvInvMargin.Name].Value = Convert.ToDouble(dtblProducts.Rows[0]["ProductDiscount"]).ToString(ZenbeVia.General.GetNumericFormat());
                 }
@@ -563,7 +563,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // The cursor moves to the first visible column after Name. If there is none, it
                 // moves to the first writable column of the next row.
-                int NextColumIndex = dgvInventory.GetNextVisibleColumn(0, dgvInvName.Index);
+                int NextColumIndex = dgvInventory.GetNextVisibleColumn("R", dgvInvName.Index);
                 if (NextColumIndex != -1)
                 {
                     dgvInventory.CurrentCell = dgvInventory[NextColumIndex, dgvInventory.CurrentCell.RowIndex];

@@ -363,7 +363,7 @@ namespace JalroNia.Inventory.Transactions
                     // The check compares against PrevTransDate, the stored date, so a voucher
                     // dated on or before the closed date cannot be deleted even if the date on
                     // screen is changed.
-                    if (new InvAccTransactions().GetClosedDate().Date >= PrevTransDate)
+                    if (new InvAccTransactions().GetClosedDate("").Date >= PrevTransDate)
                     {
                         General.ShowMessageBox("Period is already closed!", "Cannot delete transaction", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }

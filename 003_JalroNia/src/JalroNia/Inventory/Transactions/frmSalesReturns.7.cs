@@ -8,7 +8,6 @@ using ZenleTo;
 using ValvoLio;
 using System.IO;
 using IxdeNex;
-using System.Windows;
 using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions

@@ -82,7 +82,7 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvInvCurStock;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvInvMultiWarehouseID;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvInvRateBasedOnRemark;
-        private System.Windows.Forms.DataGridViewTextBoxColumn SchemeDiscount;
+        private double SchemeDiscount = 0;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvInvDiscount;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvInvUseQtyProduct;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvInvTaxRate;
@@ -233,7 +233,6 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInvCurStock = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvMultiWarehouseID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvRateBasedOnRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.SchemeDiscount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvDiscount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvUseQtyProduct = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvTaxRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -269,8 +268,6 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInvMultiWarehouseID.HeaderText = "dgvInvMultiWarehouseID";
             this.dgvInvRateBasedOnRemark.Name = "dgvInvRateBasedOnRemark";
             this.dgvInvRateBasedOnRemark.HeaderText = "dgvInvRateBasedOnRemark";
-            this.SchemeDiscount.Name = "SchemeDiscount";
-            this.SchemeDiscount.HeaderText = "SchemeDiscount";
             this.dgvInvDiscount.Name = "dgvInvDiscount";
             this.dgvInvDiscount.HeaderText = "dgvInvDiscount";
             this.dgvInvUseQtyProduct.Name = "dgvInvUseQtyProduct";
@@ -281,7 +278,7 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInvMargin.HeaderText = "dgvInvMargin";
             this.dgvInvOriginalPrice.Name = "dgvInvOriginalPrice";
             this.dgvInvOriginalPrice.HeaderText = "dgvInvOriginalPrice";
-            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgvInvBarCode, this.dgvInvName, this.dgvInvProductCode, this.dgvInvQty, this.dgvInvProductID, this.dgvInvStockIn, this.dgvInvStockInID, this.dgvInvBaseUnit, this.dgvInvBaseUnitID, this.dgvInvRackLocation, this.dgvInvSalesPrice, this.dgvInvCurStock, this.dgvInvMultiWarehouseID, this.dgvInvRateBasedOnRemark, this.dgvInvDiscount, this.dgvInvUseQtyProduct, this.dgvInvTaxRate, this.dgvInvMargin, this.dgvInvOriginalPrice, this.SchemeDiscount, this.dc_ProductCode });
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgvInvBarCode, this.dgvInvName, this.dgvInvProductCode, this.dgvInvQty, this.dgvInvProductID, this.dgvInvStockIn, this.dgvInvStockInID, this.dgvInvBaseUnit, this.dgvInvBaseUnitID, this.dgvInvRackLocation, this.dgvInvSalesPrice, this.dgvInvCurStock, this.dgvInvMultiWarehouseID, this.dgvInvRateBasedOnRemark, this.dgvInvDiscount, this.dgvInvUseQtyProduct, this.dgvInvTaxRate, this.dgvInvMargin, this.dgvInvOriginalPrice, this.dc_ProductCode });
             System.Windows.Forms.FlowLayoutPanel flow = new System.Windows.Forms.FlowLayoutPanel();
             flow.Dock = System.Windows.Forms.DockStyle.Fill;
             flow.AutoScroll = true;

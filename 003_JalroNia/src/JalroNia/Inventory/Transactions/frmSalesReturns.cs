@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
             #endregion
             if (isInvokingTrans == false)
             {
-                SetPrefixForSales();
+                GetNextSIVrNo();
                 dtpTransDate.Value = General.SoftwareDate;
                 dtpRefDate.Value = General.SoftwareDate;
                 // Adds 500 blank rows up front so that Rows[0] exists for the CurrentCell

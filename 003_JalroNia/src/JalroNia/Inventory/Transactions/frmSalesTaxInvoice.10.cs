@@ -434,7 +434,7 @@ namespace JalroNia.Inventory.Transactions
                 General.ShowMessageBox(
                     "Locked by " + MsgSplit[1] + " from " + MsgSplit[0] + " at " + MsgSplit[2],
                     "Edit Mode",
-                    exm: MessageBoxIcon.Exclamation);
+                    icon: MessageBoxIcon.Exclamation);
             }
         }
 
@@ -481,7 +481,7 @@ namespace JalroNia.Inventory.Transactions
                 General.ShowMessageBox(
                     "Locked by " + MsgSplit[1] + " from " + MsgSplit[0] + " at " + MsgSplit[2],
                     "Edit Mode",
-                    exm: MessageBoxIcon.Exclamation);
+                    icon: MessageBoxIcon.Exclamation);
             }
         }
 

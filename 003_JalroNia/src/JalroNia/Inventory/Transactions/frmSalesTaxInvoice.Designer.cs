@@ -45,7 +45,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["pProductID"].FormattedValue);
 
-                        object[,] val = { { "@pProductID", ProductID }, { FrameWork.GeneralFieldNames.BranchID, ZenbeVia.General.BRANCHID } };
+                        object[,] val = { { "@pProductID", ProductID }, { "@BranchID", ZenbeVia.General.BRANCHID } };
                         int countOfFlavour = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_ProductAttribute_SelectCountByProductID", val));
 
                         if (countOfFlavour > 0)
@@ -73,7 +73,7 @@ namespace JalroNia.Inventory.Transactions
                 if (!((Gross / QTY) == Rate))
                 {
                     Rate = Gross / QTY;
-                    dgvInventory.CurrentRow.Cells["rate"].Value = Rate.ToString(FrameWork.General.NumberFormatForTextBox);
+                    dgvInventory.CurrentRow.Cells["rate"].Value = Rate.ToString(ZenbeVia.General.GetNumericFormat());
                     CalculateRowAmount(-1);
                 }
             }

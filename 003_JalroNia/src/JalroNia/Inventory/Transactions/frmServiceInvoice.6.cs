@@ -520,7 +520,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     dgvInventory.CurrentRow.Cells["MarginPer"].Value = Amt.ToString("0.00");
                     break;
-                case gdlPname:
+                case "gdlPname":
                     if (txtData.Text.Trim() != "")
                     {
                         dgvInventory.CurrentCell.Value = txtData.Text;

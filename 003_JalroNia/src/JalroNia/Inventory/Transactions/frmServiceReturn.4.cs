@@ -224,7 +224,7 @@ namespace JalroNia.Inventory.Transactions
                 dblSalesRate = 0;
             }
            dblSalesRate = Math.Round(dblSalesRate);
-           dgvInventory.CurrentRow.Cells["fsales"].Value = dblSalesRate.ToString(FormatSetup.formatInventoryTransactionFlatValue);
+           dgvInventory.CurrentRow.Cells["fsales"].Value = dblSalesRate.ToString(General.GetNumericFormat());
         }
 
         private void btnBarcode_Click(object sender, EventArgs e)
@@ -297,7 +297,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     dblMargin = 0;
                 }
-                    dgvInventory.CurrentRow.Cells["fmargin"].Value = dblMargin.ToString(FormatSetup.formatInventoryTransactionFlatValue);
+                    dgvInventory.CurrentRow.Cells["fmargin"].Value = dblMargin.ToString(General.GetNumericFormat());
                     break;
                 case "fproductname":
                    // Blank product text hides the lookup panel rather than searching with an empty

@@ -14,6 +14,7 @@ using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
+    using Settings = ZenbeVia.Settings;
     partial class frmServiceReturn
     {
         

@@ -339,7 +339,7 @@ namespace JalroNia.Inventory.Transactions
         {
             Accounts.Transactions.PrintTrans PR = new Accounts.Transactions.PrintTrans();
             // The current date is passed as short-date text.
-            PR.PrintServiceTrans(Convert.ToInt64(lblServiceTransID.Text), ZenbeVia.General.BRANCHID,"",  DateTime.Today.ToShortDateString(),true,true);            
+            PR.PrintServiceTrans(Convert.ToInt64(lblServiceTransID.Text), "ServiceJobCardOrder","",  DateTime.Today.ToShortDateString(),true,true);            
         }
         private void chkAccount_CheckedChanged(object sender, EventArgs e)
         {

@@ -133,7 +133,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The match is on the Column2 cell against the AUTORCODE value; the unit id
                     // argument is not compared.
-                    if (dgvInventory.Rows[i].Cells["Column2"].Value.ToString() == AutoBarcode)
+                    if (dgvInventory.Rows[i].Cells["BarCode"].Value.ToString() == AutoBarcode)
                     {
                         if (ZenbeVia.General.ShowMessageBox("Product already entered in row " + (i + 1) + ",Do you want to move to previous row", ZenbeVia.MessageHead.WARNING, MessageBoxButtons.YesNo,MessageBoxIcon.Information) == DialogResult.Yes)
                         {
@@ -168,10 +168,10 @@ namespace JalroNia.Inventory.Transactions
                 #region ArabicString
                 // Only these text-like columns get the floating txtData editor. Every other column
                 // hides it and returns focus to the grid.
-                case "ProductColumn":
-                case "AutoBarcodeID":
-                case "Column5":
-                case "ProductCode":
+                case "Product":
+                case "BarCode":
+                case "Unit":
+                case "PCode":
                 case "Column3":
                 #endregion
                     {
@@ -227,7 +227,7 @@ namespace JalroNia.Inventory.Transactions
                 // DeleteColumn shows empty text, which marks the end of the entered rows.
                 for (int IntRow = Row; IntRow < dgvInventory.Rows.Count; IntRow++)
                 {
-                    if (dgvInventory.Rows[IntRow].Cells["DeleteColumn"].FormattedValue.ToString() == "") { break; }
+                    if (dgvInventory.Rows[IntRow].Cells["RemoveCol"].FormattedValue.ToString() == "") { break; }
                     dgvInventory.Rows[IntRow].HeaderCell.Value = (IntRow+1).ToString();
                 }
                 dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, Row];
@@ -245,7 +245,7 @@ namespace JalroNia.Inventory.Transactions
             switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
             {
                 #region ArabicString
-                case "Column10":
+                case "Qty":
                 #endregion
                     {
                         // Fires on every keystroke in the overlay, so the in/out split is redone
@@ -276,7 +276,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                     } break;
                 #region ArabicString
-                case "ProductColumn":
+                case "Product":
                     {
                         #endregion
                         dgvInventory.CurrentCell.Value = txtData.Text;

@@ -51,6 +51,7 @@ namespace JalroNia.Inventory.Transactions
             StockDetails = new System.Windows.Forms.DataGridViewTextBoxColumn();
             RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
             ProductDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            Column11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             pnlMasters = new ZenbeVia.Windows.Forms.Panel();
             btnLoadStockCount = new System.Windows.Forms.Button();
             txtStockCountVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
@@ -418,7 +419,7 @@ namespace JalroNia.Inventory.Transactions
             dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             dgvInventory.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle8;
             dgvInventory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { PCode, BarCode, ProductBatchID, Product, Qty, Unit, ProductID, UnitID, Excess, Shortage, Rate, SalesPrice, Stock, StockDetails, RemoveCol, ProductDescription });
+            dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { PCode, BarCode, ProductBatchID, Product, Qty, Unit, ProductID, UnitID, Excess, Shortage, Rate, SalesPrice, Stock, StockDetails, RemoveCol, ProductDescription, Column11 });
             dgvInventory.ControlCode = null;
             dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -571,6 +572,12 @@ namespace JalroNia.Inventory.Transactions
             ProductDescription.HeaderText = "Product New Name";
             ProductDescription.Name = "ProductDescription";
             ProductDescription.Visible = false;
+            // 
+            // Column11
+            // 
+            Column11.HeaderText = "Commission";
+            Column11.Name = "Commission";
+            Column11.Visible = false;
             // 
             // pnlMasters
             // 

@@ -31,25 +31,25 @@ namespace JalroNia.Inventory.Transactions
             // Each role code gets its own set of enabled buttons. The purchaser, add-to-alert and
             // verify-purchase buttons keep their designer state, which is disabled, unless a
             // branch below sets them.
-            if (General.USERTYPECODE == 0) /* accounts */
+            if (General.USERTYPECODE == "0") /* accounts */
             {
                 btnAddToAlertList.Enabled = true;
                 btnAddToSTT.Enabled = true;
                 btnVerified.Enabled = true;
             }
-            if (General.USERTYPECODE == 1 || General.USERTYPECODE == 4) /* Showroom staff, warehouse staff*/
+            if (General.USERTYPECODE == "1" || General.USERTYPECODE == "4") /* Showroom staff, warehouse staff*/
             {
                 btnAddToAlertList.Enabled = true;
                 btnAddToSTT.Enabled = false;
                 btnVerified.Enabled = false;
             }
-            if (General.USERTYPECODE == 2) /* Showroom verify*/
+            if (General.USERTYPECODE == "2") /* Showroom verify*/
             {
                 btnAddToAlertList.Enabled = false;
                 btnAddToSTT.Enabled = false;
                 btnVerified.Enabled = true;
             }
-            if (General.USERTYPECODE == 3 || General.USERTYPECODE == 6) /* stock transfer service, purchaser*/
+            if (General.USERTYPECODE == "3" || General.USERTYPECODE == "6") /* stock transfer service, purchaser*/
             {
                 // This reads v_IsPurchaserAlert, so the purchaser-alert constructor has to set
                 // that flag before calling this method. Otherwise the transfer layout is applied
@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                     btnVerifyPurchaseAlert.Enabled = false;
                 }
             }
-            if (General.USERTYPECODE == 7) /* Manager*/
+            if (General.USERTYPECODE == "7") /* Manager*/
             {
                 btnAddToAlertList.Enabled = false;
                 btnAddToSTT.Enabled = false;
@@ -89,21 +89,21 @@ namespace JalroNia.Inventory.Transactions
             InitializeComponent();
             dgvAlertItems.AutoGenerateColumns = false;
             this.Text = "Alert Products for " + Location;
-            if (General.USERTYPECODE == 1)
+            if (General.USERTYPECODE == "1")
             {
                 LoadProductList_showroom(Location, WarehouseID);
                 btnAddToAlertList.Text = "ADD TO ALERT LIST";
             }
-            if (General.USERTYPECODE == 4)
+            if (General.USERTYPECODE == "4")
             {
                 LoadProductList(Location, WarehouseID);
                 btnAddToAlertList.Text = "ADD TO STOCK ALERT";
             }
-            if (General.USERTYPECODE == 2)
+            if (General.USERTYPECODE == "2")
             {
                 LoadProductListToVerify(Location, WarehouseID);
             }
-            if (General.USERTYPECODE == 6 || General.USERTYPECODE == 3)
+            if (General.USERTYPECODE == "6" || General.USERTYPECODE == "3")
             {
                 LoadProductListToGenerateSTT(Location, WarehouseID);
             }
@@ -132,11 +132,11 @@ namespace JalroNia.Inventory.Transactions
 
             // Only transfer, purchaser and manager roles get rows here. Any other role opens an
             // empty grid.
-            if (General.USERTYPECODE == 3 || General.USERTYPECODE == 6)
+            if (General.USERTYPECODE == "3" || General.USERTYPECODE == "6")
             {
                 LoadPurchaserAlertProductList(Location, WarehouseID);
             }
-            if (General.USERTYPECODE == 7)
+            if (General.USERTYPECODE == "7")
             {
                 LoadPurchaserAlertProductListToVerify(Location, WarehouseID);
             }
@@ -164,7 +164,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvAlertItems.Columns["Remove"].Width = 30;
                 // Transfer and purchaser users cannot remove rows from a plain transfer list. The
                 // remove column stays visible for them only on the purchaser-alert screen.
-                if (General.USERTYPECODE == 3 || General.USERTYPECODE == 6)
+                if (General.USERTYPECODE == "3" || General.USERTYPECODE == "6")
                 {
                     if (v_IsPurchaserAlert == false) this.dgvAlertItems.Columns["Remove"].Visible = false;
                 }
@@ -372,7 +372,7 @@ namespace JalroNia.Inventory.Transactions
                     // Only the showroom verifier's delete is written to the database, through the
                     // row's DetailsID. For other roles the row is only dropped from the grid, so
                     // it is left out of the next save.
-                    if (General.USERTYPECODE == 2)
+                    if (General.USERTYPECODE == "2")
                     {
                         Object[,] p =
                          {
@@ -416,7 +416,7 @@ namespace JalroNia.Inventory.Transactions
                         // The form is closed before the group screen reloads. Showroom staff get
                         // the showroom grouping and everyone else gets the general one.
                         this.Close();
-                        if (General.USERTYPECODE == 1)
+                        if (General.USERTYPECODE == "1")
                             v_fobj.LoadMinStockGroups_Showroom();
                         else
                             v_fobj.LoadMinStockGroups();
@@ -516,7 +516,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnVerified_Click(object sender, EventArgs e)
         {
-            if (General.USERTYPECODE == 2)
+            if (General.USERTYPECODE == "2")
             {
                 // The alert is marked verified once, using the first row's DetailsID. An empty
                 // grid, or a first row without a ProductBatchID, skips this step. A null cell
@@ -557,7 +557,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnAddToSTT_Click(object sender, EventArgs e)
         {
-            if (General.USERTYPECODE == 6 || General.USERTYPECODE == 3)
+            if (General.USERTYPECODE == "6" || General.USERTYPECODE == "3")
             {
                 Int64 ProductBatchid = 0;
                 Double Qty = 0;
@@ -849,7 +849,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnVerifyPurchaseAlert_Click(object sender, EventArgs e)
         {
-            if (General.USERTYPECODE == 7)
+            if (General.USERTYPECODE == "7")
             {
                 // The whole purchaser alert is verified through the first row's DetailsID. Unlike
                 // the showroom verify, per-row quantities are not saved.

@@ -29,7 +29,7 @@ namespace JalroNia.Inventory.Transactions
                     ZenbeVia.General.SaveUserActions("Printed Voucher Type " + VOUCHERTYPE + " " + "InvTransMasterID " + txtVrPrefix.Text + txtVrNumber.Text, "Print", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
                     //Save Print Records
                     JalroNia.Accounts.Transactions.PrintTrans objPT = new JalroNia.Accounts.Transactions.PrintTrans();
-                    objPT.InsertInvPrintDetails(InvTransMasterID, 0, DateTime.Today, ZenbeVia.General.PrintDoc(), "", "");
+                    objPT.InsertInvPrintDetails(InvTransMasterID, 0, DateTime.Today, ZenbeVia.General.PrintDoc().ToString(), "", "");
                 }
 
             

@@ -105,8 +105,8 @@ namespace JalroNia.Inventory.Transactions
                     DB.CommitTrans();
 
                     ZenbeVia.General.SaveUserActions("AID : " + CounterNo.ToString() + " VoucherCode : " + VoucherCode + " SettingAID : " + AID.ToString() + " NewID :" + ChangeToMainResult.ToString(),// --Message
-                                                       (short)ZenbeVia.Settings.GeneralObjectTypes.Purchase_Invoice_Modification,  //--ObjectType
-                                                       (short)ZenbeVia.Settings.GeneralObjectAction.ModifyVisitor, //-ObjectAction
+                                                       ((short)ZenbeVia.Settings.GeneralObjectTypes.Purchase_Invoice_Modification).ToString(),  //--ObjectType
+                                                       ((short)ZenbeVia.Settings.GeneralObjectAction.ModifyVisitor).ToString(), //-ObjectAction
                                                        "");
                 }
                 else

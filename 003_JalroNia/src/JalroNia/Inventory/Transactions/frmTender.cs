@@ -1,7 +1,6 @@
 using System;
 using ZenleTo;
 using NumericTextBox = ZenbeVia.Windows.Forms.NumericTextBox;
-using TouchTextBox = ZenbeVia.Windows.Forms.TouchTextBox;
 
 namespace JalroNia.Inventory.Transactions
 {
@@ -39,12 +38,12 @@ namespace JalroNia.Inventory.Transactions
             }
         }
 
-        private static TouchTextBox[] Link(NumericTextBox target)
+        private static ZenbeVia.Windows.Forms.TouchTextBox[] Link(NumericTextBox target)
         {
-            TouchTextBox box = new TouchTextBox();
+            ZenbeVia.Windows.Forms.TouchTextBox box = new ZenbeVia.Windows.Forms.TouchTextBox();
             box.Text = target.Text;
             box.TextChanged += (s, e) => target.Text = box.Text;
-            return new TouchTextBox[] { box };
+            return new ZenbeVia.Windows.Forms.TouchTextBox[] { box };
         }
     }
 }

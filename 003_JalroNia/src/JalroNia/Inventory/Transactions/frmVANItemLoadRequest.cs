@@ -34,7 +34,7 @@ namespace JalroNia.Inventory.Transactions
             dtpTransDate.Value = General.SoftwareDate;
             GetNextVrNo();
             // Only this database ID shows the bulk-load button and the selected-only filter.
-            if (General.DBID_VALUE == 529)
+            if (General.DBID_VALUE == "529")
             {
                 chkShowSelectedOnly.Visible = true;
                 btnLoad.Visible = true;

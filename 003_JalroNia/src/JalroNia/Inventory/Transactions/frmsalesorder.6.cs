@@ -63,7 +63,7 @@ namespace JalroNia.Inventory.Transactions
         private void ShowProductBatchUnitDetails()
         {
             long ProductID = 0;
-            ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[F_PRODUCTID.Index].Value);
+            ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Index].Value);
             if (ProductID > 0)
             {
                 DataSet ds = new DataSet();
@@ -150,7 +150,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
 
-                    if (General.DBID_VALUE == Briterel_DBID.TORTEZA)
+                    if (General.DBID_VALUE == "1081")
                     {
                         OldQuoteVatPercentage = General.Val(dt.Rows[0]["OldQuoteVatPercentage"].ToString());
                     }
@@ -243,7 +243,7 @@ namespace JalroNia.Inventory.Transactions
 
             General.SaveUserActions(
              "\\ERP5\\" + VOUCHERTYPE + ".asp?FORMTYPE=" + FORMTYPE,
-                            FORM_CLOSE,
+                            "FORM_CLOSE",
                             FormCode,
                              txtVrPrefix.Text + txtVrNumber.Text
                 );
@@ -582,10 +582,10 @@ namespace JalroNia.Inventory.Transactions
         private void CalculateMarginPerRow()
         {
             double Cost, MarginPercentage;
-            double Purchase = General.Val(dgvInventory.CurrentRow.Cells[F_QTY.Index].Value);
-            double CaseQty = General.Val(dgvInventory.CurrentRow.Cells[F_EQQTY.Index].Value);
-            MarginPercentage = General.Val(dgvInventory.CurrentRow.Cells[F_MARGINPRICE.Index].Value);
-            Cost = General.Val(dgvInventory.CurrentRow.Cells[F_RATE.Index].Value);
+            double Purchase = General.Val(dgvInventory.CurrentRow.Cells[Qty.Index].Value);
+            double CaseQty = General.Val(dgvInventory.CurrentRow.Cells[CNEqQty.Index].Value);
+            MarginPercentage = General.Val(dgvInventory.CurrentRow.Cells[Margin.Index].Value);
+            Cost = General.Val(dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value);
             // An equivalent quantity of 0 would divide by zero, so it is treated as 1.
             if (CaseQty == 0) CaseQty = 1;
 
@@ -604,7 +604,7 @@ namespace JalroNia.Inventory.Transactions
                 Cost = 0;
             }
             Cost = General.Round(Cost);
-            dgvInventory.CurrentRow.Cells[F_SALESPRICE.Index].Value = General.GetFormattedValue(Cost);
+            dgvInventory.CurrentRow.Cells[SalesPrice.Index].Value = General.GetFormattedValue(Cost);
 
 
         }

@@ -392,7 +392,7 @@ namespace ZenbeVia.Windows.Forms
 
         private void InitializeComponent()
         {
-            this.tsButtons = new System.Windows.Forms.ToolStrip();
+            this.tsButtons = new ToolStrip();
             this.btnAdd = new System.Windows.Forms.ToolStripButton();
             this.btnEdit = new System.Windows.Forms.ToolStripButton();
             this.btnDelete = new System.Windows.Forms.ToolStripButton();

@@ -29,7 +29,7 @@ namespace ZenbeVia.Windows.Forms
             base.SetDescription(description);
             this.progressPanel1.Description = description;
         }
-        public override void ProcessCommand(Enum cmd, object arg)
+        public override void ProcessCommand(System.Enum cmd, object arg)
         {
             base.ProcessCommand(cmd, arg);
         }

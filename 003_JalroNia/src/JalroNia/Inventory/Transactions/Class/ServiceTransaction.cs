@@ -15,6 +15,19 @@ namespace JalroNia.Inventory.Transactions.Class
     {
         public long InvTransMasterID;
 
+        // The service type is saved as the IsWarranty flag.
+        public static class ServiceType
+        {
+            public const string NormalService = "0";
+            public const string WarrantyService = "1";
+        }
+
+        // A job that has just come in stands in the warehouse as pending.
+        public static class InwardStatus
+        {
+            public const string InWarehouseInwardStatus = "Pending";
+        }
+
         public long Save(long JobNo, DateTime OrderDate, long LedgerID, String CustomerName, String Address1, String Address2, String Phone,
             String Mobile, long ServiceID, String ProductRemarks, String SerialNo, String RecievedItems, String Complaints, String Status, DateTime ExpectedDeliveryDate,
              double UnitRate, double AdvAmt, string IsWarranty)
