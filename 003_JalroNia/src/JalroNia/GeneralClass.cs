@@ -102,7 +102,7 @@ namespace JalroNia
             }
             if (PGeneral.RELEASE_VERSION < 8.0)
             {
-                ZenbeVia.General.frmUpgradeVersion frm = new ZenbeVia.General.frmUpgradeVersion();
+                JalroNia.General.frmUpgradeVersion frm = new JalroNia.General.frmUpgradeVersion();
                 frm.ShowDialog();
                 if (!PGeneral.VersionMigrated)
                 {
@@ -141,7 +141,7 @@ namespace JalroNia
                     // through the same upgrade dialog as an old release.
                     if (!IsProductRegistered)
                     {
-                        ZenbeVia.General.frmUpgradeVersion frm = new ZenbeVia.General.frmUpgradeVersion();
+                        JalroNia.General.frmUpgradeVersion frm = new JalroNia.General.frmUpgradeVersion();
                         frm.ShowDialog();
                         if (!PGeneral.VersionMigrated)
                         {

@@ -189,7 +189,7 @@ namespace JalroNia
             DataSet dsBranch = new DataSet();
             try
             {
-                dsBranch = new Branch().LoadBranchByID(ZenbeVia.General.BRANCHID);
+                dsBranch = new JalroNia.General.Classes.Branch().LoadBranchByID(ZenbeVia.General.BRANCHID);
                 if (dsBranch.Tables[0].Rows.Count > 0)
                 {
                     if (dsBranch.Tables[0].Rows[0]["ISSETTINGSDONE"].ToString() == "NO")
@@ -355,7 +355,7 @@ MessageBoxOptions.DefaultDesktopOnly, false);
                         ZenbeVia.General.ShowMessageBox("F10432-Version verification failed.Please re-download new version.",
                             "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                                MessageBoxOptions.DefaultDesktopOnly, false);
-                        new ZenbeVia.General.frmCheckForUpdates().ShowDialog();
+                        new JalroNia.General.frmCheckForUpdates().ShowDialog();
                         return;
                     }
 

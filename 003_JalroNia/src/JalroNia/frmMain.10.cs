@@ -218,7 +218,7 @@ namespace JalroNia
                         new JalroNia.Inventory.Masters.frmOptics_details().ShowDialog();
                         break;
                     case InventoryConst.ACTUV_GROUP_SMS:
-                        if (Settings.MainSettings.SendSMS == true)
+                        if (ZenbeVia.Settings.MainSettings.SendSMS == true)
                         {
                             // Group SMS needs two things: the SMS setting turned on and one
                             // specific database id. If either is missing, nothing opens.
@@ -747,7 +747,7 @@ namespace JalroNia
                     case InventoryConst.ACTUV_ALL_BRANCH_SALES_REPORT:
                         // Only admin and system manager user types can open this report. It starts
                         // with the software date as the from date and today as the to date.
-                        if (ZenbeVia.General.USERTYPECODE == UserTypes.ADMIN || ZenbeVia.General.USERTYPECODE == UserTypes.SYSTEMMANAGER)
+                        if (ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_ADMIN || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_SA)
                         {
                             Inventory.Reports.GridviewReports.frmAllBranchSalesReport allBranchSales = new Inventory.Reports.GridviewReports.frmAllBranchSalesReport(ZenbeVia.General.SoftwareDate.Date, DateTime.Today);
                             allBranchSales.MdiParent = this;
@@ -794,7 +794,7 @@ namespace JalroNia
                     case InventoryConst.ACTUV_UOM:
                         // The UOM master is also limited to admin and system manager user types,
                         // not to a UserRights entry.
-                        if (ZenbeVia.General.USERTYPECODE == UserTypes.ADMIN || ZenbeVia.General.USERTYPECODE == UserTypes.SYSTEMMANAGER)
+                        if (ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_ADMIN || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_SA)
                             ShowGenerealMaster(Inventory.Masters.frmGeneralSettings.FormType.UOM, ControlNames.UOM_SETTINGS, 0, 0);
                         txtShortCut.Text = "";
                         break;
@@ -803,7 +803,7 @@ namespace JalroNia
                         salesReceipts.Show();
                         break;
                     case InventoryConst.ACTUV_RECEIPT_SALES_AMOUNT:
-                        if (Settings.AccountsSettings.AllowSalesCounter && ZenbeVia.General.IsMaintainshift)
+                        if (ZenbeVia.Settings.AccountsSettings.AllowSalesCounter && ZenbeVia.General.IsMaintainshift)
                         {
                             // With sales counters and shift maintenance both on, a zero counter
                             // shift id means no shift has been started. The receipt screen is held
@@ -874,7 +874,7 @@ namespace JalroNia
                         // Typed messages open only when user messages are enabled in settings. The
                         // panel is shown and focus moves to the recipient box so the user can type
                         // at once.
-                        if (Settings.MainSettings.ShowUserMessages)
+                        if (ZenbeVia.Settings.MainSettings.ShowUserMessages)
                         {
                             // Clearing the minimise flag before showing the panel keeps it from
                             // opening collapsed.

@@ -118,7 +118,7 @@ namespace JalroNia
 
         private void mnuAuthorisation_Click(object sender, EventArgs e)
         {
-         ZenbeVia.General.frmAuthorization frm = new ZenbeVia.General.frmAuthorization();
+         JalroNia.General.frmAuthorization frm = new JalroNia.General.frmAuthorization();
          frm.MdiParent = this;
          frm.Show();
         }

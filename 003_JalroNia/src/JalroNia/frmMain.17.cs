@@ -303,7 +303,7 @@ namespace JalroNia
                 if (ZenbeVia.General.SUBSCRIPTION_VALID_UNITIL < DateTime.Today.Date.AddDays(-5) && ZenbeVia.General.IsRegistredVersion)
                 {
                     ZenbeVia.General.ShowMessageBox(Constants.DOTNETVERSION_WRONGARCHITECTURE_INFO, "");
-                    new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
+                    new JalroNia.General.frmSubscriptionInfo().ShowDialog();
                 }
             }
         }
@@ -399,13 +399,13 @@ namespace JalroNia
 
         private void mnuSubscriptionInfo_Click(object sender, EventArgs e)
         {
-            new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
+            new JalroNia.General.frmSubscriptionInfo().ShowDialog();
         }
 
 
         private void mnuChangePassword_Click(object sender, EventArgs e)
         {
-            new ZenbeVia.General.frmChangePassword().ShowDialog();
+            new JalroNia.General.frmChangePassword().ShowDialog();
         }
 
         private void dashBoardDesignerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -428,7 +428,7 @@ namespace JalroNia
 
         private void companyProfileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ZenbeVia.General.frmCompanyProfile frmCompanyProfile = new ZenbeVia.General.frmCompanyProfile();
+            JalroNia.General.frmCompanyProfile frmCompanyProfile = new JalroNia.General.frmCompanyProfile();
             frmCompanyProfile.MdiParent = this;
             frmCompanyProfile.Show();
         }
@@ -442,7 +442,7 @@ namespace JalroNia
 
         private void mnuCheckForUpdate_Click(object sender, EventArgs e)
         {
-            new ZenbeVia.General.frmCheckForUpdates().ShowDialog();
+            new JalroNia.General.frmCheckForUpdates().ShowDialog();
         }
 
         #endregion

@@ -13,6 +13,8 @@ namespace JalroNia
 {
     public partial class frmMain : ZenbeVia.Windows.Forms.Form
     {
+        private string fm = "Microsoft Sans Serif";
+
         /// <summary>
         /// Configures controls without creating them, so they and fm must exist before this runs.
         /// </summary>

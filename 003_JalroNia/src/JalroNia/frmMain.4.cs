@@ -181,7 +181,7 @@ namespace JalroNia
             try
             {
                 string strText = "Briterel Master Pro 7.3 - ";
-                Branch objBranch = new Branch();
+                JalroNia.General.Classes.Branch objBranch = new JalroNia.General.Classes.Branch();
                 DataSet dsBranches = new DataSet();
                 dsBranches = objBranch.LoadBranchByID(ZenbeVia.General.BRANCHID);
 
@@ -202,7 +202,7 @@ namespace JalroNia
                 SetSystemOnline();
                 EnableFirwallPorts();
 
-                Counter objCounter = new Counter();
+                ZenbeVia.Counter objCounter = new ZenbeVia.Counter();
                 objCounter.SetCounterWiseCashLedger();
 
                 ZenbeVia.General.IsSyncServerDatabase();

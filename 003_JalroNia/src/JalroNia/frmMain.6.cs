@@ -712,7 +712,7 @@ namespace JalroNia
                         {
                             if (ZenbeVia.General.IsDemoVersion == false)
                             {
-                                new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
+                                new JalroNia.General.frmSubscriptionInfo().ShowDialog();
                             }
                         }
                     }
@@ -723,7 +723,7 @@ namespace JalroNia
                     {
                         if (ZenbeVia.General.IsDemoVersion == false)
                         {
-                            new ZenbeVia.General.frmSubscriptionInfo().ShowDialog();
+                            new JalroNia.General.frmSubscriptionInfo().ShowDialog();
                         }
                     }
                 }

@@ -108,7 +108,7 @@ namespace JalroNia
 
         private void btnUserTypeAdd_Click(object sender, EventArgs e)
         {
-            ZenbeVia.General.frmUserTypes ObjfrmUserType = new ZenbeVia.General.frmUserTypes();
+            JalroNia.General.frmUserTypes ObjfrmUserType = new JalroNia.General.frmUserTypes();
             ObjfrmUserType.MdiParent = this;
             ObjfrmUserType.Show();
         }

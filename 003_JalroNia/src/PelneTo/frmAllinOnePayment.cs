@@ -253,7 +253,7 @@ namespace PelneTo
 
                         if (General.ShowMessageBox("New Privilage Card" + Environment.NewLine + "Do You want to Save?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                         {
-                            string  NewCardNumber = new frmLoyaltyCard(cbCardNo.Text).ShowMe();
+                            string  NewCardNumber = new Masters.frmLoyaltyCard(cbCardNo.Text).ShowMe();
                             if (NewCardNumber != "")
                             {
                                 cbCardNo.RefreshLoyaltyCard();

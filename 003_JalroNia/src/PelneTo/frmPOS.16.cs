@@ -515,7 +515,7 @@ namespace PelneTo
 
         void btnBackToMain_Click(object sender, EventArgs e)
         {
-            frmMain main = new frmMain();
+            JalroNia.frmMain main = new JalroNia.frmMain();
             main.Show();
             this.Close();
         }

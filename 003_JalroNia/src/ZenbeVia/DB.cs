@@ -464,7 +464,7 @@ namespace ZenbeVia
             }
         }
 
-        public static DataSet ExecuteQuery(String QueryString)
+        public static DataSet ExecuteQuery(String QueryString, Object[,] ParamArrayName = null)
         {
             DataSet Ds = new System.Data.DataSet();
             try
@@ -477,6 +477,8 @@ namespace ZenbeVia
                 sqlcom.CommandType = System.Data.CommandType.Text;
                 sqlcom.CommandTimeout = 0;
                 sqlcom.Transaction = sqltrans;
+                for (int count = 0; ParamArrayName != null && count < ParamArrayName.GetLength(0); count++)
+                    sqlcom.Parameters.AddWithValue(ParamArrayName[count, 0].ToString(), ParamArrayName[count, 1]);
                 SqlDataAdapter Adpt = new SqlDataAdapter(sqlcom);
                 Adpt.Fill(Ds);
                 sqlcom.CommandText = "";

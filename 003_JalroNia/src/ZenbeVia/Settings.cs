@@ -585,7 +585,7 @@ namespace ZenbeVia
 
         // Kinds of weighing-scale barcode (InventorySettings.WeighingScaleBarcodeType holds the number).
         public enum WeighingBarcodeTypes { Prefix2Digit = 1, Prefix2DigitPrice = 2, WithoutStartBit = 3, Auto = 4 }
-        public enum BusinessTypes { Grocery = 1, Pharmacy = 2, Jewellery = 3, Supermarket = Grocery, PharmacyAndMedicalStore = Pharmacy }
+        public enum BusinessTypes { Grocery = 1, Pharmacy = 2, Jewellery = 3, Automobile = 4, Supermarket = Grocery, PharmacyAndMedicalStore = Pharmacy }
         public enum GeneralObjectTypes { Purchase_Invoice_Modification = 1 }
         public enum GeneralObjectAction { ModifyVisitor = 1 }
     }

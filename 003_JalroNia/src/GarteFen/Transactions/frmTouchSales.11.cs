@@ -325,7 +325,7 @@ namespace GarteFen.Transactions
                                 // This branch runs the statement on the application's own
                                 // connection and treats it as successful if no exception is
                                 // thrown.
-                                DB.ExecuteQuery(@"backup database " + safeDbName + " to disk = '" + safePath + "'WITH RETAINDAYS =1, COPY_ONLY, INIT,NAME ='" + safePath + "', STATS = 10", null);
+                                DB.ExecuteQuery(@"backup database " + safeDbName + " to disk = '" + safePath + "'WITH RETAINDAYS =1, COPY_ONLY, INIT,NAME ='" + safePath + "', STATS = 10");
                                 IsTransactioCompleted = true;
                             }
                             // Compression runs only after a successful backup. On success the

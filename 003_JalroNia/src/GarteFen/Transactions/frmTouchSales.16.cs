@@ -51,7 +51,8 @@ namespace GarteFen.Transactions
 
         private void btnTableShift_Click(object sender, EventArgs e)
         {
-            new frmSplitMerge("Table Shift").ShowDialog();
+            LoadTablesToGridForSplit();
+            frmSplit.ShowDialog();
             txtPCode.Focus();
         }
 

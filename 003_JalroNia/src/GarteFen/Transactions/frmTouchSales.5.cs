@@ -102,12 +102,14 @@ namespace GarteFen.Transactions
         private void btnSplit_Click(object sender, EventArgs e)
         {
             // Modal, so focus returns to the code box only after the split window closes.
-            new frmSplitMerge(GarteFen.performance.SplitMergeAction.SPLIT_CLICKED).ShowDialog();
+            LoadTablesToGridForSplit();
+            frmSplit.ShowDialog();
             txtPCode.Focus();
         }
         private void btnMerge_Click(object sender, EventArgs e)
         {
-            new frmSplitMerge(GarteFen.performance.SplitMergeAction.MERGE_TABLE_CLICKED).ShowDialog();
+            LoadTablesToGridForMerge();
+            frmMerge.ShowDialog();
             txtPCode.Focus();
         }
         /// <summary>

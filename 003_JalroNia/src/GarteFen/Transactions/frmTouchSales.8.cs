@@ -196,7 +196,7 @@ namespace GarteFen.Transactions
         }
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            frmCreateCustomer frm = new frmCreateCustomer();
+            JalroNia.frmLedgerList frm = new JalroNia.frmLedgerList(ref cbParty) { PartyCategory = "Customer" };
             frm.ShowDialog();
             // LastCreatedPartyLedgerID is shared state that the customer dialog sets. Selecting it
             // only when above 0 leaves the party unchanged when the dialog is cancelled.

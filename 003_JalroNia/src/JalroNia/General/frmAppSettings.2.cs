@@ -398,13 +398,13 @@ namespace JalroNia.General
                 ZenbeVia.General.ShowMessageBox(@"Settings saved successfully", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 // Reloads the shared settings after the write so the rest of the application sees
                 // the new values.
-                Settings.LoadAllSettings();
+                ZenbeVia.Settings.LoadAllSettings();
 
                 // A disabled Close button is taken to mean the screen is the required first setup,
                 // and saving marks that setup as done.
                 if (!btnClose.Enabled)
                 {
-                    new Branch().UpdateSettingsDoneStatus();
+                    new JalroNia.General.Classes.Branch().UpdateSettingsDoneStatus();
                 }
             }
             catch (Exception ex)

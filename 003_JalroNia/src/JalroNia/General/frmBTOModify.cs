@@ -53,7 +53,7 @@ namespace JalroNia.General
             progressBar1.Maximum = dgvBTOModify.Rows.Count;
             // The session ID is fetched but not passed on; each row is reposted by
             // frmBranchTransfer.ModifyBTO.
-            SessionID = ZenbeVia.General.GetSessionID();
+            ZenbeVia.General.GetSessionID(); SessionID = Convert.ToInt64(ZenbeVia.General.SESSIONID);
             for (int i = 0; i < dgvBTOModify.Rows.Count; i++)
             {
                 BillNumber = Convert.ToInt64(dgvBTOModify.Rows[i].Cells["nInvTransactionMasterID"].Value.ToString());
@@ -254,7 +254,7 @@ namespace JalroNia.General
             else
             {
                 bool Saved = false;
-                Int64 SessionID = ZenbeVia.General.GetSessionID();
+                ZenbeVia.General.GetSessionID(); Int64 SessionID = Convert.ToInt64(ZenbeVia.General.SESSIONID);
                 if (DB.BeginTrans(""))
                 {
                     // Pass one books a BO from each branch to head office (branch 1), valued from

@@ -37,7 +37,7 @@ namespace JalroNia.General
                     General.COUNTER_VR_PREFIX = dsCounters.Tables[0].Rows[0]["counter_vr_prefix"].ToString();
                     // Runs only after the counter fields are filled, so the cash ledger is chosen
                     // for the new counter.
-                    new Counter().SetCounterWiseCashLedger();
+                    new ZenbeVia.Counter().SetCounterWiseCashLedger();
                     if (General.COUNTERID > 0)
                     {
                         DataTable dtShift = new DataTable();

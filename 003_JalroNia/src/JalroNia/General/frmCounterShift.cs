@@ -239,7 +239,7 @@ namespace JalroNia.General
         {
             // When shift-close authorisation is enabled, user types "2" and "7" skip it. Every
             // other user must pass the authorisation dialog.
-            if (Settings.AccountsSettings.EnableAuthorizationforShiftClose)
+            if (ZenbeVia.Settings.AccountsSettings.EnableAuthorizationforShiftClose)
             {
                 if (General.USERTYPECODE!= "2" && General.USERTYPECODE != "7")
                 {

@@ -76,7 +76,7 @@ namespace JalroNia.General
             try
             {
                 DataTable dt = new System.Data.DataTable();
-                dt = (new DataStore()).SelectDatasoreByTemplateName(ZenbeVia.General.BRANCHID, TemplateName);
+                dt = (new DataStore()).SelectDatasoreByTemplateName("Dashboard", TemplateName);
 
 
                 // Only the first returned row is read. If no row comes back, this throws, the

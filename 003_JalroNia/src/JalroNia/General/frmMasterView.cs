@@ -281,7 +281,7 @@ namespace JalroNia.General
                     new ValraTo.Masters.Users().LoadUsers(ref dgvMaster);
                     break;
                 case "SETTINGS":
-                    new JalroNia.SettingsEntry().LoadSettings(ref dgvMaster);
+                    new JalroNia.General.SettingsEntry().LoadSettings(ref dgvMaster);
                     break;
                 case "USERTYPES":
                     new JalroNia.General.Classes.UserTypes().LoadUserTypes(ref dgvMaster);

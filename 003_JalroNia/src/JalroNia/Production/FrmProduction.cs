@@ -120,6 +120,8 @@ namespace JalroNia.Production
         private System.Windows.Forms.DataGridViewTextBoxColumn BPBarcode;
         private System.Windows.Forms.DataGridViewLinkColumn BPX;
         private System.Windows.Forms.DataGridViewTextBoxColumn ByBatchNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BPLotSize;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BPMeasureType;
         private System.Windows.Forms.DataGridViewTextBoxColumn DMGCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn DMGItemName;
         private ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn DMGQty;

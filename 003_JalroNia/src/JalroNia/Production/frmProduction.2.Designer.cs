@@ -83,6 +83,8 @@ namespace JalroNia.Production
 			this.BPBarcode = new DataGridViewTextBoxColumn();
 			this.BPX = new DataGridViewLinkColumn();
 			this.ByBatchNo = new DataGridViewTextBoxColumn();
+			this.BPLotSize = new DataGridViewTextBoxColumn();
+			this.BPMeasureType = new DataGridViewTextBoxColumn();
 			this.tabPage3 = new TabPage();
 			this.pnlDamage = new ZenbeVia.Windows.Forms.Panel();
 			this.txtDMGData = new TextBox();
@@ -807,7 +809,9 @@ namespace JalroNia.Production
             this.BPUnitID,
             this.BPBarcode,
             this.BPX,
-            this.ByBatchNo});
+            this.ByBatchNo,
+            this.BPLotSize,
+            this.BPMeasureType});
 			this.dgvByProducts.ControlCode = null;
 			this.dgvByProducts.CustomeErrorText = "";
 			dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -920,6 +924,10 @@ namespace JalroNia.Production
 			// 
 			this.ByBatchNo.HeaderText = " ";
 			this.ByBatchNo.Name = "ByBatchNo";
+			this.BPLotSize.Name = "BPLotSize";
+			this.BPLotSize.Visible = false;
+			this.BPMeasureType.Name = "BPMeasureType";
+			this.BPMeasureType.Visible = false;
 			// 
 			// tabPage3
 			// 

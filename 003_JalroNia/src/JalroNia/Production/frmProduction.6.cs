@@ -23,8 +23,8 @@ namespace JalroNia.Production
         private void LoadBPByAutoBarcode(bool UseProductCode = false)
         {
             DataView dvProductBatches = new DataView();
-            string BarCode = dgvByProducts.CurrentRow.Cells[dgvByProducts_Barcode.Name].FormattedValue.ToString();
-            string ProductCode = dgvByProducts.CurrentRow.Cells[dgvByProducts_Code.Name].FormattedValue.ToString();
+            string BarCode = dgvByProducts.CurrentRow.Cells[BPBarcode.Name].FormattedValue.ToString();
+            string ProductCode = dgvByProducts.CurrentRow.Cells[BPCode.Name].FormattedValue.ToString();
             // When the code cell is empty, the barcode text is also used as the code, so a single
             // typed value can match either column.
             if (ProductCode == "") ProductCode = BarCode;
@@ -73,25 +73,25 @@ namespace JalroNia.Production
             // quantity defaults to 1.
             if (dtProduct.Rows.Count >= 1)
             {
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_ProductID.Name].Value = dtProduct.Rows[0]["Product_ID"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_Code.Name].Value = dtProduct.Rows[0]["Product_Code"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_Product.Name].Value = dtProduct.Rows[0]["Product_Name"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_Barcode.Name].Value = dtProduct.Rows[0]["Product_Barcode"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_StdCost.Name].Value = dtProduct.Rows[0]["Product_StdCost"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_Barcode.Name].Value = dtProduct.Rows[0]["Product_Code"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_LastCost.Name].Value = dtProduct.Rows[0]["Product_StdCost"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_LotSize.Name].Value = dtProduct.Rows[0]["Product_LotSize"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_Unit.Name].Value = dtProduct.Rows[0]["Product_Units"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_UnitID.Name].Value = dtProduct.Rows[0]["Unit_ID"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_MeasureType.Name].Value = dtProduct.Rows[0]["Unit_MeasureType"].ToString();
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_DeliveredQty.Name].Value = "1";
+                dgvByProducts.CurrentRow.Cells[BPProductID.Name].Value = dtProduct.Rows[0]["Product_ID"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPCode.Name].Value = dtProduct.Rows[0]["Product_Code"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPItemName.Name].Value = dtProduct.Rows[0]["Product_Name"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPBarcode.Name].Value = dtProduct.Rows[0]["Product_Barcode"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPPURate.Name].Value = dtProduct.Rows[0]["Product_StdCost"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPBarcode.Name].Value = dtProduct.Rows[0]["Product_Code"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPPURate.Name].Value = dtProduct.Rows[0]["Product_StdCost"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPLotSize.Name].Value = dtProduct.Rows[0]["Product_LotSize"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPUnit.Name].Value = dtProduct.Rows[0]["Product_Units"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPUnitID.Name].Value = dtProduct.Rows[0]["Unit_ID"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPMeasureType.Name].Value = dtProduct.Rows[0]["Unit_MeasureType"].ToString();
+                dgvByProducts.CurrentRow.Cells[BPQty.Name].Value = "1";
 
                 // The row header shows a 1-based line number. For example, grid row index 4 shows
                 // "5".
                 dgvByProducts.CurrentRow.HeaderCell.Value = (dgvByProducts.CurrentRow.Index + 1).ToString();
                 // Moves the caret to the next visible column after the batch column. If there is
                 // none, it moves to the first writable column of the next row.
-                int b = dgvByProducts.GetNextVisibleColumn(dgvByProducts_DeliveredQty.Name, dgvByProducts.Columns[dgvByProducts_BatchNo.Name].Index);
+                int b = dgvByProducts.GetNextVisibleColumn(BPQty.Name, dgvByProducts.Columns[ByBatchNo.Name].Index);
                 if (b != -1)
                 {
                     dgvByProducts.CurrentCell = dgvByProducts[b, dgvByProducts.CurrentCell.RowIndex];
@@ -108,8 +108,8 @@ namespace JalroNia.Production
             {
                 // With no match, the product ID is blanked and the caret returns to the barcode
                 // cell, so the user can retype it.
-                dgvByProducts.CurrentRow.Cells[dgvByProducts_ProductID.Name].Value = "";
-                dgvByProducts.CurrentCell = dgvByProducts[dgvByProducts_Barcode.Name, dgvByProducts.CurrentCell.RowIndex];
+                dgvByProducts.CurrentRow.Cells[BPProductID.Name].Value = "";
+                dgvByProducts.CurrentCell = dgvByProducts[BPBarcode.Name, dgvByProducts.CurrentCell.RowIndex];
             }
         }
 

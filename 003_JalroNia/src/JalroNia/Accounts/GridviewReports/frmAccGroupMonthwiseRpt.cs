@@ -120,7 +120,7 @@ namespace JalroNia.Accounts.GridviewReports
         }
         private void LoadLedgerMonthViewReport()
         {
-            lblReportTitle.Text = "Group Month Wise Balance - " + LedgerName + " As on Date " + asonDate.Date.ToString(Variables.YMDFormat);
+            lblReportTitle.Text = "Group Month Wise Balance - " + LedgerName + " As on Date " + asonDate.Date.ToString(ZenbeVia.Variables.YMDFormat);
             try
             {
                 DataSet ds = new DataSet();

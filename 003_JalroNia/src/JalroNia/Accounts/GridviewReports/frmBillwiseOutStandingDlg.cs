@@ -66,11 +66,11 @@ namespace JalroNia.Accounts.GridviewReports
             // payables is reported as receivables.
             if (rdAccPayable.Checked)
             {
-                frm.Rpt_Type = cod.PAYABLES.ToString();
+                frm.Rpt_Type = ZenbeVia.Constants.PAYABLE;
             }
             else
             {
-                frm.Rpt_Type = cod.RECIEVABLES.ToString();
+                frm.Rpt_Type = ZenbeVia.Constants.RECEIVABLE;
             }
             if (chkRoute.Checked)
             {

@@ -328,7 +328,7 @@ namespace JalroNia.Accounts.GridviewReports
                         // throws and the catch ends the handler without opening anything.
                         if (Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["CounterNameWithID"].Value.ToString()) > 0)
                         {
-                            frmCashTeller objRpt = new frmCashTeller();
+                            Inventory.Transactions.frmCashTeller objRpt = new Inventory.Transactions.frmCashTeller();
                             objRpt.CounterID = Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["CounterNameWithID"].Value.ToString());
                             objRpt.CounterBalance = General.Val(dgvReport.Rows[e.RowIndex].Cells["CounterBalance"].Value.ToString());
                             objRpt.Show();

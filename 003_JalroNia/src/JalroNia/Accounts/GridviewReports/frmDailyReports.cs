@@ -84,7 +84,7 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 else if ((this.dgvReport.Rows.Count != (e.RowIndex + 1)) && (Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["CounterID"].Value.ToString()) > 0L))
                 {
-                    frmCashTeller teller = new frmCashTeller {
+                    Inventory.Transactions.frmCashTeller teller = new Inventory.Transactions.frmCashTeller {
                         CounterID = Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["CounterID"].Value.ToString()),
                         CounterBalance = Convert.ToDouble(this.dgvReport.Rows[e.RowIndex].Cells["colDifferenceShort"].Value.ToString())
                     };

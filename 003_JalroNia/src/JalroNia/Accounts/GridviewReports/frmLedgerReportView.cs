@@ -112,7 +112,7 @@ namespace JalroNia.Accounts.GridviewReports
 
                     // The key is type-prefix-form followed by '#'. The amount passed is Amount
                     // plus Adjusted, so 500 and 200 give 700.
-                    frmBillwiseAdjustedList frm = new frmBillwiseAdjustedList(vType + "-" + Prefix + "-" + vFormName + "#", Amount + Adjusted, vNo);
+                    DevExpressReports.frmBillwiseAdjustedList frm = new DevExpressReports.frmBillwiseAdjustedList(vType + "-" + Prefix + "-" + vFormName + "#", Amount + Adjusted, vNo);
                     frm.ShowDialog();
                 }
             }

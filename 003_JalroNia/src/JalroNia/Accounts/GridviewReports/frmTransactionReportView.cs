@@ -23,7 +23,7 @@ namespace JalroNia.Accounts.GridviewReports
             // Runs after InitializeComponent, so Name already holds the form name set there.
             if (CloseFormIfOpened) CloseOpenedForm(Name);
             ReportCode = "CA0310";
-            dgvReport.ControlCode = this.ControlCode;
+            dgvReport.ControlCode = ReportCode;
             dgvReport.GridViewCode = "CA0310";
             this.MdiParent = ZenbeVia.General.objFrmMain;
             this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);

@@ -43,6 +43,15 @@ namespace JalroNia.Accounts.Masters
         /// empty default, is titled Suppliers.
         /// </summary>
         string partyType = "";
+        /// <summary>
+        /// The menu codes the main form opens this view with, and the master each one shows.
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<string, string> MasterOfMenuCode = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "FormID1280", "FINACIAL_YEAR" }, { "FormID1282", "ACCOUNT_GROUPS" }, { "FormID1284", "ACCOUNT_LEDGERS" },
+            { "FormID1586", "BRANCH_LEDGERS" }, { "FormID1286", "GLOBAL_CURRENCIES" }, { "FormID1288", "PARTY_CATEGORY" },
+            { "FormID4288", "PRIVILEGE_CARD" }, { "frmCostCenter", "COST_CENTRE" }, { "DT_USR", "USER_LEDGERS" }, { "dept_nm_sr", "GLOBAL_DEPARTMENTS" }
+        };
         int Action = 0;
         byte[] photo_aray;
         private System.ComponentModel.IContainer components = null;
@@ -66,7 +75,7 @@ namespace JalroNia.Accounts.Masters
             InitializeComponent();
             // Must also come before InitializeForm, because LoadDetailstoGrid and PerformActions
             // switch on FormCode.
-            FormCode = Form_Code;
+            FormCode = MasterOfMenuCode.ContainsKey(Form_Code) ? MasterOfMenuCode[Form_Code] : Form_Code;
             this.Text = Title;
             // Rights are checked once, here. A button that is disabled at this point stays
             // disabled for the life of the form.
@@ -102,7 +111,8 @@ namespace JalroNia.Accounts.Masters
         {
             GridViewCode = Form_Code;
             InitializeComponent();
-            FormCode = Form_Code;
+            // The customers and suppliers menus open the parties list under their own codes.
+            FormCode = "PARTIES";
             partyType = PartyType;
             this.Text = Title;
             if (!UserRights.HasAddRight(Form_Code))

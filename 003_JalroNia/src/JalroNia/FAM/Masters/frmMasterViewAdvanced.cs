@@ -41,7 +41,8 @@ namespace JalroNia.FAM.Masters
             // restore while the code is still empty.
             GridViewCode = Form_Code;
             InitializeComponent();
-            FormCode = Form_Code;
+            // The menus pass "FAM_AT"; the masters are keyed "FAM-AT".
+            FormCode = Form_Code.Replace('_', '-');
             this.Text = Title;
 
             // The rights are checked before the first load. Buttons for actions the user may not

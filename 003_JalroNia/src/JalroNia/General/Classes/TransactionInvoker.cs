@@ -479,7 +479,7 @@ namespace JalroNia.General.Classes
                     // fifth names the screen layout.
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "JOURNAL", "JOURNAL VOUCHER",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -490,7 +490,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "CONTRA", "CONTRA VOUCHER",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -503,7 +503,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "PAYMENT", "PAYMENT",
-                                                             VoucherNumber);
+                                                             "Cr", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -516,7 +516,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "DEBIT NOTE", "PAYMENT",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -527,7 +527,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "RECEIPT", "RECEIPT",
-                                                             VoucherNumber);
+                                                             "Dr", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -540,7 +540,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "CREDIT NOTE", "RECEIPT",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -553,7 +553,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "PURCHASE VOUCHER", "PAYMENT",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -565,7 +565,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "SALES VOUCHER", "RECEIPT",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }
@@ -579,7 +579,7 @@ namespace JalroNia.General.Classes
                 {
                     Accounts.Transactions.frmTaxOnExpensesTransaction frm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "TAX ON EXPENSE", "TAX ON EXPENSE",
-                                                             VoucherNumber);
+                                                             "", VoucherNumber);
                     frm.MdiParent = General.objFrmMain;
                     frm.Show();
                 }

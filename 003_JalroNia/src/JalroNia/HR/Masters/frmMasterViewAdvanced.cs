@@ -27,6 +27,14 @@ namespace JalroNia.HR.Masters
         int Action = 0;
 
         /// <summary>
+        /// The menu codes the main form opens this view with, and the master each one shows.
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<string, string> MasterOfMenuCode = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "frmBenefitDeduction", "M0214" }, { "frmDesignation", "M0301" }, { "FrmLeaveType", "M0304" }, { "frmEmployee", "M0313" }, { "frmJobWork", "M0202" }
+        };
+
+        /// <summary>
         /// Form_Code selects both the grid source in LoadDetailstoGrid and the entry form in
         /// PerformActions, and is also the key for the saved grid layout. GridViewCode is set
         /// before InitializeComponent and InitializeForm, so RestoreLayout already sees it on the
@@ -36,7 +44,7 @@ namespace JalroNia.HR.Masters
         {
             GridViewCode = Form_Code;
             InitializeComponent();
-            this.FormCode = Form_Code;
+            this.FormCode = MasterOfMenuCode.ContainsKey(Form_Code) ? MasterOfMenuCode[Form_Code] : Form_Code;
             this.Text = Title;
             if (!UserRights.HasAddRight(Form_Code))
                 btnAdd.Enabled = false;

@@ -9,6 +9,12 @@ namespace JalroNia.HR.Transactions
         public const string SALARY_PROCESSING = "SALARY";
     }
 
+    // The action a time-management entry is saved with.
+    public enum OperationalMode
+    {
+        New
+    }
+
     public enum ERPGridViews
     {
         HrSalaryProcessingDetails = 3101

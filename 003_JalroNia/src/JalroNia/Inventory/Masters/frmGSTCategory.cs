@@ -234,7 +234,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                TaxCategory obj = new TaxCategory();
+                IxdeNex.Masters.TaxCategory obj = new IxdeNex.Masters.TaxCategory();
 
                 obj.TaxCategoryName = txtName.Text;
                 obj.SVatPerc = General.Val(txtSSGSTPerc.Text);
@@ -259,7 +259,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                TaxCategory obj = new TaxCategory();
+                IxdeNex.Masters.TaxCategory obj = new IxdeNex.Masters.TaxCategory();
 
                 obj.TaxCategoryID = GSTCategoryID;
                 obj.TaxCategoryName = txtName.Text;

@@ -1417,7 +1417,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                frmGridDesign frm = new frmGridDesign(dgvMaster);
+                frmGridDesign frm = new frmGridDesign(dgvMaster, FormCode);
                 frm.Show();
             }
             catch (Exception)

@@ -387,14 +387,14 @@ namespace JalroNia.Inventory.Masters
                 ClearControls();
                 if (chkCode.Checked == false)
                 {
-                    dt = new Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, false, ZenbeVia.General.BRANCHID, false);
+                    dt = new Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, false, "", false);
                     // The distinct projection on these three columns collapses batch-level rows to
                     // one row per product. Batches are chosen later, in dgvProductBatch.
                     dgvProduct.DataSource = dt.DefaultView.ToTable(true, new string[] { "ProductID", "ProductName", "StandardSalesPrice" });
                 }
                 else
                 {
-                    dt = new Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, true, ZenbeVia.General.BRANCHID, false);
+                    dt = new Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, true, "", false);
                     dgvProduct.DataSource = dt.DefaultView.ToTable(true, new string[] { "ProductID", "ProductName", "StandardSalesPrice" });
                 }
                 // The popup panel is placed directly under the search box each time it is shown.

@@ -245,7 +245,7 @@ namespace JalroNia.Inventory.Masters
             {
                 if (!chkCode.Checked)
                 {
-                    Products = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, false ,ZenbeVia.General.FINANCIALYEARID, false);
+                    Products = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, false ,"", false);
                     // ToTable with distinct=true over ID, Code and Name collapses the result to
                     // one row per product, even when the source returns one row per batch. The
                     // batch is chosen in a later step.
@@ -253,7 +253,7 @@ namespace JalroNia.Inventory.Masters
                 }
                 else
                 {
-                    Products = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, true, ZenbeVia.General.FINANCIALYEARID, false);
+                    Products = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, true, "", false);
                     dgvProduct.DataSource = Products.DefaultView.ToTable(true, "ID", "Code", "Name");
                 }
                 // The product list is a floating panel. It is placed directly under the search box

@@ -384,7 +384,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // Focus moves to the next visible column between the quantity and stock box
                     // columns. If there is none, it moves to the first free row.
-                    var NextCol = dgvInventory.GetNextVisibleColumn(clmQty.Index, dgvInventory.Columns[clmStockBox.Index].Index);
+                    var NextCol = dgvInventory.GetNextVisibleColumn("R", dgvInventory.Columns[clmStockBox.Index].Index);
                     if (NextCol != -1)
                     {
                         dgvInventory.CurrentCell = dgvInventory[NextCol, dgvInventory.CurrentCell.RowIndex];

@@ -179,7 +179,7 @@ namespace JalroNia.Inventory.Transactions
             }
 
             InventoryTransactionMaster obInv = new InventoryTransactionMaster();
-            obInv.TType = VoucherTypeCodes.Delivery_Return;
+            obInv.TType = VOUCHERTYPE;
             obInv.InvTransactionMasterID = InvTransMasterID;
             string resMSg = "";
             // An empty result means nobody else holds this voucher in edit mode. Any other result
@@ -241,7 +241,7 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 InventoryTransactionMaster obInv = new InventoryTransactionMaster();
-                obInv.TType = VoucherTypeCodes.Delivery_Return;
+                obInv.TType = VOUCHERTYPE;
                 obInv.InvTransactionMasterID = InvTransMasterID;
                 string resMSg = "";
                 resMSg = obInv.SelectTransactionEditMode();

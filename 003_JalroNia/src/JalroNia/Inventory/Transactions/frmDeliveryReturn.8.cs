@@ -12,6 +12,13 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
+        // Grid column names the key handlers below switch on.
+        private const string cpcsQty = nameof(Qty);
+        private const string cpcsunitPrice = nameof(UnitPrice);
+        private const string cpcsProduct = nameof(Product);
+        private const string cpcsUsageQty = "cpcsUsageQty";
+        private const string cpcsUsageUnitPrice = "cpcsUsageUnitPrice";
+        private const string cpcsUnitPriceWithDiscount = "cpcsUnitPriceWithDiscount";
         #region Event Procedures
 
         private void txtData_TextChanged(object sender, EventArgs e)

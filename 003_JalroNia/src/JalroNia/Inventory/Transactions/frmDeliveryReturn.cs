@@ -301,7 +301,7 @@ namespace JalroNia.Inventory.Transactions
                 // A goods return lets the party be picked from cash, bank and customers, plus
                 // suppliers when the setting allows it. Every other voucher type is limited to
                 // cash, bank and suppliers.
-                if (VOUCHERTYPE == Voucher.GoodsReturn)
+                if (VOUCHERTYPE == "RETURN NOTE")
                 {
                     SetAccLedgerType();
                 }
@@ -390,13 +390,13 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void setdatatable()
         {
-            dtTemp.Columns.Add(ColumnHeader.PCode, typeof(string));
-            dtTemp.Columns.Add(ColumnHeader.Product, typeof(string));
-            dtTemp.Columns.Add(ColumnHeader.Brand, typeof(string));
-            dtTemp.Columns.Add(ColumnHeader.Unit, typeof(string));
-            dtTemp.Columns.Add(ColumnHeader.UnitPrice, typeof(string));
-            dtTemp.Columns.Add(ColumnHeader.Total, typeof(string));
-            dtTemp.Columns.Add(ColumnHeader.BatchNo, typeof(string));
+            dtTemp.Columns.Add(nameof(PCode), typeof(string));
+            dtTemp.Columns.Add(nameof(Product), typeof(string));
+            dtTemp.Columns.Add(nameof(Brand), typeof(string));
+            dtTemp.Columns.Add(nameof(Unit), typeof(string));
+            dtTemp.Columns.Add(nameof(UnitPrice), typeof(string));
+            dtTemp.Columns.Add(nameof(Total), typeof(string));
+            dtTemp.Columns.Add(nameof(BatchNo), typeof(string));
         }
         /// <summary>
         /// Opens the transaction by the inv transaction master id
@@ -533,7 +533,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    if(ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.BusinessType.Automobile)
+                    if(ZenbeVia.General.Val(ZenbeVia.Settings.MainSettings.BusinessType) != (int)ZenbeVia.Settings.BusinessTypes.Automobile)
                     {
                         if (AccountsSettings.AllowSalesCounter && General.COUNTERWISEWAREHOUSEID > 0)
                         {

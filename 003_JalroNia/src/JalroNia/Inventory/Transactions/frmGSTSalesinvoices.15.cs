@@ -146,7 +146,7 @@ namespace JalroNia.Inventory.Transactions
                                     if (System.IO.File.Exists(@"C:\\WinERP5ThemePlugin\\Solvatro_Printing_for_New_Sales_Enter_Zaldator.txt"))
                                     {
                                         PrintTrans objPrint = new PrintTrans();
-                                        objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID(), FORMTYPE, "");
+                                        objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID().ToString(), FORMTYPE, "");
                                         new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, "SALES INVOICE", FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0);
 
                                         
@@ -155,7 +155,7 @@ namespace JalroNia.Inventory.Transactions
                                     {
 
                                         PrintTrans objPrint = new PrintTrans();
-                                        objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID(), FORMTYPE, "");
+                                        objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID().ToString(), FORMTYPE, "");
                                         new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, "SALES INVOICE", "", true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0);
 
 
@@ -295,7 +295,7 @@ namespace JalroNia.Inventory.Transactions
                                         if (chkPrintAfterSave.Checked)
                                         {
                                             PrintTrans objPrint = new PrintTrans();
-                                            objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID(), FORMTYPE, "");
+                                            objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID().ToString(), FORMTYPE, "");
                                             new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, "SALES INVOICE", FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0);
                                         }
 
@@ -305,7 +305,7 @@ namespace JalroNia.Inventory.Transactions
                                     {
 
                                         PrintTrans objPrint = new PrintTrans();
-                                        objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID(), FORMTYPE, "");
+                                        objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, ZenbeVia.General.GetLoginID().ToString(), FORMTYPE, "");
                                         new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, "SALES INVOICE", "", true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0);
 
 
@@ -621,7 +621,7 @@ namespace JalroNia.Inventory.Transactions
 
             SetNewBillStartingFocus();
 
-            if (FormCode == SysLyt.Invoice.Invoice)
+            if (FormCode == Common.Invoice)
             {
                 chkCashRcvd.Checked = true;
             }

@@ -256,14 +256,14 @@ namespace JalroNia.Inventory.Transactions
             // This database ID opens the picker with its final flag set to true; every other
             // database opens it with false. Both cases use the same party and the same 430000001
             // value.
-            if (General.DBID_VALUE == 430000000)
+            if (General.DBID_VALUE == "430000000")
                 {                
-                    new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), 430000001, true).ShowDialog();
+                    new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), "GOODS DELIVERY", true).ShowDialog();
                    LoadMultiGDList();
                 }
                 else
                 {
-                    new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), 430000001, false).ShowDialog();
+                    new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), "GOODS DELIVERY", false).ShowDialog();
                     LoadMultiGDList();
                 }
             

@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 ///This is very Important :Binding with Event
-                TextBox tb = (TextBox)e.Control;
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
 
                 tb.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }

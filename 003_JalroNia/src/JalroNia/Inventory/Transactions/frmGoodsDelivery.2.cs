@@ -192,7 +192,7 @@ namespace JalroNia.Inventory.Transactions
             // Rows before FirstFreeRow are the filled lines; each must have a non-zero quantity.
             for (int RowCounter = 0; RowCounter < FirstFreeRow; RowCounter++)
             {
-                if (General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnQuantity].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[RowCounter].Cells[this.Qty.Index].FormattedValue.ToString()) == 0)
                 {
                     General.ShowMessageBox("Enter quantity for item in row no :" + (RowCounter + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -213,10 +213,10 @@ namespace JalroNia.Inventory.Transactions
                     double PreState = 0;
                     // Only rows without a batch or serial number are checked for stock; the helper
                     // is given the row range so it can add up the same item across lines.
-                    if (dgvInventory.Rows[RowCounter].Cells[ColumnBatchSerialNo].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[RowCounter].Cells[this.BatchNo.Index].FormattedValue.ToString() == "")
                     {
-                        PreState = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[RowCounter].Cells[colItemID].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[RowCounter].Cells[ColumnBatchID].Value.ToString()), RowCounter, FirstFreeRow);
-                        double CurrentState = General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnQuantity].FormattedValue);
+                        PreState = (double)GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[RowCounter].Cells[this.ProductID.Index].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[RowCounter].Cells[this.ProductBatchID.Index].Value.ToString()), RowCounter, FirstFreeRow);
+                        double CurrentState = General.Val(dgvInventory.Rows[RowCounter].Cells[this.Qty.Index].FormattedValue);
                         if (PreState > CurrentState)
                         {
                             General.ShowMessageBox("Unsufficient stock status in row no :" + (RowCounter + 1).ToString() + ". Processs Can't be finished.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -230,10 +230,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (int RowCounter = 0; RowCounter < FirstFreeRow; RowCounter++)
                 {
-                    double QCD = General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnCD].FormattedValue);
-                    double PriceWithoutDiscount = General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnRate].FormattedValue);
-                    double Rate = General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnUnitRate].FormattedValue);
-                    double CostRate = General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnCost].FormattedValue);
+                    double QCD = General.Val(dgvInventory.Rows[RowCounter].Cells[this.ColumnCD.Index].FormattedValue);
+                    double PriceWithoutDiscount = General.Val(dgvInventory.Rows[RowCounter].Cells[this.UnitPrice.Index].FormattedValue);
+                    double Rate = General.Val(dgvInventory.Rows[RowCounter].Cells[this.ColumnUnitRate.Index].FormattedValue);
+                    double CostRate = General.Val(dgvInventory.Rows[RowCounter].Cells[this.Cost.Index].FormattedValue);
                     // Either the rate or, when the rate is 0, the QCD value is multiplied by the
                     // unit rate and compared with cost; any row exceeding cost stops the save.
                     if (PriceWithoutDiscount * Rate > CostRate && PriceWithoutDiscount > 0)
@@ -254,14 +254,14 @@ namespace JalroNia.Inventory.Transactions
             // the cursor to the rate cell.
             for (int RowCounter = 0; RowCounter < FirstFreeRow; RowCounter++)
             {
-                if (General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnRate].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[RowCounter].Cells[this.UnitPrice.Index].FormattedValue.ToString()) == 0)
                 {
-                    if (General.Val(dgvInventory.Rows[RowCounter].Cells[ColumnUnitRate].FormattedValue.ToString()) == 0)
+                    if (General.Val(dgvInventory.Rows[RowCounter].Cells[this.ColumnUnitRate.Index].FormattedValue.ToString()) == 0)
                     {
                         if (General.ShowMessageBox("Rate Cannot be zero in row no:" + (RowCounter + 1).ToString() + ". "
                             + " Do you want to continue", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                         {
-                            dgvInventory.CurrentCell = dgvInventory[ColumnRate, RowCounter];
+                            dgvInventory.CurrentCell = dgvInventory[this.UnitPrice.Index, RowCounter];
                             return false;
                         }
                     }
@@ -272,7 +272,7 @@ namespace JalroNia.Inventory.Transactions
             // saving.
             for (int RowCounter = FirstFreeRow; RowCounter < dgvInventory.Rows.Count; RowCounter++)
             {
-                if (dgvInventory.Rows[RowCounter].Cells[ColumnItem].FormattedValue.ToString() != "")
+                if (dgvInventory.Rows[RowCounter].Cells[this.Product.Index].FormattedValue.ToString() != "")
                 {
                     General.ShowMessageBox("Please Delete Row No" + (RowCounter + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -433,8 +433,8 @@ namespace JalroNia.Inventory.Transactions
                 clsInvTranMaster.VoucherForm = FORMTYPE;
                 clsInvTranMaster.VoucherType = VOUCHERTYPE;
                 clsInvTranMaster.SRAmount = General.Val(txtSRAmount.Text);
-                clsInvTranMaster.TotalGross = dgvInventory.CalculateColumnSum(ColumnDGross);
-                clsInvTranMaster.TotalDiscount = dgvInventory.CalculateColumnSum(ColumnDiscount);
+                clsInvTranMaster.TotalGross = dgvInventory.CalculateColumnSum(this.Gross.Index);
+                clsInvTranMaster.TotalDiscount = dgvInventory.CalculateColumnSum(this.Discount.Index);
                 clsInvTranMaster.VatAmount = General.Val(lblTotTax.Text);
                 clsInvTranMaster.GrandTotal = General.Val(lblGrandTotal.Text);
                 // Cash returned is derived after GrandTotal is set; a payment below the total

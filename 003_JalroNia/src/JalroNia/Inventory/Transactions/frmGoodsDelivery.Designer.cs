@@ -4,6 +4,14 @@ namespace JalroNia.Inventory.Transactions
     {
         private void InitializeComponentPart3()
         {
+            this.ColumnCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnUnitRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnCD.HeaderText = "CD";
+            this.ColumnCD.Name = "ColumnCD";
+            this.ColumnCD.Visible = false;
+            this.ColumnUnitRate.HeaderText = "Unit Rate";
+            this.ColumnUnitRate.Name = "ColumnUnitRate";
+            this.ColumnUnitRate.Visible = false;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsDelivery));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -400,7 +408,9 @@ namespace JalroNia.Inventory.Transactions
             this.WarehouseID,
             this.ItemType,
             this.Customer_LSP,
-            this.ArabicName});
+            this.ArabicName,
+            this.ColumnCD,
+            this.ColumnUnitRate});
             dgvInventory.ControlCode = null;
             dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -759,5 +769,8 @@ namespace JalroNia.Inventory.Transactions
             pnlMasters.Controls.Add(this.lblParty);
             pnlMasters.Controls.Add(this.cbSalesMan);
         }
+
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnCD;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnUnitRate;
     }
 }

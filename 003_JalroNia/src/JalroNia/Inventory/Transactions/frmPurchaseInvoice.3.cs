@@ -158,7 +158,7 @@ namespace JalroNia.Inventory.Transactions
             ForeignRate = General.Val(dgvInventory.CurrentRow.Cells[UnitPriceFC.Index].FormattedValue.ToString());
             Amt = General.Val(dgvInventory.CurrentRow.Cells[Total.Index].FormattedValue.ToString());
             ForeignAmt = General.Val(dgvInventory.CurrentRow.Cells[GrossFC.Index].FormattedValue.ToString());
-            Qty = General.Val(dgvInventory.CurrentRow.Cells[Qty.Index].FormattedValue.ToString());
+            Qty = General.Val(dgvInventory.CurrentRow.Cells[this.Qty.Index].FormattedValue.ToString());
             if (FORMTYPE == ApplicationConstants.InvoiceForms.ImportPurchase)
             {
                 if (ForeignAmt > 0)

@@ -1713,8 +1713,8 @@ namespace JalroNia.Inventory.Transactions
             // dgvProductBatches
             // 
             this.dgvProductBatches.Name = "dgvProductBatches";
-            this.dgvProductBatches.Location = new System.Drawing.Point(8, 8);
-            this.dgvProductBatches.Size = new System.Drawing.Size(200, 140);
+            this.dgvProductBatches.Location = new System.Drawing.Point(3, 3);
+            this.dgvProductBatches.Size = new System.Drawing.Size(763, 130);
             this.dgvProductBatches.CellDoubleClick += this.dgvProductBatches_CellDoubleClick;
             this.dgvProductBatches.CellContentClick += this.dgvProductBatches_CellContentClick;
             this.dgvProductBatches.KeyDown += this.dgvProductBatches_KeyDown;

@@ -404,11 +404,11 @@ namespace JalroNia.Inventory.Transactions
         private void CalculateMarginPerRow()
         {
             double Rate;
-            double Value = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Total.Index].Value);
+            double Value = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[this.Total.Index].Value);
             double Margin;
-            double ConversionFactor = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[ConversionFactor.Index].Value);
-            Margin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Margin.Index].Value);
-            Rate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value);
+            double ConversionFactor = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[this.ConversionFactor.Index].Value);
+            Margin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[this.Margin.Index].Value);
+            Rate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[this.UnitPrice.Index].Value);
 
             // A zero or blank factor is treated as 1 to avoid dividing by zero.
             if (ConversionFactor == 0)
@@ -425,7 +425,7 @@ namespace JalroNia.Inventory.Transactions
                 Rate = 0;
             }
             Rate = Math.Round(Rate);
-            dgvInventory.CurrentRow.Cells[SalesPrice.Index].Value = Rate.ToString(ZenbeVia.General.GetNumericFormat());
+            dgvInventory.CurrentRow.Cells[this.SalesPrice.Index].Value = Rate.ToString(ZenbeVia.General.GetNumericFormat());
         }
         /// <summary>
         /// Links the parent and child forms directly to each other, or clears the link on whichever

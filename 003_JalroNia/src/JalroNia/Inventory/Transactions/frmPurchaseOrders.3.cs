@@ -304,7 +304,7 @@ namespace JalroNia.Inventory.Transactions
                 invTransMaster.VoucherType = VOUCHERTYPE;
                 invTransMaster.VoucherForm = FORMTYPE;
                 ZenbeVia.General.SaveUserActions
-              ("NEW " + VOUCHERTYPE + " " + FORMTYPE + " LOADED " + txtVrPrefix.Text + txtVrNumber.Text, Declaration.AC_SYSTEM_MENU, Declaration.AT_USER_OPERATION, txtVrPrefix.Text + txtVrNumber.Text);
+              ("NEW " + VOUCHERTYPE + " " + FORMTYPE + " LOADED " + txtVrPrefix.Text + txtVrNumber.Text, "AC_SYSTEM_MENU", "AT_USER_OPERATION", txtVrPrefix.Text + txtVrNumber.Text);
                 ds = invTransMaster.LoadInvTransactionMasterByVouchNo(false);
             }
             else

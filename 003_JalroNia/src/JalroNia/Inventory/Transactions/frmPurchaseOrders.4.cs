@@ -216,7 +216,7 @@ namespace JalroNia.Inventory.Transactions
                             // Invoice status is fetched only when General.DBID_VALUE equals
                             // DBNULL_VALUE after the load. Load errors while stepping are
                             // swallowed so the number still changes.
-                            if (General.DBID_VALUE == DBNULL_VALUE) GetInvoiceStatus();
+                            if (General.DBID_VALUE == General.DBNULL_VALUE) GetInvoiceStatus();
                         }
                         catch (Exception ex)
                         { }
@@ -228,7 +228,7 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         LoadInvTransMaster(false);
-                        if (General.DBID_VALUE == DBNULL_VALUE) GetInvoiceStatus();
+                        if (General.DBID_VALUE == General.DBNULL_VALUE) GetInvoiceStatus();
                     }
                     catch (Exception ex)
                     { }
@@ -236,7 +236,7 @@ namespace JalroNia.Inventory.Transactions
 
                 case Keys.Enter:
                     LoadInvTransMaster(false);
-                    if (General.DBID_VALUE == DBNULL_VALUE) GetInvoiceStatus();
+                    if (General.DBID_VALUE == General.DBNULL_VALUE) GetInvoiceStatus();
                     break;
             }
         }

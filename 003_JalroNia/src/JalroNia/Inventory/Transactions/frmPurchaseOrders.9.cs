@@ -52,7 +52,7 @@ namespace JalroNia.Inventory.Transactions
                 long wareHouseId = -1;
                 // The "0" prefix makes an empty ProductID cell parse as 0, which then shows no
                 // report.
-                long productid = Convert.ToInt64("0" + this.dgvInventory.CurrentRow.Cells[DgvInvColumn.ProductID].Value.ToString());
+                long productid = Convert.ToInt64("0" + this.dgvInventory.CurrentRow.Cells["ProductID"].Value.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
                     wareHouseId = Convert.ToInt64("0" + this.cbWarehouse.SelectedValue);
@@ -123,7 +123,7 @@ namespace JalroNia.Inventory.Transactions
                 if (returnValue > 0)
                 {
                     // The user action is logged only after a successful approval.
-                    ZenbeVia.General.SaveUserActions(("Save " + this.VOUCHERTYPE) + " " + this.FORMTYPE + " " + this.txtVrPrefix.Text + this.txtVrNumber.Text, VoucherNoType.CurrentVouchNo, ((this.VOUCHERTYPE + this.FORMTYPE) + this.txtVrNumber.Text).ToString(), this.txtVrPrefix.Text + this.txtVrNumber.Text);
+                    ZenbeVia.General.SaveUserActions(("Save " + this.VOUCHERTYPE) + " " + this.FORMTYPE + " " + this.txtVrPrefix.Text + this.txtVrNumber.Text, "CurrentVouchNo", ((this.VOUCHERTYPE + this.FORMTYPE) + this.txtVrNumber.Text).ToString(), this.txtVrPrefix.Text + this.txtVrNumber.Text);
                     ZenbeVia.General.ShowMessageBox("Updated Successfully", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     // Hiding the button stops the same PO from being approved again from this
                     // screen.
@@ -197,7 +197,7 @@ namespace JalroNia.Inventory.Transactions
                 DocViewer.PrinterName = "";
                 DocViewer.DocumentName = this.VOUCHERTYPE + this.FORMTYPE + " No " + this.txtVrPrefix.Text + " " + this.txtVrNumber.Text;
                 DocViewer.InvTransactionMasterID = _InvTransMasterID;
-                ZenbeVia.General.SaveUserActions("Print " + this.VOUCHERTYPE + " " + this.FORMTYPE + " " + this.txtVrPrefix.Text + this.txtVrNumber.Text, VoucherNoType.CurrentVouchNo, this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
+                ZenbeVia.General.SaveUserActions("Print " + this.VOUCHERTYPE + " " + this.FORMTYPE + " " + this.txtVrPrefix.Text + this.txtVrNumber.Text, "CurrentVouchNo", this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
                 DocViewer.ShowReport("");
             }
             catch (Exception)

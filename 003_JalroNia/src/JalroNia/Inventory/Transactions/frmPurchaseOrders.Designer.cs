@@ -677,7 +677,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbProductUnits.RefreshOnFocus = false;
             this.cbProductUnits.Size = new System.Drawing.Size(91, 21);
             this.cbProductUnits.TabIndex = 129;
-            this.cbProductUnits.UnitID = ((long)(0));
+            this.cbProductUnits.UnitID = 0;
             this.cbProductUnits.Visible = false;
             // 
             // btnSize

@@ -399,7 +399,7 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // With more than two decimal places configured, rounding starts unchecked.
-            if (Settings.MainSettings.decimalPoints > 2)
+            if (ZenbeVia.Settings.MainSettings.decimalPoints > 2)
                 chkRound.Checked = false;
         }
 

@@ -232,7 +232,7 @@ namespace JalroNia.Inventory.Transactions
                             // Return moves to the next visible column. When there is none, it goes
                             // to the first writable column of the next row.
                             int iColumnIndex =
-                                dgvInventory.GetNextVisibleColumn(dgvInventory.ColumnCount - 1,
+                                dgvInventory.GetNextVisibleColumn("R",
                                                                  dgvInventory.CurrentCell.ColumnIndex);
                             if (iColumnIndex != -1)
                             {
@@ -267,7 +267,7 @@ namespace JalroNia.Inventory.Transactions
                 // control throws, and the catch ignores it. The handler is attached each time
                 // editing starts, so the same TextBox can end up with more than one KeyPress
                 // subscription.
-                TextBox txtGridview = (TextBox)e.Control;
+                System.Windows.Forms.TextBox txtGridview = (System.Windows.Forms.TextBox)e.Control;
                 txtGridview.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }
             catch (Exception)

@@ -7,6 +7,7 @@ namespace JalroNia.Inventory.Transactions
     partial class frmPurchaseReturn
     {
         private string VOUCHERTYPE = "";
+        private string VOUCHERPREFIX = "";
         private ZenleTo.costCenterCombo cbCostCentre;
         private ZenbeVia.Windows.Forms.DateTimePicker dtpTransDate;
         private ZenleTo.EmployeeCombo cbEmployee;

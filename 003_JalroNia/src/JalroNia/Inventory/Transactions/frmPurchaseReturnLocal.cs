@@ -307,7 +307,7 @@ namespace JalroNia.Inventory.Transactions
 
                         try
                         {
-                            this.LoadInvTransMaster(MyGeneral.CallingForm.PurchaseReturn, null, 0);
+                            this.LoadInvTransMaster("PR", null, 0);
 
                         }
                         catch (Exception ex) { }
@@ -323,7 +323,7 @@ namespace JalroNia.Inventory.Transactions
 
                     try
                     {
-                        this.LoadInvTransMaster(MyGeneral.CallingForm.PurchaseReturn, null, 0);
+                        this.LoadInvTransMaster("PR", null, 0);
 
                     }
                     catch (Exception ex) { }
@@ -333,7 +333,7 @@ namespace JalroNia.Inventory.Transactions
 
                 case Keys.Return:
 
-                    this.LoadInvTransMaster(MyGeneral.CallingForm.PurchaseReturn, null, 0);
+                    this.LoadInvTransMaster("PR", null, 0);
 
                     
                     break;

@@ -681,6 +681,22 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Location = new System.Drawing.Point(5, 145);
             this.dgvInventory.Name = "dgvInventory";
             this.dgvInventory.Size = new System.Drawing.Size(1000, 312);
+            this.dgvInventory.CellClick += this.dgvInventory_CellClick;
+            this.dgvInventory.CellContentClick += this.dgvInventory_CellContentClick;
+            this.dgvInventory.CellEnter += this.dgvInventory_CellEnter_1;
+            this.dgvInventory.CellLeave += this.dgvInventory_CellLeave;
+            this.dgvInventory.CellValidated += this.dgvInventory_CellValidated_1;
+            this.dgvInventory.CellValueChanged += this.dgvInventory_CellValueChanged;
+            this.dgvInventory.ColumnHeaderMouseDoubleClick += this.dgvInventory_ColumnHeaderMouseDoubleClick;
+            this.dgvInventory.EditingControlShowing += this.dgvInventory_EditingControlShowing;
+            this.dgvInventory.KeyDown += this.dgvInventory_KeyDown;
+            this.dgvInventory.KeyUp += this.dgvInventory_KeyUp;
+            this.dgvInventory.RowLeave += this.dgvInventory_RowLeave;
+            this.dgvInventory.Scroll += this.dgvInventory_Scroll;
+            this.dgvInventory.SelectionChanged += this.dgvInventory_SelectionChanged;
+            this.cbParty.SelectedIndexChanged += this.cbParty_SelectedIndexChanged;
+            this.cbSalesMan.KeyDown += this.cbSalesMan_KeyDown;
+            this.lblPrivilageClose.Click += this.lblPrivilageClose_Click;
             // 
             // PCode
             // 

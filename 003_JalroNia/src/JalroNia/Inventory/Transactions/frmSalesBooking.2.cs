@@ -405,7 +405,7 @@ namespace JalroNia.Inventory.Transactions
                            VOUCHERTYPE, FORMTYPE, true, false
                            , System.DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, isReprint);
 
-                General.SaveUserActions("Printed  " + VOUCHERTYPE + " - " + FORMTYPE + " - " + txtVrPrefix.Text + txtVrNumber.Text, ActivityType.Printing, FormType.InventoryTransactions, txtVrPrefix.Text + txtVrNumber.Text);
+                General.SaveUserActions("Printed  " + VOUCHERTYPE + " - " + FORMTYPE + " - " + txtVrPrefix.Text + txtVrNumber.Text, "Printing", "InventoryTransactions", txtVrPrefix.Text + txtVrNumber.Text);
             }
 
             catch (Exception ex)

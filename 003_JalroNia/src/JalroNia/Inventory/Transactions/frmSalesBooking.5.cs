@@ -34,7 +34,7 @@ namespace JalroNia.Inventory.Transactions
         {
 
             InventoryTransactionMaster objITM = new InventoryTransactionMaster();
-            objITM.TType = FieldDefinition.Transactions.SalesBooking;
+            objITM.TType = VOUCHERTYPE;
             objITM.InvTransactionMasterID = InvTransMasterID;
             string EditValues = "";
             // An empty result means no one holds the edit lock on this voucher. Any other value is
@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
 
 
             InventoryTransactionMaster objITM = new InventoryTransactionMaster();
-            objITM.TType = FieldDefinition.Transactions.SalesBooking;
+            objITM.TType = VOUCHERTYPE;
             objITM.InvTransactionMasterID = InvTransMasterID;
             string EditValues = "";
             // The same lock check as delete. If another session holds the voucher, editing is

@@ -290,7 +290,7 @@ namespace JalroNia.Inventory.Transactions
                                     // picker captioned with the product text.
                                     if (txtData.Text != "")
                                     {
-                                        LoadProductDetailsByAutoBarcode(isproductname: true);
+                                        LoadProductDetailsByAutoBarcode(UseProductCode: true);
                                         long productid = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].FormattedValue);
                                         object[,] pARAMS = new object[2, 2]
                                         {
@@ -321,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.CurrentCell.Value = txtData.Text;
                                     if (txtData.Text != "")
                                     {
-                                        LoadProductDetailsByAutoBarcode(isproductname: false);
+                                        LoadProductDetailsByAutoBarcode(UseProductCode: false);
                                         long productid = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].FormattedValue);
                                         object[,] pARAMS = new object[2, 2]
                                         {

@@ -9,6 +9,40 @@ namespace JalroNia.Inventory.Transactions
             this.lblSalesman = new ZenbeVia.Windows.Forms.Label();
             this.dtpTransDate = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.dgvInventory = new ZenbeVia.Windows.Forms.DataGridView();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Free = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RatePlusTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.ProductDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StockDetails = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.FalvorBtn = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.Flavors = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GrossConvert = new System.Windows.Forms.DataGridViewButtonColumn();
             this.chkPrintAfterSave = new ZenbeVia.Windows.Forms.CheckBox();
             this.txtAddress = new ZenbeVia.Windows.Forms.TextBox();
             this.txtPartyName = new ZenbeVia.Windows.Forms.TextBox();
@@ -123,6 +157,215 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate.Location = new System.Drawing.Point(586, 8);
             this.dtpTransDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpTransDate);
+            // 
+            // BarCode
+            // 
+            this.BarCode.HeaderText = "Bar Code";
+            this.BarCode.Name = "BarCode";
+            // 
+            // PCode
+            // 
+            this.PCode.HeaderText = "PCode";
+            this.PCode.Name = "PCode";
+            // 
+            // ProductBatchID
+            // 
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Visible = false;
+            // 
+            // Product
+            // 
+            this.Product.HeaderText = "Product";
+            this.Product.Name = "Product";
+            // 
+            // ProductID
+            // 
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.Visible = false;
+            // 
+            // Brand
+            // 
+            this.Brand.HeaderText = "Brand";
+            this.Brand.Name = "Brand";
+            // 
+            // BrandID
+            // 
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.Visible = false;
+            // 
+            // Qty
+            // 
+            this.Qty.HeaderText = "Qty";
+            this.Qty.Name = "Qty";
+            // 
+            // Unit
+            // 
+            this.Unit.HeaderText = "Unit";
+            this.Unit.Name = "Unit";
+            // 
+            // Free
+            // 
+            this.Free.HeaderText = "Free";
+            this.Free.Name = "Free";
+            // 
+            // UnitID
+            // 
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.Visible = false;
+            // 
+            // RatePlusTax
+            // 
+            this.RatePlusTax.HeaderText = "Rate Plus Tax";
+            this.RatePlusTax.Name = "RatePlusTax";
+            // 
+            // UnitPrice
+            // 
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.UnitPrice.Name = "UnitPrice";
+            // 
+            // Gross
+            // 
+            this.Gross.HeaderText = "Gross";
+            this.Gross.Name = "Gross";
+            // 
+            // DiscPerc
+            // 
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.DiscPerc.Name = "DiscPerc";
+            // 
+            // Discount
+            // 
+            this.Discount.HeaderText = "Discount";
+            this.Discount.Name = "Discount";
+            // 
+            // NetValue
+            // 
+            this.NetValue.HeaderText = "Net Value";
+            this.NetValue.Name = "NetValue";
+            // 
+            // VatPerc
+            // 
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.VatPerc.Name = "VatPerc";
+            // 
+            // VatAmount
+            // 
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.VatAmount.Name = "VatAmount";
+            // 
+            // Total
+            // 
+            this.Total.HeaderText = "Total";
+            this.Total.Name = "Total";
+            // 
+            // Margin
+            // 
+            this.Margin.HeaderText = "Margin";
+            this.Margin.Name = "Margin";
+            // 
+            // SalesPrice
+            // 
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.SalesPrice.Name = "SalesPrice";
+            // 
+            // Size
+            // 
+            this.Size.HeaderText = "Size";
+            this.Size.Name = "Size";
+            // 
+            // StickerQty
+            // 
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.StickerQty.Name = "StickerQty";
+            // 
+            // Cost
+            // 
+            this.Cost.HeaderText = "Cost";
+            this.Cost.Name = "Cost";
+            // 
+            // BatchCreated
+            // 
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BatchCreated.Name = "BatchCreated";
+            // 
+            // BarcodePrinted
+            // 
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            // 
+            // RemoveCol
+            // 
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.RemoveCol.Name = "RemoveCol";
+            // 
+            // ProductDescription
+            // 
+            this.ProductDescription.HeaderText = "Product Description";
+            this.ProductDescription.Name = "ProductDescription";
+            // 
+            // StockDetails
+            // 
+            this.StockDetails.HeaderText = "Stock Details";
+            this.StockDetails.Name = "StockDetails";
+            // 
+            // FalvorBtn
+            // 
+            this.FalvorBtn.HeaderText = "Falvor Btn";
+            this.FalvorBtn.Name = "FalvorBtn";
+            // 
+            // Flavors
+            // 
+            this.Flavors.HeaderText = "Flavors";
+            this.Flavors.Name = "Flavors";
+            // 
+            // Stock
+            // 
+            this.Stock.HeaderText = "Stock";
+            this.Stock.Name = "Stock";
+            // 
+            // GrossConvert
+            // 
+            this.GrossConvert.HeaderText = "Gross Convert";
+            this.GrossConvert.Name = "GrossConvert";
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.BarCode,
+            this.PCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.Free,
+            this.UnitID,
+            this.RatePlusTax,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.VatPerc,
+            this.VatAmount,
+            this.Total,
+            this.Margin,
+            this.SalesPrice,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.RemoveCol,
+            this.ProductDescription,
+            this.StockDetails,
+            this.FalvorBtn,
+            this.Flavors,
+            this.Stock,
+            this.GrossConvert});
             this.dgvInventory.Name = "dgvInventory";
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);

@@ -23,7 +23,7 @@ namespace JalroNia.Inventory.Transactions
             double Qty = 0;
             double Price = 0;
             string iBarcode = dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString();
-            if (MainSettings.BusinessType == BusinessTypes.Supermarket || MainSettings.BusinessType == BusinessTypes.PharmacyAndMedicalStore)
+            if (ZenbeVia.General.Val(MainSettings.BusinessType) == (int)BusinessTypes.Supermarket || ZenbeVia.General.Val(MainSettings.BusinessType) == (int)BusinessTypes.PharmacyAndMedicalStore)
             {
                 // Weighing-scale barcodes are only decoded for supermarket and pharmacy
                 // businesses. Each branch rewrites iBarcode to the product part, so every lookup

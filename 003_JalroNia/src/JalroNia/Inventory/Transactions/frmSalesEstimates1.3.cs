@@ -39,7 +39,7 @@ namespace JalroNia.Inventory.Transactions
 
             // The attempt is logged before the lookup, so numbers that do not exist are logged as
             // well.
-            General.SaveUserActions("Load :" + VOUCHERTYPE + ":" + FORMTYPE + ":" + txtVrPrefix.Text + txtVrNumber.Text, EventStatusConstants.Read.ToString(), FORMTYPE, "");
+            General.SaveUserActions("Load :" + VOUCHERTYPE + ":" + FORMTYPE + ":" + txtVrPrefix.Text + txtVrNumber.Text, "Read", FORMTYPE, "");
 
 
             resDs = objInvTransMaster.LoadInvTransactionMasterByVouchNo(false);
@@ -414,7 +414,7 @@ namespace JalroNia.Inventory.Transactions
         {
             Initialize();
 
-            ZenbeVia.General.SaveUserActions("Loaded", EventStatusConstants.Information.ToString(), FormCode, "");
+            ZenbeVia.General.SaveUserActions("Loaded", "Information", FormCode, "");
         }
 
         private void txtBillDiscount_TextChanged(object sender, System.EventArgs e)

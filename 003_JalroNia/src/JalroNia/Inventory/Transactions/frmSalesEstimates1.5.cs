@@ -442,7 +442,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 if (General.Val(dgvInventory.CurrentRow.Cells["priceLevel1"].Value) > 0)
                                     if (General.Val(txtData.Text) < General.Val(dgvInventory.CurrentRow.Cells["priceLevel1"].Value))
-                                        if (General.ShowMessageBox(InformationMessages.RATE_VALIDATE_SALE,
+                                        if (General.ShowMessageBox("The rate is below the price level. Continue?",
                                                             Application.ProductName,
                                                             MessageBoxButtons.YesNo,
                                                             MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
@@ -470,7 +470,7 @@ namespace JalroNia.Inventory.Transactions
                             // Moves to the next visible column in the same row, or to the first
                             // writable column of the next row when none is left; on the last row
                             // that index is out of range and the outer catch swallows it.
-                            int colIndex = dgvInventory.GetNextVisibleColumn(dgvInventory.RwColIndex, dgvInventory.CurrentCell.ColumnIndex);
+                            int colIndex = dgvInventory.GetNextVisibleColumn("R", dgvInventory.CurrentCell.ColumnIndex);
                             if (colIndex != -1)
                             {
                                 dgvInventory.CurrentCell = dgvInventory[colIndex, dgvInventory.CurrentCell.RowIndex];

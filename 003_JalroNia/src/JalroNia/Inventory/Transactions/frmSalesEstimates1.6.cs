@@ -72,7 +72,7 @@ namespace JalroNia.Inventory.Transactions
             // The search dialog gets the party combo by reference. ShowDialog blocks until that
             // dialog closes.
             frmLedgerList objLedgerSearch = new frmLedgerList(ref cbParty);
-            objLedgerSearch.AccType = DBAccGroups.Type.Party;
+            objLedgerSearch.AccType = "Party";
             objLedgerSearch.ShowDialog();
 
         }

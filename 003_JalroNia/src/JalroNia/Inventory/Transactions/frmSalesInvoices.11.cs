@@ -27,7 +27,7 @@ namespace JalroNia.Inventory.Transactions
             if (dgvInventory.CurrentRow.Index > 0 && dgvInventory.CurrentRow.Cells[psProductCode.Name].FormattedValue.ToString().ToUpper() == "X" && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == psProductCode.Name)
             {
                 dgvInventory.CurrentCell.Value = "";
-                dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns[Qty.Name].Index, dgvInventory.CurrentCell.RowIndex - 1];
+                dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns[this.Qty.Name].Index, dgvInventory.CurrentCell.RowIndex - 1];
                 return;
             }
 
@@ -52,9 +52,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // A warehouse chosen per row (in the cell Tag) overrides the header warehouse only
                 // when it is positive. A null Tag becomes "0" and is ignored.
-                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[WarehouseID.Name].Tag) > 0)
+                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[this.WarehouseID.Name].Tag) > 0)
                 {
-                    WarehouseID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[WarehouseID.Name].Tag);
+                    WarehouseID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[this.WarehouseID.Name].Tag);
                 }
             }
 
@@ -88,7 +88,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         if (txtData.Text.Trim() != "")
                         {
-                            ShowProductSearchPopupWindow(lblproduct.Text.Trim());
+                            ShowProductSearchPopupWindow(lblproductName.Text.Trim());
                             return;
                         }
                     }
@@ -352,7 +352,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (txtData.Text.Trim() != "")
                     {
-                        ShowProductSearchPopupWindow(lblproduct.Text.Trim());
+                        ShowProductSearchPopupWindow(lblproductName.Text.Trim());
                         return;
                     }
                 }
@@ -467,8 +467,8 @@ namespace JalroNia.Inventory.Transactions
                 if (General.Val(dgvInventory.CurrentRow.Cells[pnRate.Name].Value) == 0 && General.Val(dt.Rows[0]["Qty"].ToString()) > 0)
                     dgvInventory.CurrentRow.Cells[pnRate.Name].Value = General.Val(dt.Rows[0]["Qty"].ToString()).ToString(General.GetNumericFormat());
 
-                dgvInventory.CurrentRow.Cells[Qty.Name].Tag = "2";
-                dgvInventory.CurrentRow.Cells[WarehouseID.Name].Value = dt.Rows[0]["WarehouseID"].ToString();
+                dgvInventory.CurrentRow.Cells[this.Qty.Name].Tag = "2";
+                dgvInventory.CurrentRow.Cells[this.WarehouseID.Name].Value = dt.Rows[0]["WarehouseID"].ToString();
                 dgvInventory.CurrentRow.Cells[pnGrossPrice.Name].Value = dt.Rows[0]["Multiplier"].ToString();
                 dgvInventory.CurrentRow.Cells[pnAmount.Name].Value = dt.Rows[0][dgvInventory.Columns[pnAmount.Name].DataPropertyName].ToString();
                 // With a pack multiplier, the amount is the unit value times the pack size, e.g.
@@ -477,7 +477,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     dgvInventory.CurrentRow.Cells[pnAmount.Name].Value = General.Val(dt.Rows[0]["Qty"].ToString()) * Qty;
                 }
-                dgvInventory.CurrentRow.Cells[Qty.Name].Value = dt.Rows[0]["Quantity"].ToString();
+                dgvInventory.CurrentRow.Cells[this.Qty.Name].Value = dt.Rows[0]["Quantity"].ToString();
                 dgvInventory.CurrentRow.Cells[pbUOMChanged.Name].Value = "0";
                 double gWeight = 0;
                 // The unit quantity for the product and unit is shown as the case quantity.
@@ -502,13 +502,13 @@ namespace JalroNia.Inventory.Transactions
                 // replaces it either way.
                 if (InventorySettings.SetDefaultQty)
                 {
-                    if (dgvInventory.CurrentRow.Cells[Qty.Name].FormattedValue.ToString() == "")
+                    if (dgvInventory.CurrentRow.Cells[this.Qty.Name].FormattedValue.ToString() == "")
                     {
-                        dgvInventory.CurrentRow.Cells[Qty.Name].Value = "1";
+                        dgvInventory.CurrentRow.Cells[this.Qty.Name].Value = "1";
                     }
                 }
                 if (WeighedQty > 0)
-                    dgvInventory.CurrentRow.Cells[Qty.Name].Value = WeighedQty.ToString();
+                    dgvInventory.CurrentRow.Cells[this.Qty.Name].Value = WeighedQty.ToString();
 
                 if (dgvInventory.Columns[psWarehouseStockDetails.Name].Visible)
                 {
@@ -649,7 +649,7 @@ namespace JalroNia.Inventory.Transactions
                 if (myPriceCategoryPrice == 0)
                 {
                     myPriceCategoryDiscount = new Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells[psAction.Name].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[psUOMID.Name].Value));
-                    dgvInventory.CurrentRow.Cells[Discount.Name].Value = myPriceCategoryDiscount;
+                    dgvInventory.CurrentRow.Cells[this.Discount.Name].Value = myPriceCategoryDiscount;
                 }
 
                 double myRate = 0;
@@ -676,7 +676,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentRow.Cells[pnDiscountAmount.Name].Value = myRate;
                         }
                     }
-                    dgvInventory.CurrentRow.Cells[Discount.Name].Value = myPriceCategoryDiscount;
+                    dgvInventory.CurrentRow.Cells[this.Discount.Name].Value = myPriceCategoryDiscount;
                 }
                 // Schemes are loaded again for every item. A positive scheme discount here sets
                 // type "A", which replaces any "P" set above for the same item.
@@ -690,7 +690,7 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentRow.Cells[psDiscountType.Name].Value = "A";
                         SpecialSchemePriceApplied = true;
                     }
-                    dgvInventory.CurrentRow.Cells[Discount.Name].Value = myPriceCategoryDiscount;
+                    dgvInventory.CurrentRow.Cells[this.Discount.Name].Value = myPriceCategoryDiscount;
                     // Special prices and quantity discounts are tried only when no scheme discount
                     // applies.
                     if (SchemeDiscount == 0)
@@ -930,7 +930,7 @@ namespace JalroNia.Inventory.Transactions
                                         double MyMultiplier = 1;
                                         if (WeighedQty > 0)
                                             MyMultiplier = WeighedQty;
-                                        dgvInventory.Rows[i].Cells[Qty.Name].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[Qty.Name].Value) + MyMultiplier).ToString();
+                                        dgvInventory.Rows[i].Cells[this.Qty.Name].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[this.Qty.Name].Value) + MyMultiplier).ToString();
                                         dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, i];
                                         // The amount is recalculated on the existing row before
                                         // the scanned row is cleared. Focus then returns to the
@@ -952,7 +952,7 @@ namespace JalroNia.Inventory.Transactions
                                             if (WeighedQty > 0)
                                                 MyMultiplier = WeighedQty;
                                             int Index = dgvInventory.CurrentRow.Index;
-                                            dgvInventory.Rows[i].Cells[Qty.Name].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[Qty.Name].Value) + MyMultiplier).ToString();
+                                            dgvInventory.Rows[i].Cells[this.Qty.Name].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[this.Qty.Name].Value) + MyMultiplier).ToString();
                                             dgvInventory.Rows[i].Cells[psCaseBarCode.Name].Value = dgvInventory.Rows[i].Cells[psCaseBarCode.Name].Value + " " + CaseQty;
                                             dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, i];
                                             CalculateRowAmount(-1);

@@ -24,7 +24,7 @@ namespace JalroNia.Inventory.Transactions
             long productID = 0;
             // The current row must exist. Otherwise CurrentRow is null and this throws, and no
             // handler here catches it.
-            productID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Name].Value);
+            productID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductID.Name].Value);
             if (productID > 0)
             {
                 DataSet dsProductDetails = new DataSet();
@@ -94,7 +94,7 @@ namespace JalroNia.Inventory.Transactions
                 string currentcolumnname = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
                 // Only amount, discount, rate and quantity columns are limited to numeric input.
                 // Text columns such as the description accept any key.
-                if (currentcolumnname == Total.Name || currentcolumnname == Discount.Name || currentcolumnname == CSTPerc.Name || currentcolumnname == RatePlusTax.Name || currentcolumnname == UnitPrice.Name || currentcolumnname == Qty.Name)
+                if (currentcolumnname == this.Total.Name || currentcolumnname == this.Discount.Name || currentcolumnname == this.CSTPerc.Name || currentcolumnname == this.RatePlusTax.Name || currentcolumnname == this.UnitPrice.Name || currentcolumnname == this.Qty.Name)
                 {
                     ZenbeVia.General.IsNumeric(sender, e);
                 }
@@ -211,15 +211,15 @@ namespace JalroNia.Inventory.Transactions
                     case Keys.I:
                         if (e.Control)
                         {
-                            if (UserRights.HasShowRight(Product.Name))
+                            if (UserRights.HasShowRight(this.Product.Name))
                             {
                                 // A zero or empty product ID means the current row has no product
                                 // yet, so no info form is shown.
-                                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Name].Value) > 0)
+                                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductID.Name].Value) > 0)
                                 {
-                                    Int64 ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Name].Value);
-                                    int UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Name].Value);
-                                    string Name = dgvInventory.CurrentRow.Cells[Product.Name].FormattedValue.ToString();
+                                    Int64 ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductID.Name].Value);
+                                    int UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells[this.UnitID.Name].Value);
+                                    string Name = dgvInventory.CurrentRow.Cells[this.Product.Name].FormattedValue.ToString();
                                     frmProductInfo frmProductInfo = new frmProductInfo(ProductID, UnitID, Name, Convert.ToInt32(cbPriceCategory.SelectedValue));
                                     frmProductInfo.UnitId = UnitID;
                                     frmProductInfo.ShowDialog();
@@ -406,7 +406,7 @@ namespace JalroNia.Inventory.Transactions
         private void dgvInventory_KeyUp(object sender, KeyEventArgs e)
         {
             string curCellColName = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
-            if (curCellColName != Qty.Name && curCellColName != ProductDescription.Name) return;
+            if (curCellColName != this.Qty.Name && curCellColName != this.ProductDescription.Name) return;
             if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.CurrentCell.ColumnIndex].FormattedValue.ToString()) == 0)
             {
                 dgvInventory.CustomeErrorText = "The required value column cannot contain a null value, an empty string, or a value set by the DataGridViewColumn.DefaultCellStyle.NullValue property.";

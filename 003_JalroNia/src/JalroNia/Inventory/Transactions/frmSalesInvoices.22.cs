@@ -195,7 +195,7 @@ namespace JalroNia.Inventory.Transactions
                     // A line with a zero amount gets 0% instead of a division by zero.
                     DiscountPerc = ProductSubTotal != 0 ? DiscForProduct / ProductSubTotal * 100 : 0;
 
-                    dgvInventory.Rows[r].Cells[dgvInventory.grdItemDiscPer.Name].Value = DiscountPerc;
+                    dgvInventory.Rows[r].Cells[DiscPerc.Name].Value = DiscountPerc;
                     // A zero percentage also clears the stored discount amount, so an older line
                     // discount does not survive the recalculation.
                     if(DiscountPerc == 0) dgvInventory.Rows[r].Cells["ItemDiscountAmount"].Value = "0.00";

@@ -211,6 +211,11 @@ namespace JalroNia.Inventory.Transactions
             this.psWarehouseStockDetails.HeaderText = "WarehouseStockDetails";
             this.psWarehouseStockDetails.DataPropertyName = "WarehouseStockDetails";
             this.psWarehouseStockDetails.Visible = false;
+            this.psProductType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.psProductType.Name = "ProductType";
+            this.psProductType.HeaderText = "ProductType";
+            this.psProductType.DataPropertyName = "ProductType";
+            this.psProductType.Visible = false;
             this.reOrderValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.reOrderValue.Name = "reOrderValue";
             this.reOrderValue.HeaderText = "reOrderValue";
@@ -255,6 +260,7 @@ namespace JalroNia.Inventory.Transactions
             this.psRemarks,
             this.psSchemeAppliedTypeName,
             this.psTitling,
+            this.psProductType,
             this.psUOM,
             this.psUOMID,
             this.psWarehouseStockDetails,
@@ -302,6 +308,7 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn psUOM;
         private System.Windows.Forms.DataGridViewTextBoxColumn psUOMID;
         private System.Windows.Forms.DataGridViewTextBoxColumn psWarehouseStockDetails;
+        private System.Windows.Forms.DataGridViewTextBoxColumn psProductType;
         private System.Windows.Forms.DataGridViewTextBoxColumn reOrderValue;
     }
 }

@@ -25,7 +25,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // The serial form is given paid plus free quantity, since serials are needed for every
             // unit that leaves stock.
-            int Qty = Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[Qty.Name].FormattedValue.ToString())) + Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[Free.Name].FormattedValue.ToString()));
+            int Qty = Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[this.Qty.Name].FormattedValue.ToString())) + Convert.ToInt32(Val(dgvInventory.CurrentRow.Cells[Free.Name].FormattedValue.ToString()));
 
             new frmProductSerials(ref this.dgvInventory, dgvInventory.CurrentRow.Cells[PCode.Name].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells[Product.Name].FormattedValue.ToString(), Qty, VOUCHERTYPE, InvTransMasterID);
         }

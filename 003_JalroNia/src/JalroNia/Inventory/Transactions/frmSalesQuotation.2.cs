@@ -24,10 +24,10 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                if (!UserRights.HasShowRight(enumUserRightShowCost.Product.ToString()))
+                if (!UserRights.HasShowRight("Product"))
                     tsbProductSummary.Visible = false;
 
-                if (!UserRights.HasShowRight(enumUserRightShowCost.Account.ToString()))
+                if (!UserRights.HasShowRight("Account"))
                     tsbPartySummary.Visible = false;
 
                 if (!UserRights.HasAddRight(FormCode))

@@ -144,7 +144,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPayments_Click(object sender, EventArgs e)
         {
-            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(VoucherType.Payment, "", "", VoucherType.Payment, "Payment", "Cr");
+            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(ZenbeVia.Variables.VoucherTypes.Payment, "", "", ZenbeVia.Variables.VoucherTypes.Payment, "Payment", "Cr");
             objfrmAccTransaction.Show();
         }
 
@@ -156,7 +156,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnReceipt_Click(object sender, EventArgs e)
         {
-            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(VoucherType.Receipt, "", "", VoucherType.Receipt, "Receipt", "Dr");
+            Accounts.Transactions.frmAccTransaction objfrmAccTransaction = new Accounts.Transactions.frmAccTransaction(ZenbeVia.Variables.VoucherTypes.Receipt, "", "", ZenbeVia.Variables.VoucherTypes.Receipt, "Receipt", "Dr");
             objfrmAccTransaction.Show();
         }
 

@@ -10,6 +10,37 @@ namespace JalroNia.Inventory.Transactions
         private enum AccountCategory { Debtors, Creditors }
         private enum TransactionType { Sales, Purchase, Receipt, Payment, Journal, Stock_Journal, Credit_Note, Debit_Note }
 
+        public frmSalesReturns(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+            : this()
+        {
+            VOUCHERTYPE = VoucherType;
+            txtVrPrefix.Text = VouchePrefix;
+            FORMTYPE = FormType;
+            this.FormCode = FormCode + FormType;
+            this.Text = Title + FormType;
+        }
+
+        /// <summary>
+        /// Opens the return from the main menu, which gives only voucher type, prefix and form type.
+        /// </summary>
+        public frmSalesReturns(string VoucherType, string VouchePrefix, string FormType)
+            : this(VoucherType, VouchePrefix, FormType, "", "Sales Return")
+        {
+        }
+
+        /// <summary>
+        /// Opens a saved return, found by its voucher number or, when InvokeUsingVoucherNumber is
+        /// false, by its master id.
+        /// </summary>
+        public frmSalesReturns(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo, bool InvokeUsingVoucherNumber = true)
+            : this(VoucherType, VouchePrefix, FormType, FormCode, Title)
+        {
+            Constructor = true;
+            isInvokingTrans = true;
+            if (InvokeUsingVoucherNumber) txtVrNumber.Text = VoucherNo.ToString();
+            LoadInvTransMaster("SR", InvokeUsingVoucherNumber, VoucherNo);
+        }
+
         private void SetUserRights()
         {
             if (General.FINACIALYEARSTATUS == "Closed")

@@ -379,7 +379,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value) > 0)
                                 {
                                     long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value);
-                                    Inventory.Masters.frmProductInfo frmProduct = new Inventory.Masters.frmProductInfo(ProductID);
+                                    frmProductInfo frmProduct = new frmProductInfo(ProductID);
                                     frmProduct.ShowDialog();
                                 }
                             }

@@ -182,7 +182,7 @@ namespace JalroNia.Inventory.Transactions
                                         // _Rate is set here but is not passed to the product info
                                         // form.
                                         double _Rate = 0;
-                                        JalroNia.Inventory.Masters.frmProductInfo ProductInfoForm = new JalroNia.Inventory.Masters.frmProductInfo(_InventoryID, _UnitId, _ItemCode, Convert.ToInt32(cbPriceCategory.SelectedValue));
+                                        frmProductInfo ProductInfoForm = new frmProductInfo(_InventoryID, _UnitId, _ItemCode, Convert.ToInt32(cbPriceCategory.SelectedValue));
                                         ProductInfoForm.UnitId = _UnitId;
                                         ProductInfoForm.ShowDialog();
                                     }

@@ -23,6 +23,23 @@ namespace JalroNia.Inventory.Transactions
         // Transaction type handed to the edit-mode undo, as the other transaction forms do.
         private const string FORM_TYPE_INV_TRANSACTION = "TRANSACTION";
 
+        /// <summary>
+        /// Opens the invoice from the main menu, which gives only voucher type, prefix and form type.
+        /// </summary>
+        public frmSalesTaxInvoice(string VoucherType, string VouchePrefix, string FormType)
+            : this(VoucherType, VouchePrefix, FormType, "SALES INVOICE", "SALES INVOICE")
+        {
+        }
+
+        private void printInvoice3ToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                PrintVoucher(InvTransMasterID, true, "PRINT_INV_3");
+            }
+            catch (System.Exception) { }
+        }
+
         private void cbPriceCategory_SelectedIndexChanged(object sender, System.EventArgs e)
         {
         }

@@ -105,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
                                 // VoucherNumber is filled through the ref argument from the saved
                                 // master record. It is then used for the log entry and the SMS.
                                 string VoucherDetails = new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(Invtransmasterid, ref VoucherNumber);
-                                General.SaveUserActions("Sales Invoice " + VoucherDetails, CommonEnumerators.UserAction.Add, FormCode, VoucherNumber);
+                                General.SaveUserActions("Sales Invoice " + VoucherDetails, ActionType.Save, FormCode, VoucherNumber);
 
                                 if (Settings.MainSettings.SendSMS)
                                 {
@@ -162,7 +162,7 @@ namespace JalroNia.Inventory.Transactions
                                             // When the user declines printing, the add action is
                                             // logged again, this time under the form's prefix and
                                             // number.
-                                            General.SaveUserActions(VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, CommonEnumerators.UserAction.Add, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
+                                            General.SaveUserActions(VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, ActionType.Save, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
                                         }
                                     }
 
@@ -229,7 +229,7 @@ namespace JalroNia.Inventory.Transactions
                             if (DB.CommitTrans())
                             {
                                 btnSave.Enabled = false;
-                                General.SaveUserActions(VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, CommonEnumerators.UserAction.Modify, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
+                                General.SaveUserActions(VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, ActionType.Modified, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
 
                                 if (General.DBID_VALUE.Trim() == "f57968e8-a331-422c-8d26-1e5444978bcb")
                                 {

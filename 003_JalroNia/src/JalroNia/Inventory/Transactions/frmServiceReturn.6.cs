@@ -3,6 +3,17 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmServiceReturn
     {
+        /// <summary>
+        /// Opens the return from the main menu with its voucher type, prefix and form type.
+        /// </summary>
+        public frmServiceReturn(string VoucherType, string VouchePrefix, string FormType)
+            : this()
+        {
+            VOUCHERTYPE = VoucherType;
+            txtVrPrefix.Text = VouchePrefix;
+            FORMTYPE = FormType;
+        }
+
         private void SetUserRights()
         {
             if (General.FINACIALYEARSTATUS == "Closed")

@@ -178,7 +178,7 @@ namespace JalroNia.Inventory.Transactions
                             // For this database the from-godown's own negative-stock setting
                             // replaces the global inventory setting. LoadProductBatchGrid applies
                             // the same rule, so both must change together.
-                            if (General.DBID_VALUE == (int)General.DBArchivedID.FRUITMAN)
+                            if (General.DBID_VALUE == ((int)General.DBArchivedID.FRUITMAN).ToString())
                             {
                                 allowNegStock = cbFromGoDown.NegativeStock;
                             }
@@ -310,7 +310,7 @@ namespace JalroNia.Inventory.Transactions
                 string filter = "";
                 string allowNegStock = "";
                 allowNegStock = ZenbeVia.Settings.InventorySettings.StockTransferNegativeStock;
-                if (General.DBID_VALUE == (int)General.DBArchivedID.FRUITMAN)
+                if (General.DBID_VALUE == ((int)General.DBArchivedID.FRUITMAN).ToString())
                 {
                     allowNegStock = cbFromGoDown.NegativeStock;
                 }

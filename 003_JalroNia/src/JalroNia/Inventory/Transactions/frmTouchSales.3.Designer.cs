@@ -1806,6 +1806,7 @@ namespace JalroNia.Inventory.Transactions
             this.btnMerge.TabIndex = 20;
             this.btnMerge.Text = "MERGE";
             this.btnMerge.UseVisualStyleBackColor = false;
+            this.btnMerge.Click += new System.EventHandler(this.btnMerge_Click);
             this.btnMerge.Visible = false;
             // 
             // pnlMerge
@@ -2378,6 +2379,7 @@ namespace JalroNia.Inventory.Transactions
             this.btnBilling.TabIndex = 18;
             this.btnBilling.Text = "BILLING";
             this.btnBilling.UseVisualStyleBackColor = false;
+            this.btnBilling.Click += new System.EventHandler(this.btnBilling_Click);
             this.btnBilling.Visible = false;
             // 
             // gpbTables

@@ -423,7 +423,7 @@ namespace JalroNia.Inventory.Transactions
 
                     dgvItems.Rows[rowNo].Cells["SGridSrNo"].Value = (rowNo + 1).ToString();
                     dgvItems.Rows[rowNo].Cells["SGridItemName"].Value = dt.Rows[0]["ProductName"].ToString();
-                    dgvItems.Rows[rowNo].Cells[SGridQty.Name].Value = Qty.ToString();
+                    dgvItems.Rows[rowNo].Cells[this.Qty.Name].Value = Qty.ToString();
 
                     // A price from the chosen category comes first. If it is 0, the rate falls
                     // back to the SalesPrice in the product list. For example, a category price of

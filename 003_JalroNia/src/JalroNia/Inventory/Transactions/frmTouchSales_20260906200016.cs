@@ -30,7 +30,7 @@ namespace JalroNia.Inventory.Transactions
                             // so the saved bill stays.
                             DB.CommitTrans();
                             
-                            General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID, this.FormCode, "");
+                            General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), this.FormCode, "");
                             if (chkPrintAfterSave.Checked)
                                 PrintVoucher(ID);
                            
@@ -96,7 +96,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ID > 0)
                     {
                         DB.CommitTrans();
-                        General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID, this.FormCode, "");
+                        General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), this.FormCode, "");
 
                         ClearControls(true);
                         isEdit = false;
@@ -258,7 +258,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ID > 0)
                     {
                         DB.CommitTrans();
-                        General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID, this.FormCode, "");
+                        General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), this.FormCode, "");
 
                         ClearControls(true);
                         // Re-runs the merge view setup after the commit so the merge screen
@@ -352,7 +352,7 @@ namespace JalroNia.Inventory.Transactions
             vh.VoucherPrefix = "";
             vh.VoucherType = VType;
             vh.VoucherForm = FORMTYPE;
-            General.SaveUserActions("Select  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID, FORMTYPE, "");
+            General.SaveUserActions("Select  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), FORMTYPE, "");
             ds = vh.LoadInvTransactionMasterByVouchNo(false);
 
             try
@@ -415,7 +415,7 @@ namespace JalroNia.Inventory.Transactions
             vh.VoucherPrefix = "";
             vh.VoucherType = VType;
             vh.VoucherForm = FORMTYPE;
-            General.SaveUserActions("Select Action Performed in" + VType + " VouchNo :" + FORMTYPE + "  Token No :" + TokenNumber, General.BRANCHID, FORMTYPE, "");
+            General.SaveUserActions("Select Action Performed in" + VType + " VouchNo :" + FORMTYPE + "  Token No :" + TokenNumber, General.BRANCHID.ToString(), FORMTYPE, "");
             ds = vh.LoadInvTransactionMasterByTokenNumber();
             dtMasterIDsToInactive = ds.Tables[0];
             try
@@ -473,7 +473,7 @@ namespace JalroNia.Inventory.Transactions
             vh.VoucherPrefix = "";
             vh.VoucherType = "TOKEN";
             vh.VoucherForm = FORMTYPE;
-            General.SaveUserActions("Select Action Performed in" + FORMTYPE + " TableNumber :" + TableNumber, General.BRANCHID, FORMTYPE, "");
+            General.SaveUserActions("Select Action Performed in" + FORMTYPE + " TableNumber :" + TableNumber, General.BRANCHID.ToString(), FORMTYPE, "");
             ds = vh.LoadInvTransactionMasterByTableAndSeat();
             dtMasterIDsToInactive = ds.Tables[0];
             try

@@ -63,7 +63,7 @@ namespace JalroNia.Inventory.Transactions
         private void ShowProductBatchUnitDetails()
         {
             long ProductID = 0;
-            ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Index].Value);
+            ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductID.Index].Value);
             if (ProductID > 0)
             {
                 DataSet ds = new DataSet();

@@ -107,7 +107,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             DataSet dsresult = new DataSet();
             // Each row holds a parameter name followed by its value. The date rows are filled in
             // below, from the pickers at the time of the call.
-            Object[,] values = { { BRANCHID, ZenbeVia.General.BRANCHID }, { "@DateFrom", null }, { null, null } };
+            Object[,] values = { { "@BranchID", ZenbeVia.General.BRANCHID }, { "@DateFrom", null }, { null, null } };
             // .Date drops the time of day, so both ends of the range are passed as midnight of the
             // chosen day.
             values[1, 1] = dtpDateFrom.Value.Date;

@@ -35,11 +35,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.btnRefresh.Click += new EventHandler(btnRefresh_Click);
             this.lblReportTitle.Text = "Consolidated Summary";
             this.ReportCode = ReportsCode.InventoryConsolidatedSummaryTransactionReportCode;
-            this.FormCode = (int)FormsCode.InventoryTransferInOutSummaryReport;
+            this.FormCode = ((int)FormsCode.InventoryTransferInOutSummaryReport).ToString();
             // The control code and grid view code identify this grid when
             // LoadGridViewDesignSettings runs after the data is bound.
             dgvReport.ControlCode = "ReportControl_10032";
-            dgvReport.GridViewCode = (int)GridViewsCode.gvInventoryTransactionSummaryReport;
+            dgvReport.GridViewCode = ((int)GridViewsCode.gvInventoryTransactionSummaryReport).ToString();
             btnRefresh.Enabled = false;
         }
         void btnRefresh_Click(object sender, EventArgs e)

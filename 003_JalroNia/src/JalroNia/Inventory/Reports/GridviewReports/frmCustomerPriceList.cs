@@ -8,6 +8,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 {
     public partial class frmCustomerPriceList : ZenbeVia.Windows.Forms.ReportForm2
     {
+        // Codes of the texts this form reads through CodeToString.
+        const int HandCustomerPriceList = 0, AllItems = 1, pricecost = 2, CategoryName = 3, pricetotal = 4, itemname = 5,
+            PriceInclVat = 6, BillID = 7, BranchId = 8, partyid = 9, PartyIdPrefix = 10, MyDiGo = 11;
         public frmCustomerPriceList()
         {
             InitializeComponent();

@@ -7,6 +7,7 @@ using System.Drawing;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using MenuItem = System.Windows.Forms.MenuItem;
     public partial class frmGroupingPartySalesSummaryReportValueBased : ZenbeVia.Windows.Forms.GroupReportForm
     {
         public string VoucherType;

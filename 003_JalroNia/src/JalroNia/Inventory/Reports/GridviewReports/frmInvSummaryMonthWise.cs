@@ -20,9 +20,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             InitializeComponent();
 
             // Initial Required Values
-            this.ReportCode = (int)FormControlCode.Reports_Inventory_BranchWiseSummaryMonthWise;
-            this.dgvReport.ControlCode = (int)FormControlCode.Reports_Inventory_BranchWiseSummaryMonthWise;
-            this.dgvReport.GridViewCode = (int)GridViewControl.Reports_Inventory_BranchWiseSummaryMonthWise;
+            this.ReportCode = ((int)FormControlCode.Reports_Inventory_BranchWiseSummaryMonthWise).ToString();
+            this.dgvReport.ControlCode = ((int)FormControlCode.Reports_Inventory_BranchWiseSummaryMonthWise).ToString();
+            this.dgvReport.GridViewCode = ((int)GridViewControl.Reports_Inventory_BranchWiseSummaryMonthWise).ToString();
 
             // This is required if user close the form from X key
             if (CloseFormIfOpened) this.CloseOpenedForm(this.Name);
@@ -44,7 +44,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         /// </summary>
         private void dgvReport_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            JalroNia.Reports.Summary.frmSummaryReport objMonthSmryDtlRep = new JalroNia.Reports.Summary.frmSummaryReport();
+            frmSummaryReport objMonthSmryDtlRep = new frmSummaryReport();
             objMonthSmryDtlRep.VoucherForm = FormType;
             objMonthSmryDtlRep.VoucherType = VType;
             objMonthSmryDtlRep.FromDate = ZenbeVia.General.FINANCIALPERIODFROM;

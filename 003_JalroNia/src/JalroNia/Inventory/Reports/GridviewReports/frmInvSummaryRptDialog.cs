@@ -15,7 +15,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
             // Branch choice starts disabled, so only super administrators can pick a branch;
             // everyone else always sends zero.
-            if(ZenbeVia.General.USERTYPECODE == (int)UserTypes.SuperAdmin)
+            if(ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_SA)
             {
                 this.chkBranch.Enabled = true;
                 this.cbBranch.Enabled = true;

@@ -51,9 +51,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
 			// The radio buttons are exclusive and Both starts checked, so exactly one of these
 			// three assignments applies.
-			if (optWarrantyBoth.Checked) oFrmService.IsWarrantyService = (int)Bool.Both;
-			if (optWarrantyNo.Checked) oFrmService.IsWarrantyService = (int)Bool.No;
-			if (optWarrantyYes.Checked) oFrmService.IsWarrantyService = (int)Bool.Yes;
+			if (optWarrantyBoth.Checked) oFrmService.IsWarrantyService = "";
+			if (optWarrantyNo.Checked) oFrmService.IsWarrantyService = "N";
+			if (optWarrantyYes.Checked) oFrmService.IsWarrantyService = "Y";
 
 			oFrmService.Show();
             this.Close();

@@ -211,6 +211,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 ShowReport();
         }
 
+        /// <summary>
+        /// The production report procedure, the one the pivot production report calls too.
+        /// </summary>
+        private string getSpName()
+        {
+            return "P3021_ProductionReport";
+        }
+
         private void getReport()
         {
             try

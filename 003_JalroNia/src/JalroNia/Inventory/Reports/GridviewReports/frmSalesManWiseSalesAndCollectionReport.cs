@@ -6,6 +6,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 {
     public partial class frmSalesManWiseSalesAndCollectionReport : ZenbeVia.Windows.Forms.ReportForm2
     {
+        /// <summary>Voucher code of the report; the grid layout code is derived from it.</summary>
+        public int VoucherCode;
         /// <summary>
         /// Builds the form and shows the report right away for the current month to date.
         /// </summary>

@@ -204,7 +204,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 				// The ledger always spans from the start of the financial period up to the
 				// report's as-on date.
 				frmStockLedgerReport2.FromDate = General.FINANCIALPERIODFROM;
-				frmStockLedgerReport2.MdiParent = Form.ActiveForm;
+				frmStockLedgerReport2.MdiParent = System.Windows.Forms.Form.ActiveForm;
 				frmStockLedgerReport2.Show();
 			}
 			catch (Exception)

@@ -76,10 +76,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.btnOptions.Click += new System.EventHandler(this.btnOptions_Click);
             this.dgvReport.RowEnter += new DataGridViewCellEventHandler(dgvReport_RowEnter);
             this.dgvReport.CellDoubleClick += new DataGridViewCellEventHandler(dgvReport_CellDoubleClick);
-            this.ReportCode = 27111;
-            this.FormCode = 36111;
-            dgvReport.ControlCode = 41117;
-            dgvReport.GridViewCode = 54111;
+            this.ReportCode = "27111";
+            this.FormCode = "36111";
+            dgvReport.ControlCode = "41117";
+            dgvReport.GridViewCode = "54111";
 
             // The branch picker is shown only for one registered product serial; it stays hidden
             // for all others.

@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         }
         private void frmVATTransactionSummaryReportDialog_Load(object sender, EventArgs e)
         {
-            this.Text = lblTitle.Text = Global.MultiLanguage.ReadLabel("VAT_SUMMARY_REPORT");
+            this.Text = lblTitle.Text = ZenbeVia.MultiLang.GetLangText("VAT_SUMMARY_REPORT");
             if (!(VATPerc == -1))
             {
                 txtVATPerc.Text = VATPerc.ToString();
