@@ -3,9 +3,14 @@ namespace JalroNia
     /// <summary>
     /// Database ids (General.DBID_VALUE) of installations with their own behaviour.
     /// </summary>
-    public static class DBIDValues
+    public static class DBID
     {
         public const string SABERS1 = "SABERS1";
+        public const string GARRIREL1 = "GARRIREL1";
+        public const string CONCORDE = "CONCORDE";
+        public const string BRARITO = "BRARITO";
+        public const string DALBEMEX = "DALBEMEX";
+        public const string JAY = "JAY";
     }
 
     /// <summary>

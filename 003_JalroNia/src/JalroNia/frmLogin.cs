@@ -552,7 +552,7 @@ MessageBoxOptions.DefaultDesktopOnly, false);
 
         private void button1_Click(object sender, EventArgs e)
         {
-            RawPrinterHelper.SendFileToPrinter("C:\\ProgramData\\Briterel\\BriterelHRerpFiles\\GATEPASS-PRINT.TXT", "EPSON TM-T88IV Receipt");
+            RawPrinterHelper.SendFileToPrinter("EPSON TM-T88IV Receipt", "C:\\ProgramData\\Briterel\\BriterelHRerpFiles\\GATEPASS-PRINT.TXT");
         }
 
         private void lblCompanyList_Click(object sender, EventArgs e)

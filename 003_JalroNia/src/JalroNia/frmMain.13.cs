@@ -64,7 +64,7 @@ namespace JalroNia
 
 
                 //REMOVE PENDING ST TAB
-                if (!(ZenbeVia.General.DBID_VALUE == DBIDValues.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder)))
+                if (!(ZenbeVia.General.DBID_VALUE == DBID.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder)))
                 {
                     try
                     {
@@ -111,7 +111,7 @@ namespace JalroNia
 
 
                 //PENDING SRO                
-                if (ZenbeVia.General.DBID_VALUE == DBIDValues.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder))
+                if (ZenbeVia.General.DBID_VALUE == DBID.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder))
                 {
                     //Get Pending SRO
                     object[,] sParms = { { "@BranchId", ZenbeVia.General.BRANCHID } };
@@ -147,7 +147,7 @@ namespace JalroNia
 
                 
                 //REMOVE ISSUE NOTE
-                if (!(ZenbeVia.General.DBID_VALUE == DBIDValues.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockTransfer)))
+                if (!(ZenbeVia.General.DBID_VALUE == DBID.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockTransfer)))
                 {
                     try
                     {
@@ -277,7 +277,7 @@ namespace JalroNia
 
 
                 //Get Pending ST
-                if (ZenbeVia.General.DBID_VALUE == DBIDValues.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder))
+                if (ZenbeVia.General.DBID_VALUE == DBID.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder))
                 {
                     object[,] xParms = { { "@BranchId", ZenbeVia.General.BRANCHID } };
                     DataSet BranchStockTransfer = DB.ExecuteQuery_SP(ZenbeVia.SQLStoreProcedures.BranchStockTransferListToBranch, xParms);
@@ -291,7 +291,7 @@ namespace JalroNia
 
                 // This is the same rights test as the block above. That block has already returned
                 // when it found rows, so this query runs only when there were no pending orders.
-                if (!(ZenbeVia.General.DBID_VALUE == DBIDValues.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder)))
+                if (!(ZenbeVia.General.DBID_VALUE == DBID.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockOrder)))
                 {
                     //REM' - No STR Rights
                 }
@@ -308,7 +308,7 @@ namespace JalroNia
                     }
                 }
 
-                if (!(ZenbeVia.General.DBID_VALUE == DBIDValues.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockTransfer)))
+                if (!(ZenbeVia.General.DBID_VALUE == DBID.SABERS1 && UserRights.HasAddRight(FormTags.BranchStockTransfer)))
                 {
                     //REM' - No BTO Rights
                 }

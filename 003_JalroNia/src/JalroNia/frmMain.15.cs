@@ -99,7 +99,7 @@ namespace JalroNia
         private void mnuCreditPurchaseSummary_Click(object sender, EventArgs e)
         {
             JalroNia.Inventory.Reports.GridviewReports.frmCrediPurchaseSummDialouge frm = new JalroNia.Inventory.Reports.GridviewReports.frmCrediPurchaseSummDialouge(false);
-            frm.VoucherType = 34;
+            frm.VoucherType = "34";
             frm.MdiParent = this;
             frm.Show();
         }
@@ -107,7 +107,7 @@ namespace JalroNia
         private void mnuSIMonthWiseSummary_Click(object sender, EventArgs e)
         {
             JalroNia.Inventory.Reports.GridviewReports.frmMonthWiseSummaryDialouge frm = new JalroNia.Inventory.Reports.GridviewReports.frmMonthWiseSummaryDialouge(false);
-            frm.VoucherType = 32;
+            frm.VoucherType = "32";
             frm.MdiParent = this;
             frm.Show();
         }
@@ -163,7 +163,7 @@ namespace JalroNia
             {
                 // The stock reminder reloads when the purchaser changes only for this one database
                 // ID. The minimum and maximum stock alert timer uses the same check.
-                if (ZenbeVia.General.DBID_VALUE == Convert.ToInt32(DBID.GARRIREL1))        // GARRIREL POS
+                if (ZenbeVia.General.DBID_VALUE == DBID.GARRIREL1)        // GARRIREL POS
                 {
                     this.LoadMinAndMaxStockReminder();
                 }
@@ -329,7 +329,7 @@ namespace JalroNia
             JalroNia.Inventory.Reports.Charts.frmChartView frm = new Inventory.Reports.Charts.frmChartView();
             frm.FromDate = ZenbeVia.General.SoftwareDate;
             frm.ToDate = ZenbeVia.General.SoftwareDate;
-            frm.VoucherType = 32;
+            frm.VoucherType = "32";
             // Developers see the dashboard for all branches, marked by -1. Every other user sees
             // only their own branch. The salesman filter is always -1.
             if (ZenbeVia.General.USERTYPECODE != USER_TYPES.DEVELOPER)
@@ -394,7 +394,7 @@ namespace JalroNia
             if (UserRights.HasShowRight("mnuVatSalesInvoice") || ZenbeVia.General.USERTYPECODE == USER_TYPES.DEVELOPER
                 || ZenbeVia.General.USERTYPECODE == USER_TYPES.ACCOUNTANT_LIMITED)
             {
-                ShowSalesInvoice(865);
+                ShowSalesInvoice("865");
             }
         }
 
@@ -403,7 +403,7 @@ namespace JalroNia
             if (UserRights.HasShowRight("mnuVatPurchaseInvoice") || ZenbeVia.General.USERTYPECODE == USER_TYPES.DEVELOPER
                 || ZenbeVia.General.USERTYPECODE == USER_TYPES.ACCOUNTANT_LIMITED)
             {
-                ShowPurchaseInvoice(900);
+                ShowPurchaseInvoice("900");
             }
         }
 
@@ -507,14 +507,14 @@ namespace JalroNia
             if (UserRights.HasShowRight("mnuSalesReturnVAT") || ZenbeVia.General.USERTYPECODE == USER_TYPES.DEVELOPER
                 || ZenbeVia.General.USERTYPECODE == USER_TYPES.ACCOUNTANT_LIMITED)
             {
-                ShowSalesReturnTaxInvoice(894);
+                ShowSalesReturnTaxInvoice("894");
             }
         }
 
         private void mnuPurchaseReturnVAT_Click(object sender, EventArgs e)
         {
             // Unlike the VAT sales return screen, this one performs no rights check.
-            ShowPurchaseReturnInvoice(896);
+            ShowPurchaseReturnInvoice("896");
         }
 
         private void dateChangeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -560,7 +560,7 @@ namespace JalroNia
 
         private void tmrMinAndMaxStockAlert_Tick(object sender, EventArgs e)
         {
-            if (ZenbeVia.General.DBID_VALUE == Convert.ToInt32(DBID.GARRIREL1))
+            if (ZenbeVia.General.DBID_VALUE == DBID.GARRIREL1)
             {
                 LoadMinAndMaxStockReminder();
             }

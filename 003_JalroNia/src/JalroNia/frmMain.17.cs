@@ -45,7 +45,7 @@ namespace JalroNia
 
         private void mnuItemwiseGoodsRequestReport_Click(object sender, EventArgs e)
         {
-            Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog frmGoodsReceiveReportDialog = new Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog(Transactions.SalesOrder.SO_OR_DETAIL_PREFIX);
+            Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog frmGoodsReceiveReportDialog = new Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog("SQ");
 
             frmGoodsReceiveReportDialog.MdiParent = this;
             frmGoodsReceiveReportDialog.Show();

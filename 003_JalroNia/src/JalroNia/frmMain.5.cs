@@ -241,7 +241,7 @@ namespace JalroNia
         {
             try
             {
-                frmMasterView f = new frmMasterView(FormCode, HTitle, 600, 450);
+                General.frmMasterView f = new General.frmMasterView(FormCode, HTitle, 600, 450);
                 if (ActivateIfOpened(f.Name, FormCode) == false)
                 {
                     f.MdiParent = this;

@@ -195,9 +195,7 @@ namespace JalroNia
 
         private void MnuVouchers_Click(object sender, EventArgs e)
         {
-            // The two zeros are passed to showAccountMaster as they stand, together with the
-            // ledger form type and accounts transaction type.
-            showAccountMaster(FRMTYPE.LEDGER, TRNTYPE.ACCOUNTS, 0, 0);
+            showAccountMaster("GLOBAL_VOUCHERS", "Vouchers", 0, 0);
         }
         #endregion
 

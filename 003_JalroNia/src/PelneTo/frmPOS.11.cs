@@ -324,7 +324,7 @@ namespace PelneTo
                         {
                             // The quantity returned for this row's item and unit is compared with
                             // the StockQty shown on this row.
-                            SalesQty = GetTotQtyofParticularItem(System.Convert.ToInt32(dgvInventory.Rows[i6].Cells["SNo"].Value.ToString()), System.Convert.ToInt32(dgvInventory.Rows[i6].Cells["1"].Value.ToString()), i6, count);
+                            SalesQty = (double)GetTotQtyofParticularItem(System.Convert.ToInt32(dgvInventory.Rows[i6].Cells["SNo"].Value.ToString()), System.Convert.ToInt32(dgvInventory.Rows[i6].Cells["1"].Value.ToString()), i6, count);
                             double Qty = 0;
                             Qty = General.Val(dgvInventory.Rows[i6].Cells["StockQty"].FormattedValue);
                             if (SalesQty > Qty)

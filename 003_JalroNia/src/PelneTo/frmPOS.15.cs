@@ -418,7 +418,7 @@ namespace PelneTo
         private void loadNonBarCodeBatchDetails(long productID)
         {
             DataSet ds = new DataSet();
-            long pwid = General.GetPresetWarehouseID();
+            General.GetPresetWarehouseID();
             object[,] parm = {    { "@Branchid",General.BRANCHID},
                                     { "@PRODUCTID",productID},
                                     { "@PRESTWAREHOUSEID",General.PRESETWAREHOUSEID},

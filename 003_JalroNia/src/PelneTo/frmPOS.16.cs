@@ -233,7 +233,7 @@ namespace PelneTo
             bool blnProceed = true;
             if (blnAskAuthorizationforHold == true)
             {
-                if (Settings.InventorySettings.SetAuthorizationinSales == true)
+                if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales == true)
                 {
                     // IsAuthorised is reset before the dialog is shown, so an earlier success
                     // cannot carry over. The dialog receives this form and is expected to set
@@ -389,7 +389,7 @@ namespace PelneTo
                 // authorization and the OpenedFormCount decrement.
                 if (General.Val(lblGrandTotal.Text) > 0 || dgvInventory.FirstFreeRow > 0)
                 {
-                    if (Settings.InventorySettings.SetAuthorizationinSales == true)
+                    if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales == true)
                     {
                         IsAuthorised = false;
 
@@ -614,7 +614,7 @@ namespace PelneTo
             {
                 // The open shift's start time is shown only when the shift belongs to the current
                 // user. Otherwise the label is blanked.
-                if (dt.Rows[0]["UserFullName"].ToString() == WINFORMSSECURITY.CurrentUser.UserName)
+                if (dt.Rows[0]["UserFullName"].ToString() == ZenbeVia.Forms.CurrentUser)
                 {
                     lblStartTime.Text = "Shift Start : " + Convert.ToDateTime(dt.Rows[0]["opentime"]).ToString("hh:mm tt");
                 }

@@ -232,7 +232,7 @@ namespace PelneTo
                     }
                     else
                     {
-                        LoyaltyCardPerc = Settings.MainSettings.PrivilegeCardPercentage;
+                        LoyaltyCardPerc = ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage;
                     }
 
                     if (LoyaltyCardPerc > 0)
@@ -255,7 +255,7 @@ namespace PelneTo
         /// </summary>
         private void InitializeRedeemPoints()
         {
-            string strReddemPoint = Settings.InventorySettings.RedeeemValuesSeperatedByComma;
+            string strReddemPoint = ZenbeVia.Settings.InventorySettings.RedeeemValuesSeperatedByComma;
             if (strReddemPoint.Trim() == "") return;
             try
             {
@@ -318,7 +318,7 @@ namespace PelneTo
                     if (d > 0)
                     {
                         double dSchemeTotal = 0;
-                        if (Settings.InventorySettings.ExcludeSchemeProductAmountFromPrivilegeCard)
+                        if (ZenbeVia.Settings.InventorySettings.ExcludeSchemeProductAmountFromPrivilegeCard)
                         {
                             dSchemeTotal = GetSchemeProductTotal();
                         }
@@ -333,7 +333,7 @@ namespace PelneTo
                     if (d > 0)
                     {
                         double dSchemeTotal = 0;
-                        if (Settings.InventorySettings.ExcludeSchemeProductAmountFromPrivilegeCard)
+                        if (ZenbeVia.Settings.InventorySettings.ExcludeSchemeProductAmountFromPrivilegeCard)
                         {
                             dSchemeTotal = GetSchemeProductTotal();
                         }

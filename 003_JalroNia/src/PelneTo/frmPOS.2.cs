@@ -35,7 +35,7 @@ namespace PelneTo
                 cbWarehouse.SelectedValue = ZenbeVia.Settings.InventorySettings.defaultWareHouse;
 			}
 			// SalesSummary
-            if ((this.FORMTYPE == "SalesSummary" || this.FORMTYPE == "SalesPOSSummary") && ZenbeVia.Settings.MainSettings.BusinessType == "HOTEL")
+            if ((FORMTYPE == "SalesSummary" || FORMTYPE == "SalesPOSSummary") && ZenbeVia.Settings.MainSettings.BusinessType == "HOTEL")
             {
                 this.cbParty.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.Cash_Bank;
             }
@@ -185,7 +185,7 @@ namespace PelneTo
                 // The prefix label is passed in and then overwritten with newPrefix, so whatever
                 // getLastVoucherNumber returns becomes the shown prefix even when no counter
                 // prefix applied.
-                ZenbeVia.General.getLastVoucherNumber(this.FORMTYPE, this.VOUCHERTYPE, lblVchrPrefix.Text, counterPrefix, ref newPrefix, ref LastNumber);
+                ZenbeVia.General.getLastVoucherNumber(FORMTYPE, this.VOUCHERTYPE, lblVchrPrefix.Text, counterPrefix, ref newPrefix, ref LastNumber);
 				lblVchrPrefix.Text = newPrefix;
 				lblVoucherNum.Text = LastNumber.ToString();
 				

@@ -28,7 +28,7 @@ namespace PelneTo
             lblDateTime.Text = General.SoftwareDate.ToString(Common.LabelDateTimeFormat);
             dtpRefDate.Value = Convert.ToDateTime(DateTime.Today);
             txtPrivilageCardNo.Text = "";
-            SelectedProductBatchID = -1;
+            SelectedProductBatchID = "-1";
            
             txtTaxOnDisc.Text = "";
             PrivilageCardID = 0;
@@ -164,7 +164,7 @@ namespace PelneTo
             }
             else
             {
-                cbWarehouse.SelectedValue = Settings.InventorySettings.defaultWareHouse;
+                cbWarehouse.SelectedValue = ZenbeVia.Settings.InventorySettings.defaultWareHouse;
             }
 
             // The Tag of this form selects which hold button caption is refreshed on each of the
@@ -379,7 +379,7 @@ namespace PelneTo
         }
         private void frmPOS_Load(object sender, EventArgs e)
         {
-            if(Settings.MainSettings.AllowPrivilegeCard)
+            if(ZenbeVia.Settings.MainSettings.AllowPrivilegeCard)
             {
                 if(MultiLang.LanguageName== "Arabic")
                 {
@@ -391,12 +391,12 @@ namespace PelneTo
                 }
             }
             
-            if (!UserRights.HasShowRight(((int)Forms.StockStatus)))
+            if (!UserRights.HasShowRight(Forms.StockStatus))
                 btnInvReport.Enabled = false;
 
             // The block setting may be stored as "1" or as "True", and both turn off bill
             // discount.
-            if (Settings.InventorySettings.BlockBillDiscount == "1"  ||  Settings.InventorySettings.BlockBillDiscount == "True")
+            if (ZenbeVia.Settings.InventorySettings.BlockBillDiscount == "1"  ||  ZenbeVia.Settings.InventorySettings.BlockBillDiscount == "True")
             {
                 btnDiscount.Enabled = false;
             }
@@ -405,7 +405,7 @@ namespace PelneTo
             ShowSetAutoIncrementQty();
             // When the setting forces rate before tax, the checkbox is fixed on so the user cannot
             // turn it off.
-            if (Settings.InventorySettings.ShowRateBeforeTax)
+            if (ZenbeVia.Settings.InventorySettings.ShowRateBeforeTax)
             {
                 chkShowRateBeforeTax.Checked = true;
                 chkShowRateBeforeTax.Enabled = false;
@@ -608,13 +608,13 @@ namespace PelneTo
             // Authorization is asked only when the sales setting is on and the caller passes true;
             // the delete-button handler passes false whenever the reporting add-on file is
             // present, so row deletion then skips the prompt.
-            if(Settings.InventorySettings.SetAuthorizationinSales & ShowAuthenitcation)
+            if(ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales & ShowAuthenitcation)
             {
                 IsAuthorised = false;
                 // The authorization text is built from the row at RowNumber, not from the Row
                 // argument, so it names whichever line RowNumber points at when the two differ.
                 string Description = "Sales-" + dgvInventory.Rows[RowNumber].Cells["Item"].FormattedValue.ToString() + "==" + dgvInventory.Rows[RowNumber].Cells["Qty"].FormattedValue.ToString();
-                frmAuthorisations f = new frmAuthorisations(this, Description, 1);
+                frmAuthorisations f = new frmAuthorisations(this, Description, "1");
                 f.ShowDialog();
                 // frmAuthorisations is expected to set IsAuthorised on this form before closing;
                 // if it stays false, nothing is removed.

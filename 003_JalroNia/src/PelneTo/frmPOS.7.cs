@@ -136,7 +136,7 @@ namespace PelneTo
             {
                 if (masterID == 0)
                 {
-                    Msg = Msg + System.Environment.NewLine +BriterelERP5.Customize.CurrentTerminologies.ONLY_ADMIN_CAN_DELETE_BILLS;
+                    Msg = Msg + System.Environment.NewLine +"Only the administrator can delete bills.";
                 }
             }
             // Follow-up steps run only when masterID is above 1, so an ID of exactly 1 is treated
@@ -146,9 +146,9 @@ namespace PelneTo
                 //update order status to invoiced while transferring from SO to Pos
                 if (SalesOrderVchNo > 0)
                 {
-                    object[,] par1 = { { "CompanyBranchID", General.BRANCHID },
-                        {"TransMasterID",SOTransMasterID} };
-                    ZenbeVia.DB.ExecuteQuery_SP(BriterelERP5.Inventory.Transaction.InventoryTransactionMaster.PROC_UPDATE_INTRANSMASTERID_SO, par1);
+                    object[,] par1 = { { "@BranchId", General.BRANCHID },
+                        {"@ID",SOTransMasterID} };
+                    ZenbeVia.DB.ExecuteQuery_SP("Sproc_SO_SetInvoiced", par1);
                 }
                 //UPDATE ORDER STATUS TO INVOICED FOR MULTI SO
                 if (HasMultiSOSelected)
@@ -165,7 +165,7 @@ namespace PelneTo
                         // A failed coupon save sets detailID to 0. This skips the accounting and
                         // bill-wise steps below and makes the method return 0.
                         detailID = transMasterID = 0;
-                        Msg += ZenbeVia.General.ShowMessageBox(BriterelERP5.Customize.CurrentTerminologies.COUPON_CANCELLED, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        Msg += ZenbeVia.General.ShowMessageBox("The gift coupons could not be saved; the bill is not saved.", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
 

@@ -23,9 +23,15 @@ namespace JalroNia.General
             InitializeForm();
         }
 
+        // The codes the main window's menus pass, and the list each opens.
+        private static readonly System.Collections.Generic.Dictionary<string, string> MasterOfMenuCode = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "Branch", "BRANCH" }, { "Counters", "COUNTER" }, { "UsersNew", "USERS" }, { "UserTypes", "USERTYPES" }, { "RemainderMasterForm", "REMAINDERS" }
+        };
+
         public frmMasterView(string Form_Code, string Title = "", int Width = 0, int Height = 0)
         {
-            FormCode = Form_Code;
+            FormCode = MasterOfMenuCode.ContainsKey(Form_Code) ? MasterOfMenuCode[Form_Code] : Form_Code;
             dgvMaster.GridViewCode = Form_Code;
             InitializeComponent();
             InitializeForm();

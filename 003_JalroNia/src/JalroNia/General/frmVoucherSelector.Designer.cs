@@ -67,5 +67,7 @@ namespace JalroNia.General
         }
 
         private ZenbeVia.Windows.Forms.DataGridView dgvForms;
+        // The loading window closed before a voucher screen is chosen.
+        private System.Windows.Forms.Form fLoading = new System.Windows.Forms.Form();
     }
 }

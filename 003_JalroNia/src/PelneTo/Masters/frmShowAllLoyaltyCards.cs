@@ -26,7 +26,7 @@ namespace PelneTo.Masters
 
         private void btnToExcel_Click(object sender, EventArgs e)
         {
-            dgvReport.ToExcel( -1);
+            dgvReport.ToExcel(Text);
         }
 
         private void btnCopy_Click(object sender, EventArgs e)

@@ -30,6 +30,61 @@ namespace JalroNia.Inventory.Transactions
 
         private void InitializeComponent()
         {
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.BatchNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Free = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Serial = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.WarehouseID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchNo.HeaderText = "Batch No";
+            this.BatchNo.Name = "BatchNo";
+            this.CSTPerc.HeaderText = "CSTPerc";
+            this.CSTPerc.Name = "CSTPerc";
+            this.Discount.HeaderText = "Discount";
+            this.Discount.Name = "Discount";
+            this.Free.HeaderText = "Free";
+            this.Free.Name = "Free";
+            this.Gross.HeaderText = "Gross";
+            this.Gross.Name = "Gross";
+            this.NetValue.HeaderText = "Net Value";
+            this.NetValue.Name = "NetValue";
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Visible = false;
+            this.ProductDescription.HeaderText = "Product Description";
+            this.ProductDescription.Name = "ProductDescription";
+            this.Qty.HeaderText = "Qty";
+            this.Qty.Name = "Qty";
+            this.Serial.HeaderText = "Serial";
+            this.Serial.Name = "Serial";
+            this.Stock.HeaderText = "Stock";
+            this.Stock.Name = "Stock";
+            this.Unit.HeaderText = "Unit";
+            this.Unit.Name = "Unit";
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.Visible = false;
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.UnitPrice.Name = "UnitPrice";
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.VatAmount.Name = "VatAmount";
+            this.WarehouseID.HeaderText = "Warehouse ID";
+            this.WarehouseID.Name = "WarehouseID";
+            this.WarehouseID.Visible = false;
+            this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Controls.Add(this.tsButtons);
             this.pnlMasters = new ZenbeVia.Windows.Forms.Panel();
             this.txtMannualInvoiceNumber = new ZenbeVia.Windows.Forms.TextBox();
             this.lblSalesman = new ZenbeVia.Windows.Forms.Label();
@@ -286,6 +341,23 @@ namespace JalroNia.Inventory.Transactions
             this.colTaxableAmount,
             this.colTaxAmount,
             this.colXTax});
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.BatchNo,
+            this.CSTPerc,
+            this.Discount,
+            this.Free,
+            this.Gross,
+            this.NetValue,
+            this.ProductBatchID,
+            this.ProductDescription,
+            this.Qty,
+            this.Serial,
+            this.Stock,
+            this.Unit,
+            this.UnitID,
+            this.UnitPrice,
+            this.VatAmount,
+            this.WarehouseID});
             this.tsButtons.Items.Add(this.btnSave);
             this.btnSave.Text = "Save";
             this.tsButtons.Items.Add(this.btnEdit);

@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Transactions {
                         bc.AddLabels(code);
                         // Marking the row here keeps it from printing again on the next click
                         // unless the user chooses a reprint.
-                        dgvInventory.Rows[latControl].Cells["CHK"].Value = JalroNia.General.BarCode.CHKcheck;
+                        dgvInventory.Rows[latControl].Cells["CHK"].Value = PrintedTxt;
                         isPrint = true;
                         #endregion
                     }
@@ -261,7 +261,7 @@ namespace JalroNia.Inventory.Transactions {
                         bc.PrintLabel(code);
                         // The row is marked with BarCode.CHKcheck, even though the labels came
                         // from WinBarCode. Both printing paths share this CHK state.
-                        dgvInventory.Rows[latControl].Cells["CHK"].Value = JalroNia.General.BarCode.CHKcheck;
+                        dgvInventory.Rows[latControl].Cells["CHK"].Value = PrintedTxt;
                         isPrint = true;
                         #endregion
                     }

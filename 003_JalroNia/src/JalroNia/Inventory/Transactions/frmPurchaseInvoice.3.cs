@@ -159,7 +159,7 @@ namespace JalroNia.Inventory.Transactions
             Amt = General.Val(dgvInventory.CurrentRow.Cells[Total.Index].FormattedValue.ToString());
             ForeignAmt = General.Val(dgvInventory.CurrentRow.Cells[GrossFC.Index].FormattedValue.ToString());
             Qty = General.Val(dgvInventory.CurrentRow.Cells[this.Qty.Index].FormattedValue.ToString());
-            if (FORMTYPE == ApplicationConstants.InvoiceForms.ImportPurchase)
+            if (FORMTYPE == ZenbeVia.Constants.PURCHASEIMPORT)
             {
                 if (ForeignAmt > 0)
                 {
@@ -363,7 +363,7 @@ namespace JalroNia.Inventory.Transactions
                 im.PurchaseInvoiceNumber = txtRefNo.Text;
                 im.PurchaseInvoiceDate = dtpRefDate.Value.Date;
                 im.TokenNumber = txtVatNumber.Text;
-                if (FORMTYPE == ApplicationConstants.InvoiceForms.ImportPurchase)
+                if (FORMTYPE == ZenbeVia.Constants.PURCHASEIMPORT)
                 {
                     im.CurrencyID = Convert.ToInt64(cbCurrency.SelectedValue);
                     im.ExchangeRate = Convert.ToDouble(txtExchangeRate.Text);

@@ -4,6 +4,68 @@ namespace JalroNia.Inventory.Transactions
     {
         private void InitializeComponent()
         {
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.RatePlusTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarCode.HeaderText = "Bar Code";
+            this.BarCode.Name = "BarCode";
+            this.Brand.HeaderText = "Brand";
+            this.Brand.Name = "Brand";
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.Visible = false;
+            this.Discount.HeaderText = "Discount";
+            this.Discount.Name = "Discount";
+            this.Gross.HeaderText = "Gross";
+            this.Gross.Name = "Gross";
+            this.Margin.HeaderText = "Margin";
+            this.Margin.Name = "Margin";
+            this.NetValue.HeaderText = "Net Value";
+            this.NetValue.Name = "NetValue";
+            this.PCode.HeaderText = "PCode";
+            this.PCode.Name = "PCode";
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Visible = false;
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.Visible = false;
+            this.PurchasePrice.HeaderText = "Purchase Price";
+            this.PurchasePrice.Name = "PurchasePrice";
+            this.Qty.HeaderText = "Qty";
+            this.Qty.Name = "Qty";
+            this.RatePlusTax.HeaderText = "Rate Plus Tax";
+            this.RatePlusTax.Name = "RatePlusTax";
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.SalesPrice.Name = "SalesPrice";
+            this.Total.HeaderText = "Total";
+            this.Total.Name = "Total";
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.Visible = false;
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.UnitPrice.Name = "UnitPrice";
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.VatAmount.Name = "VatAmount";
+            this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Controls.Add(this.tsButtons);
             this.pnlMasters = new ZenbeVia.Windows.Forms.Panel();
             this.txtRefNo = new ZenbeVia.Windows.Forms.TextBox();
             this.lblSalesman = new ZenbeVia.Windows.Forms.Label();
@@ -78,6 +140,25 @@ namespace JalroNia.Inventory.Transactions
             this.Product.Name = "Product";
             this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Product});
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.BarCode,
+            this.Brand,
+            this.BrandID,
+            this.Discount,
+            this.Gross,
+            this.Margin,
+            this.NetValue,
+            this.PCode,
+            this.ProductBatchID,
+            this.ProductID,
+            this.PurchasePrice,
+            this.Qty,
+            this.RatePlusTax,
+            this.SalesPrice,
+            this.Total,
+            this.UnitID,
+            this.UnitPrice,
+            this.VatAmount});
             this.tsButtons.Items.Add(this.btnSave);
             this.btnSave.Text = "Save";
             this.tsButtons.Items.Add(this.btnEdit);

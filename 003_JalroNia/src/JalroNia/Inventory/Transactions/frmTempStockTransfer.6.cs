@@ -5,32 +5,33 @@ namespace JalroNia.Inventory.Transactions
         // Stands in for the hidden string accessor: returns an empty string.
         private static string Translate(string key) { return ""; }
 
-        // Names of the transfer grid's columns. Within this form the name hides the inherited
-        // control collection, which the designer code reaches as base.Controls.
+        // Names of the transfer grid's columns (those it shares with the stock transfer grid are
+        // named as there). Within this form the name hides the inherited control collection,
+        // which the designer code reaches as base.Controls.
         private new static class Controls
         {
-            public const string dgvColAGP = "dgvColAGP";
-            public const string dgvColAddSizeQty = "dgvColAddSizeQty";
-            public const string dgvColAutoBarcode = "dgvColAutoBarcode";
-            public const string dgvColBaseAmount = "dgvColBaseAmount";
-            public const string dgvColBatchno = "dgvColBatchno";
-            public const string dgvColDel = "dgvColDel";
-            public const string dgvColExpDate = "dgvColExpDate";
-            public const string dgvColGoDownStockDestination = "dgvColGoDownStockDestination";
-            public const string dgvColGoDownStockSource = "dgvColGoDownStockSource";
-            public const string dgvColHsnCode = "dgvColHsnCode";
-            public const string dgvColMRP = "dgvColMRP";
-            public const string dgvColMfgDate = "dgvColMfgDate";
-            public const string dgvColPartnumber = "dgvColPartnumber";
-            public const string dgvColProductCode = "dgvColProductCode";
-            public const string dgvColProductName = "dgvColProductName";
-            public const string dgvColQty = "dgvColQty";
-            public const string dgvColRate = "dgvColRate";
-            public const string dgvColRawProductID = "dgvColRawProductID";
-            public const string dgvColSize = "dgvColSize";
-            public const string dgvColTaxAmount = "dgvColTaxAmount";
-            public const string dgvColTotalAmount = "dgvColTotalAmount";
-            public const string dgvColUOMID = "dgvColUOMID";
+            public const string dgvColAGP = "AGP";
+            public const string dgvColAddSizeQty = Cols.QTY_SERIAL_QTY;
+            public const string dgvColAutoBarcode = Cols.AutoBarcode;
+            public const string dgvColBaseAmount = "Gross";
+            public const string dgvColBatchno = "BatchNo";
+            public const string dgvColDel = Cols.DELETE;
+            public const string dgvColExpDate = Cols.EXPDATE;
+            public const string dgvColGoDownStockDestination = Cols.ToWarehouseQty;
+            public const string dgvColGoDownStockSource = Cols.FromWarehouseQty;
+            public const string dgvColHsnCode = Cols.HSNCODE;
+            public const string dgvColMRP = Cols.BarCodePrice;
+            public const string dgvColMfgDate = Cols.MFGDATE;
+            public const string dgvColPartnumber = "PartNumber";
+            public const string dgvColProductCode = Cols.Code;
+            public const string dgvColProductName = Cols.Product;
+            public const string dgvColQty = Cols.Qty;
+            public const string dgvColRate = Cols.PurchaseLanding;
+            public const string dgvColRawProductID = "RawProductID";
+            public const string dgvColSize = Cols.Size;
+            public const string dgvColTaxAmount = "Total";
+            public const string dgvColTotalAmount = "NetValue";
+            public const string dgvColUOMID = Cols.UnitID;
         }
     }
 }
