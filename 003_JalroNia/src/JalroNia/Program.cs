@@ -11,6 +11,9 @@ namespace JalroNia
 {
     static class Program
     {
+        // The stock flow report's title and code, and the code its grid layout is kept under.
+        internal const string StockFlow = "Stock Flow";
+        internal const string GridViewStockFlowSummary = "StockFlowSummary";
 
         #region "Program Initializer"
 

@@ -476,7 +476,7 @@ namespace JalroNia
                         break;
 
                     case InventoryConst.ACTUV_POS:
-                        new Inventory.Transactions.frmPOS().Show();
+                        new PelneTo.frmPOS().Show();
                         txtShortCut.Text = "";
                         break;
 

@@ -118,7 +118,7 @@ namespace JalroNia
 
         private void mnuAuthorisation_Click(object sender, EventArgs e)
         {
-         JalroNia.General.frmAuthorization frm = new JalroNia.General.frmAuthorization();
+         PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations();
          frm.MdiParent = this;
          frm.Show();
         }

@@ -35,7 +35,7 @@ namespace GarteFen.Transactions
         {
             // Only in plain touch-sales mode does choosing a pending order load it into the
             // screen; in order mode the list is shown for viewing only and nothing is loaded.
-            if (VOUCHERTYPE == BillingVoucherType.Sales)
+            if (IsbtnBillingActive)
             {
                 new frmPendingOrder().LoadMe(ref txtOrderNo, ref txtRemarks, ref cbEatType, ref txtTokenNo);
                 // The pending-order dialog fills the order number by reference; an empty number

@@ -6,6 +6,16 @@ namespace JalroNia.General.Classes
 {
     public class Settings
     {
+        // The kind of control a stored setting came from, saved with it as its voucher type:
+        // check boxes of the general, inventory and accounts panels, combo boxes, text boxes.
+        public string strSettingsShippingcode = "GENERAL";
+        public string strSettingsInventorycode = "INVENTORY";
+        public string strSettingsAccountscode = "ACCOUNTS";
+        public string strSettingsauxillaryCode = "COMBO";
+        public string strSettingsauxillaryTextCode = "TEXT";
+        public string strSettingInventoryTextCode = "INVENTORYTEXT";
+        public string strSettingsaccountTextCode = "ACCOUNTSTEXT";
+
         /// <summary>
         /// Stores one setting along with the branch, counter, user and machine that changed it. The
         /// procedure's scalar is converted to Boolean. A null result gives false, and any

@@ -52,7 +52,7 @@ namespace JalroNia.General.Classes
                 // window with the same design arguments.
                 if(VoucherForm == "PURCHASE INVOICE" )
                 {
-                    if(UserRights.HasShowRight("P_INV_1"))
+                    if(ZenbeVia.UserRights.HasShowRight("P_INV_1"))
                     {
                         frmPurchaseInvoice frm = new frmPurchaseInvoice(VoucherType, VoucherPrefix,
                                                                         VoucherForm, "PURCHASE", "PURCHASE INVOICE",
@@ -65,7 +65,7 @@ namespace JalroNia.General.Classes
                 }
                 else if( VoucherForm== "PURCHASE RETURN INVOICE" )
                 {
-                    if (UserRights.HasShowRight("P_INV_1"))
+                    if (ZenbeVia.UserRights.HasShowRight("P_INV_1"))
                     {
                         frmPurchaseInvoice frm = new frmPurchaseInvoice(VoucherType, VoucherPrefix,
                                                                         VoucherForm, "PURCHASE", "PURCHASE INVOICE",
@@ -78,7 +78,7 @@ namespace JalroNia.General.Classes
                 {
                     // This covers every purchase VoucherForm that is not one of the two invoice
                     // forms above, including a null VoucherForm.
-                    if (UserRights.HasShowRight("PURCHASE"))
+                    if (ZenbeVia.UserRights.HasShowRight("PURCHASE"))
                     {
                         frmPurchaseInvoice frm = new frmPurchaseInvoice(VoucherType, VoucherPrefix,
                                                                         VoucherForm, "PURCHASE", "PURCHASE INVOICE",
@@ -90,7 +90,7 @@ namespace JalroNia.General.Classes
             }
             else if(FinancialYearID == General.FINANCIALYEARID && VoucherType == "PURCHASE ESTIMATE")
             {
-                if (UserRights.HasShowRight("PURCHASE ESTIMATE"))
+                if (ZenbeVia.UserRights.HasShowRight("PURCHASE ESTIMATE"))
                 {
                     frmPurchaseEstimates frm = new frmPurchaseEstimates(VoucherType, VoucherPrefix,
                                                                     VoucherForm, "PURCHASE ESTIMATE", "PURCHASE ESTIMATE",
@@ -101,7 +101,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "PURCHASE ORDER")
             {
-                if (UserRights.HasShowRight("PURCHASE ORDER"))
+                if (ZenbeVia.UserRights.HasShowRight("PURCHASE ORDER"))
                 {
                     frmPurchaseOrders frm = new frmPurchaseOrders(VoucherType, VoucherPrefix,
                                                                     VoucherForm, "PURCHASE ORDER", "PURCHASE ORDER",
@@ -117,7 +117,7 @@ namespace JalroNia.General.Classes
                 // NOTE" right. The window and its arguments are the same in both cases.
                 if (VoucherForm == "RECEIPT NOTE")
                 {
-                    if (UserRights.HasShowRight("P_INV_1"))
+                    if (ZenbeVia.UserRights.HasShowRight("P_INV_1"))
                     {
                         frmPurchaseReturn frm = new frmPurchaseReturn(VoucherType, VoucherPrefix,
                                                                         VoucherForm, "RECEIPT NOTE", "PURCHASE RECEIPT NOTE",
@@ -128,7 +128,7 @@ namespace JalroNia.General.Classes
                 }
                 else
                 {
-                    if (UserRights.HasShowRight("RECEIPT NOTE"))
+                    if (ZenbeVia.UserRights.HasShowRight("RECEIPT NOTE"))
                     {
                         frmPurchaseReturn frm = new frmPurchaseReturn(VoucherType, VoucherPrefix,
                                                                         VoucherForm, "RECEIPT NOTE", "PURCHASE RECEIPT NOTE",
@@ -140,7 +140,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "DELIVERY NOTE")
             {
-                if (UserRights.HasShowRight("DELIVERY NOTE"))
+                if (ZenbeVia.UserRights.HasShowRight("DELIVERY NOTE"))
                 {
                     // The trailing true matches the voucher-number calls elsewhere in this method.
                     // The sales branches pass false when they open by TransactionMasterID.
@@ -173,7 +173,7 @@ namespace JalroNia.General.Classes
                 {
                     if (VoucherForm == "SALES INVOICE")
                     {
-                        if (UserRights.HasShowRight("S_INV_1"))
+                        if (ZenbeVia.UserRights.HasShowRight("S_INV_1"))
                         {
                             frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix,
                                                                             VoucherForm, "SALES INVOICE", "SALES INVOICE",
@@ -184,7 +184,7 @@ namespace JalroNia.General.Classes
                     }
                     else if (VoucherForm == "SALES RETURN INVOICE")
                     {
-                        if (UserRights.HasShowRight("S_INV_1"))
+                        if (ZenbeVia.UserRights.HasShowRight("S_INV_1"))
                         {
                             frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix,
                                                                             VoucherForm, "SALES INVOICE", "SALES RETURN INVOICE",
@@ -195,7 +195,7 @@ namespace JalroNia.General.Classes
                     }
                     else
                     {
-                        if (UserRights.HasShowRight("S_INV_1"))
+                        if (ZenbeVia.UserRights.HasShowRight("S_INV_1"))
                         {
                             frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix,
                                                                             VoucherForm, "SALES INVOICE", "SALES ADVANCE INVOICE",
@@ -213,7 +213,7 @@ namespace JalroNia.General.Classes
                     // above.
                     if (VoucherForm == "SALES INVOICE")
                     {
-                        if (UserRights.HasShowRight("S_INV_1"))
+                        if (ZenbeVia.UserRights.HasShowRight("S_INV_1"))
                         {
                             frmSalesInvoices frm;
                             bool isRetail = false;
@@ -248,7 +248,7 @@ namespace JalroNia.General.Classes
                     }
                     else if (VoucherForm == "SALES RETURN INVOICE")
                     {
-                        if (UserRights.HasShowRight("S_INV_1"))
+                        if (ZenbeVia.UserRights.HasShowRight("S_INV_1"))
                         {
                             frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix,
                                                                             VoucherForm, "SALES INVOICE", "SALES RETURN INVOICE",
@@ -259,7 +259,7 @@ namespace JalroNia.General.Classes
                     }
                     else
                     {
-                        if (UserRights.HasShowRight("S_INV_1"))
+                        if (ZenbeVia.UserRights.HasShowRight("S_INV_1"))
                         {
                             frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix,
                                                                             VoucherForm, "SALES INVOICE", "SALES ADVANCE RECEIPT INVOICE",
@@ -291,7 +291,7 @@ namespace JalroNia.General.Classes
                 // Every other VoucherForm is checked against the "RETURN ORDER" right.
                 if (VoucherForm == "SALES ORDER")
                 {
-                    if (UserRights.HasShowRight("S_ORD_1"))
+                    if (ZenbeVia.UserRights.HasShowRight("S_ORD_1"))
                     {
                         frm.MdiParent = General.objFrmMain;
                         frm.Show();
@@ -299,7 +299,7 @@ namespace JalroNia.General.Classes
                 }
                 else
                 {
-                    if (UserRights.HasShowRight("RETURN ORDER"))
+                    if (ZenbeVia.UserRights.HasShowRight("RETURN ORDER"))
                     {
                         frm.MdiParent = General.objFrmMain;
                         frm.Show();
@@ -308,7 +308,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "SALES ORDER")
             {
-                if (UserRights.HasShowRight("SALES ORDER"))
+                if (ZenbeVia.UserRights.HasShowRight("SALES ORDER"))
                 {
                     frmSalesOrder frm = new frmSalesOrder(VoucherType, VoucherPrefix,
                                                                     VoucherForm, "SALES ORDER", "SALES ORDER",
@@ -319,7 +319,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "SERVICE INVOICE")
             {
-                if (UserRights.HasShowRight("SERVICE INVOICE"))
+                if (ZenbeVia.UserRights.HasShowRight("SERVICE INVOICE"))
                 {
                     frmServiceInvoice frm = new frmServiceInvoice(VoucherType, VoucherPrefix,
                                                                     VoucherForm, "SERVICE INVOICE", "SERVICE INVOICE",
@@ -330,7 +330,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "SUBSTITUTE")
             {
-                if (UserRights.HasShowRight("SUBSTITUTE"))
+                if (ZenbeVia.UserRights.HasShowRight("SUBSTITUTE"))
                 {
                     // VoucherForm is not passed here. An empty string goes in its place, so
                     // whatever the caller set in VoucherForm has no effect on this window.
@@ -344,7 +344,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "GOODS RECEIPT NOTE")
             {
-                if (UserRights.HasShowRight("GOODS RECEIPT NOTE"))
+                if (ZenbeVia.UserRights.HasShowRight("GOODS RECEIPT NOTE"))
                 {
                     // As with substitutes, an empty string stands in for VoucherForm.
                     frmGoodsReceiptNote frm = new frmGoodsReceiptNote(VoucherType, VoucherPrefix,
@@ -357,7 +357,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "RETURN NOTE")
             {
-                if (UserRights.HasShowRight("RETURN NOTE"))
+                if (ZenbeVia.UserRights.HasShowRight("RETURN NOTE"))
                 {
                     // VoucherForm is replaced by an empty string, and the window is opened by
                     // voucher number with the trailing flag true.
@@ -371,7 +371,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "RETURN NOTE")
             {
-                if (UserRights.HasShowRight("RETURN NOTE"))
+                if (ZenbeVia.UserRights.HasShowRight("RETURN NOTE"))
                 {
                     frmDeliveryReturn frm = new frmDeliveryReturn(VoucherType, VoucherPrefix,
                                                                 "",
@@ -393,7 +393,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "BRANCH TRANSFER")
             {
-                if (UserRights.HasShowRight("BRANCH TRANSFER"))
+                if (ZenbeVia.UserRights.HasShowRight("BRANCH TRANSFER"))
                 {
                     // The fifth argument "SALES BRANCH TRANSFER" selects the sales-side branch
                     // transfer for this voucher type.
@@ -406,7 +406,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "BRANCH TRANSFER")
             {
-                if (UserRights.HasShowRight("BRANCH TRANSFER"))
+                if (ZenbeVia.UserRights.HasShowRight("BRANCH TRANSFER"))
                 {
                     frmBranchTransfer frm = new frmBranchTransfer(VoucherType, VoucherPrefix,
                                                             VoucherForm, "BRANCH TRANSFER", "PURCHASE BRANCH TRANSFER",
@@ -472,7 +472,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "JOURNAL")
             {
-                if (UserRights.HasShowRight("JOURNAL"))
+                if (ZenbeVia.UserRights.HasShowRight("JOURNAL"))
                 {
                     // Journal, contra, payment, receipt and their related vouchers all share
                     // frmAccTransaction. The fourth argument names the voucher design, and the
@@ -486,7 +486,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "CONTRA")
             {
-                if (UserRights.HasShowRight("CONTRA"))
+                if (ZenbeVia.UserRights.HasShowRight("CONTRA"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "CONTRA", "CONTRA VOUCHER",
@@ -499,7 +499,7 @@ namespace JalroNia.General.Classes
             {
                 // Payment, debit note and purchase voucher are all checked against "PAYMENT_3" and
                 // use the "PAYMENT" layout. Granting or removing that right affects all three.
-                if (UserRights.HasShowRight("PAYMENT_3"))
+                if (ZenbeVia.UserRights.HasShowRight("PAYMENT_3"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "PAYMENT", "PAYMENT",
@@ -512,7 +512,7 @@ namespace JalroNia.General.Classes
             {
                 // The debit-note design opens in the "PAYMENT" layout and uses the payment right,
                 // not a right of its own.
-                if (UserRights.HasShowRight("PAYMENT_3"))
+                if (ZenbeVia.UserRights.HasShowRight("PAYMENT_3"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "DEBIT NOTE", "PAYMENT",
@@ -523,7 +523,7 @@ namespace JalroNia.General.Classes
             }
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "RECEIPT")
             {
-                if (UserRights.HasShowRight("RECEIPT_1"))
+                if (ZenbeVia.UserRights.HasShowRight("RECEIPT_1"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "RECEIPT", "RECEIPT",
@@ -536,7 +536,7 @@ namespace JalroNia.General.Classes
             {
                 // Credit note, receipt and sales voucher share the "RECEIPT_1" right and the
                 // "RECEIPT" layout.
-                if (UserRights.HasShowRight("RECEIPT_1"))
+                if (ZenbeVia.UserRights.HasShowRight("RECEIPT_1"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "CREDIT NOTE", "RECEIPT",
@@ -549,7 +549,7 @@ namespace JalroNia.General.Classes
             {
                 // The purchase voucher opens in the payment layout, under the same right as
                 // payments.
-                if (UserRights.HasShowRight("PAYMENT_3"))
+                if (ZenbeVia.UserRights.HasShowRight("PAYMENT_3"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "PURCHASE VOUCHER", "PAYMENT",
@@ -561,7 +561,7 @@ namespace JalroNia.General.Classes
             else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "SALES VOUCHER")
             {
                 // The sales voucher opens in the receipt layout, under the same right as receipts.
-                if (UserRights.HasShowRight("RECEIPT_1"))
+                if (ZenbeVia.UserRights.HasShowRight("RECEIPT_1"))
                 {
                     Accounts.Transactions.frmAccTransaction frm = new Accounts.Transactions.frmAccTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "SALES VOUCHER", "RECEIPT",
@@ -575,7 +575,7 @@ namespace JalroNia.General.Classes
                 // Here the VoucherType is "TAX ON EXPENSES", but the design and layout names
                 // passed on are the singular "TAX ON EXPENSE". The VoucherType comparison uses the
                 // plural, and the form receives the singular.
-                if (UserRights.HasShowRight("TAXEX_1"))
+                if (ZenbeVia.UserRights.HasShowRight("TAXEX_1"))
                 {
                     Accounts.Transactions.frmTaxOnExpensesTransaction frm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherType, VoucherPrefix,
                                                              VoucherForm, "TAX ON EXPENSE", "TAX ON EXPENSE",

@@ -1237,8 +1237,8 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.btnLoadPO.Name = "btnLoadPO";
             this.btnLoadPO.Text = "Load PO";
-            this.btnLoadPO.Location = new System.Drawing.Point(8, 8);
-            this.btnLoadPO.Size = new System.Drawing.Size(100, 24);
+            this.btnLoadPO.Location = new System.Drawing.Point(248, 77);
+            this.btnLoadPO.Size = new System.Drawing.Size(71, 24);
             this.pnlMasters.Controls.Add(this.btnLoadPO);
             this.btnLoadPO.Click += this.btnLoadPO_Click;
         }

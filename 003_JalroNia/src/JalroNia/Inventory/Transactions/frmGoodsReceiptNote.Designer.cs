@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                JalroNia.General.frmInvoicePrintDevExpress a = new General.frmInvoicePrintDevExpress(@"\PURCHASE ORDER", VOUCHERTYPE + FORMTYPE + "#");
+                JalroNia.General.frmInvoicePrintDevExpress a = new JalroNia.General.frmInvoicePrintDevExpress(@"\PURCHASE ORDER", VOUCHERTYPE + FORMTYPE + "#");
                 a.ShowPreview = chkPrintPreview.Checked;
                 a.ShowPreview = true;
                 a.PrinterName = "";

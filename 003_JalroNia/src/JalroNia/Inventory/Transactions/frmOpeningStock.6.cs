@@ -201,7 +201,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void PrintVoucher_Std(long _InvTransMasterID)
         {
-            new General.frmInvoicePrintDevExpress().PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, FORMTYPE, "", txtVrPrefix.Text, txtVrNumber.Text, true);
+            new JalroNia.General.frmInvoicePrintDevExpress().PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, FORMTYPE, "", txtVrPrefix.Text, txtVrNumber.Text, true);
             ZenbeVia.General.SaveUserActions("Voucher Printed : " + VOUCHERTYPE + " - " + FORMTYPE + " - " + txtVrPrefix.Text + txtVrNumber.Text, "Voucher_Print", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
         }
         #endregion

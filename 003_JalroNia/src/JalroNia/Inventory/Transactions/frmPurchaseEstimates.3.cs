@@ -247,7 +247,7 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         int i = dgvInventory.CurrentRow.Index;
-                        frmBatchEntry bt = new frmBatchEntry(ref dgvInventory,i);
+                        JalroNia.Production.frmBatchEntry bt = new JalroNia.Production.frmBatchEntry(ref dgvInventory,i);
                         bt.ShowDialog();
                     }
                     catch (Exception)

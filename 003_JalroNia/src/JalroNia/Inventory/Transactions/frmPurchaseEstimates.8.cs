@@ -288,7 +288,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 int curRow = dgvInventory.CurrentRow.Index;
                 // The batch form gets the grid by reference, plus the row to edit.
-                frmBatchEntry f = new frmBatchEntry(ref dgvInventory, curRow);
+                JalroNia.Production.frmBatchEntry f = new JalroNia.Production.frmBatchEntry(ref dgvInventory, curRow);
                 f.ShowDialog();
             }
             catch (Exception ex)

@@ -300,7 +300,7 @@ namespace JalroNia.Inventory.Transactions
                 int row = dgvInventory.CurrentRow.Index;
                 // The grid is passed by reference so the batch dialog writes straight into this
                 // row.
-                frmBatchEntry BatchEntry = new frmBatchEntry(ref dgvInventory, row);
+                JalroNia.Production.frmBatchEntry BatchEntry = new JalroNia.Production.frmBatchEntry(ref dgvInventory, row);
                 BatchEntry.ShowDialog();
 
             }

@@ -150,7 +150,7 @@ namespace JalroNia.Inventory.Transactions
                         int indexRow = this.dgvInventory.CurrentRow.Index;
                         // The batch form gets the grid by ref plus the row index and edits that
                         // row directly. Any failure in it is swallowed here.
-                        frmBatchEntry frmBatchEntry = new frmBatchEntry(ref this.dgvInventory, indexRow);
+                        JalroNia.Production.frmBatchEntry frmBatchEntry = new JalroNia.Production.frmBatchEntry(ref this.dgvInventory, indexRow);
                         frmBatchEntry.ShowDialog();
                     }
                     catch (Exception)

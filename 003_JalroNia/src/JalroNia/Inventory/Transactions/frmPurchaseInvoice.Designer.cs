@@ -1336,7 +1336,7 @@ namespace JalroNia.Inventory.Transactions
             // txtCashPaid
             // 
             this.txtCashPaid.Name = "txtCashPaid";
-            this.txtCashPaid.Location = new System.Drawing.Point(8, 38);
+            this.txtCashPaid.Location = new System.Drawing.Point(8, 34);
             this.txtCashPaid.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.txtCashPaid);
             // 
@@ -1344,7 +1344,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblGrandTotalFC.Name = "lblGrandTotalFC";
             this.lblGrandTotalFC.Text = "Grand Total FC";
-            this.lblGrandTotalFC.Location = new System.Drawing.Point(114, 38);
+            this.lblGrandTotalFC.Location = new System.Drawing.Point(114, 34);
             this.lblGrandTotalFC.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblGrandTotalFC);
             // 
@@ -1352,14 +1352,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblTotFC.Name = "lblTotFC";
             this.lblTotFC.Text = "Tot FC";
-            this.lblTotFC.Location = new System.Drawing.Point(220, 38);
+            this.lblTotFC.Location = new System.Drawing.Point(220, 34);
             this.lblTotFC.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblTotFC);
             // 
             // txtSalesmanInc
             // 
             this.txtSalesmanInc.Name = "txtSalesmanInc";
-            this.txtSalesmanInc.Location = new System.Drawing.Point(326, 38);
+            this.txtSalesmanInc.Location = new System.Drawing.Point(326, 34);
             this.txtSalesmanInc.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.txtSalesmanInc);
             this.txtSalesmanInc.KeyDown += this.txtSalesmanInc_KeyDown;
@@ -1368,7 +1368,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.chkAutoCalculation.Name = "chkAutoCalculation";
             this.chkAutoCalculation.Text = "Auto Calculation";
-            this.chkAutoCalculation.Location = new System.Drawing.Point(432, 38);
+            this.chkAutoCalculation.Location = new System.Drawing.Point(432, 34);
             this.chkAutoCalculation.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.chkAutoCalculation);
             // 
@@ -1376,14 +1376,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblRemarks.Name = "lblRemarks";
             this.lblRemarks.Text = "Remarks";
-            this.lblRemarks.Location = new System.Drawing.Point(538, 38);
+            this.lblRemarks.Location = new System.Drawing.Point(538, 34);
             this.lblRemarks.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblRemarks);
             // 
             // txtRemarks
             // 
             this.txtRemarks.Name = "txtRemarks";
-            this.txtRemarks.Location = new System.Drawing.Point(644, 38);
+            this.txtRemarks.Location = new System.Drawing.Point(644, 34);
             this.txtRemarks.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.txtRemarks);
             // 
@@ -1391,7 +1391,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblLedgerBal.Name = "lblLedgerBal";
             this.lblLedgerBal.Text = "Ledger Bal";
-            this.lblLedgerBal.Location = new System.Drawing.Point(750, 38);
+            this.lblLedgerBal.Location = new System.Drawing.Point(750, 34);
             this.lblLedgerBal.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblLedgerBal);
             // 
@@ -1399,7 +1399,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.chkPrintAfterSave.Name = "chkPrintAfterSave";
             this.chkPrintAfterSave.Text = "Print After Save";
-            this.chkPrintAfterSave.Location = new System.Drawing.Point(856, 38);
+            this.chkPrintAfterSave.Location = new System.Drawing.Point(856, 34);
             this.chkPrintAfterSave.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
             // 
@@ -1407,7 +1407,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.chkSelectDebitAccount.Name = "chkSelectDebitAccount";
             this.chkSelectDebitAccount.Text = "Select Debit Account";
-            this.chkSelectDebitAccount.Location = new System.Drawing.Point(962, 38);
+            this.chkSelectDebitAccount.Location = new System.Drawing.Point(962, 34);
             this.chkSelectDebitAccount.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.chkSelectDebitAccount);
             this.chkSelectDebitAccount.CheckedChanged += this.chkSelectDebitAccount_CheckedChanged;
@@ -1415,7 +1415,7 @@ namespace JalroNia.Inventory.Transactions
             // cbDebitLedger
             // 
             this.cbDebitLedger.Name = "cbDebitLedger";
-            this.cbDebitLedger.Location = new System.Drawing.Point(8, 68);
+            this.cbDebitLedger.Location = new System.Drawing.Point(8, 62);
             this.cbDebitLedger.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.cbDebitLedger);
             // 
@@ -1423,14 +1423,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblWarehouse.Name = "lblWarehouse";
             this.lblWarehouse.Text = "Warehouse";
-            this.lblWarehouse.Location = new System.Drawing.Point(114, 68);
+            this.lblWarehouse.Location = new System.Drawing.Point(114, 62);
             this.lblWarehouse.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblWarehouse);
             // 
             // cbWarehouse
             // 
             this.cbWarehouse.Name = "cbWarehouse";
-            this.cbWarehouse.Location = new System.Drawing.Point(220, 68);
+            this.cbWarehouse.Location = new System.Drawing.Point(220, 62);
             this.cbWarehouse.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.cbWarehouse);
             this.cbWarehouse.SelectedIndexChanged += this.cbWarehouse_SelectedIndexChanged;
@@ -1439,14 +1439,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblCostCentre.Name = "lblCostCentre";
             this.lblCostCentre.Text = "Cost Centre";
-            this.lblCostCentre.Location = new System.Drawing.Point(326, 68);
+            this.lblCostCentre.Location = new System.Drawing.Point(326, 62);
             this.lblCostCentre.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblCostCentre);
             // 
             // cbCostCentre
             // 
             this.cbCostCentre.Name = "cbCostCentre";
-            this.cbCostCentre.Location = new System.Drawing.Point(432, 68);
+            this.cbCostCentre.Location = new System.Drawing.Point(432, 62);
             this.cbCostCentre.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.cbCostCentre);
             // 
@@ -1454,14 +1454,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblProject.Name = "lblProject";
             this.lblProject.Text = "Project";
-            this.lblProject.Location = new System.Drawing.Point(538, 68);
+            this.lblProject.Location = new System.Drawing.Point(538, 62);
             this.lblProject.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblProject);
             // 
             // cbProject
             // 
             this.cbProject.Name = "cbProject";
-            this.cbProject.Location = new System.Drawing.Point(644, 68);
+            this.cbProject.Location = new System.Drawing.Point(644, 62);
             this.cbProject.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.cbProject);
             // 
@@ -1469,21 +1469,21 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblDueDate.Name = "lblDueDate";
             this.lblDueDate.Text = "Due Date";
-            this.lblDueDate.Location = new System.Drawing.Point(750, 68);
+            this.lblDueDate.Location = new System.Drawing.Point(750, 62);
             this.lblDueDate.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.lblDueDate);
             // 
             // dtpDueDate
             // 
             this.dtpDueDate.Name = "dtpDueDate";
-            this.dtpDueDate.Location = new System.Drawing.Point(856, 68);
+            this.dtpDueDate.Location = new System.Drawing.Point(856, 62);
             this.dtpDueDate.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.dtpDueDate);
             // 
             // txtDueDays
             // 
             this.txtDueDays.Name = "txtDueDays";
-            this.txtDueDays.Location = new System.Drawing.Point(962, 68);
+            this.txtDueDays.Location = new System.Drawing.Point(962, 62);
             this.txtDueDays.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.txtDueDays);
             // 
@@ -1491,7 +1491,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.chkTemporaryVATNumber.Name = "chkTemporaryVATNumber";
             this.chkTemporaryVATNumber.Text = "Temporary VATNumber";
-            this.chkTemporaryVATNumber.Location = new System.Drawing.Point(8, 98);
+            this.chkTemporaryVATNumber.Location = new System.Drawing.Point(8, 90);
             this.chkTemporaryVATNumber.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.chkTemporaryVATNumber);
             this.chkTemporaryVATNumber.CheckedChanged += this.chkTemporaryVATNumber_CheckedChanged;
@@ -1499,7 +1499,7 @@ namespace JalroNia.Inventory.Transactions
             // txtVatNumber
             // 
             this.txtVatNumber.Name = "txtVatNumber";
-            this.txtVatNumber.Location = new System.Drawing.Point(114, 98);
+            this.txtVatNumber.Location = new System.Drawing.Point(114, 90);
             this.txtVatNumber.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.txtVatNumber);
             // 
@@ -1507,14 +1507,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.chkIsLocked.Name = "chkIsLocked";
             this.chkIsLocked.Text = "Is Locked";
-            this.chkIsLocked.Location = new System.Drawing.Point(220, 98);
+            this.chkIsLocked.Location = new System.Drawing.Point(220, 90);
             this.chkIsLocked.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.chkIsLocked);
             // 
             // cbPriceCategory
             // 
             this.cbPriceCategory.Name = "cbPriceCategory";
-            this.cbPriceCategory.Location = new System.Drawing.Point(326, 98);
+            this.cbPriceCategory.Location = new System.Drawing.Point(326, 90);
             this.cbPriceCategory.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
             // 
@@ -1522,7 +1522,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.btnSize.Name = "btnSize";
             this.btnSize.Text = "Size";
-            this.btnSize.Location = new System.Drawing.Point(432, 98);
+            this.btnSize.Location = new System.Drawing.Point(432, 90);
             this.btnSize.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.btnSize);
             this.btnSize.Click += this.btnSize_Click;
@@ -1531,7 +1531,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.btnGRNPrint.Name = "btnGRNPrint";
             this.btnGRNPrint.Text = "GRNPrint";
-            this.btnGRNPrint.Location = new System.Drawing.Point(538, 98);
+            this.btnGRNPrint.Location = new System.Drawing.Point(538, 90);
             this.btnGRNPrint.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.btnGRNPrint);
             // 
@@ -1539,7 +1539,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.btnLoadPO.Name = "btnLoadPO";
             this.btnLoadPO.Text = "Load PO";
-            this.btnLoadPO.Location = new System.Drawing.Point(644, 98);
+            this.btnLoadPO.Location = new System.Drawing.Point(644, 90);
             this.btnLoadPO.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.btnLoadPO);
             // 
@@ -1616,28 +1616,28 @@ namespace JalroNia.Inventory.Transactions
             // txtPINo
             // 
             this.txtPINo.Name = "txtPINo";
-            this.txtPINo.Location = new System.Drawing.Point(8, 38);
+            this.txtPINo.Location = new System.Drawing.Point(8, 34);
             this.txtPINo.Size = new System.Drawing.Size(100, 24);
             this.pnlMore.Controls.Add(this.txtPINo);
             // 
             // cbDriver
             // 
             this.cbDriver.Name = "cbDriver";
-            this.cbDriver.Location = new System.Drawing.Point(114, 38);
+            this.cbDriver.Location = new System.Drawing.Point(114, 34);
             this.cbDriver.Size = new System.Drawing.Size(100, 24);
             this.pnlMore.Controls.Add(this.cbDriver);
             // 
             // cbVehicle
             // 
             this.cbVehicle.Name = "cbVehicle";
-            this.cbVehicle.Location = new System.Drawing.Point(220, 38);
+            this.cbVehicle.Location = new System.Drawing.Point(220, 34);
             this.cbVehicle.Size = new System.Drawing.Size(100, 24);
             this.pnlMore.Controls.Add(this.cbVehicle);
             // 
             // cbDeliveryman
             // 
             this.cbDeliveryman.Name = "cbDeliveryman";
-            this.cbDeliveryman.Location = new System.Drawing.Point(326, 38);
+            this.cbDeliveryman.Location = new System.Drawing.Point(326, 34);
             this.cbDeliveryman.Size = new System.Drawing.Size(100, 24);
             this.pnlMore.Controls.Add(this.cbDeliveryman);
             // 
@@ -1645,7 +1645,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.lblpnlClose.Name = "lblpnlClose";
             this.lblpnlClose.Text = "Pnl Close";
-            this.lblpnlClose.Location = new System.Drawing.Point(432, 38);
+            this.lblpnlClose.Location = new System.Drawing.Point(432, 34);
             this.lblpnlClose.Size = new System.Drawing.Size(100, 24);
             this.pnlMore.Controls.Add(this.lblpnlClose);
             this.lblpnlClose.Click += this.lblpnlClose_Click;

@@ -381,7 +381,7 @@ namespace JalroNia.Inventory.Transactions
                             if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value) > 0)
                             {
                                 long nProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[nameof(ProductBatchID)].Value);
-                                JalroNia.Inventory.Masters.frmProductInfo frm = new JalroNia.Inventory.Masters.frmProductInfo(nProductID);
+                                frmProductInfo frm = new frmProductInfo(nProductID);
                                 frm.ShowDialog();
                             }
                         }

@@ -6,6 +6,17 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmSalesDiscount : ZenbeVia.Windows.Forms.Form
     {
+        // Opened from the main screen's shortcut box with the voucher type, prefix, form type
+        // and the rights code the form checks.
+        public frmSalesDiscount(string VoucherType, string VouchePrefix, string FormType, string FormCode, VanManagementStatus VanStatus)
+            : this()
+        {
+            VOUCHERTYPE = VoucherType;
+            txtVrPrefix.Text = VouchePrefix;
+            FORMTYPE = FormType;
+            this.FormCode = FormCode;
+        }
+
         // Save, edit and delete follow the user's rights on this form; in a closed financial year
         // they stay disabled.
         private void SetUserRights()

@@ -162,7 +162,7 @@ namespace JalroNia.Inventory.Transactions
                                     if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[FrameworkLangAdapter.Text].Value) > 0L)
                                     {
                                         long PRODUCTID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[FrameworkLangAdapter.Text].Value);
-                                        var frmProdInfo = new Masters.frmProductInfo(PRODUCTID);
+                                        var frmProdInfo = new frmProductInfo(PRODUCTID);
                                         frmProdInfo.ShowDialog();
                                     }
                                 }

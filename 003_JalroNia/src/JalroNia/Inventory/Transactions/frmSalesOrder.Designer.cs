@@ -145,7 +145,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void PrintVoucher_Std(long _InvTransMasterID)
         {
-            new General.frmInvoicePrintDevExpress().PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, FORMTYPE, ""
+            new JalroNia.General.frmInvoicePrintDevExpress().PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, FORMTYPE, ""
               , txtVrPrefix.Text, txtVrNumber.Text, chkPrintPreview.Checked);
 
 

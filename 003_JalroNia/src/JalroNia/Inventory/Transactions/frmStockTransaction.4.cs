@@ -37,7 +37,7 @@ namespace JalroNia.Inventory.Transactions
         private void PrintVoucher_Std(long _InvTransMasterID)
         {
 
-            new General.frmInvoicePrintDevExpress().PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, "", "", txtVrPrefix.Text, txtVrNumber.Text, chkPrintPreview.Checked);
+            new JalroNia.General.frmInvoicePrintDevExpress().PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, "", "", txtVrPrefix.Text, txtVrNumber.Text, chkPrintPreview.Checked);
             ZenbeVia.General.SaveUserActions("Printed Voucher Type " + VOUCHERTYPE + " " + "InvTransMasterID " + txtVrPrefix.Text + txtVrNumber.Text, "Print", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
 
         }

@@ -23,6 +23,10 @@ namespace ZenbeVia.Windows.Forms
             set { formCode = value; }
         }
 
+        // Reads a text the form hides by its code (see HiddenStringAccessors.cs): no text is
+        // given back.
+        public string CodeToString(int code) { return ""; }
+
         [DefaultValue(true)]
         public bool CloseOnEscape
         {

@@ -23,6 +23,8 @@ namespace ZenbeVia.Windows.Forms
         #region ...
 
         public string GridViewCode = "";
+        // The code the user rights of the listed master are checked on.
+        public string FormCode { get; set; } = "";
         public string DesignName = General.USER_ID;
         public string Title = "";
 
