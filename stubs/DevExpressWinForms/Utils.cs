@@ -10,6 +10,12 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { Default, True, False }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum VertAlignment { Default, Top, Center, Bottom }
+    // How freely outside addresses may be read; a plain setting (the stand-in reads none).
+    public enum UrlAccessSecurityLevel { Unrestricted }
+    public static class UrlAccessSecurityLevelSetting
+    {
+        public static UrlAccessSecurityLevel SecurityLevel { get; set; }
+    }
     public enum HorzAlignment { Default, Near, Center, Far }
 
     /// <summary>A display format: FormatString is applied to values when FormatType is not None.</summary>

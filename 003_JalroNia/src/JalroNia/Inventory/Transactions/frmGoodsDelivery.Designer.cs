@@ -12,6 +12,86 @@ namespace JalroNia.Inventory.Transactions
             this.ColumnUnitRate.HeaderText = "Unit Rate";
             this.ColumnUnitRate.Name = "ColumnUnitRate";
             this.ColumnUnitRate.Visible = false;
+            this.clmModelNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMasterSerialNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmSerialNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRetUnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmActualRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRetActualRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmCFSaleQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmTotalReturnAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRetQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRetBasicAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmExpiryDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmVendorWarranty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmCustomerWarranty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMFGDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmManufacturingDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMItemID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmRemarks = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmMRATE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmDescriptiveItemName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmShortDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmModelNo.HeaderText = "Model No";
+            this.clmModelNo.Name = "clmModelNo";
+            this.clmModelNo.Visible = false;
+            this.clmMasterSerialNo.HeaderText = "Master Serial No";
+            this.clmMasterSerialNo.Name = "clmMasterSerialNo";
+            this.clmMasterSerialNo.Visible = false;
+            this.clmSerialNo.HeaderText = "Serial No";
+            this.clmSerialNo.Name = "clmSerialNo";
+            this.clmSerialNo.Visible = false;
+            this.clmRetUnitPrice.HeaderText = "Return Unit Price";
+            this.clmRetUnitPrice.Name = "clmRetUnitPrice";
+            this.clmRetUnitPrice.Visible = false;
+            this.clmActualRate.HeaderText = "Actual Rate";
+            this.clmActualRate.Name = "clmActualRate";
+            this.clmActualRate.Visible = false;
+            this.clmRetActualRate.HeaderText = "Return Actual Rate";
+            this.clmRetActualRate.Name = "clmRetActualRate";
+            this.clmRetActualRate.Visible = false;
+            this.clmCFSaleQty.HeaderText = "CF Sale Qty";
+            this.clmCFSaleQty.Name = "clmCFSaleQty";
+            this.clmCFSaleQty.Visible = false;
+            this.clmTotalReturnAmt.HeaderText = "Total Return Amount";
+            this.clmTotalReturnAmt.Name = "clmTotalReturnAmt";
+            this.clmTotalReturnAmt.Visible = false;
+            this.clmRetQty.HeaderText = "Return Qty";
+            this.clmRetQty.Name = "clmRetQty";
+            this.clmRetQty.Visible = false;
+            this.clmRetBasicAmt.HeaderText = "Return Basic Amount";
+            this.clmRetBasicAmt.Name = "clmRetBasicAmt";
+            this.clmRetBasicAmt.Visible = false;
+            this.clmExpiryDate.HeaderText = "Expiry Date";
+            this.clmExpiryDate.Name = "clmExpiryDate";
+            this.clmExpiryDate.Visible = false;
+            this.clmVendorWarranty.HeaderText = "Vendor Warranty";
+            this.clmVendorWarranty.Name = "clmVendorWarranty";
+            this.clmVendorWarranty.Visible = false;
+            this.clmCustomerWarranty.HeaderText = "Customer Warranty";
+            this.clmCustomerWarranty.Name = "clmCustomerWarranty";
+            this.clmCustomerWarranty.Visible = false;
+            this.clmMFGDate.HeaderText = "MFG Date";
+            this.clmMFGDate.Name = "clmMFGDate";
+            this.clmMFGDate.Visible = false;
+            this.clmManufacturingDate.HeaderText = "Manufacturing Date";
+            this.clmManufacturingDate.Name = "clmManufacturingDate";
+            this.clmManufacturingDate.Visible = false;
+            this.clmMItemID.HeaderText = "M Item ID";
+            this.clmMItemID.Name = "clmMItemID";
+            this.clmMItemID.Visible = false;
+            this.clmRemarks.HeaderText = "Remarks";
+            this.clmRemarks.Name = "clmRemarks";
+            this.clmRemarks.Visible = false;
+            this.clmMRATE.HeaderText = "M Rate";
+            this.clmMRATE.Name = "clmMRATE";
+            this.clmMRATE.Visible = false;
+            this.clmDescriptiveItemName.HeaderText = "Descriptive Item Name";
+            this.clmDescriptiveItemName.Name = "clmDescriptiveItemName";
+            this.clmDescriptiveItemName.Visible = false;
+            this.clmShortDescription.HeaderText = "Short Description";
+            this.clmShortDescription.Name = "clmShortDescription";
+            this.clmShortDescription.Visible = false;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsDelivery));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -410,7 +490,27 @@ namespace JalroNia.Inventory.Transactions
             this.Customer_LSP,
             this.ArabicName,
             this.ColumnCD,
-            this.ColumnUnitRate});
+            this.ColumnUnitRate,
+            this.clmModelNo,
+            this.clmMasterSerialNo,
+            this.clmSerialNo,
+            this.clmRetUnitPrice,
+            this.clmActualRate,
+            this.clmRetActualRate,
+            this.clmCFSaleQty,
+            this.clmTotalReturnAmt,
+            this.clmRetQty,
+            this.clmRetBasicAmt,
+            this.clmExpiryDate,
+            this.clmVendorWarranty,
+            this.clmCustomerWarranty,
+            this.clmMFGDate,
+            this.clmManufacturingDate,
+            this.clmMItemID,
+            this.clmRemarks,
+            this.clmMRATE,
+            this.clmDescriptiveItemName,
+            this.clmShortDescription});
             dgvInventory.ControlCode = null;
             dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -772,5 +872,25 @@ namespace JalroNia.Inventory.Transactions
 
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnCD;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnUnitRate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmModelNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMasterSerialNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmSerialNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRetUnitPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmActualRate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRetActualRate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmCFSaleQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmTotalReturnAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRetQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRetBasicAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmExpiryDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmVendorWarranty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmCustomerWarranty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMFGDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmManufacturingDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMItemID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmRemarks;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmMRATE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmDescriptiveItemName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn clmShortDescription;
     }
 }

@@ -41,6 +41,10 @@ namespace JalroNia.Inventory.Transactions
 
         private void InitializeComponent()
         {
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Controls.Add(this.tsButtons);
             this.pnlMasters = new ZenbeVia.Windows.Forms.Panel();
             this.txtRefNo = new ZenbeVia.Windows.Forms.TextBox();
             this.dtpTransDate = new ZenbeVia.Windows.Forms.DateTimePicker();

@@ -23,6 +23,14 @@ namespace JalroNia.Inventory.Transactions
         #region CONSTRUCTORS & DESTRUCTORS
 
         /// <summary>
+        /// Opens the form from the main menu, which gives only voucher type, prefix and form type.
+        /// </summary>
+        public frmPurchaseInvoice(string VoucherType, string VouchePrefix, string FormType)
+            : this(VoucherType, VouchePrefix, FormType, ZenbeVia.General.INVENTORY_PURCHASEHEAD, "Purchase Invoice")
+        {
+        }
+
+        /// <summary>
         /// Opens a blank invoice. The three constructors share most setup, but the order matters:
         /// SetAccLedgerType must run before the party combo is refreshed so the combo loads the
         /// right ledger set.

@@ -248,6 +248,14 @@ namespace JalroNia.Inventory.Transactions
 
         }
 
+        /// <summary>
+        /// Opens the form from the main menu, which gives only voucher type, prefix and form type.
+        /// </summary>
+        public frmPurchaseOrders(string VoucherType, string VouchePrefix, string FormType)
+            : this(VoucherType, VouchePrefix, FormType, ZenbeVia.General.INVENTORY_PURCHASEORDERS, "Purchase Order")
+        {
+        }
+
         public frmPurchaseOrders(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
         {
             InitializeComponent();

@@ -576,6 +576,15 @@ namespace JalroNia.Inventory.Transactions
             this.btnProdSummary.Click += this.btnProdSummary_Click;
             this.dgvInventory.CellValueChanged += this.dgvInventory_CellValueChanged;
             this.FormClosing += this.frmPurchaseReturn_FormClosing;
+            this.Load += this.frmInvTransaction_Load;
+            this.Shown += this.frmPurchaseInvoice_Shown;
+            this.KeyUp += this.frmPurchaseInvoice_KeyUp;
+            this.Resize += this.frmPurchaseInvoice_Resize;
+            this.dgvInventory.CellEnter += this.dgvInventory_CellEnter_1;
+            this.dgvInventory.CellValidated += this.dgvInventory_CellValidated_1;
+            this.chkCashRcvd.CheckedChanged += this.ChkCashRcvd_CheckedChanged_1;
+            this.chkInSearch.CheckedChanged += this.ChkInSearch_CheckedChanged;
+            this.chkSelectCreditAccount.CheckedChanged += this.chkSelectCredittAccount_CheckedChanged;
             this.btnBillwise.Click += this.btnBillwise_Click;
             this.dgvInventory.KeyDown += this.dgvInventory_KeyDown;
             this.txtVrNumber.KeyUp += this.txtVrNumber_KeyUp;

@@ -11,6 +11,40 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
     {
+        /// <summary>
+        /// Opens a new return from the main menu, which gives voucher type, prefix and form type.
+        /// </summary>
+        public frmPurchaseReturn(string VoucherType, string VouchePrefix, string FormType) : this()
+        {
+            this.Text = FormType.Trim() == "" ? "Purchase Return" : "Purchase Return - " + FormType;
+            this.FormCode = VoucherType + FormType;
+            VOUCHERTYPE = VoucherType;
+            VOUCHERPREFIX = VouchePrefix;
+            txtVrPrefix.Text = VouchePrefix;
+            FORMTYPE = FormType;
+        }
+
+        /// <summary>
+        /// Opens a saved return by its voucher number.
+        /// </summary>
+        public frmPurchaseReturn(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo)
+            : this(VoucherType, VouchePrefix, FormType)
+        {
+            this.Text = Title;
+            this.FormCode = FormCode;
+            txtVrNumber.Text = VoucherNo.ToString();
+            isInvokingTrans = true;
+            dgvInventory.Rows.Add(500);
+            LoadInvTransMaster();
+        }
+
+        /// <summary>
+        /// The form ChangeToMainBranch runs on; it is not shown.
+        /// </summary>
+        public frmPurchaseReturn(bool BranchChangeToMainBranch) : this()
+        {
+        }
+
         #region AutoCodeGeneration
 
         private void SetUserRights()

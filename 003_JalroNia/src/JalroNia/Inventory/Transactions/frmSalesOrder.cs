@@ -212,6 +212,14 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
+        /// Opens the form from the main menu, which gives only voucher type, prefix and form type.
+        /// </summary>
+        public frmSalesOrder(string VoucherType, string VouchePrefix, string FormType)
+            : this(VoucherType, VouchePrefix, FormType, ZenbeVia.General.INVENTORY_SALESORDERS, "Sales Order")
+        {
+        }
+
+        /// <summary>
         /// Sets up a new, empty order. The voucher type and form type together key the grid layout,
         /// and FormCode is the key for the user-rights checks, so both must be set before
         /// SetUserRights runs.
