@@ -17,10 +17,23 @@ namespace JalroNia.Properties
             {
                 if ((resourceMan == null))
                 {
-                    var b = new System.Resources.ResourceManager("JalroNia.Properties.Resources", typeof(Resources).Assembly);
+                    var b = new PlaceholderResourceManager("JalroNia.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = b;
                 }
                 return resourceMan;
+            }
+        }
+        /// <summary>
+        /// The images' art is not in the tree (and most of their names are hidden), so an image the
+        /// resource file lacks comes back as a blank placeholder instead of null.
+        /// </summary>
+        private sealed class PlaceholderResourceManager : System.Resources.ResourceManager
+        {
+            public PlaceholderResourceManager(string baseName, System.Reflection.Assembly assembly) : base(baseName, assembly) { }
+
+            public override object GetObject(string name, System.Globalization.CultureInfo culture)
+            {
+                return base.GetObject(name, culture) ?? new System.Drawing.Bitmap(1, 1);
             }
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
