@@ -905,9 +905,8 @@ namespace JalroNia
                         // view.
                         try
                         {
-                            Inventory.Reports.GridviewReports.frmDashboard dashboard = new Inventory.Reports.GridviewReports.frmDashboard();
-                            dashboard.MdiParent = this;
-                            dashboard.Show();
+                            // The dashboard of the toolbar's Dashboard button.
+                            btnDashboard_Click(null, null);
                         }
                         catch (Exception)
                         {

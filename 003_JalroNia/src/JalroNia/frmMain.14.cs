@@ -452,7 +452,7 @@ namespace JalroNia
 
         private void StmnupendingOrderReportToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            Inventory.Reports.DevExpressReports.frmPendingReports frm = new Inventory.Reports.DevExpressReports.frmPendingReports();
+            Inventory.Reports.GridviewReports.frmPendingSalesOrderReportDialog frm = new Inventory.Reports.GridviewReports.frmPendingSalesOrderReportDialog();
             frm.MdiParent = this;
             frm.Show();
         }

@@ -568,6 +568,17 @@ namespace GarteFen.Transactions
             this.dgvPendingOrderItems.Name = "dgvPendingOrderItems";
             this.dgvPendingOrderItems.Location = new System.Drawing.Point(8, 38);
             this.dgvPendingOrderItems.Size = new System.Drawing.Size(960, 180);
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMSLNO", "Sl No");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMPARTICULARID", "Particular ID");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMPARTICULAR", "Particulars");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMPRICE", "Price");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMQTY", "Qty");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMTOTAL", "Total");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMTAX", "Tax");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMTAXAMOUNT", "Tax Amount");
+            this.dgvPendingOrderItems.Columns.Add("DGVPENITEMINVMASTERID", "Inv Master ID");
+            this.dgvPendingOrderItems.Columns["DGVPENITEMPARTICULARID"].Visible = false;
+            this.dgvPendingOrderItems.Columns["DGVPENITEMINVMASTERID"].Visible = false;
             this.Controls.Add(this.dgvPendingOrderItems);
             this.dgvPendingOrderTokens.Name = "dgvPendingOrderTokens";
             this.dgvPendingOrderTokens.Location = new System.Drawing.Point(8, 224);

@@ -78,7 +78,7 @@ namespace JalroNia.Accounts.GridviewReports
             // This is the detail form opened on double-click; unlike ShowAgingAnalysis it also
             // passes the cost centre and the aging type by property, and asks the form to build
             // its report after showing it.
-            JalroNia.Inventory.Reports.DevExpressReports.frmAgingAnalysisReport objfrm = new Inventory.Reports.DevExpressReports.frmAgingAnalysisReport();
+            frmAgingAnalysisReport objfrm = new frmAgingAnalysisReport(AgingType);
             // If a detail form with this name is already open it is only activated, so the new
             // values set below are not applied to it.
             if (!ActivateIfOpened(objfrm.Name))

@@ -28,6 +28,7 @@ namespace JalroNia.Accounts.GridviewReports
         public string AgingType;
         public string RouteName;
         public string LedgerName;
+        public long CostCentreID = -1;
 
         private IContainer components = null;
 
@@ -169,6 +170,11 @@ namespace JalroNia.Accounts.GridviewReports
             }
             return ds;
 
+        }
+
+        public void ShowReport()
+        {
+            GenerateReport();
         }
 
         private void GenerateReport()
