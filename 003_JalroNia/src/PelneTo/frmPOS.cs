@@ -112,7 +112,7 @@ namespace PelneTo
         private long MinQty;
         private System.Data.DataTable dtFreeQty;
 
-        private DataTable dtCouponDetails;
+        private DataTable dtCouponDetails = new DataTable();
 
         private string SelectedProductBatchID = "";
         private bool ISPOSTransaction;

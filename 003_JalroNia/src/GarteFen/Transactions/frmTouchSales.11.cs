@@ -257,6 +257,7 @@ namespace GarteFen.Transactions
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (Exiting) { base.Dispose(disposing); return; }
             if (disposing && (components != null))
             {
 
@@ -271,6 +272,7 @@ namespace GarteFen.Transactions
 
             if (!CreatedForPending)
             {
+                Exiting = true;
                 DB.CloseDBConection();
                 System.Windows.Forms.Application.Exit();
                 System.Environment.Exit(0);

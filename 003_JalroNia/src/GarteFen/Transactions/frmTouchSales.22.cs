@@ -21,6 +21,9 @@ namespace GarteFen.Transactions
             c51 = "", c52 = "", c53 = "", c54 = "", c55 = "", c56 = "", c57 = "", c58 = "", c59 = "",
             c60 = "", c61 = "", c62 = "", c63 = "", c64 = "", c65 = "", c71 = "";
         readonly string IF_VALUE_IS = "";
+        // Set once closing the last window exits the program: Application.Exit closes this window
+        // again, and that second Dispose must only dispose it.
+        bool Exiting;
 
         // Item grid: the price column holds the rate before tax, the rate column the rate with tax.
         int COL_ITEM_QTY { get { return Qty.Index; } }
