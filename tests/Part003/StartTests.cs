@@ -1,5 +1,3 @@
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests.Part003
@@ -14,30 +12,20 @@ namespace Enterprise.Tests.Part003
         [InlineData(new[] { "KOTPrinting" }, "KOTPrintServer.frmPrintingService")]
         public void EachModeOpensItsFirstWindow(string[] args, string window)
         {
-            MethodInfo main = typeof(JalroNia.frmLogin).Assembly.GetType("JalroNia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            var seen = Ui.Run(() => main.Invoke(null, new object[] { args }));
-            Assert.Equal(window, seen[0]);
+            Assert.Equal(window, Program003.Run(p => p.Main(args))[0]);
         }
 
-        // With the registration server refusing, the back-office login stops at the licence check.
+        // With the registration server refusing, the back-office login stops at the licence check:
+        // no user is logged in and the main window does not open.
         [Fact]
         public void BackOfficeLoginStopsAtTheLicenceCheck()
         {
-            ZenbeVia.General.USERID = -1;
-            bool registered = true;
-            var seen = Ui.Run(() =>
-            {
-                var login = new JalroNia.frmLogin();
-                login.Show();
-                login.Controls.Find("txtUsername", true)[0].Text = "admin";
-                login.Controls.Find("txtPaswd", true)[0].Text = "admin";
-                typeof(JalroNia.frmLogin).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, System.EventArgs.Empty });
-                login.Close();
-                registered = new JalroNia.General.Classes.Registration().CheckRegistration();
-            });
-            Assert.False(registered);
-            Assert.Equal(-1, ZenbeVia.General.USERID);
+            long userId = 0;
+            string[] seen = Program003.Run(p => p.LogIn(out userId));
+            Assert.Equal(-1, userId);
+            Assert.Contains("JalroNia.frmLogin", seen);
             Assert.DoesNotContain("JalroNia.frmMain", seen);
+            Assert.False(Program003.Run(p => p.CheckRegistration()));
         }
     }
 }

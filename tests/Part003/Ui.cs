@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -34,6 +36,59 @@ namespace Enterprise.Tests.Part003
             if (!thread.Join(timeoutMs)) throw new TimeoutException("the windows did not close");
             if (error != null) throw new Exception("failed", error);
             return seen.Distinct().ToList();
+        }
+    }
+
+    /// <summary>
+    /// Runs a program's start in an application domain of its own, with the program's settings
+    /// (X.exe.config), so that what it does to WinForms' state (Application.Exit, quit messages)
+    /// stays there.
+    /// </summary>
+    public abstract class InDomain : MarshalByRefObject
+    {
+        public static T Run<TRunner, T>(string program, Func<TRunner, T> call) where TRunner : InDomain
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            var setup = new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, program + ".exe.config") };
+            AppDomain domain = AppDomain.CreateDomain(program, null, setup);
+            return call((TRunner)domain.CreateInstanceAndUnwrap(typeof(TRunner).Assembly.FullName, typeof(TRunner).FullName));
+        }
+    }
+
+    /// <summary>JalroNia.exe's starts, each in its own domain.</summary>
+    public sealed class Program003 : InDomain
+    {
+        public static T Run<T>(Func<Program003, T> call) => Run("JalroNia", call);
+
+        /// <summary>Program.Main with these arguments; the windows it opened, in order.</summary>
+        public string[] Main(string[] args)
+        {
+            MethodInfo main = typeof(JalroNia.frmLogin).Assembly.GetType("JalroNia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            return Ui.Run(() => main.Invoke(null, new object[] { args })).ToArray();
+        }
+
+        /// <summary>The back-office login's button with admin/admin; the windows it opened, and the user it left.</summary>
+        public string[] LogIn(out long userId)
+        {
+            ZenbeVia.General.USERID = -1;
+            var seen = Ui.Run(() =>
+            {
+                var login = new JalroNia.frmLogin();
+                login.Show();
+                login.Controls.Find("txtUsername", true)[0].Text = "admin";
+                login.Controls.Find("txtPaswd", true)[0].Text = "admin";
+                typeof(JalroNia.frmLogin).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+                login.Close();
+            });
+            userId = ZenbeVia.General.USERID;
+            return seen.ToArray();
+        }
+
+        public bool CheckRegistration()
+        {
+            bool registered = true;
+            Ui.Run(() => registered = new JalroNia.General.Classes.Registration().CheckRegistration());
+            return registered;
         }
     }
 }
