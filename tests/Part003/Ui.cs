@@ -84,6 +84,23 @@ namespace Enterprise.Tests.Part003
             return seen.ToArray();
         }
 
+        /// <summary>A report form's dot-matrix print of a table; the text that reached the printer file.</summary>
+        public string DosPrint(string title, System.Data.DataTable rows)
+        {
+            string printer = System.Configuration.ConfigurationManager.AppSettings["LocalPrinterName"];
+            File.Delete(printer);
+            Ui.Run(() =>
+            {
+                var report = new ZenbeVia.Windows.Forms.ReportForm();
+                report.Show();
+                ((DataGridView)report.Controls.Find("dgvReport", true)[0]).DataSource = rows;
+                report.Controls.Find("lblReportTitle", true)[0].Text = title;
+                typeof(ZenbeVia.Windows.Forms.ReportForm).GetMethod("btnDosPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
+                report.Close();
+            });
+            return File.ReadAllText(printer);
+        }
+
         public bool CheckRegistration()
         {
             bool registered = true;
