@@ -12,6 +12,9 @@ INSERT INTO tblCompanyProfile (BranchID, RegisteredName, RegisteredNameArabic, T
   District, City, Country, PostalCode, AdditionalNo, EmailAddress, Telephone, Mobile, CompanyLogo)
 VALUES (10001, 'My Company', '', '', '', '', '', '', '', '', '', '', '', '', '', NULL);
 
+-- The administrator's type: every right but the blocked discount (B) on every form.
+INSERT INTO tblUserType (UserTypeCode, UserTypeName, UserRights) VALUES ('SA', 'Administrator', 'SAEDPX');
+
 INSERT INTO tblUsers (BranchID, UserName, Passwd, UserTypeCode, EmployeeID, MaxDiscPercAllowed)
 VALUES (10001, 'admin', 'sepbb', 'SA', 0, 100);
 
@@ -37,7 +40,10 @@ INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES
   (0, 'EnableSynchronization', 'False'),
   (0, 'SyncIntervals', '0'),
   (0, 'showReminders', 'False'),
-  (0, 'MaintainMultiLanguage', 'False');
+  (0, 'MaintainMultiLanguage', 'False'),
+  (0, 'RedeeemValuesSeperatedByComma', ''),
+  (0, 'backupMethods', ''),
+  (0, 'POS_DefaultSalesFormType', 'POS');
 
 INSERT INTO DBVersion (ID, DB_Version, ERP_TYPE, PROJECT_CODE, EXE_VERSION, DATEVALUE_SHOWTYPE, Release_Version)
 VALUES ('1', '8.2', 'ERP', 'PSPGE', '8.2.1.2022', '', 8.0);

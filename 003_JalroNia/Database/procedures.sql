@@ -1,4 +1,5 @@
--- The stored procedures the back-office login and the logged-in state call, in MariaDB's SQL.
+-- The stored procedures the back-office login, the logged-in state and the first windows (back office, point of
+-- sale, restaurant) call, in MariaDB's SQL.
 -- Parameters carry the names the program passes ([@Name]); the SQL Server stand-in calls each
 -- procedure with them in this order and NULL for any the caller leaves out.
 SET sql_mode = 'MSSQL';
@@ -112,6 +113,184 @@ CREATE PROCEDURE SPx_Blocked_Insert([@ProductSerial] varchar(500), [@SystemCode]
 BEGIN
   INSERT INTO tblBlocked (ProductSerial, SystemCode, Location) VALUES ([@ProductSerial], [@SystemCode], [@SystemCode]);
   SELECT LAST_INSERT_ID();
+END//
+
+-- ---------- The first windows after the login: back office (frmMain), point of sale, restaurant ----------
+
+-- frmMain.SetUserDetails: the user of the login name.
+CREATE PROCEDURE sp_UserDetails([@LogName] varchar(100))
+BEGIN
+  SELECT UserID, UserName, BranchID, UserTypeCode, EmployeeID FROM tblUsers WHERE UserName = [@LogName] AND IsActive ORDER BY UserID;
+END//
+
+-- frmMain.SetUserDetails: the user's branch (the one logged in to) and type.
+CREATE PROCEDURE sp_GetBranchIdOfUser([@UserID] bigint, [@BranchId] bigint)
+BEGIN
+  SELECT u.BranchID, u.UserTypeCode FROM tblUsers u WHERE u.UserID = [@UserID] ORDER BY u.BranchID = [@BranchId] DESC;
+END//
+
+-- ValraTo.Masters.Users.LoadUsersToDropdown: the users of a type in a branch.
+CREATE PROCEDURE upUserMasterLoadAllForDropdown([@BranchID] bigint, [@UserType] varchar(50))
+BEGIN
+  SELECT UserID, UserName FROM tblUsers WHERE BranchID = [@BranchID] AND UserTypeCode = [@UserType] AND IsActive ORDER BY UserName;
+END//
+
+-- ZenleTo.BranchCombo: the branches of a company.
+CREATE PROCEDURE spListBranch([@CompanyID] bigint)
+BEGIN
+  SELECT BranchID, BranchName AS Branch FROM tblBranch WHERE CompanyID = [@CompanyID] ORDER BY BranchID;
+END//
+
+-- ValraTo.Masters.Employees.LoadEmployeeCombo: the branch's employees of a type ('1': all).
+CREATE PROCEDURE Ac_LoadTransactionEmployee([@BranchID] bigint, [@EmpType] varchar(10))
+BEGIN
+  SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee
+  WHERE BranchID = [@BranchID] AND IsActive AND ([@EmpType] = '1' OR EmpType = [@EmpType]) ORDER BY EmployeeName;
+END//
+
+-- JalroNia.General.Addons.IsAddonInstalled
+CREATE PROCEDURE sp_vew_addonInfo()
+BEGIN
+  SELECT ADDONCODE, PRODUCTSERIAL, ISDEMO, EXPIRYDATE, ADDONKEY FROM tblAddons;
+END//
+
+-- ZenbeVia.UserRights.LoadUserRightsByUserType: the rights of a user type in a branch.
+CREATE PROCEDURE BRANCHID2USERTYPE2RIGHTS([@BRANCHID] bigint, [@USERTYPECODE] varchar(10))
+BEGIN
+  SELECT FormCode AS FORMCODE, UserRights AS USERRIGHTS FROM tblUserTypeRights
+  WHERE BranchID = [@BRANCHID] AND UserTypeCode = [@USERTYPECODE];
+END//
+
+-- ZenbeVia.Counter.GetCounterWiseCashLedger / SetCounterWiseCashLedger
+CREATE PROCEDURE sp_Counter_GetCounterWiseCashLedger([@BRANCHID] bigint, [@CounterID] bigint)
+BEGIN
+  SELECT CounterID, CashLedgerID, WarehouseID FROM tblCounter WHERE BranchID = [@BRANCHID] AND CounterID = [@CounterID];
+END//
+
+-- ZenbeVia.UserRights.Has*Right when no rights are loaded: the user's rights on one form, else its type's rights.
+CREATE PROCEDURE CHECKUSER2FORMACCESS([@BRANCHID] bigint, [@USERID] bigint, [@FORMCODE] varchar(50))
+BEGIN
+  SELECT [@FORMCODE] AS FORMCODE, IFNULL(r.UserRights, t.UserRights) AS USERRIGHTS
+  FROM tblUsers u JOIN tblUserType t ON t.UserTypeCode = u.UserTypeCode
+  LEFT JOIN tblUserTypeRights r ON r.BranchID = [@BRANCHID] AND r.UserTypeCode = u.UserTypeCode AND r.FormCode = [@FORMCODE]
+  WHERE u.UserID = [@USERID] AND IFNULL(r.UserRights, t.UserRights) IS NOT NULL;
+END//
+
+-- CydaVo.Masters.AccountLedgers: the branch's ledgers of a type (all without one).
+CREATE PROCEDURE IFS_LoadAccountLedgersToDropDown([@pBranchID] bigint, [@pAccType] varchar(50), [@pLedgerID] bigint)
+BEGIN
+  SELECT LedgerID, LedgerCode, LedgerName, AccType FROM tblAccLedger
+  WHERE BranchID = [@pBranchID] AND IsActive AND (IFNULL([@pAccType], '') = '' OR AccType = [@pAccType] OR LedgerID = [@pLedgerID])
+  ORDER BY LedgerName;
+END//
+
+-- IxdeNex.Masters.Warehouse: the branch's warehouses of a type (all without one).
+CREATE PROCEDURE S3_Sp_Warehouses_GetListBranchwise([@BranchID] bigint, [@WarehouseType] varchar(50))
+BEGIN
+  SELECT WarehouseID, WarehouseName, WarehouseType FROM tblWarehouse
+  WHERE BranchID = [@BranchID] AND (IFNULL([@WarehouseType], '') = '' OR WarehouseType = [@WarehouseType]) ORDER BY WarehouseID;
+END//
+
+-- IxdeNex.Masters.PriceCategory
+CREATE PROCEDURE spDocument_PriceCategorys_Select([@BranchID] bigint)
+BEGIN
+  SELECT PriceCategoryID, PriceCategory FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
+END//
+
+-- GarteFen frmTouchSales.LoadPriceCategory
+CREATE PROCEDURE PriceCategory_ComboLoader([@ClientID] bigint)
+BEGIN
+  SELECT PriceCategoryID AS ID, PriceCategory FROM tblPriceCategory WHERE BranchID = [@ClientID] ORDER BY PriceCategoryID;
+END//
+
+-- GarteFen frmTouchSales.LoadWaiter: the branch's employees.
+CREATE PROCEDURE Employee_ComboLoader([@ClientID] bigint)
+BEGIN
+  SELECT EmployeeID AS EmployeeId, EmployeeName FROM tblEmployee WHERE BranchID = [@ClientID] AND IsActive ORDER BY EmployeeName;
+END//
+
+-- IxdeNex.Masters.ProductUnits.GetProductUnits: the units a batch sells in.
+CREATE PROCEDURE ERP_GETPRODUCTUNITS([@BRANCHID] bigint, [@PRODUCTBATCHID] bigint)
+BEGIN
+  SELECT u.UnitID AS PRODUCTUNITID, u.UnitID AS UNITID, u.UnitName AS UNITNAME, 1 AS CONVERSIONFACTOR, b.SalesRate AS SALESRATE
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@BRANCHID] AND b.ProductBatchID = [@PRODUCTBATCHID];
+END//
+
+-- IxdeNex.Masters.Products.SelectFastMoovingKeyboardProducts: the quick keys of a keypad group.
+CREATE PROCEDURE SP_INV_SelectFastMoovingKeyboardProducts([@BranchID] bigint, [@KeypadGroup] varchar(50))
+BEGIN
+  SELECT k.DispOrder, k.ProductBatchID, p.ProductName, p.ProductCode, b.Barcode, b.SalesRate
+  FROM tblFastMovingKeys k JOIN tblProductBatches b ON b.ProductBatchID = k.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE k.BranchID = [@BranchID] AND k.KeypadGroup = [@KeypadGroup] ORDER BY k.DispOrder;
+END//
+
+-- JalroNia.General.Classes.CounterShift.LoadCounterShift: the counter's open shift.
+CREATE PROCEDURE SPS_CounterShiftMaster([@pBranchID] bigint, [@pCounterID] bigint)
+BEGIN
+  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime
+  FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID
+  WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NULL ORDER BY s.OpenTime DESC;
+END//
+
+-- CounterShift.LoadLastClosedShift
+CREATE PROCEDURE SPS_CounterShiftLastClosedShift([@pBranchID] bigint, [@pCounterID] bigint)
+BEGIN
+  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime
+  FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID
+  WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NOT NULL ORDER BY s.CloseTime DESC LIMIT 1;
+END//
+
+-- ZenbeVia.General.getLastVoucherNumber and others: the last number of a voucher series.
+CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
+  [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
+BEGIN
+  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, IFNULL(MAX(VoucherNumber), 0) AS LASTVRNO FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
+    AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID];
+END//
+
+-- ZenbeVia.General.IsSyncServerDatabase: the highest voucher id of the branch.
+CREATE PROCEDURE SP_GetCompanyInvoiceCounter([@BRANCHID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@BRANCHID];
+END//
+
+-- GarteFen frmTouchSales.LoadAllProductList: the branch's batches that are sold, by name or code.
+CREATE PROCEDURE ProductDataLoader_KOT_All([@ClientID] bigint, [@SearchText] varchar(200))
+BEGIN
+  SELECT b.ProductBatchID, p.ProductID, p.ProductCode AS Code, p.ProductName AS Description, p.ProductGroupID, p.UnitID, u.UnitName,
+         b.Barcode, b.SalesRate, p.TaxPerc, p.IsWeighingScaleItem, b.ExpiryDate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@ClientID] AND p.IsActive
+    AND (IFNULL([@SearchText], '') = '' OR p.ProductName LIKE CONCAT('%', [@SearchText], '%') OR p.ProductCode LIKE CONCAT([@SearchText], '%'))
+  ORDER BY p.ProductName;
+END//
+
+-- GarteFen frmTouchSales.LoadSittingTableList
+CREATE PROCEDURE ProductGroupLister_Kot([@ClientID] bigint)
+BEGIN
+  SELECT ProductGroupID, GroupName FROM tblProductGroup WHERE IsActive ORDER BY GroupName;
+END//
+
+-- GarteFen frmTouchSales.LoadProductDescriptions: the branch's kitchen notes.
+CREATE PROCEDURE ProductDescriptionsListAll([@ClientID] bigint)
+BEGIN
+  SELECT DescriptionID, ProductGroupID, ProductGroupID AS groupid, Symbol, Description FROM tblProductDescription
+  WHERE BranchID = [@ClientID] ORDER BY Symbol;
+END//
+
+-- IxdeNex.Masters.Products.LoadPaytypeCombo
+CREATE PROCEDURE ViewPayTypeCombo([@BranchID] bigint, [@CompanyID] bigint)
+BEGIN
+  SELECT PayTypeID AS ID, PayTypeName AS Name FROM tblPayType WHERE BranchID = [@BranchID] ORDER BY PayTypeID;
+END//
+
+-- CydaVo.Masters.Currencies and ZenbeVia.AmountInWords: the branch's currencies, or one (CurrencyID 0: all).
+CREATE PROCEDURE ERP_CURRENCY_SELECT([@BranchID] bigint, [@CurrencyID] bigint)
+BEGIN
+  SELECT CurrencyID, CurrencyName, Currency_ShortName, ExchangeRate, BranchID AS branchid, UserID AS userid FROM tblCurrency
+  WHERE BranchID = [@BranchID] AND (IFNULL([@CurrencyID], 0) = 0 OR CurrencyID = [@CurrencyID]) ORDER BY CurrencyID;
 END//
 
 DELIMITER ;

@@ -1,4 +1,4 @@
--- The program's database in MariaDB: the tables the back-office login and the logged-in state read.
+-- The program's database in MariaDB: the tables the back-office login, the logged-in state and the first windows read.
 -- Created by create.sh; names match the program's raw SQL and the procedures in procedures.sql.
 SET sql_mode = 'MSSQL';
 
@@ -99,7 +99,9 @@ CREATE TABLE tblCounter (
   CounterCode varchar(50) NOT NULL,
   CounterName varchar(100) NOT NULL,
   IsMaintainShift boolean NOT NULL DEFAULT FALSE,
-  Prefix varchar(20) NULL
+  Prefix varchar(20) NULL,
+  CashLedgerID bigint NOT NULL DEFAULT 0,
+  WarehouseID bigint NOT NULL DEFAULT 0
 );
 
 -- The workstations (by system code) that logged in, and the counter each is assigned to.
@@ -156,4 +158,162 @@ CREATE TABLE DBVersion (
 CREATE TABLE tblSettings (
   RELEASE_VERSION decimal(5,2) NOT NULL,
   EXEVersion varchar(20) NOT NULL
+);
+
+-- ---------- The first windows after the login: back office (frmMain), point of sale, restaurant ----------
+
+-- Employees (salesmen, purchasers, drivers ...); EmpType holds the employee combo's code (2 purchaser, 3 salesman ...).
+CREATE TABLE tblEmployee (
+  EmployeeID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL REFERENCES tblBranch (BranchID),
+  EmployeeCode varchar(50) NOT NULL,
+  EmployeeName varchar(200) NOT NULL,
+  EmpType varchar(10) NOT NULL DEFAULT '1',
+  AccLedgerID bigint NOT NULL DEFAULT 0,
+  IsActive boolean NOT NULL DEFAULT TRUE
+);
+
+-- Subscription keys by product serial (ZenbeVia.General.GetSubscriptionRemainingDays); none ship.
+CREATE TABLE tblProductSerial (
+  PRODUCTSERIAL varchar(500) NOT NULL PRIMARY KEY,
+  PRODUCTKEY varchar(500) NULL,
+  PLANSERIAL varchar(500) NULL
+);
+
+-- Add-ons installed (JalroNia.General.Addons); none ship.
+CREATE TABLE tblAddons (
+  ADDONCODE varchar(50) NOT NULL,
+  PRODUCTSERIAL varchar(500) NULL,
+  ISDEMO boolean NOT NULL DEFAULT TRUE,
+  EXPIRYDATE date NULL,
+  ADDONKEY varchar(500) NULL
+);
+
+-- User types; UserRights: the rights a type has on a form that has no row of its own in tblUserTypeRights.
+CREATE TABLE tblUserType (
+  UserTypeCode varchar(10) NOT NULL PRIMARY KEY,
+  UserTypeName varchar(100) NOT NULL,
+  UserRights varchar(20) NULL
+);
+
+-- Rights of a user type on a form: USERRIGHTS holds one letter a right (S show, A add, E edit, D delete, P print ...).
+CREATE TABLE tblUserTypeRights (
+  BranchID bigint NOT NULL,
+  UserTypeCode varchar(10) NOT NULL,
+  FormCode varchar(50) NOT NULL,
+  UserRights varchar(20) NOT NULL,
+  PRIMARY KEY (BranchID, UserTypeCode, FormCode)
+);
+
+-- Account ledgers (cash, bank, customers, suppliers ...); AccType names the kind the drop-downs ask for.
+CREATE TABLE tblAccLedger (
+  LedgerID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  LedgerCode varchar(50) NOT NULL,
+  LedgerName varchar(200) NOT NULL,
+  AccType varchar(50) NULL,
+  IsActive boolean NOT NULL DEFAULT TRUE
+);
+
+CREATE TABLE tblWarehouse (
+  WarehouseID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  WarehouseName varchar(200) NOT NULL,
+  WarehouseType varchar(50) NULL
+);
+
+CREATE TABLE tblPriceCategory (
+  PriceCategoryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  PriceCategory varchar(100) NOT NULL
+);
+
+CREATE TABLE tblUnit (
+  UnitID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UnitName varchar(50) NOT NULL
+);
+
+CREATE TABLE tblProductGroup (
+  ProductGroupID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  GroupName varchar(200) NOT NULL,
+  IsActive boolean NOT NULL DEFAULT TRUE
+);
+
+CREATE TABLE tblProducts (
+  ProductID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProductCode varchar(50) NOT NULL,
+  ProductName varchar(200) NOT NULL,
+  ProductGroupID bigint NULL REFERENCES tblProductGroup (ProductGroupID),
+  UnitID bigint NULL REFERENCES tblUnit (UnitID),
+  TaxPerc decimal(9,2) NOT NULL DEFAULT 0,
+  IsWeighingScaleItem boolean NOT NULL DEFAULT FALSE,
+  IsActive boolean NOT NULL DEFAULT TRUE
+);
+
+-- A product's batches in a branch: barcode, rates, expiry.
+CREATE TABLE tblProductBatches (
+  ProductBatchID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProductID bigint NOT NULL REFERENCES tblProducts (ProductID),
+  BranchID bigint NOT NULL,
+  Barcode varchar(100) NULL,
+  SalesRate decimal(18,4) NOT NULL DEFAULT 0,
+  PurchaseRate decimal(18,4) NOT NULL DEFAULT 0,
+  ExpiryDate date NULL
+);
+
+-- The point of sale's quick keys: a batch on key DispOrder of a keypad group.
+CREATE TABLE tblFastMovingKeys (
+  BranchID bigint NOT NULL,
+  KeypadGroup varchar(50) NOT NULL,
+  DispOrder int NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  PRIMARY KEY (BranchID, KeypadGroup, DispOrder)
+);
+
+-- Shifts of a counter: open while CloseTime is NULL.
+CREATE TABLE tblCounterShift (
+  CounterShiftID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  CounterID bigint NOT NULL,
+  UserID bigint NOT NULL,
+  OpenTime datetime NOT NULL,
+  CloseTime datetime NULL
+);
+
+-- Inventory vouchers (sales, purchases, orders ...), numbered by branch, voucher type, form, prefix and year.
+CREATE TABLE tblInvTransactionMaster (
+  InvTransactionMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  VoucherType varchar(50) NOT NULL,
+  Form varchar(50) NULL,
+  VoucherPrefix varchar(20) NULL,
+  VoucherNumber bigint NOT NULL,
+  FinancialYearID bigint NOT NULL,
+  VoucherDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  NetAmount decimal(18,4) NOT NULL DEFAULT 0
+);
+
+-- Kitchen notes offered for the products of a group ("less spicy" ...).
+CREATE TABLE tblProductDescription (
+  DescriptionID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ProductGroupID bigint NULL,
+  Symbol varchar(50) NOT NULL,
+  Description varchar(200) NOT NULL
+);
+
+-- Ways to pay (cash, card, credit ...).
+CREATE TABLE tblPayType (
+  PayTypeID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  PayTypeName varchar(100) NOT NULL
+);
+
+CREATE TABLE tblCurrency (
+  CurrencyID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  CurrencyName varchar(100) NOT NULL,
+  Currency_ShortName varchar(20) NOT NULL,
+  ExchangeRate decimal(18,6) NOT NULL DEFAULT 1,
+  UserID bigint NOT NULL DEFAULT 0
 );

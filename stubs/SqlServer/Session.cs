@@ -171,6 +171,7 @@ namespace SqlServerStandIn
             catch (Exception e)
             {
                 w = new W();
+                Log.W($"{name}: {e.Message}");
                 if (e is RpcError re) Tds.Error(w, re.Number, 1, re.Class, re.Message, name); else MapError(w, e, name);
                 Tds.Done(w, 0xFE, Tds.DONE_ERROR, 0xE0, 0);
             }

@@ -27,5 +27,19 @@ namespace Enterprise.Tests.Part003
             Assert.DoesNotContain("JalroNia.frmMain", seen);
             Assert.False(Program003.Run(p => p.CheckRegistration()));
         }
+
+        // Behind the licence check: in the state a login sets, the window it opens (the back
+        // office, the point of sale, the restaurant) loads from the database without an error.
+        [Theory]
+        [InlineData("main", "JalroNia.frmMain")]
+        [InlineData("pos", "PelneTo.frmPOS")]
+        [InlineData("kot", "GarteFen.Transactions.frmTouchSales")]
+        public void TheWindowALoginOpensLoads(string window, string type)
+        {
+            string errors = null;
+            string[] seen = Program003.Run(p => p.AfterLogin(window, out errors));
+            Assert.Equal(type, seen[0]);
+            Assert.Equal("", errors);
+        }
     }
 }

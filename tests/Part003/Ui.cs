@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
@@ -99,6 +100,34 @@ namespace Enterprise.Tests.Part003
                 report.Close();
             });
             return File.ReadAllText(printer);
+        }
+
+        /// <summary>
+        /// Logs the administrator in as the logins do past the licence check (user, settings,
+        /// financial year), then runs the window that login opens; the windows seen, and the
+        /// errors its event handlers raised.
+        /// </summary>
+        public string[] AfterLogin(string window, out string errors)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            var raised = new List<string>();
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => raised.Add(e.Exception.GetType().Name + ": " + e.Exception.Message);
+            var seen = Ui.Run(() =>
+            {
+                Form form = window == "main" ? new JalroNia.frmMain("admin")
+                    : window == "pos" ? (Form)new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true)
+                    : new GarteFen.Transactions.frmTouchSales();
+                // Closing the back office or the restaurant ends the program (Environment.Exit,
+                // Process.Kill) unless it is a forced close or the exit has begun: the test takes that path.
+                ZenbeVia.General.IsForce_Close = true;
+                form.GetType().GetField("Exiting", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(form, true);
+                Application.Run(form);
+            });
+            errors = string.Join("; ", raised);
+            return seen.ToArray();
         }
 
         public bool CheckRegistration()

@@ -4,6 +4,39 @@ namespace JalroNia.General
     {
         private void InitializeComponent()
         {
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Auto Backup");
+            treeNode1.Name = "ndAutoBackup";
+            treeNode1.Tag = "Auto Backup";
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Print");
+            treeNode2.Name = "ndPrint";
+            treeNode2.Tag = "Print";
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Branch");
+            treeNode3.Name = "ndBranch";
+            treeNode3.Tag = "Branch";
+            System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Miscellaneous");
+            treeNode4.Name = "ndMiscellaneous";
+            treeNode4.Tag = "Miscellaneous";
+            System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("General", new System.Windows.Forms.TreeNode[] { treeNode1, treeNode2, treeNode3, treeNode4 });
+            treeNode5.Name = "ndGeneral";
+            treeNode5.Tag = "General";
+            System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Taxes");
+            treeNode6.Name = "ndTaxes";
+            treeNode6.Tag = "Taxes";
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Fixed Assets Management");
+            treeNode7.Name = "ndFixedAssetsManagement";
+            treeNode7.Tag = "Fixed Assets Management";
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Accounts", new System.Windows.Forms.TreeNode[] { treeNode6, treeNode7 });
+            treeNode8.Name = "ndAccounts";
+            treeNode8.Tag = "Accounts";
+            System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Products");
+            treeNode9.Name = "ndProducts";
+            treeNode9.Tag = "Products";
+            System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Inventory", new System.Windows.Forms.TreeNode[] { treeNode9 });
+            treeNode10.Name = "ndInventory";
+            treeNode10.Tag = "Inventory";
+            System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Attendance Management");
+            treeNode11.Name = "ndAttendanceManagement";
+            treeNode11.Tag = "Attendance Management";
             this.btnSave = new ZenbeVia.Windows.Forms.SaveButton();
             this.btnClose = new ZenbeVia.Windows.Forms.CloseButton();
             this.tvSettings = new ZenbeVia.Windows.Forms.TreeView();
@@ -119,6 +152,7 @@ namespace JalroNia.General
             this.btnClose.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.btnClose);
             this.tvSettings.Name = "tvSettings";
+            this.tvSettings.Nodes.AddRange(new System.Windows.Forms.TreeNode[] { treeNode5, treeNode8, treeNode10, treeNode11 });
             this.tvSettings.Location = new System.Drawing.Point(280, 8);
             this.tvSettings.Size = new System.Drawing.Size(300, 140);
             this.Controls.Add(this.tvSettings);

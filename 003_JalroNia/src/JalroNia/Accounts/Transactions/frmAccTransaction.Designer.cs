@@ -80,6 +80,7 @@ namespace JalroNia.Accounts.Transactions
             this.lblProject = new ZenbeVia.Windows.Forms.Label();
             this.cLedgerCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cLedgerName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
             this.SuspendLayout();
             this.cLedgerCode.HeaderText = "c Ledger Code";
             this.cLedgerCode.Name = "cLedgerCode";
@@ -118,6 +119,8 @@ namespace JalroNia.Accounts.Transactions
             this.lblTitle.Location = new System.Drawing.Point(8, 8);
             this.lblTitle.Size = new System.Drawing.Size(130, 20);
             this.Controls.Add(this.lblTitle);
+            this.tsButtons.Name = "tsButtons";
+            this.Controls.Add(this.tsButtons);
             this.dgvAccounts.Name = "dgvAccounts";
             this.dgvAccounts.Location = new System.Drawing.Point(8, 34);
             this.dgvAccounts.Size = new System.Drawing.Size(960, 180);

@@ -2,6 +2,8 @@ namespace JalroNia.Accounts.Transactions
 {
     partial class frmTaxOnExpensesTransaction
     {
+        private System.Windows.Forms.DataGridViewTextBoxColumn gridDebitFlag;
+
         private void InitializeComponent()
         {
             this.lblTitle = new ZenbeVia.Windows.Forms.Label();
@@ -69,6 +71,31 @@ namespace JalroNia.Accounts.Transactions
             this.txtTaxableAmt = new ZenbeVia.Windows.Forms.NumericTextBox();
             this.cbProject = new ZenleTo.ProjectCombo();
             this.lblProject = new ZenbeVia.Windows.Forms.Label();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.SlNoCol = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.LedgerCodeCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.LedgerCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AmountCol = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DrCrCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChqNoCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChqDateCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NarrationCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PartyName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TaxNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TaxInvoiceNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.InvoiceDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TaxableAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TaxPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.TaxAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProjectName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.LedgerIDCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BillwiseDetailsCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AccTransactionDetailsID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.gridDebitFlag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CostCentreID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
             this.SuspendLayout();
             this.tsButtons.Items.Add(this.btnSave);
             this.btnSave.Text = "Save";
@@ -92,6 +119,89 @@ namespace JalroNia.Accounts.Transactions
             this.lblTitle.Location = new System.Drawing.Point(8, 8);
             this.lblTitle.Size = new System.Drawing.Size(130, 20);
             this.Controls.Add(this.lblTitle);
+            this.tsButtons.Name = "tsButtons";
+            this.Controls.Add(this.tsButtons);
+            this.SlNoCol.Name = "gridInitBtn";
+            this.SlNoCol.HeaderText = "Sl No";
+            this.LedgerCodeCol.Name = "gridAccountCode";
+            this.LedgerCodeCol.HeaderText = "Code";
+            this.LedgerCol.Name = "gridAccountName";
+            this.LedgerCol.HeaderText = "Ledger";
+            this.AmountCol.Name = "gridDebit";
+            this.AmountCol.HeaderText = "Amount";
+            this.Discount.Name = "gridDiscount";
+            this.Discount.HeaderText = "Discount";
+            this.DrCrCol.Name = "gridDC";
+            this.DrCrCol.HeaderText = "Dr/Cr";
+            this.ChqNoCol.Name = "gridChequeNo";
+            this.ChqNoCol.HeaderText = "Cheque No";
+            this.ChqDateCol.Name = "gridChequeDate";
+            this.ChqDateCol.HeaderText = "Cheque Date";
+            this.NarrationCol.Name = "gridNarration";
+            this.NarrationCol.HeaderText = "Narration";
+            this.PartyName.Name = "gridPartyName";
+            this.PartyName.HeaderText = "Party Name";
+            this.TaxNo.Name = "gridGSTNo";
+            this.TaxNo.HeaderText = "Tax No";
+            this.TaxInvoiceNo.Name = "gridGSTInvoiceNo";
+            this.TaxInvoiceNo.HeaderText = "Tax Invoice No";
+            this.InvoiceDate.Name = "gridGSTInvoiceDate";
+            this.InvoiceDate.HeaderText = "Invoice Date";
+            this.TaxableAmt.Name = "gridGSTTaxableAmt";
+            this.TaxableAmt.HeaderText = "Taxable Amt";
+            this.TaxPerc.Name = "gridGSTPerc";
+            this.TaxPerc.HeaderText = "Tax %";
+            this.TaxAmt.Name = "gridGSTAmt";
+            this.TaxAmt.HeaderText = "Tax Amt";
+            this.ProjectName.Name = "gridProjectName";
+            this.ProjectName.HeaderText = "Project";
+            this.LedgerIDCol.Name = "gridLedgerID";
+            this.LedgerIDCol.HeaderText = "Ledger ID";
+            this.LedgerIDCol.Visible = false;
+            this.BillwiseDetailsCol.Name = "gridBillWiseDetails";
+            this.BillwiseDetailsCol.HeaderText = "Billwise Details";
+            this.BillwiseDetailsCol.Visible = false;
+            this.AccTransactionDetailsID.Name = "gridSerialNo";
+            this.AccTransactionDetailsID.HeaderText = "Serial No";
+            this.AccTransactionDetailsID.Visible = false;
+            this.gridDebitFlag.Name = "gridDebitFlag";
+            this.gridDebitFlag.HeaderText = "Debit Flag";
+            this.gridDebitFlag.Visible = false;
+            this.CostCentreID.Name = "gridCostCenterID";
+            this.CostCentreID.HeaderText = "Cost Centre ID";
+            this.CostCentreID.Visible = false;
+            this.ProjectID.Name = "gridProjectID";
+            this.ProjectID.HeaderText = "Project ID";
+            this.ProjectID.Visible = false;
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = "Delete";
+            this.dgvAccounts.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.SlNoCol,
+            this.LedgerCodeCol,
+            this.LedgerCol,
+            this.AmountCol,
+            this.Discount,
+            this.DrCrCol,
+            this.ChqNoCol,
+            this.ChqDateCol,
+            this.NarrationCol,
+            this.PartyName,
+            this.TaxNo,
+            this.TaxInvoiceNo,
+            this.InvoiceDate,
+            this.TaxableAmt,
+            this.TaxPerc,
+            this.TaxAmt,
+            this.ProjectName,
+            this.LedgerIDCol,
+            this.BillwiseDetailsCol,
+            this.AccTransactionDetailsID,
+            this.gridDebitFlag,
+            this.CostCentreID,
+            this.ProjectID,
+            this.RemoveCol});
+            this.RemoveCol.Text = "Delete";
+            this.RemoveCol.UseColumnTextForLinkValue = true;
             this.dgvAccounts.Name = "dgvAccounts";
             this.dgvAccounts.Location = new System.Drawing.Point(8, 34);
             this.dgvAccounts.Size = new System.Drawing.Size(960, 180);

@@ -231,6 +231,22 @@ namespace JalroNia.Inventory.Transactions
             this.colTaxableAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colTaxAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colXTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RatePlusTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StockDetails = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesMan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.MinSalePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SupplierReferenceProductCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SuspendLayout();
             this.PCode.HeaderText = "PCode";
             this.PCode.Name = "PCode";
@@ -404,6 +420,55 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpTransDate);
             this.dgvInventory.Name = "dgvInventory";
+            this.RatePlusTax.Name = "RatePlusTax";
+            this.RatePlusTax.HeaderText = "Rate Plus Tax";
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.StockDetails.Name = "StockDetails";
+            this.StockDetails.HeaderText = "Stock Details";
+            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.CST.Name = "CST";
+            this.CST.HeaderText = "CST";
+            this.SalesPrice.Name = "SalesPrice";
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.Size.Name = "Size";
+            this.Size.HeaderText = "Size";
+            this.StickerQty.Name = "StickerQty";
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.Cost.Name = "Cost";
+            this.Cost.HeaderText = "Cost";
+            this.BatchCreated.Name = "BatchCreated";
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.SalesMan.Name = "SalesMan";
+            this.SalesMan.HeaderText = "Sales Man";
+            this.PurchasePrice.Name = "PurchasePrice";
+            this.PurchasePrice.HeaderText = "Purchase Price";
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.MinSalePrice.Name = "MinSalePrice";
+            this.MinSalePrice.HeaderText = "Min Sale Price";
+            this.SupplierReferenceProductCode.Name = "SupplierReferenceProductCode";
+            this.SupplierReferenceProductCode.HeaderText = "Supplier Reference Product Code";
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.RatePlusTax,
+            this.DiscPerc,
+            this.StockDetails,
+            this.VatPerc,
+            this.CST,
+            this.SalesPrice,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.SalesMan,
+            this.PurchasePrice,
+            this.RemoveCol,
+            this.MinSalePrice,
+            this.SupplierReferenceProductCode});
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);

@@ -46,7 +46,42 @@ namespace JalroNia.Inventory.Transactions
             this.chkInSearch = new ZenbeVia.Windows.Forms.CheckBox();
             this.dgvInventory_AutoBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvProdCodeVch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MRP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Rate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Profit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.ProductDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Serial = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.NosQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ArabicName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SuspendLayout();
+            this.tsButtons.Name = "tsButtons";
+            this.Controls.Add(this.tsButtons);
             this.dgvInventory_AutoBarcode.HeaderText = "Inventory Auto Barcode";
             this.dgvInventory_AutoBarcode.Name = "dgvInventory_AutoBarcode";
             this.dgvProdCodeVch.HeaderText = "Prod Code Vch";
@@ -144,6 +179,107 @@ namespace JalroNia.Inventory.Transactions
             this.cbEmployee.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.cbEmployee);
             this.dgvInventory.Name = "dgvInventory";
+            this.PCode.Name = "PCode";
+            this.PCode.HeaderText = "PCode";
+            this.MRP.Name = "MRP";
+            this.MRP.HeaderText = "MRP";
+            this.BarCode.Name = "BarCode";
+            this.BarCode.HeaderText = "Bar Code";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Visible = false;
+            this.Product.Name = "Product";
+            this.Product.HeaderText = "Product";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Visible = false;
+            this.Brand.Name = "Brand";
+            this.Brand.HeaderText = "Brand";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Visible = false;
+            this.Qty.Name = "Qty";
+            this.Qty.HeaderText = "Qty";
+            this.Unit.Name = "Unit";
+            this.Unit.HeaderText = "Unit";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Visible = false;
+            this.Rate.Name = "Rate";
+            this.Rate.HeaderText = "Rate";
+            this.Gross.Name = "Gross";
+            this.Gross.HeaderText = "Gross";
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.Discount.Name = "Discount";
+            this.Discount.HeaderText = "Discount";
+            this.NetValue.Name = "NetValue";
+            this.NetValue.HeaderText = "Net Value";
+            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.VatAmount.Name = "VatAmount";
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.Total.Name = "Total";
+            this.Total.HeaderText = "Total";
+            this.Margin.Name = "Margin";
+            this.Margin.HeaderText = "Margin";
+            this.SalesPrice.Name = "SalesPrice";
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.Size.Name = "Size";
+            this.Size.HeaderText = "Size";
+            this.StickerQty.Name = "StickerQty";
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.Cost.Name = "Cost";
+            this.Cost.HeaderText = "Cost";
+            this.Profit.Name = "Profit";
+            this.Profit.HeaderText = "Profit";
+            this.BatchCreated.Name = "BatchCreated";
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.ProductDescription.Name = "ProductDescription";
+            this.ProductDescription.HeaderText = "Product Description";
+            this.Serial.Name = "Serial";
+            this.Serial.HeaderText = "Serial";
+            this.NosQty.Name = "NosQty";
+            this.NosQty.HeaderText = "Nos Qty";
+            this.ArabicName.Name = "ArabicName";
+            this.ArabicName.HeaderText = "Arabic Name";
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.MRP,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.UnitID,
+            this.Rate,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.VatPerc,
+            this.VatAmount,
+            this.Total,
+            this.Margin,
+            this.SalesPrice,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.Profit,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.RemoveCol,
+            this.ProductDescription,
+            this.Serial,
+            this.NosQty,
+            this.ArabicName});
             this.dgvInventory.Location = new System.Drawing.Point(8, 330);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);

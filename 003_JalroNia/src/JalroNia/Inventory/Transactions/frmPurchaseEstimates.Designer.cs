@@ -181,6 +181,39 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInvColUnit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvColUnitConversion = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvInvColUOM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ManualBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Profit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BD = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.btnPrintBarcode = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.MfdDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ExpDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SuspendLayout();
             this.MRP.HeaderText = "MRP";
             this.MRP.Name = "MRP";
@@ -341,6 +374,110 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpTransDate);
             this.dgvInventory.Name = "dgvInventory";
+            this.PCode.Name = "PCode";
+            this.PCode.HeaderText = "PCode";
+            this.BarCode.Name = "BarCode";
+            this.BarCode.HeaderText = "Bar Code";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Visible = false;
+            this.Product.Name = "Product";
+            this.Product.HeaderText = "Product";
+            this.ManualBarcode.Name = "ManualBarcode";
+            this.ManualBarcode.HeaderText = "Manual Barcode";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Visible = false;
+            this.Brand.Name = "Brand";
+            this.Brand.HeaderText = "Brand";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Visible = false;
+            this.Qty.Name = "Qty";
+            this.Qty.HeaderText = "Qty";
+            this.Unit.Name = "Unit";
+            this.Unit.HeaderText = "Unit";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Visible = false;
+            this.UnitPrice.Name = "UnitPrice";
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.Gross.Name = "Gross";
+            this.Gross.HeaderText = "Gross";
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.Discount.Name = "Discount";
+            this.Discount.HeaderText = "Discount";
+            this.NetValue.Name = "NetValue";
+            this.NetValue.HeaderText = "Net Value";
+            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.VatAmount.Name = "VatAmount";
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.CSTPerc.Name = "CSTPerc";
+            this.CSTPerc.HeaderText = "CSTPerc";
+            this.CST.Name = "CST";
+            this.CST.HeaderText = "CST";
+            this.Total.Name = "Total";
+            this.Total.HeaderText = "Total";
+            this.Margin.Name = "Margin";
+            this.Margin.HeaderText = "Margin";
+            this.SalesPrice.Name = "SalesPrice";
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.StickerQty.Name = "StickerQty";
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.Cost.Name = "Cost";
+            this.Cost.HeaderText = "Cost";
+            this.Profit.Name = "Profit";
+            this.Profit.HeaderText = "Profit";
+            this.BatchCreated.Name = "BatchCreated";
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.BD.Name = "BD";
+            this.BD.HeaderText = "BD";
+            this.btnPrintBarcode.Name = "btnPrintBarcode";
+            this.btnPrintBarcode.HeaderText = "btn Print Barcode";
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.MfdDate.Name = "MfdDate";
+            this.MfdDate.HeaderText = "Mfd Date";
+            this.ExpDate.Name = "ExpDate";
+            this.ExpDate.HeaderText = "Exp Date";
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ManualBarcode,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.UnitID,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.VatPerc,
+            this.VatAmount,
+            this.CSTPerc,
+            this.CST,
+            this.Total,
+            this.Margin,
+            this.SalesPrice,
+            this.StickerQty,
+            this.Cost,
+            this.Profit,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.BD,
+            this.btnPrintBarcode,
+            this.RemoveCol,
+            this.MfdDate,
+            this.ExpDate});
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);

@@ -370,6 +370,8 @@ namespace JalroNia.Inventory.Transactions
             this.Flavors,
             this.Stock,
             this.GrossConvert});
+            this.dgvInventory.Columns.Add("MRP", "MRP");
+            this.dgvInventory.Columns.Add("InvoiceAmount", "Invoice Amount");
             this.dgvInventory.Name = "dgvInventory";
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);

@@ -135,6 +135,15 @@ namespace JalroNia.Inventory.Transactions
             this.dtpDespatch = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.cbWarehouse = new ZenleTo.WarehouseCombo();
             this.chkPrintPreview = new ZenbeVia.Windows.Forms.CheckBox();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
             this.SuspendLayout();
             this.Product.HeaderText = "Product";
             this.Product.Name = "Product";
@@ -197,6 +206,35 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpTransDate);
             this.dgvInventory.Name = "dgvInventory";
+            this.Unit.Name = "Unit";
+            this.Unit.HeaderText = "Unit";
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.Size.Name = "Size";
+            this.Size.HeaderText = "Size";
+            this.StickerQty.Name = "StickerQty";
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.Cost.Name = "Cost";
+            this.Cost.HeaderText = "Cost";
+            this.BatchCreated.Name = "BatchCreated";
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Unit,
+            this.DiscPerc,
+            this.VatPerc,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.RemoveCol});
+            this.dgvInventory.Columns.Add("TaxAmount", "Tax Amount");
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);

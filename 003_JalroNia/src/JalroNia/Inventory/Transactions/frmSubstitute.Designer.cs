@@ -95,7 +95,39 @@ namespace JalroNia.Inventory.Transactions
             this.lblPrivilageClose = new ZenbeVia.Windows.Forms.Label();
             this.txtMobileNo = new ZenbeVia.Windows.Forms.TextBox();
             this.txtPBalance = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RatePlusTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.PurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SuspendLayout();
+            this.tsButtons.Name = "tsButtons";
+            this.Controls.Add(this.tsButtons);
             this.tsButtons.Items.Add(this.btnSave);
             this.btnSave.Text = "Save";
             this.tsButtons.Items.Add(this.btnEdit);
@@ -140,6 +172,98 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpTransDate);
             this.dgvInventory.Name = "dgvInventory";
+            this.PCode.Name = "PCode";
+            this.PCode.HeaderText = "PCode";
+            this.BarCode.Name = "BarCode";
+            this.BarCode.HeaderText = "Bar Code";
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.HeaderText = "Product Batch ID";
+            this.ProductBatchID.Visible = false;
+            this.Product.Name = "Product";
+            this.Product.HeaderText = "Product";
+            this.ProductID.Name = "ProductID";
+            this.ProductID.HeaderText = "Product ID";
+            this.ProductID.Visible = false;
+            this.Brand.Name = "Brand";
+            this.Brand.HeaderText = "Brand";
+            this.BrandID.Name = "BrandID";
+            this.BrandID.HeaderText = "Brand ID";
+            this.BrandID.Visible = false;
+            this.Qty.Name = "Qty";
+            this.Qty.HeaderText = "Qty";
+            this.Unit.Name = "Unit";
+            this.Unit.HeaderText = "Unit";
+            this.UnitID.Name = "UnitID";
+            this.UnitID.HeaderText = "Unit ID";
+            this.UnitID.Visible = false;
+            this.RatePlusTax.Name = "RatePlusTax";
+            this.RatePlusTax.HeaderText = "Rate Plus Tax";
+            this.UnitPrice.Name = "UnitPrice";
+            this.UnitPrice.HeaderText = "Unit Price";
+            this.Gross.Name = "Gross";
+            this.Gross.HeaderText = "Gross";
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.HeaderText = "Disc Perc";
+            this.Discount.Name = "Discount";
+            this.Discount.HeaderText = "Discount";
+            this.NetValue.Name = "NetValue";
+            this.NetValue.HeaderText = "Net Value";
+            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.HeaderText = "Vat Perc";
+            this.VatAmount.Name = "VatAmount";
+            this.VatAmount.HeaderText = "Vat Amount";
+            this.CSTPerc.Name = "CSTPerc";
+            this.CSTPerc.HeaderText = "CSTPerc";
+            this.CST.Name = "CST";
+            this.CST.HeaderText = "CST";
+            this.Total.Name = "Total";
+            this.Total.HeaderText = "Total";
+            this.SalesPrice.Name = "SalesPrice";
+            this.SalesPrice.HeaderText = "Sales Price";
+            this.StickerQty.Name = "StickerQty";
+            this.StickerQty.HeaderText = "Sticker Qty";
+            this.Cost.Name = "Cost";
+            this.Cost.HeaderText = "Cost";
+            this.BatchCreated.Name = "BatchCreated";
+            this.BatchCreated.HeaderText = "Batch Created";
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            this.BarcodePrinted.HeaderText = "Barcode Printed";
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = "Remove Col";
+            this.PurchasePrice.Name = "PurchasePrice";
+            this.PurchasePrice.HeaderText = "Purchase Price";
+            this.Stock.Name = "Stock";
+            this.Stock.HeaderText = "Stock";
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.UnitID,
+            this.RatePlusTax,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.VatPerc,
+            this.VatAmount,
+            this.CSTPerc,
+            this.CST,
+            this.Total,
+            this.SalesPrice,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.RemoveCol,
+            this.PurchasePrice,
+            this.Stock});
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);

@@ -80,7 +80,10 @@ namespace JalroNia.Inventory.Transactions
             this.colExpDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colPartNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colRawProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
             this.SuspendLayout();
+            this.tsButtons.Name = "tsButtons";
+            base.Controls.Add(this.tsButtons);
             this.tsButtons.Items.Add(this.btnSave);
             this.btnSave.Text = "Save";
             this.tsButtons.Items.Add(this.btnEdit);
@@ -195,8 +198,6 @@ namespace JalroNia.Inventory.Transactions
             this.Serial.HeaderText = "Size Qty";
             this.RemoveCol.Name = "RemoveCol";
             this.RemoveCol.HeaderText = "X";
-            this.RemoveCol.Text = "X";
-            this.RemoveCol.UseColumnTextForLinkValue = true;
             this.colAGP.Name = "AGP";
             this.colAGP.HeaderText = "AGP";
             this.colAGP.Visible = false;
@@ -219,6 +220,8 @@ namespace JalroNia.Inventory.Transactions
             this.colRawProductID.HeaderText = "RawProductID";
             this.colRawProductID.Visible = false;
             this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.PCode, this.BarCode, this.ProductBatchID, this.Product, this.Qty, this.Unit, this.ProductID, this.Cost, this.Brand, this.BrandID, this.MRP, this.UnitID, this.UnitPrice, this.Gross, this.NetValue, this.Total, this.SalesPrice, this.Stock, this.FromWhouseStock, this.ToWhouseStock, this.Size, this.StockMax, this.StockTo, this.NosQty, this.ProductDescription, this.AlertDetailID, this.Serial, this.RemoveCol, this.colAGP, this.colHSNCode, this.colBatchNo, this.colMfgDate, this.colExpDate, this.colPartNumber, this.colRawProductID });
+            this.RemoveCol.Text = "X";
+            this.RemoveCol.UseColumnTextForLinkValue = true;
             base.Controls.Add(this.dgvInventory);
             this.pnlProductBatches.Name = "pnlProductBatches";
             this.pnlProductBatches.Location = new System.Drawing.Point(8, 370);
