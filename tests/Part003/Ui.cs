@@ -50,6 +50,7 @@ namespace Enterprise.Tests.Part003
         public static T Run<TRunner, T>(string program, Func<TRunner, T> call) where TRunner : InDomain
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = dir;   // the program runs in its folder: the connection files are there
             var setup = new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, program + ".exe.config") };
             AppDomain domain = AppDomain.CreateDomain(program, null, setup);
             return call((TRunner)domain.CreateInstanceAndUnwrap(typeof(TRunner).Assembly.FullName, typeof(TRunner).FullName));
