@@ -129,8 +129,10 @@ namespace DevExpress.DashboardWin
 {
     using DevExpress.DashboardCommon;
 
-    public class DashboardViewer : UserControl
+    public class DashboardViewer : UserControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         private Dashboard dashboard = new Dashboard();
 

@@ -459,12 +459,12 @@ namespace JalroNia
 
         private void MnuGroupCategory_Click(object sender, EventArgs e)
         {
-            ShowInventoryMaster("", "", 800, 0);
+            ShowInventoryMaster(Inventory.Masters.Form_Code.GROUP_CAT, "", 800, 0);
         }
 
         private void MnuSections_Click(object sender, EventArgs e)
         {
-            ShowInventoryMaster("", "", 800, 0);
+            ShowInventoryMaster(Inventory.Masters.Form_Code.SECTIONS, "", 800, 0);
         }
 
         private void mnuNetSalesReport_Click(object sender, EventArgs e)

@@ -123,7 +123,7 @@ namespace JalroNia
 
         private void EditDeleteProducts_Click(object sender, EventArgs e)
         {
-            ShowInventoryMaster("itm", "itm_nme", 0, 0);
+            ShowInventoryMaster(Inventory.Masters.Form_Code.PRODUCTS, "itm_nme", 0, 0);
         }
 
         private void bankPaymentContraToolStripMenuItem_Click(object sender, EventArgs e)

@@ -72,7 +72,7 @@ namespace ZenbeVia
                                     // throws. The currency ID has already been stored, but
                                     // Currency_ShortName keeps its previous value.
                                     DataSet dt1 = (new AmountInWords()).GetCurrenciesByID(MainSettings.currency);
-                                    General.Currency_ShortName = dt1.Tables[0].Rows[i]["Currency_ShortName"].ToString();              
+                                    General.Currency_ShortName = dt1.Tables[0].Rows[0]["Currency_ShortName"].ToString();              
                                 break;
                                 // An empty value gives 0 decimals here, overriding the field
                                 // default of 2.

@@ -845,6 +845,21 @@ namespace JalroNia.Inventory.Transactions
             this.SchemeDiscount,
             this.Memo,
             this.MemoEditor});
+            this.dgvInventory.Columns.Add("ProductCode", "Product Code");
+            this.dgvInventory.Columns.Add("RPU", "RPU");
+            this.dgvInventory.Columns.Add("ItemAmount", "Item Amount");
+            this.dgvInventory.Columns.Add("DiscountAmount", "Discount Amount");
+            this.dgvInventory.Columns.Add("DiscountPercentage", "Discount Percentage");
+            this.dgvInventory.Columns.Add("OtherChargesPercentage", "Other Charges Percentage");
+            this.dgvInventory.Columns.Add("OtherChargesAmount", "Other Charges Amount");
+            this.dgvInventory.Columns.Add("SaleRateSVATAmount", "Sale Rate SVAT Amount");
+            this.dgvInventory.Columns.Add("PendingOrderQty", "Pending Order Qty");
+            this.dgvInventory.Columns.Add("TotalItemAmount", "Total Item Amount");
+            this.dgvInventory.Columns.Add("SKUCode", "SKU Code");
+            this.dgvInventory.Columns.Add("SaleRateSVATPercentage", "Sale Rate SVAT Percentage");
+            this.dgvInventory.Columns.Add("SaleRateVATPercentage", "Sale Rate VAT Percentage");
+            this.dgvInventory.Columns.Add("WeightLS", "Weight LS");
+            this.dgvInventory.Columns.Add("Weight", "Weight");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

@@ -678,6 +678,18 @@ namespace JalroNia.Inventory.Transactions
             this.ProductDescription,
             this.Serial,
             this.NosQty});
+            this.dgvInventory.Columns.Add("dgvtCode", "Code");
+            this.dgvInventory.Columns.Add("dgvtRate", "Rate");
+            this.dgvInventory.Columns.Add("dgvtDiscPerc", "Disc Perc");
+            this.dgvInventory.Columns.Add("dgvtFree", "Free");
+            this.dgvInventory.Columns.Add("dgvtDispatched", "Dispatched");
+            this.dgvInventory.Columns.Add("dgvtNetAmt", "Net Amt");
+            this.dgvInventory.Columns.Add("dgvtTotCQty", "Tot C Qty");
+            this.dgvInventory.Columns.Add("dgvtTotGross", "Tot Gross");
+            this.dgvInventory.Columns.Add("dgvtTotDisc", "Tot Disc");
+            this.dgvInventory.Columns.Add("dgvtTotTaxAmt", "Tot Tax Amt");
+            this.dgvInventory.Columns.Add("dgvtTotFree", "Tot Free");
+            this.dgvInventory.Columns.Add("TotalQty", "Total Qty");
             this.dgvInventory.Location = new System.Drawing.Point(5, 145);
             this.dgvInventory.Name = "dgvInventory";
             this.dgvInventory.Size = new System.Drawing.Size(1000, 312);

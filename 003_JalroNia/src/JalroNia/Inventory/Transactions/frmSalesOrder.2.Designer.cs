@@ -1773,6 +1773,7 @@ namespace JalroNia.Inventory.Transactions
             this.CNKeySpecification,
             this.CNOtherSpecification,
             this.CNEqQty});
+            this.dgvInventory.Columns.Add("Remarks", "Remarks");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

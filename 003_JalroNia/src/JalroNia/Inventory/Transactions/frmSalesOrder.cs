@@ -383,7 +383,7 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.AddSummaryColumns("Discount");
             dgvInventory.AddSummaryColumns("VatAmount");
             dgvInventory.AddSummaryColumns("Free");
-            dgvInventory.AddSummaryColumns("AdjQty,");
+            dgvInventory.AddSummaryColumns("AdjQty");
             dgvInventory.AddSummaryColumns("Total");
             dgvInventory.AddSummaryColumns("Margin");
 

@@ -527,6 +527,16 @@ namespace JalroNia.Inventory.Transactions
             this.Image,
             this.IMF,
             this.BatchNo});
+            this.dgvInventory.Columns.Add("HSNCode", "HSN Code");
+            this.dgvInventory.Columns.Add("Quantity", "Quantity");
+            this.dgvInventory.Columns.Add("Rate", "Rate");
+            this.dgvInventory.Columns.Add("DiscountPercentage", "Discount Percentage");
+            this.dgvInventory.Columns.Add("Amount", "Amount");
+            this.dgvInventory.Columns.Add("DisplayTotalAmount", "Display Total Amount");
+            this.dgvInventory.Columns.Add("Tax1Amt", "Tax1 Amt");
+            this.dgvInventory.Columns.Add("Tax2Amt", "Tax2 Amt");
+            this.dgvInventory.Columns.Add("Tax3Amt", "Tax3 Amt");
+            this.dgvInventory.Columns.Add("Igst", "IGST");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

@@ -523,6 +523,9 @@ namespace JalroNia.Inventory.Transactions
             this.AdjQty,
             this.PurchasePrice,
             this.BatchNo});
+            this.dgvInventory.Columns.Add("CProduct", "Product");
+            this.dgvInventory.Columns.Add("ReturnAmt", "Return Amt");
+            this.dgvInventory.Columns.Add("SP", "SP");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
