@@ -1,5 +1,5 @@
 // Stands in for the branch sync web service SyncService.asmx, which cannot be had: keeps in memory the rows
-// each branch uploads (Insert_*, Update_*) in one table per name, numbers them (WebID, RecordID) and serves
+// each branch uploads (Insert_*, Update_*) in one table per name, numbers them (ID, WebID, RecordID) and serves
 // them to the other branches (Get_*: above an id, Get_Modified*/Get_NonActive*: stored after a date).
 // Usage: SyncServer.exe [port]   (default 8732; SyncServer.txt in the program's folder holds the URL)
 using System;
@@ -75,19 +75,19 @@ namespace SyncServerStandIn
             throw new NotSupportedException("Unknown operation " + operation);
         }
 
-        // Adds the uploaded rows to the table, each with a new id, its branch (the argument's, else the row's
-        // BranchID) and the time it was stored.
+        // Adds the uploaded rows to the table, each with a new id (the one downloads page by), its branch (the
+        // argument's, else the row's BranchID) and the time it was stored.
         void Store(string name, DataSet ds, long? branch)
         {
             foreach (DataTable upload in ds.Tables)
             {
                 var rows = upload.Copy();
-                foreach (string column in new[] { "WebID", "RecordID", Branch })
+                foreach (string column in new[] { "ID", "WebID", "RecordID", Branch })
                     if (!rows.Columns.Contains(column)) rows.Columns.Add(column, typeof(long));
                 if (!rows.Columns.Contains(Stored)) rows.Columns.Add(Stored, typeof(DateTime));
                 foreach (DataRow row in rows.Rows)
                 {
-                    row["WebID"] = row["RecordID"] = ++lastId;
+                    row["ID"] = row["WebID"] = row["RecordID"] = ++lastId;
                     row[Branch] = branch ?? (rows.Columns.Contains("BranchID") && row["BranchID"] != DBNull.Value ? Convert.ToInt64(row["BranchID"]) : 0);
                     row[Stored] = DateTime.Now;
                 }
