@@ -293,4 +293,26 @@ BEGIN
   WHERE BranchID = [@BranchID] AND (IFNULL([@CurrencyID], 0) = 0 OR CurrencyID = [@CurrencyID]) ORDER BY CurrencyID;
 END//
 
+-- GarteFen frmTouchSales.InsertKitchenPrint (and the order dialogs): queues a saved voucher's kitchen ticket;
+-- InvTransType is the voucher type, VoucherType the form.
+CREATE PROCEDURE INSERT_KOT_BRANCHWISE([@BranchID] bigint, [@InvTransMasterID] bigint, [@InvTransType] varchar(50), [@VoucherType] varchar(50))
+BEGIN
+  INSERT INTO tblKitchenPrint (BranchID, InvTransactionMasterID, VoucherType, FormType)
+  VALUES ([@BranchID], [@InvTransMasterID], [@InvTransType], [@VoucherType]);
+END//
+
+-- KOTPrintServer.frmPrintingService.DoKitchenPrint: the branch's tickets not printed yet.
+CREATE PROCEDURE SelectKitchenPrint([@BranchID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID, VoucherType, FormType FROM tblKitchenPrint
+  WHERE BranchID = [@BranchID] AND NOT IsPrinted ORDER BY KitchenPrintID;
+END//
+
+-- JalroNia.General.KitchenPrint.PrintVoucher, before it prints: the voucher's tickets count as printed.
+CREATE PROCEDURE frmInvTransaction_UpdateEditPrint([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  UPDATE tblKitchenPrint SET IsPrinted = TRUE, PrintedTime = NOW()
+  WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@InvTransactionMasterID] AND NOT IsPrinted;
+END//
+
 DELIMITER ;

@@ -317,3 +317,15 @@ CREATE TABLE tblCurrency (
   ExchangeRate decimal(18,6) NOT NULL DEFAULT 1,
   UserID bigint NOT NULL DEFAULT 0
 );
+
+-- Kitchen order tickets waiting for the kitchen print server: one row per saved order (GarteFen
+-- frmTouchSales.InsertKitchenPrint), printed once.
+CREATE TABLE tblKitchenPrint (
+  KitchenPrintID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  InvTransactionMasterID bigint NOT NULL,
+  VoucherType varchar(50) NOT NULL,
+  FormType varchar(50) NULL,
+  IsPrinted boolean NOT NULL DEFAULT FALSE,
+  PrintedTime datetime NULL
+);

@@ -1,6 +1,11 @@
 extern alias KOT006;
+using System;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Enterprise.Tests.Part003;
 using Xunit;
 
@@ -15,6 +20,18 @@ namespace Enterprise.Tests.Part006
                 MethodInfo main = typeof(KOT006::KOTPrintServer.frmPrintingService).Assembly.GetType("KOTPrintServer.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
                 return Ui.Run(() => main.Invoke(null, null)).ToArray();
             }
+
+            /// <summary>The service set to a branch as its Set button leaves it (DefaultPrintServiceBranch.txt), run until its window closes; its polling goes on.</summary>
+            public void Serve(long branch)
+            {
+                File.WriteAllText("DefaultPrintServiceBranch.txt", branch + "\n");
+                Ui.Run(() =>
+                {
+                    var form = new KOT006::KOTPrintServer.frmPrintingService();
+                    File.Delete("DefaultPrintServiceBranch.txt");   // read: the window need not start hidden
+                    Application.Run(form);
+                });
+            }
         }
 
         // KOTPrintServer.exe's start opens its own print service window.
@@ -23,6 +40,23 @@ namespace Enterprise.Tests.Part006
         {
             string[] seen = InDomain.Run<PrintServer, string[]>("KOTPrintServer", p => p.Main());
             Assert.Equal("KOTPrintServer.frmPrintingService", seen[0]);
+        }
+
+        // A kitchen order ticket queued as the restaurant saves an order ("SO") is polled by the
+        // service of its branch and handed to KitchenPrint, which marks it printed: it leaves the queue.
+        [Fact]
+        public void QueuedTicketIsPrinted()
+        {
+            const long branch = 10001, voucher = 501;
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Func<bool> queued = () => ZenbeVia.DB.ExecuteQuery_SP("SelectKitchenPrint", new object[,] { { "@BranchID", branch } })
+                .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["InvTransactionMasterID"]) == voucher);
+            Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("INSERT_KOT_BRANCHWISE", new object[,] {
+                { "BranchID", branch }, { "InvTransMasterID", voucher }, { "InvTransType", "SO" }, { "VoucherType", "KOT" } }));
+            Assert.True(queued());
+            InDomain.Run<PrintServer, bool>("KOTPrintServer", p => { p.Serve(branch); return true; });
+            for (int i = 0; i < 40 && queued(); i++) Thread.Sleep(500);
+            Assert.False(queued());
         }
     }
 }

@@ -465,7 +465,7 @@ namespace JalroNia.Accounts.Transactions
                 DataSet D1 = new DataSet();
                 object[,] VALLIST1 = new object[,]{
                     { "VOUCHERID",TransID }, 
-                    { "BRANCHID ",ZenbeVia.General.BRANCHID },
+                    { "BRANCHID",ZenbeVia.General.BRANCHID },
                     { "@VchrType" ,VchrType},
                     {"@IsInvTrans",IsInvTrans },
                     {"@VchrForm",VchrForm },
