@@ -571,7 +571,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     edit = new TextEdit();
                     var col = c;
                     edit.TextChanged += (s, e) => ApplyFilter();
-                    edit.Enter += (s, e) => { filterRowColumn = col; RaiseFocusChanged(); ShownEditor?.Invoke(this, EventArgs.Empty); };
+                    edit.Enter += (s, e) => { entering = edit; try { filterRowColumn = col; RaiseFocusChanged(); ShownEditor?.Invoke(this, EventArgs.Empty); } finally { entering = null; } };
                     edit.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
                     filterEdits[c] = edit;
                     panel.Controls.Add(edit);
@@ -657,7 +657,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        private bool InFilterRow => filterRowColumn != null && filterEdits.TryGetValue(filterRowColumn, out var e) && e.Focused;
+        // The filter editor whose Enter is being raised: Mono raises Enter before the focus reaches it.
+        private TextEdit entering;
+        private bool HasFocus(TextEdit edit) => edit.Focused || edit == entering;
+        private bool InFilterRow => filterRowColumn != null && filterEdits.TryGetValue(filterRowColumn, out var e) && HasFocus(e);
 
         public int RowCount => Table?.Rows.Count ?? 0;
 
@@ -709,7 +712,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             get
             {
-                if (filterRowColumn != null && filterEdits.TryGetValue(filterRowColumn, out var edit) && (edit.Focused || FocusedRowHandle == GridControl.AutoFilterRowHandle)) return edit;
+                if (filterRowColumn != null && filterEdits.TryGetValue(filterRowColumn, out var edit) && (HasFocus(edit) || FocusedRowHandle == GridControl.AutoFilterRowHandle)) return edit;
                 return null;
             }
         }

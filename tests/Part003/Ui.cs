@@ -1,3 +1,4 @@
+extern alias WinFormsStandIn;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -129,6 +130,45 @@ namespace Enterprise.Tests.Part003
             });
             errors = string.Join("; ", raised);
             return seen.ToArray();
+        }
+
+        /// <summary>
+        /// The invoices' item search over the items the main window keeps, opened on a scanned code
+        /// as the invoices open it; the names it shows, and the barcode that Enter on the first picks.
+        /// </summary>
+        public string[] ItemSearch(System.Data.DataTable items, string code, out string picked)
+        {
+            ZenbeVia.General.DT_Active_Items = ZenbeVia.General.DT_Active_Items_Sales = items;
+            ZenbeVia.General.LastSelectedWarehouseIDOfItemPopupsSearch = 1;
+            var shown = new List<string>();
+            Ui.Run(() =>
+            {
+                var search = new JalroNia.Inventory.Masters.frmItemPopupSelection(code, "", "", ZenbeVia.Settings.InventorySettings.SALES_INVOICE_LABEL, 1);
+                search.Show();
+                for (int i = 0; i < search.dgvMaster.RowCount; i++) shown.Add(search.dgvMaster.GetRowCellValue(i, "ProductName").ToString());
+                search.dgvMaster.FocusedRowHandle = 0;
+                typeof(JalroNia.Inventory.Masters.frmItemPopupSelection).GetMethod("GdMaster_ProcessGridKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { search.gdMaster, new KeyEventArgs(Keys.Return) });
+                search.Close();
+            });
+            picked = string.Join(",", ZenbeVia.General.listItemSelected.Select(i => i.AutoBarcode));
+            return shown.ToArray();
+        }
+
+        /// <summary>The month-wise sales report given a table; its pivot's rows, the cells of each joined by "|".</summary>
+        public string[] MonthwiseReport(System.Data.DataTable sales)
+        {
+            var rows = new List<string>();
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmMonthwiseReport();
+                report.Show();
+                var pivot = (WinFormsStandIn::DevExpress.XtraPivotGrid.PivotGridControl)report.Controls.Find("pdgvMonthSummary", true)[0];
+                pivot.DataSource = sales;
+                foreach (DataGridViewRow r in pivot.Controls.OfType<DataGridView>().Single().Rows)
+                    rows.Add(string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+                report.Close();
+            });
+            return rows.ToArray();
         }
 
         public bool CheckRegistration()

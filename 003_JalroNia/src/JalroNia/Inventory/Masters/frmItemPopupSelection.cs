@@ -644,7 +644,7 @@ namespace JalroNia.Inventory.Masters
                 //Check active Culture
                 try
                 {
-                    if (InputLanguage.CurrentInputLanguage.Culture.ToString() == oldInputLanguage.Culture.ToString())
+                    if (InputLanguage.CurrentInputLanguage.Culture.ToString() != oldInputLanguage.Culture.ToString())
                     {
                         blnArabicKeyboard = true;
                     }

@@ -1,0 +1,43 @@
+using System.Data;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    public class GridTests
+    {
+        // The invoices' item search opened on a scanned barcode shows that item alone, and Enter
+        // hands its barcode back to the invoice.
+        [Fact]
+        public void ItemSearchShowsTheScannedItemAndEnterPicksIt()
+        {
+            var items = new DataTable();
+            foreach (string c in "Code ProductName ArabicName AutoBarCode ProductID ProdUnitID ProductGroupID PCODE UnitID UnitName wwstock WarehouseId WarehouseName ProductBatchID SRate ConvRatio".Split(' '))
+                items.Columns.Add(c);
+            items.Rows.Add("T1", "Green tea", "", "1001");
+            items.Rows.Add("T2", "Black tea", "", "1002");
+            items.Rows.Add("J1", "Grape juice", "", "1003");
+            string picked = null;
+            string[] shown = Program003.Run(p => p.ItemSearch(items, "1003", out picked));
+            Assert.Equal(new[] { "Grape juice" }, shown);
+            Assert.Equal("1003", picked);
+        }
+
+        // The month-wise sales report's pivot totals each party's sales by month, per party and
+        // in all.
+        [Fact]
+        public void MonthwiseReportTotalsEachPartyByMonth()
+        {
+            var sales = new DataTable();
+            sales.Columns.Add("PartyName");
+            sales.Columns.Add("DateMonth", typeof(int));
+            sales.Columns.Add("DateYear", typeof(int));
+            sales.Columns.Add("Total", typeof(decimal));
+            sales.Rows.Add("Anu", 1, 2026, 100m);
+            sales.Rows.Add("Bala", 2, 2026, 30m);
+            sales.Rows.Add("Anu", 1, 2026, 50m);
+            sales.Rows.Add("Anu", 2, 2026, 20m);
+            string[] rows = Program003.Run(p => p.MonthwiseReport(sales));
+            Assert.Equal(new[] { "Anu|150|20|170", "Bala||30|30", "Grand Total|150|50|200" }, rows);
+        }
+    }
+}
