@@ -43,7 +43,8 @@ INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES
   (0, 'MaintainMultiLanguage', 'False'),
   (0, 'RedeeemValuesSeperatedByComma', ''),
   (0, 'backupMethods', ''),
-  (0, 'POS_DefaultSalesFormType', 'POS');
+  (0, 'POS_DefaultSalesFormType', 'POS'),
+  (0, 'ShowRateWarnings', 'NO');
 
 INSERT INTO DBVersion (ID, DB_Version, ERP_TYPE, PROJECT_CODE, EXE_VERSION, DATEVALUE_SHOWTYPE, Release_Version)
 VALUES ('1', '8.2', 'ERP', 'PSPGE', '8.2.1.2022', '', 8.0);

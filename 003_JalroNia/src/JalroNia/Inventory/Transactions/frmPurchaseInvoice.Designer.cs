@@ -853,6 +853,7 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Columns.Add("OtherChargesPercentage", "Other Charges Percentage");
             this.dgvInventory.Columns.Add("OtherChargesAmount", "Other Charges Amount");
             this.dgvInventory.Columns.Add("SaleRateSVATAmount", "Sale Rate SVAT Amount");
+            this.dgvInventory.Columns.Add("OrderQty", "Order Qty");
             this.dgvInventory.Columns.Add("PendingOrderQty", "Pending Order Qty");
             this.dgvInventory.Columns.Add("TotalItemAmount", "Total Item Amount");
             this.dgvInventory.Columns.Add("SKUCode", "SKU Code");

@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
         /// dtTemp, dtBat and AddlAmt are public, so other forms can read or replace them. Code here
         /// should not assume only this form changes them.
         /// </summary>
-        public DataTable dtTemp, dtBat;
+        public DataTable dtTemp = new DataTable(), dtBat = new DataTable();
         public double AddlAmt;
         private bool blnBranchChangeToMainBranch;
         private bool ItemSearch;
