@@ -50,3 +50,6 @@ INSERT INTO DBVersion (ID, DB_Version, ERP_TYPE, PROJECT_CODE, EXE_VERSION, DATE
 VALUES ('1', '8.2', 'ERP', 'PSPGE', '8.2.1.2022', '', 8.0);
 
 INSERT INTO tblSettings (RELEASE_VERSION, EXEVersion) VALUES (8.0, '8.2.1.2022');
+
+-- The transaction forms select the first price category on load.
+INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
