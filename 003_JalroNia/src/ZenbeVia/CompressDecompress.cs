@@ -30,7 +30,7 @@ namespace ZenbeVia
                 string fileDestination = DestinationFolder + "\\" + fileName + Extention + ".gz";
                 // Returns true whenever no exception escapes. CompressFileLZMA catches its own
                 // exceptions, so those never reach this catch.
-                CompressFileLZMA(SourceFileName, SourceFileName);
+                CompressFileLZMA(SourceFileName, fileDestination);
                 return true;
             }
             catch (Exception)
@@ -52,7 +52,7 @@ namespace ZenbeVia
                 string fileDestination = DestinationFolder + "\\" + fileName;
                 // Exceptions from DecompressFileLZMA are not caught there, so a failure surfaces
                 // here as false.
-                DecompressFileLZMA(SourceFileName, SourceFileName);
+                DecompressFileLZMA(SourceFileName, fileDestination);
 
                 return true;
             }
@@ -77,7 +77,7 @@ namespace ZenbeVia
                 string Extention = fileInfo.Extension;
 
                 string fileDestination = Path.GetDirectoryName(SourceFileName) + "\\" + fileName + Extention + ".gz";
-                CompressFileLZMA(SourceFileName, SourceFileName);
+                CompressFileLZMA(SourceFileName, fileDestination);
                 return true;
             }
             catch (Exception)
@@ -97,7 +97,7 @@ namespace ZenbeVia
                 string fileName = Path.GetFileNameWithoutExtension(SourceFileName);
 
                 string fileDestination = Path.GetDirectoryName(SourceFileName) + "\\" + fileName;
-                DecompressFileLZMA(SourceFileName, SourceFileName);
+                DecompressFileLZMA(SourceFileName, fileDestination);
                 return true;
             }
             catch (Exception)
