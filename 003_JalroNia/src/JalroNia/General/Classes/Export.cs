@@ -30,7 +30,7 @@ namespace JalroNia.General.Classes
                 object misValue = System.Reflection.Missing.Value;
                 Microsoft.Office.Interop.Excel.Worksheet excelSheet = null;
                 Microsoft.Office.Interop.Excel.Range excelCell = null;
-                excelApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
                 excelWorkBook = excelApp.Workbooks.Add(misValue);
                 excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelWorkBook.ActiveSheet;
                 excelApp.Cells[1, 1] = Htext;

@@ -42,7 +42,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         return;
                     }
-                    dynamic xlApp = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    dynamic xlApp = new Microsoft.Office.Interop.Excel.Application();
                     dynamic xlWorkBook = xlApp.Workbooks.Open(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                 Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     dynamic xlWorkSheet = xlWorkBook.Sheets[1];

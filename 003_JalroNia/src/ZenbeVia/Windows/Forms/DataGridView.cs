@@ -1187,8 +1187,7 @@ namespace ZenbeVia.Windows.Forms
         public void ToExcel(string Title="")
         {
 			int colIndex = 0;
-            Microsoft.Office.Interop.Excel.Application excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
-            Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
             excel.Application.Workbooks.Add(System.Type.Missing);
             excel.Columns.ColumnWidth = 15;
             // Layout: rows 1 to 4 hold three header lines and the title, row 5 holds column
@@ -1261,8 +1260,7 @@ namespace ZenbeVia.Windows.Forms
         public void ToExcelFast(string Title,ref BackgroundWorker backgroundWorker)
         {
             int colIndex = 0;
-            Microsoft.Office.Interop.Excel.Application excel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
-            Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
             excel.Application.Workbooks.Add(System.Type.Missing);
             excel.DefaultSaveFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
             excel.Columns.ColumnWidth = 15;
