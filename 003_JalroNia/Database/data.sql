@@ -53,3 +53,9 @@ INSERT INTO tblSettings (RELEASE_VERSION, EXEVersion) VALUES (8.0, '8.2.1.2022')
 
 -- The transaction forms select the first price category on load.
 INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
+
+-- The cash ledger that sales go to unless another is chosen (setting CashLedgerID): the point of sale
+-- opens on it.
+INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
+VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');

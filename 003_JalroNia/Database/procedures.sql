@@ -315,4 +315,46 @@ BEGIN
   WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@InvTransactionMasterID] AND NOT IsPrinted;
 END//
 
+-- ---------- Account ledgers (CydaVo.Masters.AccountLedgers: the ledger form's save, the ledger list) ----------
+
+-- AccountLedgers.Save: a new ledger of the branch; its LedgerID.
+CREATE PROCEDURE IFS_InsertAccountLedgers([@pBranchID] bigint, [@pLedgerName] varchar(200), [@pAccGroupID] bigint,
+  [@pLedgerCode] varchar(50), [@pAliasName] varchar(200), [@pEditable] boolean, [@pIsBillwiseApplicable] boolean,
+  [@pDeletable] boolean, [@pRemarks] varchar(500), [@pIsIncomeLedger] boolean, [@pIsActive] boolean, [@pUserID] bigint,
+  [@pIsProtected] boolean, [@pIsCommon] boolean, [@AccTransactionID] bigint, [@IsCostCentreApplicable] boolean,
+  [@pArabicName] varchar(200))
+BEGIN
+  INSERT INTO tblAccLedger (BranchID, LedgerName, AccGroupID, LedgerCode, AliasName, Editable, IsBillwiseApplicable, Deletable,
+    Remarks, IsIncomeLedger, IsActive, CreatedBy, IsProtected, IsCommon, AccTransactionID, IsCostCentreApplicable, ArabicName)
+  VALUES ([@pBranchID], [@pLedgerName], [@pAccGroupID], IFNULL([@pLedgerCode], ''), [@pAliasName], [@pEditable], [@pIsBillwiseApplicable],
+    [@pDeletable], [@pRemarks], [@pIsIncomeLedger], [@pIsActive], [@pUserID], [@pIsProtected], [@pIsCommon], IFNULL([@AccTransactionID], 0),
+    [@IsCostCentreApplicable], [@pArabicName]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- AccountLedgers.IsLedgerNameExist (the ledger form refuses a new ledger whose name the branch has): how many have it.
+CREATE PROCEDURE ACC_CheckLedgerNameExistOrNot([@pBranchID] bigint, [@pLedgerName] varchar(200))
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerName = [@pLedgerName];
+END//
+
+-- AccountLedgers.LoadAccLedgers: the branch's ledgers (those whose name holds the search word), under the
+-- names the ledger list (frmMasterViewAdvanced) reads.
+CREATE PROCEDURE IFS_LoadAccountLedgers([@pBranchID] bigint, [@pLedgerName] varchar(200))
+BEGIN
+  SELECT LedgerID AS [Account Ledger ID], LedgerCode AS [Account Ledger Code], LedgerName AS [Account Ledger Name],
+         AccGroupID AS [Account Group ID], AliasName AS [Alias Name], ArabicName AS [Arabic Name], Remarks,
+         Editable, Deletable, IsBillwiseApplicable AS [Is Billwise Applicable], IsActive AS [Is Active],
+         IsCommon AS [Is Common], IsCostCentreApplicable AS [Is CostCentre Applicable]
+  FROM tblAccLedger
+  WHERE BranchID = [@pBranchID] AND (IFNULL([@pLedgerName], '') = '' OR LedgerName LIKE CONCAT('%', [@pLedgerName], '%'))
+  ORDER BY LedgerName;
+END//
+
+-- AccountLedgers.CheckIsLedgerUnderCashOrBank (the point of sale: a party that is not cash or bank makes a credit sale).
+CREATE PROCEDURE ACC_GetBankCashLedgerByLedgerIDComboBox([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerID = [@pLedgerID] AND AccType IN ('CASHIH', 'BANKAC');
+END//
+
 DELIMITER ;

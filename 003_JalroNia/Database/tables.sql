@@ -329,3 +329,19 @@ CREATE TABLE tblKitchenPrint (
   IsPrinted boolean NOT NULL DEFAULT FALSE,
   PrintedTime datetime NULL
 );
+
+-- ---------- Account ledgers: what the ledger form saves (CydaVo.Masters.AccountLedgers.Save) ----------
+ALTER TABLE tblAccLedger
+  ADD AccGroupID bigint NOT NULL DEFAULT 0,
+  ADD AliasName varchar(200) NULL,
+  ADD ArabicName varchar(200) NULL,
+  ADD Remarks varchar(500) NULL,
+  ADD Editable boolean NOT NULL DEFAULT TRUE,
+  ADD Deletable boolean NOT NULL DEFAULT TRUE,
+  ADD IsBillwiseApplicable boolean NOT NULL DEFAULT FALSE,
+  ADD IsIncomeLedger boolean NOT NULL DEFAULT FALSE,
+  ADD IsProtected boolean NOT NULL DEFAULT FALSE,
+  ADD IsCommon boolean NOT NULL DEFAULT TRUE,
+  ADD IsCostCentreApplicable boolean NOT NULL DEFAULT FALSE,
+  ADD AccTransactionID bigint NOT NULL DEFAULT 0,
+  ADD CreatedBy bigint NOT NULL DEFAULT 0;
