@@ -357,4 +357,64 @@ BEGIN
   SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerID = [@pLedgerID] AND AccType IN ('CASHIH', 'BANKAC');
 END//
 
+-- IxdeNex.Masters.Products.SaveProducts (the product form's Save): the new product's ProductID.
+CREATE PROCEDURE usp_Save_Products([@ProductCode] varchar(50), [@ProductName] varchar(200), [@BranchID] bigint,
+  [@ProductGroupID] bigint, [@ProductCategoryID] bigint, [@SupplierID] bigint, [@FinYearID] bigint, [@SupplyMethod] varchar(50),
+  [@HSNCode] varchar(50), [@CommodityCode] varchar(50), [@IsActive] boolean, [@ItemAliasCode] varchar(50), [@ItemAlias] varchar(200),
+  [@Remarks] varchar(500), [@BasicUnitID] bigint, [@StockMin] double, [@StockMax] double, [@ReOrderLevel] double,
+  [@ReOrderQty] double, [@ItemNameinSecondLanguage] varchar(200), [@MargingPerc] double, [@CanSale] boolean,
+  [@CanPurchase] boolean, [@CanManufacture] boolean, [@ItemType] varchar(50), [@CreatedBy] bigint, [@TaxCategoryID] bigint,
+  [@BatchCriteria] varchar(50), [@isRawMaterial] boolean, [@IsFinishedGood] boolean, [@IsWeighingScale] boolean, [@UnitQty] int)
+BEGIN
+  INSERT INTO tblProducts (BranchID, ProductCode, ProductName, ProductGroupID, ProductCategoryID, UnitID, TaxCategoryID, HSNCode,
+    CommodityCode, ItemAlias, ItemNameinSecondLanguage, StockMin, StockMax, ReOrderLevel, ReOrderQty, CanSale, CanPurchase,
+    CanManufacture, ItemType, BatchCriteria, isRawMaterial, IsFinishedGood, IsWeighingScaleItem, IsActive, CreatedBy)
+  VALUES ([@BranchID], [@ProductCode], [@ProductName], NULLIF([@ProductGroupID], 0), IFNULL([@ProductCategoryID], 0),
+    NULLIF([@BasicUnitID], 0), IFNULL([@TaxCategoryID], 0), [@HSNCode], [@CommodityCode], [@ItemAlias], [@ItemNameinSecondLanguage],
+    IFNULL([@StockMin], 0), IFNULL([@StockMax], 0), IFNULL([@ReOrderLevel], 0), IFNULL([@ReOrderQty], 0), [@CanSale], [@CanPurchase],
+    [@CanManufacture], [@ItemType], [@BatchCriteria], [@isRawMaterial], [@IsFinishedGood], [@IsWeighingScale], [@IsActive], [@CreatedBy]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- IxdeNex.Products.SaveBatch: the product's batch in the branch. A batch saved without an auto barcode takes the
+-- branch's next one; the second result carries it (RET_VALUE) with the new ProductBatchID.
+CREATE PROCEDURE SP_INV_InsertProductBatch([@ProductID] bigint, [@ShelfID] bigint, [@AutoBarcode] bigint,
+  [@MannualBarcode] varchar(100), [@WarehouseID] bigint, [@MfgDate] datetime, [@ExpiryDate] datetime, [@BatchNo] varchar(50),
+  [@BranchID] bigint, [@BrandID] bigint, [@StdPurchasePrice] double, [@StdSalesPrice] double, [@MRP] double,
+  [@ModelNumber] varchar(100), [@Specification] varchar(500), [@UPCCode] varchar(100), [@Packing] varchar(100),
+  [@PackingUnitID] bigint, [@DefSalesUnitID] bigint, [@DefPurchaseUnitID] bigint, [@DefReportUnitID] bigint,
+  [@OnlineStatus] varchar(50), [@IsActive] boolean, [@OpeningStock] double, [@OpeningStockNOs] double, [@OpeningDate] datetime,
+  [@WarrantyPeriod] varchar(50), [@PartNumber] varchar(100), [@RefItemID] bigint, [@RefItemName] varchar(200),
+  [@MargingPerc] double, [@LandingCost] double, [@StockInNOs] double, [@UserID] bigint, [@SupplierLedgerID] bigint,
+  [@MinSalePrice] double, [@Unit2ID] bigint, [@Unit3ID] bigint, [@Unit2Qty] double, [@Unit3Qty] double,
+  [@Unit2Barcode] varchar(100), [@Unit3Barcode] varchar(100), [@Unit2SalesPrice] double, [@Unit3SalesPrice] double,
+  [@Unit2MRP] double, [@Unit3MRP] double, [@Unit2MinSalesRate] double, [@Unit3MinSalesRate] double,
+  [@PrevProductBatchID] bigint, [@Location] varchar(100), [@TransDate] int, [@BaseUnitRemarks] varchar(200),
+  [@DisplayCost] double)
+BEGIN
+  DECLARE vBarcode bigint DEFAULT [@AutoBarcode];
+  DECLARE vID bigint;
+  IF IFNULL(vBarcode, 0) <= 0 THEN
+    SELECT IFNULL(MAX(AutoBarcode), 0) + 1 INTO vBarcode FROM tblProductBatches WHERE BranchID = [@BranchID];
+  END IF;
+  INSERT INTO tblProductBatches (ProductID, BranchID, AutoBarcode, Barcode, SalesRate, PurchaseRate, MRP, ExpiryDate,
+    OpeningStock, IsActive, CreatedBy)
+  VALUES ([@ProductID], [@BranchID], vBarcode, IFNULL(NULLIF([@MannualBarcode], ''), vBarcode), IFNULL([@StdSalesPrice], 0),
+    IFNULL([@StdPurchasePrice], 0), IFNULL([@MRP], 0), [@ExpiryDate], IFNULL([@OpeningStock], 0), [@IsActive], [@UserID]);
+  SET vID = LAST_INSERT_ID();
+  SELECT vID AS ProductBatchID;
+  SELECT vBarcode AS RET_VALUE, vID AS ProductBatchID;
+END//
+
+-- IxdeNex.Masters.Products.LoadProductsUsingProductCode (the product form: a code typed + Enter loads the product),
+-- under the names the form reads.
+CREATE PROCEDURE spla_ProductCode_Select([@BRANCHID] bigint, [@ProductCode] varchar(50))
+BEGIN
+  SELECT ProductID, ProductCode AS Code, ProductName AS Name, IFNULL(ProductGroupID, 0) AS ProductGroupID, ProductCategoryID,
+         IFNULL(UnitID, 0) AS BasicUnitID, StockMin, StockMax, IsActive, ReOrderLevel, ReOrderQty, CanSale, CanPurchase,
+         CanManufacture, ItemAlias, CommodityCode, TaxCategoryID, ItemType, BatchCriteria, HSNCode,
+         ItemNameinSecondLanguage AS ItemName2, isFinishedGood, isRawMaterial, IsWeighingScaleItem AS isWeighingScale
+  FROM tblProducts WHERE BranchID = [@BRANCHID] AND ProductCode = [@ProductCode];
+END//
+
 DELIMITER ;

@@ -345,3 +345,32 @@ ALTER TABLE tblAccLedger
   ADD IsCostCentreApplicable boolean NOT NULL DEFAULT FALSE,
   ADD AccTransactionID bigint NOT NULL DEFAULT 0,
   ADD CreatedBy bigint NOT NULL DEFAULT 0;
+
+-- ---------- Products: what the product form saves (IxdeNex.Masters.Products.SaveProducts / SaveBatch) ----------
+ALTER TABLE tblProducts
+  ADD BranchID bigint NOT NULL DEFAULT 0,
+  ADD ProductCategoryID bigint NOT NULL DEFAULT 0,
+  ADD TaxCategoryID bigint NOT NULL DEFAULT 0,
+  ADD HSNCode varchar(50) NULL,
+  ADD CommodityCode varchar(50) NULL,
+  ADD ItemAlias varchar(200) NULL,
+  ADD ItemNameinSecondLanguage varchar(200) NULL,
+  ADD StockMin decimal(18,4) NOT NULL DEFAULT 0,
+  ADD StockMax decimal(18,4) NOT NULL DEFAULT 0,
+  ADD ReOrderLevel decimal(18,4) NOT NULL DEFAULT 0,
+  ADD ReOrderQty decimal(18,4) NOT NULL DEFAULT 0,
+  ADD CanSale boolean NOT NULL DEFAULT TRUE,
+  ADD CanPurchase boolean NOT NULL DEFAULT TRUE,
+  ADD CanManufacture boolean NOT NULL DEFAULT FALSE,
+  ADD ItemType varchar(50) NULL,
+  ADD BatchCriteria varchar(50) NULL,
+  ADD isRawMaterial boolean NOT NULL DEFAULT FALSE,
+  ADD IsFinishedGood boolean NOT NULL DEFAULT FALSE,
+  ADD CreatedBy bigint NOT NULL DEFAULT 0;
+
+ALTER TABLE tblProductBatches
+  ADD AutoBarcode bigint NULL,
+  ADD MRP decimal(18,4) NOT NULL DEFAULT 0,
+  ADD OpeningStock decimal(18,4) NOT NULL DEFAULT 0,
+  ADD IsActive boolean NOT NULL DEFAULT TRUE,
+  ADD CreatedBy bigint NOT NULL DEFAULT 0;
