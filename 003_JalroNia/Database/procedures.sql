@@ -417,4 +417,62 @@ BEGIN
   FROM tblProducts WHERE BranchID = [@BRANCHID] AND ProductCode = [@ProductCode];
 END//
 
+-- ---------- Accounting vouchers (frmAccTransaction's save through CydaVo.Transactions, the ledger balance) ----------
+
+-- AccTransactionMaster.Save: a new voucher (or the voucher being edited, whose lines are then saved afresh); its ID.
+-- A new voucher whose number its series already has gives -100, and the form tries the next number.
+CREATE PROCEDURE AccTransactionMaster_Save([@intAccTransactionMasterID] bigint, [@intBranchID] bigint, [@intFinalcialyearID] bigint,
+  [@intEmployeeID] bigint, [@intCounterID] bigint, [@intInvTransactionID] bigint, [@dtTransactionDate] datetime, [@dtBankDate] datetime,
+  [@strVoucherPrefix] varchar(20), [@intVoucherNumber] bigint, [@strReferenceNumber] varchar(100), [@dtReferenceDate] datetime,
+  [@dtDueDate] datetime, [@strParticulars] varchar(500), [@decTotalDebit] double, [@decTotalCredit] double, [@decTotDiscount] double,
+  [@decEmpIncentive] double, [@strCommonNarration] varchar(500), [@intUserID] bigint, [@strRemarks] varchar(500),
+  [@strVoucherType] varchar(50), [@strFormType] varchar(50), [@intDebitNoteTransID] bigint, [@intCreditNoteTransID] bigint,
+  [@intCurrencyID] bigint, [@decCurrencyRate] double, [@chrDrCr] varchar(5), [@intContShiftID] bigint, [@blnIsSalesView] boolean,
+  [@blnIsPosted] boolean, [@intRefBranchID] bigint, [@strOnlineTrans] varchar(50))
+BEGIN
+  IF IFNULL([@intAccTransactionMasterID], 0) > 0 THEN
+    UPDATE tblAccTransactionMaster SET TransactionDate = [@dtTransactionDate], ReferenceNumber = [@strReferenceNumber],
+      Particulars = [@strParticulars], TotalDebit = [@decTotalDebit], TotalCredit = [@decTotalCredit],
+      CommonNarration = [@strCommonNarration], Remarks = [@strRemarks], IsPosted = [@blnIsPosted], UserID = [@intUserID]
+    WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
+    DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
+    SELECT [@intAccTransactionMasterID];
+  ELSEIF EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@intBranchID] AND FinancialYearID = [@intFinalcialyearID]
+      AND VoucherType = [@strVoucherType] AND IFNULL(FormType, '') = IFNULL([@strFormType], '')
+      AND IFNULL(VoucherPrefix, '') = IFNULL([@strVoucherPrefix], '') AND VoucherNumber = [@intVoucherNumber]) THEN
+    SELECT -100;
+  ELSE
+    INSERT INTO tblAccTransactionMaster (BranchID, FinancialYearID, TransactionDate, VoucherType, FormType, VoucherPrefix, VoucherNumber,
+      ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted, UserID)
+    VALUES ([@intBranchID], [@intFinalcialyearID], [@dtTransactionDate], [@strVoucherType], [@strFormType], [@strVoucherPrefix],
+      [@intVoucherNumber], [@strReferenceNumber], [@strParticulars], [@decTotalDebit], [@decTotalCredit], [@strCommonNarration],
+      [@strRemarks], [@blnIsPosted], [@intUserID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- AccTransactionDetails.Save (every voucher type but JV): the line debits LedgerID and credits RelatedLedgerID with Amount,
+-- as two rows in that order; the ID of the second (the form takes one off it for payments, to reach the party's row).
+CREATE PROCEDURE spAccInsUpdAccTransactionDetails([@AccTransactionMasterID] bigint, [@BranchID] bigint, [@LedgerID] bigint,
+  [@RelatedLedgerID] bigint, [@Amount] double, [@Discount] double, [@Incentives] double, [@Narration] varchar(500),
+  [@AdjAmount] double, [@BankDate] datetime, [@ChequeNumber] varchar(50), [@ParticularsLedgerID] bigint, [@isDr] boolean,
+  [@isDisplay] boolean, [@CheckStatus] varchar(20), [@CheckBouncedDate] datetime, [@BillwiseDetails] varchar(4000),
+  [@CostCentreID] int, [@BankName] varchar(200), [@NameOnCheque] varchar(200), [@ProjectID] int)
+BEGIN
+  INSERT INTO tblAccTransactionDetails (AccTransactionMasterID, BranchID, LedgerID, RelatedLedgerID, Debit, Credit, Narration,
+    ChequeNumber, BankDate, CheckStatus, IsDisplay)
+  VALUES ([@AccTransactionMasterID], [@BranchID], [@LedgerID], [@RelatedLedgerID], [@Amount], 0, [@Narration], [@ChequeNumber],
+      [@BankDate], [@CheckStatus], [@isDisplay]),
+    ([@AccTransactionMasterID], [@BranchID], [@RelatedLedgerID], [@LedgerID], 0, [@Amount], [@Narration], [@ChequeNumber],
+      [@BankDate], [@CheckStatus], [@isDisplay]);
+  SELECT MAX(AccTransactionDetailID) FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@AccTransactionMasterID];
+END//
+
+-- AccountLedgers.GetLedgerBalance / GetLedgerBalanceString (the voucher form's balance labels): debits less credits of the
+-- ledger in the branch; below zero is a credit balance.
+CREATE PROCEDURE IFS_GetAccountLedgerBalanceAsOnDateFn([@pLedgerID] bigint, [@pBranchID] bigint)
+BEGIN
+  SELECT IFNULL(SUM(Debit - Credit), 0) AS Balance FROM tblAccTransactionDetails WHERE LedgerID = [@pLedgerID] AND BranchID = [@pBranchID];
+END//
+
 DELIMITER ;

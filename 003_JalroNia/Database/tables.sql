@@ -374,3 +374,40 @@ ALTER TABLE tblProductBatches
   ADD OpeningStock decimal(18,4) NOT NULL DEFAULT 0,
   ADD IsActive boolean NOT NULL DEFAULT TRUE,
   ADD CreatedBy bigint NOT NULL DEFAULT 0;
+
+-- ---------- Accounting vouchers: what the voucher form saves (CydaVo.Transactions.AccTransactionMaster / AccTransactionDetails) ----------
+-- One voucher (receipt, payment, journal ...), numbered by branch, type, form, prefix and year.
+CREATE TABLE tblAccTransactionMaster (
+  AccTransactionMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  FinancialYearID bigint NOT NULL,
+  TransactionDate datetime NOT NULL,
+  VoucherType varchar(50) NOT NULL,
+  FormType varchar(50) NULL,
+  VoucherPrefix varchar(20) NULL,
+  VoucherNumber bigint NOT NULL,
+  ReferenceNumber varchar(100) NULL,
+  Particulars varchar(500) NULL,
+  TotalDebit decimal(18,4) NOT NULL DEFAULT 0,
+  TotalCredit decimal(18,4) NOT NULL DEFAULT 0,
+  CommonNarration varchar(500) NULL,
+  Remarks varchar(500) NULL,
+  IsPosted boolean NOT NULL DEFAULT TRUE,
+  UserID bigint NOT NULL DEFAULT 0
+);
+
+-- The voucher's ledger lines: each line debits one ledger and credits the related one.
+CREATE TABLE tblAccTransactionDetails (
+  AccTransactionDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AccTransactionMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  LedgerID bigint NOT NULL,
+  RelatedLedgerID bigint NOT NULL,
+  Debit decimal(18,4) NOT NULL DEFAULT 0,
+  Credit decimal(18,4) NOT NULL DEFAULT 0,
+  Narration varchar(500) NULL,
+  ChequeNumber varchar(50) NULL,
+  BankDate datetime NULL,
+  CheckStatus varchar(20) NULL,
+  IsDisplay boolean NOT NULL DEFAULT TRUE
+);
