@@ -475,4 +475,36 @@ BEGIN
   SELECT IFNULL(SUM(Debit - Credit), 0) AS Balance FROM tblAccTransactionDetails WHERE LedgerID = [@pLedgerID] AND BranchID = [@pBranchID];
 END//
 
+-- ---------- Ledger report (frmLedgerReportView's load: GetLedgerReport) ----------
+
+-- PAccLedgerReportView: a ledger's opening balance before FROMDATE, then its voucher lines from FROMDATE to TODATE in date
+-- order, in the branch. Amount is the line's debit less its credit (the opening row: the balance); the form runs the
+-- balance down the rows and writes Debit, Credit and Amount back as text, so these three come as text. The other
+-- columns are the ones the form shows, hides or reads on a row.
+CREATE PROCEDURE PAccLedgerReportView([@LEDGERID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@BRANCHID] bigint,
+  [@COUNTERID] int, [@COSTCENTREID] int, [@RELATEDLEDGERID] bigint, [@SHOWSUMMARY] boolean, [@SHOWFC] boolean,
+  [@HIDECASHSALES] boolean, [@PROJECTID] int)
+BEGIN
+  SELECT 0 AS seq, DATE_FORMAT([@FROMDATE], '%d/%b/%Y') AS VDate, 'Opening Balance' AS Vtype, '' AS Vno, '' AS Prefix,
+         'Opening Balance' AS VName, '' AS Party, '' AS parentname, '' AS Narration, '' AS Debit, '' AS Credit,
+         CAST(IFNULL(SUM(d.Debit - d.Credit), 0) AS char) AS Amount, '' AS DrTotal, '' AS CrTotal, '' AS Dramount,
+         '' AS DrcrFlag, 0 AS MediumOfPaymentFlag, 0 AS ismediumofpayment, '' AS DrcrBalance, '' AS CFormName,
+         [@LEDGERID] AS LedgerID, '' AS ContraStr, 0 AS RelatedLedgerID, 0 AS FCYear, '' AS Action
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@LEDGERID] AND d.BranchID = [@BRANCHID] AND m.TransactionDate < DATE([@FROMDATE])
+    AND (IFNULL([@RELATEDLEDGERID], -1) <= 0 OR d.RelatedLedgerID = [@RELATEDLEDGERID])
+  UNION ALL
+  SELECT d.AccTransactionDetailID, DATE_FORMAT(m.TransactionDate, '%d/%b/%Y'), m.VoucherType, m.VoucherNumber,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber), m.VoucherType, IFNULL(r.LedgerName, ''), '',
+         IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')), CAST(d.Debit AS char), CAST(d.Credit AS char),
+         CAST(d.Debit - d.Credit AS char), '', '', '', IF(d.Debit > 0, 'Dr', 'Cr'), 0, 0, '', IFNULL(m.FormType, ''),
+         d.LedgerID, '', d.RelatedLedgerID, m.FinancialYearID, ''
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+  WHERE d.LedgerID = [@LEDGERID] AND d.BranchID = [@BRANCHID]
+    AND m.TransactionDate >= DATE([@FROMDATE]) AND m.TransactionDate < DATE([@TODATE]) + INTERVAL 1 DAY
+    AND (IFNULL([@RELATEDLEDGERID], -1) <= 0 OR d.RelatedLedgerID = [@RELATEDLEDGERID])
+  ORDER BY seq <> 0, STR_TO_DATE(VDate, '%d/%b/%Y'), seq;
+END//
+
 DELIMITER ;

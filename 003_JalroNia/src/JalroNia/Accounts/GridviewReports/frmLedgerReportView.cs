@@ -712,7 +712,6 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 dgvReport.Columns["Narration"].Width = 70;
                 dgvReport.Columns["Action"].Width = 100;
-                dgvReport.Columns["RelatedLedgerID"].Width = 0;
                 // Count sets how far back from the grid's end the Action value for the Total row
                 // is read: 6 in the plain layout, 8 when pending cheques are shown.
                 Count = 6;

@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CydaVo.Masters;
+using CydaVo.Transactions;
+using JalroNia.Accounts.GridviewReports;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The ledger report window (frmLedgerReportView) as frmLedgerReport opens it: its load runs PAccLedgerReportView
+    // and runs the balance down the rows, logged in as the administrator.
+    public class LedgerReportTests
+    {
+        public LedgerReportTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        // A cash receipt from the customer (as VoucherTests posts it) on a date.
+        static void Receive(long customer, string prefix, int number, DateTime date, double amount)
+        {
+            long master = new AccTransactionMaster
+            {
+                VoucherType = "CB", FormType = "CB", VoucherPrefix = prefix, VoucherNumber = number, TransactionDate = date,
+                TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "received"
+            }.Save();
+            Assert.True(new AccTransactionDetails
+            {
+                AccTransactionMasterID = master, LedgerID = 1, RelatedLedgerID = customer, ParticularsLedgerID = customer,
+                Amount = amount, Narration = "", isDisplay = true, voucherType = "CB"
+            }.Save() > 0);
+        }
+
+        [Fact]
+        public void TheReportOpensOnTheBalanceBeforeAndRunsItDownTheVoucherLines()
+        {
+            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "customer", AccGroupID = 26,
+                IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+            }.Save();
+            string prefix = "L" + name.Substring(9);
+            Receive(customer, prefix, 1, DateTime.Today.AddDays(-3), 100);   // before the period: the opening balance
+            Receive(customer, prefix, 2, DateTime.Now, 250);
+
+            // The grid's cells, as the window shows them.
+            string[][] rows = null;
+            string[] columns = { "Vtype", "Prefix", "Party", "Debit", "Credit", "Amount" };
+            Ui.Run(() =>
+            {
+                var view = new frmLedgerReportView { LedgerID = customer, LedgerName = name, FromDate = DateTime.Today, ToDate = DateTime.Today };
+                view.Show();
+                rows = ((DataGridView)view.Controls.Find("dgvReport", true)[0]).Rows.Cast<DataGridViewRow>()
+                    .Select(r => columns.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
+                view.Close();
+            });
+
+            string f(double v) => v.ToString(ZenbeVia.General.GetNumericFormat());
+            Assert.Equal(new[] { "Opening Balance", "", "", f(0), f(100), f(100) + " Cr" }, rows[0]);
+            Assert.Equal(new[] { "CB", prefix + " 2", "Cash", f(0), f(250), f(350) + " Cr" }, rows[1]);
+            Assert.Equal(f(350), rows[rows.Length - 5][4]);   // the Total row the window adds
+        }
+    }
+}
