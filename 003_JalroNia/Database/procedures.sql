@@ -507,4 +507,21 @@ BEGIN
   ORDER BY seq <> 0, STR_TO_DATE(VDate, '%d/%b/%Y'), seq;
 END//
 
+-- ---------- Users (ValraTo.Masters.Users: the user form's save, frmUsers) ----------
+
+-- Users.Save: a new user of the branch (the password comes encrypted); its UserID.
+CREATE PROCEDURE upUserMasterSave([@BranchID] bigint, [@CounterID] bigint, [@UserName] varchar(100), [@Passwd] varchar(200),
+  [@UserTypeCode] varchar(10), [@CreatedBy] bigint, [@EmployeeID] bigint, [@MaxDiscPercAllowed] decimal(9,2), [@PassKey] varchar(200))
+BEGIN
+  INSERT INTO tblUsers (BranchID, CounterID, UserName, Passwd, UserTypeCode, CreatedBy, EmployeeID, MaxDiscPercAllowed, PassKey)
+  VALUES ([@BranchID], [@CounterID], [@UserName], [@Passwd], [@UserTypeCode], [@CreatedBy], [@EmployeeID], [@MaxDiscPercAllowed], [@PassKey]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- Users.UsernameExists (the user form warns of a taken name): how many users of any branch have it.
+CREATE PROCEDURE upUserMasterCheckUserNameExists([@username] varchar(100))
+BEGIN
+  SELECT COUNT(*) FROM tblUsers WHERE UserName = [@username];
+END//
+
 DELIMITER ;
