@@ -53,14 +53,7 @@ namespace Enterprise.Tests.Part003
             // The grid's cells, as the window shows them.
             string[][] rows = null;
             string[] columns = { "Vtype", "Prefix", "Party", "Debit", "Credit", "Amount" };
-            Ui.Run(() =>
-            {
-                var view = new frmLedgerReportView { LedgerID = customer, LedgerName = name, FromDate = DateTime.Today, ToDate = DateTime.Today };
-                view.Show();
-                rows = ((DataGridView)view.Controls.Find("dgvReport", true)[0]).Rows.Cast<DataGridViewRow>()
-                    .Select(r => columns.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
-                view.Close();
-            });
+            rows = Program003.Run(p => p.LedgerReport(customer, name, columns));
 
             string f(double v) => v.ToString(ZenbeVia.General.GetNumericFormat());
             Assert.Equal(new[] { "Opening Balance", "", "", f(0), f(100), f(100) + " Cr" }, rows[0]);

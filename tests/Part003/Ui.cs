@@ -171,6 +171,24 @@ namespace Enterprise.Tests.Part003
             return rows.ToArray();
         }
 
+        /// <summary>The ledger report window of a ledger for today, logged in; its grid's cells in these columns.</summary>
+        public string[][] LedgerReport(long ledgerID, string ledgerName, string[] columns)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView { LedgerID = ledgerID, LedgerName = ledgerName, FromDate = DateTime.Today, ToDate = DateTime.Today };
+                view.Show();
+                rows = ((DataGridView)view.Controls.Find("dgvReport", true)[0]).Rows.Cast<DataGridViewRow>()
+                    .Select(r => columns.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
+                view.Close();
+            });
+            return rows;
+        }
+
         public bool CheckRegistration()
         {
             bool registered = true;
