@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Creates the program's database afresh in MariaDB: the database, its login, then the tables,
-# the procedures and the first data. $MARIADB is the client command with root rights
+# the procedures (procedures.sql, then one procedures-MODULE.sql a module) and the first data. $MARIADB is the client command with root rights
 # (stubs/SqlServer/start.sh sets it); ERP_DB_NAME, ERP_DB_USER and ERP_DB_PASSWORD name the rest.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -14,4 +14,4 @@ CREATE USER IF NOT EXISTS '$U'@'127.0.0.1' IDENTIFIED BY '$P';
 GRANT ALL ON \`$DB\`.* TO '$U'@'localhost';
 GRANT ALL ON \`$DB\`.* TO '$U'@'127.0.0.1';
 SQL
-cat tables.sql procedures.sql data.sql | $MARIADB --database="$DB"
+cat tables.sql procedures.sql $(ls procedures-*.sql 2>/dev/null) data.sql | $MARIADB --database="$DB"
