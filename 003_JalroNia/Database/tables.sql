@@ -280,7 +280,10 @@ CREATE TABLE tblCounterShift (
   CloseTime datetime NULL
 );
 
--- Inventory vouchers (sales, purchases, orders ...), numbered by branch, voucher type, form, prefix and year.
+-- Inventory vouchers (sales, purchases, orders, stock journals, point of sale, restaurant orders ...), numbered by
+-- branch, voucher type, form, prefix and year: what IxdeNex.Transaction.InventoryTransactionMaster.SaveMaster passes
+-- (Save_InvTransactionMaster), with the tips and notes (SaveMaster2), the tax totals (SaveMaster3) and the statuses
+-- the voucher windows set later.
 CREATE TABLE tblInvTransactionMaster (
   InvTransactionMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
   BranchID bigint NOT NULL,
@@ -289,8 +292,285 @@ CREATE TABLE tblInvTransactionMaster (
   VoucherPrefix varchar(20) NULL,
   VoucherNumber bigint NOT NULL,
   FinancialYearID bigint NOT NULL,
-  VoucherDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  NetAmount decimal(18,4) NOT NULL DEFAULT 0
+  TransactionDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  GrandTotal decimal(18,4) NOT NULL DEFAULT 0,
+  CounterID bigint NOT NULL DEFAULT 0,
+  EmployeeID bigint NOT NULL DEFAULT 0,
+  UserID bigint NOT NULL DEFAULT 0,
+  InventoryLedgerID bigint NOT NULL DEFAULT 0,
+  LedgerID bigint NOT NULL DEFAULT 0,
+  PartyName varchar(200) NULL,
+  ReferalAgentID bigint NOT NULL DEFAULT 0,
+  TableID int NOT NULL DEFAULT 0,
+  SeatNumber varchar(50) NULL,
+  TokenNumber varchar(50) NULL,
+  KOTMasterID bigint NOT NULL DEFAULT 0,
+  NoofGuest int NOT NULL DEFAULT 0,
+  DeviceCode varchar(100) NULL,
+  Address1 varchar(500) NULL,
+  Address2 varchar(500) NULL,
+  Address3 varchar(500) NULL,
+  Address4 varchar(500) NULL,
+  Remarks varchar(1000) NULL,
+  FromWarehouseID bigint NOT NULL DEFAULT 0,
+  ToWarehouseID bigint NOT NULL DEFAULT 0,
+  OrderNumber bigint NOT NULL DEFAULT 0,
+  OrderDate datetime NULL,
+  QuotationNumber bigint NOT NULL DEFAULT 0,
+  QuotationDate datetime NULL,
+  DueDate datetime NULL,
+  DeliveryNoteNumber varchar(100) NULL,
+  DeliveryDate datetime NULL,
+  PurchaseInvoiceNumber varchar(100) NULL,
+  PurchaseInvoiceDate datetime NULL,
+  DespatchDocNumber varchar(100) NULL,
+  DespatchDate datetime NULL,
+  VehicleID bigint NOT NULL DEFAULT 0,
+  DriverID bigint NOT NULL DEFAULT 0,
+  SalesManID bigint NOT NULL DEFAULT 0,
+  DeliveryManID bigint NOT NULL DEFAULT 0,
+  TotalGross decimal(18,4) NOT NULL DEFAULT 0,
+  TotalDiscount decimal(18,4) NOT NULL DEFAULT 0,
+  BillDiscount decimal(18,4) NOT NULL DEFAULT 0,
+  TotalProfit decimal(18,4) NOT NULL DEFAULT 0,
+  RoundAmount decimal(18,4) NOT NULL DEFAULT 0,
+  CashReceived decimal(18,4) NOT NULL DEFAULT 0,
+  CashReturned decimal(18,4) NOT NULL DEFAULT 0,
+  SRAmount decimal(18,4) NOT NULL DEFAULT 0,
+  SalesManIncentive decimal(18,4) NOT NULL DEFAULT 0,
+  AdvanceAmount decimal(18,4) NOT NULL DEFAULT 0,
+  ShortageAmount decimal(18,4) NOT NULL DEFAULT 0,
+  AdjustmentAmount decimal(18,4) NOT NULL DEFAULT 0,
+  StockUpdate boolean NOT NULL DEFAULT TRUE,
+  AccountUpdate boolean NOT NULL DEFAULT TRUE,
+  GatePassNo varchar(100) NULL,
+  VatAmount decimal(18,4) NOT NULL DEFAULT 0,
+  IsLocked boolean NOT NULL DEFAULT FALSE,
+  CounterShiftID bigint NOT NULL DEFAULT 0,
+  PriceCategoryID bigint NOT NULL DEFAULT 0,
+  RefBranchID bigint NOT NULL DEFAULT 0,
+  RefInvTransactionMasterID bigint NOT NULL DEFAULT 0,
+  IsPosted boolean NOT NULL DEFAULT TRUE,
+  PrivilageCardId bigint NOT NULL DEFAULT 0,
+  PrivilageAddAmount decimal(18,4) NOT NULL DEFAULT 0,
+  PrivilageRedeem decimal(18,4) NOT NULL DEFAULT 0,
+  CardOrderNo int NOT NULL DEFAULT 0,
+  IsInvoiced boolean NOT NULL DEFAULT TRUE,
+  MannualInvoiceNumber varchar(100) NULL,
+  [InOut] varchar(20) NULL,
+  CashAmt decimal(18,4) NOT NULL DEFAULT 0,
+  BankAmt decimal(18,4) NOT NULL DEFAULT 0,
+  CreditAmt decimal(18,4) NOT NULL DEFAULT 0,
+  CurrencyID bigint NOT NULL DEFAULT 0,
+  ExchangeRate decimal(18,6) NOT NULL DEFAULT 1,
+  CostCentreID bigint NOT NULL DEFAULT 0,
+  CashOrCredit varchar(20) NULL,
+  CouponAmt decimal(18,4) NOT NULL DEFAULT 0,
+  ProjectID int NOT NULL DEFAULT 0,
+  DraftTransactionMasterID bigint NOT NULL DEFAULT 0,
+  TaxOnDiscount decimal(18,4) NOT NULL DEFAULT 0,
+  CUSTOMER_TYPE varchar(50) NULL,
+  -- SaveMaster2 (InvTransMaster_Insert): card details, tips, notes
+  CreditCardDetails varchar(500) NULL,
+  Cash_Tip decimal(18,4) NOT NULL DEFAULT 0,
+  Card_Tip decimal(18,4) NOT NULL DEFAULT 0,
+  Notes1 varchar(1000) NULL,
+  Notes2 varchar(1000) NULL,
+  -- SaveMaster3 (InvTransMaster_InsertDetails): tax and cess totals
+  Tot_SchemeDiscount decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_SGST decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_CGST decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_IGST decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_Cess decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_AdditionalCess decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_CalamityCess decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_TCS decimal(18,4) NOT NULL DEFAULT 0,
+  Tot_TDS decimal(18,4) NOT NULL DEFAULT 0,
+  -- States set after the save (active, verified, approval, edit mode, notification, KOT/PDT invoiced)
+  IsActive boolean NOT NULL DEFAULT TRUE,
+  IsVerified boolean NOT NULL DEFAULT FALSE,
+  TransactionStatus varchar(50) NULL,
+  ApprovalUserID bigint NOT NULL DEFAULT 0,
+  RejectedUserID bigint NOT NULL DEFAULT 0,
+  RejectionReason varchar(500) NULL,
+  ShowNotification boolean NOT NULL DEFAULT FALSE,
+  EditMode varchar(50) NULL,
+  EditRemarks varchar(500) NULL,
+  IsKOTInvoiced boolean NOT NULL DEFAULT FALSE,
+  IsPDTInvoiced boolean NOT NULL DEFAULT FALSE,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (BranchID, VoucherType, FinancialYearID, VoucherNumber)
+);
+
+-- The lines of an inventory voucher (InventoryTransactionsDetails.SaveDetails: InsertInvTransactionDetails; AddRow's
+-- template GetTemplateDetails), with the GST/cess split (UpdateInvTransactionDetails2), the scheme discount and memo
+-- (UpdateInvTransactionDetails3) and the quantities later vouchers took from an order line (AdjQty, FreeAdjQty).
+-- InwardsQty and OutwardsQty are the line's stock movement in WarehouseID.
+CREATE TABLE tblInvTransactionDetails (
+  InvTransactionDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  InvTransactionMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  RowNumber int NOT NULL DEFAULT 0,
+  ProductID bigint NOT NULL DEFAULT 0,
+  ProductBatchID bigint NOT NULL,
+  ProductDescription varchar(1000) NULL,
+  Quantity decimal(18,4) NOT NULL DEFAULT 0,
+  Free decimal(18,4) NOT NULL DEFAULT 0,
+  QtyInNumbers decimal(18,4) NOT NULL DEFAULT 0,
+  UnitID bigint NOT NULL DEFAULT 0,
+  TotalQty decimal(18,4) NOT NULL DEFAULT 0,
+  BarcodeQty decimal(18,4) NOT NULL DEFAULT 0,
+  UnitPrice decimal(18,4) NOT NULL DEFAULT 0,
+  ValuationPrice decimal(18,4) NOT NULL DEFAULT 0,
+  RateWithTax decimal(18,4) NOT NULL DEFAULT 0,
+  GrossValue decimal(18,4) NOT NULL DEFAULT 0,
+  VatPercentage decimal(9,4) NOT NULL DEFAULT 0,
+  TotalVatAmount decimal(18,4) NOT NULL DEFAULT 0,
+  DiscountPer1 decimal(9,4) NOT NULL DEFAULT 0,
+  DiscountAmt1 decimal(18,4) NOT NULL DEFAULT 0,
+  TotalDiscount decimal(18,4) NOT NULL DEFAULT 0,
+  NetValue decimal(18,4) NOT NULL DEFAULT 0,
+  NetAmount decimal(18,4) NOT NULL DEFAULT 0,
+  CostPerItem decimal(18,4) NOT NULL DEFAULT 0,
+  TotalProfit decimal(18,4) NOT NULL DEFAULT 0,
+  MarginPer decimal(9,4) NOT NULL DEFAULT 0,
+  MarginAmt decimal(18,4) NOT NULL DEFAULT 0,
+  StdSalesPrice decimal(18,4) NOT NULL DEFAULT 0,
+  MRP decimal(18,4) NOT NULL DEFAULT 0,
+  InvStatus varchar(50) NULL,
+  InvSubStatus int NOT NULL DEFAULT 0,
+  SalesManID bigint NOT NULL DEFAULT 0,
+  ModelNo varchar(100) NULL,
+  Specification varchar(500) NULL,
+  Color varchar(100) NULL,
+  InwardsQty decimal(18,4) NOT NULL DEFAULT 0,
+  OutwardsQty decimal(18,4) NOT NULL DEFAULT 0,
+  QtyInNoInwards decimal(18,4) NOT NULL DEFAULT 0,
+  QtyInNoOutwards decimal(18,4) NOT NULL DEFAULT 0,
+  AdjInwardsQty decimal(18,4) NOT NULL DEFAULT 0,
+  AdjIwardsQtyNos decimal(18,4) NOT NULL DEFAULT 0,
+  VoucherType varchar(50) NULL,
+  WarehouseID bigint NOT NULL DEFAULT 1,
+  FromWarehouseID bigint NOT NULL DEFAULT 0,
+  ToWarehouseID bigint NOT NULL DEFAULT 0,
+  CSTPercentage decimal(9,4) NOT NULL DEFAULT 0,
+  CSTAmount decimal(18,4) NOT NULL DEFAULT 0,
+  SupplierLedgerID bigint NOT NULL DEFAULT 0,
+  TransDate datetime NULL,
+  AdditionalExpense decimal(18,4) NOT NULL DEFAULT 0,
+  XRate decimal(18,6) NOT NULL DEFAULT 0,
+  SupplierProductReferenceCode varchar(100) NULL,
+  -- UpdateInvTransactionDetails2
+  CessPerc decimal(9,4) NOT NULL DEFAULT 0,
+  Cess decimal(18,4) NOT NULL DEFAULT 0,
+  SGSTPerc decimal(9,4) NOT NULL DEFAULT 0,
+  SGST decimal(18,4) NOT NULL DEFAULT 0,
+  CGSTPerc decimal(9,4) NOT NULL DEFAULT 0,
+  CGST decimal(18,4) NOT NULL DEFAULT 0,
+  IGSTPerc decimal(9,4) NOT NULL DEFAULT 0,
+  IGST decimal(18,4) NOT NULL DEFAULT 0,
+  CalamityCessPerc decimal(9,4) NOT NULL DEFAULT 0,
+  CalamityCess decimal(18,4) NOT NULL DEFAULT 0,
+  AdditionalCessPerc decimal(9,4) NOT NULL DEFAULT 0,
+  AdditionalCess decimal(18,4) NOT NULL DEFAULT 0,
+  -- UpdateInvTransactionDetails3
+  SchemeDiscountPerc decimal(9,4) NOT NULL DEFAULT 0,
+  SchemeDiscount decimal(18,4) NOT NULL DEFAULT 0,
+  Memo varchar(1000) NULL,
+  -- taken by later vouchers (Update*AdjQty)
+  AdjQty decimal(18,4) NOT NULL DEFAULT 0,
+  FreeAdjQty decimal(18,4) NOT NULL DEFAULT 0,
+  KEY (InvTransactionMasterID),
+  KEY (BranchID, ProductBatchID, WarehouseID)
+);
+
+-- A voucher's tax bands (InventoryTransactionMaster.SaveTaxableDetails: InvTransMaster_InsertTaxableDetails).
+CREATE TABLE tblInvTransactionTaxableDetails (
+  InvTransTaxableID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  InvTransactionMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  Flag varchar(20) NOT NULL,
+  TaxPercentage decimal(9,4) NOT NULL DEFAULT 0,
+  TaxableAmount decimal(18,4) NOT NULL DEFAULT 0,
+  TaxAmount decimal(18,4) NOT NULL DEFAULT 0,
+  KEY (InvTransactionMasterID)
+);
+
+-- The serial numbers of a line (InventoryTransactionsDetails.SaveInvTransSerials: SaveProductSerials).
+CREATE TABLE tblInvTransactionSerial (
+  InvTransSerialID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  InvTransactionMasterID bigint NOT NULL,
+  InvTransactionDetailID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  SerialNo varchar(200) NOT NULL,
+  VoucherType varchar(50) NULL,
+  KEY (InvTransactionMasterID),
+  KEY (ProductBatchID, SerialNo)
+);
+
+-- A voucher's e-invoice record (InventoryTransactionMaster.SaveMasterEInvoiceFields: InvTransMaster_InsertEInvDetails).
+CREATE TABLE tblInvTransactionMasterEInvoice (
+  InvTransactionMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  GUID varchar(50) NOT NULL,
+  InvoiceAuthenticated varchar(50) NULL,
+  QRCode text NULL,
+  IRN varchar(200) NULL,
+  PRIMARY KEY (InvTransactionMasterID, BranchID)
+);
+
+-- Gift coupons and cards a voucher was paid with (SaveGiftCouponsTransactions: InvTransCoupon_Save).
+CREATE TABLE tblInvTransactionCouponDetails (
+  InvTransCouponID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  InvTransactionMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  CardType varchar(50) NULL,
+  CouponID varchar(100) NULL,
+  Amount decimal(18,4) NOT NULL DEFAULT 0,
+  KEY (InvTransactionMasterID)
+);
+
+-- Stock on hand by branch, batch and warehouse: the sum of the voucher lines' movements (InwardsQty - OutwardsQty),
+-- kept by the line save and the voucher delete; ERP_FIXSTOCKS (Products.RefreshStocks) rebuilds it from the lines.
+-- A batch's opening stock (tblProductBatches.OpeningStock) comes on top, in warehouse 1.
+CREATE TABLE tblStock (
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  WarehouseID bigint NOT NULL,
+  ProductID bigint NOT NULL DEFAULT 0,
+  Quantity decimal(18,4) NOT NULL DEFAULT 0,
+  QtyInNos decimal(18,4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (BranchID, ProductBatchID, WarehouseID)
+);
+
+-- The extra ledger amounts of an inventory voucher (adjustments: freight, charges ... InvAccTransactions.Save:
+-- InvTransAccountsSP). Saved before the voucher (InvTransactionMasterID 0) they are tied to it afterwards
+-- (InvAccountsTransactionsUpdateInvTransactionID). The voucher's postings to the party, sales/purchase and tax
+-- ledgers go to tblAccTransactionMaster/Details (AccTransactionMaster.Save with InvTransactionID), which the
+-- ledger balances read.
+CREATE TABLE tblInvTransAccounts (
+  InvTransAccountsID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  InvTransactionMasterID bigint NOT NULL DEFAULT 0,
+  LedgerID bigint NOT NULL,
+  Debit decimal(18,4) NOT NULL DEFAULT 0,
+  Credit decimal(18,4) NOT NULL DEFAULT 0,
+  Remarks varchar(500) NULL,
+  UserID bigint NOT NULL DEFAULT 0,
+  KEY (InvTransactionMasterID)
+);
+
+-- Closed periods: nothing dated on or before ClosedDate may be saved in the category ('Inventory',
+-- 'InventoryClosedDate', 'Accounts' ...; '' any) (InvAccTransactions.GetClosedDate: InvAccTransactionsGetClosedDate).
+CREATE TABLE tblPeriodClosing (
+  PeriodClosingID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  Category varchar(50) NOT NULL DEFAULT '',
+  ClosedDate date NOT NULL,
+  UserID bigint NOT NULL DEFAULT 0,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 -- Kitchen notes offered for the products of a group ("less spicy" ...).
@@ -410,4 +690,97 @@ CREATE TABLE tblAccTransactionDetails (
   BankDate datetime NULL,
   CheckStatus varchar(20) NULL,
   IsDisplay boolean NOT NULL DEFAULT TRUE
+);
+
+-- What AccTransactionMaster.Save passes beyond the columns above: the inventory voucher a posting belongs to
+-- (InvTransactionID), and its other fields.
+ALTER TABLE tblAccTransactionMaster
+  ADD InvTransactionID bigint NOT NULL DEFAULT 0,
+  ADD EmployeeID bigint NOT NULL DEFAULT 0,
+  ADD CounterID bigint NOT NULL DEFAULT 0,
+  ADD ReferenceDate datetime NULL,
+  ADD DueDate datetime NULL,
+  ADD CurrencyID bigint NOT NULL DEFAULT 0,
+  ADD CurrencyRate decimal(18,6) NOT NULL DEFAULT 1,
+  ADD DrCr varchar(5) NULL,
+  ADD CounterShiftID bigint NOT NULL DEFAULT 0,
+  ADD RefBranchID bigint NOT NULL DEFAULT 0,
+  ADD KEY (InvTransactionID);
+
+-- Bill-wise settlement: Amount of the bill line AdjustedAccTransactionDetailID settled by the line
+-- AccTransactionDetailID (AccTransactionMaster.SaveBillwiseDetails: AccTransactionMaster_SaveBillwiseByAccTransDetailID).
+CREATE TABLE tblBillwiseDetails (
+  BillwiseDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  AccTransactionDetailID bigint NOT NULL,
+  AdjustedAccTransactionDetailID bigint NOT NULL,
+  Amount decimal(18,4) NOT NULL DEFAULT 0,
+  KEY (AccTransactionDetailID),
+  KEY (AdjustedAccTransactionDetailID)
+);
+
+-- ---------- Framework: grid layouts and the user-action log (every window) ----------
+-- A grid's design by branch and grid code (ZenbeVia.GridDesign.SaveMaster: sp_SaveGridDesignMaster), its column rows
+-- (SaveDetails: sp_SaveGridDesignDetail); ZenbeVia DataGridView.LoadGridViewDesignSettings restores them (_spGetGridViewLayout).
+CREATE TABLE tblGridDesignMaster (
+  GridDesignMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  GridCode varchar(200) NOT NULL,
+  Title varchar(200) NULL,
+  BackColour int NOT NULL DEFAULT 0,
+  BackColourHead int NOT NULL DEFAULT 0,
+  ForeColour int NOT NULL DEFAULT 0,
+  ForeColourHead int NOT NULL DEFAULT 0,
+  GridColour int NOT NULL DEFAULT 0,
+  GridColourHead int NOT NULL DEFAULT 0,
+  AlternativeColour int NOT NULL DEFAULT 0,
+  FontName varchar(100) NULL,
+  FontSize float NOT NULL DEFAULT 0,
+  FontBold boolean NOT NULL DEFAULT FALSE,
+  WordWrap boolean NOT NULL DEFAULT FALSE,
+  UserID bigint NOT NULL DEFAULT 0,
+  ModifiedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UNIQUE (BranchID, GridCode)
+);
+
+CREATE TABLE tblGridDesignDetails (
+  GridDesignDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  GridDesignMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  ColumnIndex int NOT NULL,
+  ColumnName varchar(200) NULL,
+  ColumnText varchar(200) NULL,
+  ColumnWidth float NOT NULL DEFAULT 0,
+  DisplayIndex int NOT NULL DEFAULT 0,
+  Alignment int NOT NULL DEFAULT 0,
+  FontBold boolean NOT NULL DEFAULT FALSE,
+  FontColour int NOT NULL DEFAULT 0,
+  FontSize float NOT NULL DEFAULT 0,
+  IsVisible boolean NOT NULL DEFAULT TRUE,
+  IsReadOnly boolean NOT NULL DEFAULT FALSE,
+  KEY (GridDesignMasterID)
+);
+
+-- The list windows' saved grid layouts (frmMasterViewAdvanced: sp_DesignGridView_Save / _Restore / _Clear).
+CREATE TABLE tblDesignGridView (
+  BranchID bigint NOT NULL,
+  GridId varchar(200) NOT NULL,
+  DesignName varchar(200) NOT NULL DEFAULT '',
+  [Binary] longtext NULL,
+  ModifiedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (BranchID, GridId, DesignName)
+);
+
+-- What users did in the windows (ZenbeVia.General.SaveUserActions: sp_IserUserActions).
+CREATE TABLE tblUserActions (
+  UserActionID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL DEFAULT 0,
+  UserID bigint NOT NULL DEFAULT 0,
+  CounterID bigint NOT NULL DEFAULT 0,
+  ActionPerformed varchar(200) NULL,
+  ActionName varchar(500) NULL,
+  ActionForm varchar(200) NULL,
+  SystemName varchar(200) NULL,
+  VoucherNo varchar(100) NULL,
+  ActionDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
