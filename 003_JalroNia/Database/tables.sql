@@ -401,7 +401,7 @@ CREATE TABLE tblInvTransactionMaster (
   CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
   ModifiedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
   KEY (BranchID, VoucherType, FinancialYearID, VoucherNumber)
-);
+) AUTO_INCREMENT = 2; -- the voucher windows save a voucher's lines only for an ID above 1 (frmSalesInvoices/frmPurchaseInvoice.Save)
 
 -- The lines of an inventory voucher (InventoryTransactionsDetails.SaveDetails: InsertInvTransactionDetails; AddRow's
 -- template GetTemplateDetails), with the GST/cess split (UpdateInvTransactionDetails2), the scheme discount and memo

@@ -1,0 +1,505 @@
+-- INVTX: the inventory vouchers' save, load and delete (IxdeNex.Transaction.InventoryTransactionMaster,
+-- InventoryTransactionsDetails, InvAccTransactions), the stock they move and the closed-period check.
+-- The voucher's postings to the ledgers go through CydaVo.Transactions (tblAccTransactionMaster/Details).
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- InventoryTransactionMaster.SaveMaster: a new voucher, or the voucher being edited (InvTransactionMasterID > 0), whose
+-- lines, their stock, tax bands, serials, coupons and ledger postings are then saved afresh by the window; its ID.
+CREATE PROCEDURE Save_InvTransactionMaster([@InvTransactionMasterID] bigint, [@BranchID] bigint, [@FinancialYearID] bigint,
+  [@CounterID] bigint, [@EmployeeID] bigint, [@UserID] bigint, [@InventoryLedgerID] bigint, [@LedgerID] bigint,
+  [@PartyName] varchar(200), [@ReferalAgentID] bigint, [@TableID] int, [@SeatNumber] varchar(50), [@TokenNumber] varchar(50),
+  [@KOTMasterID] bigint, [@NoofGuest] int, [@DeviceCode] varchar(100), [@Address1] varchar(500), [@Address2] varchar(500),
+  [@Address3] varchar(500), [@Address4] varchar(500), [@VoucherPrefix] varchar(20), [@VoucherNumber] bigint,
+  [@TransactionDate] datetime, [@Remarks] varchar(1000), [@FromWarehouseID] bigint, [@ToWarehouseID] bigint,
+  [@VoucherType] varchar(50), [@VoucherForm] varchar(50), [@OrderNumber] bigint, [@OrderDate] datetime,
+  [@QuotationNumber] bigint, [@QuotationDate] datetime, [@DueDate] datetime, [@DelivetyNoteNumber] varchar(100),
+  [@DeliveryDate] datetime, [@PurchaseInvoiceNumber] varchar(100), [@PurchaseInvoiceDate] datetime,
+  [@DesPatchDocNumber] varchar(100), [@DesPatchDate] datetime, [@VehicleID] bigint, [@DriverID] bigint, [@SalesManID] bigint,
+  [@DeliveryManID] bigint, [@TotalGross] double, [@TotalDiscount] double, [@BillDiscount] double, [@GrandTotal] double,
+  [@TotalProfit] double, [@RoundAmount] double, [@CashReceived] double, [@CashReturned] double, [@SRAmount] double,
+  [@SalesManIncentive] double, [@AdvanceAmount] double, [@ShortageAmount] double, [@AdjustmentAmount] double,
+  [@StockUpdate] boolean, [@AccountUpdate] boolean, [@GatePassNo] varchar(100), [@VatAmount] double, [@IsLocked] boolean,
+  [@COUNTER_SHIFT_ID] bigint, [@PriceCatergoryID] bigint, [@RefBranchID] bigint, [@RefInvTransactionMasterID] bigint,
+  [@IsPosted] boolean, [@PrivilageCardId] bigint, [@PrivilageAddAMount] double, [@PrivilageRedeem] double, [@CardOrderNo] int,
+  [@IsInvoiced] boolean, [@MannualInvoiceNumber] varchar(100), [@InOut] varchar(20), [@CashAmt] double, [@BankAmt] double,
+  [@CreditAmt] double, [@CurrencyID] bigint, [@ExchangeRate] double, [@CostCentreID] bigint, [@CashOrCredit] varchar(20),
+  [@CouponAmt] double, [@ProjectID] int, [@DraftTransactionMasterID] bigint, [@TaxOnDiscount] double,
+  [@CUSTOMER_TYPE] varchar(50))
+BEGIN
+  DECLARE vID bigint DEFAULT IFNULL([@InvTransactionMasterID], 0);
+  IF vID > 0 THEN
+    CALL InvTrans_ClearVoucher(vID, [@BranchID]);
+    UPDATE tblInvTransactionMaster SET FinancialYearID = [@FinancialYearID], CounterID = IFNULL([@CounterID], 0),
+      EmployeeID = IFNULL([@EmployeeID], 0), UserID = IFNULL([@UserID], 0), InventoryLedgerID = IFNULL([@InventoryLedgerID], 0),
+      LedgerID = IFNULL([@LedgerID], 0), PartyName = [@PartyName], ReferalAgentID = IFNULL([@ReferalAgentID], 0),
+      TableID = IFNULL([@TableID], 0), SeatNumber = [@SeatNumber], TokenNumber = [@TokenNumber], KOTMasterID = IFNULL([@KOTMasterID], 0),
+      NoofGuest = IFNULL([@NoofGuest], 0), DeviceCode = [@DeviceCode], Address1 = [@Address1], Address2 = [@Address2],
+      Address3 = [@Address3], Address4 = [@Address4], VoucherPrefix = [@VoucherPrefix], VoucherNumber = [@VoucherNumber],
+      TransactionDate = [@TransactionDate], Remarks = [@Remarks], FromWarehouseID = IFNULL([@FromWarehouseID], 0),
+      ToWarehouseID = IFNULL([@ToWarehouseID], 0), VoucherType = [@VoucherType], Form = [@VoucherForm],
+      OrderNumber = IFNULL([@OrderNumber], 0), OrderDate = [@OrderDate], QuotationNumber = IFNULL([@QuotationNumber], 0),
+      QuotationDate = [@QuotationDate], DueDate = [@DueDate], DeliveryNoteNumber = [@DelivetyNoteNumber],
+      DeliveryDate = [@DeliveryDate], PurchaseInvoiceNumber = [@PurchaseInvoiceNumber], PurchaseInvoiceDate = [@PurchaseInvoiceDate],
+      DespatchDocNumber = [@DesPatchDocNumber], DespatchDate = [@DesPatchDate], VehicleID = IFNULL([@VehicleID], 0),
+      DriverID = IFNULL([@DriverID], 0), SalesManID = IFNULL([@SalesManID], 0), DeliveryManID = IFNULL([@DeliveryManID], 0),
+      TotalGross = IFNULL([@TotalGross], 0), TotalDiscount = IFNULL([@TotalDiscount], 0), BillDiscount = IFNULL([@BillDiscount], 0),
+      GrandTotal = IFNULL([@GrandTotal], 0), TotalProfit = IFNULL([@TotalProfit], 0), RoundAmount = IFNULL([@RoundAmount], 0),
+      CashReceived = IFNULL([@CashReceived], 0), CashReturned = IFNULL([@CashReturned], 0), SRAmount = IFNULL([@SRAmount], 0),
+      SalesManIncentive = IFNULL([@SalesManIncentive], 0), AdvanceAmount = IFNULL([@AdvanceAmount], 0),
+      ShortageAmount = IFNULL([@ShortageAmount], 0), AdjustmentAmount = IFNULL([@AdjustmentAmount], 0),
+      StockUpdate = IFNULL([@StockUpdate], TRUE), AccountUpdate = IFNULL([@AccountUpdate], TRUE), GatePassNo = [@GatePassNo],
+      VatAmount = IFNULL([@VatAmount], 0), IsLocked = IFNULL([@IsLocked], FALSE), CounterShiftID = IFNULL([@COUNTER_SHIFT_ID], 0),
+      PriceCategoryID = IFNULL([@PriceCatergoryID], 0), RefBranchID = IFNULL([@RefBranchID], 0),
+      RefInvTransactionMasterID = IFNULL([@RefInvTransactionMasterID], 0), IsPosted = IFNULL([@IsPosted], TRUE),
+      PrivilageCardId = IFNULL([@PrivilageCardId], 0), PrivilageAddAmount = IFNULL([@PrivilageAddAMount], 0),
+      PrivilageRedeem = IFNULL([@PrivilageRedeem], 0), CardOrderNo = IFNULL([@CardOrderNo], 0), IsInvoiced = IFNULL([@IsInvoiced], TRUE),
+      MannualInvoiceNumber = [@MannualInvoiceNumber], [InOut] = [@InOut], CashAmt = IFNULL([@CashAmt], 0), BankAmt = IFNULL([@BankAmt], 0),
+      CreditAmt = IFNULL([@CreditAmt], 0), CurrencyID = IFNULL([@CurrencyID], 0), ExchangeRate = IFNULL([@ExchangeRate], 1),
+      CostCentreID = IFNULL([@CostCentreID], 0), CashOrCredit = [@CashOrCredit], CouponAmt = IFNULL([@CouponAmt], 0),
+      ProjectID = IFNULL([@ProjectID], 0), DraftTransactionMasterID = IFNULL([@DraftTransactionMasterID], 0),
+      TaxOnDiscount = IFNULL([@TaxOnDiscount], 0), CUSTOMER_TYPE = [@CUSTOMER_TYPE], ModifiedOn = NOW()
+    WHERE InvTransactionMasterID = vID AND BranchID = [@BranchID];
+  ELSE
+    INSERT INTO tblInvTransactionMaster (BranchID, FinancialYearID, CounterID, EmployeeID, UserID, InventoryLedgerID, LedgerID,
+      PartyName, ReferalAgentID, TableID, SeatNumber, TokenNumber, KOTMasterID, NoofGuest, DeviceCode, Address1, Address2, Address3,
+      Address4, VoucherPrefix, VoucherNumber, TransactionDate, Remarks, FromWarehouseID, ToWarehouseID, VoucherType, Form,
+      OrderNumber, OrderDate, QuotationNumber, QuotationDate, DueDate, DeliveryNoteNumber, DeliveryDate, PurchaseInvoiceNumber,
+      PurchaseInvoiceDate, DespatchDocNumber, DespatchDate, VehicleID, DriverID, SalesManID, DeliveryManID, TotalGross,
+      TotalDiscount, BillDiscount, GrandTotal, TotalProfit, RoundAmount, CashReceived, CashReturned, SRAmount, SalesManIncentive,
+      AdvanceAmount, ShortageAmount, AdjustmentAmount, StockUpdate, AccountUpdate, GatePassNo, VatAmount, IsLocked, CounterShiftID,
+      PriceCategoryID, RefBranchID, RefInvTransactionMasterID, IsPosted, PrivilageCardId, PrivilageAddAmount, PrivilageRedeem,
+      CardOrderNo, IsInvoiced, MannualInvoiceNumber, [InOut], CashAmt, BankAmt, CreditAmt, CurrencyID, ExchangeRate, CostCentreID,
+      CashOrCredit, CouponAmt, ProjectID, DraftTransactionMasterID, TaxOnDiscount, CUSTOMER_TYPE)
+    VALUES ([@BranchID], [@FinancialYearID], IFNULL([@CounterID], 0), IFNULL([@EmployeeID], 0), IFNULL([@UserID], 0),
+      IFNULL([@InventoryLedgerID], 0), IFNULL([@LedgerID], 0), [@PartyName], IFNULL([@ReferalAgentID], 0), IFNULL([@TableID], 0),
+      [@SeatNumber], [@TokenNumber], IFNULL([@KOTMasterID], 0), IFNULL([@NoofGuest], 0), [@DeviceCode], [@Address1], [@Address2],
+      [@Address3], [@Address4], [@VoucherPrefix], IFNULL([@VoucherNumber], 0), IFNULL([@TransactionDate], NOW()), [@Remarks],
+      IFNULL([@FromWarehouseID], 0), IFNULL([@ToWarehouseID], 0), [@VoucherType], [@VoucherForm], IFNULL([@OrderNumber], 0),
+      [@OrderDate], IFNULL([@QuotationNumber], 0), [@QuotationDate], [@DueDate], [@DelivetyNoteNumber], [@DeliveryDate],
+      [@PurchaseInvoiceNumber], [@PurchaseInvoiceDate], [@DesPatchDocNumber], [@DesPatchDate], IFNULL([@VehicleID], 0),
+      IFNULL([@DriverID], 0), IFNULL([@SalesManID], 0), IFNULL([@DeliveryManID], 0), IFNULL([@TotalGross], 0),
+      IFNULL([@TotalDiscount], 0), IFNULL([@BillDiscount], 0), IFNULL([@GrandTotal], 0), IFNULL([@TotalProfit], 0),
+      IFNULL([@RoundAmount], 0), IFNULL([@CashReceived], 0), IFNULL([@CashReturned], 0), IFNULL([@SRAmount], 0),
+      IFNULL([@SalesManIncentive], 0), IFNULL([@AdvanceAmount], 0), IFNULL([@ShortageAmount], 0), IFNULL([@AdjustmentAmount], 0),
+      IFNULL([@StockUpdate], TRUE), IFNULL([@AccountUpdate], TRUE), [@GatePassNo], IFNULL([@VatAmount], 0), IFNULL([@IsLocked], FALSE),
+      IFNULL([@COUNTER_SHIFT_ID], 0), IFNULL([@PriceCatergoryID], 0), IFNULL([@RefBranchID], 0), IFNULL([@RefInvTransactionMasterID], 0),
+      IFNULL([@IsPosted], TRUE), IFNULL([@PrivilageCardId], 0), IFNULL([@PrivilageAddAMount], 0), IFNULL([@PrivilageRedeem], 0),
+      IFNULL([@CardOrderNo], 0), IFNULL([@IsInvoiced], TRUE), [@MannualInvoiceNumber], [@InOut], IFNULL([@CashAmt], 0),
+      IFNULL([@BankAmt], 0), IFNULL([@CreditAmt], 0), IFNULL([@CurrencyID], 0), IFNULL([@ExchangeRate], 1), IFNULL([@CostCentreID], 0),
+      [@CashOrCredit], IFNULL([@CouponAmt], 0), IFNULL([@ProjectID], 0), IFNULL([@DraftTransactionMasterID], 0),
+      IFNULL([@TaxOnDiscount], 0), [@CUSTOMER_TYPE]);
+    SET vID = LAST_INSERT_ID();
+  END IF;
+  SELECT vID;
+END//
+
+-- What a voucher saved before brings with it, taken away before it is saved afresh or deleted: its lines' stock, its lines,
+-- serials, tax bands, e-invoice record and coupons, and the ledger postings of its number (or tied to it by InvTransactionID).
+CREATE PROCEDURE InvTrans_ClearVoucher(pID bigint, pBranchID bigint)
+BEGIN
+  UPDATE tblStock s JOIN (SELECT BranchID, ProductBatchID, WarehouseID, SUM(InwardsQty - OutwardsQty) AS Qty,
+      SUM(QtyInNoInwards - QtyInNoOutwards) AS Nos
+    FROM tblInvTransactionDetails WHERE InvTransactionMasterID = pID AND BranchID = pBranchID
+    GROUP BY BranchID, ProductBatchID, WarehouseID) d
+    ON d.BranchID = s.BranchID AND d.ProductBatchID = s.ProductBatchID AND d.WarehouseID = s.WarehouseID
+  SET s.Quantity = s.Quantity - d.Qty, s.QtyInNos = s.QtyInNos - d.Nos;
+  DELETE FROM tblInvTransactionDetails WHERE InvTransactionMasterID = pID AND BranchID = pBranchID;
+  DELETE FROM tblInvTransactionSerial WHERE InvTransactionMasterID = pID AND BranchID = pBranchID;
+  DELETE FROM tblInvTransactionTaxableDetails WHERE InvTransactionMasterID = pID AND BranchID = pBranchID;
+  DELETE FROM tblInvTransactionMasterEInvoice WHERE InvTransactionMasterID = pID AND BranchID = pBranchID;
+  DELETE FROM tblInvTransactionCouponDetails WHERE InvTransactionMasterID = pID AND BranchID = pBranchID;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpInvAccMasters (AccTransactionMasterID bigint PRIMARY KEY);
+  DELETE FROM tmpInvAccMasters;
+  INSERT IGNORE INTO tmpInvAccMasters
+    SELECT a.AccTransactionMasterID FROM tblAccTransactionMaster a JOIN tblInvTransactionMaster i ON i.InvTransactionMasterID = pID
+    WHERE a.BranchID = pBranchID AND (a.InvTransactionID = pID OR (a.FinancialYearID = i.FinancialYearID
+      AND a.VoucherType = i.VoucherType AND IFNULL(a.FormType, '') = IFNULL(i.Form, '')
+      AND IFNULL(a.VoucherPrefix, '') = IFNULL(i.VoucherPrefix, '') AND a.VoucherNumber = i.VoucherNumber));
+  DELETE b FROM tblBillwiseDetails b JOIN tblAccTransactionDetails d ON d.AccTransactionDetailID = b.AccTransactionDetailID
+    JOIN tmpInvAccMasters t ON t.AccTransactionMasterID = d.AccTransactionMasterID;
+  DELETE d FROM tblAccTransactionDetails d JOIN tmpInvAccMasters t ON t.AccTransactionMasterID = d.AccTransactionMasterID;
+  DELETE a FROM tblAccTransactionMaster a JOIN tmpInvAccMasters t ON t.AccTransactionMasterID = a.AccTransactionMasterID;
+END//
+
+-- SaveMaster2: card details, tips and notes of the voucher; its ID.
+CREATE PROCEDURE InvTransMaster_Insert([@InvTransactionMasterID] bigint, [@BranchID] bigint, [@CreditCardDetails] varchar(500),
+  [@Cash_TIP] double, [@Card_TIP] double, [@Notes1] varchar(1000), [@Notes2] varchar(1000))
+BEGIN
+  UPDATE tblInvTransactionMaster SET CreditCardDetails = [@CreditCardDetails], Cash_Tip = IFNULL([@Cash_TIP], 0),
+    Card_Tip = IFNULL([@Card_TIP], 0), Notes1 = [@Notes1], Notes2 = [@Notes2]
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT InvTransactionMasterID FROM tblInvTransactionMaster WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+END//
+
+-- SaveMaster3: the voucher's tax and cess totals; its ID.
+CREATE PROCEDURE InvTransMaster_InsertDetails([@InvTransactionMasterID] bigint, [@BranchID] bigint, [@Tot_SchemeDiscount] double,
+  [@Tot_SGST] double, [@Tot_CGST] double, [@Tot_IGST] double, [@Tot_Cess] double, [@Tot_AdditionalCess] double,
+  [@Tot_CalamityCess] double, [@Tot_TCS] double, [@Tot_TDS] double)
+BEGIN
+  UPDATE tblInvTransactionMaster SET Tot_SchemeDiscount = IFNULL([@Tot_SchemeDiscount], 0), Tot_SGST = IFNULL([@Tot_SGST], 0),
+    Tot_CGST = IFNULL([@Tot_CGST], 0), Tot_IGST = IFNULL([@Tot_IGST], 0), Tot_Cess = IFNULL([@Tot_Cess], 0),
+    Tot_AdditionalCess = IFNULL([@Tot_AdditionalCess], 0), Tot_CalamityCess = IFNULL([@Tot_CalamityCess], 0),
+    Tot_TCS = IFNULL([@Tot_TCS], 0), Tot_TDS = IFNULL([@Tot_TDS], 0)
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT InvTransactionMasterID FROM tblInvTransactionMaster WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+END//
+
+-- SaveMasterEInvoiceFields: the voucher's e-invoice record; the voucher's ID.
+CREATE PROCEDURE InvTransMaster_InsertEInvDetails([@InvTransactionMasterID] bigint, [@BranchID] bigint, [@GUID] varchar(50),
+  [@InvoiceAuthenticated] varchar(50), [@QRCode] text, [@IRN] varchar(200))
+BEGIN
+  INSERT INTO tblInvTransactionMasterEInvoice (InvTransactionMasterID, BranchID, GUID, InvoiceAuthenticated, QRCode, IRN)
+  VALUES ([@InvTransactionMasterID], [@BranchID], [@GUID], [@InvoiceAuthenticated], [@QRCode], [@IRN])
+  ON DUPLICATE KEY UPDATE GUID = [@GUID], InvoiceAuthenticated = [@InvoiceAuthenticated], QRCode = [@QRCode], IRN = [@IRN];
+  SELECT [@InvTransactionMasterID];
+END//
+
+-- SaveTaxableDetails: one tax band of the voucher; the voucher's ID (SaveMaster compares it).
+CREATE PROCEDURE InvTransMaster_InsertTaxableDetails([@InvTransactionMasterID] bigint, [@BranchID] bigint, [@Flag] varchar(20),
+  [@TaxPercentage] double, [@TaxableAmount] double, [@TaxAmount] double)
+BEGIN
+  INSERT INTO tblInvTransactionTaxableDetails (InvTransactionMasterID, BranchID, Flag, TaxPercentage, TaxableAmount, TaxAmount)
+  VALUES ([@InvTransactionMasterID], [@BranchID], [@Flag], [@TaxPercentage], [@TaxableAmount], [@TaxAmount]);
+  SELECT [@InvTransactionMasterID];
+END//
+
+-- InventoryTransactionsDetails: the columns of a line (and of a serial) for AddRow's batch, no rows.
+CREATE PROCEDURE GetTemplateDetails()
+BEGIN
+  SELECT RowNumber, InvTransactionMasterID, BranchID, ProductBatchID, ProductDescription, Quantity, Free, QtyInNumbers, UnitID,
+         TotalQty, BarcodeQty, UnitPrice, ValuationPrice, RateWithTax, GrossValue, DiscountPer1, DiscountAmt1, TotalDiscount,
+         VatPercentage, TotalVatAmount, NetValue, NetAmount, CostPerItem, TotalProfit, MarginPer, MarginAmt, StdSalesPrice, MRP,
+         InvStatus, SalesManID, InwardsQty, OutwardsQty, QtyInNoInwards, QtyInNoOutwards, AdjInwardsQty, AdjIwardsQtyNos, ModelNo,
+         Specification, Color, WarehouseID, CSTPercentage, InvSubStatus, AdditionalExpense, XRate
+  FROM tblInvTransactionDetails WHERE 1 = 0;
+  SELECT InvTransactionMasterID, InvTransactionDetailID, BranchID, ProductBatchID, SerialNo AS ProductDescription, VoucherType
+  FROM tblInvTransactionSerial WHERE 1 = 0;
+END//
+
+-- InventoryTransactionsDetails.SaveDetails: one line of a voucher, its stock movement (InwardsQty - OutwardsQty) added to the
+-- batch's stock in the warehouse; the line's ID.
+CREATE PROCEDURE InsertInvTransactionDetails([@InvTransDetailID] bigint, [@BranchID] bigint, [@InvTransactionMasterID] bigint,
+  [@ProductID] bigint, [@ProductBatchID] bigint, [@ProductDescription] varchar(1000), [@Quantity] double, [@Free] double,
+  [@QtyInNumbers] double, [@UnitID] bigint, [@TotalQty] double, [@BarcodeQty] double, [@UnitPrice] double, [@ValuationPrice] double,
+  [@RateWithTax] double, [@GrossValue] double, [@VatPercentage] double, [@TotalVatAmount] double, [@DiscountPer1] double,
+  [@DiscountAmt1] double, [@TotalDiscount] double, [@NetValue] double, [@NetAmount] double, [@CostPerItem] double,
+  [@TotalProfit] double, [@MarginPer] double, [@MarginAmt] double, [@StdSalesPrice] double, [@MRP] double,
+  [@InvStatus] varchar(50), [@SalesManID] bigint, [@ModelNo] varchar(100), [@Specification] varchar(500), [@Color] varchar(100),
+  [@InwardsQty] double, [@OutwardsQty] double, [@QtyInNoInwards] double, [@QtyInNoOutwards] double, [@VoucherType] varchar(50),
+  [@WareHouseID] bigint, [@FromWarehouseID] bigint, [@ToWarehouseID] bigint, [@CSTPercentage] double, [@CSTAmount] double,
+  [@SupplierLedgerID] bigint, [@TransDate] datetime, [@IsOpStockEntry] boolean, [@AdditionalExpense] double, [@XRate] double,
+  [@AdjInwardsQty] double, [@SetProductCostAvgAsPurchasePrice] boolean, [@SetAvgPurchaseCostWithStdPurRate] boolean,
+  [@SupplierProductReferenceCode] varchar(100), [@UpdateBranchWisePrice] boolean)
+BEGIN
+  DECLARE vWarehouse bigint DEFAULT IFNULL(NULLIF([@WareHouseID], 0), 1);
+  DECLARE vRow int;
+  SELECT COUNT(*) + 1 INTO vRow FROM tblInvTransactionDetails WHERE InvTransactionMasterID = [@InvTransactionMasterID];
+  INSERT INTO tblInvTransactionDetails (InvTransactionMasterID, BranchID, RowNumber, ProductID, ProductBatchID, ProductDescription,
+    Quantity, Free, QtyInNumbers, UnitID, TotalQty, BarcodeQty, UnitPrice, ValuationPrice, RateWithTax, GrossValue, VatPercentage,
+    TotalVatAmount, DiscountPer1, DiscountAmt1, TotalDiscount, NetValue, NetAmount, CostPerItem, TotalProfit, MarginPer, MarginAmt,
+    StdSalesPrice, MRP, InvStatus, SalesManID, ModelNo, Specification, Color, InwardsQty, OutwardsQty, QtyInNoInwards,
+    QtyInNoOutwards, VoucherType, WarehouseID, FromWarehouseID, ToWarehouseID, CSTPercentage, CSTAmount, SupplierLedgerID,
+    TransDate, AdditionalExpense, XRate, AdjInwardsQty, SupplierProductReferenceCode)
+  VALUES ([@InvTransactionMasterID], [@BranchID], vRow, IFNULL([@ProductID], 0), [@ProductBatchID], [@ProductDescription],
+    IFNULL([@Quantity], 0), IFNULL([@Free], 0), IFNULL([@QtyInNumbers], 0), IFNULL([@UnitID], 0), IFNULL([@TotalQty], 0),
+    IFNULL([@BarcodeQty], 0), IFNULL([@UnitPrice], 0), IFNULL([@ValuationPrice], 0), IFNULL([@RateWithTax], 0),
+    IFNULL([@GrossValue], 0), IFNULL([@VatPercentage], 0), IFNULL([@TotalVatAmount], 0), IFNULL([@DiscountPer1], 0),
+    IFNULL([@DiscountAmt1], 0), IFNULL([@TotalDiscount], 0), IFNULL([@NetValue], 0), IFNULL([@NetAmount], 0),
+    IFNULL([@CostPerItem], 0), IFNULL([@TotalProfit], 0), IFNULL([@MarginPer], 0), IFNULL([@MarginAmt], 0),
+    IFNULL([@StdSalesPrice], 0), IFNULL([@MRP], 0), [@InvStatus], IFNULL([@SalesManID], 0), [@ModelNo], [@Specification], [@Color],
+    IFNULL([@InwardsQty], 0), IFNULL([@OutwardsQty], 0), IFNULL([@QtyInNoInwards], 0), IFNULL([@QtyInNoOutwards], 0), [@VoucherType],
+    vWarehouse, IFNULL([@FromWarehouseID], 0), IFNULL([@ToWarehouseID], 0), IFNULL([@CSTPercentage], 0), IFNULL([@CSTAmount], 0),
+    IFNULL([@SupplierLedgerID], 0), [@TransDate], IFNULL([@AdditionalExpense], 0), IFNULL([@XRate], 0), IFNULL([@AdjInwardsQty], 0),
+    [@SupplierProductReferenceCode]);
+  SELECT LAST_INSERT_ID() INTO vRow;
+  INSERT INTO tblStock (BranchID, ProductBatchID, WarehouseID, ProductID, Quantity, QtyInNos)
+  VALUES ([@BranchID], [@ProductBatchID], vWarehouse, IFNULL([@ProductID], 0), IFNULL([@InwardsQty], 0) - IFNULL([@OutwardsQty], 0),
+    IFNULL([@QtyInNoInwards], 0) - IFNULL([@QtyInNoOutwards], 0))
+  ON DUPLICATE KEY UPDATE Quantity = Quantity + VALUES(Quantity), QtyInNos = QtyInNos + VALUES(QtyInNos);
+  SELECT vRow;
+END//
+
+-- SaveDetails2: the line's GST and cess split; the line's ID.
+CREATE PROCEDURE UpdateInvTransactionDetails2([@InvTransDetailID] bigint, [@BranchID] bigint, [@CessPerc] double, [@Cess] double,
+  [@SGSTPerc] double, [@SGST] double, [@CGSTPerc] double, [@CGST] double, [@IGSTPerc] double, [@IGST] double,
+  [@CalamityCessPerc] double, [@CalamityCess] double, [@AdditionalCessPerc] double, [@AdditionalCess] double)
+BEGIN
+  UPDATE tblInvTransactionDetails SET CessPerc = IFNULL([@CessPerc], 0), Cess = IFNULL([@Cess], 0), SGSTPerc = IFNULL([@SGSTPerc], 0),
+    SGST = IFNULL([@SGST], 0), CGSTPerc = IFNULL([@CGSTPerc], 0), CGST = IFNULL([@CGST], 0), IGSTPerc = IFNULL([@IGSTPerc], 0),
+    IGST = IFNULL([@IGST], 0), CalamityCessPerc = IFNULL([@CalamityCessPerc], 0), CalamityCess = IFNULL([@CalamityCess], 0),
+    AdditionalCessPerc = IFNULL([@AdditionalCessPerc], 0), AdditionalCess = IFNULL([@AdditionalCess], 0)
+  WHERE InvTransactionDetailID = [@InvTransDetailID] AND BranchID = [@BranchID];
+  SELECT InvTransactionDetailID FROM tblInvTransactionDetails WHERE InvTransactionDetailID = [@InvTransDetailID] AND BranchID = [@BranchID];
+END//
+
+-- SaveMoreDetails: the line's scheme discount and memo; the line's ID.
+CREATE PROCEDURE UpdateInvTransactionDetails3([@InvTransDetailID] bigint, [@BranchID] bigint, [@SchemeDiscountPerc] double,
+  [@SchemeDiscount] double, [@Memo] varchar(1000))
+BEGIN
+  UPDATE tblInvTransactionDetails SET SchemeDiscountPerc = IFNULL([@SchemeDiscountPerc], 0), SchemeDiscount = IFNULL([@SchemeDiscount], 0),
+    Memo = [@Memo]
+  WHERE InvTransactionDetailID = [@InvTransDetailID] AND BranchID = [@BranchID];
+  SELECT InvTransactionDetailID FROM tblInvTransactionDetails WHERE InvTransactionDetailID = [@InvTransDetailID] AND BranchID = [@BranchID];
+END//
+
+-- SaveInvTransSerials: one serial number of a line.
+CREATE PROCEDURE SaveProductSerials([@InvTransactionMasterID] bigint, [@InvTransactionDetailID] bigint, [@BranchID] bigint,
+  [@ProductBatchID] bigint, [@ProductDescription] varchar(200), [@VoucherType] varchar(50))
+BEGIN
+  INSERT INTO tblInvTransactionSerial (InvTransactionMasterID, InvTransactionDetailID, BranchID, ProductBatchID, SerialNo, VoucherType)
+  VALUES ([@InvTransactionMasterID], [@InvTransactionDetailID], [@BranchID], [@ProductBatchID], [@ProductDescription], [@VoucherType]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- The quantities later vouchers take from an order / delivery / receipt / invoice line (Update*AdjQty).
+CREATE PROCEDURE UpdateSalesOrderAdjQty([@BranchID] bigint, [@InvTransDetailID] bigint, [@Qty] double)
+BEGIN
+  UPDATE tblInvTransactionDetails SET AdjQty = AdjQty + IFNULL([@Qty], 0) WHERE InvTransactionDetailID = [@InvTransDetailID] AND BranchID = [@BranchID];
+  SELECT [@InvTransDetailID];
+END//
+
+CREATE PROCEDURE UpdateSalesOrderFreeAdjQty([@BranchID] bigint, [@InvTransDetailID] bigint, [@Qty] double)
+BEGIN
+  UPDATE tblInvTransactionDetails SET FreeAdjQty = FreeAdjQty + IFNULL([@Qty], 0) WHERE InvTransactionDetailID = [@InvTransDetailID] AND BranchID = [@BranchID];
+  SELECT [@InvTransDetailID];
+END//
+
+CREATE PROCEDURE UpdateGDAdjQty([@BranchID] bigint, [@InvTransDetailID] bigint, [@Qty] double)
+BEGIN
+  CALL UpdateSalesOrderAdjQty([@BranchID], [@InvTransDetailID], [@Qty]);
+END//
+
+CREATE PROCEDURE UpdatePOAdjQty([@BranchID] bigint, [@InvTransDetailID] bigint, [@Qty] double)
+BEGIN
+  CALL UpdateSalesOrderAdjQty([@BranchID], [@InvTransDetailID], [@Qty]);
+END//
+
+CREATE PROCEDURE UpdateGoodsReceiptAdjQty([@BranchID] bigint, [@InvTransDetailID] bigint, [@Qty] double)
+BEGIN
+  CALL UpdateSalesOrderAdjQty([@BranchID], [@InvTransDetailID], [@Qty]);
+END//
+
+CREATE PROCEDURE UpdateSIAdjQty([@BranchID] bigint, [@InvTransDetailID] bigint, [@Qty] double)
+BEGIN
+  CALL UpdateSalesOrderAdjQty([@BranchID], [@InvTransDetailID], [@Qty]);
+END//
+
+-- SaveGiftCouponsTransactions: a coupon or card the voucher was paid with; its ID.
+CREATE PROCEDURE InvTransCoupon_Save([@InvTransactionMasterID] bigint, [@BranchID] bigint, [@CardType] varchar(50),
+  [@CouponID] varchar(100), [@Amount] varchar(50))
+BEGIN
+  INSERT INTO tblInvTransactionCouponDetails (InvTransactionMasterID, BranchID, CardType, CouponID, Amount)
+  VALUES ([@InvTransactionMasterID], [@BranchID], [@CardType], [@CouponID], IFNULL(CAST(NULLIF([@Amount], '') AS decimal(18,4)), 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- LoadInvTransCouponTransaction
+CREATE PROCEDURE InvTransCoupon_SelectBy_InvTransMasterID([@InvTransactionMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT InvTransCouponID, InvTransactionMasterID, CardType, CouponID, Amount FROM tblInvTransactionCouponDetails
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID] ORDER BY InvTransCouponID;
+END//
+
+-- ---------- Loading a voucher ----------
+
+-- The master row a voucher window loads, with the party's and warehouse's names.
+CREATE PROCEDURE InvTrans_SelectMaster(pID bigint, pBranchID bigint)
+BEGIN
+  SELECT m.*, m.Form AS VoucherForm, m.DeliveryNoteNumber AS DelivetyNoteNumber, m.CounterShiftID AS COUNTER_SHIFT_ID,
+         m.PriceCategoryID AS PriceCatergoryID, IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(w.WarehouseName, '') AS WarehouseName
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+  WHERE m.InvTransactionMasterID = pID AND m.BranchID = pBranchID;
+END//
+
+-- LoadInvTransactionMasterByMasterID
+CREATE PROCEDURE InvTransMaster_LoadByMasterID([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  CALL InvTrans_SelectMaster([@InvTransactionMasterID], [@BranchID]);
+END//
+
+-- LoadInvTransactionMasterByVouchNo (ForKOT): the voucher of a type, form, prefix and number in the year (or of the manual
+-- invoice number when the window searches by it).
+CREATE PROCEDURE InvTransMaster_LoadByvouchernumber([@BranchID] bigint, [@FinancialYearID] bigint, [@VoucherNumber] bigint,
+  [@VoucherPrefix] varchar(20), [@VoucherType] varchar(50), [@VoucherForm] varchar(50), [@SearchWithMannualInvoiceNumber] boolean,
+  [@MannualInvoiceNumber] varchar(100))
+BEGIN
+  DECLARE vID bigint DEFAULT 0;
+  SELECT InvTransactionMasterID INTO vID FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND IsActive
+    AND (IFNULL([@VoucherForm], '') = '' OR Form = [@VoucherForm])
+    AND IF(IFNULL([@SearchWithMannualInvoiceNumber], FALSE), MannualInvoiceNumber = [@MannualInvoiceNumber],
+           FinancialYearID = [@FinancialYearID] AND VoucherNumber = [@VoucherNumber] AND IFNULL(VoucherPrefix, '') = IFNULL([@VoucherPrefix], ''))
+  ORDER BY InvTransactionMasterID DESC LIMIT 1;
+  CALL InvTrans_SelectMaster(vID, [@BranchID]);
+END//
+
+-- LoadInvTransactionMaster: the vouchers of a type (and form; of a number and prefix when given).
+CREATE PROCEDURE InvTransMaster_LoadByVoucherType([@BranchID] bigint, [@VoucherType] varchar(50), [@VoucherForm] varchar(50),
+  [@VoucherNumber] varchar(50), [@VoucherPrefix] varchar(20))
+BEGIN
+  SELECT m.*, m.Form AS VoucherForm, IFNULL(l.LedgerName, '') AS LedgerName
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = [@VoucherType] AND m.IsActive
+    AND (IFNULL([@VoucherForm], '') = '' OR m.Form = [@VoucherForm])
+    AND (IFNULL([@VoucherNumber], '') = '' OR m.VoucherNumber = [@VoucherNumber])
+    AND (IFNULL([@VoucherPrefix], '') = '' OR m.VoucherPrefix = [@VoucherPrefix])
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+-- The lines of a voucher in their order, with the product's code, name and unit.
+CREATE PROCEDURE InvTrans_SelectDetails(pID bigint, pBranchID bigint)
+BEGIN
+  SELECT d.*, d.InvTransactionDetailID AS InvTransDetailID, d.WarehouseID AS WareHouseID, IFNULL(p.ProductCode, '') AS ProductCode,
+         IFNULL(p.ProductName, '') AS ProductName, IFNULL(b.Barcode, '') AS Barcode, IFNULL(u.UnitName, '') AS UnitName,
+         IFNULL(w.WarehouseName, '') AS WarehouseName
+  FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+  WHERE d.InvTransactionMasterID = pID AND d.BranchID = pBranchID ORDER BY d.RowNumber, d.InvTransactionDetailID;
+END//
+
+-- LoadInvTransactionDetailsInvTransactionMasterID()
+CREATE PROCEDURE InvTransDetails_LoadBy_InvTransactionMasterID([@InvTransactionMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  CALL InvTrans_SelectDetails([@InvTransactionMasterID], [@BranchID]);
+END//
+
+-- LoadInvTransactionDetailsInvTransactionMasterID(long)
+CREATE PROCEDURE InvTrans_LoadInvTransactionDetailsMasterID([@InvTransactionMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  CALL InvTrans_SelectDetails([@InvTransactionMasterID], [@BranchID]);
+END//
+
+-- LoadInvTransactionDetailsInvTransactionMasterID(int BranchID): the lines with the batch's stock in the line's warehouse.
+CREATE PROCEDURE InvTransDetails_LoadBy_InvTransactionMasterID_ForStockChecking([@InvTransactionMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT d.InvTransactionDetailID, d.ProductID, d.ProductBatchID, d.WarehouseID, d.Quantity, d.Free, d.InwardsQty, d.OutwardsQty,
+         IFNULL(s.Quantity, 0) + IF(d.WarehouseID = 1, IFNULL(b.OpeningStock, 0), 0) AS Stock
+  FROM tblInvTransactionDetails d LEFT JOIN tblStock s ON s.BranchID = d.BranchID AND s.ProductBatchID = d.ProductBatchID
+      AND s.WarehouseID = d.WarehouseID
+    LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+  WHERE d.InvTransactionMasterID = [@InvTransactionMasterID] AND d.BranchID = [@BranchID] ORDER BY d.RowNumber;
+END//
+
+-- GetTaxableAmountIncludingTaxOnDiscount / GetTaxAmountIncludingTaxOnDiscount: the voucher's band of a tax rate.
+CREATE PROCEDURE InvTransMaster_SelectTaxableAmountIncludingTaxOnDiscount([@InvTransMasterID] bigint, [@BranchID] bigint,
+  [@TaxPercentage] double)
+BEGIN
+  SELECT IFNULL(SUM(TaxableAmount), 0) AS TaxableAmount FROM tblInvTransactionTaxableDetails
+  WHERE InvTransactionMasterID = [@InvTransMasterID] AND BranchID = [@BranchID] AND TaxPercentage = [@TaxPercentage];
+END//
+
+CREATE PROCEDURE InvTransMaster_SelectTaxAmountIncludingTaxOnDiscount([@InvTransMasterID] bigint, [@BranchID] bigint,
+  [@TaxPercentage] double)
+BEGIN
+  SELECT IFNULL(SUM(TaxAmount), 0) AS TaxAmount FROM tblInvTransactionTaxableDetails
+  WHERE InvTransactionMasterID = [@InvTransMasterID] AND BranchID = [@BranchID] AND TaxPercentage = [@TaxPercentage];
+END//
+
+-- SelectTransactionEditMode / UpdateTransactionEditMode: who has a voucher open for editing ('' none).
+CREATE PROCEDURE SP_Brilavo_Trans_SelectInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
+  [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT IFNULL(EditMode, '') AS EditMode FROM tblInvTransactionMaster
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+END//
+
+CREATE PROCEDURE SP_BRILAVO_Trans_UpdateInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
+  [@InvTransactionMasterID] bigint, [@EditRemarks] varchar(500))
+BEGIN
+  UPDATE tblInvTransactionMaster SET EditMode = [@TransType], EditRemarks = [@EditRemarks]
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+-- ---------- Deleting a voucher ----------
+
+-- InventoryTransactionMaster.Delete(): the voucher with its lines (their stock given back), tax bands, serials and postings.
+CREATE PROCEDURE InvTransactionMasterDelete([@InvTransactionMasterID] bigint, [@UserID] bigint, [@BranchID] bigint)
+BEGIN
+  CALL InvTrans_ClearVoucher([@InvTransactionMasterID], [@BranchID]);
+  DELETE FROM tblInvTransAccounts WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  DELETE FROM tblInvTransactionMaster WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+-- Delete(id, branch, status): the same in the branch given.
+CREATE PROCEDURE InvTransMaster_Delete([@InvTransactionMasterID] bigint, [@UserID] bigint, [@BranchID] bigint, [@Status] varchar(10))
+BEGIN
+  CALL InvTransactionMasterDelete([@InvTransactionMasterID], [@UserID], [@BranchID]);
+END//
+
+-- ---------- InvAccTransactions: the extra ledger amounts of a voucher (charges) ----------
+
+-- Save: a new row (or the row InvTransAccountsID); its ID.
+CREATE PROCEDURE InvTransAccountsSP([@InvTransAccountsID] bigint, [@BranchID] bigint, [@InvTransactionMasterID] bigint,
+  [@LedgerID] bigint, [@Debit] double, [@Credit] double, [@Remarks] varchar(500))
+BEGIN
+  IF IFNULL([@InvTransAccountsID], 0) > 0 AND EXISTS (SELECT 1 FROM tblInvTransAccounts WHERE InvTransAccountsID = [@InvTransAccountsID]) THEN
+    UPDATE tblInvTransAccounts SET InvTransactionMasterID = IFNULL([@InvTransactionMasterID], 0), LedgerID = [@LedgerID],
+      Debit = IFNULL([@Debit], 0), Credit = IFNULL([@Credit], 0), Remarks = [@Remarks]
+    WHERE InvTransAccountsID = [@InvTransAccountsID];
+    SELECT [@InvTransAccountsID];
+  ELSE
+    INSERT INTO tblInvTransAccounts (BranchID, InvTransactionMasterID, LedgerID, Debit, Credit, Remarks)
+    VALUES ([@BranchID], IFNULL([@InvTransactionMasterID], 0), [@LedgerID], IFNULL([@Debit], 0), IFNULL([@Credit], 0), [@Remarks]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- LoadInvAccTransaction (and InventoryTransactionMaster.LoadInvAccTransaction): a voucher's rows with the ledger's name.
+CREATE PROCEDURE InvTransAccountsSPBYInvtranmaster([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT a.InvTransAccountsID, a.InvTransactionMasterID, a.LedgerID, a.LedgerID AS LedgerIDOld, IFNULL(l.LedgerName, '') AS LedgerName,
+         a.Debit, a.Debit AS DrCr, a.Credit, a.Remarks
+  FROM tblInvTransAccounts a LEFT JOIN tblAccLedger l ON l.LedgerID = a.LedgerID
+  WHERE a.BranchID = [@BranchID] AND a.InvTransactionMasterID = [@InvTransactionMasterID] ORDER BY a.InvTransAccountsID;
+END//
+
+CREATE PROCEDURE InvAccTransaction_LoadForInvMaster([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  CALL InvTransAccountsSPBYInvtranmaster([@BranchID], [@InvTransactionMasterID]);
+END//
+
+-- Delete: a voucher's rows.
+CREATE PROCEDURE InvAccountsTransactionsDELETE([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  DELETE FROM tblInvTransAccounts WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@InvTransactionMasterID];
+  SELECT ROW_COUNT();
+END//
+
+-- UpdateInvTransactionID (SaveMaster, when the voucher has an adjustment): rows saved before the voucher (master 0) become its.
+CREATE PROCEDURE InvAccountsTransactionsUpdateInvTransactionID([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  UPDATE tblInvTransAccounts SET InvTransactionMasterID = [@InvTransactionMasterID]
+  WHERE BranchID = [@BranchID] AND InvTransactionMasterID = 0;
+  SELECT ROW_COUNT();
+END//
+
+-- InvAccTransactions.GetClosedDate: the last closed date of the branch in the category (any category for ''); no row while
+-- no period is closed, and the caller then takes every date as open.
+CREATE PROCEDURE InvAccTransactionsGetClosedDate([@BranchID] bigint, [@Category] varchar(50))
+BEGIN
+  SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing
+  WHERE BranchID = [@BranchID] AND (IFNULL([@Category], '') = '' OR Category = [@Category])
+  HAVING MAX(ClosedDate) IS NOT NULL;
+END//
+
+-- shared: ACCTX (issue 27's group; not on any branch when this was written). AccTransactionDetails.Save_SingleEntry: one
+-- ledger line as given (LedgerID debited with Debit or credited with Credit; RelatedLedgerID the other side); its ID.
+CREATE PROCEDURE spAccInsUpdAccTransactionDetails_SingleEntry([@AccTransactionMasterID] bigint, [@BranchID] bigint,
+  [@LedgerID] bigint, [@RelatedLedgerID] bigint, [@Debit] double, [@Credit] double, [@Incentives] double, [@Narration] varchar(500),
+  [@AdjAmount] double, [@BankDate] datetime, [@ChequeNumber] varchar(50), [@ParticularsLedgerID] bigint, [@isDr] boolean,
+  [@isDisplay] boolean, [@CheckStatus] varchar(20), [@CheckBouncedDate] datetime, [@BillwiseDetails] varchar(4000),
+  [@CostCentreID] int, [@BankName] varchar(200), [@NameOnCheque] varchar(200), [@ProjectID] int)
+BEGIN
+  INSERT INTO tblAccTransactionDetails (AccTransactionMasterID, BranchID, LedgerID, RelatedLedgerID, Debit, Credit, Narration,
+    ChequeNumber, BankDate, CheckStatus, IsDisplay)
+  VALUES ([@AccTransactionMasterID], [@BranchID], [@LedgerID], [@RelatedLedgerID], IFNULL([@Debit], 0), IFNULL([@Credit], 0),
+    [@Narration], [@ChequeNumber], [@BankDate], [@CheckStatus], IFNULL([@isDisplay], TRUE));
+  SELECT LAST_INSERT_ID();
+END//
+
+DELIMITER ;
