@@ -1,0 +1,116 @@
+-- The framework procedures every window calls (grid layouts, the user-action log) and the ZenleTo drop-downs (COMBO).
+-- The form access check CHECKUSER2FORMACCESS is in procedures.sql.
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- ---------- Grid layouts (frmGridDesign through ZenbeVia.GridDesign; ZenbeVia DataGridView restores them) ----------
+
+-- GridDesign.SaveMaster: the grid's design in the branch (a design saved again replaces the old one and its columns); its ID.
+CREATE PROCEDURE sp_SaveGridDesignMaster([@BranchID] bigint, [@GridCode] varchar(200), [@Title] varchar(200), [@BackColour] int,
+  [@BackColourHead] int, [@ForeColour] int, [@ForeColourHead] int, [@GridColour] int, [@GridColourHead] int,
+  [@AlternativeColour] int, [@FontName] varchar(100), [@FontSize] float, [@FontBold] boolean, [@WordWrap] boolean, [@UserID] bigint)
+BEGIN
+  DECLARE vID bigint;
+  INSERT INTO tblGridDesignMaster (BranchID, GridCode, Title, BackColour, BackColourHead, ForeColour, ForeColourHead, GridColour,
+    GridColourHead, AlternativeColour, FontName, FontSize, FontBold, WordWrap, UserID)
+  VALUES ([@BranchID], [@GridCode], [@Title], IFNULL([@BackColour], 0), IFNULL([@BackColourHead], 0), IFNULL([@ForeColour], 0),
+    IFNULL([@ForeColourHead], 0), IFNULL([@GridColour], 0), IFNULL([@GridColourHead], 0), IFNULL([@AlternativeColour], 0), [@FontName],
+    IFNULL([@FontSize], 0), IFNULL([@FontBold], FALSE), IFNULL([@WordWrap], FALSE), IFNULL([@UserID], 0))
+  ON DUPLICATE KEY UPDATE Title = [@Title], BackColour = IFNULL([@BackColour], 0), BackColourHead = IFNULL([@BackColourHead], 0),
+    ForeColour = IFNULL([@ForeColour], 0), ForeColourHead = IFNULL([@ForeColourHead], 0), GridColour = IFNULL([@GridColour], 0),
+    GridColourHead = IFNULL([@GridColourHead], 0), AlternativeColour = IFNULL([@AlternativeColour], 0), FontName = [@FontName],
+    FontSize = IFNULL([@FontSize], 0), FontBold = IFNULL([@FontBold], FALSE), WordWrap = IFNULL([@WordWrap], FALSE),
+    UserID = IFNULL([@UserID], 0), ModifiedOn = NOW();
+  SELECT GridDesignMasterID INTO vID FROM tblGridDesignMaster WHERE BranchID = [@BranchID] AND GridCode = [@GridCode];
+  DELETE FROM tblGridDesignDetails WHERE GridDesignMasterID = vID;
+  SELECT vID;
+END//
+
+-- GridDesign.SaveDetails: one column of the design; its ID.
+CREATE PROCEDURE sp_SaveGridDesignDetail([@GridDesignMasterID] bigint, [@ColumnIndex] int, [@ColumnName] varchar(200),
+  [@ColumnText] varchar(200), [@ColumnWidth] float, [@DisplayIndex] int, [@Alignment] int, [@FontBold] boolean, [@FontColour] int,
+  [@FontSize] float, [@IsVisible] boolean, [@IsReadOnly] boolean, [@BranchID] bigint)
+BEGIN
+  INSERT INTO tblGridDesignDetails (GridDesignMasterID, BranchID, ColumnIndex, ColumnName, ColumnText, ColumnWidth, DisplayIndex,
+    Alignment, FontBold, FontColour, FontSize, IsVisible, IsReadOnly)
+  VALUES ([@GridDesignMasterID], [@BranchID], [@ColumnIndex], [@ColumnName], [@ColumnText], IFNULL([@ColumnWidth], 0),
+    IFNULL([@DisplayIndex], 0), IFNULL([@Alignment], 0), IFNULL([@FontBold], FALSE), IFNULL([@FontColour], 0), IFNULL([@FontSize], 0),
+    IFNULL([@IsVisible], TRUE), IFNULL([@IsReadOnly], FALSE));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- GridDesign.ResetGridDesings: the grid's design removed.
+CREATE PROCEDURE sp_ResetGridviewDesignsBYGridcodeCode([@BranchID] bigint, [@GridcodeCode] varchar(200))
+BEGIN
+  DELETE d FROM tblGridDesignDetails d JOIN tblGridDesignMaster m ON m.GridDesignMasterID = d.GridDesignMasterID
+  WHERE m.BranchID = [@BranchID] AND m.GridCode = [@GridcodeCode];
+  DELETE FROM tblGridDesignMaster WHERE BranchID = [@BranchID] AND GridCode = [@GridcodeCode];
+  SELECT ROW_COUNT();
+END//
+
+-- DataGridView.LoadGridViewDesignSettings: the grid's colours (no row while it has no design), then one row a column: its
+-- display order, width, visibility, read-only, header text, colour and alignment (1 left, 2 centre, 3 right), each with
+-- the index of the column it applies to.
+CREATE PROCEDURE _spGetGridViewLayout([@BRANCHID] bigint, [@GRIDCODE] varchar(200))
+BEGIN
+  SELECT BackColour AS BackgroundColor, ForeColour AS ForeColor, GridColour AS GridColor, FontName, FontSize, FontBold, WordWrap
+  FROM tblGridDesignMaster WHERE BranchID = [@BRANCHID] AND GridCode = [@GRIDCODE];
+  SELECT d.ColumnIndex, d.DisplayIndex, d.ColumnIndex AS VisibleColumnIndex, CAST(d.ColumnWidth AS signed) AS Width,
+         d.ColumnIndex AS WidthColumnIndex, d.IsVisible AS Visible, d.ColumnIndex AS EditableColumnIndex, d.IsReadOnly AS ReadOnly,
+         d.ColumnIndex AS HeaderTextColumnIndex, d.ColumnText AS HeaderText, d.ColumnIndex AS ForeColorColumnIndex,
+         d.FontColour AS ForeColor, d.Alignment AS TextAlignColumnIndex, d.ColumnIndex AS TextAlignIndex,
+         d.ColumnIndex AS HeaderTextAlignIndex, d.ColumnName
+  FROM tblGridDesignDetails d JOIN tblGridDesignMaster m ON m.GridDesignMasterID = d.GridDesignMasterID
+  WHERE m.BranchID = [@BRANCHID] AND m.GridCode = [@GRIDCODE] ORDER BY d.DisplayIndex;
+END//
+
+-- frmMasterViewAdvanced (the list windows): a named layout of a grid saved, restored (column binary), cleared.
+CREATE PROCEDURE sp_DesignGridView_Save([@brCode] bigint, [@GridId] varchar(200), [@Binary] longtext, [@DesignName] varchar(200))
+BEGIN
+  INSERT INTO tblDesignGridView (BranchID, GridId, DesignName, [Binary]) VALUES ([@brCode], [@GridId], IFNULL([@DesignName], ''), [@Binary])
+  ON DUPLICATE KEY UPDATE [Binary] = [@Binary], ModifiedOn = NOW();
+END//
+
+CREATE PROCEDURE sp_DesignGridView_Restore([@brCode] bigint, [@GridId] varchar(200), [@DesignName] varchar(200))
+BEGIN
+  SELECT [Binary] AS [binary] FROM tblDesignGridView WHERE BranchID = [@brCode] AND GridId = [@GridId] AND DesignName = IFNULL([@DesignName], '');
+END//
+
+CREATE PROCEDURE sp_DesignGridView_Clear([@brCode] bigint, [@GridId] varchar(200), [@DesignName] varchar(200))
+BEGIN
+  DELETE FROM tblDesignGridView WHERE BranchID = [@brCode] AND GridId = [@GridId] AND DesignName = IFNULL([@DesignName], '');
+END//
+
+-- ---------- The user-action log (ZenbeVia.General.SaveUserActions / DeleteUserActions) ----------
+
+CREATE PROCEDURE sp_IserUserActions([@BRANCHID] bigint, [@USERID] bigint, [@COUNTERID] bigint, [@ACTIONPERFORMED] varchar(200),
+  [@ACTIONNAME] varchar(500), [@ACTIONFORM] varchar(200), [@SYSTEMNAME] varchar(200), [@VOUCHERNO] varchar(100))
+BEGIN
+  INSERT INTO tblUserActions (BranchID, UserID, CounterID, ActionPerformed, ActionName, ActionForm, SystemName, VoucherNo)
+  VALUES (IFNULL([@BRANCHID], 0), IFNULL([@USERID], 0), IFNULL([@COUNTERID], 0), [@ACTIONPERFORMED], [@ACTIONNAME], [@ACTIONFORM],
+    [@SYSTEMNAME], [@VOUCHERNO]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- The actions older than ACTIONDATE removed (setting KeepUserActionInDays).
+CREATE PROCEDURE sp_DeleteUserActions([@BRANCHID] bigint, [@ACTIONDATE] datetime)
+BEGIN
+  DELETE FROM tblUserActions WHERE BranchID = [@BRANCHID] AND ActionDate < [@ACTIONDATE];
+  SELECT ROW_COUNT();
+END//
+
+-- ---------- COMBO: the ZenleTo drop-downs ----------
+
+-- CompanyCombo
+CREATE PROCEDURE Sp_Get_AllCompanies()
+BEGIN
+  SELECT CompanyID AS ID, CompanyName AS COMPANYNAME FROM tblCompany ORDER BY CompanyName;
+END//
+
+-- BranchCombo (without the default entry): the branches of a company.
+CREATE PROCEDURE spListBranchWithoutDefault([@CompanyID] bigint)
+BEGIN
+  SELECT BranchID AS ID, BranchName AS Name FROM tblBranch WHERE CompanyID = [@CompanyID] ORDER BY BranchID;
+END//
+
+DELIMITER ;
