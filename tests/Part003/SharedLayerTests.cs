@@ -1,0 +1,214 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using CydaVo.Masters;
+using CydaVo.Transactions;
+using IxdeNex.Masters;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The shared business layer the voucher windows save and load through (IxdeNex.Transaction, IxdeNex.Masters.Products,
+    // the ledger postings of CydaVo.Transactions) and the grid layouts every window restores, logged in as the administrator.
+    // The invoices are saved in the order and with the values frmSalesInvoices / frmPurchaseInvoice.Save set.
+    public class SharedLayerTests
+    {
+        public SharedLayerTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+
+        static long Unit() => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MIN(UnitID) FROM tblUnit WHERE UnitName = 'Nos'").Tables[0].Rows[0][0]);
+
+        // A product with its batch as the product form saves it.
+        static Products Product(double salesRate)
+        {
+            string code = "S" + Fresh();
+            var p = new Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = salesRate * 0.8, StdSalesPrice = salesRate, MannualBarcode = "B" + code,
+                BasicUnitID = Unit(), IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            return p;
+        }
+
+        static long Ledger(string kind) => new AccountLedgers
+        {
+            LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = 26,
+            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
+
+        static double Stock(Products p) => ZenbeVia.General.Val(new Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1"));
+
+        // The voucher's header, lines and (for a sale) its postings, as the invoice windows save them; the voucher's ID.
+        static long SaveInvoice(string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
+        {
+            double total = lines.Sum(l => l.qty * l.p.StdSalesPrice);
+            long number = ZenbeVia.General.getNextVoucherNumber(form, type, prefix);
+            DateTime today = DateTime.Today;
+            var master = new InventoryTransactionMaster
+            {
+                InvTransactionMasterID = 0, TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = party,
+                InventoryLedgerID = account, VoucherNumber = number.ToString(), VoucherPrefix = prefix, VoucherForm = form, VoucherType = type,
+                FromWarehouseID = 1, OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today,
+                DueDate = today, DespatchDate = today, TotalGross = total, GrandTotal = total, CreditAmt = total, CashOrCredit = "CREDIT",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            };
+            long id = master.SaveMaster();
+            Assert.True(id > 1);
+
+            var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
+            foreach (var (p, qty) in lines)
+            {
+                line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = Unit();
+                line.UnitPrice = p.StdSalesPrice; line.RateWithTax = p.StdSalesPrice; line.GrossValue = line.NetValue = line.NetAmount = qty * p.StdSalesPrice;
+                line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
+                Assert.True(line.SaveDetails() > 0);
+            }
+
+            if (type == ZenbeVia.General.SALES_INVOICE)
+            {
+                // SaveAccMaster, then SavePartyAccountDetails_Single_Entry: the sales account credited, the customer debited.
+                long acc = new AccTransactionMaster
+                {
+                    AccTransactionMasterID = 0, InvTransactionID = id, BankDate = today, CheckBouncedDate = today, CommonNarration = "",
+                    CurrencyID = 1, CurrencyRate = 1, DueDate = today, FormType = form, IsPosted = true, OnlineTrans = "", Particulars = "Party",
+                    ReferenceDate = today, ReferenceNumber = "", Remarks = "", DrCr = "CR", TotalCredit = total, TotalDebit = 0,
+                    TransactionDate = today, VoucherNumber = number, VoucherPrefix = prefix, VoucherType = type
+                }.Save();
+                Assert.True(acc > 0);
+                var td = new AccTransactionDetails
+                {
+                    AccTransactionMasterID = acc, AdjAmount = 0, BankDate = Convert.ToDateTime(ZenbeVia.General.SQLDate.NULLDate),
+                    CheckStatus = "Cha", ChequeNumber = "", CurrencyID = 1, ExchangeRate = 1, isDisplay = true, isDr = true, Narration = ""
+                };
+                Assert.True(td.Save_SingleEntry(account, party, 0, total) > 0);
+                Assert.True(td.Save_SingleEntry(party, account, total, 0) > 0);
+            }
+            return id;
+        }
+
+        [Fact]
+        public void ASalesInvoiceOfTwoItemsIsSavedLoadedBackTakesTheStockAndChargesTheCustomer()
+        {
+            Products tea = Product(12.5), juice = Product(4);
+            long customer = Ledger("Customer"), sales = Ledger("Sales");
+            var ledgers = new AccountLedgers();
+            double teaBefore = Stock(tea), juiceBefore = Stock(juice), balanceBefore = ledgers.GetLedgerBalance(customer);
+            string prefix = "SI" + Fresh();
+
+            long id = SaveInvoice(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", prefix, customer, sales, (tea, 2), (juice, 3));
+
+            var byNumber = new InventoryTransactionMaster
+            {
+                VoucherType = ZenbeVia.General.SALES_INVOICE, VoucherForm = "SALES INVOICE", VoucherPrefix = prefix, VoucherNumber = "1",
+                MannualInvoiceNumber = ""
+            };
+            DataRow head = byNumber.LoadInvTransactionMasterByVouchNo().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(id, Convert.ToInt64(head["InvTransactionMasterID"]));
+            head = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(id).Tables[0].Rows[0];
+            Assert.Equal(customer, Convert.ToInt64(head["LedgerID"]));
+            Assert.Equal(sales, Convert.ToInt64(head["InventoryLedgerID"]));
+            Assert.Equal(37m, Convert.ToDecimal(head["GrandTotal"]));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(head[InventoryTransactionMaster._VOUCHERDATE]));
+            var lines = new InventoryTransactionMaster { InvTransactionMasterID = id }.LoadInvTransactionDetailsInvTransactionMasterID()
+                .Tables[0].Rows.Cast<DataRow>().Select(r => (Convert.ToInt64(r["ProductBatchID"]), Convert.ToDecimal(r["Quantity"]), Convert.ToDecimal(r["NetAmount"]))).ToArray();
+            Assert.Equal(new[] { (tea.ProductBatchID, 2m, 25m), (juice.ProductBatchID, 3m, 12m) }, lines);
+
+            Assert.Equal(teaBefore - 2, Stock(tea));
+            Assert.Equal(juiceBefore - 3, Stock(juice));
+            Assert.Equal(balanceBefore + 37, ledgers.GetLedgerBalance(customer));
+        }
+
+        [Fact]
+        public void DeletingASalesInvoiceGivesItsStockBackAndTakesItOffTheCustomersBalance()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer"), sales = Ledger("Sales");
+            long id = SaveInvoice(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), customer, sales, (tea, 4));
+            Assert.Equal(-4, Stock(tea));
+            Assert.Equal(40, new AccountLedgers().GetLedgerBalance(customer));
+
+            Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = id }.Delete());
+
+            Assert.Equal(0, Stock(tea));
+            Assert.Equal(0, new AccountLedgers().GetLedgerBalance(customer));
+            Assert.Empty(new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(id).Tables[0].Rows);
+        }
+
+        [Fact]
+        public void APurchaseInvoiceRaisesTheStock()
+        {
+            Products tea = Product(10);
+            double before = Stock(tea);
+            SaveInvoice(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", "PI" + Fresh(), Ledger("Supplier"), Ledger("Purchase"), (tea, 6));
+            Assert.Equal(before + 6, Stock(tea));
+            Assert.Equal(before + 6, ZenbeVia.General.Val(new Products().GetAllProductStockWarehouseWise(tea.ProductBatchID).Tables[0]
+                .Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["WarehouseID"]) == 1)["Stock"].ToString()));
+        }
+
+        [Fact]
+        public void AProductIsFoundByCodeAndByBarcodeWithItsUnitAndPrice()
+        {
+            Products tea = Product(12.5);
+            foreach (DataTable found in new[] {
+                new Products().GetProductsForSalesTransactionsByCode(tea.ProductCode, "", 1, "SALES"),
+                new Products().GetProductsForSalesTransactionsByCode(tea.MannualBarcode, "", 1, "SALES"),
+                new Products().GetProducts_UnitsForBarCode(tea.MannualBarcode, "1") })
+            {
+                DataRow row = found.Rows.Cast<DataRow>().Single();
+                Assert.Equal(tea.ProductBatchID, Convert.ToInt64(row["ProductBatchID"]));
+                Assert.Equal(tea.ProductCode, row["ProductCode"].ToString());
+                Assert.Equal(Unit(), Convert.ToInt64(row["UnitID"]));
+                Assert.Equal("Nos", row["UnitName"].ToString());
+                Assert.Equal(12.5m, Convert.ToDecimal(row["SalesRate"]));
+            }
+            Assert.Empty(new Products().GetProductsForSalesTransactionsByCode("X" + tea.MannualBarcode, "", 1, "SALES").Rows);
+        }
+
+        [Fact]
+        public void AGridLayoutIsSavedAndRestoredWhenTheWindowShowsTheGrid()
+        {
+            string code = "GRID" + Fresh();
+            var design = new ZenbeVia.GridDesign
+            {
+                GridCode = code, Title = "", FontName = "Tahoma", FontSize = 9, BackColour = Color.White.ToArgb(),
+                ForeColour = Color.Black.ToArgb(), GridColour = Color.Gray.ToArgb()
+            };
+            long master = design.SaveMaster();
+            Assert.True(master > 0);
+            Assert.True(design.SaveDetails(master, 0, "Code", "Item code", 120, 1, 1, false, Color.Blue.ToArgb(), 9, true, false) > 0);
+            Assert.True(design.SaveDetails(master, 1, "Name", "Item name", 200, 0, 3, false, Color.Black.ToArgb(), 9, true, true) > 0);
+            Assert.True(design.SaveDetails(master, 2, "Notes", "Notes", 80, 2, 0, false, Color.Black.ToArgb(), 9, false, false) > 0);
+
+            // (Mono's grid does not move a column by its DisplayIndex, so the order is not checked.)
+            string[] seen = null;
+            Ui.Run(() =>
+            {
+                using (var form = new ZenbeVia.Windows.Forms.Form())
+                {
+                    var grid = new ZenbeVia.Windows.Forms.DataGridView { GridViewCode = code };
+                    grid.Columns.Add("Code", "Code");
+                    grid.Columns.Add("Name", "Name");
+                    grid.Columns.Add("Notes", "Notes");
+                    form.Controls.Add(grid);
+                    form.Show();   // the grid turning visible restores its layout
+                    seen = grid.Columns.Cast<DataGridViewColumn>()
+                        .Select(c => $"{c.HeaderText}|{c.Width}|{c.Visible}|{c.ReadOnly}|{c.DefaultCellStyle.Alignment}").ToArray();
+                    form.Close();
+                }
+            });
+            Assert.Equal(new[] { "Item code|120|True|False|MiddleLeft", "Item name|200|True|True|MiddleRight", "Notes|80|False|False|NotSet" }, seen);
+        }
+    }
+}
