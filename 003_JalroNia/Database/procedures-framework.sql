@@ -81,6 +81,71 @@ BEGIN
   DELETE FROM tblDesignGridView WHERE BranchID = [@brCode] AND GridId = [@GridId] AND DesignName = IFNULL([@DesignName], '');
 END//
 
+-- The report windows' saved grid layouts, in the same table: ReportFormDevExp (RPTGRIDVIEW_*), ReportFormAdvanced
+-- (TBL_GRIDVIEW_DESIGN_*).
+CREATE PROCEDURE RPTGRIDVIEW_SAVE([@BranchID] bigint, [@GRID_VIEW_CODE] varchar(200), [@GRID_LAYOUT] longtext, [@Design_Name] varchar(200))
+BEGIN
+  CALL sp_DesignGridView_Save([@BranchID], [@GRID_VIEW_CODE], [@GRID_LAYOUT], [@Design_Name]);
+END//
+
+CREATE PROCEDURE RPTGRIDVIEW_GET([@BranchID] bigint, [@GRID_VIEW_CODE] varchar(200), [@Design_Name] varchar(200))
+BEGIN
+  SELECT [Binary] AS GRID_LAYOUT FROM tblDesignGridView
+  WHERE BranchID = [@BranchID] AND GridId = [@GRID_VIEW_CODE] AND DesignName = IFNULL([@Design_Name], '');
+END//
+
+CREATE PROCEDURE RPTGRIDVIEW_DELETE([@BranchID] bigint, [@GRID_VIEW_CODE] varchar(200), [@Design_Name] varchar(200))
+BEGIN
+  CALL sp_DesignGridView_Clear([@BranchID], [@GRID_VIEW_CODE], [@Design_Name]);
+END//
+
+CREATE PROCEDURE TBL_GRIDVIEW_DESIGN_IUD([@COMPANYBRANCH] bigint, [@GRIDVIEWCODE] varchar(200), [@LAYOUTTEXT] longtext, [@DESIGNNAME] varchar(200))
+BEGIN
+  CALL sp_DesignGridView_Save([@COMPANYBRANCH], [@GRIDVIEWCODE], [@LAYOUTTEXT], [@DESIGNNAME]);
+END//
+
+CREATE PROCEDURE TBL_GRIDVIEW_DESIGN_SEL([@COMPANYBRANCH] bigint, [@GRIDVIEWCODE] varchar(200), [@DESIGNNAME] varchar(200))
+BEGIN
+  SELECT [Binary] AS LAYOUTTEXT FROM tblDesignGridView
+  WHERE BranchID = [@COMPANYBRANCH] AND GridId = [@GRIDVIEWCODE] AND DesignName = IFNULL([@DESIGNNAME], '');
+END//
+
+CREATE PROCEDURE TBL_GRIDVIEW_DESIGN_RESET([@COMPANYBRANCH] bigint, [@GRIDVIEWCODE] varchar(200), [@DESIGNNAME] varchar(200))
+BEGIN
+  CALL sp_DesignGridView_Clear([@COMPANYBRANCH], [@GRIDVIEWCODE], [@DESIGNNAME]);
+END//
+
+-- ---------- A form's control layout by branch (ZenbeVia.Windows.Forms.FormDesign: BAS_USP_*_FORMDESIGN) ----------
+
+CREATE PROCEDURE BAS_USP_GET_FORMDESIGN([@TYPE] int, [@BRANCH_ID] bigint, [@FORM_CODE] varchar(100))
+BEGIN
+  SELECT ControlName AS CONTROL_NAME, Width AS WIDTH, Height AS HEIGHT, Top AS [TOP], [Left] AS [LEFT], TabIndex AS TAB_INDEX,
+         Visible AS VISIBLE, Enabled AS ENABLED, TabStop AS TAP_STOP, FontSize AS FONT_SIZE
+  FROM tblFormDesign WHERE BranchID = [@BRANCH_ID] AND FormCode = [@FORM_CODE] ORDER BY FormDesignID;
+END//
+
+CREATE PROCEDURE BAS_USP_RESET_FORMDESIGN([@TYPE] int, [@BRANCH_ID] bigint, [@FORM_CODE] varchar(100))
+BEGIN
+  DELETE FROM tblFormDesign WHERE BranchID = [@BRANCH_ID] AND FormCode = [@FORM_CODE];
+END//
+
+CREATE PROCEDURE BAS_USP_UPDATE_FORMDESIGN([@BUSPROFILE_ID] bigint, [@BRANCH_ID] bigint, [@FORM_CODE] varchar(100),
+  [@CONTROL_NAME] varchar(200), [@WIDTH] int, [@HEIGHT] int, [@TOP] int, [@LEFT] int, [@TAB_INDEX] int, [@VISIBLE] boolean,
+  [@ENABLED] boolean, [@TAP_STOP] boolean, [@FONT_SIZE] double)
+BEGIN
+  INSERT INTO tblFormDesign (BranchID, FormCode, ControlName, Width, Height, Top, [Left], TabIndex, Visible, Enabled, TabStop, FontSize)
+  VALUES ([@BRANCH_ID], [@FORM_CODE], [@CONTROL_NAME], [@WIDTH], [@HEIGHT], [@TOP], [@LEFT], [@TAB_INDEX], [@VISIBLE], [@ENABLED],
+    [@TAP_STOP], [@FONT_SIZE]);
+END//
+
+-- MultiLang.LoadMultiLangDictionaryWordsFromDB: the words of the dictionary (none are kept: the dictionary file serves), then
+-- the dictionary's change ID.
+CREATE PROCEDURE PPproc_MultiLang_Dictionary_GetWords_ForLanguage([@EN_GB] varchar(20))
+BEGIN
+  SELECT CAST('' AS char(200)) AS EN_GB, CAST('' AS char(200)) AS RU_RU FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS ChangeID;
+END//
+
 -- ---------- The user-action log (ZenbeVia.General.SaveUserActions / DeleteUserActions) ----------
 
 CREATE PROCEDURE sp_IserUserActions([@BRANCHID] bigint, [@USERID] bigint, [@COUNTERID] bigint, [@ACTIONPERFORMED] varchar(200),
@@ -111,6 +176,12 @@ END//
 CREATE PROCEDURE spListBranchWithoutDefault([@CompanyID] bigint)
 BEGIN
   SELECT BranchID AS ID, BranchName AS Name FROM tblBranch WHERE CompanyID = [@CompanyID] ORDER BY BranchID;
+END//
+
+-- AccGroupCombo (ZenleTo.TestMulticombo): the branch's account groups (AccGroups is the accounts module's table).
+CREATE PROCEDURE sp_Getlist([@BranchID] bigint)
+BEGIN
+  SELECT AccGroupID AS Id, AccountGroupName AS Text FROM AccGroups WHERE BranchID = [@BranchID] ORDER BY AccountGroupName;
 END//
 
 DELIMITER ;

@@ -414,6 +414,14 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
+-- General.GetNextActiveVoucherNumber: the number after the last voucher of the series that is not deleted.
+CREATE PROCEDURE sp_GetNextACTIVEVrNo([@VOUCHERTYPE] varchar(50), [@BRANCHID] bigint, [@VOUCHERPREFIX] varchar(20), [@FORM] varchar(50))
+BEGIN
+  SELECT IFNULL(MAX(VoucherNumber), 0) + 1 FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND IsActive AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
+    AND IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '');
+END//
+
 -- ---------- Deleting a voucher ----------
 
 -- InventoryTransactionMaster.Delete(): the voucher with its lines (their stock given back), tax bands, serials and postings.

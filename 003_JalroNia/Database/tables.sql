@@ -761,7 +761,7 @@ CREATE TABLE tblGridDesignDetails (
   KEY (GridDesignMasterID)
 );
 
--- The list windows' saved grid layouts (frmMasterViewAdvanced: sp_DesignGridView_Save / _Restore / _Clear).
+-- Saved grid layouts by name: the list windows (frmMasterViewAdvanced: sp_DesignGridView_*) and the report windows (RPTGRIDVIEW_*, TBL_GRIDVIEW_DESIGN_*).
 CREATE TABLE tblDesignGridView (
   BranchID bigint NOT NULL,
   GridId varchar(200) NOT NULL,
@@ -783,4 +783,22 @@ CREATE TABLE tblUserActions (
   SystemName varchar(200) NULL,
   VoucherNo varchar(100) NULL,
   ActionDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- A form's control layout by branch (ZenbeVia.Windows.Forms.FormDesign).
+CREATE TABLE tblFormDesign (
+  FormDesignID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  FormCode varchar(100) NOT NULL,
+  ControlName varchar(200) NOT NULL,
+  Width int NOT NULL DEFAULT 0,
+  Height int NOT NULL DEFAULT 0,
+  Top int NOT NULL DEFAULT 0,
+  [Left] int NOT NULL DEFAULT 0,
+  TabIndex int NOT NULL DEFAULT 0,
+  Visible boolean NOT NULL DEFAULT TRUE,
+  Enabled boolean NOT NULL DEFAULT TRUE,
+  TabStop boolean NOT NULL DEFAULT TRUE,
+  FontSize double NOT NULL DEFAULT 0,
+  KEY (BranchID, FormCode)
 );
