@@ -192,32 +192,53 @@ CREATE PROCEDURE InsertInvTransactionDetails([@InvTransDetailID] bigint, [@Branc
   [@AdjInwardsQty] double, [@SetProductCostAvgAsPurchasePrice] boolean, [@SetAvgPurchaseCostWithStdPurRate] boolean,
   [@SupplierProductReferenceCode] varchar(100), [@UpdateBranchWisePrice] boolean)
 BEGIN
-  DECLARE vWarehouse bigint DEFAULT IFNULL(NULLIF([@WareHouseID], 0), 1);
+  DECLARE vID bigint;
+  CALL InvTrans_InsertLine([@BranchID], [@InvTransactionMasterID], [@ProductBatchID], [@ProductDescription], [@Quantity], [@Free],
+    [@QtyInNumbers], [@UnitID], [@TotalQty], [@BarcodeQty], [@UnitPrice], [@ValuationPrice], [@RateWithTax], [@GrossValue],
+    [@VatPercentage], [@TotalVatAmount], [@DiscountPer1], [@DiscountAmt1], [@TotalDiscount], [@NetValue], [@NetAmount], [@CostPerItem],
+    [@TotalProfit], [@MarginPer], [@MarginAmt], [@StdSalesPrice], [@MRP], [@InvStatus], [@SalesManID], [@ModelNo], [@Specification],
+    [@Color], [@InwardsQty], [@OutwardsQty], [@QtyInNoInwards], [@QtyInNoOutwards], [@VoucherType], [@WareHouseID], [@FromWarehouseID],
+    [@ToWarehouseID], [@CSTPercentage], [@CSTAmount], [@SupplierLedgerID], [@TransDate], [@AdditionalExpense], [@XRate],
+    [@AdjInwardsQty], [@SupplierProductReferenceCode], vID);
+  SELECT vID;
+END//
+
+-- One line saved (its product taken from the batch), its movement added to the batch's stock in its warehouse (1 when none).
+CREATE PROCEDURE InvTrans_InsertLine(pBranchID bigint, pMasterID bigint, pBatchID bigint, pDescription varchar(1000), pQuantity double,
+  pFree double, pQtyInNumbers double, pUnitID bigint, pTotalQty double, pBarcodeQty double, pUnitPrice double, pValuationPrice double,
+  pRateWithTax double, pGrossValue double, pVatPercentage double, pTotalVatAmount double, pDiscountPer1 double, pDiscountAmt1 double,
+  pTotalDiscount double, pNetValue double, pNetAmount double, pCostPerItem double, pTotalProfit double, pMarginPer double,
+  pMarginAmt double, pStdSalesPrice double, pMRP double, pInvStatus varchar(50), pSalesManID bigint, pModelNo varchar(100),
+  pSpecification varchar(500), pColor varchar(100), pInwardsQty double, pOutwardsQty double, pQtyInNoInwards double,
+  pQtyInNoOutwards double, pVoucherType varchar(50), pWarehouseID bigint, pFromWarehouseID bigint, pToWarehouseID bigint,
+  pCSTPercentage double, pCSTAmount double, pSupplierLedgerID bigint, pTransDate datetime, pAdditionalExpense double, pXRate double,
+  pAdjInwardsQty double, pSupplierProductReferenceCode varchar(100), OUT pID bigint)
+BEGIN
+  DECLARE vWarehouse bigint DEFAULT IFNULL(NULLIF(pWarehouseID, 0), 1);
+  DECLARE vProduct bigint;
   DECLARE vRow int;
-  SELECT COUNT(*) + 1 INTO vRow FROM tblInvTransactionDetails WHERE InvTransactionMasterID = [@InvTransactionMasterID];
+  SELECT ProductID INTO vProduct FROM tblProductBatches WHERE ProductBatchID = pBatchID;
+  SELECT COUNT(*) + 1 INTO vRow FROM tblInvTransactionDetails WHERE InvTransactionMasterID = pMasterID;
   INSERT INTO tblInvTransactionDetails (InvTransactionMasterID, BranchID, RowNumber, ProductID, ProductBatchID, ProductDescription,
     Quantity, Free, QtyInNumbers, UnitID, TotalQty, BarcodeQty, UnitPrice, ValuationPrice, RateWithTax, GrossValue, VatPercentage,
     TotalVatAmount, DiscountPer1, DiscountAmt1, TotalDiscount, NetValue, NetAmount, CostPerItem, TotalProfit, MarginPer, MarginAmt,
     StdSalesPrice, MRP, InvStatus, SalesManID, ModelNo, Specification, Color, InwardsQty, OutwardsQty, QtyInNoInwards,
     QtyInNoOutwards, VoucherType, WarehouseID, FromWarehouseID, ToWarehouseID, CSTPercentage, CSTAmount, SupplierLedgerID,
     TransDate, AdditionalExpense, XRate, AdjInwardsQty, SupplierProductReferenceCode)
-  VALUES ([@InvTransactionMasterID], [@BranchID], vRow, IFNULL([@ProductID], 0), [@ProductBatchID], [@ProductDescription],
-    IFNULL([@Quantity], 0), IFNULL([@Free], 0), IFNULL([@QtyInNumbers], 0), IFNULL([@UnitID], 0), IFNULL([@TotalQty], 0),
-    IFNULL([@BarcodeQty], 0), IFNULL([@UnitPrice], 0), IFNULL([@ValuationPrice], 0), IFNULL([@RateWithTax], 0),
-    IFNULL([@GrossValue], 0), IFNULL([@VatPercentage], 0), IFNULL([@TotalVatAmount], 0), IFNULL([@DiscountPer1], 0),
-    IFNULL([@DiscountAmt1], 0), IFNULL([@TotalDiscount], 0), IFNULL([@NetValue], 0), IFNULL([@NetAmount], 0),
-    IFNULL([@CostPerItem], 0), IFNULL([@TotalProfit], 0), IFNULL([@MarginPer], 0), IFNULL([@MarginAmt], 0),
-    IFNULL([@StdSalesPrice], 0), IFNULL([@MRP], 0), [@InvStatus], IFNULL([@SalesManID], 0), [@ModelNo], [@Specification], [@Color],
-    IFNULL([@InwardsQty], 0), IFNULL([@OutwardsQty], 0), IFNULL([@QtyInNoInwards], 0), IFNULL([@QtyInNoOutwards], 0), [@VoucherType],
-    vWarehouse, IFNULL([@FromWarehouseID], 0), IFNULL([@ToWarehouseID], 0), IFNULL([@CSTPercentage], 0), IFNULL([@CSTAmount], 0),
-    IFNULL([@SupplierLedgerID], 0), [@TransDate], IFNULL([@AdditionalExpense], 0), IFNULL([@XRate], 0), IFNULL([@AdjInwardsQty], 0),
-    [@SupplierProductReferenceCode]);
-  SELECT LAST_INSERT_ID() INTO vRow;
+  VALUES (pMasterID, pBranchID, vRow, IFNULL(vProduct, 0), pBatchID, pDescription, IFNULL(pQuantity, 0), IFNULL(pFree, 0),
+    IFNULL(pQtyInNumbers, 0), IFNULL(pUnitID, 0), IFNULL(pTotalQty, 0), IFNULL(pBarcodeQty, 0), IFNULL(pUnitPrice, 0),
+    IFNULL(pValuationPrice, 0), IFNULL(pRateWithTax, 0), IFNULL(pGrossValue, 0), IFNULL(pVatPercentage, 0), IFNULL(pTotalVatAmount, 0),
+    IFNULL(pDiscountPer1, 0), IFNULL(pDiscountAmt1, 0), IFNULL(pTotalDiscount, 0), IFNULL(pNetValue, 0), IFNULL(pNetAmount, 0),
+    IFNULL(pCostPerItem, 0), IFNULL(pTotalProfit, 0), IFNULL(pMarginPer, 0), IFNULL(pMarginAmt, 0), IFNULL(pStdSalesPrice, 0),
+    IFNULL(pMRP, 0), pInvStatus, IFNULL(pSalesManID, 0), pModelNo, pSpecification, pColor, IFNULL(pInwardsQty, 0), IFNULL(pOutwardsQty, 0),
+    IFNULL(pQtyInNoInwards, 0), IFNULL(pQtyInNoOutwards, 0), pVoucherType, vWarehouse, IFNULL(pFromWarehouseID, 0),
+    IFNULL(pToWarehouseID, 0), IFNULL(pCSTPercentage, 0), IFNULL(pCSTAmount, 0), IFNULL(pSupplierLedgerID, 0), pTransDate,
+    IFNULL(pAdditionalExpense, 0), IFNULL(pXRate, 0), IFNULL(pAdjInwardsQty, 0), pSupplierProductReferenceCode);
+  SET pID = LAST_INSERT_ID();
   INSERT INTO tblStock (BranchID, ProductBatchID, WarehouseID, ProductID, Quantity, QtyInNos)
-  VALUES ([@BranchID], [@ProductBatchID], vWarehouse, IFNULL([@ProductID], 0), IFNULL([@InwardsQty], 0) - IFNULL([@OutwardsQty], 0),
-    IFNULL([@QtyInNoInwards], 0) - IFNULL([@QtyInNoOutwards], 0))
+  VALUES (pBranchID, pBatchID, vWarehouse, IFNULL(vProduct, 0), IFNULL(pInwardsQty, 0) - IFNULL(pOutwardsQty, 0),
+    IFNULL(pQtyInNoInwards, 0) - IFNULL(pQtyInNoOutwards, 0))
   ON DUPLICATE KEY UPDATE Quantity = Quantity + VALUES(Quantity), QtyInNos = QtyInNos + VALUES(QtyInNos);
-  SELECT vRow;
 END//
 
 -- SaveDetails2: the line's GST and cess split; the line's ID.
