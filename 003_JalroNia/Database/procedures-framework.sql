@@ -1,5 +1,5 @@
 -- The framework procedures every window calls (grid layouts, the user-action log) and the ZenleTo drop-downs (COMBO).
--- The form access check CHECKUSER2FORMACCESS is in procedures.sql.
+-- The form access check CHECKUSER2FORMACCESS is in procedures.sql; the language dictionary's procedure is issue 25's (System).
 SET sql_mode = 'MSSQL';
 DELIMITER //
 
@@ -138,14 +138,6 @@ BEGIN
     [@TAP_STOP], [@FONT_SIZE]);
 END//
 
--- MultiLang.LoadMultiLangDictionaryWordsFromDB: the words of the dictionary (none are kept: the dictionary file serves), then
--- the dictionary's change ID.
-CREATE PROCEDURE PPproc_MultiLang_Dictionary_GetWords_ForLanguage([@EN_GB] varchar(20))
-BEGIN
-  SELECT CAST('' AS char(200)) AS EN_GB, CAST('' AS char(200)) AS RU_RU FROM DUAL WHERE 1 = 0;
-  SELECT 0 AS ChangeID;
-END//
-
 -- ---------- The user-action log (ZenbeVia.General.SaveUserActions / DeleteUserActions) ----------
 
 CREATE PROCEDURE sp_IserUserActions([@BRANCHID] bigint, [@USERID] bigint, [@COUNTERID] bigint, [@ACTIONPERFORMED] varchar(200),
@@ -176,6 +168,13 @@ END//
 CREATE PROCEDURE spListBranchWithoutDefault([@CompanyID] bigint)
 BEGIN
   SELECT BranchID AS ID, BranchName AS Name FROM tblBranch WHERE CompanyID = [@CompanyID] ORDER BY BranchID;
+END//
+
+-- DummyProductCodeCombo (the purchase windows' code picker in the line): the branch's product codes.
+CREATE PROCEDURE Sp_Get_DummyProductCodes([@pvcBranchID] bigint)
+BEGIN
+  SELECT ProductID AS idcol, ProductCode AS DummyCodeCol FROM tblProducts
+  WHERE (BranchID = [@pvcBranchID] OR BranchID = 0) AND IsActive ORDER BY ProductCode;
 END//
 
 -- AccGroupCombo (ZenleTo.TestMulticombo): the branch's account groups (AccGroups is the accounts module's table).
