@@ -26,7 +26,11 @@ namespace Enterprise.Tests.Part003
 
         static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
-        static long Unit() => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MIN(UnitID) FROM tblUnit WHERE UnitName = 'Nos'").Tables[0].Rows[0][0]);
+        // A unit of its own (the units are the item masters' module's; none ship).
+        static readonly string unitName = "U" + Fresh();
+        static long unitId;
+        static long unit => unitId > 0 ? unitId : unitId = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery(
+            "INSERT INTO tblUnit (UnitName) VALUES ('" + unitName + "'); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
 
         // A product with its batch as the product form saves it.
         static Products Product(double salesRate)
@@ -36,7 +40,7 @@ namespace Enterprise.Tests.Part003
             {
                 ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
                 CanPurchase = true, StdPurchasePrice = salesRate * 0.8, StdSalesPrice = salesRate, MannualBarcode = "B" + code,
-                BasicUnitID = Unit(), IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+                BasicUnitID = unit, IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
             };
             Assert.True(p.SaveProducts() > 0);
             return p;
@@ -70,7 +74,7 @@ namespace Enterprise.Tests.Part003
             var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
             foreach (var (p, qty) in lines)
             {
-                line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = Unit();
+                line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = unit;
                 line.UnitPrice = p.StdSalesPrice; line.RateWithTax = p.StdSalesPrice; line.GrossValue = line.NetValue = line.NetAmount = qty * p.StdSalesPrice;
                 line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
                 Assert.True(line.SaveDetails() > 0);
@@ -169,8 +173,8 @@ namespace Enterprise.Tests.Part003
                 DataRow row = found.Rows.Cast<DataRow>().Single();
                 Assert.Equal(tea.ProductBatchID, Convert.ToInt64(row["ProductBatchID"]));
                 Assert.Equal(tea.ProductCode, row["ProductCode"].ToString());
-                Assert.Equal(Unit(), Convert.ToInt64(row["UnitID"]));
-                Assert.Equal("Nos", row["UnitName"].ToString());
+                Assert.Equal(unit, Convert.ToInt64(row["UnitID"]));
+                Assert.Equal(unitName, row["UnitName"].ToString());
                 Assert.Equal(12.5m, Convert.ToDecimal(row["SalesRate"]));
             }
             Assert.Empty(new Products().GetProductsForSalesTransactionsByCode("X" + tea.MannualBarcode, "", 1, "SALES").Rows);
