@@ -54,15 +54,19 @@ namespace Enterprise.Tests.Part003
 
         static double Stock(Products p) => ZenbeVia.General.Val(new Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1"));
 
-        // The voucher's header, lines and (for a sale) its postings, as the invoice windows save them; the voucher's ID.
+        // The voucher's header, lines and (for a sale) its postings, as the invoice windows save them (editId: the voucher
+        // loaded for editing, which keeps its number); the voucher's ID.
         static long SaveInvoice(string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
+            => SaveInvoice(0, type, form, prefix, party, account, lines);
+
+        static long SaveInvoice(long editId, string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.p.StdSalesPrice);
-            long number = ZenbeVia.General.getNextVoucherNumber(form, type, prefix);
+            long number = editId > 0 ? 1 : ZenbeVia.General.getNextVoucherNumber(form, type, prefix);
             DateTime today = DateTime.Today;
             var master = new InventoryTransactionMaster
             {
-                InvTransactionMasterID = 0, TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = party,
+                InvTransactionMasterID = editId, TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = party,
                 InventoryLedgerID = account, VoucherNumber = number.ToString(), VoucherPrefix = prefix, VoucherForm = form, VoucherType = type,
                 FromWarehouseID = 1, OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today,
                 DueDate = today, DespatchDate = today, TotalGross = total, GrandTotal = total, CreditAmt = total, CashOrCredit = "CREDIT",
@@ -70,6 +74,7 @@ namespace Enterprise.Tests.Part003
             };
             long id = master.SaveMaster();
             Assert.True(id > 1);
+            if (editId > 0) Assert.Equal(editId, id);
 
             var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
             foreach (var (p, qty) in lines)
@@ -148,6 +153,23 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(0, Stock(tea));
             Assert.Equal(0, new AccountLedgers().GetLedgerBalance(customer));
             Assert.Empty(new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(id).Tables[0].Rows);
+        }
+
+        [Fact]
+        public void AnEditedSalesInvoiceReplacesItsLinesStockAndPosting()
+        {
+            Products tea = Product(10), juice = Product(5);
+            long customer = Ledger("Customer"), sales = Ledger("Sales");
+            string prefix = "SI" + Fresh();
+            long id = SaveInvoice(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", prefix, customer, sales, (tea, 4));
+
+            SaveInvoice(id, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", prefix, customer, sales, (juice, 1));
+
+            Assert.Equal(0, Stock(tea));
+            Assert.Equal(-1, Stock(juice));
+            Assert.Equal(5, new AccountLedgers().GetLedgerBalance(customer));
+            Assert.Equal(new[] { juice.ProductBatchID }, new InventoryTransactionMaster { InvTransactionMasterID = id }
+                .LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ProductBatchID"])));
         }
 
         [Fact]
