@@ -443,6 +443,49 @@ BEGIN
     AND IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '');
 END//
 
+-- SelectVoucherDetailsByInvMasterID (the voucher windows, after a save): the voucher's number as the message shows it.
+CREATE PROCEDURE InvTransMaster_SelectVoucherDetailsByInvMasterID([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT IFNULL(VoucherPrefix, '') AS VoucherPrefix, '' AS DailyVoucherNumber, VoucherNumber, '' AS VoucherPostfix,
+         VoucherType AS VoucherName, IFNULL(Form, '') AS VoucherForm
+  FROM tblInvTransactionMaster WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+END//
+
+-- The states the windows set on a saved voucher: invoiced, locked, verified, its status, the approval notification.
+CREATE PROCEDURE InvTransMaster_UpdateInvTransactionMasterInvoiced([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@IsInvoiced] boolean)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsInvoiced = [@IsInvoiced] WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateInvTransactionMasterLocked([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@IsLocked] boolean)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsLocked = [@IsLocked] WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateInvTransactionMasterVerified([@BranchID] bigint, [@InvTransactionMaster_ID] bigint)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsVerified = TRUE WHERE InvTransactionMasterID = [@InvTransactionMaster_ID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateTransactionStatus([@InvTransactionMasterID] bigint, [@UserID] bigint, [@BranchID] bigint,
+  [@Status] varchar(50))
+BEGIN
+  UPDATE tblInvTransactionMaster SET TransactionStatus = [@Status], ModifiedOn = NOW()
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateAcceptRejectNotification([@InvTransactionMasterID] bigint, [@BranchID] bigint,
+  [@ShowNotification] boolean)
+BEGIN
+  UPDATE tblInvTransactionMaster SET ShowNotification = [@ShowNotification]
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
 -- ---------- Deleting a voucher ----------
 
 -- InventoryTransactionMaster.Delete(): the voucher with its lines (their stock given back), tax bands, serials and postings.
