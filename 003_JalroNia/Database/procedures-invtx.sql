@@ -550,13 +550,11 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
--- InvAccTransactions.GetClosedDate: the last closed date of the branch in the category (any category for ''); no row while
--- no period is closed, and the caller then takes every date as open.
+-- InvAccTransactions.GetClosedDate: the branch's last closed date, whatever the category the window names ("", "Inventory",
+-- "TS", "1/1/2020" ...); no row while no period is closed, and the caller then takes every date as open.
 CREATE PROCEDURE InvAccTransactionsGetClosedDate([@BranchID] bigint, [@Category] varchar(50))
 BEGIN
-  SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing
-  WHERE BranchID = [@BranchID] AND (IFNULL([@Category], '') = '' OR Category = [@Category])
-  HAVING MAX(ClosedDate) IS NOT NULL;
+  SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing WHERE BranchID = [@BranchID] HAVING MAX(ClosedDate) IS NOT NULL;
 END//
 
 -- shared: ACCTX (issue 27's group; not on any branch when this was written). AccTransactionDetails.Save_SingleEntry: one

@@ -562,12 +562,11 @@ CREATE TABLE tblInvTransAccounts (
   KEY (InvTransactionMasterID)
 );
 
--- Closed periods: nothing dated on or before ClosedDate may be saved in the category ('Inventory',
--- 'InventoryClosedDate', 'Accounts' ...; '' any) (InvAccTransactions.GetClosedDate: InvAccTransactionsGetClosedDate).
+-- Closed periods of a branch: nothing dated on or before its last ClosedDate may be saved (InvAccTransactions.GetClosedDate:
+-- InvAccTransactionsGetClosedDate; the windows pass a category, which the check does not narrow by: their values are arbitrary).
 CREATE TABLE tblPeriodClosing (
   PeriodClosingID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
   BranchID bigint NOT NULL,
-  Category varchar(50) NOT NULL DEFAULT '',
   ClosedDate date NOT NULL,
   UserID bigint NOT NULL DEFAULT 0,
   CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
