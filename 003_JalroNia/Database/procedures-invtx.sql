@@ -419,20 +419,22 @@ BEGIN
   WHERE InvTransactionMasterID = [@InvTransMasterID] AND BranchID = [@BranchID] AND TaxPercentage = [@TaxPercentage];
 END//
 
--- SelectTransactionEditMode / UpdateTransactionEditMode: who has a voucher open for editing ('' none).
-CREATE PROCEDURE SP_Brilavo_Trans_SelectInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
-  [@InvTransactionMasterID] bigint)
-BEGIN
-  SELECT IFNULL(EditMode, '') AS EditMode FROM tblInvTransactionMaster
-  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
-END//
-
+-- UpdateTransactionEditMode / SelectTransactionEditMode: a window opening a voucher for editing marks it with who and when
+-- (EditRemarks), and clears the mark ('') when the edit ends; the mark ('' none) tells other windows it is being edited.
 CREATE PROCEDURE SP_BRILAVO_Trans_UpdateInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
   [@InvTransactionMasterID] bigint, [@EditRemarks] varchar(500))
 BEGIN
-  UPDATE tblInvTransactionMaster SET EditMode = [@TransType], EditRemarks = [@EditRemarks]
+  UPDATE tblInvTransactionMaster SET EditMode = IF(IFNULL([@EditRemarks], '') = '', NULL, [@TransType]),
+    EditRemarks = NULLIF([@EditRemarks], '')
   WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
   SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE SP_Brilavo_Trans_SelectInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
+  [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT IFNULL(EditRemarks, '') AS EditRemarks FROM tblInvTransactionMaster
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
 END//
 
 -- General.GetNextActiveVoucherNumber: the number after the last voucher of the series that is not deleted.
