@@ -172,6 +172,22 @@ namespace Enterprise.Tests.Part003
                 .LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ProductBatchID"])));
         }
 
+        // The invoice windows' Edit marks the voucher (who, when); another window's Edit or Delete finds the mark and refuses,
+        // until the edit ends (UndoEditMode) and clears it.
+        [Fact]
+        public void AVoucherOpenedForEditingIsMarkedUntilTheEditEnds()
+        {
+            long id = SaveInvoice(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), Ledger("Customer"), Ledger("Sales"), (Product(3), 1));
+            var check = new InventoryTransactionMaster { TType = "VCT4", InvTransactionMasterID = id };
+            Assert.Equal("", check.SelectTransactionEditMode());
+
+            new InventoryTransactionMaster { TType = "VCT4", InvTransactionMasterID = id, EditRemarks = "PC1 admin 10:00" }.UpdateTransactionEditMode();
+            Assert.Equal("PC1 admin 10:00", check.SelectTransactionEditMode());
+
+            new InventoryTransactionMaster { TType = "EDIT", InvTransactionMasterID = id, EditRemarks = "" }.UpdateTransactionEditMode();
+            Assert.Equal("", check.SelectTransactionEditMode());
+        }
+
         [Fact]
         public void APurchaseInvoiceRaisesTheStock()
         {
