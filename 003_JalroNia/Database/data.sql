@@ -59,3 +59,37 @@ INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
 INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
+
+-- ---------- Accounts (issue 27): the standard account groups, under the fixed ids the program and its tests use ----------
+-- (26 Sundry Debtors: the customers; 22 Sundry Creditors: the suppliers; 27 Cash-in-Hand; 28 Bank Accounts.)
+INSERT INTO AccGroups (AccGroupID, BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType,
+  Editable, Deletable, IsProtected, DisplayOrder) VALUES
+  (1, 10001, 'Capital Account', 'CAP', 'CAPITAL', 0, 'L', NULL, FALSE, FALSE, TRUE, 10),
+  (2, 10001, 'Loans (Liability)', 'LOAN', 'LOANS', 0, 'L', NULL, FALSE, FALSE, TRUE, 20),
+  (3, 10001, 'Current Liabilities', 'CL', 'CURLIAB', 0, 'L', NULL, FALSE, FALSE, TRUE, 30),
+  (4, 10001, 'Fixed Assets', 'FA', 'FIXASSET', 0, 'A', NULL, FALSE, FALSE, TRUE, 40),
+  (5, 10001, 'Investments', 'INV', 'INVESTMENT', 0, 'A', NULL, FALSE, FALSE, TRUE, 50),
+  (6, 10001, 'Current Assets', 'CA', 'CURASSET', 0, 'A', NULL, FALSE, FALSE, TRUE, 60),
+  (7, 10001, 'Branch / Divisions', 'BR', 'BRANCH', 0, 'L', 'BRCHPYBLS', FALSE, FALSE, TRUE, 70),
+  (8, 10001, 'Misc. Expenses (Asset)', 'MISC', 'MISCEXP', 0, 'A', NULL, FALSE, FALSE, TRUE, 80),
+  (9, 10001, 'Suspense Account', 'SUS', 'SUSPENSE', 0, 'L', 'SUSPNC', FALSE, FALSE, TRUE, 90),
+  (10, 10001, 'Sales Accounts', 'SA', 'SALES', 0, 'I', 'SLSACC', FALSE, FALSE, TRUE, 100),
+  (11, 10001, 'Purchase Accounts', 'PA', 'PURCHASE', 0, 'E', 'PURACC', FALSE, FALSE, TRUE, 110),
+  (12, 10001, 'Direct Incomes', 'DI', 'DIRINCOME', 0, 'I', 'INCOME', FALSE, FALSE, TRUE, 120),
+  (13, 10001, 'Indirect Incomes', 'II', 'INDINCOME', 0, 'I', 'INCOME', FALSE, FALSE, TRUE, 130),
+  (14, 10001, 'Direct Expenses', 'DE', 'DIREXPENSE', 0, 'E', 'EXPSES', FALSE, FALSE, TRUE, 140),
+  (15, 10001, 'Indirect Expenses', 'IE', 'INDEXPENSE', 0, 'E', 'EXPSES', FALSE, FALSE, TRUE, 150),
+  (16, 10001, 'Reserves & Surplus', 'RS', 'RESERVES', 1, 'L', NULL, FALSE, FALSE, TRUE, 160),
+  (17, 10001, 'Bank OD Accounts', 'BOD', 'BANKOD', 2, 'L', 'BANKAC', FALSE, FALSE, TRUE, 170),
+  (18, 10001, 'Secured Loans', 'SL', 'SECLOAN', 2, 'L', NULL, FALSE, FALSE, TRUE, 180),
+  (19, 10001, 'Unsecured Loans', 'UL', 'UNSECLOAN', 2, 'L', NULL, FALSE, FALSE, TRUE, 190),
+  (20, 10001, 'Duties & Taxes', 'DT', 'DUTIES', 3, 'L', 'DUTIES', FALSE, FALSE, TRUE, 200),
+  (21, 10001, 'Provisions', 'PRV', 'PROVISIONS', 3, 'L', NULL, FALSE, FALSE, TRUE, 210),
+  (22, 10001, 'Sundry Creditors', 'SC', 'SUNDRYCREDITORS', 3, 'L', 'SUPLDGRS', FALSE, FALSE, TRUE, 220),
+  (23, 10001, 'Stock-in-Hand', 'STK', 'STOCK', 6, 'A', NULL, FALSE, FALSE, TRUE, 230),
+  (24, 10001, 'Deposits (Asset)', 'DEP', 'DEPOSITS', 6, 'A', NULL, FALSE, FALSE, TRUE, 240),
+  (25, 10001, 'Loans & Advances (Asset)', 'LA', 'ADVANCES', 6, 'A', NULL, FALSE, FALSE, TRUE, 250),
+  (26, 10001, 'Sundry Debtors', 'SD', 'SUNDRYDEBTORS', 6, 'A', 'CUSTLGRS', FALSE, FALSE, TRUE, 260),
+  (27, 10001, 'Cash-in-Hand', 'CIH', 'CASHINHAND', 6, 'A', 'CASHIH', FALSE, FALSE, TRUE, 270),
+  (28, 10001, 'Bank Accounts', 'BA', 'BANKACCOUNTS', 6, 'A', 'BANKAC', FALSE, FALSE, TRUE, 280);
+UPDATE tblAccLedger SET AccGroupID = 27 WHERE LedgerID = 1;

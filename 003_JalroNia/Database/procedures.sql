@@ -176,12 +176,18 @@ BEGIN
   WHERE u.UserID = [@USERID] AND IFNULL(r.UserRights, t.UserRights) IS NOT NULL;
 END//
 
--- CydaVo.Masters.AccountLedgers: the branch's ledgers of a type (all without one).
+-- CydaVo.Masters.AccountLedgers: the branch's ledgers of a type (all without one); the combined types of ZenleTo.AccLedgerCombo
+-- (CASHBANK..., ...CUSUPLDGRS..., INCMSANDDIRTINCMES, LIAEXPENSES) take each of their kinds.
 CREATE PROCEDURE IFS_LoadAccountLedgersToDropDown([@pBranchID] bigint, [@pAccType] varchar(50), [@pLedgerID] bigint)
 BEGIN
-  SELECT LedgerID, LedgerCode, LedgerName, AccType FROM tblAccLedger
-  WHERE BranchID = [@pBranchID] AND IsActive AND (IFNULL([@pAccType], '') = '' OR AccType = [@pAccType] OR LedgerID = [@pLedgerID])
-  ORDER BY LedgerName;
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.AccType FROM tblAccLedger l LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE l.BranchID = [@pBranchID] AND l.IsActive AND (IFNULL([@pAccType], '') = '' OR l.AccType = [@pAccType] OR l.LedgerID = [@pLedgerID]
+    OR ([@pAccType] LIKE 'CASHBANK%' AND l.AccType IN ('CASHIH', 'BANKAC'))
+    OR ([@pAccType] LIKE '%CUSUPLDGRS%' AND l.AccType IN ('CUSTLGRS', 'SUPLDGRS'))
+    OR ([@pAccType] LIKE '%CUSTLGRS%' AND l.AccType = 'CUSTLGRS') OR ([@pAccType] LIKE '%SUPLDGRS%' AND l.AccType = 'SUPLDGRS')
+    OR ([@pAccType] = 'INCMSANDDIRTINCMES' AND l.AccType IN ('INCOME', 'SLSACC'))
+    OR ([@pAccType] = 'LIAEXPENSES' AND g.Nature IN ('L', 'E')))
+  ORDER BY l.LedgerName;
 END//
 
 -- IxdeNex.Masters.Warehouse: the branch's warehouses of a type (all without one).
@@ -317,16 +323,17 @@ END//
 
 -- ---------- Account ledgers (CydaVo.Masters.AccountLedgers: the ledger form's save, the ledger list) ----------
 
--- AccountLedgers.Save: a new ledger of the branch; its LedgerID.
+-- AccountLedgers.Save: a new ledger of the branch, of its group's ledger type (AccGroups, procedures-accounts.sql); its LedgerID.
 CREATE PROCEDURE IFS_InsertAccountLedgers([@pBranchID] bigint, [@pLedgerName] varchar(200), [@pAccGroupID] bigint,
   [@pLedgerCode] varchar(50), [@pAliasName] varchar(200), [@pEditable] boolean, [@pIsBillwiseApplicable] boolean,
   [@pDeletable] boolean, [@pRemarks] varchar(500), [@pIsIncomeLedger] boolean, [@pIsActive] boolean, [@pUserID] bigint,
   [@pIsProtected] boolean, [@pIsCommon] boolean, [@AccTransactionID] bigint, [@IsCostCentreApplicable] boolean,
   [@pArabicName] varchar(200))
 BEGIN
-  INSERT INTO tblAccLedger (BranchID, LedgerName, AccGroupID, LedgerCode, AliasName, Editable, IsBillwiseApplicable, Deletable,
+  INSERT INTO tblAccLedger (BranchID, LedgerName, AccGroupID, AccType, LedgerCode, AliasName, Editable, IsBillwiseApplicable, Deletable,
     Remarks, IsIncomeLedger, IsActive, CreatedBy, IsProtected, IsCommon, AccTransactionID, IsCostCentreApplicable, ArabicName)
-  VALUES ([@pBranchID], [@pLedgerName], [@pAccGroupID], IFNULL([@pLedgerCode], ''), [@pAliasName], [@pEditable], [@pIsBillwiseApplicable],
+  VALUES ([@pBranchID], [@pLedgerName], [@pAccGroupID], (SELECT LedgerType FROM AccGroups WHERE AccGroupID = [@pAccGroupID]),
+    IFNULL([@pLedgerCode], ''), [@pAliasName], [@pEditable], [@pIsBillwiseApplicable],
     [@pDeletable], [@pRemarks], [@pIsIncomeLedger], [@pIsActive], [@pUserID], [@pIsProtected], [@pIsCommon], IFNULL([@AccTransactionID], 0),
     [@IsCostCentreApplicable], [@pArabicName]);
   SELECT LAST_INSERT_ID();
