@@ -93,3 +93,11 @@ INSERT INTO AccGroups (AccGroupID, BranchID, AccountGroupName, ShortName, AccGro
   (27, 10001, 'Cash-in-Hand', 'CIH', 'CASHINHAND', 6, 'A', 'CASHIH', FALSE, FALSE, TRUE, 270),
   (28, 10001, 'Bank Accounts', 'BA', 'BANKACCOUNTS', 6, 'A', 'BANKAC', FALSE, FALSE, TRUE, 280);
 UPDATE tblAccLedger SET AccGroupID = 27 WHERE LedgerID = 1;
+-- The suspense ledger the opening balances are entered against (setting SuspenseLedgerID).
+INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID, Editable, Deletable, IsProtected)
+VALUES (10001, 'SUS', 'Suspense Account', 'SUSPNC', 9, FALSE, FALSE, TRUE);
+INSERT IGNORE INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'SuspenseLedgerID', LedgerID FROM tblAccLedger WHERE LedgerCode = 'SUS' AND BranchID = 10001;
+-- The branch's own currency (the voucher window takes the first currency, at rate 1).
+INSERT INTO tblCurrency (BranchID, CurrencyName, Currency_ShortName, CurrencyCode, CurrencySymbol, SubUnit, SubUnitSymbol, ExchangeRate)
+VALUES (10001, 'Local Currency', 'LCY', 'LCY', '', 'Cents', '', 1);

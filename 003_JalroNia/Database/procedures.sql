@@ -247,13 +247,17 @@ BEGIN
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NOT NULL ORDER BY s.CloseTime DESC LIMIT 1;
 END//
 
--- ZenbeVia.General.getLastVoucherNumber and others: the last number of a voucher series.
+-- ZenbeVia.General.getLastVoucherNumber and others: the last number of a voucher series (inventory or accounting).
 CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
   [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
 BEGIN
-  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, IFNULL(MAX(VoucherNumber), 0) AS LASTVRNO FROM tblInvTransactionMaster
-  WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
-    AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID];
+  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, GREATEST(
+    (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblInvTransactionMaster
+     WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
+       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
+    (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblAccTransactionMaster
+     WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
+       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID])) AS LASTVRNO;
 END//
 
 -- ZenbeVia.General.IsSyncServerDatabase: the highest voucher id of the branch.
@@ -292,10 +296,16 @@ BEGIN
   SELECT PayTypeID AS ID, PayTypeName AS Name FROM tblPayType WHERE BranchID = [@BranchID] ORDER BY PayTypeID;
 END//
 
--- CydaVo.Masters.Currencies and ZenbeVia.AmountInWords: the branch's currencies, or one (CurrencyID 0: all).
+-- CydaVo.Masters.Currencies and ZenbeVia.AmountInWords: the branch's currencies, or one (CurrencyID 0: all); the captioned
+-- columns are the currency list's (frmMasterViewAdvanced).
 CREATE PROCEDURE ERP_CURRENCY_SELECT([@BranchID] bigint, [@CurrencyID] bigint)
 BEGIN
-  SELECT CurrencyID, CurrencyName, Currency_ShortName, ExchangeRate, BranchID AS branchid, UserID AS userid FROM tblCurrency
+  SELECT CurrencyID, CurrencyName, Currency_ShortName, ExchangeRate, BranchID AS branchid, UserID AS userid,
+         CurrencyID AS [Currency ID], CurrencyName AS [Currency Name], IFNULL(CurrencySymbol, '') AS [Currency Symbol],
+         IFNULL(CurrencyCode, Currency_ShortName) AS [Currency Code], IFNULL(SubUnit, '') AS [Sub Unit],
+         IFNULL(SubUnitSymbol, '') AS [Sub Unit Symbol], CountryID AS [Country ID],
+         IFNULL((SELECT CountryName FROM tblCountry n WHERE n.CountryID = c.CountryID), '') AS [Country Name]
+  FROM tblCurrency c
   WHERE BranchID = [@BranchID] AND (IFNULL([@CurrencyID], 0) = 0 OR CurrencyID = [@CurrencyID]) ORDER BY CurrencyID;
 END//
 

@@ -329,7 +329,7 @@ namespace JalroNia
         {
             if (UserRights.HasShowRight(ZenbeVia.General.ACC_PAYMENT) == true)
             {
-                new General.frmVoucherSelector(ZenbeVia.General.VOUCHER_PAYMENT, this, "Payment", "Cr");            
+                new General.frmVoucherSelector("CP", this, "Payment", "Cr");            
             }
         }
 

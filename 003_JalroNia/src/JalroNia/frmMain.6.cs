@@ -103,7 +103,7 @@ namespace JalroNia
             // show right the menu click does nothing and shows no message.
             if (ZenbeVia.UserRights.HasShowRight("fm_cmR_nt"))
             {
-                new JalroNia.General.frmVoucherSelector("cr_ct", this, "fm_cmR_nt", "RN");
+                new JalroNia.General.frmVoucherSelector("CB", this, "fm_cmR_nt", "RN");
             }
         }
 
@@ -129,12 +129,12 @@ namespace JalroNia
         private void bankPaymentContraToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (ZenbeVia.UserRights.HasShowRight("fm_bt_pmnt_c"))
-                new JalroNia.General.frmVoucherSelector("bnk_pmnt", this, "fm_bt_pmnt_c", "BPC");
+                new JalroNia.General.frmVoucherSelector("BP", this, "fm_bt_pmnt_c", "BPC");
         }
         private void bankRecieptContraToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (ZenbeVia.UserRights.HasShowRight("fm_bnk_rcpt_c"))
-                new JalroNia.General.frmVoucherSelector("bnk_rct", this, "fm_bnk_rcpt_c", "BRC");
+                new JalroNia.General.frmVoucherSelector("BR", this, "fm_bnk_rcpt_c", "BRC");
         }
 
         private void debitNoteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -426,7 +426,7 @@ namespace JalroNia
         {
             if (ZenbeVia.UserRights.HasShowRight("fm_jrnl_ntry"))
             {
-                new JalroNia.General.frmVoucherSelector("jr_n_l_t", this, "fm_jrnl_ntry", "");
+                new JalroNia.General.frmVoucherSelector("JV", this, "fm_jrnl_ntry", "");
             }
         }
 
@@ -434,7 +434,7 @@ namespace JalroNia
         {
             if (ZenbeVia.UserRights.HasShowRight("fm_pnl_p"))
             {
-                new JalroNia.General.frmVoucherSelector("pnl_p_t", this, "fm_pnl_p", "");
+                new JalroNia.General.frmVoucherSelector("PV", this, "fm_pnl_p", "");
             }
         }
 

@@ -815,7 +815,7 @@ namespace JalroNia.Accounts.Masters
                             Curren.CurrencyCode = drwView["Currency Code"].ToString();
                             Curren.SubUnit = drwView["Sub Unit"].ToString();
                             Curren.SubUnitSymbol = drwView["Sub Unit Symbol"].ToString();
-                            Curren.CountryID = Convert.ToInt32(drwView["Country Name"].ToString());
+                            Curren.CountryID = Convert.ToInt32(drwView["Country ID"].ToString());
                             frmCurrencies frmCurr = new frmCurrencies(Curren);
                             frmCurr.ShowDialog();
                             RefreshForm();

@@ -66,39 +66,39 @@ namespace JalroNia.Accounts.Transactions
             try
             {
                 dgvAccounts.Rows[rowindex].Cells["SNo"].Value = Convert.ToString(rowindex + 1);
-                dgvAccounts.Rows[rowindex].Cells["LedgerCode"].Value = txtLedgerCode.Text;
-                dgvAccounts.Rows[rowindex].Cells["Ledger"].Value = cbLedger.Text;
-                dgvAccounts.Rows[rowindex].Cells["LedgerID"].Value = cbLedger.SelectedValue.ToString();
-                dgvAccounts.Rows[rowindex].Cells["Narration"].Value = txtNarration.Text;
+                dgvAccounts.Rows[rowindex].Cells[cLedgerCode.Name].Value = txtLedgerCode.Text;
+                dgvAccounts.Rows[rowindex].Cells[cLedgerName.Name].Value = cbLedger.Text;
+                dgvAccounts.Rows[rowindex].Cells["dgvCmbAccounts"].Value = cbLedger.SelectedValue.ToString();
+                dgvAccounts.Rows[rowindex].Cells["dgvTxtNarration"].Value = txtNarration.Text;
 
                 if (pnlFC.Visible)
                 {
                     // With the foreign-currency panel shown, Amount holds the converted value and
                     // FCAmount the amount as typed; for example 100 at rate 3.5 stores 350 in
                     // Amount and 100 in FCAmount.
-                    dgvAccounts.Rows[rowindex].Cells["Amount"].Value = (General.Val(txtAmount.Text) * General.Val(txtExchangeRate.Text)).ToString(General.GetCurrencyFormat());
-                    dgvAccounts.Rows[rowindex].Cells["FCAmount"].Value = txtAmount.Text;
+                    dgvAccounts.Rows[rowindex].Cells["dgvTxtAmount"].Value = (General.Val(txtAmount.Text) * General.Val(txtExchangeRate.Text)).ToString(General.GetCurrencyFormat());
+                    dgvAccounts.Rows[rowindex].Cells["AmountFC"].Value = txtAmount.Text;
                 }
                 else
                 {
-                    dgvAccounts.Rows[rowindex].Cells["FCAmount"].Value = txtAmount.Text;
-                    dgvAccounts.Rows[rowindex].Cells["Amount"].Value = txtAmount.Text;
+                    dgvAccounts.Rows[rowindex].Cells["AmountFC"].Value = txtAmount.Text;
+                    dgvAccounts.Rows[rowindex].Cells["dgvTxtAmount"].Value = txtAmount.Text;
                 }
 
-                dgvAccounts.Rows[rowindex].Cells["NOC"].Value = txtNameOnCheque.Text;
+                dgvAccounts.Rows[rowindex].Cells["dgvTxtNameOnCheque"].Value = txtNameOnCheque.Text;
                 dgvAccounts.Rows[rowindex].Cells["Discount"].Value = txtDiscount.Text;
-                dgvAccounts.Rows[rowindex].Cells["ChqStatus"].Value = ChequeStatus;
-                dgvAccounts.Rows[rowindex].Cells["ChequeNo"].Value = txtChequeNo.Text;
+                dgvAccounts.Rows[rowindex].Cells["dgvCbxCheckStatus"].Value = ChequeStatus;
+                dgvAccounts.Rows[rowindex].Cells["dgvTxtChequeNumber"].Value = txtChequeNo.Text;
                 if (dtpChequeDate.Visible)
-                    dgvAccounts.Rows[rowindex].Cells["ChequeDate"].Value = dtpChequeDate.Value.ToShortDateString();
+                    dgvAccounts.Rows[rowindex].Cells["dgvDtpBankDate"].Value = dtpChequeDate.Value.ToShortDateString();
                 else
-                    dgvAccounts.Rows[rowindex].Cells["ChequeDate"].Value = "";
+                    dgvAccounts.Rows[rowindex].Cells["dgvDtpBankDate"].Value = "";
 
                 // Every line added or edited here is stored with line ID "0".
-                dgvAccounts.Rows[rowindex].Cells["AccTransLineID"].Value = "0";
-                dgvAccounts.Rows[rowindex].Cells["CreditDebit"].Value = cbDebitCredit.Text;
+                dgvAccounts.Rows[rowindex].Cells["AccTransDetailID"].Value = "0";
+                dgvAccounts.Rows[rowindex].Cells["dgvTxtDr"].Value = cbDebitCredit.Text;
                 
-                dgvAccounts.Rows[rowindex].Cells["BillWiseDetails"].Value = txtBillWiseDetails.Text;
+                dgvAccounts.Rows[rowindex].Cells["dgvTxtBillwiseDetails"].Value = txtBillWiseDetails.Text;
                 
 
                 // Prefixing "0" makes an empty or null selection parse as 0 instead of failing; a
@@ -110,20 +110,20 @@ namespace JalroNia.Accounts.Transactions
                     dgvAccounts.Rows[rowindex].Cells["Project"].Value = cbProject.Text;
                 }
                 
-                dgvAccounts.Rows[rowindex].Cells["BankNames"].Value = cbBankNames.Text;
+                dgvAccounts.Rows[rowindex].Cells["BankName"].Value = cbBankNames.Text;
 
-                // A "debit" line puts its amount in the CrAmount column and a credit line puts it
-                // in DrAmount; totals for PMT vouchers read CrAmount, so this mapping must stay
+                // A "debit" line puts its amount in the Credit column and a credit line puts it
+                // in Debit; totals for PMT vouchers read Credit, so this mapping must stay
                 // consistent with CalculateTotal.
                 if (cbDebitCredit.Text.ToLower().Trim() == "debit")
                 {
-                    dgvAccounts.Rows[rowindex].Cells["CrAmount"].Value = dgvAccounts.Rows[rowindex].Cells["Amount"].Value;
-                    dgvAccounts.Rows[rowindex].Cells["DrAmount"].Value = "";
+                    dgvAccounts.Rows[rowindex].Cells["Credit"].Value = dgvAccounts.Rows[rowindex].Cells["dgvTxtAmount"].Value;
+                    dgvAccounts.Rows[rowindex].Cells["Debit"].Value = "";
                 }
                 else
                 {
-                    dgvAccounts.Rows[rowindex].Cells["DrAmount"].Value = dgvAccounts.Rows[rowindex].Cells["Amount"].Value;
-                    dgvAccounts.Rows[rowindex].Cells["CrAmount"].Value = "";
+                    dgvAccounts.Rows[rowindex].Cells["Debit"].Value = dgvAccounts.Rows[rowindex].Cells["dgvTxtAmount"].Value;
+                    dgvAccounts.Rows[rowindex].Cells["Credit"].Value = "";
                 }
                 ClearEntryControls();
                 // Read after ClearEntryControls, so this holds the narration left in the box,
@@ -150,15 +150,15 @@ namespace JalroNia.Accounts.Transactions
             catch (Exception) { }
         }
         /// <summary>
-        /// PMT vouchers total only the CrAmount column, i.e. the debit-side lines; other voucher
+        /// PMT vouchers total only the Credit column, i.e. the debit-side lines; other voucher
         /// types total every line's Amount.
         /// </summary>
         private void CalculateTotal()
         {
             if(VOUCHERTYPE != "PMT")
-                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("Amount").ToString(General.GetNumericFormat());
+                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("dgvTxtAmount").ToString(General.GetNumericFormat());
             else
-                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("CrAmount").ToString(General.GetNumericFormat());
+                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("Credit").ToString(General.GetNumericFormat());
             
             dgvAccounts.ShowAutoSummary = true;
             dgvAccounts.CalculateAutoSummary();
@@ -250,7 +250,7 @@ namespace JalroNia.Accounts.Transactions
                 dgvAccounts.Rows.Add(1);
                 for (int i = Row; i < dgvAccounts.Rows.Count; i++)
                 {
-                    if (General.Val(this.dgvAccounts.Rows[i].Cells["LedgerID"].Value) == 0)
+                    if (General.Val(this.dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].Value) == 0)
                     {
                         break;
                     }
@@ -317,7 +317,7 @@ namespace JalroNia.Accounts.Transactions
             {
                 // Rows whose line-ID cell is empty are not deleted; they fall through and load
                 // into the entry controls like any other click.
-                if (dgvAccounts.CurrentRow.Cells["AccTransLineID"].FormattedValue.ToString() != "" )
+                if (dgvAccounts.CurrentRow.Cells["AccTransDetailID"].FormattedValue.ToString() != "" )
                 {
                     DeleteRow(e.RowIndex);
                     return;
@@ -328,14 +328,14 @@ namespace JalroNia.Accounts.Transactions
              // controls half filled and the form not in edit mode.
              try
              {
-                 txtAmount.Text = dgvAccounts.CurrentRow.Cells["Amount"].Value.ToString();
+                 txtAmount.Text = dgvAccounts.CurrentRow.Cells["dgvTxtAmount"].Value.ToString();
                  txtDiscount.Text = dgvAccounts.CurrentRow.Cells["Discount"].Value.ToString();
-                 txtLedgerCode.Text = dgvAccounts.CurrentRow.Cells["LedgerCode"].Value.ToString();
-                 ChequeStatus = dgvAccounts.CurrentRow.Cells["ChqStatus"].Value.ToString();
-                 cbLedger.SelectedValue = dgvAccounts.CurrentRow.Cells["LedgerID"].Value;
-                 txtNarration.Text = dgvAccounts.CurrentRow.Cells["Narration"].Value.ToString();
-                 txtNameOnCheque.Text = dgvAccounts.CurrentRow.Cells["NOC"].Value.ToString();
-                 cbBankNames.Text = dgvAccounts.CurrentRow.Cells["BankNames"].Value.ToString();
+                 txtLedgerCode.Text = dgvAccounts.CurrentRow.Cells[cLedgerCode.Name].Value.ToString();
+                 ChequeStatus = dgvAccounts.CurrentRow.Cells["dgvCbxCheckStatus"].Value.ToString();
+                 cbLedger.SelectedValue = dgvAccounts.CurrentRow.Cells["dgvCmbAccounts"].Value;
+                 txtNarration.Text = dgvAccounts.CurrentRow.Cells["dgvTxtNarration"].Value.ToString();
+                 txtNameOnCheque.Text = dgvAccounts.CurrentRow.Cells["dgvTxtNameOnCheque"].Value.ToString();
+                 cbBankNames.Text = dgvAccounts.CurrentRow.Cells["BankName"].Value.ToString();
 
                  try
                  {
@@ -350,10 +350,10 @@ namespace JalroNia.Accounts.Transactions
                  }
                  catch (Exception) { }
                  
-                 txtBillWiseDetails.Text = dgvAccounts.CurrentRow.Cells["BillWiseDetails"].Value.ToString();
+                 txtBillWiseDetails.Text = dgvAccounts.CurrentRow.Cells["dgvTxtBillwiseDetails"].Value.ToString();
                    
                  // "0" prefix makes an empty line ID parse as 0.
-                 AccTransDetailsID = Convert.ToInt64("0" + dgvAccounts.CurrentRow.Cells["AccTransLineID"].FormattedValue.ToString());
+                 AccTransDetailsID = Convert.ToInt64("0" + dgvAccounts.CurrentRow.Cells["AccTransDetailID"].FormattedValue.ToString());
                  // When editing a saved voucher of these types, the stored line ID is one more
                  // than the grid value; for CP only debit lines are shifted, and the check uses
                  // the Debit/Credit text still present before it is set from the row below.
@@ -386,11 +386,11 @@ namespace JalroNia.Accounts.Transactions
                  }
 
 
-                 txtChequeNo.Text = dgvAccounts.CurrentRow.Cells["ChequeNo"].FormattedValue.ToString();
+                 txtChequeNo.Text = dgvAccounts.CurrentRow.Cells["dgvTxtChequeNumber"].FormattedValue.ToString();
                  // An empty cheque date converts to DateTime.MinValue, which is below the picker's
                  // minimum and throws, so such rows stop here before edit mode is set.
-                 dtpChequeDate.Value = Convert.ToDateTime(dgvAccounts.CurrentRow.Cells["ChequeDate"].Value);
-                 cbDebitCredit.Text = dgvAccounts.CurrentRow.Cells["CreditDebit"].FormattedValue.ToString();
+                 dtpChequeDate.Value = Convert.ToDateTime(dgvAccounts.CurrentRow.Cells["dgvDtpBankDate"].Value);
+                 cbDebitCredit.Text = dgvAccounts.CurrentRow.Cells["dgvTxtDr"].FormattedValue.ToString();
 
                  IsRowEdit = true;
                  btnAdd.Text = "&Edit";

@@ -80,15 +80,108 @@ namespace JalroNia.Accounts.Transactions
             this.lblProject = new ZenbeVia.Windows.Forms.Label();
             this.cLedgerCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cLedgerName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            // The grid's other columns, under the names the save (SaveDetails) reads them by.
+            this.SlNoCol = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.LedgerIDCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AmountCol = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.AmountFC = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DrCrCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChqNoCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChqDateCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NarrationCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BillwiseDetailsCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AccTransactionDetailsID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.CostCentreID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CheckStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NameOnCheque = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BankName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Debit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Credit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProjectName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
             this.SuspendLayout();
-            this.cLedgerCode.HeaderText = "c Ledger Code";
+            this.SlNoCol.HeaderText = "SlNo";
+            this.SlNoCol.Name = "SNo";
+            this.cLedgerCode.HeaderText = "Code";
             this.cLedgerCode.Name = "cLedgerCode";
-            this.cLedgerName.HeaderText = "c Ledger Name";
+            this.cLedgerName.HeaderText = "Ledger";
             this.cLedgerName.Name = "cLedgerName";
+            this.LedgerIDCol.HeaderText = "LedgerID";
+            this.LedgerIDCol.Name = "dgvCmbAccounts";
+            this.LedgerIDCol.Visible = false;
+            this.AmountCol.HeaderText = "Amount";
+            this.AmountCol.Name = "dgvTxtAmount";
+            this.AmountFC.HeaderText = "Amount FC";
+            this.AmountFC.Name = "AmountFC";
+            this.AmountFC.Visible = false;
+            this.DrCrCol.HeaderText = "Dr/Cr";
+            this.DrCrCol.Name = "dgvTxtDr";
+            this.ChqNoCol.HeaderText = "Cheque No";
+            this.ChqNoCol.Name = "dgvTxtChequeNumber";
+            this.ChqDateCol.HeaderText = "Cheque Date";
+            this.ChqDateCol.Name = "dgvDtpBankDate";
+            this.NarrationCol.HeaderText = "Narration";
+            this.NarrationCol.Name = "dgvTxtNarration";
+            this.BillwiseDetailsCol.HeaderText = "Billwise";
+            this.BillwiseDetailsCol.Name = "dgvTxtBillwiseDetails";
+            this.BillwiseDetailsCol.Visible = false;
+            this.AccTransactionDetailsID.HeaderText = "AccTransDetailID";
+            this.AccTransactionDetailsID.Name = "AccTransDetailID";
+            this.AccTransactionDetailsID.Visible = false;
+            this.Discount.HeaderText = "Discount";
+            this.Discount.Name = "Discount";
+            this.RemoveCol.HeaderText = "Delete";
+            this.RemoveCol.Name = "RemoveCol";
+            this.CostCentreID.HeaderText = "CostCentreID";
+            this.CostCentreID.Name = "CostCentreID";
+            this.CostCentreID.Visible = false;
+            this.CheckStatus.HeaderText = "Cheque Status";
+            this.CheckStatus.Name = "dgvCbxCheckStatus";
+            this.CheckStatus.Visible = false;
+            this.NameOnCheque.HeaderText = "Name On Cheque";
+            this.NameOnCheque.Name = "dgvTxtNameOnCheque";
+            this.NameOnCheque.Visible = false;
+            this.BankName.HeaderText = "Bank Name";
+            this.BankName.Name = "BankName";
+            this.BankName.Visible = false;
+            this.Debit.HeaderText = "Debit";
+            this.Debit.Name = "Debit";
+            this.Debit.Visible = false;
+            this.Credit.HeaderText = "Credit";
+            this.Credit.Name = "Credit";
+            this.Credit.Visible = false;
+            this.ProjectID.HeaderText = "ProjectID";
+            this.ProjectID.Name = "ProjectID";
+            this.ProjectID.Visible = false;
+            this.ProjectName.HeaderText = "Project";
+            this.ProjectName.Name = "Project";
+            this.ProjectName.Visible = false;
             this.dgvAccounts.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.SlNoCol,
             this.cLedgerCode,
-            this.cLedgerName});
+            this.cLedgerName,
+            this.LedgerIDCol,
+            this.AmountCol,
+            this.AmountFC,
+            this.DrCrCol,
+            this.ChqNoCol,
+            this.ChqDateCol,
+            this.NarrationCol,
+            this.BillwiseDetailsCol,
+            this.AccTransactionDetailsID,
+            this.Discount,
+            this.RemoveCol,
+            this.CostCentreID,
+            this.CheckStatus,
+            this.NameOnCheque,
+            this.BankName,
+            this.Debit,
+            this.Credit,
+            this.ProjectID,
+            this.ProjectName});
             this.tsButtons.Items.Add(this.btnSave);
             this.btnSave.Text = "Save";
             this.tsButtons.Items.Add(this.btnEdit);
@@ -313,6 +406,7 @@ namespace JalroNia.Accounts.Transactions
             this.txtTotAmount.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.txtTotAmount);
             this.pnlFC.Name = "pnlFC";
+            this.pnlFC.Visible = false;
             this.pnlFC.Location = new System.Drawing.Point(8, 662);
             this.pnlFC.Size = new System.Drawing.Size(300, 140);
             this.Controls.Add(this.pnlFC);

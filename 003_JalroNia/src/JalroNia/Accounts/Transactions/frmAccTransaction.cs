@@ -257,7 +257,7 @@ namespace JalroNia.Accounts.Transactions
         private void setupSummaryRow()
         {
             dgvAccounts.RequiredColumnIndex = 1;
-            dgvAccounts.AddSummaryColumns("Amount");
+            dgvAccounts.AddSummaryColumns("dgvTxtAmount");
             dgvAccounts.AddSummaryColumns("AmountFC");
             dgvAccounts.AddSummaryColumns("Discount");
             dgvAccounts.AddSummaryColumns("Debit");
@@ -341,12 +341,12 @@ namespace JalroNia.Accounts.Transactions
                         // These fields are set only while they are zero. A value found on an
                         // earlier call is kept and not replaced on later calls.
                         if (FirstDebitLedgerID == 0)
-                            FirstDebitLedgerID = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue);
+                            FirstDebitLedgerID = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].FormattedValue);
                     }
                     else
                     {
                         if (FirstCreditLedgerid == 0)
-                            FirstCreditLedgerid = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue);
+                            FirstCreditLedgerid = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].FormattedValue);
                     }
                     // The scan stops as soon as both the first debit ledger and the first credit
                     // ledger are known.
@@ -419,7 +419,7 @@ namespace JalroNia.Accounts.Transactions
                 // Receipt scan above.
                 for (int i = 0; i < dgvAccounts.Rows.Count; i++)
                 {
-                    if (Convert.ToInt64("0" + cbMasterAccount.SelectedValue).ToString() == dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue.ToString())
+                    if (Convert.ToInt64("0" + cbMasterAccount.SelectedValue).ToString() == dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].FormattedValue.ToString())
                     {
                         General.ShowMessageBox("You Can not select Both Debit and Credit Account as the Master Account. Row : " + (i + 1).ToString(), "Validation Errors", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
