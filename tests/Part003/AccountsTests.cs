@@ -162,7 +162,7 @@ namespace Enterprise.Tests.Part003
         /// The voucher window as its menu item opens it (frmVoucherSelector: no voucher forms set up, so the window
         /// itself), a line added for the party and saved; the voucher's id.
         /// </summary>
-        static long VoucherWindow(string type, string drcr, long master, long party, double amount, List<string> said)
+        static long VoucherWindow(string type, string drcr, long master, long party, double amount, List<string> said, string side = "")
         {
             long before = Scalar("SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster");
             said.AddRange(Run(() =>
@@ -172,6 +172,7 @@ namespace Enterprise.Tests.Part003
                 Get<ComboBox>(form, "cbMasterAccount").SelectedValue = master;
                 Get<ComboBox>(form, "cbLedger").SelectedValue = party;
                 Get<TextBox>(form, "txtAmount").Text = amount.ToString();
+                Get<ComboBox>(form, "cbDebitCredit").Text = side;
                 Click(form, "btnAdd_Click");
                 Click(form, "btnSave_Click");
             }));
@@ -194,6 +195,33 @@ namespace Enterprise.Tests.Part003
             Assert.True(VoucherWindow("CP", "Cr", 1, customer, 120, said) > 0);
             Assert.Equal(cash + 180, ledgers.GetLedgerBalance(1));
             Assert.Equal(-180, ledgers.GetLedgerBalance(customer));
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void TheNextReceiptFromTheWindowTakesTheNextNumber()
+        {
+            long customer = Customer(Fresh("Customer"));
+            var said = new List<string>();
+            long first = VoucherWindow("BR", "Dr", 1, customer, 10, said), second = VoucherWindow("BR", "Dr", 1, customer, 20, said);
+            Assert.Equal(Scalar("SELECT VoucherNumber FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + first) + 1,
+                Scalar("SELECT VoucherNumber FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + second));
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void AnOpeningBalanceFromTheWindowIsEnteredAgainstTheSuspenseAccount()
+        {
+            var ledgers = new AccountLedgers();
+            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long suspense = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
+            double before = ledgers.GetLedgerBalance(suspense);
+            var said = new List<string>();
+            // A line marked Credit: the save (SaveDetails, PV) posts the ledger against the suspense account, the ledger first.
+            Assert.True(VoucherWindow("PV", "", 1, bank, 500, said, "Credit") > 0);
+            Assert.Equal(500, ledgers.GetLedgerBalance(bank));
+            Assert.Equal(before - 500, ledgers.GetLedgerBalance(suspense));
             Assert.Empty(said);
         }
 

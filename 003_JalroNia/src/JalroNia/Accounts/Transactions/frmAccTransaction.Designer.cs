@@ -293,6 +293,7 @@ namespace JalroNia.Accounts.Transactions
             this.dtpChequeDate.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.dtpChequeDate);
             this.cbDebitCredit.Name = "cbDebitCredit";
+            this.cbDebitCredit.Items.AddRange(new object[] { "Debit", "Credit" });
             this.cbDebitCredit.Location = new System.Drawing.Point(824, 396);
             this.cbDebitCredit.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.cbDebitCredit);
@@ -307,6 +308,7 @@ namespace JalroNia.Accounts.Transactions
             this.lblJVDebitCredit.Size = new System.Drawing.Size(130, 20);
             this.Controls.Add(this.lblJVDebitCredit);
             this.cbJVDebitCredit.Name = "cbJVDebitCredit";
+            this.cbJVDebitCredit.Items.AddRange(new object[] { "Debit", "Credit" });
             this.cbJVDebitCredit.Location = new System.Drawing.Point(280, 426);
             this.cbJVDebitCredit.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.cbJVDebitCredit);
