@@ -143,6 +143,48 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(0, new AccountLedgers { LedgerID = customer }.Delete());
         }
 
+        [Fact]
+        public void TheDepartmentWindowSavesADepartmentTheListShowsAndRefusesATakenName()
+        {
+            string name = Fresh("Stores");
+            var said = Run(() =>
+            {
+                foreach (int i in new[] { 1, 2 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmDepartments();
+                    form.Show();
+                    Get<TextBox>(form, "txtName").Text = name;
+                    Click(form, "btnSave_Click");
+                }
+            });
+            Assert.Equal(new[] { "Unable to save Department" }, said);
+            DataRow row = new Departments().LoadDepartments().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Department Name"] == name);
+            Assert.Equal(1, new Departments { DepartmentID = Convert.ToInt64(row["Department ID"]) }.Delete());
+        }
+
+        [Fact]
+        public void TheCurrencyWindowSavesACurrencyAndItsExchangeRateIsFoundAgain()
+        {
+            string name = Fresh("Dollar");
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCurrencies();
+                form.Show();
+                Get<TextBox>(form, "txtCurrName").Text = name;
+                Get<TextBox>(form, "txtCurrencyCode").Text = "USD";
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            DataRow row = new Currencies().LoadCurrencies().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Currency Name"] == name);
+            Assert.NotEqual("", row["Country Name"]);
+
+            var rate = new ExchangeRates { ToCurrency = "USD " + name, Rate = 3.75, RateDate = DateTime.Today, CStatus = true };
+            Assert.True(rate.Save() > 0);
+            Assert.Equal(3.75, new ExchangeRates { ToCurrency = rate.ToCurrency }.GetCurrencyExchangeRate());
+            // A second currency of that name is refused.
+            Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
+        }
+
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
         static long Voucher(string type, double amount, long party)
         {
