@@ -62,7 +62,10 @@ namespace Enterprise.Tests.Part003
         static long SaveInvoice(long editId, string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.p.StdSalesPrice);
-            long number = editId > 0 ? 1 : ZenbeVia.General.getNextVoucherNumber(form, type, prefix);
+            // The number the window shows for a new voucher of the series (GetNextVrNo); an edited voucher keeps its own.
+            string shownPrefix = prefix;
+            long number = 1;
+            if (editId == 0) ZenbeVia.General.getLastVoucherNumber(form, type, prefix, true, ref shownPrefix, ref number);
             DateTime today = DateTime.Today;
             var master = new InventoryTransactionMaster
             {
