@@ -324,13 +324,19 @@ END//
 
 -- ---------- Loading a voucher ----------
 
--- The master row a voucher window loads, with the party's and warehouse's names.
+-- The master row a voucher window loads, with the party's, price category's and warehouses' names, and under the other
+-- names the windows read it by (InvTransMasterID, VoucherDate / TransDate, PartyLedgerID, Address, MobileNo ...).
 CREATE PROCEDURE InvTrans_SelectMaster(pID bigint, pBranchID bigint)
 BEGIN
   SELECT m.*, m.Form AS VoucherForm, m.DeliveryNoteNumber AS DelivetyNoteNumber, m.CounterShiftID AS COUNTER_SHIFT_ID,
-         m.PriceCategoryID AS PriceCatergoryID, IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(w.WarehouseName, '') AS WarehouseName
+         m.PriceCategoryID AS PriceCatergoryID, m.InvTransactionMasterID AS InvTransMasterID, m.TransactionDate AS VoucherDate,
+         m.TransactionDate AS TransDate, m.TransactionDate AS Trans_Date, m.TransactionDate AS TransDateTime,
+         m.LedgerID AS PartyLedgerID, m.Address1 AS Address, m.Address4 AS MobileNo, m.Address4 AS MobileNumber,
+         IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(p.PriceCategory, '') AS PriceCategory,
+         IFNULL(w.WarehouseName, '') AS WarehouseName, IFNULL(t.WarehouseName, '') AS ToWarehouse
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
-    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+    LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
   WHERE m.InvTransactionMasterID = pID AND m.BranchID = pBranchID;
 END//
 
