@@ -375,12 +375,17 @@ BEGIN
   ORDER BY m.TransactionDate, m.VoucherNumber;
 END//
 
--- The lines of a voucher in their order, with the product's code, name and unit.
+-- The lines of a voucher in their order, with the product's code, name, unit and batch, and under the other names the
+-- windows read them by (Qty, Rate, Amount, VATPerc, ItemCode ...).
 CREATE PROCEDURE InvTrans_SelectDetails(pID bigint, pBranchID bigint)
 BEGIN
-  SELECT d.*, d.InvTransactionDetailID AS InvTransDetailID, d.WarehouseID AS WareHouseID, IFNULL(p.ProductCode, '') AS ProductCode,
-         IFNULL(p.ProductName, '') AS ProductName, IFNULL(b.Barcode, '') AS Barcode, IFNULL(u.UnitName, '') AS UnitName,
-         IFNULL(w.WarehouseName, '') AS WarehouseName
+  SELECT d.*, d.InvTransactionDetailID AS InvTransDetailID, d.InvTransactionDetailID AS InvTransactionDetailsID,
+         d.WarehouseID AS WareHouseID, d.Quantity AS Qty, d.Free AS FreeQty, d.UnitPrice AS Rate, d.GrossValue AS GrossAmount,
+         d.DiscountAmt1 AS DiscAmount, d.TotalDiscount AS Discount, d.VatPercentage AS VATPerc, d.TotalVatAmount AS VATAmount,
+         d.NetAmount AS Amount, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductCode, '') AS ItemCode,
+         IFNULL(p.ProductName, '') AS ProductName, IFNULL(p.ProductName, '') AS ItemDescription, IFNULL(p.HSNCode, '') AS HSNCode,
+         IFNULL(b.Barcode, '') AS Barcode, b.ExpiryDate, b.ExpiryDate AS ExpDate, IFNULL(u.UnitName, '') AS UnitName,
+         IFNULL(u.UnitName, '') AS Unit, IFNULL(w.WarehouseName, '') AS WarehouseName
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
