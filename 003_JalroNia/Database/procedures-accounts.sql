@@ -73,6 +73,50 @@ CREATE TABLE IF NOT EXISTS tblVoucherForm (
   VoucherPrefix varchar(20) NULL
 );
 
+-- Parties (customers and suppliers, CydaVo.Masters.Parties): each has its ledger; PartyType is the list it belongs to
+-- (the menu's "Customers" / "Suppliers").
+CREATE TABLE IF NOT EXISTS tblParty (
+  PartyID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  LedgerID bigint NOT NULL DEFAULT 0,
+  PartyCode varchar(50) NOT NULL,
+  PartyName varchar(200) NOT NULL,
+  DisplayName varchar(200) NULL,
+  Address1 varchar(200) NULL, Address2 varchar(200) NULL, Address3 varchar(200) NULL, Address4 varchar(200) NULL,
+  OfficePhone varchar(50) NULL, WorkPhone varchar(50) NULL, MobilePhone varchar(50) NULL, ContactPhone varchar(50) NULL,
+  FaxNumber varchar(50) NULL, WebURL varchar(200) NULL, Email varchar(200) NULL,
+  BillWiseBill boolean NOT NULL DEFAULT FALSE,
+  CreditDays int NOT NULL DEFAULT 0,
+  CreditAmount decimal(18,4) NOT NULL DEFAULT 0,
+  PriceCategoryID bigint NOT NULL DEFAULT 0,
+  FormTypeID bigint NOT NULL DEFAULT 0,
+  PartyPhoto longblob NULL,
+  StartDate datetime NULL, EndDate datetime NULL,
+  IsActive boolean NOT NULL DEFAULT TRUE,
+  TaxNumber varchar(50) NULL, CSTNumber varchar(50) NULL,
+  PartyType varchar(50) NULL,
+  PartyCategoryID bigint NOT NULL DEFAULT 0,
+  SalesRouteID bigint NOT NULL DEFAULT 0,
+  VisitSeq double NOT NULL DEFAULT 0,
+  IsCommon boolean NOT NULL DEFAULT TRUE,
+  Document1 longblob NULL, Document2 longblob NULL,
+  BankAcNumber1 varchar(100) NULL, BankAcName1 varchar(200) NULL, BankDetails1 varchar(500) NULL,
+  BankAcNumber2 varchar(100) NULL, BankAcName2 varchar(200) NULL, BankDetails2 varchar(500) NULL,
+  DocumentName1 varchar(200) NULL, DocumentName2 varchar(200) NULL,
+  StopCredit boolean NOT NULL DEFAULT FALSE,
+  ArabicName varchar(200) NULL,
+  UserID bigint NOT NULL DEFAULT 0
+);
+
+-- Party categories (CydaVo.Masters.PartyCategory).
+CREATE TABLE IF NOT EXISTS tblPartyCategory (
+  PartyCategoryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  PartyCatName varchar(200) NOT NULL,
+  Remarks varchar(500) NULL,
+  UserID bigint NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Account groups (CydaVo.Masters.AccountGroups: frmAccGroups, the account group list) ----------
@@ -403,6 +447,155 @@ BEGIN
   FROM tblExchangeRate WHERE BranchID = [@BranchID] AND (IFNULL([@BaseCurrencyID], 0) = 0 OR BaseCurrencyID = [@BaseCurrencyID])
     AND (IFNULL([@ToCurrency], '') = '' OR ToCurrency = [@ToCurrency])
   ORDER BY RateDate DESC, ExchangeRateID DESC;
+END//
+
+-- ---------- Parties and party categories (CydaVo.Masters.Parties, PartyCategory: frmParties, the customer/supplier lists) ----------
+
+-- Parties.Save: a new party of the branch on its ledger; 1 (0 when the branch has the code).
+CREATE PROCEDURE sp_s_Party([@i_BranchID] bigint, [@v_PartyName] varchar(200), [@i_LedgerID] bigint, [@v_PartyCode] varchar(50), [@v_DisplayName] varchar(200),
+  [@v_Address1] varchar(200), [@v_Address2] varchar(200), [@v_Address3] varchar(200), [@v_Address4] varchar(200), [@v_OfficePhone] varchar(50),
+  [@v_WorkPhone] varchar(50), [@v_MobilePhone] varchar(50), [@v_ContactPhone] varchar(50), [@v_FaxNumber] varchar(50), [@v_WebURL] varchar(200),
+  [@v_Email] varchar(200), [@b_BillWiseBill] boolean, [@i_CreditDays] int, [@v_CreditAmount] double, [@i_PCategoryID] bigint, [@i_FormID] bigint,
+  [@img_PartyPhoto] longblob, [@dt_StartDate] datetime, [@dt_EndDate] datetime, [@b_IsActive] boolean, [@v_TaxNumber] varchar(50),
+  [@v_CSTNumber] varchar(50), [@v_PartyType] varchar(50), [@i_PartyCatID] bigint, [@i_UserID] bigint, [@i_SalesRouteID] bigint, [@d_VisitSeq] double, [@b_IsCommon] boolean, [@img_Document1] longblob, [@img_Document2] longblob,
+  [@v_Account1] varchar(100), [@v_BankAcName1] varchar(200), [@v_BankDetails1] varchar(500), [@v_Account2] varchar(100),
+  [@v_BankAcName2] varchar(200), [@v_BankDetails2] varchar(500), [@v_DocumentName1] varchar(200), [@v_DocumentName2] varchar(200),
+  [@b_StopCredit] boolean, [@v_ArabicName] varchar(200))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblParty WHERE BranchID = [@i_BranchID] AND PartyCode = [@v_PartyCode]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblParty (BranchID, LedgerID, PartyCode, PartyName, DisplayName, Address1, Address2, Address3, Address4, OfficePhone, WorkPhone,
+      MobilePhone, ContactPhone, FaxNumber, WebURL, Email, BillWiseBill, CreditDays, CreditAmount, PriceCategoryID, FormTypeID, PartyPhoto,
+      StartDate, EndDate, IsActive, TaxNumber, CSTNumber, PartyType, PartyCategoryID, SalesRouteID, VisitSeq, IsCommon, Document1, Document2,
+      BankAcNumber1, BankAcName1, BankDetails1, BankAcNumber2, BankAcName2, BankDetails2, DocumentName1, DocumentName2, StopCredit, ArabicName, UserID)
+    VALUES ([@i_BranchID], IFNULL([@i_LedgerID], 0), [@v_PartyCode], [@v_PartyName], [@v_DisplayName], [@v_Address1], [@v_Address2], [@v_Address3],
+      [@v_Address4], [@v_OfficePhone], [@v_WorkPhone], [@v_MobilePhone], [@v_ContactPhone], [@v_FaxNumber], [@v_WebURL], [@v_Email],
+      IFNULL([@b_BillWiseBill], FALSE), IFNULL([@i_CreditDays], 0), IFNULL([@v_CreditAmount], 0), IFNULL([@i_PCategoryID], 0), IFNULL([@i_FormID], 0),
+      [@img_PartyPhoto], [@dt_StartDate], [@dt_EndDate], IFNULL([@b_IsActive], TRUE), [@v_TaxNumber], [@v_CSTNumber], [@v_PartyType],
+      IFNULL([@i_PartyCatID], 0), IFNULL([@i_SalesRouteID], 0), IFNULL([@d_VisitSeq], 0), IFNULL([@b_IsCommon], TRUE), [@img_Document1],
+      [@img_Document2], [@v_Account1], [@v_BankAcName1], [@v_BankDetails1], [@v_Account2], [@v_BankAcName2], [@v_BankDetails2],
+      [@v_DocumentName1], [@v_DocumentName2], IFNULL([@b_StopCredit], FALSE), [@v_ArabicName], IFNULL([@i_UserID], 0));
+    SELECT 1;
+  END IF;
+END//
+
+-- Parties.Edit: the party as the form changed it; 1 when found.
+CREATE PROCEDURE sp_u_Party([@i_PartyID] bigint, [@i_BranchID] bigint, [@i_LedgerID] bigint, [@v_PartyCode] varchar(50), [@v_PartyName] varchar(200),
+  [@v_DisplayName] varchar(200), [@v_Address1] varchar(200), [@v_Address2] varchar(200), [@v_Address3] varchar(200), [@v_Address4] varchar(200),
+  [@v_OfficePhone] varchar(50), [@v_WorkPhone] varchar(50), [@v_MobilePhone] varchar(50), [@v_ContactPhone] varchar(50), [@v_FaxNumber] varchar(50),
+  [@v_WebURL] varchar(200), [@v_Email] varchar(200), [@b_BillWiseBill] boolean, [@i_CreditDays] int, [@v_CreditAmount] double,
+  [@i_PCategoryID] bigint, [@i_FormID] bigint, [@img_PartyPhoto] longblob, [@dt_StartDate] datetime, [@dt_EndDate] datetime, [@b_IsActive] boolean,
+  [@v_TaxNumber] varchar(50), [@v_CSTNumber] varchar(50), [@i_UserID] bigint, [@i_PartyCatID] bigint, [@i_SalesRouteID] bigint,
+  [@b_IsCommon] boolean, [@img_Document1] longblob, [@img_Document2] longblob, [@v_Account1] varchar(100), [@v_BankAcName1] varchar(200),
+  [@v_BankDetails1] varchar(500), [@v_Account2] varchar(100), [@v_BankAcName2] varchar(200), [@v_BankDetails2] varchar(500),
+  [@v_DocumentName1] varchar(200), [@v_DocumentName2] varchar(200), [@b_StopCredit] boolean, [@v_ArabicName] varchar(200))
+BEGIN
+  UPDATE tblParty SET LedgerID = IFNULL([@i_LedgerID], LedgerID), PartyCode = [@v_PartyCode], PartyName = [@v_PartyName],
+    DisplayName = [@v_DisplayName], Address1 = [@v_Address1], Address2 = [@v_Address2], Address3 = [@v_Address3], Address4 = [@v_Address4],
+    OfficePhone = [@v_OfficePhone], WorkPhone = [@v_WorkPhone], MobilePhone = [@v_MobilePhone], ContactPhone = [@v_ContactPhone],
+    FaxNumber = [@v_FaxNumber], WebURL = [@v_WebURL], Email = [@v_Email], BillWiseBill = IFNULL([@b_BillWiseBill], FALSE),
+    CreditDays = IFNULL([@i_CreditDays], 0), CreditAmount = IFNULL([@v_CreditAmount], 0), PriceCategoryID = IFNULL([@i_PCategoryID], 0),
+    FormTypeID = IFNULL([@i_FormID], 0), PartyPhoto = [@img_PartyPhoto], StartDate = [@dt_StartDate], EndDate = [@dt_EndDate],
+    IsActive = IFNULL([@b_IsActive], TRUE), TaxNumber = [@v_TaxNumber], CSTNumber = [@v_CSTNumber], PartyCategoryID = IFNULL([@i_PartyCatID], 0),
+    SalesRouteID = IFNULL([@i_SalesRouteID], 0), IsCommon = IFNULL([@b_IsCommon], TRUE), Document1 = [@img_Document1], Document2 = [@img_Document2],
+    BankAcNumber1 = [@v_Account1], BankAcName1 = [@v_BankAcName1], BankDetails1 = [@v_BankDetails1], BankAcNumber2 = [@v_Account2],
+    BankAcName2 = [@v_BankAcName2], BankDetails2 = [@v_BankDetails2], DocumentName1 = [@v_DocumentName1], DocumentName2 = [@v_DocumentName2],
+    StopCredit = IFNULL([@b_StopCredit], FALSE), ArabicName = [@v_ArabicName]
+  WHERE PartyID = [@i_PartyID];
+  SELECT COUNT(*) FROM tblParty WHERE PartyID = [@i_PartyID];
+END//
+
+-- Parties.Delete: 1 when deleted (its ledger goes with it unless it has voucher lines; then neither goes).
+CREATE PROCEDURE sp_d_Party([@i_PartyID] bigint, [@i_BranchID] bigint)
+BEGIN
+  DECLARE vLedger bigint DEFAULT (SELECT LedgerID FROM tblParty WHERE PartyID = [@i_PartyID] AND BranchID = [@i_BranchID]);
+  IF vLedger IS NULL OR EXISTS (SELECT 1 FROM tblAccTransactionDetails WHERE LedgerID = vLedger) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblParty WHERE PartyID = [@i_PartyID];
+    DELETE FROM tblAccLedger WHERE LedgerID = vLedger;
+    SELECT 1;
+  END IF;
+END//
+
+-- Parties.LoadPartiesByPartyType: the customer or supplier list.
+CREATE PROCEDURE sp_s_PartiesByPartyType([@i_BranchID] bigint, [@v_PartyType] varchar(50))
+BEGIN
+  SELECT p.PartyID AS [Party ID], p.PartyCode AS [Party Code], p.PartyName AS [Party Name], IFNULL(p.DisplayName, '') AS [Display Name],
+         IFNULL(p.MobilePhone, '') AS Mobile, IFNULL(p.Email, '') AS Email, IFNULL(c.PartyCatName, '') AS [Party Category],
+         p.LedgerID AS [Ledger ID], p.IsActive AS [Active Party]
+  FROM tblParty p LEFT JOIN tblPartyCategory c ON c.PartyCategoryID = p.PartyCategoryID
+  WHERE (p.BranchID = [@i_BranchID] OR p.IsCommon) AND p.PartyType = [@v_PartyType] ORDER BY p.PartyName;
+END//
+
+-- Parties.LoadPartiesByID: the party under the names the list's Edit reads (PartyPhoto is read at index 35).
+CREATE PROCEDURE sp_s_PartyByID([@i_BranchID] bigint, [@i_PartyID] bigint)
+BEGIN
+  SELECT p.PartyID AS [Party ID], p.PartyCode AS [Account Ledger Code], p.PartyName AS [Account Ledger Name], p.DisplayName AS [Display Name],
+         p.Address1, p.Address2, p.Address3, p.Address4, p.OfficePhone, p.WorkPhone, p.MobilePhone, p.ContactPhone, p.FaxNumber, p.WebURL,
+         p.Email, p.SalesRouteID, p.BillWiseBill AS [Is Billwise Applicable], IFNULL(p.ArabicName, '') AS [Arabic Name], p.LedgerID AS [Ledger ID],
+         p.PartyCategoryID, p.CreditDays, p.CreditAmount, p.PriceCategoryID, p.FormTypeID, p.StartDate, p.EndDate, p.IsActive AS [Active Party],
+         p.TaxNumber AS GSTIN, p.CSTNumber AS GSTType, p.StopCredit, IFNULL(l.AccGroupID, 0) AS [Account Group ID], p.BankAcNumber1,
+         p.BankAcName1, p.BankDetails1, p.BankAcNumber2, p.PartyPhoto, p.BankAcName2, p.BankDetails2, p.DocumentName1, p.DocumentName2,
+         p.IsCommon AS [Is Common], p.Document1, p.Document2, p.PartyType, p.VisitSeq
+  FROM tblParty p LEFT JOIN tblAccLedger l ON l.LedgerID = p.LedgerID WHERE p.PartyID = [@i_PartyID];
+END//
+
+-- Parties.LoadPartiesByLedgerID
+CREATE PROCEDURE sp_s_PartiesByLedgerID([@i_BranchID] bigint, [@i_LedgerID] bigint)
+BEGIN
+  SELECT PartyID, PartyCode, PartyName, DisplayName, Address1, Address2, Address3, Address4, MobilePhone, Email, TaxNumber, CreditDays,
+         CreditAmount, PriceCategoryID, PartyCategoryID, StopCredit, PartyType, LedgerID
+  FROM tblParty WHERE LedgerID = [@i_LedgerID];
+END//
+
+-- Parties.LoadActiveParties / LoadPartiesToDropdown
+CREATE PROCEDURE sp_s_ActiveParties([@i_BranchID] bigint)
+BEGIN
+  SELECT PartyID, PartyName, PartyCode, LedgerID, PartyType FROM tblParty WHERE (BranchID = [@i_BranchID] OR IsCommon) AND IsActive ORDER BY PartyName;
+END//
+
+-- Parties.GetNextPartyCode: one above the branch's highest numeric party code.
+CREATE PROCEDURE sp_n_PartyCode([@i_BranchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(CAST(PartyCode AS UNSIGNED)), 0) + 1 FROM tblParty WHERE BranchID = [@i_BranchID] AND PartyCode REGEXP '^[0-9]+$';
+END//
+
+-- PartyCategory.Save / Edit: a new category or the one edited; its id (0 when the branch has the name).
+CREATE PROCEDURE SaveAccountGroup([@PartyCategoryID] bigint, [@BranchID] bigint, [@PartyCatName] varchar(200), [@Remarks] varchar(500),
+  [@UserId] bigint, [@isEdit] boolean, [@isDelete] boolean)
+BEGIN
+  IF TRIM(IFNULL([@PartyCatName], '')) = '' OR EXISTS (SELECT 1 FROM tblPartyCategory WHERE BranchID = [@BranchID] AND PartyCatName = [@PartyCatName]
+      AND PartyCategoryID <> IFNULL([@PartyCategoryID], 0)) THEN
+    SELECT 0;
+  ELSEIF IFNULL([@isEdit], FALSE) THEN
+    UPDATE tblPartyCategory SET PartyCatName = [@PartyCatName], Remarks = [@Remarks] WHERE PartyCategoryID = [@PartyCategoryID];
+    SELECT [@PartyCategoryID];
+  ELSE
+    INSERT INTO tblPartyCategory (BranchID, PartyCatName, Remarks, UserID) VALUES ([@BranchID], [@PartyCatName], [@Remarks], IFNULL([@UserId], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- PartyCategory.Delete: 1 when deleted; 0 while a party is in it.
+CREATE PROCEDURE DeleteAccountGroup([@PartyCategoryID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblPartyCategory WHERE PartyCategoryID = [@PartyCategoryID]
+    AND NOT EXISTS (SELECT 1 FROM tblParty WHERE PartyCategoryID = [@PartyCategoryID]);
+  SELECT ROW_COUNT();
+END//
+
+-- PartyCategory.LoadPartyCategory / the drop-downs: the branch's categories (the list reads the captioned columns).
+CREATE PROCEDURE BriterelPartyCategoryLoadAll([@BranchID] bigint)
+BEGIN
+  SELECT PartyCategoryID, PartyCatName, PartyCategoryID AS [Party Category ID], PartyCatName AS [Party Category Name], IFNULL(Remarks, '') AS Remarks
+  FROM tblPartyCategory WHERE BranchID = [@BranchID] ORDER BY PartyCatName;
+END//
+
+CREATE PROCEDURE BriterelPartyCategoryLoadByID([@PartyCategoryID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT PartyCategoryID, PartyCatName, Remarks FROM tblPartyCategory WHERE PartyCategoryID = [@PartyCategoryID];
 END//
 
 DELIMITER ;

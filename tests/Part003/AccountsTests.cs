@@ -185,6 +185,63 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
         }
 
+        /// <summary>A customer as the party form saves it: its ledger under Sundry Debtors, then the party on it.</summary>
+        static Parties Party(string name, string code, string type)
+        {
+            long ledger = Customer(name);
+            return new Parties { PartyName = name, PartyCode = code, DisplayName = name, LedgerID = ledger, PartyType = type, IsActive = true,
+                IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditDays = 30, CreditAmount = 1000 };
+        }
+
+        [Fact]
+        public void ACustomerIsSavedListedInTheCustomersWindowAndEdited()
+        {
+            string name = Fresh("Customer"), code = Fresh("C").Replace(" ", "");
+            var party = Party(name, code, "Customers");
+            Assert.Equal(1, party.Save());
+
+            DataTable shown = null;
+            Run(() =>
+            {
+                var list = new JalroNia.Accounts.Masters.frmMasterViewAdvanced("FormID1290", "Customers", "Customers", 810, 450);
+                list.Show();
+                object grid = typeof(ZenbeVia.Windows.Forms.frmMasterViewAdvanced).GetField("gdMaster", Any).GetValue(list);
+                shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+            });
+            DataRow row = shown.Rows.Cast<DataRow>().Single(r => (string)r["Party Name"] == name);
+            Assert.DoesNotContain(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Name"] == name);
+
+            DataRow saved = new Parties().LoadPartiesByID(Convert.ToInt64(row["Party ID"])).Tables[0].Rows[0];
+            Assert.Equal(26L, Convert.ToInt64(saved["Account Group ID"]));
+            party.PartyID = Convert.ToInt64(row["Party ID"]);
+            party.MobilePhone = "555 0100";
+            Assert.Equal(1, party.Edit());
+            Assert.Equal("555 0100", new Parties().LoadPartiesByID(party.PartyID).Tables[0].Rows[0]["MobilePhone"]);
+        }
+
+        [Fact]
+        public void APartyCodeIsTakenOnceAndAPartyWithVouchersIsNotDeleted()
+        {
+            string code = Fresh("S").Replace(" ", "");
+            var party = Party(Fresh("Supplier"), code, "Suppliers");
+            Assert.Equal(1, party.Save());
+            Assert.Equal(0, Party(Fresh("Supplier"), code, "Suppliers").Save());
+
+            long id = Convert.ToInt64(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>()
+                .Single(r => (string)r["Party Name"] == party.PartyName)["Party ID"]);
+            Voucher("CP", 75, party.LedgerID);
+            Assert.Equal(0, new Parties { PartyID = id }.Delete());
+        }
+
+        [Fact]
+        public void APartyCategoryIsSavedOnceAndListed()
+        {
+            string name = Fresh("Wholesale");
+            Assert.True(new PartyCategory { PartyCategoryName = name, remarks = "" }.Save() > 0);
+            Assert.Equal(0, new PartyCategory { PartyCategoryName = name, remarks = "" }.Save());
+            Assert.Contains(new PartyCategory().LoadPartyCategory().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Category Name"] == name);
+        }
+
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
         static long Voucher(string type, double amount, long party)
         {
