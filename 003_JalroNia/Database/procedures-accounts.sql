@@ -117,6 +117,23 @@ CREATE TABLE IF NOT EXISTS tblPartyCategory (
   UserID bigint NOT NULL DEFAULT 0
 );
 
+-- Customers' privilege (loyalty) cards (CydaVo.Masters.PrivilageCard); the balance starts at the opening balance.
+CREATE TABLE IF NOT EXISTS tblPrivilageCard (
+  CardsID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  CardNumber varchar(50) NOT NULL,
+  CardHolderName varchar(200) NULL,
+  Address1 varchar(200) NULL, Address2 varchar(200) NULL,
+  Phone varchar(50) NULL, Mobile varchar(50) NULL, Email varchar(200) NULL,
+  DOB datetime NULL,
+  ChangeID bigint NOT NULL DEFAULT 0,
+  CardType varchar(50) NULL,
+  PriceCategoryID bigint NOT NULL DEFAULT 0,
+  ExpiryDate datetime NULL, ActivateDate datetime NULL,
+  OpBal decimal(18,4) NOT NULL DEFAULT 0,
+  UserID bigint NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Account groups (CydaVo.Masters.AccountGroups: frmAccGroups, the account group list) ----------
@@ -596,6 +613,68 @@ END//
 CREATE PROCEDURE BriterelPartyCategoryLoadByID([@PartyCategoryID] bigint, [@BranchID] bigint)
 BEGIN
   SELECT PartyCategoryID, PartyCatName, Remarks FROM tblPartyCategory WHERE PartyCategoryID = [@PartyCategoryID];
+END//
+
+-- ---------- Privilege cards (CydaVo.Masters.PrivilageCard: frmPrivilageCard, the card list) ----------
+
+-- PrivilageCard.Save: a new card (CardsID 0) or the one edited; its id (0 when another card of the branch has the number).
+CREATE PROCEDURE BriterelCardsSave([@CardsID] bigint, [@BranchID] bigint, [@CardNumber] varchar(50), [@CardHolderName] varchar(200),
+  [@Address1] varchar(200), [@Address2] varchar(200), [@Phone] varchar(50), [@Mobile] varchar(50), [@Email] varchar(200), [@DOB] datetime,
+  [@ChangeID] bigint, [@CardType] varchar(50), [@PriceCategoryID] bigint, [@ExpiryDate] datetime, [@ActivateDate] datetime, [@UserID] bigint,
+  [@OpBal] double)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblPrivilageCard WHERE BranchID = [@BranchID] AND CardNumber = [@CardNumber] AND CardsID <> IFNULL([@CardsID], 0)) THEN
+    SELECT 0;
+  ELSEIF IFNULL([@CardsID], 0) > 0 THEN
+    UPDATE tblPrivilageCard SET CardNumber = [@CardNumber], CardHolderName = [@CardHolderName], Address1 = [@Address1], Address2 = [@Address2],
+      Phone = [@Phone], Mobile = [@Mobile], Email = [@Email], DOB = [@DOB], CardType = [@CardType], PriceCategoryID = IFNULL([@PriceCategoryID], 0),
+      ExpiryDate = [@ExpiryDate], ActivateDate = [@ActivateDate], OpBal = IFNULL([@OpBal], OpBal)
+    WHERE CardsID = [@CardsID];
+    SELECT [@CardsID];
+  ELSE
+    INSERT INTO tblPrivilageCard (BranchID, CardNumber, CardHolderName, Address1, Address2, Phone, Mobile, Email, DOB, ChangeID, CardType,
+      PriceCategoryID, ExpiryDate, ActivateDate, OpBal, UserID)
+    VALUES ([@BranchID], [@CardNumber], [@CardHolderName], [@Address1], [@Address2], [@Phone], [@Mobile], [@Email], [@DOB], IFNULL([@ChangeID], 0),
+      [@CardType], IFNULL([@PriceCategoryID], 0), [@ExpiryDate], [@ActivateDate], IFNULL([@OpBal], 0), IFNULL([@UserID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE BriterelCardsDelete([@CardsID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblPrivilageCard WHERE CardsID = [@CardsID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+-- PrivilageCard.LoadPrivilegeCards: the card list, under the names the list reads.
+CREATE PROCEDURE PsPrivilageCardSelectAll([@BranchID] bigint)
+BEGIN
+  SELECT CardsID AS [Privilage Card ID], CardNumber AS [Card Number], IFNULL(CardHolderName, '') AS [Card Holder Name],
+         IFNULL(Address1, '') AS Address1, IFNULL(Address2, '') AS Address2, IFNULL(Mobile, '') AS Mobile, IFNULL(Phone, '') AS Phone,
+         IFNULL(CardType, '') AS [Card Type], PriceCategoryID AS [Price Category ID], ActivateDate AS [Activate Date], ExpiryDate AS [Expiry Date]
+  FROM tblPrivilageCard WHERE BranchID = [@BranchID] ORDER BY CardNumber;
+END//
+
+-- PrivilageCard.LoadPrivilegeCardsForCombo and the grid loader.
+CREATE PROCEDURE BriterelCardsLoadAll([@BranchID] bigint)
+BEGIN
+  SELECT CardsID, CardNumber, CardHolderName, CardType, PriceCategoryID FROM tblPrivilageCard WHERE BranchID = [@BranchID] ORDER BY CardNumber;
+END//
+
+CREATE PROCEDURE BriterelCardsLoadByCardNo([@BranchID] bigint, [@CardNo] varchar(50))
+BEGIN
+  SELECT * FROM tblPrivilageCard WHERE BranchID = [@BranchID] AND CardNumber = [@CardNo];
+END//
+
+CREATE PROCEDURE PsPrivilageCardSelect([@BranchID] bigint, [@CardID] bigint)
+BEGIN
+  SELECT * FROM tblPrivilageCard WHERE CardsID = [@CardID];
+END//
+
+-- PrivilageCard.GetLoyaltyCardBalance: the card's balance (its opening balance; 0 for no such card).
+CREATE PROCEDURE BriterelLoyaltyCardsBalanceByCardNo([@BranchID] bigint, [@CardNo] varchar(50))
+BEGIN
+  SELECT IFNULL((SELECT OpBal FROM tblPrivilageCard WHERE BranchID = [@BranchID] AND CardNumber = [@CardNo]), 0);
 END//
 
 DELIMITER ;

@@ -242,6 +242,26 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(new PartyCategory().LoadPartyCategory().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Category Name"] == name);
         }
 
+        [Fact]
+        public void ThePrivilegeCardWindowSavesACardTheListShowsAndRefusesATakenNumber()
+        {
+            string number = Fresh("PC").Replace(" ", "");
+            var said = Run(() =>
+            {
+                foreach (int i in new[] { 1, 2, 3 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmPrivilageCard();
+                    form.Show();
+                    if (i > 1) Get<TextBox>(form, "txtCardNumber").Text = number;
+                    Get<TextBox>(form, "txtHolderName").Text = "Holder";
+                    Click(form, "btnSave_Click");
+                }
+            });
+            Assert.Equal(new[] { "Enter the card number", "Unable to save Privilege Card" }, said);
+            DataRow row = new PrivilageCard().LoadPrivilegeCards().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Card Number"] == number);
+            Assert.Equal("Holder", row["Card Holder Name"]);
+        }
+
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
         static long Voucher(string type, double amount, long party)
         {
