@@ -134,6 +134,9 @@ CREATE TABLE IF NOT EXISTS tblPrivilageCard (
   UserID bigint NOT NULL DEFAULT 0
 );
 
+-- The date the bank cleared a voucher line (bank reconciliation); none: pending.
+ALTER TABLE tblAccTransactionDetails ADD COLUMN IF NOT EXISTS BankReconcileDate datetime NULL;
+
 DELIMITER //
 
 -- ---------- Account groups (CydaVo.Masters.AccountGroups: frmAccGroups, the account group list) ----------
@@ -675,6 +678,45 @@ END//
 CREATE PROCEDURE BriterelLoyaltyCardsBalanceByCardNo([@BranchID] bigint, [@CardNo] varchar(50))
 BEGIN
   SELECT IFNULL((SELECT OpBal FROM tblPrivilageCard WHERE BranchID = [@BranchID] AND CardNumber = [@CardNo]), 0);
+END//
+
+-- ---------- Bank reconciliation (frmBankReconciliation) ----------
+
+-- The bank ledger's voucher lines, pending ones only unless ReconciledAndPending; Status R reconciled, P pending, BankDate
+-- 1 Jan 1900 when not reconciled.
+CREATE PROCEDURE spBankReconciliation_List([@BranchID] bigint, [@LedgerID] bigint, [@ReconciledAndPending] boolean)
+BEGIN
+  SELECT m.TransactionDate AS TransDate, m.VoucherNumber AS VNo, m.VoucherType AS VType, IFNULL(r.LedgerName, '') AS Narration,
+         d.Debit, d.Credit, IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')) AS MasterNarration1, IFNULL(m.VoucherPrefix, '') AS VPrefix,
+         IFNULL(m.ReferenceNumber, '') AS RefNo, IFNULL(d.ChequeNumber, '') AS ChequeNumber, IF(d.BankReconcileDate IS NULL, 'P', 'R') AS Status,
+         IFNULL(d.BankDate, m.TransactionDate) AS ChequeDate, m.TransactionDate AS RefDate, d.AccTransactionDetailID,
+         IFNULL(d.BankReconcileDate, '1900-01-01') AS BankDate
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+  WHERE d.BranchID = [@BranchID] AND d.LedgerID = [@LedgerID] AND (IFNULL([@ReconciledAndPending], FALSE) OR d.BankReconcileDate IS NULL)
+  ORDER BY m.TransactionDate, d.AccTransactionDetailID;
+END//
+
+-- The bank ledger's balance in the books (debits less credits).
+CREATE PROCEDURE spGet_BalanceAsPerBankTransaction([@LedgerID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(SUM(Debit - Credit), 0) FROM tblAccTransactionDetails WHERE LedgerID = [@LedgerID] AND BranchID = [@BranchID];
+END//
+
+-- A line of the bank ledger cleared by the bank on a date; 1 when done.
+CREATE PROCEDURE spAccUpdateBankReconcileDate([@BranchID] bigint, [@AccTransactionDetailID] bigint, [@BankReconcileDate] datetime, [@LedgerID] bigint)
+BEGIN
+  UPDATE tblAccTransactionDetails SET BankReconcileDate = [@BankReconcileDate]
+  WHERE AccTransactionDetailID = [@AccTransactionDetailID] AND LedgerID = [@LedgerID];
+  SELECT ROW_COUNT();
+END//
+
+-- "Change to Pending": the line is no longer reconciled.
+CREATE PROCEDURE SP_UpdateReconciledDate([@BranchID] bigint, [@BankReconcileDate] datetime, [@CreationFlag] int, [@AccTransactionDetailID] bigint,
+  [@UpdateChequeDateAsBlank] varchar(10))
+BEGIN
+  UPDATE tblAccTransactionDetails SET BankReconcileDate = NULL WHERE AccTransactionDetailID = [@AccTransactionDetailID];
+  SELECT ROW_COUNT();
 END//
 
 DELIMITER ;

@@ -262,6 +262,39 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Holder", row["Card Holder Name"]);
         }
 
+        [Fact]
+        public void BankReconciliationClearsALineOfTheBankAccountOnTheBanksDate()
+        {
+            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("BR", 500, customer);
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = bank, RelatedLedgerID = customer, Amount = 200,
+                Narration = "", isDisplay = true, voucherType = "BR" }.Save();
+
+            var pending = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBankReconciliation();
+                form.Show();
+                Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvTransaction");
+                DataGridViewRow line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value) != "");
+                Assert.Equal("200", Convert.ToDouble(line.Cells["Debit"].Value).ToString());
+                line.Cells["Select"].Value = true;
+                line.Cells["BankDate"].Value = DateTime.Today.ToString(ZenbeVia.General.GetDateFormat());
+                Click(form, "btnSave_Click");
+                pending.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value)).Where(v => v != ""));
+            });
+            Assert.Empty(said);
+            Assert.Empty(pending);
+            DataRow cleared = ZenbeVia.DB.ExecuteQuery_SP("spBankReconciliation_List", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },
+                { "@LedgerID", bank }, { "@ReconciledAndPending", true } }).Tables[0].Rows[0];
+            Assert.Equal("R", cleared["Status"]);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
+        }
+
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
         static long Voucher(string type, double amount, long party)
         {
