@@ -719,4 +719,30 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
+-- ---------- Post-dated cheques (frmPDC) ----------
+
+-- The cheques of the payments (cash and bank payments) or receipts (cash and bank receipts) whose cheque date falls in
+-- the period and that are neither cleared nor bounced: one row a voucher, from its debit line.
+CREATE PROCEDURE sp_LoadPDCPayments([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@FinancialyearID] bigint,
+  [@VoucherType] varchar(50))
+BEGIN
+  SELECT l.LedgerName, r.LedgerName AS RelatedLedger, d.ChequeNumber, DATE_FORMAT(d.BankDate, '%d/%m/%Y') AS ChequeDate, '' AS ChequeBounceDate,
+         m.AccTransactionMasterID AS AccTransMasterID, d.AccTransactionDetailID, d.Debit AS TotalAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+  WHERE m.BranchID = [@BranchID] AND d.Debit > 0 AND IFNULL(d.ChequeNumber, '') <> '' AND IFNULL(d.CheckStatus, '') NOT IN ('Cleared', 'Bounced')
+    AND m.VoucherType IN (IF([@VoucherType] = 'PAYMENT', 'CP', 'CB'), IF([@VoucherType] = 'PAYMENT', 'BP', 'BR'), [@VoucherType])
+    AND DATE(d.BankDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
+  ORDER BY d.BankDate, m.AccTransactionMasterID;
+END//
+
+-- A voucher's cheque cleared or bounced (FormType) on a date; @AccTransactionDetailsID carries the voucher's id.
+CREATE PROCEDURE sp_PDCUpdate([@BranchID] bigint, [@ChequeDate] datetime, [@AccTransactionDetailsID] bigint, [@AccTransMasterID] bigint,
+  [@FormType] varchar(20))
+BEGIN
+  UPDATE tblAccTransactionDetails SET CheckStatus = [@FormType]
+  WHERE AccTransactionMasterID = [@AccTransactionDetailsID] AND IFNULL(ChequeNumber, '') <> '';
+  SELECT ROW_COUNT();
+END//
+
 DELIMITER ;

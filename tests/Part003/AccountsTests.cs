@@ -295,6 +295,38 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
         }
 
+        [Fact]
+        public void APostDatedChequeMarkedClearedLeavesTheList()
+        {
+            long supplier = Customer(Fresh("Supplier"));
+            string cheque = Fresh("CHQ").Replace(" ", "");
+            var m = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "BP", FormType = "", VoucherPrefix = cheque, VoucherNumber = 1,
+                TransactionDate = DateTime.Now, TotalDebit = 90, TotalCredit = 90, CurrencyID = 1, CurrencyRate = 1, DrCr = "Cr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "" };
+            long master = m.Save();
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = supplier, RelatedLedgerID = 1, Amount = 90,
+                Narration = "", ChequeNumber = cheque, BankDate = DateTime.Today, isDisplay = true, voucherType = "BP" }.Save();
+
+            var listed = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmPDC();
+                form.Show();
+                Get<RadioButton>(form, "rbPayments").Checked = true;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvPDC");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == cheque);
+                Assert.Equal(90, ZenbeVia.General.Val(row.Cells["Amount"].Value));
+                row.Cells["Cleared"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                Click(form, "btnSave_Click");
+                listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChequeNumber"].Value)));
+            });
+            Assert.Empty(said);
+            Assert.DoesNotContain(cheque, listed);
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblAccTransactionDetails WHERE CheckStatus = 'Cleared' AND AccTransactionMasterID = " + master));
+        }
+
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
         static long Voucher(string type, double amount, long party)
         {
