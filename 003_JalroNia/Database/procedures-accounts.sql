@@ -137,6 +137,15 @@ CREATE TABLE IF NOT EXISTS tblPrivilageCard (
 -- The date the bank cleared a voucher line (bank reconciliation); none: pending.
 ALTER TABLE tblAccTransactionDetails ADD COLUMN IF NOT EXISTS BankReconcileDate datetime NULL;
 
+-- The cash or bank ledger of a user of the branch (CydaVo.Masters.UserLedgers, frmUserLedgers).
+CREATE TABLE IF NOT EXISTS tblUserLedger (
+  UserLedgerID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  UserID bigint NOT NULL,
+  LedgerID bigint NOT NULL,
+  UNIQUE (BranchID, UserID)
+);
+
 DELIMITER //
 
 -- ---------- Account groups (CydaVo.Masters.AccountGroups: frmAccGroups, the account group list) ----------
@@ -743,6 +752,39 @@ BEGIN
   UPDATE tblAccTransactionDetails SET CheckStatus = [@FormType]
   WHERE AccTransactionMasterID = [@AccTransactionDetailsID] AND IFNULL(ChequeNumber, '') <> '';
   SELECT ROW_COUNT();
+END//
+
+-- ---------- User ledgers (CydaVo.Masters.UserLedgers: Inventory > Masters > More > Ledgers & Users) ----------
+
+-- UserLedgers.Save: the user's ledger in the branch; its id (0 when the user has one already).
+CREATE PROCEDURE SP_InsertUserLedgers([@LedgerID] bigint, [@BranchID] bigint, [@UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblUserLedger WHERE BranchID = [@BranchID] AND UserID = [@UserID]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblUserLedger (BranchID, UserID, LedgerID) VALUES ([@BranchID], [@UserID], [@LedgerID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE SP_UpdateUserLedgers([@UserLedgerID] bigint, [@LedgerID] bigint, [@BranchID] bigint, [@UserID] bigint)
+BEGIN
+  UPDATE tblUserLedger SET LedgerID = [@LedgerID], UserID = [@UserID] WHERE UserLedgerID = [@UserLedgerID];
+END//
+
+-- UserLedgers.LoadUserLedgers: the branch's users and their ledgers (the list reads the captioned columns).
+CREATE PROCEDURE SP_GetUserLedgers([@BranchID] bigint)
+BEGIN
+  SELECT x.UserLedgerID AS [User Ledger ID], u.UserName AS [User], l.LedgerName AS [Ledger], x.LedgerID AS [Ledger ID], x.UserID AS [User ID],
+         x.UserLedgerID, x.BranchID, x.LedgerID, x.UserID
+  FROM tblUserLedger x JOIN tblUsers u ON u.UserID = x.UserID JOIN tblAccLedger l ON l.LedgerID = x.LedgerID
+  WHERE x.BranchID = [@BranchID] ORDER BY u.UserName;
+END//
+
+-- UserLedgers.GetUserLedgerbyUserID (the voucher window's cash account for the user): the user's ledger.
+CREATE PROCEDURE SP_GetUserLedgersByUserID([@BranchID] bigint, [@UserID] bigint)
+BEGIN
+  SELECT LedgerID AS UserLedgerID FROM tblUserLedger WHERE BranchID = [@BranchID] AND UserID = [@UserID];
 END//
 
 DELIMITER ;

@@ -94,6 +94,11 @@ namespace Enterprise.Tests.Part003
             // The group is taken, and it can't go while a ledger is under it; its ledger deleted, it goes.
             var again = new AccountGroups { AccountGroupName = name, ParentGroupID = 26, Editable = true, Deletable = true, Common = true };
             Assert.Equal(0, again.Save());
+            // Renamed through the list's Edit.
+            var edited = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]), AccountGroupName = name + " Ltd",
+                ParentGroupID = 26, Editable = true, Deletable = true, Common = true, ReasonforModification = "renamed" };
+            Assert.True(edited.Edit() > 0);
+            Assert.Equal(name + " Ltd", new AccountGroups().LoadAccGroupsByID(edited.AccountGroupID).Tables[0].Rows[0]["AccountGroupName"]);
             var groups = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]) };
             Assert.Equal(0, groups.Delete());
             Assert.Equal(1, new AccountLedgers { LedgerID = id }.Delete());
@@ -325,6 +330,19 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(said);
             Assert.DoesNotContain(cheque, listed);
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblAccTransactionDetails WHERE CheckStatus = 'Cleared' AND AccTransactionMasterID = " + master));
+        }
+
+        [Fact]
+        public void AUsersCashLedgerIsSavedOnceAndListed()
+        {
+            string name = Fresh("cashier");
+            int user = new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", PassKey = "" }.Save();
+            Assert.True(user > 0);
+            var mapping = new UserLedgers { BranchID = (int)ZenbeVia.General.BRANCHID, UserID = user, LedgerID = 1 };
+            Assert.True(mapping.Save() > 0);
+            Assert.Equal(0, mapping.Save());
+            Assert.Equal(1, new UserLedgers().GetUserLedgerbyUserID(user));
+            Assert.Contains(new UserLedgers().LoadUserLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["User"] == name && (string)r["Ledger"] == "Cash");
         }
 
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
