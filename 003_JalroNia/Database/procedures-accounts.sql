@@ -146,6 +146,15 @@ CREATE TABLE IF NOT EXISTS tblUserLedger (
   UNIQUE (BranchID, UserID)
 );
 
+-- The customer and supplier ledgers picked in the customer and supplier ledger window (frmCustsuppledger).
+CREATE TABLE IF NOT EXISTS tblLedgerBalanceCS (
+  BranchID bigint NOT NULL,
+  LedgerID bigint NOT NULL,
+  IsSupplier boolean NOT NULL DEFAULT FALSE,
+  IsCustomer boolean NOT NULL DEFAULT FALSE,
+  PRIMARY KEY (BranchID, LedgerID)
+);
+
 DELIMITER //
 
 -- ---------- Account groups (CydaVo.Masters.AccountGroups: frmAccGroups, the account group list) ----------
@@ -785,6 +794,43 @@ END//
 CREATE PROCEDURE SP_GetUserLedgersByUserID([@BranchID] bigint, [@UserID] bigint)
 BEGIN
   SELECT LedgerID AS UserLedgerID FROM tblUserLedger WHERE BranchID = [@BranchID] AND UserID = [@UserID];
+END//
+
+-- ---------- Customer and supplier ledger (frmCustsuppledger) ----------
+
+-- The ledgers under the group of the code (SUNDRYDEBTORS, SUNDRYCREDITORS) and the groups below it, with the party's
+-- address and whether the ledger is picked.
+CREATE PROCEDURE GetLedgerSnapShotCS([@LedgerGroupName] varchar(50), [@BranchId] bigint)
+BEGIN
+  -- Through a table, so that Show comes as a boolean (the window casts it).
+  CREATE OR REPLACE TEMPORARY TABLE tmpLedgerSnapShotCS (LedgerID bigint, LedgerName varchar(200), Address varchar(500), [Show] boolean);
+  INSERT INTO tmpLedgerSnapShotCS
+  WITH RECURSIVE g (AccGroupID) AS (
+    SELECT AccGroupID FROM AccGroups WHERE AccGroupCode = [@LedgerGroupName]
+    UNION ALL SELECT c.AccGroupID FROM AccGroups c JOIN g ON c.ParentGroupID = g.AccGroupID
+  )
+  SELECT l.LedgerID, l.LedgerName, IFNULL((SELECT CONCAT_WS(', ', NULLIF(p.Address1, ''), NULLIF(p.Address2, '')) FROM tblParty p
+           WHERE p.LedgerID = l.LedgerID LIMIT 1), ''),
+         EXISTS (SELECT 1 FROM tblLedgerBalanceCS s WHERE s.BranchID = [@BranchId] AND s.LedgerID = l.LedgerID)
+  FROM tblAccLedger l JOIN g ON g.AccGroupID = l.AccGroupID
+  WHERE l.BranchID = [@BranchId] AND l.IsActive;
+  SELECT * FROM tmpLedgerSnapShotCS ORDER BY LedgerName;
+  DROP TEMPORARY TABLE tmpLedgerSnapShotCS;
+END//
+
+-- The branch's picked ledgers of the category are cleared before the new pick is saved; how many went.
+CREATE PROCEDURE DeleteServicesForEditMode([@IsSupplier] boolean, [@IsCustomer] boolean, [@BranchId] bigint)
+BEGIN
+  DELETE FROM tblLedgerBalanceCS WHERE BranchID = [@BranchId] AND IsSupplier = IFNULL([@IsSupplier], FALSE) AND IsCustomer = IFNULL([@IsCustomer], FALSE);
+  SELECT ROW_COUNT();
+END//
+
+-- A ledger picked; 1.
+CREATE PROCEDURE CreateLedgerBalanceCS([@BranchId] bigint, [@LedgerId] bigint, [@IsSupplier] boolean, [@IsCustomer] boolean)
+BEGIN
+  REPLACE INTO tblLedgerBalanceCS (BranchID, LedgerID, IsSupplier, IsCustomer)
+  VALUES ([@BranchId], [@LedgerId], IFNULL([@IsSupplier], FALSE), IFNULL([@IsCustomer], FALSE));
+  SELECT 1;
 END//
 
 DELIMITER ;

@@ -345,6 +345,28 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(new UserLedgers().LoadUserLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["User"] == name && (string)r["Ledger"] == "Cash");
         }
 
+        [Fact]
+        public void TheCustomerAndSupplierLedgerWindowKeepsThePickedCustomers()
+        {
+            string name = Fresh("Customer");
+            long customer = Customer(name);
+            bool? shown = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCustsuppledger();
+                form.Show();
+                Get<RadioButton>(form, "rbtnCustomers").Checked = true;
+                Click(form, "btnLoad_Click");
+                var grid = Get<DataGridView>(form, "dgvLedgers");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value = true;
+                Click(form, "saveButton1_Click");
+                Click(form, "btnLoad_Click");
+                shown = (bool)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value;
+            });
+            Assert.Equal(new[] { "Successfully Entered" }, said);
+            Assert.True(shown);
+        }
+
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
         static long Voucher(string type, double amount, long party)
         {
