@@ -133,6 +133,18 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Enter the ledger name and select its group", "Ledger name already exists" }, said);
             DataRow row = new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Account Ledger Name"] == name);
             Assert.Equal(28L, Convert.ToInt64(row["Account Group ID"]));
+            // Edited from the list: the window opened on the ledger saves its new name.
+            var ledger = new AccountLedgers { LedgerID = Convert.ToInt64(row["Account Ledger ID"]), LedgerName = name, AccGroupID = 28, LedgerCode = "",
+                AliasName = "", remarks = "", IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            Assert.Empty(Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccLedgers(ledger);
+                form.Show();
+                Get<TextBox>(form, "txtName").Text = name + " Main";
+                Click(form, "btnSave_Click");
+            }));
+            Assert.Contains(new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Account Ledger Name"] == name + " Main");
+            name += " Main";
             // A bank: the voucher windows' bank drop-down lists it.
             var banks = ZenbeVia.DB.ExecuteQuery_SP("IFS_LoadAccountLedgersToDropDown",
                 new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "BANKAC" }, { "@pLedgerID", 0 } });
@@ -450,7 +462,7 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
-        public void TheVoucherWindowRefusesAVoucherWithNothingInItAndOneAgainstItsOwnMasterAccount()
+        public void TheVoucherWindowRefusesAnEmptyVoucherOneAgainstItsOwnMasterAccountAndAJournalWithoutItsSide()
         {
             var said = Run(() =>
             {
@@ -463,6 +475,11 @@ namespace Enterprise.Tests.Part003
             said = new List<string>();
             Assert.Equal(0, VoucherWindow("CB", "Dr", 1, 1, 10, said));
             Assert.Equal(new[] { "You Can not select Both Debit and Credit Account as the Master Account. Row : 1" }, said);
+
+            // A journal needs the side of its reference account.
+            said = new List<string>();
+            Assert.Equal(0, VoucherWindow("JV", "", 1, Customer(Fresh("Customer")), 10, said));
+            Assert.Equal(new[] { "Please Select Debir or Credit to referece this Account" }, said);
         }
     }
 }

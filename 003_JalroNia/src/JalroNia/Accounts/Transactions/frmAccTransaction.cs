@@ -410,10 +410,10 @@ namespace JalroNia.Accounts.Transactions
                 return false;
             }
 
-            // Receipt, Contra and any other type except Journal and Payment must not list the
+            // Receipt, Contra and any other type except Journal (JV, as the save names it) and Payment must not list the
             // master account as a row ledger, because it would then sit on both sides. The ids are
             // compared as text, so an unselected master account compares as "0".
-            if (VOUCHERTYPE != "Journal" && VOUCHERTYPE != "Payment")
+            if (VOUCHERTYPE != "JV" && VOUCHERTYPE != "Payment")
             {
                 // This loop covers every grid row, including rows past FirstFreeRow, unlike the
                 // Receipt scan above.
@@ -428,7 +428,7 @@ namespace JalroNia.Accounts.Transactions
             }
 
             // Journal vouchers need an explicit debit or credit side for the reference account.
-            if (VOUCHERTYPE == "Journal")
+            if (VOUCHERTYPE == "JV")
             {
                 if (cbJVDebitCredit.Text == "")
                 {
