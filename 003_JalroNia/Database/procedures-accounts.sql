@@ -833,4 +833,28 @@ BEGIN
   SELECT 1;
 END//
 
+-- frmPDC, a bounced cheque: the voucher (@AccTransactionDetailID carries its id) whose reversal is posted, under the next
+-- number of its series.
+CREATE PROCEDURE Sp_PDCRetrieve([@AccTransactionDetailID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT m.ReferenceNumber, 0 AS EmployeeID, IFNULL(m.FormType, '') AS FormType, m.TransactionDate AS ReferenceDate,
+         IF(m.TotalDebit > 0 AND m.TotalCredit = 0, 'Dr', 'Cr') AS DrCr, GREATEST(m.TotalDebit, m.TotalCredit) AS Amount,
+         (SELECT MAX(x.VoucherNumber) + 1 FROM tblAccTransactionMaster x WHERE x.BranchID = m.BranchID AND x.VoucherType = m.VoucherType
+            AND IFNULL(x.FormType, '') = IFNULL(m.FormType, '') AND IFNULL(x.VoucherPrefix, '') = IFNULL(m.VoucherPrefix, '')
+            AND x.FinancialYearID = m.FinancialYearID) AS VoucherNumber,
+         IFNULL(m.VoucherPrefix, '') AS VoucherPrefix, m.VoucherType, IFNULL(m.Particulars, '') AS Particulars
+  FROM tblAccTransactionMaster m WHERE m.AccTransactionMasterID = [@AccTransactionDetailID];
+END//
+
+-- The bounced voucher's cheque line: the reversal debits SupplierLedger (the ledger the voucher credited) and credits
+-- BankledgerID (the one it debited).
+CREATE PROCEDURE Sp_PDCRetrieveDetails([@AccTransactionDetailID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT d.Debit AS TotAmount, 0 AS TotAmountBank, m.TransactionDate, d.ChequeNumber, '' AS BillWiseDetails,
+         d.RelatedLedgerID AS SupplierLedger, d.LedgerID AS BankledgerID
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.AccTransactionMasterID = [@AccTransactionDetailID] AND d.Debit > 0 AND IFNULL(d.ChequeNumber, '') <> ''
+  ORDER BY d.AccTransactionDetailID LIMIT 1;
+END//
+
 DELIMITER ;

@@ -312,17 +312,26 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
         }
 
+        /// <summary>A bank payment by cheque, dated today, from the cash account (ledger 1) to the party; its id.</summary>
+        static long ChequePayment(long party, string cheque, double amount)
+        {
+            long master = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "BP", FormType = "", VoucherPrefix = cheque, VoucherNumber = 1,
+                TransactionDate = DateTime.Now, TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Cr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "" }.Save();
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = party, RelatedLedgerID = 1, Amount = amount,
+                Narration = "", ChequeNumber = cheque, BankDate = DateTime.Today, isDisplay = true, voucherType = "BP" }.Save();
+            return master;
+        }
+
         [Fact]
-        public void APostDatedChequeMarkedClearedLeavesTheList()
+        public void PostDatedChequesClearedOrBouncedLeaveTheListAndABouncedOneIsReversed()
         {
             long supplier = Customer(Fresh("Supplier"));
-            string cheque = Fresh("CHQ").Replace(" ", "");
-            var m = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "BP", FormType = "", VoucherPrefix = cheque, VoucherNumber = 1,
-                TransactionDate = DateTime.Now, TotalDebit = 90, TotalCredit = 90, CurrencyID = 1, CurrencyRate = 1, DrCr = "Cr", Particulars = "",
-                ReferenceNumber = "", Remarks = "", CommonNarration = "" };
-            long master = m.Save();
-            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = supplier, RelatedLedgerID = 1, Amount = 90,
-                Narration = "", ChequeNumber = cheque, BankDate = DateTime.Today, isDisplay = true, voucherType = "BP" }.Save();
+            string cleared = Fresh("CHQ").Replace(" ", ""), bounced = Fresh("CHQ").Replace(" ", "");
+            long master = ChequePayment(supplier, cleared, 90);
+            ChequePayment(supplier, bounced, 40);
+            var ledgers = new AccountLedgers();
+            Assert.Equal(130, ledgers.GetLedgerBalance(supplier));
 
             var listed = new List<string>();
             var said = Run(() =>
@@ -332,16 +341,22 @@ namespace Enterprise.Tests.Part003
                 Get<RadioButton>(form, "rbPayments").Checked = true;
                 Click(form, "btnShow_Click");
                 var grid = Get<DataGridView>(form, "dgvPDC");
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == cheque);
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == cleared);
                 Assert.Equal(90, ZenbeVia.General.Val(row.Cells["Amount"].Value));
                 row.Cells["Cleared"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == bounced);
+                row.Cells["Bounced"].Value = true;
                 row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
                 Click(form, "btnSave_Click");
                 listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChequeNumber"].Value)));
             });
             Assert.Empty(said);
-            Assert.DoesNotContain(cheque, listed);
+            Assert.DoesNotContain(cleared, listed);
+            Assert.DoesNotContain(bounced, listed);
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblAccTransactionDetails WHERE CheckStatus = 'Cleared' AND AccTransactionMasterID = " + master));
+            // The bounced payment is reversed: the supplier is left with the cleared one.
+            Assert.Equal(90, ledgers.GetLedgerBalance(supplier));
         }
 
         [Fact]
