@@ -113,6 +113,26 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheTrialBalanceOrderWindowMovesAGroupDown()
+        {
+            long first = 0, second = 0;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccgroupsOrderArrangements();
+                form.Show();
+                var grid = Get<DataGridView>(form, "dgvAccgroups");
+                first = Convert.ToInt64(grid.Rows[0].Cells["AccGroupID"].Value);
+                second = Convert.ToInt64(grid.Rows[1].Cells["AccGroupID"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["AccountGroupName"];
+                Click(form, "btnDown_Click");
+                Click(form, "saveButton1_Click");
+            });
+            Assert.Equal(new[] { "Order Changed Successfully" }, said);
+            Assert.Equal(10, Scalar("SELECT DisplayOrder FROM AccGroups WHERE AccGroupID = " + second));
+            Assert.Equal(20, Scalar("SELECT DisplayOrder FROM AccGroups WHERE AccGroupID = " + first));
+        }
+
+        [Fact]
         public void TheLedgerWindowSavesALedgerAndRefusesAnEmptyOrTakenName()
         {
             string name = Fresh("Bank");
