@@ -215,9 +215,21 @@ namespace Enterprise.Tests.Part003
             DataRow row = new Currencies().LoadCurrencies().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Currency Name"] == name);
             Assert.NotEqual("", row["Country Name"]);
 
-            var rate = new ExchangeRates { ToCurrency = "USD " + name, Rate = 3.75, RateDate = DateTime.Today, CStatus = true };
-            Assert.True(rate.Save() > 0);
-            Assert.Equal(3.75, new ExchangeRates { ToCurrency = rate.ToCurrency }.GetCurrencyExchangeRate());
+            // Its rate to the branch's currency, from the exchange rates window.
+            said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCurrencyExchange();
+                form.Show();
+                Get<ComboBox>(form, "cbCurrency").SelectedValue = 1L;
+                var row = Get<DataGridView>(form, "dgvExchange").Rows[0];
+                row.Cells[1].Value = "USD " + name;
+                row.Cells[2].Value = "3.75";
+                row.Cells[3].Value = DateTime.Today;
+                row.Cells[4].Value = true;
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            Assert.Equal(3.75, new ExchangeRates { ToCurrency = "USD " + name }.GetCurrencyExchangeRate());
             // A second currency of that name is refused.
             Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
         }
