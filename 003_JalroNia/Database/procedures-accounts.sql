@@ -588,10 +588,18 @@ BEGIN
   FROM tblParty WHERE LedgerID = [@i_LedgerID];
 END//
 
--- Parties.LoadActiveParties / LoadPartiesToDropdown
+-- Parties.LoadActiveParties / LoadPartiesToDropdown (the sales and purchase windows' party list): the branch's active
+-- ledgers, as the voucher windows take parties, with the details of the party on the ledger; PartyID is the ledger's id
+-- (the names the sales and purchase windows read: PartyCode, PartyName, MasterName, MobileNo, VATNumber ...).
 CREATE PROCEDURE sp_s_ActiveParties([@i_BranchID] bigint)
 BEGIN
-  SELECT PartyID, PartyName, PartyCode, LedgerID, PartyType FROM tblParty WHERE (BranchID = [@i_BranchID] OR IsCommon) AND IsActive ORDER BY PartyName;
+  SELECT l.LedgerID, l.LedgerID AS PartyID, l.LedgerCode, l.LedgerCode AS PartyCode, l.LedgerName AS PartyName, l.LedgerName AS MasterName,
+         IFNULL(p.Address1, '') AS Address1, IFNULL(p.Address2, '') AS Address2, IFNULL(p.Address3, '') AS Address3,
+         IFNULL(p.MobilePhone, '') AS MobileNo, IFNULL(p.TaxNumber, '') AS VATNumber, IFNULL(p.PriceCategoryID, 0) AS PriceCategoryID,
+         IFNULL(p.StopCredit, FALSE) AS IsStopCredit, 0 AS DefaultRateID, IFNULL(p.PartyType, '') AS PartyType
+  FROM tblAccLedger l LEFT JOIN tblParty p ON p.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = l.LedgerID)
+  WHERE l.BranchID = [@i_BranchID] AND l.IsActive
+  ORDER BY l.LedgerName;
 END//
 
 -- Parties.GetNextPartyCode: one above the branch's highest numeric party code.
