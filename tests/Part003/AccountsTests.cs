@@ -73,13 +73,18 @@ namespace Enterprise.Tests.Part003
             string name = Fresh("Debtors");
             var said = Run(() =>
             {
-                var form = new JalroNia.Accounts.Masters.frmAccGroups();
-                form.Show();
-                Get<TextBox>(form, "txtName").Text = name;
-                Get<ComboBox>(form, "cbGroup").SelectedValue = 26L;   // under Sundry Debtors
-                Click(form, "btnSave_Click");
+                foreach (int i in new[] { 1, 2 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmAccGroups();
+                    form.Show();
+                    Get<TextBox>(form, "txtName").Text = name;
+                    Get<ComboBox>(form, "cbGroup").SelectedValue = 26L;   // under Sundry Debtors
+                    Click(form, "btnSave_Click");
+                }
             });
-            Assert.Empty(said);
+            // The second, of a taken name, is refused.
+            Assert.Single(said);
+            Assert.StartsWith("Error Code:Unable to Save Account Group to Database", said[0]);
             DataRow group = new AccountGroups().LoadAccGroups().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["AccountGroupName"] == name);
             Assert.Equal(26L, Convert.ToInt64(group["Parent Group ID"]));
 
