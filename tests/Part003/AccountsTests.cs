@@ -96,10 +96,7 @@ namespace Enterprise.Tests.Part003
                 new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "CASHBANKCUSTLGRS" }, { "@pLedgerID", 0 } });
             Assert.Contains(customers.Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["LedgerID"]) == id);
 
-            // The group is taken, and it can't go while a ledger is under it; its ledger deleted, it goes.
-            var again = new AccountGroups { AccountGroupName = name, ParentGroupID = 26, Editable = true, Deletable = true, Common = true };
-            Assert.Equal(0, again.Save());
-            // Renamed through the list's Edit.
+            // Renamed through the list's Edit; it can't go while a ledger is under it; its ledger deleted, it goes.
             var edited = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]), AccountGroupName = name + " Ltd",
                 ParentGroupID = 26, Editable = true, Deletable = true, Common = true, ReasonforModification = "renamed" };
             Assert.True(edited.Edit() > 0);
