@@ -135,6 +135,29 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheChartOfAccountsShowsALedgerUnderItsGroupWithItsBalance()
+        {
+            string name = Fresh("Customer");
+            long customer = Customer(name);
+            Voucher("CB", 65, customer);
+            string[][] rows = null;
+            Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmChartOfAccounts();
+                form.Show();
+                Get<CheckBox>(form, "chkShowBalances").Checked = true;
+                Click(form, "btnRefresh_Click");
+                rows = Get<DataGridView>(form, "dgvAccounts").Rows.Cast<DataGridViewRow>()
+                    .Select(r => new[] { Convert.ToString(r.Cells["Account"].Value), Convert.ToString(r.Cells["Balance"].Value) }).ToArray();
+            });
+            int group = Array.FindIndex(rows, r => r[0].Trim() == "Sundry Debtors"), ledger = Array.FindIndex(rows, r => r[0].Trim() == name);
+            Assert.True(group >= 0 && ledger > group);
+            Assert.Equal(-65, double.Parse(rows[ledger][1]));
+            Func<string, int> indent = a => a.Length - a.TrimStart().Length;
+            Assert.True(indent(rows[ledger][0]) > indent(rows[group][0]));
+        }
+
+        [Fact]
         public void TheLedgerWindowSavesALedgerAndRefusesAnEmptyOrTakenName()
         {
             string name = Fresh("Bank");
