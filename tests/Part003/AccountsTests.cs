@@ -160,7 +160,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void TheLedgerWindowSavesALedgerAndRefusesAnEmptyOrTakenName()
         {
-            string name = Fresh("Bank");
+            string name = Fresh("Current Account");
             var said = Run(() =>
             {
                 var form = new JalroNia.Accounts.Masters.frmAccLedgers();
@@ -339,7 +339,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void BankReconciliationClearsALineOfTheBankAccountOnTheBanksDate()
         {
-            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+            long bank = new AccountLedgers { LedgerName = Fresh("Current Account"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
                 IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
             long customer = Customer(Fresh("Customer"));
             long master = Voucher("BR", 500, customer);
@@ -521,7 +521,7 @@ namespace Enterprise.Tests.Part003
         public void AnOpeningBalanceFromTheWindowIsEnteredAgainstTheSuspenseAccount()
         {
             var ledgers = new AccountLedgers();
-            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+            long bank = new AccountLedgers { LedgerName = Fresh("Current Account"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
                 IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
             long suspense = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
             double before = ledgers.GetLedgerBalance(suspense);
