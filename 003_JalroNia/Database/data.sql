@@ -59,3 +59,19 @@ INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
 INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
+
+-- System (issue 25): frmMain.ShowMenu shows the System menu only to user types SAH and SAD, so the administrator
+-- (type SA) reaches its jobs by logging in as one of these: sysadmin/sysadmin (SAH) and superadmin/superadmin (SAD,
+-- who also sees branches and counters). Like SA they have every right; the three types are protected.
+INSERT INTO tblUserType (UserTypeCode, UserTypeName, UserRights) VALUES
+  ('SAH', 'System Administrator', 'SAEDPTX'),
+  ('SAD', 'Super Administrator', 'SAEDPTX');
+UPDATE tblUserType SET IsEditable = FALSE, IsDeletable = FALSE WHERE UserTypeCode IN ('SA', 'SAH', 'SAD');
+INSERT INTO tblUsers (BranchID, UserName, Passwd, UserTypeCode, EmployeeID, MaxDiscPercAllowed) VALUES
+  (10001, 'sysadmin', 'fpgi]vwt', 'SAH', 0, 100),
+  (10001, 'superadmin', 'drek[wasst', 'SAD', 0, 100);
+-- The voucher types a voucher series belongs to.
+INSERT INTO tblVoucherTypes (VoucherType, Description) VALUES
+  ('SI', 'Sales'), ('SR', 'Sales Return'), ('PI', 'Purchase'), ('PR', 'Purchase Return'), ('SO', 'Sales Order'),
+  ('PO', 'Purchase Order'), ('SQ', 'Sales Quotation'), ('OS', 'Opening Stock'), ('BTO', 'Branch Transfer Out'),
+  ('CR', 'Cash Receipt'), ('CP', 'Cash Payment'), ('BR', 'Bank Receipt'), ('BP', 'Bank Payment'), ('JV', 'Journal');

@@ -1,0 +1,560 @@
+-- The System menu, part 1 (issue 25): main-window start-up, users and user types, user rights, application
+-- settings, company profile and branches, counters and counter shifts, financial years and voucher types.
+-- Parameters carry the names the program passes ([@Name]); result columns the names it reads.
+SET sql_mode = 'MSSQL';
+
+-- ---------- Module tables and columns ----------
+
+ALTER TABLE tblUserType
+  ADD COLUMN IF NOT EXISTS Remarks varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS IsEditable boolean NOT NULL DEFAULT TRUE,
+  ADD COLUMN IF NOT EXISTS IsDeletable boolean NOT NULL DEFAULT TRUE,
+  ADD COLUMN IF NOT EXISTS CreatedBy bigint NOT NULL DEFAULT 0;
+
+ALTER TABLE tblUsers
+  ADD COLUMN IF NOT EXISTS LastLogin datetime NULL,
+  ADD COLUMN IF NOT EXISTS LastLogoff datetime NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedBy bigint NOT NULL DEFAULT 0;
+
+ALTER TABLE tblUserTypeRights
+  ADD COLUMN IF NOT EXISTS TreeNodeIndex int NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CreatedBy bigint NOT NULL DEFAULT 0;
+
+ALTER TABLE tblCounter
+  ADD COLUMN IF NOT EXISTS Description varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS CreatedBy bigint NOT NULL DEFAULT 0;
+
+ALTER TABLE tblCounterShift
+  ADD COLUMN IF NOT EXISTS OpeningCash decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS OpeningCashBySystem decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ClosingCash decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ClosingCashBySystem decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS EmployeeID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Remarks varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS IsAccSettled boolean NOT NULL DEFAULT FALSE,
+  ADD COLUMN IF NOT EXISTS IsOpenOnPreviousDate boolean NOT NULL DEFAULT FALSE;
+
+-- The words of the program in other languages (ZenbeVia.MultiLang); ID orders the changes.
+CREATE TABLE IF NOT EXISTS tblMultiLangDictionary (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DictionaryID bigint NOT NULL UNIQUE,
+  EN_GB varchar(1000) NULL,
+  RU_RU varchar(1000) NULL,
+  EL_GR varchar(1000) NULL
+);
+
+-- Messages between the users of a branch (the main window's user-message panel).
+CREATE TABLE IF NOT EXISTS tblUserMessages (
+  MessageID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  FromUserID bigint NOT NULL,
+  ToUserID bigint NOT NULL,
+  Message varchar(1000) NOT NULL,
+  SentOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- Employees' documents (passport, visa ...) with their expiry: the reminders panel lists the expired ones.
+CREATE TABLE IF NOT EXISTS tblEmpDocuments (
+  EmpDocumentID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  EmployeeID bigint NOT NULL,
+  DocumentName varchar(200) NOT NULL,
+  DocumentNo varchar(100) NULL,
+  ExpiryDate date NOT NULL
+);
+
+-- Paid services ordered online; the unpaid ones with a follow-up date open frmOnlinePaidService at start-up.
+CREATE TABLE IF NOT EXISTS tblOnlinePaidService (
+  ServiceID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL DEFAULT 0,
+  ServiceName varchar(200) NOT NULL,
+  Amount decimal(18,4) NOT NULL DEFAULT 0,
+  Status varchar(50) NOT NULL DEFAULT 'Pending',
+  IsPaid boolean NOT NULL DEFAULT FALSE,
+  NxtFollwpdate datetime NULL
+);
+
+-- Voucher series of a branch and year: each form type's prefix, last number and print design.
+CREATE TABLE IF NOT EXISTS tblVouchers (
+  VoucherID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  FinancialYearID bigint NOT NULL,
+  FormType varchar(50) NOT NULL,
+  VoucherType varchar(50) NOT NULL,
+  Description varchar(500) NULL,
+  LastVoucherPrefix varchar(20) NULL,
+  LastVoucherNumber bigint NOT NULL DEFAULT 0,
+  PrintDesignFileName varchar(500) NULL,
+  isDefault boolean NOT NULL DEFAULT FALSE,
+  CreatedBy bigint NOT NULL DEFAULT 0,
+  UNIQUE (BranchID, FinancialYearID, FormType)
+);
+
+-- The voucher types a series can belong to.
+CREATE TABLE IF NOT EXISTS tblVoucherTypes (
+  VoucherType varchar(50) NOT NULL PRIMARY KEY,
+  Description varchar(200) NULL
+);
+
+DELIMITER //
+
+-- ---------- Main-window start-up ----------
+
+-- shared: framework (jobs.md §7.1), not yet on issue-24. ZenbeVia.MultiLang.LoadMultiLangDictionaryWordsFromDB: the words, then
+-- the last change id. The main window keeps its menus and left toolbar disabled until this table is loaded.
+CREATE PROCEDURE PPproc_MultiLang_Dictionary_GetWords_ForLanguage([@EN_GB] varchar(20))
+BEGIN
+  SELECT DictionaryID, EN_GB, RU_RU, EL_GR FROM tblMultiLangDictionary ORDER BY DictionaryID;
+  SELECT IFNULL(MAX(ID), 0) FROM tblMultiLangDictionary;
+END//
+
+-- ZenbeVia.MultiLang.DownloadFromServer: one downloaded word, added or replaced.
+CREATE PROCEDURE PPproc_AddMultiLang_Dictionary([@DictionaryID] bigint, [@EN_GB] varchar(1000), [@RU_RU] varchar(1000), [@EL_GR] varchar(1000))
+BEGIN
+  INSERT INTO tblMultiLangDictionary (DictionaryID, EN_GB, RU_RU, EL_GR) VALUES ([@DictionaryID], [@EN_GB], [@RU_RU], [@EL_GR])
+  ON DUPLICATE KEY UPDATE EN_GB = [@EN_GB], RU_RU = [@RU_RU], EL_GR = [@EL_GR];
+  SELECT [@DictionaryID];
+END//
+
+-- GeneralClass.HasUnpaidPendingService (QueryKey 'CHKPendingUnPaid'): the unpaid services to follow up.
+CREATE PROCEDURE SP_Get_Data([@QueryKey] varchar(50))
+BEGIN
+  IF [@QueryKey] = 'CHKPendingUnPaid' THEN
+    SELECT ServiceID, ServiceName, Amount, Status, NxtFollwpdate FROM tblOnlinePaidService
+    WHERE NOT IsPaid AND NxtFollwpdate IS NOT NULL ORDER BY NxtFollwpdate;
+  END IF;
+END//
+
+-- PopupReminders.GetExpiredEmpDocumentLists (the reminders panel): the branch's employee documents expired or
+-- expiring within a month.
+CREATE PROCEDURE IP_EmpDocumentsReminder([@BranchID] bigint)
+BEGIN
+  SELECT e.EmployeeName AS Employee, d.DocumentName AS Document, d.DocumentNo, d.ExpiryDate
+  FROM tblEmpDocuments d JOIN tblEmployee e ON e.EmployeeID = d.EmployeeID
+  WHERE d.BranchID = [@BranchID] AND d.ExpiryDate <= CURDATE() + INTERVAL 30 DAY ORDER BY d.ExpiryDate;
+END//
+
+-- frmMain.btnSendMessage_Click: the message's id.
+CREATE PROCEDURE spu_SendUserMessage([@BranchID] bigint, [@UserID] bigint, [@UserToID] bigint, [@Message] varchar(1000))
+BEGIN
+  INSERT INTO tblUserMessages (BranchID, FromUserID, ToUserID, Message) VALUES ([@BranchID], [@UserID], [@UserToID], [@Message]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- frmMain.LoadUserMessages: the messages the user sent or received in the branch, the last first.
+CREATE PROCEDURE spu_GetUserMessages([@UserID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT m.ToUserID AS UserID, f.UserName AS UserFrom, t.UserName AS UserTo, m.Message, m.SentOn AS Time, m.FromUserID
+  FROM tblUserMessages m JOIN tblUsers f ON f.UserID = m.FromUserID JOIN tblUsers t ON t.UserID = m.ToUserID
+  WHERE m.BranchID = [@BranchID] AND ([@UserID] IN (m.FromUserID, m.ToUserID)) ORDER BY m.SentOn DESC, m.MessageID DESC LIMIT 200;
+END//
+
+-- ---------- Users and user types ----------
+
+-- ValraTo.Masters.Users.LoadUsers (System > Users): the branch's users with the columns the list hides and sizes.
+CREATE PROCEDURE upUserMasterLoadall([@BranchID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY u.UserName) AS [SI.], u.UserID, u.UserName, u.UserTypeCode, u.CounterID, u.EmployeeID,
+         u.MaxDiscPercAllowed, u.Passwd, IFNULL(u.PassKey, '') AS PassKey, u.LastLogin, u.LastLogoff, NOT u.IsActive AS Disabled,
+         '' AS WebAddress, u.CreatedBy AS AddedUserID, u.CreatedOn AS AddedDate
+  FROM tblUsers u WHERE u.BranchID = [@BranchID] ORDER BY u.UserName;
+END//
+
+-- Users.Edit: 1 once saved; a name another user of the branch has fails on the key (0 to the form).
+CREATE PROCEDURE upUserMasterEdit([@UserID] bigint, [@BranchID] bigint, [@CounterID] bigint, [@UserName] varchar(100), [@Passwd] varchar(200),
+  [@UserTypeCode] varchar(10), [@ModifiedBy] bigint, [@EmployeeID] bigint, [@MaxDiscPercAllowed] decimal(9,2), [@PassKey] varchar(200))
+BEGIN
+  UPDATE tblUsers SET CounterID = [@CounterID], UserName = [@UserName], Passwd = [@Passwd], UserTypeCode = [@UserTypeCode],
+    ModifiedBy = [@ModifiedBy], EmployeeID = [@EmployeeID], MaxDiscPercAllowed = [@MaxDiscPercAllowed], PassKey = [@PassKey]
+  WHERE UserID = [@UserID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT() > 0 OR EXISTS (SELECT 1 FROM tblUsers WHERE UserID = [@UserID] AND BranchID = [@BranchID]);
+END//
+
+CREATE PROCEDURE upUserMasterDelete([@UserID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblUsers WHERE UserID = [@UserID] AND BranchID = [@BranchID] AND UserTypeCode <> 'SA';
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE upUserMasterLoadByID([@UserID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT UserID, BranchID, UserName, Passwd, UserTypeCode, CounterID, EmployeeID, MaxDiscPercAllowed, PassKey
+  FROM tblUsers WHERE UserID = [@UserID];
+END//
+
+-- Users.UpdatePassword: 1 when the old password was right.
+CREATE PROCEDURE upUserUpdatePassword([@BranchID] bigint, [@UserName] varchar(100), [@Passwd] varchar(200), [@newPasswd] varchar(200))
+BEGIN
+  UPDATE tblUsers SET Passwd = [@newPasswd] WHERE BranchID = [@BranchID] AND UserName = [@UserName] AND Passwd = [@Passwd] COLLATE utf8mb4_bin;
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE upUserMasterLoginByPassKey([@PassKey] varchar(200))
+BEGIN
+  SELECT u.UserID, u.BranchID, u.UserTypeCode, u.UserName, u.EmployeeID, b.UseMainBranchInventory, b.BranchName
+  FROM tblUsers u JOIN tblBranch b ON b.BranchID = u.BranchID
+  WHERE IFNULL([@PassKey], '') <> '' AND u.PassKey = [@PassKey] COLLATE utf8mb4_bin AND u.IsActive;
+END//
+
+-- ValraTo.Masters.UserTypes.LoadUserTypesToDropdown (the user and user-rights windows).
+CREATE PROCEDURE upUserTypeLoadAllForDropdown()
+BEGIN
+  SELECT UserTypeCode, UserTypeName FROM tblUserType ORDER BY UserTypeName;
+END//
+
+-- JalroNia.General.Classes.UserTypes.LoadUserTypes (System > User Types).
+CREATE PROCEDURE pspUserType_GetAll()
+BEGIN
+  SELECT UserTypeCode, UserTypeName, IFNULL(Remarks, '') AS Remarks, IsEditable AS isEditable, IsDeletable AS isDeletable
+  FROM tblUserType ORDER BY UserTypeName;
+END//
+
+-- UserTypes.Save: a new type (0 when its code is taken) or, with IsEdit, the type's name and remarks.
+CREATE PROCEDURE pspUserType_Insert([@UserTypeCode] varchar(10), [@UserTypeName] varchar(100), [@Remarks] varchar(500), [@IsEdit] boolean,
+  [@IsEditable] boolean, [@IsDeletable] boolean, [@CreatedBy] bigint)
+BEGIN
+  IF [@IsEdit] THEN
+    UPDATE tblUserType SET UserTypeName = [@UserTypeName], Remarks = [@Remarks] WHERE UserTypeCode = [@UserTypeCode] AND IsEditable;
+    SELECT ROW_COUNT() > 0 OR EXISTS (SELECT 1 FROM tblUserType WHERE UserTypeCode = [@UserTypeCode] AND IsEditable);
+  ELSEIF EXISTS (SELECT 1 FROM tblUserType WHERE UserTypeCode = [@UserTypeCode]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblUserType (UserTypeCode, UserTypeName, Remarks, IsEditable, IsDeletable, CreatedBy)
+    VALUES ([@UserTypeCode], [@UserTypeName], [@Remarks], [@IsEditable], [@IsDeletable], [@CreatedBy]);
+    SELECT 1;
+  END IF;
+END//
+
+-- UserTypes.Delete: a deletable type no user has, with its rights.
+CREATE PROCEDURE pspUserType_Delete([@UserTypeCode] varchar(10))
+BEGIN
+  DELETE FROM tblUserType WHERE UserTypeCode = [@UserTypeCode] AND IsDeletable
+    AND NOT EXISTS (SELECT 1 FROM tblUsers WHERE UserTypeCode = [@UserTypeCode]);
+  IF ROW_COUNT() > 0 THEN
+    DELETE FROM tblUserTypeRights WHERE UserTypeCode = [@UserTypeCode];
+    SELECT 1;
+  ELSE
+    SELECT 0;
+  END IF;
+END//
+
+-- ---------- User rights ----------
+
+-- ZenbeVia.UserRights.Save: a type's rights on one form in the branch.
+CREATE PROCEDURE ADDUSERRIGHTS([@BRANCHID] bigint, [@USERTYPECODE] varchar(10), [@FORMCODE] varchar(50), [@USERRIGHT] varchar(20),
+  [@TREENODEINDEX] int, [@USERID] bigint)
+BEGIN
+  INSERT INTO tblUserTypeRights (BranchID, UserTypeCode, FormCode, UserRights, TreeNodeIndex, CreatedBy)
+  VALUES ([@BRANCHID], [@USERTYPECODE], [@FORMCODE], [@USERRIGHT], [@TREENODEINDEX], [@USERID])
+  ON DUPLICATE KEY UPDATE UserRights = [@USERRIGHT], TreeNodeIndex = [@TREENODEINDEX], CreatedBy = [@USERID];
+  SELECT 1;
+END//
+
+-- UserRights.Delete(type) as DelUserRights (frmUserRights' save clears the type's rights first) and UserRights.Delete(user)
+-- as DELUSERRIGHTS (the rights of the user's type): one procedure, MariaDB's names being case-blind.
+CREATE PROCEDURE DelUserRights([@pBRANCHID] bigint, [@pUSERTYPECODE] varchar(10), [@BRANCHID] bigint, [@USERID] bigint)
+BEGIN
+  IF [@USERID] IS NULL THEN
+    DELETE FROM tblUserTypeRights WHERE BranchID = [@pBRANCHID] AND UserTypeCode = [@pUSERTYPECODE];
+  ELSE
+    DELETE r FROM tblUserTypeRights r JOIN tblUsers u ON u.UserTypeCode = r.UserTypeCode
+    WHERE r.BranchID = [@BRANCHID] AND u.UserID = [@USERID];
+  END IF;
+  SELECT ROW_COUNT();
+END//
+
+-- UserRights.LoadUserRights(type) (frmUserRights ticks the tree from FormCode and URights).
+CREATE PROCEDURE USERTYPECODE2RIGHTS([@pUSERTYPECODE] varchar(10), [@pBRANCHID] bigint)
+BEGIN
+  SELECT FormCode, UserRights AS URights, TreeNodeIndex FROM tblUserTypeRights
+  WHERE BranchID = [@pBRANCHID] AND UserTypeCode = [@pUSERTYPECODE] ORDER BY FormCode;
+END//
+
+-- UserRights.LoadUserRights(user): the rights of the user's type in the user's branch.
+CREATE PROCEDURE LOADUSERRIGHTS([@USERID] bigint)
+BEGIN
+  SELECT r.FormCode, r.UserRights AS URights, r.TreeNodeIndex FROM tblUserTypeRights r
+  JOIN tblUsers u ON u.UserTypeCode = r.UserTypeCode AND u.BranchID = r.BranchID WHERE u.UserID = [@USERID] ORDER BY r.FormCode;
+END//
+
+-- UserRights.LoadUserRights() (the session's rights by user).
+CREATE PROCEDURE BRANCHID2USER2RIGHTS([@BRANCHID] bigint, [@USERID] bigint)
+BEGIN
+  SELECT r.FormCode AS FORMCODE, r.UserRights AS USERRIGHTS FROM tblUserTypeRights r
+  JOIN tblUsers u ON u.UserTypeCode = r.UserTypeCode WHERE r.BranchID = [@BRANCHID] AND u.UserID = [@USERID];
+END//
+
+-- ---------- Counters and counter shifts ----------
+
+-- JalroNia.General.Classes.Counter.LoadCounter (System > Counters) and the counter drop-downs.
+CREATE PROCEDURE sp_ProductCounter_Load([@BranchID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY c.CounterName) AS [SI.], c.CounterID, c.CounterCode, c.CounterName, IFNULL(c.Description, '') AS Description,
+         c.BranchID, c.WarehouseID AS LocationID, '' AS ServerName, '' AS PRNPortName, c.CashLedgerID, c.WarehouseID,
+         c.IsMaintainShift AS MaintainShift, IFNULL(c.Prefix, '') AS VrPrefix, c.CreatedBy AS AddedUserID, '' AS APK
+  FROM tblCounter c WHERE c.BranchID = [@BranchID] ORDER BY c.CounterName;
+END//
+
+-- Counter.Save (frmCounter): the new counter's id; 0 when the branch has a counter of that name.
+CREATE PROCEDURE sp_ProductCounter_Save([@BranchID] bigint, [@CounterName] varchar(100), [@Description] varchar(500), [@UserID] bigint,
+  [@CashLedgerID] bigint, [@WarehouseID] bigint, [@MaintainShift] boolean, [@VrPrefix] varchar(20))
+BEGIN
+  IF TRIM(IFNULL([@CounterName], '')) = '' OR EXISTS (SELECT 1 FROM tblCounter WHERE BranchID = [@BranchID] AND CounterName = [@CounterName]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblCounter (BranchID, CounterCode, CounterName, Description, IsMaintainShift, Prefix, CashLedgerID, WarehouseID, CreatedBy)
+    VALUES ([@BranchID], '', [@CounterName], [@Description], IFNULL([@MaintainShift], FALSE), [@VrPrefix], IFNULL([@CashLedgerID], 0),
+            IFNULL([@WarehouseID], 0), [@UserID]);
+    UPDATE tblCounter SET CounterCode = CONCAT('C', LAST_INSERT_ID()) WHERE CounterID = LAST_INSERT_ID();
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- Counter.Edit: 1 once saved; 0 when another counter of the branch has the name.
+CREATE PROCEDURE sp_ProductCounter_Edit([@CounterID] bigint, [@BranchID] bigint, [@CounterName] varchar(100), [@Description] varchar(500),
+  [@UserID] bigint, [@CashLedgerID] bigint, [@WarehouseID] bigint, [@MaintainShift] boolean, [@VrPrefix] varchar(20))
+BEGIN
+  IF TRIM(IFNULL([@CounterName], '')) = '' OR EXISTS (SELECT 1 FROM tblCounter WHERE BranchID = [@BranchID] AND CounterName = [@CounterName] AND CounterID <> [@CounterID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblCounter SET CounterName = [@CounterName], Description = [@Description], IsMaintainShift = IFNULL([@MaintainShift], FALSE),
+      Prefix = [@VrPrefix], CashLedgerID = IFNULL([@CashLedgerID], 0), WarehouseID = IFNULL([@WarehouseID], 0)
+    WHERE CounterID = [@CounterID] AND BranchID = [@BranchID];
+    SELECT EXISTS (SELECT 1 FROM tblCounter WHERE CounterID = [@CounterID] AND BranchID = [@BranchID]);
+  END IF;
+END//
+
+-- Counter.Delete: a counter no shift has used.
+CREATE PROCEDURE sp_ProductCounter_Delete([@CounterID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblCounter WHERE CounterID = [@CounterID] AND BranchID = [@BranchID]
+    AND NOT EXISTS (SELECT 1 FROM tblCounterShift WHERE CounterID = [@CounterID]);
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE sp_ProductCounter_GetCashLedger([@BranchID] bigint, [@CounterID] bigint)
+BEGIN
+  SELECT CashLedgerID FROM tblCounter WHERE BranchID = [@BranchID] AND CounterID = [@CounterID];
+END//
+
+CREATE PROCEDURE sp_ProductCounter_GetWarehouse([@BranchID] bigint, [@CounterID] bigint)
+BEGIN
+  SELECT WarehouseID FROM tblCounter WHERE BranchID = [@BranchID] AND CounterID = [@CounterID];
+END//
+
+CREATE PROCEDURE sp_ProductCounter_GetCounterDetailsByID([@CounterID] bigint)
+BEGIN
+  SELECT CounterID, CounterCode, CounterName, IFNULL(Description, '') AS Description, CashLedgerID, WarehouseID,
+         IsMaintainShift AS MaintainShift, IFNULL(Prefix, '') AS VrPrefix
+  FROM tblCounter WHERE CounterID = [@CounterID];
+END//
+
+-- ZenbeVia.Counter.LoadCounter / LoadCounterByID (frmCounter's edit, the counter combos): the branch's counters, or one.
+CREATE PROCEDURE sp_Counter_Load([@BRANCHID] bigint, [@CounterID] bigint)
+BEGIN
+  SELECT CounterID, CounterCode, CounterName, IFNULL(Description, '') AS Description, IFNULL(Description, '') AS Descriptions,
+         CashLedgerID, WarehouseID, IsMaintainShift AS MaintainShift, IFNULL(Prefix, '') AS VrPrefix
+  FROM tblCounter WHERE BranchID = [@BRANCHID] AND ([@CounterID] IS NULL OR CounterID = [@CounterID]) ORDER BY CounterName;
+END//
+
+CREATE PROCEDURE sp_Counter_LoadCounter([@BRANCHID] bigint)
+BEGIN
+  SELECT CounterID, CounterName FROM tblCounter WHERE BranchID = [@BRANCHID] ORDER BY CounterName;
+END//
+
+-- ZenbeVia.Counter.Save / Edit / Delete.
+CREATE PROCEDURE sp_Counter_Save([@BRANCHID] bigint, [@CounterName] varchar(100), [@Descriptions] varchar(500), [@USERID] bigint, [@CashLedgerID] bigint)
+BEGIN
+  CALL sp_ProductCounter_Save([@BRANCHID], [@CounterName], [@Descriptions], [@USERID], [@CashLedgerID], 0, FALSE, '');
+END//
+
+CREATE PROCEDURE sp_Counter_Edit([@CounterID] bigint, [@BRANCHID] bigint, [@CounterName] varchar(100), [@Descriptions] varchar(500), [@USERID] bigint,
+  [@CashLedgerID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblCounter WHERE BranchID = [@BRANCHID] AND CounterName = [@CounterName] AND CounterID <> [@CounterID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblCounter SET CounterName = [@CounterName], Description = [@Descriptions], CashLedgerID = IFNULL([@CashLedgerID], 0)
+    WHERE CounterID = [@CounterID] AND BranchID = [@BRANCHID];
+    SELECT 1;
+  END IF;
+END//
+
+CREATE PROCEDURE sp_Counter_Delete([@CounterID] bigint, [@BRANCHID] bigint)
+BEGIN
+  CALL sp_ProductCounter_Delete([@CounterID], [@BRANCHID]);
+END//
+
+CREATE PROCEDURE sp_Counter_GetCashLedgerID([@BRANCHID] bigint, [@CounterID] bigint)
+BEGIN
+  SELECT CashLedgerID FROM tblCounter WHERE BranchID = [@BRANCHID] AND CounterID = [@CounterID];
+END//
+
+CREATE PROCEDURE sp_Counter_GetWarehouseID([@BRANCHID] bigint, [@CounterID] bigint)
+BEGIN
+  SELECT WarehouseID FROM tblCounter WHERE BranchID = [@BRANCHID] AND CounterID = [@CounterID];
+END//
+
+-- ---------- Financial years ----------
+
+-- CydaVo.Masters.FinancialYear.LoadFinancialYear (System > Financial Year): the columns the list's edit reads.
+CREATE PROCEDURE spFinancialYearLoad([@BranchID] bigint)
+BEGIN
+  SELECT FinancialYearID AS [Financial Year ID], DateFrom AS [Date From], DateTo AS [Date To], Status AS [Fiancial Year Status],
+         IFNULL(Remarks, '') AS Remarks, PrevStockValue, VisibleOnStartUp
+  FROM tblFinancialYear WHERE BranchID = [@BranchID] ORDER BY DateFrom;
+END//
+
+CREATE PROCEDURE spFinancialYearLoadLike([@BranchID] bigint, [@SearchValue] varchar(100))
+BEGIN
+  SELECT FinancialYearID, DateFrom, DateTo, Status, Remarks FROM tblFinancialYear
+  WHERE BranchID = [@BranchID] AND (Status LIKE CONCAT('%', [@SearchValue], '%') OR Remarks LIKE CONCAT('%', [@SearchValue], '%'))
+  ORDER BY DateFrom;
+END//
+
+CREATE PROCEDURE spFinancialYearLoadByID([@FinancialYearID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT FinancialYearID, DateFrom, DateTo, Status, Remarks, VisibleOnStartUp, PrevStockValue FROM tblFinancialYear
+  WHERE FinancialYearID = [@FinancialYearID] AND BranchID = [@BranchID];
+END//
+
+CREATE PROCEDURE spFinancialYearActiveID_sel([@BranchID] bigint)
+BEGIN
+  SELECT FinancialYearID FROM tblFinancialYear WHERE BranchID = [@BranchID] AND Status = 'Active'
+  ORDER BY CURDATE() BETWEEN DateFrom AND DateTo DESC, DateFrom DESC LIMIT 1;
+END//
+
+-- FinancialYear.Save: the new year's id; 0 when it ends before it starts or overlaps another year of the branch.
+CREATE PROCEDURE spFinancialYearSave([@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime, [@Status] varchar(20), [@Remarks] varchar(500),
+  [@UserID] bigint, [@VisibleOnStartUp] boolean, [@PrevStockValue] decimal(18,4))
+BEGIN
+  IF DATE([@DateTo]) < DATE([@DateFrom]) OR EXISTS (SELECT 1 FROM tblFinancialYear WHERE BranchID = [@BranchID]
+       AND DATE([@DateFrom]) <= DateTo AND DATE([@DateTo]) >= DateFrom) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblFinancialYear (BranchID, DateFrom, DateTo, Status, Remarks, VisibleOnStartUp, PrevStockValue, CreatedBy)
+    VALUES ([@BranchID], DATE([@DateFrom]), DATE([@DateTo]), [@Status], [@Remarks], IFNULL([@VisibleOnStartUp], TRUE), IFNULL([@PrevStockValue], 0), [@UserID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- FinancialYear.Edit: 1 once saved; 0 for the same mistakes as the save.
+CREATE PROCEDURE spFinancialYearUpdate([@FinancialYearID] bigint, [@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime, [@Status] varchar(20),
+  [@Remarks] varchar(500), [@UserID] bigint, [@VisibleOnStartUp] boolean, [@PrevStockValue] decimal(18,4))
+BEGIN
+  IF DATE([@DateTo]) < DATE([@DateFrom]) OR EXISTS (SELECT 1 FROM tblFinancialYear WHERE BranchID = [@BranchID] AND FinancialYearID <> [@FinancialYearID]
+       AND DATE([@DateFrom]) <= DateTo AND DATE([@DateTo]) >= DateFrom) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblFinancialYear SET DateFrom = DATE([@DateFrom]), DateTo = DATE([@DateTo]), Status = [@Status], Remarks = [@Remarks],
+      VisibleOnStartUp = IFNULL([@VisibleOnStartUp], TRUE), PrevStockValue = IFNULL([@PrevStockValue], 0)
+    WHERE FinancialYearID = [@FinancialYearID] AND BranchID = [@BranchID];
+    SELECT EXISTS (SELECT 1 FROM tblFinancialYear WHERE FinancialYearID = [@FinancialYearID] AND BranchID = [@BranchID]);
+  END IF;
+END//
+
+-- FinancialYear.Delete: a year no voucher is in ("NOT DELETED, records associated with this Financial Year!").
+CREATE PROCEDURE spFinancialYearDelete([@FinancialYearID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblFinancialYear WHERE FinancialYearID = [@FinancialYearID] AND BranchID = [@BranchID]
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster WHERE FinancialYearID = [@FinancialYearID])
+    AND NOT EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE FinancialYearID = [@FinancialYearID])
+    AND NOT EXISTS (SELECT 1 FROM tblVouchers WHERE FinancialYearID = [@FinancialYearID]);
+  SELECT ROW_COUNT();
+END//
+
+-- ---------- Voucher types ----------
+
+-- CydaVo.Masters.Vouchers.LoadVouchers (System > Vouchers): the columns the list's edit reads.
+CREATE PROCEDURE SP_GetVouchers([@BranchID] bigint, [@FinancialYearID] bigint)
+BEGIN
+  SELECT VoucherID AS [Voucher ID], FormType AS [Form Type], VoucherType AS [Main Settings Type], IFNULL(LastVoucherPrefix, '') AS [Last Voucher Prefix],
+         LastVoucherNumber AS [Last Voucher Number], IFNULL(Description, '') AS Descriptions, IFNULL(PrintDesignFileName, '') AS [Print File Name],
+         isDefault AS [Is Default]
+  FROM tblVouchers WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] ORDER BY VoucherType, FormType;
+END//
+
+CREATE PROCEDURE SP_GetVoucherByID([@VoucherID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT * FROM tblVouchers WHERE VoucherID = [@VoucherID] AND BranchID = [@BranchID];
+END//
+
+-- Vouchers.LoadVoucherTypeToDropdown.
+CREATE PROCEDURE SP_GetVoucherType([@BranchID] bigint)
+BEGIN
+  SELECT VoucherType, Description FROM tblVoucherTypes ORDER BY VoucherType;
+END//
+
+-- Vouchers.LoadFormTypeToDropdown: the year's series.
+CREATE PROCEDURE SP_GetFormTypes([@BranchID] bigint, [@FinancialYearID] bigint)
+BEGIN
+  SELECT FormType, VoucherType FROM tblVouchers WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] ORDER BY FormType;
+END//
+
+CREATE PROCEDURE SP_GetFormTypess([@BranchID] bigint)
+BEGIN
+  SELECT DISTINCT FormType FROM tblVouchers WHERE BranchID = [@BranchID] ORDER BY FormType;
+END//
+
+CREATE PROCEDURE SP_GetFormTypeByVoucherType([@BranchID] bigint, [@FinancialYearID] bigint, [@VoucherType] varchar(50))
+BEGIN
+  SELECT FormType, IFNULL(LastVoucherPrefix, '') AS LastVoucherPrefix, LastVoucherNumber, isDefault FROM tblVouchers
+  WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] AND VoucherType = [@VoucherType] ORDER BY isDefault DESC, FormType;
+END//
+
+-- Vouchers.Save (frmVoucher): the new series' id; 0 when the year has the form type already.
+CREATE PROCEDURE SP_InsertVoucher([@BranchID] bigint, [@FormType] varchar(50), [@VoucherType] varchar(50), [@Description] varchar(500),
+  [@LastVoucherPrefix] varchar(20), [@LastVoucherNumber] bigint, [@PrintDesignFileName] varchar(500), [@UserID] bigint, [@isDefault] boolean,
+  [@FinancialYearID] bigint)
+BEGIN
+  IF TRIM(IFNULL([@FormType], '')) = '' OR EXISTS (SELECT 1 FROM tblVouchers WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] AND FormType = [@FormType]) THEN
+    SELECT 0;
+  ELSE
+    IF [@isDefault] THEN
+      UPDATE tblVouchers SET isDefault = FALSE WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] AND VoucherType = [@VoucherType];
+    END IF;
+    INSERT INTO tblVouchers (BranchID, FinancialYearID, FormType, VoucherType, Description, LastVoucherPrefix, LastVoucherNumber, PrintDesignFileName, isDefault, CreatedBy)
+    VALUES ([@BranchID], [@FinancialYearID], [@FormType], IFNULL([@VoucherType], ''), [@Description], [@LastVoucherPrefix], IFNULL([@LastVoucherNumber], 0),
+            [@PrintDesignFileName], IFNULL([@isDefault], FALSE), [@UserID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- Vouchers.Edit: 1 once saved; 0 when another series of the year has the form type.
+CREATE PROCEDURE SP_UpdateVoucher([@VoucherID] bigint, [@BranchID] bigint, [@FormType] varchar(50), [@VoucherType] varchar(50),
+  [@LastVoucherPrefix] varchar(20), [@LastVoucherNumber] bigint, [@Description] varchar(500), [@PrintDesignFileName] varchar(500), [@UserID] bigint,
+  [@isDefault] boolean, [@FinancialYearID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblVouchers WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] AND FormType = [@FormType] AND VoucherID <> [@VoucherID]) THEN
+    SELECT 0;
+  ELSE
+    IF [@isDefault] THEN
+      UPDATE tblVouchers SET isDefault = FALSE WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] AND VoucherType = [@VoucherType];
+    END IF;
+    UPDATE tblVouchers SET FormType = [@FormType], VoucherType = IFNULL([@VoucherType], ''), LastVoucherPrefix = [@LastVoucherPrefix],
+      LastVoucherNumber = IFNULL([@LastVoucherNumber], 0), Description = [@Description], PrintDesignFileName = [@PrintDesignFileName],
+      isDefault = IFNULL([@isDefault], FALSE)
+    WHERE VoucherID = [@VoucherID] AND BranchID = [@BranchID];
+    SELECT EXISTS (SELECT 1 FROM tblVouchers WHERE VoucherID = [@VoucherID] AND BranchID = [@BranchID]);
+  END IF;
+END//
+
+CREATE PROCEDURE SP_DeleteVoucher([@VoucherID] bigint)
+BEGIN
+  DELETE FROM tblVouchers WHERE VoucherID = [@VoucherID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE SP_DeleteVoucher_mr([@VoucherID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblVouchers WHERE VoucherID = [@VoucherID] AND BranchID = [@BranchID];
+END//
+
+-- Vouchers.getLastVoucherNumber: the series' prefix and last number.
+CREATE PROCEDURE SP_GetlastVoucherNos([@BranchID] bigint, [@VoucherType] varchar(50), [@FormType] varchar(50), [@Prefix] varchar(20), [@isWithPrefix] boolean)
+BEGIN
+  SELECT IFNULL(LastVoucherPrefix, '') AS VoucherPrefix, LastVoucherNumber AS LastVoucherNumber FROM tblVouchers
+  WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND FormType = [@FormType] ORDER BY FinancialYearID DESC LIMIT 1;
+END//
+
+DELIMITER ;
