@@ -96,6 +96,19 @@ CREATE TABLE IF NOT EXISTS tblVoucherTypes (
   Description varchar(200) NULL
 );
 
+ALTER TABLE tblBranch
+  ADD COLUMN IF NOT EXISTS Address1 varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS Address2 varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS BranchClosed boolean NOT NULL DEFAULT FALSE,
+  ADD COLUMN IF NOT EXISTS CreatedBy bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP;
+
+-- Countries (the application settings' country list, filled from the machine's cultures the first time).
+CREATE TABLE IF NOT EXISTS tblCountry (
+  CountryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CountryName varchar(200) NOT NULL UNIQUE
+);
+
 DELIMITER //
 
 -- ---------- Main-window start-up ----------
@@ -555,6 +568,254 @@ CREATE PROCEDURE SP_GetlastVoucherNos([@BranchID] bigint, [@VoucherType] varchar
 BEGIN
   SELECT IFNULL(LastVoucherPrefix, '') AS VoucherPrefix, LastVoucherNumber AS LastVoucherNumber FROM tblVouchers
   WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND FormType = [@FormType] ORDER BY FinancialYearID DESC LIMIT 1;
+END//
+
+-- ---------- Application settings ----------
+
+-- CydaVo.Masters.Currencies.LoadCountriesToDropdown (frmAppSettings' country list).
+CREATE PROCEDURE erp_Country_Select()
+BEGIN
+  SELECT CountryID, CountryName FROM tblCountry ORDER BY CountryName;
+END//
+
+-- Currencies.Save_Country: a new country (CountryID 0) or its new name; the country's id.
+CREATE PROCEDURE ERP_Country_Save([@CountryID] bigint, [@CountryName] varchar(200))
+BEGIN
+  IF IFNULL([@CountryID], 0) = 0 THEN
+    INSERT IGNORE INTO tblCountry (CountryName) VALUES ([@CountryName]);
+    SELECT CountryID FROM tblCountry WHERE CountryName = [@CountryName];
+  ELSE
+    UPDATE tblCountry SET CountryName = [@CountryName] WHERE CountryID = [@CountryID];
+    SELECT [@CountryID];
+  END IF;
+END//
+
+-- ---------- Company profile, branches ----------
+
+-- ZenbeVia.CompanyProfile.Upsert (System > Company / Branches > Company Profile): the branch's profile, added or replaced.
+CREATE PROCEDURE SPU_CompanyProfileUpsert([@BranchID] bigint, [@RegisteredName] varchar(200), [@RegisteredNameArabic] varchar(200), [@TaxRegNo] varchar(50),
+  [@CRNumber] varchar(50), [@BuildingNo] varchar(50), [@StreetName] varchar(200), [@District] varchar(100), [@City] varchar(100), [@Country] varchar(100),
+  [@PostalCode] varchar(20), [@AdditionalNo] varchar(50), [@EmailAddress] varchar(200), [@Telephone] varchar(50), [@Mobile] varchar(50), [@CompanyLogo] longblob)
+BEGIN
+  INSERT INTO tblCompanyProfile (BranchID, RegisteredName, RegisteredNameArabic, TaxRegNo, CRNumber, BuildingNo, StreetName, District, City, Country,
+    PostalCode, AdditionalNo, EmailAddress, Telephone, Mobile, CompanyLogo)
+  VALUES ([@BranchID], [@RegisteredName], [@RegisteredNameArabic], [@TaxRegNo], [@CRNumber], [@BuildingNo], [@StreetName], [@District], [@City], [@Country],
+    [@PostalCode], [@AdditionalNo], [@EmailAddress], [@Telephone], [@Mobile], [@CompanyLogo])
+  ON DUPLICATE KEY UPDATE RegisteredName = [@RegisteredName], RegisteredNameArabic = [@RegisteredNameArabic], TaxRegNo = [@TaxRegNo], CRNumber = [@CRNumber],
+    BuildingNo = [@BuildingNo], StreetName = [@StreetName], District = [@District], City = [@City], Country = [@Country], PostalCode = [@PostalCode],
+    AdditionalNo = [@AdditionalNo], EmailAddress = [@EmailAddress], Telephone = [@Telephone], Mobile = [@Mobile], CompanyLogo = [@CompanyLogo];
+  SELECT 1;
+END//
+
+-- CompanyDetails.LoadCompanyDetailsToDropdown (the branch windows' company list).
+CREATE PROCEDURE SP_CompanyDetails_LoadToDropdown()
+BEGIN
+  SELECT CompanyID, CompanyName FROM tblCompany ORDER BY CompanyName;
+END//
+
+-- JalroNia.General.Classes.Branch.LoadBranch (System > Company / Branches > Branch Wise Setup): the company's branches
+-- (every branch when the session has no company) with the columns the list hides and sizes.
+CREATE PROCEDURE SPS_CompanyBranchMaster([@pCompanyID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY b.BranchID) AS [SI.], b.BranchID, b.BranchCode, b.BranchName, IFNULL(b.City, '') AS CityName,
+         CONCAT_WS(', ', NULLIF(b.Address1, ''), NULLIF(b.Address2, '')) AS Address, IFNULL(b.Phone, '') AS PhoneNumber, IFNULL(b.Mobile, '') AS MobileNumber,
+         IFNULL(b.Fax, '') AS FaxNumber, IFNULL(b.Email, '') AS EmailAddress, '' AS WebAddress, 0 AS LocationID, '' AS CurrentInvoicePrefix,
+         0 AS CurrentMaxInvoiceNo, NULL AS BranchClosingDate, '' AS APK, 0 AS CostOfGoodsSoldVariation, FALSE AS AllowMinusStock,
+         IFNULL(b.Country, '') AS CountryCode, IFNULL(b.District, '') AS DistrictCode, b.CreatedBy AS AddedUserID, b.CreatedOn AS AddedDate, b.BranchClosed
+  FROM tblBranch b WHERE IFNULL([@pCompanyID], 0) = 0 OR b.CompanyID = [@pCompanyID] ORDER BY b.BranchID;
+END//
+
+CREATE PROCEDURE SPS_CompanyBranchMasterForReports()
+BEGIN
+  SELECT BranchID, BranchCode, BranchName FROM tblBranch ORDER BY BranchID;
+END//
+
+CREATE PROCEDURE SPS_CompanyBranchForBranchClose()
+BEGIN
+  SELECT BranchID, BranchCode, BranchName, BranchClosed FROM tblBranch ORDER BY BranchID;
+END//
+
+-- The next branch code of a company (the branch window fills it in).
+CREATE PROCEDURE SPS_CompanyBranchMasterNewCode([@pCompanyID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(BranchID), 10000) + 1 FROM tblBranch;
+END//
+
+CREATE PROCEDURE sproc_GetNextBranchCode([@CompanyID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(BranchID), 10000) + 1 FROM tblBranch;
+END//
+
+-- Branch.Save (frmBranch): a new branch of the company with its administrator, its first financial year and profile; the
+-- branch's id, 0 when the code or the user name is taken.
+CREATE PROCEDURE SPU_CompanyBranchMaster([@pCompanyID] bigint, [@pFinancialYearFrom] datetime, [@pFinancialYearTo] datetime, [@pBranchCode] varchar(50),
+  [@pBranchName] varchar(200), [@pAddress1] varchar(500), [@pAddress2] varchar(500), [@pCity] varchar(100), [@pDistrict] varchar(100), [@pState] varchar(100),
+  [@pCountry] varchar(100), [@pPINCode] varchar(20), [@pPhone] varchar(50), [@pMobile] varchar(50), [@pFax] varchar(50), [@pEmail] varchar(200),
+  [@pTIN] varchar(50), [@pRegistrationNumber] varchar(50), [@pBranchManager] varchar(200), [@pRemarks] varchar(500), [@pUserID] bigint,
+  [@pUserName] varchar(100), [@pPassword] varchar(200), [@pUseMainBranchInventory] boolean)
+BEGIN
+  DECLARE id bigint;
+  IF TRIM(IFNULL([@pBranchName], '')) = '' OR EXISTS (SELECT 1 FROM tblBranch WHERE BranchCode = [@pBranchCode])
+     OR EXISTS (SELECT 1 FROM tblUsers WHERE UserName = [@pUserName]) THEN
+    SELECT 0;
+  ELSE
+    SET id = (SELECT IFNULL(MAX(BranchID), 10000) + 1 FROM tblBranch);
+    INSERT INTO tblBranch (BranchID, CompanyID, BranchCode, BranchName, BranchManager, Address1, Address2, City, District, State, Country, PINCode, Phone,
+      Mobile, Fax, Email, TIN, RegistrationNumber, Remarks, UseMainBranchInventory, ISSETTINGSDONE, DB_Name, CreatedBy)
+    VALUES (id, [@pCompanyID], [@pBranchCode], [@pBranchName], [@pBranchManager], [@pAddress1], [@pAddress2], [@pCity], [@pDistrict], [@pState], [@pCountry],
+      [@pPINCode], [@pPhone], [@pMobile], [@pFax], [@pEmail], [@pTIN], [@pRegistrationNumber], [@pRemarks], IFNULL([@pUseMainBranchInventory], FALSE), 'NO',
+      DATABASE(), [@pUserID]);
+    INSERT INTO tblUsers (BranchID, UserName, Passwd, UserTypeCode, CreatedBy, MaxDiscPercAllowed) VALUES (id, [@pUserName], [@pPassword], 'SA', [@pUserID], 100);
+    INSERT INTO tblFinancialYear (BranchID, DateFrom, DateTo, Status, Remarks, VisibleOnStartUp, CreatedBy)
+    VALUES (id, DATE([@pFinancialYearFrom]), DATE([@pFinancialYearTo]), 'Active', '', TRUE, [@pUserID]);
+    INSERT INTO tblCompanyProfile (BranchID, RegisteredName, City, Country) VALUES (id, [@pBranchName], [@pCity], [@pCountry]);
+    INSERT INTO tblHeaderFooter (BranchID, Header1) VALUES (id, [@pBranchName]);
+    SELECT id;
+  END IF;
+END//
+
+-- Branch.Edit (frmBranch's edit, Branch Info): 1 once saved; 0 when another branch has the code.
+CREATE PROCEDURE SPU_CompanyBranchMasterEdit([@pBranchID] bigint, [@pCompanyID] bigint, [@pBranchCode] varchar(50), [@pBranchName] varchar(200),
+  [@pAddress1] varchar(500), [@pAddress2] varchar(500), [@pCity] varchar(100), [@pDistrict] varchar(100), [@pState] varchar(100), [@pCountry] varchar(100),
+  [@pPINCode] varchar(20), [@pPhone] varchar(50), [@pMobile] varchar(50), [@pFax] varchar(50), [@pEmail] varchar(200), [@pTIN] varchar(50),
+  [@pRegistrationNumber] varchar(50), [@pBranchManager] varchar(200), [@pRemarks] varchar(500), [@pUserID] bigint, [@pUseMainBranchInventory] boolean)
+BEGIN
+  IF TRIM(IFNULL([@pBranchName], '')) = '' OR EXISTS (SELECT 1 FROM tblBranch WHERE BranchCode = [@pBranchCode] AND BranchID <> [@pBranchID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblBranch SET CompanyID = IFNULL(NULLIF([@pCompanyID], 0), CompanyID), BranchCode = [@pBranchCode], BranchName = [@pBranchName],
+      Address1 = [@pAddress1], Address2 = [@pAddress2], City = [@pCity], District = [@pDistrict], State = [@pState], Country = [@pCountry],
+      PINCode = [@pPINCode], Phone = [@pPhone], Mobile = [@pMobile], Fax = [@pFax], Email = [@pEmail], TIN = [@pTIN],
+      RegistrationNumber = [@pRegistrationNumber], BranchManager = [@pBranchManager], Remarks = [@pRemarks],
+      UseMainBranchInventory = IFNULL([@pUseMainBranchInventory], FALSE)
+    WHERE BranchID = [@pBranchID];
+    SELECT EXISTS (SELECT 1 FROM tblBranch WHERE BranchID = [@pBranchID]);
+  END IF;
+END//
+
+-- Branch.Delete: a branch with no users but its own administrators and no vouchers.
+CREATE PROCEDURE SPD_CompanyBranchMaster([@pBranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblInvTransactionMaster WHERE BranchID = [@pBranchID]) OR EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@pBranchID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblUsers WHERE BranchID = [@pBranchID];
+    DELETE FROM tblFinancialYear WHERE BranchID = [@pBranchID];
+    DELETE FROM tblCompanyProfile WHERE BranchID = [@pBranchID];
+    DELETE FROM tblHeaderFooter WHERE BranchID = [@pBranchID];
+    DELETE FROM tblBranch WHERE BranchID = [@pBranchID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+-- The login's setup: the branch's settings are done (frmAppSettings forced at login).
+CREATE PROCEDURE SPU_CompanyBranchMasterSettingsDone([@pBranchID] bigint)
+BEGIN
+  UPDATE tblBranch SET ISSETTINGSDONE = 'YES' WHERE BranchID = [@pBranchID];
+  SELECT EXISTS (SELECT 1 FROM tblBranch WHERE BranchID = [@pBranchID] AND ISSETTINGSDONE = 'YES');
+END//
+
+-- Branch.CheckLoginFinancialYearStatus: the active year of the branch holding the date.
+CREATE PROCEDURE SPS_CompanyBranchMaster_CheckLoginFinancialYearStatus([@pBranchID] bigint, [@pTransDate] datetime)
+BEGIN
+  SELECT FinancialYearID FROM tblFinancialYear WHERE BranchID = [@pBranchID] AND Status = 'Active' AND DATE([@pTransDate]) BETWEEN DateFrom AND DateTo;
+END//
+
+-- ZenbeVia.Branch.Save / Edit (sproc_InsertUpdateBranch, without and with @BranchID) and Delete.
+CREATE PROCEDURE sproc_InsertUpdateBranch([@BranchID] bigint, [@CompanyID] bigint, [@BranchCode] varchar(50), [@BranchName] varchar(200), [@Address1] varchar(500),
+  [@Address2] varchar(500), [@City] varchar(100), [@District] varchar(100), [@State] varchar(100), [@Country] varchar(100), [@PINCode] varchar(20),
+  [@Phone] varchar(50), [@Mobile] varchar(50), [@Fax] varchar(50), [@Email] varchar(200), [@TIN] varchar(50), [@RegistrationNumber] varchar(50),
+  [@BranchManager] varchar(200), [@Remarks] varchar(500), [@EnteredBy] bigint, [@UserName] varchar(100), [@Password] varchar(200), [@DateFrom] datetime,
+  [@DateTo] datetime)
+BEGIN
+  IF [@BranchID] IS NULL THEN
+    CALL SPU_CompanyBranchMaster([@CompanyID], [@DateFrom], [@DateTo], [@BranchCode], [@BranchName], [@Address1], [@Address2], [@City], [@District], [@State],
+      [@Country], [@PINCode], [@Phone], [@Mobile], [@Fax], [@Email], [@TIN], [@RegistrationNumber], [@BranchManager], [@Remarks], [@EnteredBy], [@UserName],
+      [@Password], FALSE);
+  ELSE
+    CALL SPU_CompanyBranchMasterEdit([@BranchID], [@CompanyID], [@BranchCode], [@BranchName], [@Address1], [@Address2], [@City], [@District], [@State],
+      [@Country], [@PINCode], [@Phone], [@Mobile], [@Fax], [@Email], [@TIN], [@RegistrationNumber], [@BranchManager], [@Remarks], [@EnteredBy], NULL);
+  END IF;
+END//
+
+CREATE PROCEDURE sproc_DeleteBranch([@BranchID] bigint)
+BEGIN
+  CALL SPD_CompanyBranchMaster([@BranchID]);
+END//
+
+-- ---------- Counter settings, counter login, counter shifts ----------
+
+-- frmCounterSetting: the workstations that logged in to the branch and their counters.
+CREATE PROCEDURE stp_SystemNodeCounterDetails([@BranchID] bigint)
+BEGIN
+  SELECT n.PCName, n.SystemCode, IFNULL(c.CounterName, '') AS CounterName, n.CounterID
+  FROM tblSystemNode n LEFT JOIN tblCounter c ON c.CounterID = n.CounterID WHERE n.BranchID = [@BranchID] ORDER BY n.PCName;
+END//
+
+-- frmCounterSetting's save: the workstation's counter; 0 for a workstation or counter the branch lacks.
+CREATE PROCEDURE stp_SystemNodeCounterAdd([@BranchID] bigint, [@SystemCode] varchar(200), [@CounterID] bigint)
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM tblCounter WHERE CounterID = [@CounterID] AND BranchID = [@BranchID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblSystemNode SET CounterID = [@CounterID] WHERE BranchID = [@BranchID] AND SystemCode = [@SystemCode];
+    SELECT EXISTS (SELECT 1 FROM tblSystemNode WHERE BranchID = [@BranchID] AND SystemCode = [@SystemCode]);
+  END IF;
+END//
+
+-- ZenbeVia.General.GetSystemCounterDetailsByID (Windows > Counter Login).
+CREATE PROCEDURE SP_GetCounterByCounterID([@BRANCHID] bigint, [@COUNTERID] bigint)
+BEGIN
+  SELECT CounterID AS counter_id, CounterName AS counter_name, IF(IsMaintainShift, 'True', 'False') AS maintain_shift, IFNULL(Prefix, '') AS counter_vr_prefix
+  FROM tblCounter WHERE BranchID = [@BRANCHID] AND CounterID = [@COUNTERID];
+END//
+
+-- CounterShift.Save (left toolbar > Counter Shift): opens a shift on a counter that has none open (its id), or closes the
+-- open one (its id); 0 otherwise.
+CREATE PROCEDURE SPU_CounterShiftMaster([@pCounterShiftID] bigint, [@pBranchID] bigint, [@pUserID] bigint, [@pCounterID] bigint, [@pisOpenCounter] boolean,
+  [@pOpeningCash] decimal(18,4), [@pOpeningCashBySystem] decimal(18,4), [@pClosingCash] decimal(18,4), [@pClosingCashBySystem] decimal(18,4),
+  [@pEmployeeID] bigint, [@pRemarks] varchar(500), [@pIsAccSettled] boolean, [@pIsOpenOnPreviousDate] boolean)
+BEGIN
+  IF [@pisOpenCounter] THEN
+    IF IFNULL([@pCounterID], 0) = 0 OR EXISTS (SELECT 1 FROM tblCounterShift WHERE BranchID = [@pBranchID] AND CounterID = [@pCounterID] AND CloseTime IS NULL) THEN
+      SELECT 0;
+    ELSE
+      INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime, OpeningCash, OpeningCashBySystem, EmployeeID, Remarks, IsOpenOnPreviousDate)
+      VALUES ([@pBranchID], [@pCounterID], [@pUserID], IF([@pIsOpenOnPreviousDate], NOW() - INTERVAL 1 DAY, NOW()), IFNULL([@pOpeningCash], 0),
+              IFNULL([@pOpeningCashBySystem], 0), IFNULL([@pEmployeeID], 0), [@pRemarks], IFNULL([@pIsOpenOnPreviousDate], FALSE));
+      SELECT LAST_INSERT_ID();
+    END IF;
+  ELSE
+    UPDATE tblCounterShift SET CloseTime = NOW(), ClosingCash = IFNULL([@pClosingCash], 0), ClosingCashBySystem = IFNULL([@pClosingCashBySystem], 0),
+      Remarks = [@pRemarks], IsAccSettled = IFNULL([@pIsAccSettled], FALSE)
+    WHERE CounterShiftID = [@pCounterShiftID] AND BranchID = [@pBranchID] AND CloseTime IS NULL;
+    SELECT IF(ROW_COUNT() > 0, [@pCounterShiftID], 0);
+  END IF;
+END//
+
+-- CounterShift.SelectOpenedShifts: the branch's open shifts.
+CREATE PROCEDURE SPS_CounterShiftMasterOpenedShifts([@pBranchID] bigint)
+BEGIN
+  SELECT s.CounterShiftID, c.CounterName AS Counter, u.UserName AS [User], IFNULL(e.EmployeeName, '') AS Employee, s.OpenTime,
+         s.OpeningCash, s.ClosingCash
+  FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID LEFT JOIN tblCounter c ON c.CounterID = s.CounterID
+  LEFT JOIN tblEmployee e ON e.EmployeeID = s.EmployeeID
+  WHERE s.BranchID = [@pBranchID] AND s.CloseTime IS NULL ORDER BY s.OpenTime;
+END//
+
+-- CounterShift.GetCounterBalance: the cash ledger's balance (debits less credits) in the branch up to the date.
+CREATE PROCEDURE SPS_GetCounterBalance([@pBranchID] bigint, [@pLedgerID] bigint, [@pCounterID] bigint, [@pSoftwareDate] datetime)
+BEGIN
+  SELECT IFNULL(SUM(d.Debit - d.Credit), 0) FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.BranchID = [@pBranchID] AND d.LedgerID = [@pLedgerID] AND DATE(m.TransactionDate) <= DATE(IFNULL([@pSoftwareDate], NOW()));
+END//
+
+-- CounterShift.LoadCounterShiftForCombo: the branch's shifts opened on a date.
+CREATE PROCEDURE SPS_CounterShift_FormLoad([@pBranchID] bigint, [@pDate] datetime)
+BEGIN
+  SELECT s.CounterShiftID, CONCAT(c.CounterName, ' ', DATE_FORMAT(s.OpenTime, '%H:%i')) AS ShiftName, s.OpenTime, s.CloseTime
+  FROM tblCounterShift s LEFT JOIN tblCounter c ON c.CounterID = s.CounterID
+  WHERE s.BranchID = [@pBranchID] AND DATE(s.OpenTime) = DATE([@pDate]) ORDER BY s.OpenTime;
 END//
 
 DELIMITER ;

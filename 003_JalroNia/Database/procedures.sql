@@ -228,7 +228,9 @@ END//
 -- JalroNia.General.Classes.CounterShift.LoadCounterShift: the counter's open shift.
 CREATE PROCEDURE SPS_CounterShiftMaster([@pBranchID] bigint, [@pCounterID] bigint)
 BEGIN
-  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime
+  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime,
+         -- what frmCounterShift and frmCounterChange read (the shift columns are added by procedures-system.sql)
+         s.CounterShiftID AS counter_shift_id, s.OpeningCash AS OpenigCash, s.EmployeeID, 1 AS isOpenCounter, s.OpenTime AS OpenCounter
   FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NULL ORDER BY s.OpenTime DESC;
 END//
@@ -236,7 +238,8 @@ END//
 -- CounterShift.LoadLastClosedShift
 CREATE PROCEDURE SPS_CounterShiftLastClosedShift([@pBranchID] bigint, [@pCounterID] bigint)
 BEGIN
-  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime
+  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime,
+         s.CloseTime AS CloseCounter
   FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NOT NULL ORDER BY s.CloseTime DESC LIMIT 1;
 END//
