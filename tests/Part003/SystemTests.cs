@@ -1,0 +1,306 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The System menu, part 1 (issue 25): each job through the window or business class its menu opens, logged in as the
+    // first data's system administrator (type SAH, who sees the System menu).
+    public class SystemTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public SystemTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "sysadmin", Passwd = "sysadmin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static string Fresh(int n = 8) => Guid.NewGuid().ToString("N").Substring(0, n);
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static void Click(object form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+        static DataTable Rows(string proc, params object[] nameValues)
+        {
+            var p = new object[nameValues.Length / 2, 2];
+            for (int i = 0; i < nameValues.Length; i++) p[i / 2, i % 2] = nameValues[i];
+            return ZenbeVia.DB.ExecuteQuery_SP(proc, p).Tables[0];
+        }
+
+        // The System menu shows for the system administrator (not for type SA), and once loading ends the menus and
+        // the left toolbar are enabled.
+        [Fact]
+        public void MainWindowShowsTheSystemMenuAndEnablesItsToolbar()
+        {
+            Assert.Equal("SAH|True|True|True", InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("sysadmin")));
+            Assert.Equal("SA|False|True|True", InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("admin")));
+        }
+
+        // System > Users lists the branch's users (the columns its summary hides are there); a user saved through the
+        // user window is listed, and its name, once taken, is refused on edit as on save.
+        [Fact]
+        public void UsersListAndUserWindowSave()
+        {
+            string name = "clerk" + Fresh();
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var add = new JalroNia.General.frmUsers();
+                add.Show();
+                add.Controls.Find("txtName", true)[0].Text = name;
+                add.Controls.Find("txtPassword", true)[0].Text = add.Controls.Find("txtConfirmPassword", true)[0].Text = "pw";
+                Click(add, "btnSave_Click");
+                add.Close();
+                var list = new JalroNia.General.frmMasterView("UsersNew", "Users");
+                list.Show();
+                var grid = Field<DataGridView>(list, "dgvMaster");
+                Assert.NotNull(grid.Columns["LastLogoff"]);
+                listed = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["UserName"].Value)).ToArray();
+                list.Close();
+            });
+            Assert.Contains("admin", listed);
+            Assert.Contains(name, listed);
+
+            var user = new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA" };
+            Assert.Equal(0, user.Save());
+            user.UserID = Convert.ToInt64(Rows("upUserMasterLoadall", "BranchID", 10001L).Select("UserName = '" + name + "'")[0]["UserID"]);
+            user.UserName = "admin";
+            Assert.Equal(0, user.Edit());
+            user.UserName = name + "x";
+            Assert.Equal(1, user.Edit());
+            Assert.True(new ValraTo.Masters.Users { UserName = name + "x", Passwd = "pw" }.loginUser("10001"));
+        }
+
+        // System > User Types: a type saved through its window is listed; its code is then refused; a new type can be
+        // deleted, the administrators' types cannot.
+        [Fact]
+        public void UserTypesSaveListAndProtect()
+        {
+            string code = "T" + Fresh(6);
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var add = new JalroNia.General.frmUserTypes();
+                add.Show();
+                add.Controls.Find("txtUserTypeCode", true)[0].Text = code;
+                add.Controls.Find("txtUserTypeName", true)[0].Text = "Cashier " + code;
+                Click(add, "btnSave_Click");
+                var list = new JalroNia.General.frmMasterView("UserTypes", "User types");
+                list.Show();
+                listed = Field<DataGridView>(list, "dgvMaster").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["UserTypeCode"].Value)).ToArray();
+                list.Close();
+            });
+            Assert.Contains(code, listed);
+            Assert.Contains("SAH", listed);
+
+            Assert.Equal(0, new JalroNia.General.Classes.UserTypes { UserTypeCode = code, UserTypeName = "again" }.Save());
+            Assert.Equal(0, new JalroNia.General.Classes.UserTypes { UserTypeCode = "SA" }.Delete());
+            Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = code }.Delete());
+        }
+
+        // System > User Rights: the rights saved for a type are loaded again by type and by its user, and the window's
+        // save clears them first; a user of the type then has exactly those rights.
+        [Fact]
+        public void UserRightsSavedLoadedAndApplied()
+        {
+            string code = "R" + Fresh(6), name = "u" + Fresh();
+            Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = code, UserTypeName = code, isDeletable = true }.Save());
+            var rights = new ZenbeVia.UserRights();
+            Assert.Equal(1, rights.Save(code, "UID0104", "SA", 1));
+            Assert.Equal(1, rights.Save(code, "UID0455", "SE", 2));
+            DataTable loaded = rights.LoadUserRights(code).Tables[0];
+            Assert.Equal(new[] { "UID0104:SA", "UID0455:SE" }, loaded.Rows.Cast<DataRow>().Select(r => r["FormCode"] + ":" + r["URights"]).ToArray());
+
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = code }.Save() > 0);
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw" }.loginUser("10001"));
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            Assert.True(ZenbeVia.UserRights.HasShowRight("UID0104"));
+            Assert.False(ZenbeVia.UserRights.HasShowRight("UID0467"));
+
+            Assert.Equal(2, rights.Delete(code));
+            Assert.Empty(rights.LoadUserRights(code).Tables[0].Rows);
+        }
+
+        // System > Counters: counters saved through the counter window are listed; a taken name is refused; a counter is
+        // edited; one a shift has used is not deleted. Counter shift: one open shift a counter; it closes.
+        [Fact]
+        public void CountersAndCounterShift()
+        {
+            string name = "Till " + Fresh();
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var add = new JalroNia.General.frmCounter();
+                add.Show();
+                add.Controls.Find("txtName", true)[0].Text = name;
+                Click(add, "btnSave_Click");
+                add.Controls.Find("txtName", true)[0].Text = name + "b";
+                Click(add, "btnSave_Click");
+                var list = new JalroNia.General.frmMasterView("Counters", "Counters");
+                list.Show();
+                listed = Field<DataGridView>(list, "dgvMaster").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CounterName"].Value)).ToArray();
+                list.Close();
+            });
+            Assert.Contains(name, listed);
+            Assert.Contains(name + "b", listed);
+            Assert.Equal(0, new JalroNia.General.Classes.Counter { CounterName = name }.Save());
+            long id = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + name + "'")[0]["CounterID"]);
+            Assert.Equal(0, new JalroNia.General.Classes.Counter { CounterID = id, CounterName = name + "b" }.Edit());
+            Assert.Equal(1, new JalroNia.General.Classes.Counter { CounterID = id, CounterName = name, VrPrefix = "T1" }.Edit());
+
+            var shift = new JalroNia.General.Classes.CounterShift { CounterID = id, isOpenCounter = true, OpeningCash = 50 };
+            long shiftID = shift.Save();
+            Assert.True(shiftID > 0);
+            Assert.Equal(0, shift.Save());
+            DataTable open = shift.LoadCounterShift(id);
+            Assert.Equal(shiftID, Convert.ToInt64(open.Rows[0]["CounterShiftID"]));
+            Assert.Equal(50m, Convert.ToDecimal(open.Rows[0]["OpenigCash"]));
+            Assert.Equal(0, new ZenbeVia.Counter().Delete(id));
+            var close = new JalroNia.General.Classes.CounterShift { CounterShiftID = shiftID, CounterID = id, isOpenCounter = false, ClosingCash = 70 };
+            Assert.Equal(shiftID, close.Save());
+            Assert.Empty(shift.LoadCounterShift(id).Rows);
+        }
+
+        // System > Financial Year lists the years; a year saved is listed, one overlapping it or ending before it starts is
+        // refused, and an unused year is deleted.
+        [Fact]
+        public void FinancialYearsSavedListedAndChecked()
+        {
+            int year = 2100 + new Random().Next(800);
+            var fy = new CydaVo.Masters.FinancialYear { DateFrom = new DateTime(year, 1, 1), DateTo = new DateTime(year, 12, 31), FStatus = "Active", Remarks = "t" };
+            long id = fy.Save();
+            Assert.True(id > 0);
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var list = new JalroNia.Accounts.Masters.frmMasterViewAdvanced("FormID1280", "Financial Year", 0, 0);
+                list.Show();
+                listed = ((DataTable)Field<object>(list, "gdMaster").GetType().GetProperty("DataSource").GetValue(Field<object>(list, "gdMaster")))
+                    .Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Date From"]).Year.ToString()).ToArray();
+                list.Close();
+            });
+            Assert.Contains(year.ToString(), listed);
+            Assert.Contains(DateTime.Today.Year.ToString(), listed);
+
+            Assert.Equal(0, new CydaVo.Masters.FinancialYear { DateFrom = new DateTime(year, 6, 1), DateTo = new DateTime(year + 1, 5, 31), FStatus = "Active" }.Save());
+            Assert.Equal(0, new CydaVo.Masters.FinancialYear { DateFrom = new DateTime(year + 1, 6, 1), DateTo = new DateTime(year + 1, 5, 31), FStatus = "Active" }.Save());
+            Assert.Equal(1, new CydaVo.Masters.FinancialYear { FinancialYearID = id }.Delete());
+        }
+
+        // System > Vouchers: series saved through the voucher window are listed; a taken form type is refused.
+        [Fact]
+        public void VoucherSeriesSavedAndListed()
+        {
+            string form = "F" + Fresh(6);
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var add = new JalroNia.Accounts.Masters.frmVoucher();
+                add.Show();
+                Field<Control>(add, "cbFormType").Text = form;
+                Field<ComboBox>(add, "cbVoucherType").SelectedValue = "SI";
+                Field<Control>(add, "txtPrefix").Text = "S/";
+                Field<Control>(add, "txtLastNumber").Text = "100";
+                Click(add, "btnSave_Click");
+                var list = new JalroNia.Accounts.Masters.frmMasterViewAdvanced("GLOBAL_VOUCHERS", "Vouchers", 0, 0);
+                list.Show();
+                listed = ((DataTable)Field<object>(list, "gdMaster").GetType().GetProperty("DataSource").GetValue(Field<object>(list, "gdMaster")))
+                    .Rows.Cast<DataRow>().Select(r => r["Form Type"] + ":" + r["Main Settings Type"] + ":" + r["Last Voucher Prefix"] + r["Last Voucher Number"]).ToArray();
+                list.Close();
+            });
+            Assert.Contains(form + ":SI:S/100", listed);
+            Assert.Equal(0, new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "SI" }.Save());
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form + "2", VoucherType = "SR" }.Save() > 0);
+        }
+
+        // Company / Branches: a branch saved with its administrator is listed and its administrator logs in to it; a taken
+        // code is refused; the company profile saved is found again.
+        [Fact]
+        public void BranchesAndCompanyProfile()
+        {
+            string code = "B" + Fresh(6), admin = "adm" + Fresh();
+            var branch = new JalroNia.General.Classes.Branch
+            {
+                CompanyID = 1, BranchCode = code, BranchName = "Branch " + code, City = "Town", UserName = admin, Password = "pw",
+                FinancialYearFrom = new DateTime(DateTime.Today.Year, 1, 1), FinancialYearTo = new DateTime(DateTime.Today.Year, 12, 31)
+            };
+            long id = branch.Save();
+            Assert.True(id > 10001);
+            Assert.Equal(0, branch.Save());
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var list = new JalroNia.General.frmMasterView("Branch", "Branch");
+                list.Show();
+                listed = Field<DataGridView>(list, "dgvMaster").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["BranchCode"].Value)).ToArray();
+                list.Close();
+            });
+            Assert.Contains(code, listed);
+            Assert.True(new ValraTo.Masters.Users { UserName = admin, Passwd = "pw" }.loginUser(id.ToString()));
+
+            ZenbeVia.CompanyProfile.LoadCompanyProfile();
+            ZenbeVia.CompanyProfile.TaxRegNo = "TRN" + code;
+            Assert.True(ZenbeVia.CompanyProfile.Upsert() > 0);
+            ZenbeVia.CompanyProfile.TaxRegNo = "";
+            ZenbeVia.CompanyProfile.LoadCompanyProfile();
+            Assert.Equal("TRN" + code, ZenbeVia.CompanyProfile.TaxRegNo);
+            Assert.Equal("Branch " + code, ZenbeVia.CompanyProfile.RegisteredName);
+        }
+
+        // System > Application Settings opens with its lists filled (the countries the first time from the machine's).
+        [Fact]
+        public void ApplicationSettingsOpenWithTheirLists()
+        {
+            int countries = 0;
+            Ui.Run(() =>
+            {
+                var settings = new JalroNia.General.frmAppSettings();
+                settings.Show();
+                countries = ((ComboBox)settings.Controls.Find("cbCountry", true)[0]).Items.Count;
+                settings.Close();
+            });
+            Assert.True(countries > 10);
+        }
+    }
+
+    /// <summary>The main window in its own domain, as a user of the first data opens it.</summary>
+    public sealed class SystemRunner : InDomain
+    {
+        // The user's type, whether the System menu is available, and whether the menus and the left toolbar came up enabled.
+        public string MainWindow(string user)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = user, Passwd = user }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string result = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                var main = new JalroNia.frmMain(user);
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(main, true);
+                var menu = (MenuStrip)main.GetType().GetField("menuStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                var toolbar = (ToolStrip)main.GetType().GetField("statusStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                var system = (ToolStripItem)main.GetType().GetField("mnuSystem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                int ticks = 0;
+                var timer = new Timer { Interval = 250 };
+                timer.Tick += (s, e) =>
+                {
+                    if ((!toolbar.Enabled || !menu.Enabled) && ++ticks < 80) return;
+                    timer.Stop();
+                    result = ZenbeVia.General.USERTYPECODE + "|" + system.Available + "|" + menu.Enabled + "|" + toolbar.Enabled;
+                    main.Close();
+                };
+                timer.Start();
+                Application.Run(main);
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            return result;
+        }
+    }
+}
