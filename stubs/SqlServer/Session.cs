@@ -14,7 +14,7 @@ namespace SqlServerStandIn
     sealed class Session
     {
         readonly TcpClient client; readonly TdsIO io; readonly int id;
-        MySqlConnection db; MySqlTransaction tx; long txDesc;
+        MySqlConnection db; MySqlTransaction tx; long txDesc; string loginUser, loginPassword;
         static int nextId;
         readonly Dictionary<string, List<string>> procParams = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
 
@@ -83,6 +83,7 @@ namespace SqlServerStandIn
                 db = new MySqlConnection(cs.ConnectionString);
                 db.Open();
                 using (var c = new MySqlCommand("SET SESSION sql_mode='MSSQL'", db)) c.ExecuteNonQuery();
+                loginUser = user; loginPassword = pwd;
             }
             catch (Exception e)
             {
@@ -113,7 +114,7 @@ namespace SqlServerStandIn
             var w = new W();
             try
             {
-                using (var c = new MySqlCommand(TranslateText(text), db, tx) { CommandTimeout = 0 })
+                using (var c = new MySqlCommand(Backup.Take(text, db, loginUser, loginPassword) ?? TranslateText(text), db, tx) { CommandTimeout = 0 })
                 using (var rd = c.ExecuteReader()) Stream(w, rd, false);
             }
             catch (Exception e) { w = new W(); MapError(w, e, ""); Tds.Done(w, 0xFD, Tds.DONE_ERROR, 0, 0); }
