@@ -103,17 +103,12 @@ ALTER TABLE tblBranch
   ADD COLUMN IF NOT EXISTS CreatedBy bigint NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP;
 
--- Countries (the application settings' country list, filled from the machine's cultures the first time).
-CREATE TABLE IF NOT EXISTS tblCountry (
-  CountryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CountryName varchar(200) NOT NULL UNIQUE
-);
 
 DELIMITER //
 
 -- ---------- Main-window start-up ----------
 
--- shared: framework (jobs.md §7.1), not yet on issue-24. ZenbeVia.MultiLang.LoadMultiLangDictionaryWordsFromDB: the words, then
+-- Framework (jobs.md §7.1), left to this module by issue-24. ZenbeVia.MultiLang.LoadMultiLangDictionaryWordsFromDB: the words, then
 -- the last change id. The main window keeps its menus and left toolbar disabled until this table is loaded.
 CREATE PROCEDURE PPproc_MultiLang_Dictionary_GetWords_ForLanguage([@EN_GB] varchar(20))
 BEGIN
@@ -568,26 +563,6 @@ CREATE PROCEDURE SP_GetlastVoucherNos([@BranchID] bigint, [@VoucherType] varchar
 BEGIN
   SELECT IFNULL(LastVoucherPrefix, '') AS VoucherPrefix, LastVoucherNumber AS LastVoucherNumber FROM tblVouchers
   WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND FormType = [@FormType] ORDER BY FinancialYearID DESC LIMIT 1;
-END//
-
--- ---------- Application settings ----------
-
--- CydaVo.Masters.Currencies.LoadCountriesToDropdown (frmAppSettings' country list).
-CREATE PROCEDURE erp_Country_Select()
-BEGIN
-  SELECT CountryID, CountryName FROM tblCountry ORDER BY CountryName;
-END//
-
--- Currencies.Save_Country: a new country (CountryID 0) or its new name; the country's id.
-CREATE PROCEDURE ERP_Country_Save([@CountryID] bigint, [@CountryName] varchar(200))
-BEGIN
-  IF IFNULL([@CountryID], 0) = 0 THEN
-    INSERT IGNORE INTO tblCountry (CountryName) VALUES ([@CountryName]);
-    SELECT CountryID FROM tblCountry WHERE CountryName = [@CountryName];
-  ELSE
-    UPDATE tblCountry SET CountryName = [@CountryName] WHERE CountryID = [@CountryID];
-    SELECT [@CountryID];
-  END IF;
 END//
 
 -- ---------- Company profile, branches ----------

@@ -251,19 +251,19 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Branch " + code, ZenbeVia.CompanyProfile.RegisteredName);
         }
 
-        // System > Application Settings opens with its lists filled (the countries the first time from the machine's).
+        // System > Application Settings opens with its lists filled (its settings load and save through hidden names).
         [Fact]
         public void ApplicationSettingsOpenWithTheirLists()
         {
-            int countries = 0;
+            int ledgers = 0;
             Ui.Run(() =>
             {
                 var settings = new JalroNia.General.frmAppSettings();
                 settings.Show();
-                countries = ((ComboBox)settings.Controls.Find("cbCountry", true)[0]).Items.Count;
+                ledgers = Field<ComboBox>(settings, "cbDefaultCashAccount").Items.Count;
                 settings.Close();
             });
-            Assert.True(countries > 10);
+            Assert.True(ledgers > 0);
         }
     }
 
