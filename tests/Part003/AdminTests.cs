@@ -61,5 +61,139 @@ namespace Enterprise.Tests.Part003
             Assert.False(UserExists(after));
             Directory.Delete(dir, true);
         }
+            // System > Commands: a query lists its rows; a statement runs only with the day's password; a faulty query is
+        // refused with the window's message.
+        [Fact]
+        public void SqlCommandsListAndRunWithTheDaysPassword()
+        {
+            string name = "q" + Fresh();
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", MaxDiscPercAllowed = 1 }.Save() > 0);
+            string today = DateTime.Now.Day.ToString() + DateTime.Now.Month + DateTime.Now.Year.ToString().Substring(2, 2);
+            string listed = null;
+            var seen = Ui.Run(() =>
+            {
+                var sql = new JalroNia.General.frmSqlCommands();
+                sql.Show();
+                var text = Field<Control>(sql, "txtSql");
+                text.Text = "select UserName, MaxDiscPercAllowed from tblUsers where UserName = '" + name + "'";
+                Click(sql, "btnSelect_Click");
+                var grid = Field<DataGridView>(sql, "dataGridView1");
+                listed = grid.Rows[0].Cells["UserName"].Value + ":" + Convert.ToDecimal(grid.Rows[0].Cells["MaxDiscPercAllowed"].Value);
+                text.Text = "update tblUsers set MaxDiscPercAllowed = 7 where UserName = '" + name + "'";
+                Field<Control>(sql, "txtPassword").Text = "wrong";
+                Click(sql, "btnExecute_Click");
+                text.Text = "update tblUsers set MaxDiscPercAllowed = MaxDiscPercAllowed + 2 where UserName = '" + name + "'";
+                Field<Control>(sql, "txtPassword").Text = today;
+                Click(sql, "btnExecute_Click");
+                text.Text = "select nothing from nowhere";
+                Click(sql, "btnSelect_Click");
+                sql.Close();
+            });
+            Assert.Equal(name + ":1.00", listed);
+            Assert.Contains(seen, w => w.Contains("MessageBox"));
+            Assert.Equal(3m, Convert.ToDecimal(ZenbeVia.DB.ExecuteQuery("select MaxDiscPercAllowed from tblUsers where UserName = '" + name + "'").Tables[0].Rows[0][0]));
+        }
+
+        // System > Templates > Mail Template: the template saved is found again when its name is picked.
+        [Fact]
+        public void MailTemplateSavedAndFoundAgain()
+        {
+            string subject = "Invoice " + Fresh(), found = null;
+            Ui.Run(() =>
+            {
+                var mail = new JalroNia.Templates.frmMailTemplates();
+                mail.Show();
+                Field<ComboBox>(mail, "cbTemplateName").SelectedIndex = 0;
+                Field<Control>(mail, "txtSubject").Text = subject;
+                Field<Control>(mail, "txtBody").Text = "Please find the invoice.";
+                Click(mail, "btnSave_Click");
+                Assert.Equal("Templates Save Successfully...", Field<Control>(mail, "lblMsg").Text);
+                mail.Close();
+                var again = new JalroNia.Templates.frmMailTemplates();
+                again.Show();
+                Field<ComboBox>(again, "cbTemplateName").SelectedIndex = 0;
+                found = Field<Control>(again, "txtSubject").Text + "|" + Field<Control>(again, "txtBody").Text;
+                again.Close();
+            });
+            Assert.Equal(subject + "|Please find the invoice.", found);
+        }
+
+        // System > Day Close/Open: a day with vouchers is listed until it is closed, which takes the user's password.
+        [Fact]
+        public void DayCloseListsDaysWithVouchersAndClosesWithThePassword()
+        {
+            var rnd = new Random();
+            DateTime day = new DateTime(DateTime.Today.Year, 1, 1).AddDays(rnd.Next(DateTime.Today.DayOfYear));
+            long master = new CydaVo.Transactions.AccTransactionMaster
+            {
+                VoucherType = "CB", FormType = "CB", VoucherPrefix = "D" + Fresh(4), VoucherNumber = 1, TransactionDate = day,
+                TotalDebit = 10, TotalCredit = 10, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "day close"
+            }.Save();
+            Assert.True(master > 0);
+            string label = day.ToString("dd-MMM-yyyy");
+            bool before = false, afterWrong = false, afterRight = true;
+            Ui.Run(() =>
+            {
+                var close = new JalroNia.General.frmDayClose();
+                close.Show();
+                Func<bool> listed = () => Field<DataGridView>(close, "dgvDayClose").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["Date"].Value) == label);
+                before = listed();
+                Field<DateTimePicker>(close, "dtpDate").Value = day;
+                Field<Control>(close, "txtPassword").Text = "wrong";
+                Click(close, "btnCloseSingleDay_Click");
+                close.Close();
+                var again = new JalroNia.General.frmDayClose();
+                again.Show();
+                close = again;
+                afterWrong = listed();
+                Field<DateTimePicker>(again, "dtpDate").Value = day;
+                Field<Control>(again, "txtPassword").Text = "sysadmin";
+                Click(again, "btnCloseSingleDay_Click");
+                again.Close();
+                close = new JalroNia.General.frmDayClose();
+                close.Show();
+                afterRight = listed();
+                close.Close();
+            });
+            Assert.True(before);
+            Assert.True(afterWrong);
+            Assert.False(afterRight);
+        }
+
+        // Left toolbar > Lock opens only with the user's password; Windows > Change Password takes the old one.
+        [Fact]
+        public void LockAndChangePasswordCheckThePassword()
+        {
+            string name = "p" + Fresh();
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "old", UserTypeCode = "SA" }.Save() > 0);
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "old" }.loginUser("10001"));
+            ZenbeVia.General.LOGGED_USERNAME = name;
+            bool lockedAfterWrong = false, lockedAfterRight = true;
+            Ui.Run(() =>
+            {
+                var locked = new JalroNia.General.frmlock();
+                locked.Show();
+                locked.Controls.Find("txtPassword", true)[0].Text = "bad";
+                Click(locked, "btnUnlock_Click");
+                lockedAfterWrong = locked.Visible;
+                locked.Controls.Find("txtPassword", true)[0].Text = "old";
+                Click(locked, "btnUnlock_Click");
+                lockedAfterRight = locked.Visible;
+
+                var change = new JalroNia.General.frmChangePassword();
+                change.Show();
+                change.Controls.Find("txtOldPassword", true)[0].Text = "bad";
+                change.Controls.Find("txtNewPassword", true)[0].Text = change.Controls.Find("txtConfirmPassword", true)[0].Text = "new";
+                Click(change, "btnSave_Click");
+                Assert.False(new ValraTo.Masters.Users { UserName = name, Passwd = "new" }.loginUser("10001"));
+                change.Controls.Find("txtOldPassword", true)[0].Text = "old";
+                Click(change, "btnSave_Click");
+                change.Close();
+            });
+            Assert.True(lockedAfterWrong);
+            Assert.False(lockedAfterRight);
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "new" }.loginUser("10001"));
+        }
     }
 }
