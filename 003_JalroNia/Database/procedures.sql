@@ -129,10 +129,11 @@ BEGIN
   SELECT u.BranchID, u.UserTypeCode FROM tblUsers u WHERE u.UserID = [@UserID] ORDER BY u.BranchID = [@BranchId] DESC;
 END//
 
--- ValraTo.Masters.Users.LoadUsersToDropdown: the users of a type in a branch.
+-- ValraTo.Masters.Users.LoadUsersToDropdown: the users of a type in a branch (the callers pass the type's name, "Sales Person").
 CREATE PROCEDURE upUserMasterLoadAllForDropdown([@BranchID] bigint, [@UserType] varchar(50))
 BEGIN
-  SELECT UserID, UserName FROM tblUsers WHERE BranchID = [@BranchID] AND UserTypeCode = [@UserType] AND IsActive ORDER BY UserName;
+  SELECT UserID, UserName FROM tblUsers WHERE BranchID = [@BranchID] AND IsActive
+    AND (UserTypeCode = [@UserType] OR UserTypeCode IN (SELECT UserTypeCode FROM tblUserType WHERE UserTypeName = [@UserType])) ORDER BY UserName;
 END//
 
 -- ZenleTo.BranchCombo: the branches of a company.

@@ -33,11 +33,15 @@ namespace Enterprise.Tests.Part003
 
         // The System menu shows for the system administrator (not for type SA), and once loading ends the menus and
         // the left toolbar are enabled.
+        // The user-message panel sends a message to a user of the type it lists ("Sales Person") and lists it.
         [Fact]
         public void MainWindowShowsTheSystemMenuAndEnablesItsToolbar()
         {
-            Assert.Equal("SAH|True|True|True", InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("sysadmin")));
-            Assert.Equal("SA|False|True|True", InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("admin")));
+            string type = "S" + Fresh(6), to = "sales" + Fresh(), text = "Hello " + Fresh();
+            Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = type, UserTypeName = "Sales Person" }.Save());
+            Assert.True(new ValraTo.Masters.Users { UserName = to, Passwd = "pw", UserTypeCode = type }.Save() > 0);
+            Assert.Equal("SAH|True|True|True|sysadmin:" + to + ":" + text, InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("sysadmin", to, text)));
+            Assert.Equal("SA|False|True|True", InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("admin", null, null)));
         }
 
         // System > Users lists the branch's users (the columns its summary hides are there); a user saved through the
@@ -270,8 +274,11 @@ namespace Enterprise.Tests.Part003
     /// <summary>The main window in its own domain, as a user of the first data opens it.</summary>
     public sealed class SystemRunner : InDomain
     {
-        // The user's type, whether the System menu is available, and whether the menus and the left toolbar came up enabled.
-        public string MainWindow(string user)
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        // The user's type, whether the System menu is available, and whether the menus and the left toolbar came up enabled;
+        // with a recipient, the first message the user-message panel lists once it sent the text to the recipient.
+        public string MainWindow(string user, string to, string text)
         {
             Assert.True(new ValraTo.Masters.Users { UserName = user, Passwd = user }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
@@ -292,6 +299,16 @@ namespace Enterprise.Tests.Part003
                     if ((!toolbar.Enabled || !menu.Enabled) && ++ticks < 80) return;
                     timer.Stop();
                     result = ZenbeVia.General.USERTYPECODE + "|" + system.Available + "|" + menu.Enabled + "|" + toolbar.Enabled;
+                    if (to != null)
+                    {
+                        var combo = (ComboBox)main.GetType().GetField("cbMsgUsersTo", Any).GetValue(main);
+                        combo.SelectedIndex = combo.FindStringExact(to);
+                        ((Control)main.GetType().GetField("txtUserMessage", Any).GetValue(main)).Text = text;
+                        main.GetType().GetMethod("btnSendMessage_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+                        main.GetType().GetMethod("LoadUserMessages", Any).Invoke(main, null);
+                        var row = ((DataGridView)main.GetType().GetField("dgvUserMessages", Any).GetValue(main)).Rows[0];
+                        result += "|" + row.Cells["UserFrom"].Value + ":" + row.Cells["UserTo"].Value + ":" + row.Cells["Message"].Value;
+                    }
                     main.Close();
                 };
                 timer.Start();

@@ -187,9 +187,10 @@ namespace JalroNia
         {
             try
             {
+                // The combo's value is the user's name; the user's id is its row's UserID.
                 object[,] parameters = {  { "@BranchID", ZenbeVia.General.BRANCHID}
                                         , { "@UserID", ZenbeVia.General.USERID }
-                                        , { "@UserToID", Convert.ToInt32(cbMsgUsersTo.SelectedValue)}
+                                        , { "@UserToID", Convert.ToInt32(((System.Data.DataRowView)cbMsgUsersTo.SelectedItem)["UserID"])}
                                         , { "@Message", txtUserMessage.Text } };
                 // A positive return value means the message was stored. Only then is it added to
                 // the local grid in blue, the colour used for the user's own messages, and the
