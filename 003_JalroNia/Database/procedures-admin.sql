@@ -28,6 +28,38 @@ CREATE TABLE IF NOT EXISTS tblDayClose (
   UNIQUE (BranchID, CloseDate)
 );
 
+-- Add-ons and online paid services (Help > Addons, Online Paid Service): their local records; the registration server's
+-- stand-in refuses every licence, so none is registered.
+ALTER TABLE tblAddons
+  ADD COLUMN IF NOT EXISTS ADDONNAME varchar(100) NULL,
+  ADD COLUMN IF NOT EXISTS PURCHASEDATE date NULL,
+  ADD COLUMN IF NOT EXISTS ISACTIVE boolean NOT NULL DEFAULT TRUE,
+  ADD COLUMN IF NOT EXISTS REMARKS varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS TEMPSERIAL varchar(500) NULL;
+
+CREATE TABLE IF NOT EXISTS tblOnlinePaidServiceRequest (
+  ServiceID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  RegisteredDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  IsActivated boolean NOT NULL DEFAULT FALSE,
+  ActivatedDate datetime NULL,
+  Remarks varchar(1000) NULL,
+  CustomerName varchar(200) NULL,
+  Address varchar(500) NULL,
+  Phone varchar(50) NULL,
+  Email varchar(200) NULL,
+  Application varchar(100) NULL,
+  ApplicationVersion varchar(50) NULL,
+  ProductSerial varchar(500) NULL,
+  SystemCode varchar(500) NULL,
+  GeneratedCode varchar(100) NULL,
+  ContactPerson varchar(200) NULL,
+  ServiceMan varchar(200) NULL,
+  Status varchar(20) NOT NULL DEFAULT 'PENDING',
+  ClientKey varchar(500) NULL,
+  Answer varchar(1000) NULL,
+  ServiceManNote varchar(1000) NULL
+);
+
 DELIMITER //
 
 -- frmMailTemplates: ACTIONMODE 'ADD' saves the template of that name (added or replaced; its id), 'SELECT' gives it.
@@ -102,6 +134,64 @@ CREATE PROCEDURE ResetVoucherNumbers([@FinYearID] bigint, [@BranchID] bigint)
 BEGIN
   UPDATE tblVouchers SET LastVoucherNumber = 0 WHERE FinancialYearID = [@FinYearID] AND BranchID = [@BranchID];
   SELECT 1;
+END//
+
+-- JalroNia.General.Addons.SelectAddonPurchaseInfo (Help > Addons).
+CREATE PROCEDURE sp_sel_addonInstalled()
+BEGIN
+  SELECT ADDONCODE AS Addoncode, ADDONNAME AS Addonname, IFNULL(PRODUCTSERIAL, '') AS Productserial, IFNULL(TEMPSERIAL, '') AS Tempserial,
+         IFNULL(REMARKS, '') AS Remarks, ISDEMO AS IsDemo, EXPIRYDATE AS ExpiryDate, ISACTIVE AS IsActive FROM tblAddons;
+END//
+
+-- Addons.Upsert: an add-on's record, added or replaced.
+CREATE PROCEDURE sp_ups_AddonInventory([@ADDONNAME] varchar(100), [@ADDONCODE] varchar(50), [@PURCHASEDATE] datetime, [@EXPIRYDATE] datetime,
+  [@ISACTIVE] boolean, [@ISDEMO] boolean, [@REMARKS] varchar(500), [@PRODUCTSERIAL] varchar(500), [@TEMPSERIAL] varchar(500), [@ADDONKEY] varchar(500))
+BEGIN
+  DELETE FROM tblAddons WHERE ADDONCODE = [@ADDONCODE];
+  INSERT INTO tblAddons (ADDONCODE, ADDONNAME, PURCHASEDATE, EXPIRYDATE, ISACTIVE, ISDEMO, REMARKS, PRODUCTSERIAL, TEMPSERIAL, ADDONKEY)
+  VALUES ([@ADDONCODE], [@ADDONNAME], [@PURCHASEDATE], [@EXPIRYDATE], IFNULL([@ISACTIVE], TRUE), IFNULL([@ISDEMO], TRUE), [@REMARKS], [@PRODUCTSERIAL],
+          [@TEMPSERIAL], [@ADDONKEY]);
+  SELECT 1;
+END//
+
+-- frmOnlinePaidService: a service asked for (its id).
+CREATE PROCEDURE sp_CreateOnlinePaidService([@RegisteredDate] datetime, [@IsActivated] boolean, [@Remarks] varchar(1000), [@CustomerName] varchar(200),
+  [@Address] varchar(500), [@Phone] varchar(50), [@Email] varchar(200), [@Application] varchar(100), [@ApplicationVersion] varchar(50),
+  [@ProductSerial] varchar(500), [@SystemCode] varchar(500), [@GeneratedCode] varchar(100), [@ContactPerson] varchar(200), [@ServiceMan] varchar(200))
+BEGIN
+  INSERT INTO tblOnlinePaidServiceRequest (RegisteredDate, IsActivated, Remarks, CustomerName, Address, Phone, Email, Application, ApplicationVersion,
+    ProductSerial, SystemCode, GeneratedCode, ContactPerson, ServiceMan)
+  VALUES (IFNULL([@RegisteredDate], NOW()), IFNULL([@IsActivated], FALSE), [@Remarks], [@CustomerName], [@Address], [@Phone], [@Email], [@Application],
+    [@ApplicationVersion], [@ProductSerial], [@SystemCode], [@GeneratedCode], [@ContactPerson], [@ServiceMan]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- frmOnlinePaidService: the services this installation asked for that are not done, to ask the server about.
+CREATE PROCEDURE st_SelectMyOnlinePaidService([@ProductSerial] varchar(500))
+BEGIN
+  SELECT ServiceID AS ServiceId, IFNULL(ProductSerial, '') AS CCSerial, IFNULL(SystemCode, '') AS SystemCode, GeneratedCode, Status
+  FROM tblOnlinePaidServiceRequest WHERE Status <> 'DONE' ORDER BY ServiceID;
+END//
+
+CREATE PROCEDURE st_UpdateMyPaidService([@MyServiceId] bigint, [@ClientKey] varchar(500), [@Answer] varchar(1000), [@CrDate] varchar(50),
+  [@ServiceManNote] varchar(1000), [@Report] varchar(1000), [@ServiceMan] varchar(200))
+BEGIN
+  UPDATE tblOnlinePaidServiceRequest SET Status = 'DONE', ClientKey = [@ClientKey], Answer = [@Answer], ServiceManNote = [@ServiceManNote],
+    ServiceMan = [@ServiceMan] WHERE ServiceID = [@MyServiceId];
+END//
+
+-- frmOnlinePaidService's list: the services of a status.
+CREATE PROCEDURE st_SelectOnlinePaidServicesByStatus([@Status] varchar(20))
+BEGIN
+  SELECT ServiceID, GeneratedCode, CustomerName, Application, ApplicationVersion, ProductSerial, SystemCode, RegisteredDate, ServiceMan, Status, Remarks
+  FROM tblOnlinePaidServiceRequest WHERE Status = [@Status] ORDER BY ServiceID;
+END//
+
+CREATE PROCEDURE st_UpdateOnlinePaidService([@ServiceID] bigint, [@SystemCode] varchar(500), [@Activated] boolean, [@ActivatedDate] varchar(50),
+  [@ActivatedBy] varchar(200), [@Phone] varchar(50), [@ServiceMan] varchar(200))
+BEGIN
+  UPDATE tblOnlinePaidServiceRequest SET IsActivated = IFNULL([@Activated], FALSE), ActivatedDate = IF(IFNULL([@Activated], FALSE), NOW(), NULL),
+    ServiceMan = [@ServiceMan] WHERE ServiceID = [@ServiceID];
 END//
 
 DELIMITER ;

@@ -63,17 +63,6 @@ CREATE TABLE IF NOT EXISTS tblEmpDocuments (
   ExpiryDate date NOT NULL
 );
 
--- Paid services ordered online; the unpaid ones with a follow-up date open frmOnlinePaidService at start-up.
-CREATE TABLE IF NOT EXISTS tblOnlinePaidService (
-  ServiceID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  BranchID bigint NOT NULL DEFAULT 0,
-  ServiceName varchar(200) NOT NULL,
-  Amount decimal(18,4) NOT NULL DEFAULT 0,
-  Status varchar(50) NOT NULL DEFAULT 'Pending',
-  IsPaid boolean NOT NULL DEFAULT FALSE,
-  NxtFollwpdate datetime NULL
-);
-
 -- Voucher series of a branch and year: each form type's prefix, last number and print design.
 CREATE TABLE IF NOT EXISTS tblVouchers (
   VoucherID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -124,12 +113,13 @@ BEGIN
   SELECT [@DictionaryID];
 END//
 
--- GeneralClass.HasUnpaidPendingService (QueryKey 'CHKPendingUnPaid'): the unpaid services to follow up.
+-- GeneralClass.HasUnpaidPendingService (QueryKey 'CHKPendingUnPaid'): the online paid services asked for and not activated
+-- (procedures-admin.sql), to follow up from the day they were asked for.
 CREATE PROCEDURE SP_Get_Data([@QueryKey] varchar(50))
 BEGIN
   IF [@QueryKey] = 'CHKPendingUnPaid' THEN
-    SELECT ServiceID, ServiceName, Amount, Status, NxtFollwpdate FROM tblOnlinePaidService
-    WHERE NOT IsPaid AND NxtFollwpdate IS NOT NULL ORDER BY NxtFollwpdate;
+    SELECT ServiceID, GeneratedCode, CustomerName, RegisteredDate AS NxtFollwpdate FROM tblOnlinePaidServiceRequest
+    WHERE NOT IsActivated AND Status <> 'DONE' ORDER BY RegisteredDate;
   END IF;
 END//
 
