@@ -194,4 +194,14 @@ BEGIN
     ServiceMan = [@ServiceMan] WHERE ServiceID = [@ServiceID];
 END//
 
+-- ZenbeVia.HeaderFooter.saveHeadersAndFooters (System > Headers and Footers): the branch's twenty lines; 1 once saved.
+CREATE PROCEDURE sp_saveHeadersAndFooters([@BranchID] bigint, [@HEader1] varchar(200), [@HEader2] varchar(200), [@HEader3] varchar(200), [@HEader4] varchar(200), [@HEader5] varchar(200), [@HEader6] varchar(200), [@HEader7] varchar(200), [@HEader8] varchar(200), [@HEader9] varchar(200), [@HEader10] varchar(200),
+  [@Footer1] varchar(200), [@Footer2] varchar(200), [@Footer3] varchar(200), [@Footer4] varchar(200), [@Footer5] varchar(200), [@Footer6] varchar(200), [@Footer7] varchar(200), [@Footer8] varchar(200), [@Footer9] varchar(200), [@Footer10] varchar(200))
+BEGIN
+  INSERT INTO tblHeaderFooter (BranchID, Header1, Header2, Header3, Header4, Header5, Header6, Header7, Header8, Header9, Header10, Footer1, Footer2, Footer3, Footer4, Footer5, Footer6, Footer7, Footer8, Footer9, Footer10)
+  VALUES ([@BranchID], [@HEader1], [@HEader2], [@HEader3], [@HEader4], [@HEader5], [@HEader6], [@HEader7], [@HEader8], [@HEader9], [@HEader10], [@Footer1], [@Footer2], [@Footer3], [@Footer4], [@Footer5], [@Footer6], [@Footer7], [@Footer8], [@Footer9], [@Footer10])
+  ON DUPLICATE KEY UPDATE Header1 = [@HEader1], Header2 = [@HEader2], Header3 = [@HEader3], Header4 = [@HEader4], Header5 = [@HEader5], Header6 = [@HEader6], Header7 = [@HEader7], Header8 = [@HEader8], Header9 = [@HEader9], Header10 = [@HEader10], Footer1 = [@Footer1], Footer2 = [@Footer2], Footer3 = [@Footer3], Footer4 = [@Footer4], Footer5 = [@Footer5], Footer6 = [@Footer6], Footer7 = [@Footer7], Footer8 = [@Footer8], Footer9 = [@Footer9], Footer10 = [@Footer10];
+  SELECT 1;
+END//
+
 DELIMITER ;

@@ -195,5 +195,23 @@ namespace Enterprise.Tests.Part003
             Assert.False(lockedAfterRight);
             Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "new" }.loginUser("10001"));
         }
+            // System > Headers and Footers: the lines saved are the branch's headers and footers the prints read.
+        [Fact]
+        public void HeadersAndFootersSaved()
+        {
+            string line = "Line " + Fresh();
+            Ui.Run(() =>
+            {
+                var lines = new JalroNia.General.frmHeaderFooter();
+                lines.Show();
+                Field<Control>(lines, "txtHeader9").Text = line;
+                Click(lines, "btnSave_Click");
+                lines.Close();
+            });
+            ZenbeVia.HeaderFooter.Header9 = "";
+            ZenbeVia.HeaderFooter.refreshHeadersAndFooters();
+            Assert.Equal(line, ZenbeVia.HeaderFooter.Header9);
+            Assert.Equal("Thank you", ZenbeVia.HeaderFooter.Footer1);
+        }
     }
 }
