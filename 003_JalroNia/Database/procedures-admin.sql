@@ -122,10 +122,12 @@ BEGIN
   WHERE m.BranchID = [@BranchId] AND IFNULL(m.EditMode, '') <> '' ORDER BY m.TransactionDate;
 END//
 
--- frmDBReset: the branch's voucher series to pick from (the year's series of System > Vouchers).
+-- frmDBReset: the branch's voucher series to pick from (the series of System > Vouchers); the list's value member is
+-- named "VoucherCode + '-' + FormType", and the window splits that value at '-'.
 CREATE PROCEDURE LoadVouchersByBranchID([@BranchID] bigint)
 BEGIN
-  SELECT DISTINCT CONCAT(v.VoucherType, ' - ', v.FormType) AS VoucherName, v.VoucherType AS VoucherCode, v.FormType
+  SELECT DISTINCT CONCAT(v.VoucherType, ' - ', v.FormType) AS VoucherName, v.VoucherType AS VoucherCode, v.FormType,
+         CONCAT(v.VoucherType, '-', v.FormType) AS [VoucherCode + '-' + FormType]
   FROM tblVouchers v WHERE v.BranchID = [@BranchID] ORDER BY VoucherName;
 END//
 
@@ -201,6 +203,37 @@ BEGIN
   INSERT INTO tblHeaderFooter (BranchID, Header1, Header2, Header3, Header4, Header5, Header6, Header7, Header8, Header9, Header10, Footer1, Footer2, Footer3, Footer4, Footer5, Footer6, Footer7, Footer8, Footer9, Footer10)
   VALUES ([@BranchID], [@HEader1], [@HEader2], [@HEader3], [@HEader4], [@HEader5], [@HEader6], [@HEader7], [@HEader8], [@HEader9], [@HEader10], [@Footer1], [@Footer2], [@Footer3], [@Footer4], [@Footer5], [@Footer6], [@Footer7], [@Footer8], [@Footer9], [@Footer10])
   ON DUPLICATE KEY UPDATE Header1 = [@HEader1], Header2 = [@HEader2], Header3 = [@HEader3], Header4 = [@HEader4], Header5 = [@HEader5], Header6 = [@HEader6], Header7 = [@HEader7], Header8 = [@HEader8], Header9 = [@HEader9], Header10 = [@HEader10], Footer1 = [@Footer1], Footer2 = [@Footer2], Footer3 = [@Footer3], Footer4 = [@Footer4], Footer5 = [@Footer5], Footer6 = [@Footer6], Footer7 = [@Footer7], Footer8 = [@Footer8], Footer9 = [@Footer9], Footer10 = [@Footer10];
+  SELECT 1;
+END//
+
+-- frmDBReset: deletes the branch's vouchers of a type (and form, when given) dated in the range, each through the shared
+-- voucher delete (its lines, stock and postings go with it) and the accounting vouchers of that type; 1 when done.
+CREATE PROCEDURE ResetTransTables([@VType] varchar(50), [@FormType] varchar(50), [@DateFrom] datetime, [@DateTo] datetime, [@BranchID] bigint,
+  [@UserID] bigint, [@MachineName] varchar(200))
+BEGIN
+  DECLARE id bigint;
+  DECLARE done boolean DEFAULT FALSE;
+  DECLARE c CURSOR FOR SELECT InvTransactionMasterID FROM tblInvTransactionMaster WHERE BranchID = [@BranchID] AND VoucherType = [@VType]
+    AND (IFNULL([@FormType], '') = '' OR Form = [@FormType]) AND DATE(TransactionDate) BETWEEN DATE([@DateFrom]) AND DATE([@DateTo]);
+  DECLARE CONTINUE HANDLER FOR NOT FOUND SET done = TRUE;
+  OPEN c;
+  l: LOOP
+    FETCH c INTO id;
+    IF done THEN LEAVE l; END IF;
+    CALL InvTransactionMasterDelete(id, [@UserID], [@BranchID]);
+  END LOOP;
+  CLOSE c;
+  DELETE d FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = [@VType] AND (IFNULL([@FormType], '') = '' OR m.FormType = [@FormType])
+    AND DATE(m.TransactionDate) BETWEEN DATE([@DateFrom]) AND DATE([@DateTo]);
+  DELETE FROM tblAccTransactionMaster WHERE BranchID = [@BranchID] AND VoucherType = [@VType] AND (IFNULL([@FormType], '') = '' OR FormType = [@FormType])
+    AND DATE(TransactionDate) BETWEEN DATE([@DateFrom]) AND DATE([@DateTo]);
+  SELECT 1;
+END//
+
+-- frmDBReset after a reset: the stock follows the voucher lines left (nothing kept apart to rebuild).
+CREATE PROCEDURE InsertERP200()
+BEGIN
   SELECT 1;
 END//
 

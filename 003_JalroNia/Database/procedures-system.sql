@@ -174,9 +174,10 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
+-- Users.LoadUsersByID (frmDBReset and frmBillManagement check the user's Password against what is typed).
 CREATE PROCEDURE upUserMasterLoadByID([@UserID] bigint, [@BranchID] bigint)
 BEGIN
-  SELECT UserID, BranchID, UserName, Passwd, UserTypeCode, CounterID, EmployeeID, MaxDiscPercAllowed, PassKey
+  SELECT UserID, BranchID, UserName, Passwd, Passwd AS Password, UserTypeCode, CounterID, EmployeeID, MaxDiscPercAllowed, PassKey
   FROM tblUsers WHERE UserID = [@UserID];
 END//
 

@@ -213,5 +213,39 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(line, ZenbeVia.HeaderFooter.Header9);
             Assert.Equal("Thank you", ZenbeVia.HeaderFooter.Footer1);
         }
+            // System > Reset Database: the series the window lists are the year's voucher series; a reset of one takes its
+        // vouchers in the dates and leaves the others; the series then start again from 0.
+        [Fact]
+        public void ResetDatabaseTakesTheSeriesVouchers()
+        {
+            string form = "R" + Fresh(6), other = "O" + Fresh(6);
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "CB", LastVoucherNumber = 5 }.Save() > 0);
+            Func<string, long> voucher = f => new CydaVo.Transactions.AccTransactionMaster
+            {
+                VoucherType = "CB", FormType = f, VoucherPrefix = f, VoucherNumber = 1, TransactionDate = DateTime.Today,
+                TotalDebit = 10, TotalCredit = 10, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "reset"
+            }.Save();
+            voucher(form);
+            voucher(other);
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var reset = new JalroNia.General.frmDBReset();
+                reset.Show();
+                var list = Field<CheckedListBox>(reset, "clbTransVouchTypes");
+                listed = list.Items.Cast<DataRowView>().Select(r => Convert.ToString(r["VoucherCode + '-' + FormType"])).ToArray();
+                list.SelectedIndex = Array.IndexOf(listed, "CB-" + form);
+                string[] picked = list.SelectedValue.ToString().Split('-');
+                Assert.Equal(1, reset.GetType().GetMethod("ResetTransTables", Any).Invoke(reset, new object[] { picked[0], picked[1] }));
+                Assert.True((bool)reset.GetType().GetMethod("ResetVoucherNumber", Any).Invoke(reset, null));
+                reset.Close();
+            });
+            Assert.Contains("CB-" + form, listed);
+            Func<string, int> count = f => Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("select count(*) from tblAccTransactionMaster where FormType = '" + f + "'").Tables[0].Rows[0][0]);
+            Assert.Equal(0, count(form));
+            Assert.Equal(1, count(other));
+            Assert.Equal(0, Convert.ToInt32(new CydaVo.Masters.Vouchers().LoadFormTypeByVoucherType("CB").Tables[0].Select("FormType = '" + form + "'")[0]["LastVoucherNumber"]));
+        }
     }
 }
