@@ -169,6 +169,36 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(shift.LoadCounterShift(id).Rows);
         }
 
+        // System > Counter Settings: the workstations that logged in are listed; one is given a counter, which the login
+        // then finds for it; without a counter the save is refused.
+        [Fact]
+        public void CounterSettingsGiveAWorkstationItsCounter()
+        {
+            string code = "PC" + Fresh(), name = "Desk " + Fresh(), was = ZenbeVia.General.SYSTEMCODE;
+            ZenbeVia.General.SYSTEMCODE = code;
+            ZenbeVia.General.SaveSystemLoggedDetails();
+            Assert.True(new JalroNia.General.Classes.Counter { CounterName = name }.Save() > 0);
+            long id = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + name + "'")[0]["CounterID"]);
+            bool listed = false;
+            var seen = Ui.Run(() =>
+            {
+                var settings = new JalroNia.General.frmCounterSetting();
+                settings.Show();
+                listed = Field<DataGridView>(settings, "dgvNodeDetails").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["SystemCode"].Value) == code);
+                Field<Control>(settings, "lblSystemCode").Text = code;
+                Field<ComboBox>(settings, "cbCounter").SelectedIndex = -1;
+                Click(settings, "btnSave_Click");
+                Field<Control>(settings, "lblSystemCode").Text = code;
+                Field<ComboBox>(settings, "cbCounter").SelectedValue = id;
+                Click(settings, "btnSave_Click");
+                settings.Close();
+            });
+            Assert.True(listed);
+            Assert.Contains(seen, w => w.Contains("MessageBox"));
+            Assert.Equal(id, Convert.ToInt64(ZenbeVia.General.GetSystemCounterID().Tables[0].Rows[0]["COUNTERID"]));
+            ZenbeVia.General.SYSTEMCODE = was;
+        }
+
         // System > Financial Year lists the years; a year saved is listed, one overlapping it or ending before it starts is
         // refused, and an unused year is deleted.
         [Fact]
