@@ -122,8 +122,12 @@ namespace Enterprise.Tests.Part003
             Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = code }.Save() > 0);
             Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw" }.loginUser("10001"));
             ZenbeVia.UserRights.LoadUserRightsByUserType();
-            Assert.True(ZenbeVia.UserRights.HasShowRight("UID0104"));
-            Assert.False(ZenbeVia.UserRights.HasShowRight("UID0467"));
+            try
+            {
+                Assert.True(ZenbeVia.UserRights.HasShowRight("UID0104"));
+                Assert.False(ZenbeVia.UserRights.HasShowRight("UID0467"));
+            }
+            finally { ZenbeVia.UserRights.dsUserRights = null; ZenbeVia.UserRights.dtUserRights = null; }   // the session's cache, as before
 
             Assert.Equal(2, rights.Delete(code));
             Assert.Empty(rights.LoadUserRights(code).Tables[0].Rows);
