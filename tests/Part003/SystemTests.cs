@@ -203,6 +203,33 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.SYSTEMCODE = was;
         }
 
+        // Windows > Counter Login: the counter picked becomes the session's, with its name, prefix and open shift.
+        [Fact]
+        public void CounterLoginTakesTheCounterAndItsShift()
+        {
+            string name = "Till " + Fresh();
+            Assert.True(new JalroNia.General.Classes.Counter { CounterName = name, VrPrefix = "P" + name.Substring(5, 3) }.Save() > 0);
+            long id = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + name + "'")[0]["CounterID"]);
+            long shift = new JalroNia.General.Classes.CounterShift { CounterID = id, isOpenCounter = true }.Save();
+            long was = ZenbeVia.General.COUNTERID;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var login = new JalroNia.General.frmCounterChange();
+                    login.Show();
+                    Field<ComboBox>(login, "cbCounter").SelectedValue = id;
+                    Click(login, "btnSet_Click");
+                    login.Close();
+                });
+                Assert.Equal(id, ZenbeVia.General.COUNTERID);
+                Assert.Equal(name, ZenbeVia.General.COUNTERNAME);
+                Assert.Equal("P" + name.Substring(5, 3), ZenbeVia.General.COUNTER_VR_PREFIX);
+                Assert.Equal("1" + shift, ZenbeVia.General.COUNTERSHIFTID.ToString());
+            }
+            finally { ZenbeVia.General.COUNTERID = was; ZenbeVia.General.COUNTERSHIFTID = 0; }
+        }
+
         // System > Financial Year lists the years; a year saved is listed, one overlapping it or ending before it starts is
         // refused, and an unused year is deleted.
         [Fact]
