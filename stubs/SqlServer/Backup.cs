@@ -1,7 +1,7 @@
 // Stands in for SQL Server's own backup and restore of a database to a file (BACKUP DATABASE ... TO DISK,
 // RESTORE DATABASE ... FROM DISK, RESTORE FILELISTONLY, ALTER DATABASE ... SET single_user/multi_user/online/emergency),
 // which MariaDB does not take: the backup file is a dump of the database's tables and rows made by mariadb-dump (the
-// procedures stay as create.sh made them; binary columns written in hex), and a restore drops the database's tables and loads the file back with the
+// procedures stay as create.sh made them; binary columns written in hex; views and triggers come back owned by the login), and a restore drops the database's tables and loads the file back with the
 // mariadb client (a file the program compressed, .gz, is refused as SQL Server refuses a file it cannot read: the
 // program decompresses it first). Windows paths lose their backslashes as
 // under MONO_IOMAP=all: "\" becomes "/"; a relative path is taken from the stand-in's working folder.
@@ -32,7 +32,7 @@ namespace SqlServerStandIn
             if ((m = BackupDb.Match(text)).Success)
             {
                 string file = PathOf(m.Groups[2].Value);
-                Run("mariadb-dump", Args(db, user, password) + " --single-transaction --skip-routines --skip-triggers --add-drop-table --hex-blob " + Quote(Bare(m.Groups[1].Value)),
+                Run("mariadb-dump", Args(db, user, password) + " --single-transaction --skip-routines --add-drop-table --hex-blob " + Quote(Bare(m.Groups[1].Value)),
                     password, null, file);
                 return "DO 0";
             }
@@ -102,7 +102,7 @@ namespace SqlServerStandIn
                     using (var f = System.IO.File.Create(tmp)) p.StandardOutput.BaseStream.CopyTo(f);
                 if (input != null)
                 {
-                    // Views come back owned by the login: their DEFINER (the database's administrator) is left out.
+                    // Views and triggers come back owned by the login: their DEFINER (the database administrator) is left out.
                     using (var r = new StreamReader(input))
                         for (string line; (line = r.ReadLine()) != null; )
                         {
