@@ -129,10 +129,11 @@ BEGIN
   SELECT u.BranchID, u.UserTypeCode FROM tblUsers u WHERE u.UserID = [@UserID] ORDER BY u.BranchID = [@BranchId] DESC;
 END//
 
--- ValraTo.Masters.Users.LoadUsersToDropdown: the users of a type in a branch.
+-- ValraTo.Masters.Users.LoadUsersToDropdown: the users of a type in a branch (the callers pass the type's name, "Sales Person").
 CREATE PROCEDURE upUserMasterLoadAllForDropdown([@BranchID] bigint, [@UserType] varchar(50))
 BEGIN
-  SELECT UserID, UserName FROM tblUsers WHERE BranchID = [@BranchID] AND UserTypeCode = [@UserType] AND IsActive ORDER BY UserName;
+  SELECT UserID, UserName FROM tblUsers WHERE BranchID = [@BranchID] AND IsActive
+    AND (UserTypeCode = [@UserType] OR UserTypeCode IN (SELECT UserTypeCode FROM tblUserType WHERE UserTypeName = [@UserType])) ORDER BY UserName;
 END//
 
 -- ZenleTo.BranchCombo: the branches of a company.
@@ -234,7 +235,9 @@ END//
 -- JalroNia.General.Classes.CounterShift.LoadCounterShift: the counter's open shift.
 CREATE PROCEDURE SPS_CounterShiftMaster([@pBranchID] bigint, [@pCounterID] bigint)
 BEGIN
-  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime
+  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime,
+         -- what frmCounterShift and frmCounterChange read (the shift columns are added by procedures-system.sql)
+         s.CounterShiftID AS counter_shift_id, s.OpeningCash AS OpenigCash, s.EmployeeID, 1 AS isOpenCounter, s.OpenTime AS OpenCounter
   FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NULL ORDER BY s.OpenTime DESC;
 END//
@@ -242,7 +245,8 @@ END//
 -- CounterShift.LoadLastClosedShift
 CREATE PROCEDURE SPS_CounterShiftLastClosedShift([@pBranchID] bigint, [@pCounterID] bigint)
 BEGIN
-  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime
+  SELECT s.CounterShiftID AS COUNTERSHIFTID, s.CounterID, s.UserID, u.UserName AS UserFullName, s.OpenTime AS opentime, s.CloseTime AS closetime,
+         s.CloseTime AS CloseCounter
   FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NOT NULL ORDER BY s.CloseTime DESC LIMIT 1;
 END//

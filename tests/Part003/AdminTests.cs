@@ -1,0 +1,251 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The System menu, part 2 (issue 26): backup and restore, the SQL commands window, templates, day close and the session
+    // tools, logged in as the first data's system administrator.
+    public class AdminTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public AdminTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "sysadmin", Passwd = "sysadmin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static string Fresh(int n = 8) => Guid.NewGuid().ToString("N").Substring(0, n);
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static void Click(object form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+        static bool UserExists(string name) => new ValraTo.Masters.Users().UsernameExists(name);
+
+        // Left toolbar > Backup: the main window's backup writes the database into the backup folder (compressed when the
+        // setting says so), and a restore from that file brings the database back to it.
+        [Fact]
+        public void BackupWritesTheDatabaseAndRestoresIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh()), before = "b" + Fresh(), after = "a" + Fresh();
+            Directory.CreateDirectory(dir);
+            Assert.True(new ValraTo.Masters.Users { UserName = before, Passwd = "pw", UserTypeCode = "SA" }.Save() > 0);
+            ZenbeVia.Settings.MainSettings.backUpPath = dir;
+            ZenbeVia.Settings.MainSettings.CompressBackupFiles = true;
+            bool forced = ZenbeVia.General.IsForce_Close;
+            ZenbeVia.General.IsForce_Close = false;
+            try
+            {
+                var main = FormatterServices.GetUninitializedObject(typeof(JalroNia.frmMain));
+                GC.SuppressFinalize(main);   // never constructed: nothing to finalize
+                typeof(JalroNia.frmMain).GetMethod("DoDBBackups", Any).Invoke(main, new object[] { false });
+            }
+            finally { ZenbeVia.General.IsForce_Close = forced; }
+            string file = Directory.GetFiles(dir).Single();
+            Assert.EndsWith(".bak.gz", file);
+            Assert.StartsWith(ZenbeVia.DB.Dbname + " - Backup -", Path.GetFileName(file));
+
+            Assert.True(new ValraTo.Masters.Users { UserName = after, Passwd = "pw", UserTypeCode = "SA" }.Save() > 0);
+            // Restored as the database window does it: the compressed file refused, then decompressed and restored.
+            ZenbeVia.DB.ExecuteQuery("RESTORE DATABASE [" + ZenbeVia.DB.Dbname + "] FROM DISK = '" + file + "'");
+            Assert.True(UserExists(after));
+            Assert.True(ZenbeVia.CompressDecompress.DecompressFile(file));
+            ZenbeVia.DB.ExecuteQuery("RESTORE DATABASE [" + ZenbeVia.DB.Dbname + "] FROM DISK = '" + file.Substring(0, file.Length - 3) + "'");
+            Assert.True(UserExists(before));
+            Assert.False(UserExists(after));
+            Directory.Delete(dir, true);
+        }
+            // System > Commands: a query lists its rows; a statement runs only with the day's password; a faulty query is
+        // refused with the window's message.
+        [Fact]
+        public void SqlCommandsListAndRunWithTheDaysPassword()
+        {
+            string name = "q" + Fresh();
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", MaxDiscPercAllowed = 1 }.Save() > 0);
+            string today = DateTime.Now.Day.ToString() + DateTime.Now.Month + DateTime.Now.Year.ToString().Substring(2, 2);
+            string listed = null;
+            var seen = Ui.Run(() =>
+            {
+                var sql = new JalroNia.General.frmSqlCommands();
+                sql.Show();
+                var text = Field<Control>(sql, "txtSql");
+                text.Text = "select UserName, MaxDiscPercAllowed from tblUsers where UserName = '" + name + "'";
+                Click(sql, "btnSelect_Click");
+                var grid = Field<DataGridView>(sql, "dataGridView1");
+                listed = grid.Rows[0].Cells["UserName"].Value + ":" + Convert.ToDecimal(grid.Rows[0].Cells["MaxDiscPercAllowed"].Value);
+                text.Text = "update tblUsers set MaxDiscPercAllowed = 7 where UserName = '" + name + "'";
+                Field<Control>(sql, "txtPassword").Text = "wrong";
+                Click(sql, "btnExecute_Click");
+                text.Text = "update tblUsers set MaxDiscPercAllowed = MaxDiscPercAllowed + 2 where UserName = '" + name + "'";
+                Field<Control>(sql, "txtPassword").Text = today;
+                Click(sql, "btnExecute_Click");
+                text.Text = "select nothing from nowhere";
+                Click(sql, "btnSelect_Click");
+                sql.Close();
+            });
+            Assert.Equal(name + ":1.00", listed);
+            Assert.Contains(seen, w => w.Contains("MessageBox"));
+            Assert.Equal(3m, Convert.ToDecimal(ZenbeVia.DB.ExecuteQuery("select MaxDiscPercAllowed from tblUsers where UserName = '" + name + "'").Tables[0].Rows[0][0]));
+        }
+
+        // System > Templates > Mail Template: the template saved is found again when its name is picked.
+        [Fact]
+        public void MailTemplateSavedAndFoundAgain()
+        {
+            string subject = "Invoice " + Fresh(), found = null;
+            Ui.Run(() =>
+            {
+                var mail = new JalroNia.Templates.frmMailTemplates();
+                mail.Show();
+                Field<ComboBox>(mail, "cbTemplateName").SelectedIndex = 0;
+                Field<Control>(mail, "txtSubject").Text = subject;
+                Field<Control>(mail, "txtBody").Text = "Please find the invoice.";
+                Click(mail, "btnSave_Click");
+                Assert.Equal("Templates Save Successfully...", Field<Control>(mail, "lblMsg").Text);
+                mail.Close();
+                var again = new JalroNia.Templates.frmMailTemplates();
+                again.Show();
+                Field<ComboBox>(again, "cbTemplateName").SelectedIndex = 0;
+                found = Field<Control>(again, "txtSubject").Text + "|" + Field<Control>(again, "txtBody").Text;
+                again.Close();
+            });
+            Assert.Equal(subject + "|Please find the invoice.", found);
+        }
+
+        // System > Day Close/Open: a day with vouchers is listed until it is closed, which takes the user's password.
+        [Fact]
+        public void DayCloseListsDaysWithVouchersAndClosesWithThePassword()
+        {
+            var rnd = new Random();
+            DateTime day = new DateTime(DateTime.Today.Year, 1, 1).AddDays(rnd.Next(DateTime.Today.DayOfYear));
+            long master = new CydaVo.Transactions.AccTransactionMaster
+            {
+                VoucherType = "CB", FormType = "CB", VoucherPrefix = "D" + Fresh(4), VoucherNumber = 1, TransactionDate = day,
+                TotalDebit = 10, TotalCredit = 10, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "day close"
+            }.Save();
+            Assert.True(master > 0);
+            string label = day.ToString("dd-MMM-yyyy");
+            bool before = false, afterWrong = false, afterRight = true;
+            Ui.Run(() =>
+            {
+                var close = new JalroNia.General.frmDayClose();
+                close.Show();
+                Func<bool> listed = () => Field<DataGridView>(close, "dgvDayClose").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["Date"].Value) == label);
+                before = listed();
+                Field<DateTimePicker>(close, "dtpDate").Value = day;
+                Field<Control>(close, "txtPassword").Text = "wrong";
+                Click(close, "btnCloseSingleDay_Click");
+                close.Close();
+                var again = new JalroNia.General.frmDayClose();
+                again.Show();
+                close = again;
+                afterWrong = listed();
+                Field<DateTimePicker>(again, "dtpDate").Value = day;
+                Field<Control>(again, "txtPassword").Text = "sysadmin";
+                Click(again, "btnCloseSingleDay_Click");
+                again.Close();
+                close = new JalroNia.General.frmDayClose();
+                close.Show();
+                afterRight = listed();
+                close.Close();
+            });
+            Assert.True(before);
+            Assert.True(afterWrong);
+            Assert.False(afterRight);
+        }
+
+        // Left toolbar > Lock opens only with the user's password; Windows > Change Password takes the old one.
+        [Fact]
+        public void LockAndChangePasswordCheckThePassword()
+        {
+            string name = "p" + Fresh();
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "old", UserTypeCode = "SA" }.Save() > 0);
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "old" }.loginUser("10001"));
+            ZenbeVia.General.LOGGED_USERNAME = name;
+            bool lockedAfterWrong = false, lockedAfterRight = true;
+            Ui.Run(() =>
+            {
+                var locked = new JalroNia.General.frmlock();
+                locked.Show();
+                locked.Controls.Find("txtPassword", true)[0].Text = "bad";
+                Click(locked, "btnUnlock_Click");
+                lockedAfterWrong = locked.Visible;
+                locked.Controls.Find("txtPassword", true)[0].Text = "old";
+                Click(locked, "btnUnlock_Click");
+                lockedAfterRight = locked.Visible;
+
+                var change = new JalroNia.General.frmChangePassword();
+                change.Show();
+                change.Controls.Find("txtOldPassword", true)[0].Text = "bad";
+                change.Controls.Find("txtNewPassword", true)[0].Text = change.Controls.Find("txtConfirmPassword", true)[0].Text = "new";
+                Click(change, "btnSave_Click");
+                Assert.False(new ValraTo.Masters.Users { UserName = name, Passwd = "new" }.loginUser("10001"));
+                change.Controls.Find("txtOldPassword", true)[0].Text = "old";
+                Click(change, "btnSave_Click");
+                change.Close();
+            });
+            Assert.True(lockedAfterWrong);
+            Assert.False(lockedAfterRight);
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "new" }.loginUser("10001"));
+        }
+            // System > Headers and Footers: the lines saved are the branch's headers and footers the prints read.
+        [Fact]
+        public void HeadersAndFootersSaved()
+        {
+            string line = "Line " + Fresh();
+            Ui.Run(() =>
+            {
+                var lines = new JalroNia.General.frmHeaderFooter();
+                lines.Show();
+                Field<Control>(lines, "txtHeader9").Text = line;
+                Click(lines, "btnSave_Click");
+                lines.Close();
+            });
+            ZenbeVia.HeaderFooter.Header9 = "";
+            ZenbeVia.HeaderFooter.refreshHeadersAndFooters();
+            Assert.Equal(line, ZenbeVia.HeaderFooter.Header9);
+            Assert.Equal("Thank you", ZenbeVia.HeaderFooter.Footer1);
+        }
+            // System > Reset Database: the series the window lists are the year's voucher series; a reset of one takes its
+        // vouchers in the dates and leaves the others; the series then start again from 0.
+        [Fact]
+        public void ResetDatabaseTakesTheSeriesVouchers()
+        {
+            string form = "R" + Fresh(6), other = "O" + Fresh(6);
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "CB", LastVoucherNumber = 5 }.Save() > 0);
+            Func<string, long> voucher = f => new CydaVo.Transactions.AccTransactionMaster
+            {
+                VoucherType = "CB", FormType = f, VoucherPrefix = f, VoucherNumber = 1, TransactionDate = DateTime.Today,
+                TotalDebit = 10, TotalCredit = 10, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "reset"
+            }.Save();
+            voucher(form);
+            voucher(other);
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var reset = new JalroNia.General.frmDBReset();
+                reset.Show();
+                var list = Field<CheckedListBox>(reset, "clbTransVouchTypes");
+                listed = list.Items.Cast<DataRowView>().Select(r => Convert.ToString(r["VoucherCode + '-' + FormType"])).ToArray();
+                list.SelectedIndex = Array.IndexOf(listed, "CB-" + form);
+                string[] picked = list.SelectedValue.ToString().Split('-');
+                Assert.Equal(1, reset.GetType().GetMethod("ResetTransTables", Any).Invoke(reset, new object[] { picked[0], picked[1] }));
+                Assert.True((bool)reset.GetType().GetMethod("ResetVoucherNumber", Any).Invoke(reset, null));
+                reset.Close();
+            });
+            Assert.Contains("CB-" + form, listed);
+            Func<string, int> count = f => Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("select count(*) from tblAccTransactionMaster where FormType = '" + f + "'").Tables[0].Rows[0][0]);
+            Assert.Equal(0, count(form));
+            Assert.Equal(1, count(other));
+            Assert.Equal(0, Convert.ToInt32(new CydaVo.Masters.Vouchers().LoadFormTypeByVoucherType("CB").Tables[0].Select("FormType = '" + form + "'")[0]["LastVoucherNumber"]));
+        }
+    }
+}
