@@ -260,7 +260,7 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Columns["TDR"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvReport.Columns["TCR"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-                    dgvReport.Columns["CanBeNegative"].DefaultCellStyle.ForeColor = Color.Red;
+                    dgvReport.Columns["CanbeNegative"].DefaultCellStyle.ForeColor = Color.Red;
 
                     dgvReport.Columns["No"].Width = 60;
                     dgvReport.Columns["BillNo"].Width = 60;
@@ -273,7 +273,7 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Columns["Balance"].Width = 80;
                     dgvReport.Columns["CanbeNegative"].Width = 80;
                     dgvReport.Columns["MaterializedOnType"].Visible = false;
-                    dgvReport.Columns["MaterializedOnNo"].Width = 0;
+                    dgvReport.Columns["MaterializedOnNo"].Visible = false;
 
 
                     dgvReport.Rows[dgvReport.Rows.Count - 5].Cells["Narration"].Value = "Total :";

@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CydaVo.Masters;
+using CydaVo.Transactions;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The accounts reports (General > Reports, left toolbar > Ledger, Cash Book) as their menu items open them, logged
+    // in as the administrator: each report's totals against vouchers the test saved as frmAccTransaction saves them.
+    // The vouchers fall on a day of their own in the past, so that the report of that day holds only them.
+    public class AccountsReportTests
+    {
+        public AccountsReportTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
+        static string Fresh(string what) => what + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        static DateTime FreshDay() => new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));
+        static string F(double v) => v.ToString(ZenbeVia.General.GetNumericFormat());
+
+        static long Ledger(string name, long group) => new AccountLedgers
+        {
+            LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
+
+        // A voucher of one line as frmAccTransaction saves it: receipts (CB) debit the master account (cash, ledger 1)
+        // and credit the row's ledger; payments (CP) debit the row's ledger and credit the master account.
+        static void Voucher(string type, long master, long row, DateTime date, double amount)
+        {
+            long id = new AccTransactionMaster
+            {
+                VoucherType = type, FormType = type, VoucherPrefix = Fresh("V").Substring(2), VoucherNumber = 1, TransactionDate = date,
+                TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = type
+            }.Save();
+            Assert.True(id > 0);
+            bool receipt = type == "CB" || type == "BR";
+            Assert.True(new AccTransactionDetails
+            {
+                AccTransactionMasterID = id, LedgerID = receipt ? master : row, RelatedLedgerID = receipt ? row : master,
+                ParticularsLedgerID = row, Amount = amount, Narration = "", isDisplay = true, voucherType = type
+            }.Save() > 0);
+        }
+
+        [Fact]
+        public void TheLedgerReportDialogOpensTheLedgersLinesOfThePeriod()
+        {
+            string name = Fresh("Customer");
+            long customer = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CB", 1, customer, day.AddDays(-1), 100);   // before the period: the opening balance
+            Voucher("CB", 1, customer, day, 250);
+            Voucher("CP", 1, customer, day, 40);
+
+            string[][] rows = Reports.Run(r => r.LedgerReport(customer, day, new[] { "Vtype", "Debit", "Credit", "Amount" }));
+            Assert.Equal(new[] { "Opening Balance", F(0), F(100), F(100) + " Cr" }, rows[0]);
+            Assert.Equal(new[] { "CB", F(0), F(250), F(350) + " Cr" }, rows[1]);
+            Assert.Equal(new[] { "CP", F(40), F(0), F(310) + " Cr" }, rows[2]);
+        }
+
+        [Fact]
+        public void TheCashBookTotalsTheCashLedgersMovementsOfThePeriod()
+        {
+            long customer = Ledger(Fresh("Customer"), 26);
+            DateTime day = FreshDay();
+            Voucher("CB", 1, customer, day.AddDays(-1), 1000);   // before the period
+            Voucher("CB", 1, customer, day, 250);
+            Voucher("CP", 1, customer, day, 100);
+
+            string[][] rows = Reports.Run(r => r.CashBook(day, new[] { "LedgerName", "Debit", "Credit", "Closing" }));
+            Assert.Contains(new[] { "Cash", F(150), "", F(150) }, rows);
+            Assert.Equal(new[] { "Total Balance", F(150), F(0), F(150) }, rows.Last());
+        }
+
+        [Fact]
+        public void TheDayBookListsTheVoucherLinesOfTheDayAndTotalsThem()
+        {
+            string name = Fresh("Customer");
+            long customer = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CB", 1, customer, day, 250);
+            Voucher("CP", 1, customer, day, 100);
+            Voucher("CB", 1, customer, day.AddDays(1), 70);   // after the period
+
+            string[][] rows = Reports.Run(r => r.DayBook(day, new[] { "Particulars", "Narration", "TDR", "TCR", "Balance" }));
+            Assert.Equal(3 + 5, rows.Length);
+            Assert.Equal(new[] { "Cash / " + name, "CB", "250", "250", F(250) }, rows[1]);
+            Assert.Equal(new[] { name + " / Cash", "CP", "100", "100", F(350) }, rows[2]);
+            Assert.Equal(new[] { "", "Total :", F(350), F(350), F(350) }, rows[3]);
+            Assert.Equal(new[] { "", "Closing Balance :", "", "", F(350) }, rows[6]);
+        }
+    }
+
+    /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
+    public sealed class Reports : InDomain
+    {
+        public static T Run<T>(Func<Reports, T> call) => Run("JalroNia", call);
+
+        static string[][] Cells(Form form, string[] columns) =>
+            ((DataGridView)form.Controls.Find("dgvReport", true)[0]).Rows.Cast<DataGridViewRow>()
+                .Select(r => columns.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
+
+        static string[][] Show(Func<Form> open, Func<Form> report, string[] columns)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the main window loads them
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                Form shown = open();
+                Form f = report() ?? shown;
+                rows = Cells(f, columns);
+                foreach (Form o in Application.OpenForms.Cast<Form>().ToList()) o.Close();
+            });
+            return rows;
+        }
+
+        static Form Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault();
+
+        static void Click(Form f, string button) =>
+            f.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { null, EventArgs.Empty });
+
+        /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
+        public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmLedgerReport();
+            dlg.Show();
+            dlg.cbLedger.SelectedValue = ledgerID;
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            Click(dlg, "showButton1");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmLedgerReportView>, columns);
+
+        /// <summary>The left toolbar's Cash Book (as btnCashBook_Click_1 opens it), on one day without the opening balance.</summary>
+        public string[][] CashBook(DateTime day, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmCashBookAllBranch { FromDate = day, AsOndate = day, ShowOpeningBal = false };
+            f.Show();
+            return f;
+        }, () => null, columns);
+
+        /// <summary>General > Reports > Day Book: the dialog on one day, detailed, then Show.</summary>
+        public string[][] DayBook(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmDayBook();
+            dlg.Show();
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.rbtnDetailed.Checked = true;
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmDayBookReport>, columns);
+    }
+}
