@@ -67,4 +67,142 @@ BEGIN
   ORDER BY seq <> 0, VDate, seq;
 END//
 
+-- ---------- Trial balance, balance sheet, profit and loss (on the account groups, AccGroups of procedures-accounts.sql) ----------
+
+-- Each ledger's debits and credits of the branch in a period (dates inclusive, NULL: open), with its group, the group's parent
+-- and nature (A assets, L liabilities, I income, E expenses); the procedures below read it as a temporary table.
+CREATE PROCEDURE AccRpt_LedgerTotals(BranchID bigint, FromDate datetime, ToDate datetime)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpLedgerTotals;
+  CREATE TEMPORARY TABLE tmpLedgerTotals AS
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, g.AccGroupID, g.AccountGroupName, IFNULL(p.AccountGroupName, '') AS ParentName,
+         g.Nature, g.DisplayOrder, SUM(d.Debit) AS Debit, SUM(d.Credit) AS Credit, SUM(d.Debit - d.Credit) AS Balance
+  FROM tblAccTransactionDetails d
+    JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+    LEFT JOIN AccGroups p ON p.AccGroupID = g.ParentGroupID
+  WHERE d.BranchID = BranchID AND (FromDate IS NULL OR m.TransactionDate >= DATE(FromDate))
+    AND (ToDate IS NULL OR m.TransactionDate < DATE(ToDate) + INTERVAL 1 DAY)
+  GROUP BY l.LedgerID, l.LedgerCode, l.LedgerName, g.AccGroupID, g.AccountGroupName, p.AccountGroupName, g.Nature, g.DisplayOrder;
+END//
+
+-- SP_BalanceSheet serves two windows under one name (the database takes sp_BalanceSheet and SP_BalanceSheet as one):
+-- * the trial balance (frmTrialBalance: branchid, asondate, accgroupid, IsPeriodWise, todate, costcentreid; no financial
+--   year): each ledger with a balance, group by group (the groups in display order). Its balance as on asondate: a debit in
+--   PrevP_Credit, a credit in Curr_Credit. Period-wise (asondate to todate): the opening balance before asondate
+--   (PrevP_Openamount debit, PrevP_OpenamountCr credit, PreviousP_Amount signed), the period's debits (CurrP_Debit),
+--   credits (CurrP_OpenamountCr) and net (CurrP_Credit), and the closing balance as above. accgroupid > 0: that group's
+--   ledgers and its subgroups'.
+-- * the balance sheet (frmBalanceSheet: @BRANCHID, @FINANCIALYEARID, @AsOnDate, @ValuationUsing, @OpeningStockLedgerID,
+--   @ClosingStock): two tables, the liabilities (credit balances positive) and the assets (debit balances positive), each a
+--   head row (GROUPID 0, AMOUNT its total, which the window adds up) per group followed by its ledgers (GROUPID the group,
+--   AMOUNT the ledger's balance, debit less credit). The liabilities end with the profit and loss account (income less
+--   expenses as on the date, with the closing stock), the assets with the closing stock, so that both sides agree.
+CREATE PROCEDURE SP_BalanceSheet([@branchid] bigint, [@asondate] datetime, [@accgroupid] bigint, [@IsPeriodWise] boolean,
+  [@todate] datetime, [@costcentreid] bigint, [@FINANCIALYEARID] datetime, [@ValuationUsing] varchar(50),
+  [@OpeningStockLedgerID] bigint, [@ClosingStock] double)
+BEGIN
+  IF [@FINANCIALYEARID] IS NULL THEN
+    IF IFNULL([@IsPeriodWise], FALSE) THEN
+      CALL AccRpt_LedgerTotals([@branchid], NULL, [@todate]);
+    ELSE
+      CALL AccRpt_LedgerTotals([@branchid], NULL, [@asondate]);
+    END IF;
+    SELECT t.LedgerCode AS AcCode, t.AccountGroupName AS AccGrpName, t.ParentName AS PARENT_ACCGROUP_NAME, t.LedgerName AS AcName,
+           '' AS DisplayOrder, t.LedgerID AS SortOrder, t.LedgerID,
+           IF(t.Balance > 0, t.Balance, 0) AS PrevP_Credit, IF(t.Balance < 0, -t.Balance, 0) AS Curr_Credit,
+           GREATEST(IFNULL(o.Opening, 0), 0) AS PrevP_Openamount, GREATEST(-IFNULL(o.Opening, 0), 0) AS PrevP_OpenamountCr,
+           IFNULL(o.Opening, 0) AS PreviousP_Amount, t.Debit - IFNULL(o.Debit, 0) AS CurrP_Debit,
+           t.Credit - IFNULL(o.Credit, 0) AS CurrP_OpenamountCr, t.Balance - IFNULL(o.Opening, 0) AS CurrP_Credit
+    FROM tmpLedgerTotals t
+      LEFT JOIN (SELECT d.LedgerID, SUM(d.Debit) AS Debit, SUM(d.Credit) AS Credit, SUM(d.Debit - d.Credit) AS Opening
+                 FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+                 WHERE d.BranchID = [@branchid] AND IFNULL([@IsPeriodWise], FALSE) AND m.TransactionDate < DATE([@asondate])
+                 GROUP BY d.LedgerID) o ON o.LedgerID = t.LedgerID
+    WHERE (t.Balance <> 0 OR IFNULL([@IsPeriodWise], FALSE))
+      AND (IFNULL([@accgroupid], -1) <= 0 OR t.AccGroupID = [@accgroupid]
+           OR t.AccGroupID IN (SELECT AccGroupID FROM AccGroups WHERE ParentGroupID = [@accgroupid]))
+    ORDER BY t.DisplayOrder, t.AccountGroupName, t.LedgerName;
+  ELSE
+    CALL AccRpt_LedgerTotals([@BRANCHID], NULL, [@AsOnDate]);
+    SET @profit = (SELECT CAST(IFNULL(-SUM(Balance), 0) AS double) FROM tmpLedgerTotals WHERE Nature IN ('I', 'E')) + IFNULL([@ClosingStock], 0);
+    SELECT LEDGERID, GROUPID, GROUPNAME, AMOUNT FROM (
+      SELECT t.AccGroupID AS g, 0 AS k, t.DisplayOrder AS o, 0 AS LEDGERID, 0 AS GROUPID, t.AccountGroupName AS GROUPNAME, -SUM(t.Balance) AS AMOUNT
+      FROM tmpLedgerTotals t WHERE t.Nature = 'L' AND t.Balance <> 0 GROUP BY t.AccGroupID, t.DisplayOrder, t.AccountGroupName
+      UNION ALL
+      SELECT t.AccGroupID, 1, t.DisplayOrder, t.LedgerID, t.AccGroupID, t.LedgerName, t.Balance
+      FROM tmpLedgerTotals t WHERE t.Nature = 'L' AND t.Balance <> 0
+      UNION ALL
+      SELECT 0, 0, 999999, 0, 0, 'Profit & Loss A/c', @profit
+    ) x ORDER BY o, g, k, GROUPNAME;
+    SELECT LEDGERID, GROUPID, GROUPNAME, AMOUNT FROM (
+      SELECT t.AccGroupID AS g, 0 AS k, t.DisplayOrder AS o, 0 AS LEDGERID, 0 AS GROUPID, t.AccountGroupName AS GROUPNAME, SUM(t.Balance) AS AMOUNT
+      FROM tmpLedgerTotals t WHERE t.Nature = 'A' AND t.Balance <> 0 GROUP BY t.AccGroupID, t.DisplayOrder, t.AccountGroupName
+      UNION ALL
+      SELECT t.AccGroupID, 1, t.DisplayOrder, t.LedgerID, t.AccGroupID, t.LedgerName, t.Balance
+      FROM tmpLedgerTotals t WHERE t.Nature = 'A' AND t.Balance <> 0
+      UNION ALL
+      SELECT 0, 0, 999999, 0, 0, 'Closing Stock', IFNULL([@ClosingStock], 0) FROM DUAL WHERE IFNULL([@ClosingStock], 0) <> 0
+    ) x ORDER BY o, g, k, GROUPNAME;
+  END IF;
+END//
+
+-- SPReport_PROFITANDLOSSACC (frmProfitLossAccount): from FROMDATE to TODATE, the income (credits less debits, first table)
+-- and the expenses (debits less credits, second table), a GROUP row per group (PROFC_IDNO the group) with movements; the
+-- net profit closes the expenses' side, a net loss the income's, and each side ends with its total (TRAN_TYPE Y).
+CREATE PROCEDURE SPReport_PROFITANDLOSSACC([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime,
+  [@VALUATIONUSING] varchar(50))
+BEGIN
+  CALL AccRpt_LedgerTotals([@BRANCHID], [@FROMDATE], [@TODATE]);
+  SET @income = (SELECT CAST(IFNULL(-SUM(Balance), 0) AS double) FROM tmpLedgerTotals WHERE Nature = 'I');
+  SET @expense = (SELECT CAST(IFNULL(SUM(Balance), 0) AS double) FROM tmpLedgerTotals WHERE Nature = 'E');
+  SELECT PROFC_IDNO, TRAN_TYPE, LEDGERNAME, LEDVALUE FROM (
+    SELECT 0 AS k, DisplayOrder AS o, AccGroupID AS PROFC_IDNO, 'GROUP' AS TRAN_TYPE, AccountGroupName AS LEDGERNAME, -SUM(Balance) AS LEDVALUE
+    FROM tmpLedgerTotals WHERE Nature = 'I' GROUP BY AccGroupID, DisplayOrder, AccountGroupName
+    UNION ALL SELECT 1, 0, 0, 'Y', 'Net Loss', @expense - @income FROM DUAL WHERE @expense > @income
+    UNION ALL SELECT 2, 0, 0, 'Y', 'Total', GREATEST(@income, @expense)
+  ) x ORDER BY k, o, LEDGERNAME;
+  SELECT PROFC_IDNO, TRAN_TYPE, LEDGERNAME, LEDVALUE FROM (
+    SELECT 0 AS k, DisplayOrder AS o, AccGroupID AS PROFC_IDNO, 'GROUP' AS TRAN_TYPE, AccountGroupName AS LEDGERNAME, SUM(Balance) AS LEDVALUE
+    FROM tmpLedgerTotals WHERE Nature = 'E' GROUP BY AccGroupID, DisplayOrder, AccountGroupName
+    UNION ALL SELECT 1, 0, 0, 'Y', 'Net Profit', @income - @expense FROM DUAL WHERE @income > @expense
+    UNION ALL SELECT 2, 0, 0, 'Y', 'Total', GREATEST(@income, @expense)
+  ) x ORDER BY k, o, LEDGERNAME;
+END//
+
+-- SPReport_PROFITANDLOSSACC_WITHDETAILS (the same with Show details): each group's row (TRAN_TYPE '') followed by its
+-- ledgers' (LEDGER, PROFC_IDNO the ledger), then the closing stock (none valued here: 0) in a third table.
+CREATE PROCEDURE SPReport_PROFITANDLOSSACC_WITHDETAILS([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime,
+  [@VALUATIONUSING] varchar(50))
+BEGIN
+  CALL AccRpt_LedgerTotals([@BRANCHID], [@FROMDATE], [@TODATE]);
+  SET @income = (SELECT CAST(IFNULL(-SUM(Balance), 0) AS double) FROM tmpLedgerTotals WHERE Nature = 'I');
+  SET @expense = (SELECT CAST(IFNULL(SUM(Balance), 0) AS double) FROM tmpLedgerTotals WHERE Nature = 'E');
+  SELECT PROFC_IDNO, TRAN_TYPE, LEDGERNAME, LEDVALUE FROM (
+    SELECT 0 AS k, DisplayOrder AS o, AccGroupID AS g, 0 AS l, AccGroupID AS PROFC_IDNO, '' AS TRAN_TYPE, AccountGroupName AS LEDGERNAME, -SUM(Balance) AS LEDVALUE
+    FROM tmpLedgerTotals WHERE Nature = 'I' GROUP BY AccGroupID, DisplayOrder, AccountGroupName
+    UNION ALL SELECT 0, DisplayOrder, AccGroupID, 1, LedgerID, 'LEDGER', LedgerName, -Balance FROM tmpLedgerTotals WHERE Nature = 'I'
+    UNION ALL SELECT 1, 0, 0, 0, 0, 'Y', 'Net Loss', @expense - @income FROM DUAL WHERE @expense > @income
+    UNION ALL SELECT 2, 0, 0, 0, 0, 'Y', 'Total', GREATEST(@income, @expense)
+  ) x ORDER BY k, o, g, l, LEDGERNAME;
+  SELECT PROFC_IDNO, TRAN_TYPE, LEDGERNAME, LEDVALUE FROM (
+    SELECT 0 AS k, DisplayOrder AS o, AccGroupID AS g, 0 AS l, AccGroupID AS PROFC_IDNO, '' AS TRAN_TYPE, AccountGroupName AS LEDGERNAME, SUM(Balance) AS LEDVALUE
+    FROM tmpLedgerTotals WHERE Nature = 'E' GROUP BY AccGroupID, DisplayOrder, AccountGroupName
+    UNION ALL SELECT 0, DisplayOrder, AccGroupID, 1, LedgerID, 'LEDGER', LedgerName, Balance FROM tmpLedgerTotals WHERE Nature = 'E'
+    UNION ALL SELECT 1, 0, 0, 0, 0, 'Y', 'Net Profit', @income - @expense FROM DUAL WHERE @income > @expense
+    UNION ALL SELECT 2, 0, 0, 0, 0, 'Y', 'Total', GREATEST(@income, @expense)
+  ) x ORDER BY k, o, g, l, LEDGERNAME;
+  SELECT 0 AS CLOSINGSTOCK;
+END//
+
+-- shared: PRODUCT. IxdeNex.Masters.Products.LoadStockValueMethodsToDropdown (the stock valuation drop-down of the profit and
+-- loss and balance sheet dialogs, which refuse to show without one): the ways the closing stock is valued.
+CREATE PROCEDURE _Products_GetStockValueMethodsForDropdown()
+BEGIN
+  SELECT 'Cost' AS StockValueMethodID, 'Cost' AS StockValueMethod
+  UNION ALL SELECT 'Average', 'Average cost'
+  UNION ALL SELECT 'FIFO', 'FIFO';
+END//
+
 DELIMITER ;

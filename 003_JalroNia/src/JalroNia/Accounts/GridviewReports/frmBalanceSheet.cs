@@ -199,7 +199,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             // Tab1 is a narrow, empty spacer that keeps the two sides apart.
             this.dgvReport.Columns["Tab1"].HeaderText = "\t";
-            this.dgvReport.Columns["Tab1"].Width = 2;
+            this.dgvReport.Columns["Tab1"].Width = 5;
 
             this.dgvReport.Columns["GROUPNAME"].HeaderText = "Particulars";
             this.dgvReport.Columns["AMOUNT"].HeaderText = "Amount";

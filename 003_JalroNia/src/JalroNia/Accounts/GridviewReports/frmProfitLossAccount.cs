@@ -253,7 +253,7 @@ namespace JalroNia.Accounts.GridviewReports
             dgvReport.Columns["PLID"].Visible = false;
             dgvReport.Columns["PR_TYPE"].Visible = false;
             dgvReport.Columns["SPACE"].HeaderText = "";
-              dgvReport.Columns["SPACE"].Width = 2;
+              dgvReport.Columns["SPACE"].Width = 5;
                dgvReport.Columns["LEDGERNAME"].HeaderText = "PARTICULARS";
               dgvReport.Columns["LEDGERVALUE"].HeaderText = "AMOUNT";
               dgvReport.Columns["PLNAME"].HeaderText = "PARTICULARS";
