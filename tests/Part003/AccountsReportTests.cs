@@ -97,6 +97,53 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "", "Total :", F(350), F(350), F(350) }, rows[3]);
             Assert.Equal(new[] { "", "Closing Balance :", "", "", F(350) }, rows[6]);
         }
+
+        [Fact]
+        public void TheTrialBalanceListsEachLedgersBalanceUnderItsGroupAndTheSidesAgree()
+        {
+            string customer = Fresh("Customer"), income = Fresh("Commission");
+            long c = Ledger(customer, 26), i = Ledger(income, 13);   // Sundry Debtors, Indirect Incomes
+            DateTime day = FreshDay();
+            Voucher("CB", c, i, day, 300);   // the customer owes the commission
+            Voucher("CB", 1, c, day, 120);   // and pays part of it in cash
+
+            string[][] rows = Reports.Run(r => r.TrialBalance(DateTime.Today, new[] { "AcName", "PrevP_Credit", "Curr_Credit" }));
+            Assert.Contains(new[] { customer, F(180), "" }, rows);
+            Assert.Contains(new[] { income, "", F(300) }, rows);
+            Assert.Contains(rows, r => r[0] == "Sundry Debtors");   // the group's row
+            string[] total = rows.Single(r => r[0] == "Grand Total :");
+            Assert.Equal(total[1], total[2]);
+        }
+
+        [Fact]
+        public void TheProfitAndLossSetsThePeriodsIncomeAgainstItsExpenses()
+        {
+            long income = Ledger(Fresh("Commission"), 13), expense = Ledger(Fresh("Rent"), 15);   // Indirect Incomes, Indirect Expenses
+            DateTime day = FreshDay();
+            Voucher("CB", 1, income, day, 300);
+            Voucher("CP", 1, expense, day, 120);
+            Voucher("CP", 1, expense, day.AddDays(1), 1000);   // after the period
+
+            string[][] rows = Reports.Run(r => r.ProfitAndLoss(day, new[] { "LEDGERNAME", "LEDGERVALUE", "PLNAME", "PLVALUE" }));
+            Assert.Equal(new[] { "Indirect Expenses", F(120), "Indirect Incomes", F(300) }, rows[0]);
+            Assert.Equal(new[] { "Net Profit", F(180), "Total", F(300) }, rows[1]);
+            Assert.Equal(new[] { "Total", F(300), "", "" }, rows[2]);
+        }
+
+        [Fact]
+        public void TheBalanceSheetSetsTheAssetsAgainstTheLiabilitiesAndTheProfit()
+        {
+            string customer = Fresh("Customer"), supplier = Fresh("Supplier");
+            long c = Ledger(customer, 26), s = Ledger(supplier, 22);   // Sundry Debtors, Sundry Creditors
+            DateTime day = FreshDay();
+            Voucher("CP", s, c, day, 400);   // a journal of the form's kind: the customer debited, the supplier credited
+
+            string[][] rows = Reports.Run(r => r.BalanceSheet(DateTime.Today, new[] { "GROUPNAME", "AMOUNT", "GROUPNAME1", "AMOUNT1" }));
+            Assert.Contains(customer, rows.Where(r => r[1] == "Dr " + F(400)).Select(r => r[0]));
+            Assert.Contains(supplier, rows.Where(r => r[3] == "Cr " + F(400)).Select(r => r[2]));
+            string[] total = rows.Last();
+            Assert.Equal(new[] { "T O T A L", total[1], "T O T A L", total[1] }, total);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -130,6 +177,38 @@ namespace Enterprise.Tests.Part003
         static void Click(Form f, string button) =>
             f.GetType().GetMethod(button + "_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(f, new object[] { null, EventArgs.Empty });
+
+        static void Set<T>(Form f, string field, Action<T> set) =>
+            set((T)f.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(f));
+
+        /// <summary>General > Reports > Trial Balance: the dialog as on a day, then Show.</summary>
+        public string[][] TrialBalance(DateTime asOn, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmTrailBalanceDlg();
+            dlg.Show();
+            Set<DateTimePicker>(dlg, "dtpAsOn", d => d.Value = asOn);
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmTrialBalance>, columns);
+
+        /// <summary>General > Reports > Profit and Loss a/c: the dialog on one day, at the first stock valuation, then Show.</summary>
+        public string[][] ProfitAndLoss(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmProfitLossAccountDlg();
+            dlg.Show();
+            dlg.dtpFromDate.Value = dlg.dtpToDate.Value = day;
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmProfitLossAccount>, columns);
+
+        /// <summary>The balance sheet window as its dialog opens it (the branch's, as on a day, no closing stock); the menu's
+        /// dialog stops at its hidden strings.</summary>
+        public string[][] BalanceSheet(DateTime asOn, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmBalanceSheet { AsOnDate = asOn, ClosingStock = 0, ValuationUsing = "Cost" };
+            f.Show();
+            return f;
+        }, () => null, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
