@@ -205,4 +205,60 @@ BEGIN
   UNION ALL SELECT 'FIFO', 'FIFO';
 END//
 
+-- ---------- Payments, receipts and transactions reports ----------
+
+-- SP_PAYMENTREPORT (General > Reports > Payments Report, the pivot of DevExpressReports.frmPaymentReport; GROUPID carries
+-- the branch): each line of the payment vouchers (CP, BP, CPV, BPV) from DATEFROM to DATETO, the ledger it pays (debits)
+-- with its group (Group the parent group, Sub Group its own), the amount in CloBalDr and CloBal.
+CREATE PROCEDURE SP_PAYMENTREPORT([@GROUPID] bigint, [@DATEFROM] datetime, [@DATETO] datetime)
+BEGIN
+  SELECT IFNULL(NULLIF(p.AccountGroupName, ''), IFNULL(g.AccountGroupName, '')) AS [Group], IFNULL(g.AccountGroupName, '') AS [Sub Group],
+         l.LedgerName AS Ledger, CAST(d.Debit AS double) AS CloBalDr, 0.0 AS CloBalCr, CAST(d.Debit AS double) AS CloBal,
+         DATE_FORMAT(m.TransactionDate, '%M') AS Month, YEAR(m.TransactionDate) AS Year, DAY(m.TransactionDate) AS Day,
+         CONCAT(m.VoucherType, ' ', IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS Voucher,
+         DATE_FORMAT(m.TransactionDate, '%Y-%m') AS Period
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+    LEFT JOIN AccGroups p ON p.AccGroupID = g.ParentGroupID
+  WHERE d.BranchID = [@GROUPID] AND m.VoucherType IN ('CP', 'BP', 'CPV', 'BPV') AND d.Debit > 0
+    AND m.TransactionDate >= DATE([@DATEFROM]) AND m.TransactionDate < DATE([@DATETO]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, d.AccTransactionDetailID;
+END//
+
+-- RPT_RptCollection (General > Reports > Receipts Report, the pivot of DevExpressReports.frmCollectionReport): each line of
+-- the receipt vouchers (CB, BR, BRV, SR) from Date_From to Date_To, the ledger it receives from (credits) with its group, the
+-- amount in CASH RECEIPT.
+CREATE PROCEDURE RPT_RptCollection([@Branch_Id] bigint, [@Date_From] datetime, [@Date_To] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%M') AS Month, DAY(m.TransactionDate) AS Day, YEAR(m.TransactionDate) AS YEAR,
+         IFNULL(g.AccountGroupName, '') AS AccountGroup, l.LedgerName AS AccountHead, '' AS Agents, b.BranchName AS Branch_Name,
+         m.VoucherType AS category, CAST(d.Credit AS double) AS [CASH RECEIPT], DATE(m.TransactionDate) AS expence_date,
+         IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')) AS narration
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+    JOIN tblBranch b ON b.BranchID = d.BranchID
+  WHERE d.BranchID = [@Branch_Id] AND m.VoucherType IN ('CB', 'BR', 'BRV', 'SR') AND d.Credit > 0
+    AND m.TransactionDate >= DATE([@Date_From]) AND m.TransactionDate < DATE([@Date_To]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, d.AccTransactionDetailID;
+END//
+
+-- Accounts.spRptTransactions (General > Reports > Transactions Report: frmTransactionReport, then frmTransactionReportView):
+-- the voucher lines of the branch from FromDate to ToDate of the voucher types listed (VoucherTypes 'CB,CP', or All), their
+-- debits (DrCr All or Debit) and credits (All or Credit), in date order; the amounts as text, which the window totals.
+CREATE PROCEDURE spRptTransactions([@VoucherTypes] varchar(4000), [@DrCr] varchar(10), [@FromDate] datetime, [@ToDate] datetime,
+  [@BranchID] bigint, [@SalesRoute] bigint)
+BEGIN
+  SELECT m.VoucherType AS VTID, m.VoucherNumber AS VocNo, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS VoucherDate,
+         DATE_FORMAT(m.TransactionDate, '%H:%i') AS VoucherDateTime, l.LedgerName AS Ledger, '' AS NarrationHeader,
+         IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')) AS Narration, IFNULL(m.ReferenceNumber, '') AS Reference,
+         '' AS InvoiceNumber, IF(d.Debit > 0, CAST(CAST(d.Debit AS double) AS char), '') AS DebitAmount,
+         IF(d.Credit > 0, CAST(CAST(d.Credit AS double) AS char), '') AS CreditAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [@BranchID] AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@VoucherTypes], 'All') = 'All' OR FIND_IN_SET(m.VoucherType, [@VoucherTypes]))
+    AND ((d.Debit > 0 AND [@DrCr] IN ('All', 'Debit')) OR (d.Credit > 0 AND [@DrCr] IN ('All', 'Credit')))
+  ORDER BY m.TransactionDate, d.AccTransactionMasterID, d.AccTransactionDetailID;
+END//
+
 DELIMITER ;

@@ -144,6 +144,38 @@ namespace Enterprise.Tests.Part003
             string[] total = rows.Last();
             Assert.Equal(new[] { "T O T A L", total[1], "T O T A L", total[1] }, total);
         }
+
+        [Fact]
+        public void ThePaymentsAndReceiptsReportsListTheVoucherLinesOfThePeriod()
+        {
+            string name = Fresh("Party");
+            long party = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CP", 1, party, day, 70);
+            Voucher("CP", 1, party, day, 30);
+            Voucher("CB", 1, party, day, 500);
+            Voucher("CP", 1, party, day.AddDays(1), 1000);   // after the period
+
+            var payments = Reports.Run(r => r.Pivot<JalroNia.Accounts.DevExpressReports.frmPaymentReport>(day));
+            Assert.Equal(100, payments.Select("Ledger = '" + name + "'").Sum(r => Convert.ToDouble(r["CloBalDr"])));
+            var receipts = Reports.Run(r => r.Pivot<JalroNia.Accounts.DevExpressReports.frmCollectionReport>(day));
+            Assert.Equal(500, receipts.Select("AccountHead = '" + name + "'").Sum(r => Convert.ToDouble(r["CASH RECEIPT"])));
+        }
+
+        [Fact]
+        public void TheTransactionsReportTotalsTheCreditsOfThePeriod()
+        {
+            string name = Fresh("Party");
+            long party = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CB", 1, party, day, 250);   // credits the party
+            Voucher("CP", 1, party, day, 100);   // credits cash
+
+            string[][] rows = Reports.Run(r => r.Transactions(day, new[] { "VTID", "Ledger", "DebitAmount", "CreditAmount", "NarrationHeader" }));
+            Assert.Equal(new[] { "CB", name, "", "250", "" }, rows[0]);
+            Assert.Equal(new[] { "CP", "Cash", "", "100", "" }, rows[1]);
+            Assert.Equal(new[] { "", "", "", 350.0.ToString("N2"), "Total" }, rows[2]);   // the Total row the window adds
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -209,6 +241,39 @@ namespace Enterprise.Tests.Part003
             f.Show();
             return f;
         }, () => null, columns);
+
+        /// <summary>General > Reports > Payments / Receipts Report (the pivot windows the menu opens by default), on one day,
+        /// then Show: the table its pivot shows.</summary>
+        public System.Data.DataTable Pivot<T>(DateTime day) where T : ZenbeVia.Windows.Forms.ReportFormDevExp, new()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            System.Data.DataTable table = null;
+            Ui.Run(() =>
+            {
+                var f = new T();
+                f.Show();
+                f.dtpDateFrom.Value = f.dtpTo.Value = day;
+                f.btnShow.PerformClick();
+                table = (System.Data.DataTable)f.dGrid.GetType().GetProperty("DataSource").GetValue(f.dGrid);
+                f.Close();
+            });
+            return table;
+        }
+
+        /// <summary>General > Reports > Transactions Report: the dialog on one day, all voucher types, credits only, then Show.</summary>
+        public string[][] Transactions(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmTransactionReport();
+            dlg.Show();
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.chkAllVoucherTypes.Checked = true;
+            Set<CheckBox>(dlg, "chkDebitTrans", c => c.Checked = false);
+            Set<CheckBox>(dlg, "chkCreditTrans", c => c.Checked = true);
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmTransactionReportView>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>

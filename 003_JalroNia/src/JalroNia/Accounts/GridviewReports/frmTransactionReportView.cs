@@ -149,17 +149,17 @@ namespace JalroNia.Accounts.GridviewReports
                 // amount columns.
                 if (DrCr.Contains("Dr"))
                 {
-                    dgvReport.Columns["DrAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvReport.Columns["DebitAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     // The debit total is written into the first padding row. The sum is taken
                     // before that row gets a value.
                     dgvReport.Rows[dgvReport.Rows.Count - 5].Cells["DebitAmount"].Value = dgvReport.CalculateColumnSum("DebitAmount").ToString("N2");
-                    dgvReport.Columns["DrAmount"].Width = 120;
+                    dgvReport.Columns["DebitAmount"].Width = 120;
                 }
                 if (DrCr.Contains("Cr"))
                 {
-                    dgvReport.Columns["CrAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvReport.Columns["CreditAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvReport.Rows[dgvReport.Rows.Count - 5].Cells["CreditAmount"].Value = dgvReport.CalculateColumnSum("CreditAmount").ToString("N2");
-                    dgvReport.Columns["CrAmount"].Width = 120;
+                    dgvReport.Columns["CreditAmount"].Width = 120;
                 }
                 dgvReport.Columns["VTID"].Width = 60;
                 dgvReport.Columns["VocNo"].Width = 40;
