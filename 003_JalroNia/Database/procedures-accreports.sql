@@ -261,4 +261,29 @@ BEGIN
   ORDER BY m.TransactionDate, d.AccTransactionMasterID, d.AccTransactionDetailID;
 END//
 
+-- ---------- Outstanding (General > Reports > PayRec Reports > Account Receivable / Payable: frmOutstandingReport, then
+-- frmOutStandingReportView) ----------
+
+-- usp_rptOutstandingWithNewLogic: each party of the branch (customers for PARTY-RECEIVABLE, suppliers for PARTY-PAYABLE: the
+-- ledgers of those kinds) with its balance as on AsOnDate: Amount debit less credit, PURAmount credit less debit (the window
+-- keeps the receivables, Amount above 0, or the payables, Amount 0 or below), BalanceValue what the party owes or is owed,
+-- all of it due (FirstDueAmount; no bill-wise due dates are kept). Parties with no balance only with ShowZeroBalance.
+CREATE PROCEDURE usp_rptOutstandingWithNewLogic([@BranchID] bigint, [@SalesRouteID] bigint, [@AsOnDate] datetime,
+  [@ReportType] varchar(50), [@ShowZeroBalance] boolean, [@CostCentreID] bigint)
+BEGIN
+  SELECT 0 AS SlNo, l.LedgerCode AS PartyCode, l.LedgerName AS PartyName, t.Amount, -t.Amount AS PURAmount,
+         IF([@ReportType] = 'PARTY-PAYABLE', -t.Amount, t.Amount) AS FirstDueAmount, CAST(0 AS double) AS UnDueAmount,
+         IF([@ReportType] = 'PARTY-PAYABLE', -t.Amount, t.Amount) AS BalanceValue, '' AS OrderNo
+  FROM tblAccLedger l
+    JOIN (SELECT l2.LedgerID, CAST(IFNULL(SUM(d.Debit - d.Credit), 0) AS double) AS Amount
+          FROM tblAccLedger l2
+            LEFT JOIN (tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+                       AND m.TransactionDate < DATE([@AsOnDate]) + INTERVAL 1 DAY)
+              ON d.LedgerID = l2.LedgerID AND d.BranchID = [@BranchID]
+          GROUP BY l2.LedgerID) t ON t.LedgerID = l.LedgerID
+  WHERE l.AccType = IF([@ReportType] = 'PARTY-PAYABLE', 'SUPLDGRS', 'CUSTLGRS')
+    AND (t.Amount <> 0 OR IFNULL([@ShowZeroBalance], FALSE))
+  ORDER BY l.LedgerName;
+END//
+
 DELIMITER ;

@@ -176,6 +176,27 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "CP", "Cash", "", "100", "" }, rows[1]);
             Assert.Equal(new[] { "", "", "", 350.0.ToString("N2"), "Total" }, rows[2]);   // the Total row the window adds
         }
+
+        [Fact]
+        public void TheReceivablesListTheCustomersBalancesAndThePayablesTheSuppliers()
+        {
+            string customer = Fresh("Customer"), supplier = Fresh("Supplier");
+            long c = Ledger(customer, 26), s = Ledger(supplier, 22);   // Sundry Debtors, Sundry Creditors
+            DateTime day = FreshDay();
+            Voucher("CP", 1, c, day, 500);   // the customer owes 500
+            Voucher("CB", 1, c, day, 200);   // and pays 200
+            Voucher("CB", 1, s, day, 800);   // the supplier is owed 800
+
+            string[] columns = { "PartyCode", "PartyName", "BalanceValue" };
+            string[][] receivable = Reports.Run(r => r.Outstanding("RECEIVABLE", columns));
+            Assert.Contains(new[] { "", customer, "300" }, receivable);
+            Assert.DoesNotContain(receivable, r => r[1] == supplier);
+            Assert.Equal("TOTAL", receivable.Last()[0]);
+            Assert.Equal(receivable.Take(receivable.Length - 1).Sum(r => double.Parse(r[2])), double.Parse(receivable.Last()[2]));
+            string[][] payable = Reports.Run(r => r.Outstanding("PAYABLE", columns));
+            Assert.Contains(new[] { "", supplier, "800" }, payable);
+            Assert.DoesNotContain(payable, r => r[1] == customer);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -274,6 +295,16 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmTransactionReportView>, columns);
+
+        /// <summary>General > Reports > PayRec Reports > Account Receivable / Payable (the menu passes RECEIVABLE or PAYABLE):
+        /// the dialog as on today, then Show.</summary>
+        public string[][] Outstanding(string kind, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmOutstandingReport(kind);
+            dlg.Show();
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmOutStandingReportView>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>

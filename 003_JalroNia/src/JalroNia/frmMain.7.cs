@@ -178,17 +178,16 @@ namespace JalroNia
         #region Accounts
         private void accountPayableToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // The outstanding report is filtered by the group name "Sundry Creditors", passed as
-            // text. It has to match the group name the report looks up.
-            JalroNia.Accounts.GridviewReports.frmOutstandingReport fm = new Accounts.GridviewReports.frmOutstandingReport("Sundry Creditors");
+            // The outstanding report takes the kind it reads, "PAYABLE" or "RECEIVABLE", passed as text.
+            JalroNia.Accounts.GridviewReports.frmOutstandingReport fm = new Accounts.GridviewReports.frmOutstandingReport("PAYABLE");
             fm.MdiParent = this;
             if (!ActivateIfOpened(fm.Name, "")) fm.Show();
         }
 
         private void accountReceivableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Receivables use the "Sundry Debtors" group name, passed the same way.
-            JalroNia.Accounts.GridviewReports.frmOutstandingReport fm = new Accounts.GridviewReports.frmOutstandingReport("Sundry Debtors");
+            // Receivables are passed the same way.
+            JalroNia.Accounts.GridviewReports.frmOutstandingReport fm = new Accounts.GridviewReports.frmOutstandingReport("RECEIVABLE");
             fm.MdiParent = this;
             if (!ActivateIfOpened(fm.Name, "")) fm.Show();
         }
