@@ -286,4 +286,38 @@ BEGIN
   ORDER BY l.LedgerName;
 END//
 
+-- ---------- Ageing (General > Reports > PayRec Reports > Customer / Supplier Aging Report: frmARAPAgingReportDialoge, then
+-- frmARAPAgingReportView) ----------
+
+-- SP_AGING_REPORT: each party of the branch (AGINGTYPE AR: the customers, what they owe, debits less credits; AP: the
+-- suppliers, what they are owed, credits less debits) with a balance as on DATE, in NET, and spread by the age of its voucher
+-- lines in days: P1 up to P1 days, P2 up to P2 ..., P7 what is older than P7 (the longest period, which the dialog passes);
+-- a period of 0 takes nothing.
+CREATE PROCEDURE SP_AGING_REPORT([@BRANCHID] bigint, [@DATE] datetime, [@AGINGTYPE] varchar(10), [@SALESROUTEID] bigint,
+  [@P1] int, [@P2] int, [@P3] int, [@P4] int, [@P5] int, [@P6] int, [@P7] int, [@PARTYCATEGORYID] bigint, [@COSTCENTREID] bigint)
+BEGIN
+  SELECT LEDGER_ID, LEDGER_NAME, MOB, Email, SUM(Amount) AS NET,
+         SUM(IF(b = 1, Amount, 0)) AS P1, SUM(IF(b = 2, Amount, 0)) AS P2, SUM(IF(b = 3, Amount, 0)) AS P3,
+         SUM(IF(b = 4, Amount, 0)) AS P4, SUM(IF(b = 5, Amount, 0)) AS P5, SUM(IF(b = 6, Amount, 0)) AS P6,
+         SUM(IF(b = 7, Amount, 0)) AS P7
+  FROM (
+    SELECT l.LedgerID AS LEDGER_ID, l.LedgerName AS LEDGER_NAME, '' AS MOB, '' AS Email,
+           CAST(IF([@AGINGTYPE] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit) AS double) AS Amount,
+           CASE WHEN IFNULL([@P1], 0) > 0 AND DATEDIFF([@DATE], m.TransactionDate) <= [@P1] THEN 1
+                WHEN IFNULL([@P2], 0) > 0 AND DATEDIFF([@DATE], m.TransactionDate) <= [@P2] THEN 2
+                WHEN IFNULL([@P3], 0) > 0 AND DATEDIFF([@DATE], m.TransactionDate) <= [@P3] THEN 3
+                WHEN IFNULL([@P4], 0) > 0 AND DATEDIFF([@DATE], m.TransactionDate) <= [@P4] THEN 4
+                WHEN IFNULL([@P5], 0) > 0 AND DATEDIFF([@DATE], m.TransactionDate) <= [@P5] THEN 5
+                WHEN IFNULL([@P6], 0) > 0 AND DATEDIFF([@DATE], m.TransactionDate) <= [@P6] THEN 6
+                ELSE 7 END AS b
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    WHERE d.BranchID = [@BRANCHID] AND l.AccType = IF([@AGINGTYPE] = 'AP', 'SUPLDGRS', 'CUSTLGRS')
+      AND m.TransactionDate < DATE([@DATE]) + INTERVAL 1 DAY
+  ) x
+  GROUP BY LEDGER_ID, LEDGER_NAME, MOB, Email
+  HAVING SUM(Amount) <> 0
+  ORDER BY LEDGER_NAME;
+END//
+
 DELIMITER ;

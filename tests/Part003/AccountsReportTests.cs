@@ -197,6 +197,23 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(new[] { "", supplier, "800" }, payable);
             Assert.DoesNotContain(payable, r => r[1] == customer);
         }
+
+        [Fact]
+        public void TheAgingReportSpreadsACustomersBalanceByTheAgeOfItsVouchers()
+        {
+            string name = Fresh("Customer");
+            long c = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CP", 1, c, day.AddDays(-5), 500);    // up to 15 days old
+            Voucher("CB", 1, c, day.AddDays(-2), 100);
+            Voucher("CP", 1, c, day.AddDays(-40), 300);   // 30 to 45 days old
+            Voucher("CP", 1, c, day.AddDays(1), 1000);    // after the date
+
+            // The dialog's periods: 15, 30, 45, 60, 75, 90 days.
+            string[][] rows = Reports.Run(r => r.Aging(day, new[] { "LEDGER_NAME", "NET", "P1", "P2", "P3", "P7" }));
+            Assert.Contains(new[] { name, "700", "400", "0", "300", "0" }, rows);
+            Assert.Equal("Total", rows.Last()[0]);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -305,6 +322,16 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmOutStandingReportView>, columns);
+
+        /// <summary>General > Reports > PayRec Reports > Customer Aging Report: the dialog as on a day, then Show.</summary>
+        public string[][] Aging(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmARAPAgingReportDialoge(ZenbeVia.Constants.RECEIVABLE);
+            dlg.Show();
+            dlg.dtpTo.Value = day;
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmARAPAgingReportView>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
