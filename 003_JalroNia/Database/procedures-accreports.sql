@@ -320,4 +320,25 @@ BEGIN
   ORDER BY LEDGER_NAME;
 END//
 
+-- ---------- Income and expense reports (General > Reports > Income Report / Expense Report: the pivot of
+-- DevExpressReports.frmIncomeExpanse) ----------
+
+-- RPT_LisIncomeExpanse: each voucher line of the branch from Date_From to Date_To on an income ledger (IsIncomeRpt) or an
+-- expense ledger (the natures of their groups), with its debit, credit and Balance (credits less debits for income, debits
+-- less credits for expenses), its group and ledger.
+CREATE PROCEDURE RPT_LisIncomeExpanse([@Branch_Id] bigint, [@Date_From] datetime, [@Date_To] datetime, [@IsIncomeRpt] boolean)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%M') AS Month, DAY(m.TransactionDate) AS Day, YEAR(m.TransactionDate) AS YEAR,
+         g.AccountGroupName AS AccountGroup, l.LedgerName AS AccountHead, CONCAT(m.VoucherType, ' ', m.VoucherNumber) AS invoice_id,
+         DATE(m.TransactionDate) AS issue_date, CAST(0 AS double) AS ClosingBalance, CAST(0 AS double) AS BROUGHTFORWARD,
+         CAST(d.Debit AS double) AS Debit, CAST(d.Credit AS double) AS Credit,
+         CAST(IF([@IsIncomeRpt], d.Credit - d.Debit, d.Debit - d.Credit) AS double) AS Balance, m.VoucherType AS Description,
+         IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')) AS narration
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = [@Branch_Id] AND g.Nature = IF([@IsIncomeRpt], 'I', 'E')
+    AND m.TransactionDate >= DATE([@Date_From]) AND m.TransactionDate < DATE([@Date_To]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, d.AccTransactionDetailID;
+END//
+
 DELIMITER ;

@@ -163,6 +163,23 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheIncomeAndExpenseReportsListTheIncomeAndExpenseLedgersLines()
+        {
+            string income = Fresh("Commission"), expense = Fresh("Rent");
+            long i = Ledger(income, 13), e = Ledger(expense, 15);   // Indirect Incomes, Indirect Expenses
+            DateTime day = FreshDay();
+            Voucher("CB", 1, i, day, 300);
+            Voucher("CP", 1, e, day, 120);
+
+            var incomes = Reports.Run(r => r.Pivot(() => new JalroNia.Accounts.DevExpressReports.frmIncomeExpanse(true), day));
+            Assert.Equal(new[] { income }, incomes.Rows.Cast<System.Data.DataRow>().Select(r => r["AccountHead"].ToString()));
+            Assert.Equal(300, Convert.ToDouble(incomes.Rows[0]["Balance"]));
+            var expenses = Reports.Run(r => r.Pivot(() => new JalroNia.Accounts.DevExpressReports.frmIncomeExpanse(false), day));
+            Assert.Equal(new[] { expense }, expenses.Rows.Cast<System.Data.DataRow>().Select(r => r["AccountHead"].ToString()));
+            Assert.Equal(120, Convert.ToDouble(expenses.Rows[0]["Balance"]));
+        }
+
+        [Fact]
         public void TheTransactionsReportTotalsTheCreditsOfThePeriod()
         {
             string name = Fresh("Party");
@@ -282,7 +299,9 @@ namespace Enterprise.Tests.Part003
 
         /// <summary>General > Reports > Payments / Receipts Report (the pivot windows the menu opens by default), on one day,
         /// then Show: the table its pivot shows.</summary>
-        public System.Data.DataTable Pivot<T>(DateTime day) where T : ZenbeVia.Windows.Forms.ReportFormDevExp, new()
+        public System.Data.DataTable Pivot<T>(DateTime day) where T : ZenbeVia.Windows.Forms.ReportFormDevExp, new() => Pivot(() => new T(), day);
+
+        public System.Data.DataTable Pivot(Func<ZenbeVia.Windows.Forms.ReportFormDevExp> open, DateTime day)
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
@@ -290,7 +309,7 @@ namespace Enterprise.Tests.Part003
             System.Data.DataTable table = null;
             Ui.Run(() =>
             {
-                var f = new T();
+                var f = open();
                 f.Show();
                 f.dtpDateFrom.Value = f.dtpTo.Value = day;
                 f.btnShow.PerformClick();
