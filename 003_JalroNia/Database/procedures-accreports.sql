@@ -341,4 +341,52 @@ BEGIN
   ORDER BY m.TransactionDate, d.AccTransactionDetailID;
 END//
 
+-- ---------- Cash flow, bank flow (General > Reports > Cashflow / Bank Flow: frmCashFlowMonthWiseViewRpt) ----------
+
+-- SpAccCashFlowReport: the debits and credits of the branch's cash ledgers (nType M) or bank ledgers (Q) month by month up to
+-- datToDate (MonthNo, Year; the window puts them on the financial year's months).
+CREATE PROCEDURE SpAccCashFlowReport([@nType] varchar(5), [@BranchID] bigint, [@datToDate] datetime)
+BEGIN
+  SELECT MONTH(m.TransactionDate) AS MonthNo, YEAR(m.TransactionDate) AS Year,
+         CAST(SUM(d.Debit) AS double) AS TotalDebit, CAST(SUM(d.Credit) AS double) AS TotalCredit
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [@BranchID] AND l.AccType = IF([@nType] = 'Q', 'BANKAC', 'CASHIH')
+    AND m.TransactionDate < DATE([@datToDate]) + INTERVAL 1 DAY
+  GROUP BY YEAR(m.TransactionDate), MONTH(m.TransactionDate)
+  ORDER BY Year, MonthNo;
+END//
+
+-- ---------- Month-wise ledger summary (General > Reports > Monthwise LedgerSummary: frmMonthWiseLedgerSummary) ----------
+
+-- sp_RptWorkSheetAccountWiseSUMMARY: each ledger of the branch (CompanyID carries it) with movements from StartingDate to
+-- EndingDate, of a group (AccGroupID) or one ledger (AccLedgerID; -1: all), with its debits less credits month by month and in
+-- all (as text, which the window totals); ISHodItem: the expense ledgers only.
+CREATE PROCEDURE sp_RptWorkSheetAccountWiseSUMMARY([@CompanyID] bigint, [@StartingDate] datetime, [@EndingDate] datetime,
+  [@AccGroupID] bigint, [@AccLedgerID] bigint, [@CostCenterID] bigint, [@ISHodItem] boolean)
+BEGIN
+  SELECT l.LedgerName AS [Ledger Name], g.AccountGroupName AS [Acc Group],
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 1, d.Debit - d.Credit, 0)) AS double) AS char) AS January,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 2, d.Debit - d.Credit, 0)) AS double) AS char) AS February,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 3, d.Debit - d.Credit, 0)) AS double) AS char) AS March,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 4, d.Debit - d.Credit, 0)) AS double) AS char) AS April,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 5, d.Debit - d.Credit, 0)) AS double) AS char) AS May,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 6, d.Debit - d.Credit, 0)) AS double) AS char) AS June,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 7, d.Debit - d.Credit, 0)) AS double) AS char) AS July,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 8, d.Debit - d.Credit, 0)) AS double) AS char) AS August,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 9, d.Debit - d.Credit, 0)) AS double) AS char) AS September,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 10, d.Debit - d.Credit, 0)) AS double) AS char) AS October,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 11, d.Debit - d.Credit, 0)) AS double) AS char) AS November,
+         CAST(CAST(SUM(IF(MONTH(m.TransactionDate) = 12, d.Debit - d.Credit, 0)) AS double) AS char) AS December,
+         CAST(CAST(SUM(d.Debit - d.Credit) AS double) AS char) AS Total
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = [@CompanyID] AND m.TransactionDate >= DATE([@StartingDate]) AND m.TransactionDate < DATE([@EndingDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@AccGroupID], -1) <= 0 OR l.AccGroupID = [@AccGroupID])
+    AND (IFNULL([@AccLedgerID], -1) <= 0 OR l.LedgerID = [@AccLedgerID])
+    AND (NOT IFNULL([@ISHodItem], FALSE) OR g.Nature = 'E')
+  GROUP BY l.LedgerID, l.LedgerName, g.AccountGroupName
+  ORDER BY l.LedgerName;
+END//
+
 DELIMITER ;

@@ -231,6 +231,35 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(new[] { name, "700", "400", "0", "300", "0" }, rows);
             Assert.Equal("Total", rows.Last()[0]);
         }
+
+        [Fact]
+        public void TheBankFlowTotalsTheBankLedgersMonthByMonth()
+        {
+            long bank = Ledger(Fresh("Bank"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts, Sundry Debtors
+            DateTime day = ZenbeVia.General.FINANCIALPERIODFROM.AddDays(1);   // in the year's first month
+            string[] columns = { "Debit", "Credit" };
+            string[] before = Reports.Run(r => r.BankFlow(columns))[0];
+            Voucher("BR", bank, party, day, 900);
+            Voucher("BP", bank, party, day, 400);
+
+            string[] after = Reports.Run(r => r.BankFlow(columns))[0];
+            Assert.Equal(900, ZenbeVia.General.Val(after[0]) - ZenbeVia.General.Val(before[0]));
+            Assert.Equal(400, ZenbeVia.General.Val(after[1]) - ZenbeVia.General.Val(before[1]));
+        }
+
+        [Fact]
+        public void TheMonthwiseLedgerSummarySpreadsALedgersMovementsOverTheMonths()
+        {
+            string name = Fresh("Rent");
+            long rent = Ledger(name, 15);   // Indirect Expenses
+            DateTime day = FreshDay();
+            Voucher("CP", 1, rent, day, 120);
+            Voucher("CP", 1, rent, day.AddDays(-1), 30);
+
+            string month = day.ToString("MMMM", System.Globalization.CultureInfo.InvariantCulture);
+            string[][] rows = Reports.Run(r => r.MonthwiseLedgerSummary(rent, day.AddDays(-1), day, new[] { "Ledger Name", month, "Total" }));
+            Assert.Equal(new[] { name, "150", "150" }, rows[0]);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -351,6 +380,28 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmARAPAgingReportView>, columns);
+
+        /// <summary>General > Reports > Bank Flow: the window of the financial year's months (the menu sets the type Bank);
+        /// its rows.</summary>
+        public string[][] BankFlow(string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmCashFlowMonthWiseViewRpt { Type = "Bank" };
+            f.Show();
+            return f;
+        }, () => null, columns);
+
+        /// <summary>General > Reports > Monthwise LedgerSummary: the window on one ledger and a period, then Show.</summary>
+        public string[][] MonthwiseLedgerSummary(long ledgerID, DateTime from, DateTime to, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmMonthWiseLedgerSummary();
+            f.Show();
+            Set<DateTimePicker>(f, "dtpDateFrom", d => d.Value = from);
+            Set<DateTimePicker>(f, "dtpTo", d => d.Value = to);
+            Set<CheckBox>(f, "chkLedger", c => c.Checked = true);
+            Set<ComboBox>(f, "cbAccLedger", c => c.SelectedValue = ledgerID);
+            Click(f, "btnShow");
+            return f;
+        }, () => null, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
