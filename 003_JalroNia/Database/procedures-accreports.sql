@@ -389,4 +389,25 @@ BEGIN
   ORDER BY l.LedgerName;
 END//
 
+-- ---------- User actions (System > User Actions Report: frmUserActionDlg, then frmUserActionReport) ----------
+
+-- Reports.GetUserActions: what the users of the branch did (the log tblUserActions that ZenbeVia.General.SaveUserActions
+-- keeps) from Transaction_FromDate up to, not including, Transaction_ToDate (the dialog passes the day after its last day),
+-- of one user (User; -1 all), counter (counterID above 0), form or voucher type (TransactionType) and action (Action; empty
+-- or none: all), in time order.
+CREATE PROCEDURE GetUserActions([@User] bigint, [@Transaction_FromDate] datetime, [@Transaction_ToDate] datetime,
+  [@branchID] bigint, [@counterID] bigint, [@TransactionType] varchar(100), [@Action] varchar(200))
+BEGIN
+  SELECT DATE_FORMAT(a.ActionDate, '%d/%m/%Y') AS Date, IFNULL(u.UserName, '') AS User, IFNULL(a.ActionName, '') AS Action,
+         a.ActionDate AS SystemDateTime, IFNULL(a.ActionForm, '') AS TransactionType, IFNULL(a.VoucherNo, '') AS VoucherID,
+         IFNULL(a.VoucherNo, '') AS InvoiceNo, IFNULL(a.SystemName, '') AS ComputerName, IFNULL(a.ActionPerformed, '') AS Performed
+  FROM tblUserActions a LEFT JOIN tblUsers u ON u.UserID = a.UserID
+  WHERE a.BranchID = [@branchID] AND a.ActionDate >= [@Transaction_FromDate] AND a.ActionDate < [@Transaction_ToDate]
+    AND (IFNULL([@User], -1) <= 0 OR a.UserID = [@User])
+    AND (IFNULL([@counterID], -1) <= 0 OR a.CounterID = [@counterID])
+    AND (IFNULL([@TransactionType], '') = '' OR a.ActionForm = [@TransactionType])
+    AND (IFNULL([@Action], '') = '' OR a.ActionPerformed = [@Action])
+  ORDER BY a.ActionDate, a.UserActionID;
+END//
+
 DELIMITER ;
