@@ -260,6 +260,16 @@ namespace Enterprise.Tests.Part003
             string[][] rows = Reports.Run(r => r.MonthwiseLedgerSummary(rent, day.AddDays(-1), day, new[] { "Ledger Name", month, "Total" }));
             Assert.Equal(new[] { name, "150", "150" }, rows[0]);
         }
+
+        [Fact]
+        public void TheUserActionsReportListsWhatTheUsersDidThatDay()
+        {
+            string voucher = Fresh("V").Substring(2);
+            ZenbeVia.General.SaveUserActions("SAVE", "Saved a cash receipt", "CB", voucher);
+
+            string[][] rows = Reports.Run(r => r.UserActions(new[] { "User", "Action", "TransactionType", "InvoiceNo" }));
+            Assert.Contains(new[] { "admin", "Saved a cash receipt", "CB", voucher }, rows);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -402,6 +412,17 @@ namespace Enterprise.Tests.Part003
             Click(f, "btnShow");
             return f;
         }, () => null, columns);
+
+        /// <summary>System > User Actions Report: the dialog on today, every user, then Show.</summary>
+        public string[][] UserActions(string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmUserActionDlg();
+            dlg.Show();
+            Set<DateTimePicker>(dlg, "dtpFrom", d => d.Value = DateTime.Today);
+            Set<DateTimePicker>(dlg, "dtpTo", d => d.Value = DateTime.Today);
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmUserActionReport>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
