@@ -410,4 +410,37 @@ BEGIN
   ORDER BY a.ActionDate, a.UserActionID;
 END//
 
+-- ---------- Bill-wise outstanding (General > Reports > PayRec Reports > Bill Wise Outstanding: frmBillwiseOutStandingDlg,
+-- then frmBillwiseOutstandingReport) ----------
+
+-- Acc_RptBillWiseOutStandingNew: the open lines of the branch's (DepartmentId carries it) customers (RptType AR) or suppliers
+-- (AP), of one party (LedgerID above 0) or all, dated FromDate to ToDate, party by party in date order: the bills (OSOP OS:
+-- a customer's debits, a supplier's credits) less what later lines settled of them (tblBillwiseDetails, AdjustedAmount), and
+-- the payments not set against a bill (OP: the other side, less what they settled), each with what is left (BalAmount).
+CREATE PROCEDURE Acc_RptBillWiseOutStandingNew([@DepartmentId] bigint, [@SalesRouteID] bigint, [@FromDate] datetime,
+  [@ToDate] datetime, [@LedgerID] bigint, [@RptType] varchar(10), [@CostCentreID] bigint)
+BEGIN
+  SELECT LedgerName, AccountAddress, BillDate, VoucherType, VoucherPrefix, VoucherNo, BillAmount, AdjustedAmount,
+         BillAmount - AdjustedAmount AS BalAmount, VoucherTypeID, VoucherNumber, BillNo, RunningVoucherNo, StoreHouseID,
+         ReferenceNo, OSOP, FinancialYearID, VoucherForm, LedgerID
+  FROM (
+    SELECT l.LedgerName, '' AS AccountAddress, m.TransactionDate AS BillDate, m.VoucherType, IFNULL(m.VoucherPrefix, '') AS VoucherPrefix,
+           m.VoucherNumber AS VoucherNo, CAST(d.Debit + d.Credit AS double) AS BillAmount,
+           CAST(IFNULL((SELECT SUM(b.Amount) FROM tblBillwiseDetails b
+                        WHERE (b.AdjustedAccTransactionDetailID = d.AccTransactionDetailID AND (d.Debit > 0) = ([@RptType] <> 'AP'))
+                           OR (b.AccTransactionDetailID = d.AccTransactionDetailID AND (d.Debit > 0) = ([@RptType] = 'AP'))), 0) AS double) AS AdjustedAmount,
+           0 AS VoucherTypeID, m.VoucherNumber, IFNULL(m.ReferenceNumber, '') AS BillNo, m.VoucherNumber AS RunningVoucherNo,
+           0 AS StoreHouseID, IFNULL(m.ReferenceNumber, '') AS ReferenceNo,
+           IF((d.Debit > 0) = ([@RptType] <> 'AP'), 'OS', 'OP') AS OSOP, m.FinancialYearID, IFNULL(m.FormType, '') AS VoucherForm,
+           l.LedgerID, d.AccTransactionDetailID
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    WHERE d.BranchID = [@DepartmentId] AND l.AccType = IF([@RptType] = 'AP', 'SUPLDGRS', 'CUSTLGRS')
+      AND (IFNULL([@LedgerID], 0) <= 0 OR l.LedgerID = [@LedgerID])
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ) x
+  WHERE BillAmount - AdjustedAmount <> 0
+  ORDER BY LedgerName, LedgerID, BillDate, AccTransactionDetailID;
+END//
+
 DELIMITER ;

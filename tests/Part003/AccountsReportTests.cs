@@ -270,6 +270,24 @@ namespace Enterprise.Tests.Part003
             string[][] rows = Reports.Run(r => r.UserActions(new[] { "User", "Action", "TransactionType", "InvoiceNo" }));
             Assert.Contains(new[] { "admin", "Saved a cash receipt", "CB", voucher }, rows);
         }
+
+        [Fact]
+        public void TheBillwiseOutstandingListsAPartysOpenBillsAndUnsetPayments()
+        {
+            string name = Fresh("Customer");
+            long c = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CP", 1, c, day, 500);   // bills
+            Voucher("CP", 1, c, day, 200);
+            Voucher("CB", 1, c, day, 300);   // a payment set against no bill
+
+            string[][] rows = Reports.Run(r => r.BillwiseOutstanding(c, day, new[] { "LedgerName", "AccountAddress", "BillAmount", "BalAmount", "OSOP" }));
+            Assert.Equal(name, rows[0][0]);   // the party's head row
+            Assert.Equal(new[] { "500", "500", "OS" }, rows[1].Skip(2));
+            Assert.Equal(new[] { "200", "200", "OS" }, rows[2].Skip(2));
+            Assert.Equal(new[] { "300", "300", "OP" }, rows[3].Skip(2));
+            Assert.Equal("400 Dr", rows.Single(r => r[1] == "Address Bal.")[3]);   // the party's balance
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -423,6 +441,19 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmUserActionReport>, columns);
+
+        /// <summary>General > Reports > PayRec Reports > Bill Wise Outstanding: the dialog on one party and day (receivables),
+        /// then Show.</summary>
+        public string[][] BillwiseOutstanding(long partyID, DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmBillwiseOutStandingDlg();
+            dlg.Show();
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.chkParties.Checked = true;
+            dlg.cbParties.SelectedValue = partyID;
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmBillwiseOutstandingReport>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
