@@ -94,6 +94,11 @@ namespace Enterprise.Tests.Part003
             // The group is taken, and it can't go while a ledger is under it; its ledger deleted, it goes.
             var again = new AccountGroups { AccountGroupName = name, ParentGroupID = 26, Editable = true, Deletable = true, Common = true };
             Assert.Equal(0, again.Save());
+            // Renamed through the list's Edit.
+            var edited = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]), AccountGroupName = name + " Ltd",
+                ParentGroupID = 26, Editable = true, Deletable = true, Common = true, ReasonforModification = "renamed" };
+            Assert.True(edited.Edit() > 0);
+            Assert.Equal(name + " Ltd", new AccountGroups().LoadAccGroupsByID(edited.AccountGroupID).Tables[0].Rows[0]["AccountGroupName"]);
             var groups = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]) };
             Assert.Equal(0, groups.Delete());
             Assert.Equal(1, new AccountLedgers { LedgerID = id }.Delete());
@@ -128,6 +133,18 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Enter the ledger name and select its group", "Ledger name already exists" }, said);
             DataRow row = new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Account Ledger Name"] == name);
             Assert.Equal(28L, Convert.ToInt64(row["Account Group ID"]));
+            // Edited from the list: the window opened on the ledger saves its new name.
+            var ledger = new AccountLedgers { LedgerID = Convert.ToInt64(row["Account Ledger ID"]), LedgerName = name, AccGroupID = 28, LedgerCode = "",
+                AliasName = "", remarks = "", IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            Assert.Empty(Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccLedgers(ledger);
+                form.Show();
+                Get<TextBox>(form, "txtName").Text = name + " Main";
+                Click(form, "btnSave_Click");
+            }));
+            Assert.Contains(new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Account Ledger Name"] == name + " Main");
+            name += " Main";
             // A bank: the voucher windows' bank drop-down lists it.
             var banks = ZenbeVia.DB.ExecuteQuery_SP("IFS_LoadAccountLedgersToDropDown",
                 new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "BANKAC" }, { "@pLedgerID", 0 } });
@@ -183,6 +200,183 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(3.75, new ExchangeRates { ToCurrency = rate.ToCurrency }.GetCurrencyExchangeRate());
             // A second currency of that name is refused.
             Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
+        }
+
+        /// <summary>A customer as the party form saves it: its ledger under Sundry Debtors, then the party on it.</summary>
+        static Parties Party(string name, string code, string type)
+        {
+            long ledger = Customer(name);
+            return new Parties { PartyName = name, PartyCode = code, DisplayName = name, LedgerID = ledger, PartyType = type, IsActive = true,
+                IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditDays = 30, CreditAmount = 1000 };
+        }
+
+        [Fact]
+        public void ACustomerIsSavedListedInTheCustomersWindowAndEdited()
+        {
+            string name = Fresh("Customer"), code = Fresh("C").Replace(" ", "");
+            var party = Party(name, code, "Customers");
+            Assert.Equal(1, party.Save());
+
+            DataTable shown = null;
+            Run(() =>
+            {
+                var list = new JalroNia.Accounts.Masters.frmMasterViewAdvanced("FormID1290", "Customers", "Customers", 810, 450);
+                list.Show();
+                object grid = typeof(ZenbeVia.Windows.Forms.frmMasterViewAdvanced).GetField("gdMaster", Any).GetValue(list);
+                shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+            });
+            DataRow row = shown.Rows.Cast<DataRow>().Single(r => (string)r["Party Name"] == name);
+            Assert.DoesNotContain(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Name"] == name);
+
+            DataRow saved = new Parties().LoadPartiesByID(Convert.ToInt64(row["Party ID"])).Tables[0].Rows[0];
+            Assert.Equal(26L, Convert.ToInt64(saved["Account Group ID"]));
+            party.PartyID = Convert.ToInt64(row["Party ID"]);
+            party.MobilePhone = "555 0100";
+            Assert.Equal(1, party.Edit());
+            Assert.Equal("555 0100", new Parties().LoadPartiesByID(party.PartyID).Tables[0].Rows[0]["MobilePhone"]);
+        }
+
+        [Fact]
+        public void APartyCodeIsTakenOnceAndAPartyWithVouchersIsNotDeleted()
+        {
+            string code = Fresh("S").Replace(" ", "");
+            var party = Party(Fresh("Supplier"), code, "Suppliers");
+            Assert.Equal(1, party.Save());
+            Assert.Equal(0, Party(Fresh("Supplier"), code, "Suppliers").Save());
+
+            long id = Convert.ToInt64(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>()
+                .Single(r => (string)r["Party Name"] == party.PartyName)["Party ID"]);
+            Voucher("CP", 75, party.LedgerID);
+            Assert.Equal(0, new Parties { PartyID = id }.Delete());
+        }
+
+        [Fact]
+        public void APartyCategoryIsSavedOnceAndListed()
+        {
+            string name = Fresh("Wholesale");
+            Assert.True(new PartyCategory { PartyCategoryName = name, remarks = "" }.Save() > 0);
+            Assert.Equal(0, new PartyCategory { PartyCategoryName = name, remarks = "" }.Save());
+            Assert.Contains(new PartyCategory().LoadPartyCategory().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Category Name"] == name);
+        }
+
+        [Fact]
+        public void ThePrivilegeCardWindowSavesACardTheListShowsAndRefusesATakenNumber()
+        {
+            string number = Fresh("PC").Replace(" ", "");
+            var said = Run(() =>
+            {
+                foreach (int i in new[] { 1, 2, 3 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmPrivilageCard();
+                    form.Show();
+                    if (i > 1) Get<TextBox>(form, "txtCardNumber").Text = number;
+                    Get<TextBox>(form, "txtHolderName").Text = "Holder";
+                    Click(form, "btnSave_Click");
+                }
+            });
+            Assert.Equal(new[] { "Enter the card number", "Unable to save Privilege Card" }, said);
+            DataRow row = new PrivilageCard().LoadPrivilegeCards().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Card Number"] == number);
+            Assert.Equal("Holder", row["Card Holder Name"]);
+        }
+
+        [Fact]
+        public void BankReconciliationClearsALineOfTheBankAccountOnTheBanksDate()
+        {
+            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("BR", 500, customer);
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = bank, RelatedLedgerID = customer, Amount = 200,
+                Narration = "", isDisplay = true, voucherType = "BR" }.Save();
+
+            var pending = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBankReconciliation();
+                form.Show();
+                Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvTransaction");
+                DataGridViewRow line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value) != "");
+                Assert.Equal("200", Convert.ToDouble(line.Cells["Debit"].Value).ToString());
+                line.Cells["Select"].Value = true;
+                line.Cells["BankDate"].Value = DateTime.Today.ToString(ZenbeVia.General.GetDateFormat());
+                Click(form, "btnSave_Click");
+                pending.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value)).Where(v => v != ""));
+            });
+            Assert.Empty(said);
+            Assert.Empty(pending);
+            DataRow cleared = ZenbeVia.DB.ExecuteQuery_SP("spBankReconciliation_List", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },
+                { "@LedgerID", bank }, { "@ReconciledAndPending", true } }).Tables[0].Rows[0];
+            Assert.Equal("R", cleared["Status"]);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
+        }
+
+        [Fact]
+        public void APostDatedChequeMarkedClearedLeavesTheList()
+        {
+            long supplier = Customer(Fresh("Supplier"));
+            string cheque = Fresh("CHQ").Replace(" ", "");
+            var m = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "BP", FormType = "", VoucherPrefix = cheque, VoucherNumber = 1,
+                TransactionDate = DateTime.Now, TotalDebit = 90, TotalCredit = 90, CurrencyID = 1, CurrencyRate = 1, DrCr = "Cr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "" };
+            long master = m.Save();
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = supplier, RelatedLedgerID = 1, Amount = 90,
+                Narration = "", ChequeNumber = cheque, BankDate = DateTime.Today, isDisplay = true, voucherType = "BP" }.Save();
+
+            var listed = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmPDC();
+                form.Show();
+                Get<RadioButton>(form, "rbPayments").Checked = true;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvPDC");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == cheque);
+                Assert.Equal(90, ZenbeVia.General.Val(row.Cells["Amount"].Value));
+                row.Cells["Cleared"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                Click(form, "btnSave_Click");
+                listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChequeNumber"].Value)));
+            });
+            Assert.Empty(said);
+            Assert.DoesNotContain(cheque, listed);
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblAccTransactionDetails WHERE CheckStatus = 'Cleared' AND AccTransactionMasterID = " + master));
+        }
+
+        [Fact]
+        public void AUsersCashLedgerIsSavedOnceAndListed()
+        {
+            string name = Fresh("cashier");
+            int user = new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", PassKey = "" }.Save();
+            Assert.True(user > 0);
+            var mapping = new UserLedgers { BranchID = (int)ZenbeVia.General.BRANCHID, UserID = user, LedgerID = 1 };
+            Assert.True(mapping.Save() > 0);
+            Assert.Equal(0, mapping.Save());
+            Assert.Equal(1, new UserLedgers().GetUserLedgerbyUserID(user));
+            Assert.Contains(new UserLedgers().LoadUserLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["User"] == name && (string)r["Ledger"] == "Cash");
+        }
+
+        [Fact]
+        public void TheCustomerAndSupplierLedgerWindowKeepsThePickedCustomers()
+        {
+            string name = Fresh("Customer");
+            long customer = Customer(name);
+            bool? shown = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCustsuppledger();
+                form.Show();
+                Get<RadioButton>(form, "rbtnCustomers").Checked = true;
+                Click(form, "btnLoad_Click");
+                var grid = Get<DataGridView>(form, "dgvLedgers");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value = true;
+                Click(form, "saveButton1_Click");
+                Click(form, "btnLoad_Click");
+                shown = (bool)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value;
+            });
+            Assert.Equal(new[] { "Successfully Entered" }, said);
+            Assert.True(shown);
         }
 
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
@@ -268,7 +462,7 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
-        public void TheVoucherWindowRefusesAVoucherWithNothingInItAndOneAgainstItsOwnMasterAccount()
+        public void TheVoucherWindowRefusesAnEmptyVoucherOneAgainstItsOwnMasterAccountAndAJournalWithoutItsSide()
         {
             var said = Run(() =>
             {
@@ -281,6 +475,11 @@ namespace Enterprise.Tests.Part003
             said = new List<string>();
             Assert.Equal(0, VoucherWindow("CB", "Dr", 1, 1, 10, said));
             Assert.Equal(new[] { "You Can not select Both Debit and Credit Account as the Master Account. Row : 1" }, said);
+
+            // A journal needs the side of its reference account.
+            said = new List<string>();
+            Assert.Equal(0, VoucherWindow("JV", "", 1, Customer(Fresh("Customer")), 10, said));
+            Assert.Equal(new[] { "Please Select Debir or Credit to referece this Account" }, said);
         }
     }
 }
