@@ -443,4 +443,36 @@ BEGIN
   ORDER BY LedgerName, LedgerID, BillDate, AccTransactionDetailID;
 END//
 
+-- ---------- Post-dated cheques (General > Reports > Post Dated Cheques: frmPDCDialoge, then frmPDCReport) ----------
+
+-- spAccPDCReport: the cheques of the branch's receipts (VchType R: CB, BR) or payments (P: CP, BP) dated (BankDate) FromDate
+-- to ToDate, of the statuses listed in ReportOption (P pending, C Cleared, B Bounced), of one party (LedgerID above 0) and
+-- cheque number, in cheque date order: each line with a cheque number, the cash or bank account (BankLedger) against the
+-- party (BankName), with the running total of the amounts.
+CREATE PROCEDURE spAccPDCReport([@FromDate] datetime, [@ToDate] datetime, [@BranchID] bigint, [@VchType] varchar(5),
+  [@ReportOption] varchar(20), [@LedgerID] bigint, [@ChequeNo] varchar(50), [@FinancialYearID] bigint)
+BEGIN
+  SELECT VoucherNo, VchTypeCode, VoucherDate, TRNMODE, BankName, BankLedger, ChqNo, ChqDate, CreatedBy, AccMasterID, Amount,
+         CAST(SUM(Amount) OVER (ORDER BY ChqSort, AccDetailID) AS double) AS RunningBalance
+  FROM (
+    SELECT m.VoucherNumber AS VoucherNo, m.VoucherType AS VchTypeCode, m.TransactionDate AS VoucherDate, 'Cheque' AS TRNMODE,
+           p.LedgerName AS BankName, b.LedgerName AS BankLedger, d.ChequeNumber AS ChqNo,
+           DATE_FORMAT(d.BankDate, '%d/%m/%Y') AS ChqDate, IFNULL(u.UserName, '') AS CreatedBy,
+           m.AccTransactionMasterID AS AccMasterID, CAST(d.Debit AS double) AS Amount, d.BankDate AS ChqSort,
+           d.AccTransactionDetailID AS AccDetailID
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblAccLedger b ON b.LedgerID = IF([@VchType] = 'P', d.RelatedLedgerID, d.LedgerID)
+      JOIN tblAccLedger p ON p.LedgerID = IF([@VchType] = 'P', d.LedgerID, d.RelatedLedgerID)
+      LEFT JOIN tblUsers u ON u.UserID = m.UserID
+    WHERE d.BranchID = [@BranchID] AND d.Debit > 0 AND IFNULL(d.ChequeNumber, '') <> ''
+      AND m.VoucherType IN (IF([@VchType] = 'P', 'CP', 'CB'), IF([@VchType] = 'P', 'BP', 'BR'))
+      AND DATE(d.BankDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
+      AND FIND_IN_SET(CASE IFNULL(d.CheckStatus, '') WHEN 'Cleared' THEN 'C' WHEN 'Bounced' THEN 'B' ELSE 'P' END,
+                      REPLACE(IFNULL([@ReportOption], 'P,C,B'), ' ', ''))
+      AND (IFNULL([@LedgerID], 0) <= 0 OR p.LedgerID = [@LedgerID])
+      AND (IFNULL([@ChequeNo], '') = '' OR d.ChequeNumber = [@ChequeNo])
+  ) x
+  ORDER BY ChqSort, AccDetailID;
+END//
+
 DELIMITER ;

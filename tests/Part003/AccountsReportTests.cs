@@ -288,6 +288,33 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "300", "300", "OP" }, rows[3].Skip(2));
             Assert.Equal("400 Dr", rows.Single(r => r[1] == "Address Bal.")[3]);   // the party's balance
         }
+
+        [Fact]
+        public void ThePostDatedChequesReportListsTheReceiptsChequesOfThePeriod()
+        {
+            long bank = Ledger(Fresh("Bank"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts, Sundry Debtors
+            DateTime day = FreshDay();
+            string cheque = Fresh("C").Substring(2);
+            foreach (var (number, amount) in new[] { (cheque + "1", 600.0), (cheque + "2", 150.0) })
+            {
+                long id = new AccTransactionMaster
+                {
+                    VoucherType = "BR", FormType = "BR", VoucherPrefix = number, VoucherNumber = 1, TransactionDate = day.AddDays(-10),
+                    TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "",
+                    ReferenceNumber = "", Remarks = "", CommonNarration = ""
+                }.Save();
+                Assert.True(new AccTransactionDetails
+                {
+                    AccTransactionMasterID = id, LedgerID = bank, RelatedLedgerID = party, ParticularsLedgerID = party, Amount = amount,
+                    Narration = "", isDisplay = true, voucherType = "BR", ChequeNumber = number, BankDate = day
+                }.Save() > 0);
+            }
+
+            string[][] rows = Reports.Run(r => r.PostDatedCheques(day, new[] { "ChequeNo", "Amount", "Running" }));
+            Assert.Equal(new[] { cheque + "1", F(600), "600" }, rows[0]);
+            Assert.Equal(new[] { cheque + "2", F(150), "750" }, rows[1]);
+            Assert.Equal("750.00", rows.Last()[1]);   // the Total row
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -454,6 +481,17 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmBillwiseOutstandingReport>, columns);
+
+        /// <summary>General > Reports > Post Dated Cheques: the dialog on the receipts' cheques of one day, then Show.</summary>
+        public string[][] PostDatedCheques(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmPDCDialoge();
+            dlg.Show();
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.rbReceipt.Checked = true;
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmPDCReport>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
