@@ -45,7 +45,7 @@ namespace JalroNia
                     //    btnCashBook
                     case AccountsConst.ACTUV_CASH_BOOK:
                         if (UserRights.HasShowRight(AccountsConst.CASH_BOOK))
-                            btnCashBook_Click(null, null);
+                            btnCashBook_Click_1(null, null);
                         txtShortCut.Text = "";
                         break;
                     case AccountsConst.ACTUV_CASH_PAYMENTS:
@@ -118,7 +118,7 @@ namespace JalroNia
                     //    btnLedger
                     case AccountsConst.ACTUV_LEDGER:
                         if (UserRights.HasShowRight(AccountsConst.LEDGER))
-                            btnLedger_Click(null, null);
+                            btnLedger_Click_1(null, null);
                         txtShortCut.Text = "";
                         break;
                     case AccountsConst.ACTUV_CASH_FLOW:
