@@ -235,7 +235,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void TheBankFlowTotalsTheBankLedgersMonthByMonth()
         {
-            long bank = Ledger(Fresh("Bank"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts, Sundry Debtors
+            long bank = Ledger(Fresh("Current account"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts (named to sort after Cash, which the point of sale opens on), Sundry Debtors
             DateTime day = ZenbeVia.General.FINANCIALPERIODFROM.AddDays(1);   // in the year's first month
             string[] columns = { "Debit", "Credit" };
             string[] before = Reports.Run(r => r.BankFlow(columns))[0];
@@ -292,7 +292,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void ThePostDatedChequesReportListsTheReceiptsChequesOfThePeriod()
         {
-            long bank = Ledger(Fresh("Bank"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts, Sundry Debtors
+            long bank = Ledger(Fresh("Current account"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts (named to sort after Cash), Sundry Debtors
             DateTime day = FreshDay();
             string cheque = Fresh("C").Substring(2);
             foreach (var (number, amount) in new[] { (cheque + "1", 600.0), (cheque + "2", 150.0) })
