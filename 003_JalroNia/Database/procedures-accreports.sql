@@ -475,4 +475,32 @@ BEGIN
   ORDER BY ChqSort, AccDetailID;
 END//
 
+-- ---------- Bank statement (General > Reports > Bank/CC Statement: frmBankStatmentDlg, then frmBankStatementReport) ----------
+
+-- sp_Acc_Report_BankStatement: the bank ledger's balance before FromDate (first row, RUNNINGBALANCE), then its voucher lines
+-- from FromDate to ToDate in date order, each with its debit, credit and debit less credit in RUNNINGBALANCE (the window runs
+-- it down the rows); the amounts as text, which the window rewrites.
+CREATE PROCEDURE sp_Acc_Report_BankStatement([@BankLedgerID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@BranchID] bigint)
+BEGIN
+  SELECT LEDGERID, VNoId, VOUCHERNO, Vc_Prefix, Vc_No, Invoice_No, VDate, PARTICULARS, DEBIT, CREDIT, RUNNINGBALANCE, differencein_BS
+  FROM (
+    SELECT 0 AS seq, DATE([@FromDate]) AS VDate, [@BankLedgerID] AS LEDGERID, '' AS VNoId, '' AS VOUCHERNO, '' AS Vc_Prefix,
+           '' AS Vc_No, '' AS Invoice_No, 'Opening Balance' AS PARTICULARS, '' AS DEBIT, '' AS CREDIT,
+           CAST(CAST(IFNULL(SUM(d.Debit - d.Credit), 0) AS double) AS char) AS RUNNINGBALANCE, '' AS differencein_BS
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    WHERE d.LedgerID = [@BankLedgerID] AND d.BranchID = [@BranchID] AND m.TransactionDate < DATE([@FromDate])
+    UNION ALL
+    SELECT d.AccTransactionDetailID, DATE(m.TransactionDate), d.LedgerID, CAST(m.AccTransactionMasterID AS char),
+           CONCAT(m.VoucherType, ' ', m.VoucherNumber), IFNULL(m.VoucherPrefix, ''), CAST(m.VoucherNumber AS char),
+           IFNULL(m.ReferenceNumber, ''), CONCAT(IFNULL(r.LedgerName, ''), IF(IFNULL(d.ChequeNumber, '') = '', '', CONCAT(' Chq ', d.ChequeNumber))),
+           CAST(CAST(d.Debit AS double) AS char), CAST(CAST(d.Credit AS double) AS char),
+           CAST(CAST(d.Debit - d.Credit AS double) AS char), ''
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+    WHERE d.LedgerID = [@BankLedgerID] AND d.BranchID = [@BranchID]
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ) x
+  ORDER BY seq <> 0, VDate, seq;
+END//
+
 DELIMITER ;

@@ -315,6 +315,22 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { cheque + "2", F(150), "750" }, rows[1]);
             Assert.Equal("750.00", rows.Last()[1]);   // the Total row
         }
+
+        [Fact]
+        public void TheBankStatementRunsTheBankLedgersBalanceDownItsLines()
+        {
+            long bank = Ledger(Fresh("Current account"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts (after Cash), Sundry Debtors
+            DateTime day = FreshDay();
+            Voucher("BR", bank, party, day.AddDays(-1), 100);   // before the period: the opening balance
+            Voucher("BR", bank, party, day, 900);
+            Voucher("BP", bank, party, day, 400);
+
+            string[][] rows = Reports.Run(r => r.BankStatement(bank, day, new[] { "PARTICULARS", "DEBIT", "CREDIT", "RUNNINGBALANCE" }));
+            Assert.Equal(new[] { "Opening Balance", "100", "", F(100) + " CR" }, rows[0]);
+            Assert.Equal(new[] { "900", "", F(1000) + " CR" }, rows[1].Skip(1));
+            Assert.Equal(new[] { "", "400", F(600) + " CR" }, rows[2].Skip(1));
+            Assert.Equal(new[] { "Closing Balance", F(1000), F(400), F(600) + " CR" }, rows[3]);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -492,6 +508,17 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmPDCReport>, columns);
+
+        /// <summary>General > Reports > Bank/CC Statement: the dialog on a bank ledger and one day, then Show.</summary>
+        public string[][] BankStatement(long bankID, DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmBankStatmentDlg();
+            dlg.Show();
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.cbBankLedger.SelectedValue = bankID;
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmBankStatementReport>, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>

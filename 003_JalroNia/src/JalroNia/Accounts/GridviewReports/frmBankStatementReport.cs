@@ -230,7 +230,7 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 dgvReport.DataSource = dt;
                 dgvReport.Columns["LEDGERID"].Visible = false;
-                dgvReport.Columns["VoucherNo"].Visible = false;
+                dgvReport.Columns["VOUCHERNO"].Visible = false;
                 dgvReport.Columns["Invoice_No"].Visible = false;
                 dgvReport.Columns ["VNoId"].Visible = false;
                 dgvReport.Columns["DEBIT"].DefaultCellStyle.Format = ZenbeVia.General.Currency_Format;
@@ -247,7 +247,7 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Columns["DEBIT"].Width = 100;
                 dgvReport.Columns["CREDIT"].Width = 100;
                 dgvReport.Columns["RUNNINGBALANCE"].Width = 100;
-                dgvReport.Columns["VNOID"].Width = 100;
+                dgvReport.Columns["VNoId"].Width = 100;
 
                 dgvReport.Columns["VOUCHERNO"].Visible = false;
                 dgvReport.Columns["differencein_BS"].Visible = false;
