@@ -503,4 +503,29 @@ BEGIN
   ORDER BY seq <> 0, VDate, seq;
 END//
 
+-- ---------- Period-wise receivables (General > Reports > PayRec Reports > Periodwise Account Receivable Report:
+-- frmPeriodwiseARReport) ----------
+
+-- rptPeriodWiseARPO_1: each customer of the branch with its balance before txtDateFrom (Opening Balance), what its voucher
+-- lines from txtDateFrom to txtDateTo add (debits less credits) by their age at txtDateTo (0 - 10 days, 10-20, 20-30, older:
+-- OverDue) and its balance at txtDateTo (Total Amount), as text; customers with no balance only with ShowAllCoustomers.
+CREATE PROCEDURE rptPeriodWiseARPO_1([@BranchId] bigint, [@SalesRouteId] bigint, [@txtDateFrom] datetime, [@txtDateTo] datetime,
+  [@ReportType] varchar(10), [@ShowAllCoustomers] boolean)
+BEGIN
+  SELECT l.LedgerName AS [Ledger Name], l.LedgerCode AS Ledger_code, DATE([@txtDateTo]) AS DocumentDate,
+         CAST(CAST(SUM(IF(m.TransactionDate < DATE([@txtDateFrom]), d.Debit - d.Credit, 0)) AS double) AS char) AS [Opening Balance],
+         CAST(CAST(SUM(IF(m.TransactionDate >= DATE([@txtDateFrom]) AND DATEDIFF([@txtDateTo], m.TransactionDate) < 10, d.Debit - d.Credit, 0)) AS double) AS char) AS [0 - 10],
+         CAST(CAST(SUM(IF(m.TransactionDate >= DATE([@txtDateFrom]) AND DATEDIFF([@txtDateTo], m.TransactionDate) BETWEEN 10 AND 19, d.Debit - d.Credit, 0)) AS double) AS char) AS [10-20],
+         CAST(CAST(SUM(IF(m.TransactionDate >= DATE([@txtDateFrom]) AND DATEDIFF([@txtDateTo], m.TransactionDate) BETWEEN 20 AND 29, d.Debit - d.Credit, 0)) AS double) AS char) AS [20-30],
+         CAST(CAST(SUM(IF(m.TransactionDate >= DATE([@txtDateFrom]) AND DATEDIFF([@txtDateTo], m.TransactionDate) >= 30, d.Debit - d.Credit, 0)) AS double) AS char) AS OverDue,
+         CAST(CAST(SUM(d.Debit - d.Credit) AS double) AS char) AS [Total Amount]
+  FROM tblAccLedger l
+    JOIN tblAccTransactionDetails d ON d.LedgerID = l.LedgerID AND d.BranchID = [@BranchId]
+    JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID AND m.TransactionDate < DATE([@txtDateTo]) + INTERVAL 1 DAY
+  WHERE l.AccType = 'CUSTLGRS'
+  GROUP BY l.LedgerID, l.LedgerName, l.LedgerCode
+  HAVING SUM(d.Debit - d.Credit) <> 0 OR IFNULL([@ShowAllCoustomers], FALSE)
+  ORDER BY l.LedgerName;
+END//
+
 DELIMITER ;

@@ -331,6 +331,23 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "", "400", F(600) + " CR" }, rows[2].Skip(1));
             Assert.Equal(new[] { "Closing Balance", F(1000), F(400), F(600) + " CR" }, rows[3]);
         }
+
+        [Fact]
+        public void ThePeriodwiseReceivablesSpreadTheCustomersBalanceOverThePeriodsAges()
+        {
+            string name = Fresh("Customer");
+            long c = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CP", 1, c, day.AddDays(-40), 100);   // before the period: the opening balance
+            Voucher("CP", 1, c, day.AddDays(-25), 300);   // 20 to 30 days old
+            Voucher("CP", 1, c, day.AddDays(-14), 200);   // 10 to 20
+            Voucher("CB", 1, c, day.AddDays(-5), 50);     // up to 10
+
+            string[][] rows = Reports.Run(r => r.PeriodwiseReceivables(day.AddDays(-35), day,
+                new[] { "Ledger Name", "Opening Balance", "0 - 10", "10-20", "20-30", "OverDue", "Total Amount" }));
+            Assert.Contains(new[] { name, "100", "-50", "200", "300", "0", "550" }, rows);
+            Assert.Equal("GRAND TOTAL", rows.Last()[0]);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -519,6 +536,17 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmBankStatementReport>, columns);
+
+        /// <summary>General > Reports > PayRec Reports > Periodwise Account Receivable Report: the window on a period, then Show.</summary>
+        public string[][] PeriodwiseReceivables(DateTime from, DateTime to, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmPeriodwiseARReport();
+            f.Show();
+            Set<DateTimePicker>(f, "dtpFrom", d => d.Value = from);
+            Set<DateTimePicker>(f, "dtpTo", d => d.Value = to);
+            Click(f, "btnShow");
+            return f;
+        }, () => null, columns);
 
         /// <summary>General > Reports > Ledger Report: the dialog on a ledger and a day, then Show.</summary>
         public string[][] LedgerReport(long ledgerID, DateTime day, string[] columns) => Show(() =>
