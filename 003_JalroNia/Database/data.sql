@@ -59,3 +59,13 @@ INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
 INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
+
+-- Inventory masters (issue 29): master entry on (the master forms' Save), the root product group that groups are made
+-- under, a base unit, the main warehouse (1, where opening stock lies) and a tax category.
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainMasterEntry', 'True');
+INSERT INTO tblProductGroup (ProductGroupID, BranchID, GroupName, ShortName, ParentGroupID, IsEditable, IsDeletable, GStatus)
+VALUES (1, 0, 'PRIMARY', 'PRIMARY', 1, FALSE, FALSE, 'E');
+INSERT INTO tblUnit (UnitID, BranchID, UnitCode, UnitName, UnitType, DecimalPoints) VALUES (1, 0, 'NOS', 'NOS', 'Primary Unit', 0);
+INSERT INTO tblWarehouse (WarehouseID, BranchID, WarehouseName, ShortName, WarehouseType, IsStockWarehouse)
+VALUES (1, 10001, 'MAIN STORE', 'MAIN', 'Store', TRUE);
+INSERT INTO tblTaxCategory (TaxCategoryID, BranchID, TaxCategoryName) VALUES (1, 0, 'NO TAX');

@@ -194,7 +194,9 @@ END//
 -- IxdeNex.Masters.PriceCategory
 CREATE PROCEDURE spDocument_PriceCategorys_Select([@BranchID] bigint)
 BEGIN
-  SELECT PriceCategoryID, PriceCategory FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
+  SELECT PriceCategoryID, PriceCategory, PriceCategory AS PriceCategoryName, ShortName, Remarks AS PriceRemarks,
+         DiscountPerc AS PriceDiscPerc, MarginPerc AS PriceMarPerc
+  FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
 END//
 
 -- GarteFen frmTouchSales.LoadPriceCategory
