@@ -69,3 +69,4 @@ INSERT INTO tblUnit (UnitID, BranchID, UnitCode, UnitName, UnitType, DecimalPoin
 INSERT INTO tblWarehouse (WarehouseID, BranchID, WarehouseName, ShortName, WarehouseType, IsStockWarehouse)
 VALUES (1, 10001, 'MAIN STORE', 'MAIN', 'Store', TRUE);
 INSERT INTO tblTaxCategory (TaxCategoryID, BranchID, TaxCategoryName) VALUES (1, 0, 'NO TAX');
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'BatchCriteria', 'None');

@@ -92,6 +92,46 @@ CREATE TABLE IF NOT EXISTS tblProductMultiPrice (
   DiscountPerc decimal(18,4) NOT NULL DEFAULT 0
 );
 
+-- ---------- The item master (frmItems): what the product, its batch, units and prices keep ----------
+ALTER TABLE tblProducts
+  ADD COLUMN IF NOT EXISTS UnitQty int NOT NULL DEFAULT 0;
+
+ALTER TABLE tblProductBatches
+  ADD COLUMN IF NOT EXISTS BrandID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS WarehouseID bigint NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS ShelfID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS BatchNo varchar(50) NULL,
+  ADD COLUMN IF NOT EXISTS MinSalePrice decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DisplayCost decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Specification varchar(500) NULL,
+  ADD COLUMN IF NOT EXISTS MfgDate date NULL,
+  ADD COLUMN IF NOT EXISTS DefSalesUnitID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DefPurchaseUnitID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DefReportUnitID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Location varchar(100) NULL;
+
+-- The other units a batch sells in (the Units tab: ProductUnits.Save), with how many base units each holds.
+CREATE TABLE IF NOT EXISTS tblProductUnits (
+  ProductUnitID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  UnitID bigint NOT NULL,
+  MultiFactor decimal(18,4) NOT NULL DEFAULT 1,
+  Barcode varchar(100) NULL,
+  SPrice decimal(18,4) NOT NULL DEFAULT 0,
+  UnitRemarks varchar(200) NULL,
+  KEY (ProductBatchID)
+);
+
+-- The suppliers' own codes of a batch (the Supplier tab).
+CREATE TABLE IF NOT EXISTS tblProductSuppliers (
+  ProductSupplierID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  LedgerID bigint NOT NULL,
+  SupplierReferenceCode varchar(100) NULL
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -223,7 +263,7 @@ BEGIN
 END//
 
 -- ---------- Brands (frmBrands; BrandCombo) ----------
-CREATE PROCEDURE _MAS_NEW_GetBrands([@BRANCH_ID] bigint)
+CREATE PROCEDURE _MAS_GetBrands([@BRANCH_ID] bigint)
 BEGIN
   SELECT BrandID, BrandName, ShortName, Remarks, isCommon FROM tblBrands WHERE BranchID = [@BRANCH_ID] OR isCommon
   ORDER BY BrandName;
@@ -269,7 +309,7 @@ END//
 -- ---------- Units of measure (frmUnitofMeasure; UnitCombo) ----------
 CREATE PROCEDURE sp_LoadUnitToDropdown([BRANCHID] bigint, [_ProductBatchID] bigint)
 BEGIN
-  SELECT UnitID, UnitName, UnitCode, DecimalPoints FROM tblUnit WHERE BranchID IN (0, [BRANCHID]) OR [BRANCHID] IS NULL ORDER BY UnitID;
+  SELECT u.UnitID, u.UnitName, u.UnitCode, u.DecimalPoints FROM tblUnit u WHERE u.BranchID IN (0, [BRANCHID]) OR [BRANCHID] IS NULL ORDER BY u.UnitID;
 END//
 
 -- The list: UnitType 'Base' for a primary unit.
@@ -290,7 +330,7 @@ CREATE PROCEDURE sp_SaveUnitofMeasure([UnitCode] varchar(50), [UnitName] varchar
   [_Remarks] varchar(500), [_MultipleFactor] double, [_SecondUnitID] bigint, [_DecimalPoints] double,
   [_TotalUnitinBaseUnit] double, [_USERID] bigint)
 BEGIN
-  IF EXISTS (SELECT 1 FROM tblUnit WHERE BranchID IN (0, [BRANCHID]) AND UnitName = TRIM([UnitName])) THEN
+  IF EXISTS (SELECT 1 FROM tblUnit u WHERE u.BranchID IN (0, [BRANCHID]) AND u.UnitName = TRIM([UnitName])) THEN
     SELECT 0;
   ELSE
     INSERT INTO tblUnit (BranchID, UnitCode, UnitName, UnitType, Remarks, MultipleFactor, SecondUnitID, DecimalPoints,
@@ -305,14 +345,14 @@ CREATE PROCEDURE sp_UpdateUnitofMeasure([_UnitID] bigint, [UnitCode] varchar(50)
   [_UnitType] varchar(50), [_Remarks] varchar(500), [_MultipleFactor] double, [_SecondUnitID] bigint, [_DecimalPoints] double,
   [_TotalUnitinBaseUnit] double, [_USERID] bigint)
 BEGIN
-  IF EXISTS (SELECT 1 FROM tblUnit WHERE BranchID IN (0, [BRANCHID]) AND UnitName = TRIM([UnitName]) AND UnitID <> [_UnitID]) THEN
+  IF EXISTS (SELECT 1 FROM tblUnit u WHERE u.BranchID IN (0, [BRANCHID]) AND u.UnitName = TRIM([UnitName]) AND u.UnitID <> [_UnitID]) THEN
     SELECT 0;
   ELSE
-    UPDATE tblUnit SET UnitCode = [UnitCode], UnitName = TRIM([UnitName]), UnitType = [_UnitType], Remarks = [_Remarks],
+    UPDATE tblUnit u SET u.UnitCode = [UnitCode], u.UnitName = TRIM([UnitName]), UnitType = [_UnitType], Remarks = [_Remarks],
       MultipleFactor = IFNULL([_MultipleFactor], 1), SecondUnitID = IFNULL([_SecondUnitID], 0), DecimalPoints = IFNULL([_DecimalPoints], 0),
       TotalUnitinBaseUnit = IFNULL([_TotalUnitinBaseUnit], 1)
-    WHERE UnitID = [_UnitID];
-    SELECT COUNT(*) FROM tblUnit WHERE UnitID = [_UnitID];
+    WHERE u.UnitID = [_UnitID];
+    SELECT COUNT(*) FROM tblUnit u WHERE u.UnitID = [_UnitID];
   END IF;
 END//
 
@@ -330,8 +370,8 @@ END//
 -- ---------- Price categories (frmPriceCategory) ----------
 CREATE PROCEDURE spPriceCategorys_Select([BranchID] bigint)
 BEGIN
-  SELECT PriceCategoryID, PriceCategory AS PriceCategoryName, PriceCategory FROM tblPriceCategory WHERE BranchID = [BranchID]
-  ORDER BY PriceCategoryID;
+  SELECT c.PriceCategoryID, c.PriceCategory AS PriceCategoryName, c.PriceCategory FROM tblPriceCategory c WHERE c.BranchID = [BranchID]
+  ORDER BY c.PriceCategoryID;
 END//
 
 CREATE PROCEDURE spDocument_PriceCategorys_Save([@PriceCategoryName] varchar(100), [@ShortName] varchar(50), [@BranchID] bigint,
@@ -486,6 +526,256 @@ BEGIN
     DELETE FROM tblTaxCategory WHERE TaxCategoryID = [@TaxCategoryID];
     SELECT ROW_COUNT();
   END IF;
+END//
+
+-- ---------- The item master (frmItems; Products, ProductUnits, ProductPrices) ----------
+-- Products.generateproductcode: the highest numeric product code of the branch (the form makes the next one).
+CREATE PROCEDURE spla_ProductCode_DropDown([BRANCHID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(CAST(p.ProductCode AS UNSIGNED)), 0) AS ProductCode FROM tblProducts p
+  WHERE p.BranchID = [BRANCHID] AND p.ProductCode REGEXP '^[0-9]+$';
+END//
+
+-- ProductCombo (the item name box): the branch's products.
+CREATE PROCEDURE spla_Products_SelectForCombo([BRANCHID] bigint, [Disabled] boolean)
+BEGIN
+  SELECT p.ProductID AS tid_Product, p.ProductName FROM tblProducts p WHERE p.BranchID = [BRANCHID] ORDER BY p.ProductName;
+END//
+
+-- LocationCombo: the locations the branch's batches were given.
+CREATE PROCEDURE spla_Locations_Select([BRANCHID] bigint, [Sender] varchar(50))
+BEGIN
+  SELECT DISTINCT b.Location, b.Location AS tid_location FROM tblProductBatches b
+  WHERE b.BranchID = [BRANCHID] AND IFNULL(b.Location, '') <> '' ORDER BY b.Location;
+END//
+
+-- BatchCriteriaCombo: how a product's batches are kept.
+CREATE PROCEDURE ERP_LISTPRODUCTCODEOPTIONS()
+BEGIN
+  SELECT 'None' AS BATCHCRITERIACODE, 'No batches' AS OPTIONDESC
+  UNION ALL SELECT 'Batch', 'Batch number'
+  UNION ALL SELECT 'Expiry', 'Expiry date';
+END//
+
+-- The product list (frmMasterViewAdvanced "frmProducts"), under the names its Edit reads.
+CREATE PROCEDURE SelectProductForGridview([@BranchID] bigint)
+BEGIN
+  SELECT p.ProductID, p.ProductCode AS Code, p.ProductName AS ItemName, IFNULL(g.GroupName, '') AS GroupName,
+         IFNULL(u.UnitName, '') AS UnitName, IFNULL(p.ProductGroupID, 0) AS ProductGroupID, p.ProductCategoryID,
+         IFNULL(p.UnitID, 0) AS ProductUnitID, p.StockMin, p.StockMax, p.IsActive, p.ReOrderLevel, p.ReOrderQty, p.CanSale,
+         p.CanPurchase, p.CanManufacture, IFNULL(p.ItemAlias, '') AS ItemAlias, IFNULL(p.CommodityCode, '') AS CommodityCode,
+         p.TaxCategoryID, IFNULL(p.ItemType, '') AS ItemType, IFNULL(p.BatchCriteria, '') AS BatchCriteria,
+         IFNULL(p.HSNCode, '') AS HSNCode, IFNULL(p.ItemNameinSecondLanguage, '') AS ItemNameinSecondLanguage, p.isRawMaterial,
+         p.IsFinishedGood, p.IsWeighingScaleItem AS IsWeighingScale, p.UnitQty
+  FROM tblProducts p LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE p.BranchID = [@BranchID] ORDER BY p.ProductName;
+END//
+
+-- The Search tab (Products.LoadSeachedProducts): by barcode, category or (else) name/code.
+CREATE PROCEDURE CmdSelectProductFromSearch([@BranchID] bigint, [@SearchType] varchar(50), [@SearchText] varchar(200),
+  [@ItemType] varchar(50), [@IsInactiveItemSearch] boolean)
+BEGIN
+  SELECT DISTINCT p.ProductID AS PRODUCT_ID, p.ProductCode AS CODE, p.ProductName AS NAME, IFNULL(g.GroupName, '') AS GROUP_NAME,
+         IFNULL(p.ProductGroupID, 0) AS GROUP_ID, p.ProductCategoryID AS CATEGORY_ID, IFNULL(p.UnitID, 0) AS BASICUNIT_ID,
+         p.StockMin AS STOCKMIN, p.StockMax AS STOCKMAX, p.IsActive AS ISACTIVE, p.ReOrderLevel AS REORDER_LEVEL,
+         p.ReOrderQty AS REORDER_FLAG, p.CanSale AS CANSALE, p.CanPurchase AS CANPURCHASE, p.CanManufacture AS CANMANUFACTURE,
+         IFNULL(p.ItemAlias, '') AS ITEMALIAS, IFNULL(p.CommodityCode, '') AS COMMODITYCODE, p.TaxCategoryID AS TAXCATEGORY_ID,
+         IFNULL(p.ItemType, '') AS ITEMTYPE, IFNULL(p.BatchCriteria, '') AS BATCHCRITERIA, IFNULL(p.HSNCode, '') AS HSNCODE,
+         IFNULL(p.ItemNameinSecondLanguage, '') AS ITEMNAMEINSECONDLANGUAGE, p.isRawMaterial AS ISRAWMATERIAL,
+         p.IsFinishedGood AS ISFINISHEDGOOD, p.IsWeighingScaleItem AS ISWEIGHINGSCALE, p.UnitQty AS UNITQTY
+  FROM tblProducts p LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductBatches b ON b.ProductID = p.ProductID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+  WHERE p.BranchID = [@BranchID] AND (p.IsActive OR IFNULL([@IsInactiveItemSearch], FALSE))
+    AND CASE [@SearchType]
+          WHEN 'Barcode' THEN b.Barcode = [@SearchText] OR CAST(b.AutoBarcode AS char) = [@SearchText]
+          WHEN 'Category' THEN c.ProductCategoryName LIKE CONCAT('%', IFNULL([@SearchText], ''), '%')
+          ELSE p.ProductName LIKE CONCAT('%', IFNULL([@SearchText], ''), '%') OR p.ProductCode = [@SearchText]
+        END
+  ORDER BY p.ProductName;
+END//
+
+-- Products.EditProducts: the product's new values; 0 when another product of the branch has the name or the code.
+CREATE PROCEDURE ProductSave([@ProductID] bigint, [@ProductCode] varchar(50), [@ProductName] varchar(200), [@BranchID] bigint,
+  [@ProductGroupID] bigint, [@ProductCategoryID] bigint, [@SupplyMethod] varchar(50), [@HSNCode] varchar(50),
+  [@CommodityCode] varchar(50), [@IsActive] boolean, [@ItemAliasCode] varchar(50), [@ItemAlias] varchar(200), [@Remarks] varchar(500),
+  [@BasicUnitID] bigint, [@StockMin] double, [@StockMax] double, [@ReOrderLevel] double, [@ReOrderQty] double,
+  [@ItemNameinSecondLanguage] varchar(200), [@MargingPerc] double, [@CanSale] boolean, [@CanPurchase] boolean,
+  [@ItemType] varchar(50), [@UserID] bigint, [@SupplierID] bigint, [@TaxCategoryID] bigint, [@BatchCriteria] varchar(50),
+  [@isRawMaterial] boolean, [@IsFinishedGood] boolean, [@IsWeighingScale] boolean, [@UnitQty] int)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProducts WHERE BranchID = [@BranchID] AND ProductID <> [@ProductID]
+             AND (ProductName = [@ProductName] OR ProductCode = [@ProductCode])) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblProducts SET ProductCode = [@ProductCode], ProductName = [@ProductName], ProductGroupID = NULLIF([@ProductGroupID], 0),
+      ProductCategoryID = IFNULL([@ProductCategoryID], 0), UnitID = NULLIF([@BasicUnitID], 0), TaxCategoryID = IFNULL([@TaxCategoryID], 0),
+      HSNCode = [@HSNCode], CommodityCode = [@CommodityCode], ItemAlias = [@ItemAlias], ItemNameinSecondLanguage = [@ItemNameinSecondLanguage],
+      StockMin = IFNULL([@StockMin], 0), StockMax = IFNULL([@StockMax], 0), ReOrderLevel = IFNULL([@ReOrderLevel], 0),
+      ReOrderQty = IFNULL([@ReOrderQty], 0), CanSale = [@CanSale], CanPurchase = [@CanPurchase], ItemType = [@ItemType],
+      BatchCriteria = [@BatchCriteria], isRawMaterial = [@isRawMaterial], IsFinishedGood = [@IsFinishedGood],
+      IsWeighingScaleItem = [@IsWeighingScale], IsActive = IFNULL([@IsActive], TRUE), UnitQty = IFNULL([@UnitQty], 0)
+    WHERE ProductID = [@ProductID] AND BranchID = [@BranchID];
+    SELECT ProductID FROM tblProducts WHERE ProductID = [@ProductID] AND BranchID = [@BranchID];
+  END IF;
+END//
+
+-- Products.EditBatch: the batch's new rates, barcode, brand, dates and units; its ID.
+CREATE PROCEDURE SP_INV_UpdateProductBatch([ProductID] bigint, [ProductBatchID] bigint, [AutoBarcode] bigint,
+  [MannualBarcode] varchar(100), [WarehouseID] bigint, [BatchNo] varchar(50), [BranchID] bigint, [BrandID] bigint,
+  [StdPurchasePrice] double, [StdSalesPrice] double, [MRP] double, [Specification] varchar(500), [UserID] bigint,
+  [IsActive] boolean, [MfgDate] datetime, [ExpiryDate] datetime, [MinSalePrice] double, [Unit2ID] bigint, [Unit3ID] bigint,
+  [Unit2Qty] double, [Unit3Qty] double, [Unit2Barcode] varchar(100), [Unit3Barcode] varchar(100), [Unit2SalesPrice] double,
+  [Unit3SalesPrice] double, [Unit2MRP] double, [Unit3MRP] double, [Unit2MinSalesRate] double, [Unit3MinSalesRate] double,
+  [BasicUnitID] bigint, [PrevBasicUnitID] bigint, [DefSalesUnitID] bigint, [DefPurchaseUnitID] bigint, [DefReportUnitID] bigint,
+  [Location] varchar(100), [DisplayCost] double)
+BEGIN
+  UPDATE tblProductBatches t SET t.Barcode = IFNULL(NULLIF([MannualBarcode], ''), CAST(t.AutoBarcode AS char)),
+    WarehouseID = IFNULL(NULLIF([WarehouseID], 0), 1), BatchNo = [BatchNo], BrandID = IFNULL([BrandID], 0),
+    PurchaseRate = IFNULL([StdPurchasePrice], 0), SalesRate = IFNULL([StdSalesPrice], 0), MRP = IFNULL([MRP], 0),
+    Specification = [Specification], IsActive = IFNULL([IsActive], TRUE), MfgDate = [MfgDate], ExpiryDate = [ExpiryDate],
+    MinSalePrice = IFNULL([MinSalePrice], 0), DefSalesUnitID = IFNULL([DefSalesUnitID], 0),
+    DefPurchaseUnitID = IFNULL([DefPurchaseUnitID], 0), DefReportUnitID = IFNULL([DefReportUnitID], 0), Location = [Location],
+    DisplayCost = IFNULL([DisplayCost], 0)
+  WHERE t.ProductBatchID = [ProductBatchID] AND t.ProductID = [ProductID];
+  SELECT t.ProductBatchID FROM tblProductBatches t WHERE t.ProductBatchID = [ProductBatchID] AND t.ProductID = [ProductID];
+END//
+
+-- Products.Delete (the product list's Delete): 0 while a voucher line holds one of its batches; else the product goes
+-- with its batches, units and prices.
+CREATE PROCEDURE ProductDelete([@ProductID] bigint, [@BranchID] bigint, [@IsDeleteBatches] boolean)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblInvTransactionDetails d JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+             WHERE b.ProductID = [@ProductID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblProductUnits WHERE ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@ProductID]);
+    DELETE FROM tblProductMultiPrice WHERE ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@ProductID]);
+    DELETE FROM tblStock WHERE ProductID = [@ProductID];
+    DELETE FROM tblProductBatches WHERE ProductID = [@ProductID];
+    DELETE FROM tblProducts WHERE ProductID = [@ProductID] AND BranchID = [@BranchID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+-- A product's batches (the item master's batch grid), under the names LoadBatchDetailsToCOntrols reads.
+CREATE PROCEDURE spla_ProductBatches_SelectbyID([BRANCHID] bigint, [ProductID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, b.ProductBatchID AS tid_ProductBatch, b.ProductID AS product_tid_product, 0 AS supplier_tid_supplier,
+         0 AS ReceivedGrnID, b.BranchID AS fk_Branch_tid_Branch, 0 AS isOpenningBalance, 0 AS storagelocation_tid_storagelocation,
+         0 AS DecimalPoints, IFNULL(b.BatchNo, '') AS BatchName, IFNULL(b.BatchNo, '') AS Batch, b.MfgDate AS PurchaseDate,
+         b.ExpiryDate, b.SalesRate AS upSaleRate, b.PurchaseRate AS UPCostRate, b.OpeningStock AS qty,
+         IFNULL(b.Barcode, '') AS MannualBarCode, IFNULL(b.Barcode, '') AS BarCode, b.AutoBarcode, b.PurchaseRate, 1 AS PaginationNumber,
+         b.WarehouseID, b.SalesRate AS SalesPrice, b.MRP, b.PurchaseRate AS PurPrice, b.MinSalePrice AS MinSaleRate,
+         b.DisplayCost AS ActCost, b.BrandID, b.OpeningStock,
+         IFNULL((SELECT SPrice FROM tblProductUnits WHERE ProductBatchID = b.ProductBatchID ORDER BY ProductUnitID LIMIT 1), 0) AS Sales_Price2,
+         IFNULL((SELECT SPrice FROM tblProductUnits WHERE ProductBatchID = b.ProductBatchID ORDER BY ProductUnitID LIMIT 1, 1), 0) AS Sales_Price3,
+         IFNULL(b.Specification, '') AS Specification, b.IsActive, b.DefSalesUnitID AS SO_UnitID, b.DefPurchaseUnitID AS PO_UnitID,
+         b.DefReportUnitID AS XO_UnitID, IFNULL(b.ExpiryDate, '2099-12-31') AS BatchExpDate,
+         IFNULL(b.MfgDate, CURDATE()) AS BatchManufactureDate, IFNULL(b.Location, '') AS Location, 0 AS fk_BusinessType_tid_BusinessType
+  FROM tblProductBatches b
+  WHERE b.BranchID = [BRANCHID] AND b.ProductID = [ProductID] ORDER BY b.ProductBatchID;
+END//
+
+-- The batch of a barcode (the item master opened by barcode), the same names.
+CREATE PROCEDURE spla_products_SelectProductBatchForSalesByBarcode([BRANCHID] bigint, [Barcode] varchar(100))
+BEGIN
+  DECLARE vProductID bigint;
+  SELECT b.ProductID INTO vProductID FROM tblProductBatches b
+  WHERE b.BranchID = [BRANCHID] AND (b.Barcode = [Barcode] OR CAST(b.AutoBarcode AS char) = [Barcode]) LIMIT 1;
+  CALL spla_ProductBatches_SelectbyID([BRANCHID], IFNULL(vProductID, 0));
+END//
+
+-- Products.LoadProductsUseringAutobarcode: the product of a barcode, as spla_ProductCode_Select gives it.
+CREATE PROCEDURE spla_Products_SelectOneProductByAutoBarcodeOrMannualBarcode([BRANCHID] bigint, [MannualBarCode] varchar(100))
+BEGIN
+  SELECT p.ProductID, p.ProductCode AS Code, p.ProductName AS Name, IFNULL(p.ProductGroupID, 0) AS ProductGroupID, p.ProductCategoryID,
+         IFNULL(p.UnitID, 0) AS BasicUnitID, p.StockMin, p.StockMax, p.IsActive, p.ReOrderLevel, p.ReOrderQty, p.CanSale, p.CanPurchase,
+         p.CanManufacture, p.ItemAlias, p.CommodityCode, p.TaxCategoryID, p.ItemType, p.BatchCriteria, p.HSNCode,
+         p.ItemNameinSecondLanguage AS ItemName2, p.isFinishedGood, p.isRawMaterial, p.IsWeighingScaleItem AS isWeighingScale
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductID = p.ProductID
+  WHERE b.BranchID = [BRANCHID] AND (b.Barcode = [MannualBarCode] OR CAST(b.AutoBarcode AS char) = [MannualBarCode]) LIMIT 1;
+END//
+
+-- ValidateDuplicatebarcode: the other batches that carry the barcode (as theirs or as one of their units').
+CREATE PROCEDURE IsDuplicateBarcodeExist([@BranchID] bigint, [@ProductBatchID] bigint, [@BarCode] varchar(100))
+BEGIN
+  SELECT IFNULL(b.BatchNo, '') AS BatchNo, p.ProductName, b.ProductBatchID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BranchID] AND b.ProductBatchID <> IFNULL([@ProductBatchID], 0)
+    AND (b.Barcode = [@BarCode] OR EXISTS (SELECT 1 FROM tblProductUnits u WHERE u.ProductBatchID = b.ProductBatchID AND u.Barcode = [@BarCode]));
+END//
+
+CREATE PROCEDURE ERP_SAVEPRODUCTUNITS([PRODUCTUNITID] bigint, [BRANCHID] bigint, [PRODUCTBATCHID] bigint, [UNITID] bigint,
+  [MULTIFACTOR] double, [BARCODE] varchar(100), [SPRICE] double, [UNITREMARKS] varchar(200))
+BEGIN
+  INSERT INTO tblProductUnits (BranchID, ProductBatchID, UnitID, MultiFactor, Barcode, SPrice, UnitRemarks)
+  VALUES ([BRANCHID], [PRODUCTBATCHID], [UNITID], IFNULL([MULTIFACTOR], 1), [BARCODE], IFNULL([SPRICE], 0), [UNITREMARKS]);
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE ERP_DELETEPRODUCTUNITS([BRANCHID] bigint, [PRODUCTBATCHID] bigint)
+BEGIN
+  DELETE u FROM tblProductUnits u WHERE u.ProductBatchID = [PRODUCTBATCHID];
+  SELECT ROW_COUNT();
+END//
+
+-- Before an edit: the vouchers (seriesid) whose lines sell the batch in a unit no longer among the given ones.
+CREATE PROCEDURE ERP_ISOTHERUNITEXISTSINPREVTRANSACTION([BRANCHID] bigint, [PRODUCTBATCHID] bigint, [UNIT1] int, [UNIT2] int,
+  [UNIT3] int, [UNIT4] int, [UNIT5] int, [UNIT6] int, [UNIT7] int, [UNIT8] int, [UNIT9] int, [UNIT10] int)
+BEGIN
+  SELECT DISTINCT d.InvTransactionMasterID AS seriesid FROM tblInvTransactionDetails d
+  WHERE d.ProductBatchID = [PRODUCTBATCHID] AND d.UnitID <> 0
+    AND d.UnitID NOT IN ([UNIT1], [UNIT2], [UNIT3], [UNIT4], [UNIT5], [UNIT6], [UNIT7], [UNIT8], [UNIT9], [UNIT10]);
+END//
+
+-- ---------- A batch's prices by price category (the Prices tab: ProductPrices) ----------
+CREATE PROCEDURE ProductMultiPrice_Save([@ProductMultiPriceID] bigint, [@BranchID] bigint, [@ProductBatchID] bigint,
+  [@PriceCategoryID] bigint, [@SalesPrice] double, [@PurchasePrice] double, [@DiscountPerc] double, [@UnitID] bigint)
+BEGIN
+  DELETE FROM tblProductMultiPrice WHERE ProductBatchID = [@ProductBatchID] AND PriceCategoryID = [@PriceCategoryID]
+    AND UnitID = IFNULL([@UnitID], 0);
+  INSERT INTO tblProductMultiPrice (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice, PurchasePrice, DiscountPerc)
+  VALUES ([@BranchID], [@ProductBatchID], [@PriceCategoryID], IFNULL([@UnitID], 0), IFNULL([@SalesPrice], 0),
+    IFNULL([@PurchasePrice], 0), IFNULL([@DiscountPerc], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE ProductMultiPrice_DELETE([@BranchID] bigint, [@ProductBatchID] bigint)
+BEGIN
+  DELETE FROM tblProductMultiPrice WHERE ProductBatchID = [@ProductBatchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE ProductPriceMulti_Select([@ProductBatchID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT m.ProductMultiPriceID AS PPRID, m.PriceCategoryID, IFNULL(c.PriceCategory, '') AS PriceCategoryName, m.UnitID,
+         m.SalesPrice AS SalesRate, m.PurchasePrice AS PurchaseRate, m.DiscountPerc AS SalesDiscPerc
+  FROM tblProductMultiPrice m LEFT JOIN tblPriceCategory c ON c.PriceCategoryID = m.PriceCategoryID
+  WHERE m.ProductBatchID = [@ProductBatchID] ORDER BY m.UnitID, m.PriceCategoryID;
+END//
+
+-- The Supplier tab: a batch's supplier codes (a save without suppliers passes ledger 0, which keeps nothing).
+CREATE PROCEDURE sp_GetProductSuppliersReference([@BranchID] bigint, [@ProductBatchID] bigint)
+BEGIN
+  SELECT s.LedgerID, IFNULL(s.SupplierReferenceCode, '') AS SupplierReferenceCode, IFNULL(l.LedgerName, '') AS LedgerName,
+         IFNULL(s.SupplierReferenceCode, '') AS SupplierReferenceName
+  FROM tblProductSuppliers s LEFT JOIN tblAccLedger l ON l.LedgerID = s.LedgerID
+  WHERE s.ProductBatchID = [@ProductBatchID] ORDER BY s.ProductSupplierID;
+END//
+
+CREATE PROCEDURE sp_SaveProductSuppliers([@ProductBatchID] bigint, [@BranchID] bigint, [@LedgerID] bigint,
+  [@SupplierReferenceCode] varchar(100))
+BEGIN
+  IF IFNULL([@LedgerID], 0) <> 0 THEN
+    INSERT INTO tblProductSuppliers (BranchID, ProductBatchID, LedgerID, SupplierReferenceCode)
+    VALUES ([@BranchID], [@ProductBatchID], [@LedgerID], [@SupplierReferenceCode]);
+  END IF;
+END//
+
+CREATE PROCEDURE sp_DeleteProductSuppliers([@BranchID] bigint, [@ProductBatchID] bigint)
+BEGIN
+  DELETE FROM tblProductSuppliers WHERE ProductBatchID = [@ProductBatchID];
 END//
 
 DELIMITER ;

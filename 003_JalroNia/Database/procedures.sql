@@ -211,12 +211,20 @@ BEGIN
   SELECT EmployeeID AS EmployeeId, EmployeeName FROM tblEmployee WHERE BranchID = [@ClientID] AND IsActive ORDER BY EmployeeName;
 END//
 
--- IxdeNex.Masters.ProductUnits.GetProductUnits: the units a batch sells in.
+-- IxdeNex.Masters.ProductUnits.GetProductUnits: the units a batch sells in, its base unit first, then the other units
+-- the item master gave it (tblProductUnits: UnitQty base units each, their barcode and price).
 CREATE PROCEDURE ERP_GETPRODUCTUNITS([@BRANCHID] bigint, [@PRODUCTBATCHID] bigint)
 BEGIN
-  SELECT u.UnitID AS PRODUCTUNITID, u.UnitID AS UNITID, u.UnitName AS UNITNAME, 1 AS CONVERSIONFACTOR, b.SalesRate AS SALESRATE
+  SELECT u.UnitID AS PRODUCTUNITID, u.UnitID AS UNITID, u.UnitName AS UNITNAME, 1 AS CONVERSIONFACTOR, b.SalesRate AS SALESRATE,
+         1 AS UnitQty, '' AS Barcode, '' AS conversion, b.SalesRate AS price
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID JOIN tblUnit u ON u.UnitID = p.UnitID
-  WHERE b.BranchID = [@BRANCHID] AND b.ProductBatchID = [@PRODUCTBATCHID];
+  WHERE b.BranchID = [@BRANCHID] AND b.ProductBatchID = [@PRODUCTBATCHID]
+  UNION ALL
+  SELECT u.UnitID, u.UnitID, u.UnitName, pu.MultiFactor, pu.SPrice, pu.MultiFactor, IFNULL(pu.Barcode, ''), IFNULL(pu.UnitRemarks, ''),
+         pu.SPrice
+  FROM tblProductUnits pu JOIN tblProductBatches b ON b.ProductBatchID = pu.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    JOIN tblUnit u ON u.UnitID = pu.UnitID
+  WHERE b.BranchID = [@BRANCHID] AND pu.ProductBatchID = [@PRODUCTBATCHID] AND pu.UnitID <> IFNULL(p.UnitID, 0);
 END//
 
 -- IxdeNex.Masters.Products.SelectFastMoovingKeyboardProducts: the quick keys of a keypad group.
@@ -359,7 +367,8 @@ BEGIN
   SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerID = [@pLedgerID] AND AccType IN ('CASHIH', 'BANKAC');
 END//
 
--- IxdeNex.Masters.Products.SaveProducts (the product form's Save): the new product's ProductID.
+-- IxdeNex.Masters.Products.SaveProducts (the product form's Save): the new product's ProductID; 0 when the branch has
+-- a product of that code.
 CREATE PROCEDURE usp_Save_Products([@ProductCode] varchar(50), [@ProductName] varchar(200), [@BranchID] bigint,
   [@ProductGroupID] bigint, [@ProductCategoryID] bigint, [@SupplierID] bigint, [@FinYearID] bigint, [@SupplyMethod] varchar(50),
   [@HSNCode] varchar(50), [@CommodityCode] varchar(50), [@IsActive] boolean, [@ItemAliasCode] varchar(50), [@ItemAlias] varchar(200),
@@ -368,14 +377,19 @@ CREATE PROCEDURE usp_Save_Products([@ProductCode] varchar(50), [@ProductName] va
   [@CanPurchase] boolean, [@CanManufacture] boolean, [@ItemType] varchar(50), [@CreatedBy] bigint, [@TaxCategoryID] bigint,
   [@BatchCriteria] varchar(50), [@isRawMaterial] boolean, [@IsFinishedGood] boolean, [@IsWeighingScale] boolean, [@UnitQty] int)
 BEGIN
+  IF EXISTS (SELECT 1 FROM tblProducts WHERE BranchID = [@BranchID] AND ProductCode = [@ProductCode]) THEN
+    SELECT 0;
+  ELSE
   INSERT INTO tblProducts (BranchID, ProductCode, ProductName, ProductGroupID, ProductCategoryID, UnitID, TaxCategoryID, HSNCode,
     CommodityCode, ItemAlias, ItemNameinSecondLanguage, StockMin, StockMax, ReOrderLevel, ReOrderQty, CanSale, CanPurchase,
-    CanManufacture, ItemType, BatchCriteria, isRawMaterial, IsFinishedGood, IsWeighingScaleItem, IsActive, CreatedBy)
+    CanManufacture, ItemType, BatchCriteria, isRawMaterial, IsFinishedGood, IsWeighingScaleItem, IsActive, CreatedBy, UnitQty)
   VALUES ([@BranchID], [@ProductCode], [@ProductName], NULLIF([@ProductGroupID], 0), IFNULL([@ProductCategoryID], 0),
     NULLIF([@BasicUnitID], 0), IFNULL([@TaxCategoryID], 0), [@HSNCode], [@CommodityCode], [@ItemAlias], [@ItemNameinSecondLanguage],
     IFNULL([@StockMin], 0), IFNULL([@StockMax], 0), IFNULL([@ReOrderLevel], 0), IFNULL([@ReOrderQty], 0), [@CanSale], [@CanPurchase],
-    [@CanManufacture], [@ItemType], [@BatchCriteria], [@isRawMaterial], [@IsFinishedGood], [@IsWeighingScale], [@IsActive], [@CreatedBy]);
+    [@CanManufacture], [@ItemType], [@BatchCriteria], [@isRawMaterial], [@IsFinishedGood], [@IsWeighingScale], [@IsActive], [@CreatedBy],
+    IFNULL([@UnitQty], 0));
   SELECT LAST_INSERT_ID();
+  END IF;
 END//
 
 -- IxdeNex.Products.SaveBatch: the product's batch in the branch. A batch saved without an auto barcode takes the
@@ -400,9 +414,13 @@ BEGIN
     SELECT IFNULL(MAX(AutoBarcode), 0) + 1 INTO vBarcode FROM tblProductBatches WHERE BranchID = [@BranchID];
   END IF;
   INSERT INTO tblProductBatches (ProductID, BranchID, AutoBarcode, Barcode, SalesRate, PurchaseRate, MRP, ExpiryDate,
-    OpeningStock, IsActive, CreatedBy)
+    OpeningStock, IsActive, CreatedBy, BrandID, WarehouseID, ShelfID, BatchNo, MinSalePrice, DisplayCost, Specification, MfgDate,
+    DefSalesUnitID, DefPurchaseUnitID, DefReportUnitID, Location)
   VALUES ([@ProductID], [@BranchID], vBarcode, IFNULL(NULLIF([@MannualBarcode], ''), vBarcode), IFNULL([@StdSalesPrice], 0),
-    IFNULL([@StdPurchasePrice], 0), IFNULL([@MRP], 0), [@ExpiryDate], IFNULL([@OpeningStock], 0), [@IsActive], [@UserID]);
+    IFNULL([@StdPurchasePrice], 0), IFNULL([@MRP], 0), [@ExpiryDate], IFNULL([@OpeningStock], 0), [@IsActive], [@UserID],
+    IFNULL([@BrandID], 0), IFNULL(NULLIF([@WarehouseID], 0), 1), IFNULL([@ShelfID], 0), [@BatchNo], IFNULL([@MinSalePrice], 0),
+    IFNULL([@DisplayCost], 0), [@Specification], [@MfgDate], IFNULL([@DefSalesUnitID], 0), IFNULL([@DefPurchaseUnitID], 0),
+    IFNULL([@DefReportUnitID], 0), [@Location]);
   SET vID = LAST_INSERT_ID();
   SELECT vID AS ProductBatchID;
   SELECT vBarcode AS RET_VALUE, vID AS ProductBatchID;

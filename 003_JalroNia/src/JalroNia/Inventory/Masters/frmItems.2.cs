@@ -137,9 +137,9 @@ namespace JalroNia.Inventory.Masters
                     // saved row with no matching grid row is dropped and not shown.
                     if (dgvMRates.Rows[i1].Cells["UnitID"].Value.ToString() == ds.Tables[0].Rows[k]["UnitID"].ToString() && dgvMRates.Rows[i1].Cells["PriceCategoryID"].Value.ToString() == ds.Tables[0].Rows[k]["PriceCategoryID"].ToString())
                     {
-                        dgvMRates.Rows[i1].Cells["Quantity"].Value = ds.Tables[0].Rows[k]["Quantity"].ToString();
-                        dgvMRates.Rows[i1].Cells["Price"].Value = ds.Tables[0].Rows[k]["Price"].ToString();
-                        dgvMRates.Rows[i1].Cells["PPRID"].Value = ds.Tables[0].Rows[k]["PPRID"].ToString();
+                        dgvMRates.Rows[i1].Cells["SalesRate"].Value = ds.Tables[0].Rows[k]["SalesRate"].ToString();
+                        dgvMRates.Rows[i1].Cells["PurchaseRate"].Value = ds.Tables[0].Rows[k]["PurchaseRate"].ToString();
+                        dgvMRates.Rows[i1].Cells["SalesDiscPerc"].Value = ds.Tables[0].Rows[k]["SalesDiscPerc"].ToString();
                     }
                 }
             }

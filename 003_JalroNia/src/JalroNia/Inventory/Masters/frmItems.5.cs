@@ -124,10 +124,10 @@ namespace JalroNia.Inventory.Masters
                         pbatch.ProductMultiPriceID = 0;
                         pbatch.PriceCategoryID = Convert.ToInt32("0" + dgvMRates.Rows[i].Cells["PriceCategoryID"].Value);
                         pbatch.ProductBatchID = obj.ProductBatchID;
-                        pbatch.UnitID = Convert.ToInt32(dgvMRates.Rows[i].Cells["MultiUnitID"].Value);
-                        pbatch.PurchasePrice = Val(dgvMRates.Rows[i].Cells["Purchase Rate"].Value);
-                        pbatch.SalesPrice = Val(dgvMRates.Rows[i].Cells["Sales Rate"].Value);
-                        pbatch.DiscountPerc = Val(dgvMRates.Rows[i].Cells["Discount"].Value);
+                        pbatch.UnitID = Convert.ToInt32(dgvMRates.Rows[i].Cells["UnitID"].Value);
+                        pbatch.PurchasePrice = Val(dgvMRates.Rows[i].Cells["PurchaseRate"].Value);
+                        pbatch.SalesPrice = Val(dgvMRates.Rows[i].Cells["SalesRate"].Value);
+                        pbatch.DiscountPerc = Val(dgvMRates.Rows[i].Cells["SalesDiscPerc"].Value);
                         // A row whose purchase rate, sales rate and discount add up to 0 or less
                         // is not stored. An all-zero row therefore acts as "no rate".
                         if ((pbatch.PurchasePrice + pbatch.SalesPrice + pbatch.DiscountPerc) > 0)
@@ -252,10 +252,10 @@ namespace JalroNia.Inventory.Masters
                             pbatch.ProductMultiPriceID = 0;
                             pbatch.PriceCategoryID = Convert.ToInt32("0" + dgvMRates.Rows[i].Cells["PriceCategoryID"].Value);
                             pbatch.ProductBatchID = obj.ProductBatchID;
-                            pbatch.UnitID = Convert.ToInt32(dgvMRates.Rows[i].Cells["MultiUnitID"].Value);
-                            pbatch.PurchasePrice = Val(dgvMRates.Rows[i].Cells["Purchase Rate"].Value);
-                            pbatch.SalesPrice = Val(dgvMRates.Rows[i].Cells["Sales Rate"].Value);
-                            pbatch.DiscountPerc = Val(dgvMRates.Rows[i].Cells["Discount"].Value);
+                            pbatch.UnitID = Convert.ToInt32(dgvMRates.Rows[i].Cells["UnitID"].Value);
+                            pbatch.PurchasePrice = Val(dgvMRates.Rows[i].Cells["PurchaseRate"].Value);
+                            pbatch.SalesPrice = Val(dgvMRates.Rows[i].Cells["SalesRate"].Value);
+                            pbatch.DiscountPerc = Val(dgvMRates.Rows[i].Cells["SalesDiscPerc"].Value);
                             pbatch.Save();
                         }
                     }

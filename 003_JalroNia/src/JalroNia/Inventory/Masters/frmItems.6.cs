@@ -417,7 +417,7 @@ namespace JalroNia.Inventory.Masters
         {
             for (int i = 0; i < dgvMRates.Rows.Count; i++)
             {
-                if (dgvMRates.Rows[i].Cells["MR_Unit"].FormattedValue.ToString() == UnitName)
+                if (dgvMRates.Rows[i].Cells["Unit"].FormattedValue.ToString() == UnitName)
                     return true;
             }
             return false;
@@ -435,10 +435,10 @@ namespace JalroNia.Inventory.Masters
                 for (int i = 0; i < dtPriceCat.Rows.Count; i++)
                 {
                     dgvMRates.Rows.Add();
-                    dgvMRates.Rows[Gridind].Cells["SrlMR"].Value = Gridind + 1;
-                    dgvMRates.Rows[Gridind].Cells["MPriceCategory"].Value = dtPriceCat.Rows[i]["PriceCategoryName"].ToString();
-                    dgvMRates.Rows[Gridind].Cells["MR_Unit"].Value = UnitName;
-                    dgvMRates.Rows[Gridind].Cells["MR_UnitID"].Value = UnitID;
+                    dgvMRates.Rows[Gridind].Cells["SlNo"].Value = Gridind + 1;
+                    dgvMRates.Rows[Gridind].Cells["PriceCategory"].Value = dtPriceCat.Rows[i]["PriceCategoryName"].ToString();
+                    dgvMRates.Rows[Gridind].Cells["Unit"].Value = UnitName;
+                    dgvMRates.Rows[Gridind].Cells["UnitID"].Value = UnitID;
                     dgvMRates.Rows[Gridind].Cells["PriceCategoryID"].Value = dtPriceCat.Rows[i]["PriceCategoryID"].ToString();
                     Gridind++;
                 }
