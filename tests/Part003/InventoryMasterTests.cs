@@ -1,0 +1,261 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeNex.Masters;
+using frmItems = JalroNia.Inventory.Masters.frmItems;
+using GeneralConsts = JalroNia.Inventory.Masters.GeneralConsts;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The inventory masters (Inventory > Masters): the item master window (frmItems) and the master classes its list
+    // window (frmMasterViewAdvanced) and editor forms save through, logged in as the administrator.
+    public class InventoryMasterTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public InventoryMasterTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+        }
+
+        static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+        static T C<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+        static void Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Any).Invoke(form, args);
+        static DataRow[] Rows(DataSet ds) => ds.Tables[0].Rows.Cast<DataRow>().ToArray();
+
+        [Fact]
+        public void TheItemWindowSavesAProductWithItsUnitsAndPricesAndEditsIt()
+        {
+            string code = Fresh("IT"), name = "ITEM " + code;
+            long category = new ProductCategory { ProductCategoryCode = Fresh("C"), ProductCategoryName = Fresh("CAT "), isCommon = false }.Save();
+            long brand = new Brands { BrandName = Fresh("BRAND "), isCommon = false }.Save();
+            long box = new UnitofMeasures { UnitCode = Fresh("B"), UnitName = Fresh("BOX"), UnitType = GeneralConsts.PRIMARY_UNIT, MultipleFactor = 1, TotalUnitinBaseUnit = 1 }.Save();
+            Assert.True(category > 0 && brand > 0 && box > 0);
+            bool units = ZenbeVia.Settings.InventorySettings.AllowMultiunits, rates = ZenbeVia.Settings.InventorySettings.AllowMultiRate;
+            try
+            {
+                ZenbeVia.Settings.InventorySettings.AllowMultiunits = ZenbeVia.Settings.InventorySettings.AllowMultiRate = true;
+                Ui.Run(() =>
+                {
+                    var f = new frmItems();
+                    f.Show();
+                    C<CheckBox>(f, "chkManual").Checked = true;
+                    C<TextBox>(f, "txtCode").Text = code;
+                    C<ComboBox>(f, "cbItemName").Text = name;
+                    C<ComboBox>(f, "cbItemGroup").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbTaxCategory").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbCategory").SelectedValue = category;
+                    C<ComboBox>(f, "cbBrands").SelectedValue = brand;
+                    C<TextBox>(f, "txtPurPrice").Text = "10";
+                    C<TextBox>(f, "txtSalesPrice").Text = "12.5";
+                    C<ComboBox>(f, "cbUnit2").SelectedValue = box;
+                    C<TextBox>(f, "txtUnit2").Text = "12";
+                    C<TextBox>(f, "txtPrice2").Text = "140";
+                    C<TextBox>(f, "txtBarcode2").Text = "B" + code;
+                    var tabs = C<TabControl>(f, "tabItems");
+                    tabs.SelectedTab = C<TabPage>(f, "tpMultiRate");
+                    var retail = C<DataGridView>(f, "dgvMRates").Rows.Cast<DataGridViewRow>()
+                        .First(r => r.Cells["PriceCategoryID"].Value.ToString() == "1" && r.Cells["UnitID"].Value.ToString() == "1");
+                    retail.Cells["SalesRate"].Value = "11.5";
+                    Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    f.Close();
+                });
+
+                DataRow product = Rows(new Products().LoadProductsUsingProductCode(code)).Single();
+                Assert.Equal(name, product["Name"].ToString());
+                long productId = Convert.ToInt64(product["ProductID"]);
+                DataRow batch = Rows(new Products().GetProductBatches(productId, 1)).Single();
+                long batchId = Convert.ToInt64(batch["ProductBatchID"]);
+                Assert.Equal(12.5, Convert.ToDouble(batch["SalesRate"]));
+                DataRow[] productUnits = Rows(new ProductUnits().GetProductUnits(batchId));
+                Assert.Equal(new[] { 1L, box }, productUnits.Select(r => Convert.ToInt64(r["UnitID"])).ToArray());
+                Assert.Equal(12, Convert.ToDouble(productUnits[1]["UnitQty"]));
+                Assert.Equal("B" + code, productUnits[1]["Barcode"].ToString());
+                DataRow price = Rows(new ProductPrices { ProductBatchID = batchId }.LoadProductPrices()).Single(r => Convert.ToInt64(r["UnitID"]) == 1);
+                Assert.Equal(11.5, Convert.ToDouble(price["SalesRate"]));
+
+                // The code typed and Enter load the product; Edit, a new name and price, Save.
+                Ui.Run(() =>
+                {
+                    var f = new frmItems();
+                    f.Show();
+                    C<TextBox>(f, "txtCode").Text = code;
+                    Call(f, "txtCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Assert.Equal(name, C<ComboBox>(f, "cbItemName").Text);
+                    Call(f, "btnEdit_Click", null, EventArgs.Empty);
+                    C<ComboBox>(f, "cbItemName").Text = name + " NEW";
+                    C<TextBox>(f, "txtSalesPrice").Text = "13";
+                    Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    f.Close();
+                });
+                DataRow listed = Rows(new Products().SelectProductForGridview()).Single(r => r["Code"].ToString() == code);
+                Assert.Equal(name + " NEW", listed["ItemName"].ToString());
+                Assert.Equal(13, Convert.ToDouble(Rows(new Products().GetProductBatches(productId, 1)).Single()["SalesRate"]));
+                Assert.Equal(2, new ProductUnits().GetProductUnits(batchId).Tables[0].Rows.Count);
+
+                Assert.True(new Products { ProductID = productId }.Delete() > 0);
+                Assert.Empty(Rows(new Products().LoadProductsUsingProductCode(code)));
+            }
+            finally
+            {
+                ZenbeVia.Settings.InventorySettings.AllowMultiunits = units;
+                ZenbeVia.Settings.InventorySettings.AllowMultiRate = rates;
+            }
+        }
+
+        [Fact]
+        public void AProductCodeIsTakenOnceSavedAndAnEditToATakenNameIsRefused()
+        {
+            string code = Fresh("T"), other = Fresh("T");
+            Products New(string c) => new Products
+            {
+                ProductCode = c, ProductName = "ITEM " + c, ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1,
+                TaxCategoryID = 1, CanSale = true, CanPurchase = true, StdSalesPrice = 5, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(New(code).SaveProducts() > 0);
+            Assert.Equal(0, New(code).SaveProducts());
+
+            Products second = New(other);
+            Assert.True(second.SaveProducts() > 0);
+            Products Edited(string name) { var p = New(other); p.ProductID = second.ProductID; p.ProductBatchID = second.ProductBatchID; p.ProductName = name; return p; }
+            Assert.Equal(-1, Edited("ITEM " + code).EditProducts());
+            Assert.True(Edited("ITEM " + other + " B").EditProducts() > 0);
+            Assert.Equal("ITEM " + other + " B", Rows(new Products().LoadProductsUsingProductCode(other)).Single()["Name"].ToString());
+        }
+
+        [Fact]
+        public void ProductGroupsAreSavedUnderAGroupListedEditedAndDeletedUnlessInUse()
+        {
+            string name = Fresh("GRP ");
+            var group = new ProductGroup { GroupName = name, ShortName = "G", ParentGroupID = 1, GStatus = "E", IsEditable = true, IsDeletable = true };
+            long id = group.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, group.Save());                                        // the name is taken
+            long child = new ProductGroup { GroupName = Fresh("SUB "), ParentGroupID = id, IsEditable = true, IsDeletable = true }.Save();
+            Assert.True(child > 0);
+
+            DataRow row = Rows(new ProductGroup().LoadProductGroup()).Single(r => Convert.ToInt64(r["ProductGroupID"]) == id);
+            Assert.Equal(name, row["ProductGroupName"].ToString());
+            Assert.True(Convert.ToBoolean(row["isEditable"]));
+
+            group.ProductGroupID = id;
+            group.GroupName = name + " X";
+            Assert.NotEqual(0, group.Edit());
+            Assert.Equal(name + " X", Rows(new ProductGroup { ProductGroupID = id }.LoadProductGroupByID()).Single()["GroupName"].ToString());
+
+            Assert.Equal(0, new ProductGroup { ProductGroupID = id }.Delete());   // it holds a group
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = child }.Delete());
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = id }.Delete());
+            Assert.DoesNotContain(Rows(new ProductGroup().LoadProductGroup()), r => Convert.ToInt64(r["ProductGroupID"]) == id);
+        }
+
+        [Fact]
+        public void UnitsAreSavedListedEditedAndAUnitInUseStays()
+        {
+            string name = Fresh("U");
+            var unit = new UnitofMeasures { UnitCode = name, UnitName = name, UnitType = GeneralConsts.PRIMARY_UNIT, DecimalPoints = 2, MultipleFactor = 1, TotalUnitinBaseUnit = 1 };
+            long id = unit.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, unit.Save());
+            DataRow row = Rows(new UnitofMeasures().LoadUnit()).Single(r => Convert.ToInt64(r["UnitID"]) == id);
+            Assert.Equal("Base", row["UnitType"].ToString());
+
+            unit.UnitID = id;
+            unit.UnitName = name + "X";
+            Assert.NotEqual(0, unit.Edit());
+            Assert.Equal(name + "X", Rows(new UnitofMeasures().LoadUnit()).Single(r => Convert.ToInt64(r["UnitID"]) == id)["UnitName"].ToString());
+
+            var product = new Products
+            {
+                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = id, ProductGroupID = 1,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            Assert.Equal(0, new UnitofMeasures { UnitID = id }.Delete());
+            Assert.True(new Products { ProductID = product.ProductID }.Delete() > 0);
+            Assert.NotEqual(0, new UnitofMeasures { UnitID = id }.Delete());
+        }
+
+        [Fact]
+        public void CategoriesAndBrandsAreSavedListedEditedAndDeleted()
+        {
+            string code = Fresh("C"), name = Fresh("CAT ");
+            var category = new ProductCategory { ProductCategoryCode = code, ProductCategoryName = name, ShortName = "C", isCommon = false };
+            long id = category.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, category.Save());
+            category.ProductCategoryID = id;
+            category.ProductCategoryName = name + " X";
+            Assert.NotEqual(0, category.Edit());
+            Assert.Equal(name + " X", Rows(new ProductCategory().LoadProductCategory()).Single(r => Convert.ToInt64(r["ProductCategoryID"]) == id)["CategoryName"].ToString());
+            Assert.NotEqual(0, new ProductCategory { ProductCategoryID = id }.Delete());
+
+            string brandName = Fresh("BRAND ");
+            var brand = new Brands { BrandName = brandName, BrandShortName = "B", isCommon = false };
+            long brandId = brand.Save();
+            Assert.True(brandId > 0);
+            Assert.Equal(0, brand.Save());
+            brand.BrandID = brandId;
+            brand.BrandName = brandName + " X";
+            Assert.NotEqual(0, brand.Edit());
+            Assert.Equal(brandName + " X", Rows(new Brands().LoadBrandsWind()).Single(r => Convert.ToInt64(r["BrandID"]) == brandId)["BrandName"].ToString());
+            Assert.NotEqual(0, new Brands { BrandID = brandId }.Delete());
+            Assert.DoesNotContain(Rows(new Brands().LoadBrandsWind()), r => Convert.ToInt64(r["BrandID"]) == brandId);
+        }
+
+        [Fact]
+        public void PriceCategoriesAreSavedListedEditedAndTheFirstStays()
+        {
+            string name = Fresh("PC ");
+            var category = new PriceCategory { PriceCategoryName = name, ShortName = "P", DiscountPerc = 5, MarginPerc = 10, Remarks = "" };
+            long id = category.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, category.Save());
+            category.PriceCategoryID = id;
+            category.DiscountPerc = 7;
+            Assert.NotEqual(0, category.Edit());
+            DataRow row = Rows(new PriceCategory().LoadPriceCategory()).Single(r => Convert.ToInt64(r["PriceCategoryID"]) == id);
+            Assert.Equal(name, row["PriceCategoryName"].ToString());
+            Assert.Equal(7, Convert.ToDouble(row["PriceDiscPerc"]));
+            Assert.Equal(0, new PriceCategory { PriceCategoryID = 1 }.Delete());
+            Assert.NotEqual(0, new PriceCategory { PriceCategoryID = id }.Delete());
+        }
+
+        [Fact]
+        public void WarehousesAndTaxCategoriesAreSavedListedEditedAndDeleted()
+        {
+            string name = Fresh("STORE ");
+            var warehouse = new Warehouse { WarehouseName = name, ShortName = "S", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" };
+            long id = warehouse.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, warehouse.Save());
+            warehouse.WarehouseID = id;
+            warehouse.ShortName = "S2";
+            Assert.NotEqual(0, warehouse.Edit());
+            Assert.Equal("S2", new Warehouse().GetWarehouseShortname((int)id));
+            Assert.Contains(Rows(new Warehouse().LoadWarehouse()), r => r["WarehouseName"].ToString() == name);
+            Assert.Equal(0, new Warehouse { WarehouseID = 1 }.Delete());
+            Assert.NotEqual(0, new Warehouse { WarehouseID = id }.Delete());
+
+            string tax = Fresh("VAT ");
+            var category = new TaxCategory { TaxCategoryName = tax, SVatPerc = 5, PVatPerc = 5 };
+            long taxId = category.Save();
+            Assert.True(taxId > 0);
+            Assert.Equal(0, category.Save());
+            category.TaxCategoryID = taxId;
+            category.SVatPerc = 15;
+            Assert.NotEqual(0, category.Edit());
+            Assert.Equal(15, Convert.ToDouble(Rows(new TaxCategory().LoadGrid()).Single(r => Convert.ToInt64(r["TaxCategoryID"]) == taxId)["SlsVatPerc"]));
+            Assert.NotEqual(0, new TaxCategory { TaxCategoryID = taxId }.Delete());
+        }
+    }
+}
