@@ -132,6 +132,57 @@ CREATE TABLE IF NOT EXISTS tblProductSuppliers (
   SupplierReferenceCode varchar(100) NULL
 );
 
+-- ---------- Shelves, vehicles, sections (departments), group categories (incentive groups) ----------
+CREATE TABLE IF NOT EXISTS tblShelf (
+  ShelfID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ShelfName varchar(200) NOT NULL,
+  ShortName varchar(50) NULL,
+  WarehouseID bigint NOT NULL DEFAULT 0,
+  Remarks varchar(500) NULL,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tblVehicles (
+  VehicleID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  VehicleName varchar(200) NOT NULL,
+  VehicleNumber varchar(50) NULL,
+  NoOfWheels int NOT NULL DEFAULT 0,
+  Capacity int NOT NULL DEFAULT 0,
+  Model varchar(100) NULL,
+  Manufacturer varchar(100) NULL,
+  OwnerName varchar(200) NULL,
+  Color varchar(50) NULL,
+  IsRental boolean NOT NULL DEFAULT FALSE,
+  IsCommon boolean NOT NULL DEFAULT FALSE,
+  Odometer varchar(50) NULL,
+  Remarks varchar(500) NULL,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tblProductSection (
+  SectionID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  SectionCode varchar(50) NULL,
+  SectionName varchar(200) NOT NULL,
+  ShortName varchar(50) NULL,
+  Remarks varchar(500) NULL,
+  IsCommon boolean NOT NULL DEFAULT FALSE,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tblGroupCategory (
+  GroupCategoryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  GroupCategoryCode varchar(50) NULL,
+  GroupCategoryName varchar(200) NOT NULL,
+  ShortName varchar(50) NULL,
+  Remarks varchar(500) NULL,
+  isCommon boolean NOT NULL DEFAULT FALSE,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -776,6 +827,207 @@ END//
 CREATE PROCEDURE sp_DeleteProductSuppliers([@BranchID] bigint, [@ProductBatchID] bigint)
 BEGIN
   DELETE FROM tblProductSuppliers WHERE ProductBatchID = [@ProductBatchID];
+END//
+
+-- ---------- Shelves (frmShelf; ShelfCombo; the list "sh_hlf") ----------
+CREATE PROCEDURE procGetShelf([@BranchID] bigint)
+BEGIN
+  SELECT s.ShelfID, s.ShelfName, s.ShortName, s.WarehouseID, IFNULL(w.WarehouseName, '') AS WarehouseName, s.Remarks
+  FROM tblShelf s LEFT JOIN tblWarehouse w ON w.WarehouseID = s.WarehouseID WHERE s.BranchID = [@BranchID] ORDER BY s.ShelfName;
+END//
+
+CREATE PROCEDURE procLoadShelfeByShelfID([@ShelfID] bigint)
+BEGIN
+  SELECT ShelfID, ShelfName, ShortName, WarehouseID, Remarks FROM tblShelf WHERE ShelfID = [@ShelfID];
+END//
+
+CREATE PROCEDURE procSaveShelf([@ShelfName] varchar(200), [@ShortName] varchar(50), [@WarehouseID] bigint, [@BranchID] bigint,
+  [@Remarks] varchar(500), [@UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblShelf WHERE BranchID = [@BranchID] AND WarehouseID = [@WarehouseID] AND ShelfName = TRIM([@ShelfName])) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblShelf (BranchID, ShelfName, ShortName, WarehouseID, Remarks, CreatedBy)
+    VALUES ([@BranchID], TRIM([@ShelfName]), [@ShortName], IFNULL([@WarehouseID], 0), [@Remarks], IFNULL([@UserID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE procUpdateShelf([@ShelfID] bigint, [@ShelfName] varchar(200), [@ShortName] varchar(50), [@WarehouseID] bigint,
+  [@BranchID] bigint, [@Remarks] varchar(500), [@UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblShelf WHERE BranchID = [@BranchID] AND WarehouseID = [@WarehouseID] AND ShelfName = TRIM([@ShelfName])
+             AND ShelfID <> [@ShelfID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblShelf SET ShelfName = TRIM([@ShelfName]), ShortName = [@ShortName], WarehouseID = IFNULL([@WarehouseID], 0),
+      Remarks = [@Remarks]
+    WHERE ShelfID = [@ShelfID];
+    SELECT COUNT(*) FROM tblShelf WHERE ShelfID = [@ShelfID];
+  END IF;
+END//
+
+-- A shelf that a batch lies on stays.
+CREATE PROCEDURE procDeleteShelf([@ShelfID] bigint, [@BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProductBatches WHERE ShelfID = [@ShelfID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblShelf WHERE ShelfID = [@ShelfID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+-- ---------- Vehicles (frmVehicle; the list "frmVehicles") ----------
+CREATE PROCEDURE sp_LoadAllVehiclesByBranchID([BRANCHID] bigint)
+BEGIN
+  SELECT v.VehicleID, v.VehicleName, v.VehicleNumber, v.NoOfWheels, v.Model, v.Capacity, v.Manufacturer, v.OwnerName, v.Color,
+         v.IsCommon, v.IsRental, v.Odometer, v.Remarks
+  FROM tblVehicles v WHERE v.BranchID = [BRANCHID] OR v.IsCommon ORDER BY v.VehicleName;
+END//
+
+CREATE PROCEDURE sp_LoadVehicleByID([@VehicleID] bigint)
+BEGIN
+  SELECT * FROM tblVehicles WHERE VehicleID = [@VehicleID];
+END//
+
+CREATE PROCEDURE sp_SaveVehicle([VehicleName] varchar(200), [VehicleNumber] varchar(50), [NoOfWheels] int, [Capacity] int,
+  [Model] varchar(100), [Manufacturer] varchar(100), [OwnerName] varchar(200), [Color] varchar(50), [IsRental] boolean,
+  [IsCommon] boolean, [BranchID] bigint, [UserID] bigint, [Odometer] varchar(50), [Remarks] varchar(500))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblVehicles v WHERE v.BranchID = [BranchID] AND (v.VehicleName = TRIM([VehicleName])
+             OR (IFNULL([VehicleNumber], '') <> '' AND v.VehicleNumber = [VehicleNumber]))) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblVehicles (BranchID, VehicleName, VehicleNumber, NoOfWheels, Capacity, Model, Manufacturer, OwnerName, Color,
+      IsRental, IsCommon, Odometer, Remarks, CreatedBy)
+    VALUES ([BranchID], TRIM([VehicleName]), [VehicleNumber], IFNULL([NoOfWheels], 0), IFNULL([Capacity], 0), [Model], [Manufacturer],
+      [OwnerName], [Color], IFNULL([IsRental], FALSE), IFNULL([IsCommon], FALSE), [Odometer], [Remarks], IFNULL([UserID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE sp_UpdateVehicle([VehicleID] bigint, [VehicleName] varchar(200), [VehicleNumber] varchar(50), [NoOfWheels] int,
+  [Capacity] int, [Model] varchar(100), [Manufacturer] varchar(100), [OwnerName] varchar(200), [Color] varchar(50),
+  [IsRental] boolean, [IsCommon] boolean, [BranchID] bigint, [UserID] bigint, [Odometer] varchar(50), [Remarks] varchar(500))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblVehicles v WHERE v.BranchID = [BranchID] AND v.VehicleID <> [VehicleID]
+             AND (v.VehicleName = TRIM([VehicleName]) OR (IFNULL([VehicleNumber], '') <> '' AND v.VehicleNumber = [VehicleNumber]))) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblVehicles v SET v.VehicleName = TRIM([VehicleName]), v.VehicleNumber = [VehicleNumber], v.NoOfWheels = IFNULL([NoOfWheels], 0),
+      v.Capacity = IFNULL([Capacity], 0), v.Model = [Model], v.Manufacturer = [Manufacturer], v.OwnerName = [OwnerName],
+      v.Color = [Color], v.IsRental = IFNULL([IsRental], FALSE), v.IsCommon = IFNULL([IsCommon], FALSE), v.Odometer = [Odometer],
+      v.Remarks = [Remarks]
+    WHERE v.VehicleID = [VehicleID];
+    SELECT COUNT(*) FROM tblVehicles v WHERE v.VehicleID = [VehicleID];
+  END IF;
+END//
+
+CREATE PROCEDURE sp_DeleteVehicle([VehicleID] bigint, [BranchID] bigint)
+BEGIN
+  DELETE v FROM tblVehicles v WHERE v.VehicleID = [VehicleID];
+  SELECT ROW_COUNT();
+END//
+
+-- ---------- Sections / departments (frmSections; the list "frmSections"; the section combo) ----------
+CREATE PROCEDURE sp_productsections_load([pi_CompanyId] bigint)
+BEGIN
+  SELECT s.SectionID, s.SectionCode AS Code, s.SectionName, s.SectionName AS pi_Name, s.ShortName,
+         s.Remarks, s.IsCommon AS isCommon
+  FROM tblProductSection s WHERE s.BranchID = [pi_CompanyId] OR s.IsCommon ORDER BY s.SectionName;
+END//
+
+-- The product group form's section combo (Section.LoadSectionToDropdown).
+CREATE PROCEDURE be_icproductsection_load([pi_Companyid] bigint)
+BEGIN
+  CALL sp_productsections_load([pi_Companyid]);
+END//
+
+CREATE PROCEDURE sp_insert_productsection([pi_Name] varchar(200), [pi_Code] varchar(50), [pi_ShortName] varchar(50),
+  [pi_CompanyId] bigint, [pi_Remarks] varchar(500), [_pi_IsCommon] boolean, [pi_UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProductSection s WHERE (s.BranchID = [pi_CompanyId] OR s.IsCommon)
+             AND (s.SectionName = TRIM([pi_Name]) OR s.SectionCode = TRIM([pi_Code]))) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblProductSection (BranchID, SectionCode, SectionName, ShortName, Remarks, IsCommon, CreatedBy)
+    VALUES ([pi_CompanyId], TRIM([pi_Code]), TRIM([pi_Name]), [pi_ShortName], [pi_Remarks], IFNULL([_pi_IsCommon], FALSE),
+      IFNULL([pi_UserID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE sp_update_productsection([_pip_SectionID] bigint, [_pi_Name] varchar(200), [_pi_ShortName] varchar(50),
+  [_pi_IsCommon] boolean, [pi_CompanyId] bigint, [pi_Code] varchar(50), [pi_Remarks] varchar(500), [pi_UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProductSection s WHERE (s.BranchID = [pi_CompanyId] OR s.IsCommon) AND s.SectionID <> [_pip_SectionID]
+             AND (s.SectionName = TRIM([_pi_Name]) OR s.SectionCode = TRIM([pi_Code]))) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblProductSection s SET s.SectionName = TRIM([_pi_Name]), s.ShortName = [_pi_ShortName], s.IsCommon = IFNULL([_pi_IsCommon], FALSE),
+      s.SectionCode = TRIM([pi_Code]), s.Remarks = [pi_Remarks]
+    WHERE s.SectionID = [_pip_SectionID];
+    SELECT COUNT(*) FROM tblProductSection s WHERE s.SectionID = [_pip_SectionID];
+  END IF;
+END//
+
+-- A section that a product group is in stays.
+CREATE PROCEDURE sp_delete_productsection([_pip_SectionID] bigint, [pi_CompanyId] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProductGroup g WHERE g.SectionID = [_pip_SectionID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE s FROM tblProductSection s WHERE s.SectionID = [_pip_SectionID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+-- ---------- Group categories / incentive groups (frmGroupCategory; GroupCategoryCombo) ----------
+CREATE PROCEDURE USP_STK_Select_GroupCategory([@BranchID] bigint)
+BEGIN
+  SELECT GroupCategoryID, GroupCategoryCode AS Code, GroupCategoryName AS CategoryName, ShortName, Remarks, isCommon,
+         GroupCategoryID AS ID, GroupCategoryName AS Description
+  FROM tblGroupCategory WHERE BranchID = [@BranchID] OR isCommon ORDER BY GroupCategoryName;
+END//
+
+CREATE PROCEDURE USP_STK_Add_GroupCategory([@GroupCategoryName] varchar(200), [@GroupCategoryCode] varchar(50), [@ShortName] varchar(50),
+  [@BranchID] bigint, [@Remarks] varchar(500), [@isCommon] boolean, [@UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblGroupCategory WHERE (BranchID = [@BranchID] OR isCommon)
+             AND (GroupCategoryName = TRIM([@GroupCategoryName]) OR GroupCategoryCode = TRIM([@GroupCategoryCode]))) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblGroupCategory (BranchID, GroupCategoryCode, GroupCategoryName, ShortName, Remarks, isCommon, CreatedBy)
+    VALUES ([@BranchID], TRIM([@GroupCategoryCode]), TRIM([@GroupCategoryName]), [@ShortName], [@Remarks], IFNULL([@isCommon], FALSE),
+      IFNULL([@UserID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE USP_STK_Edit_GroupCategory([@GroupCategoryID] bigint, [@GroupCategoryName] varchar(200), [@ShortName] varchar(50),
+  [@isCommon] boolean, [@BranchID] bigint, [@GroupCategoryCode] varchar(50), [@Remarks] varchar(500), [@UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblGroupCategory WHERE (BranchID = [@BranchID] OR isCommon) AND GroupCategoryID <> [@GroupCategoryID]
+             AND (GroupCategoryName = TRIM([@GroupCategoryName]) OR GroupCategoryCode = TRIM([@GroupCategoryCode]))) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblGroupCategory SET GroupCategoryName = TRIM([@GroupCategoryName]), GroupCategoryCode = TRIM([@GroupCategoryCode]),
+      ShortName = [@ShortName], Remarks = [@Remarks], isCommon = IFNULL([@isCommon], FALSE)
+    WHERE GroupCategoryID = [@GroupCategoryID];
+    SELECT COUNT(*) FROM tblGroupCategory WHERE GroupCategoryID = [@GroupCategoryID];
+  END IF;
+END//
+
+-- A category that a product group is in stays.
+CREATE PROCEDURE USP_STK_Delete_GroupCategory([@GroupCategoryID] bigint, [@BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProductGroup WHERE GroupCategoryID = [@GroupCategoryID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblGroupCategory WHERE GroupCategoryID = [@GroupCategoryID];
+    SELECT ROW_COUNT();
+  END IF;
 END//
 
 DELIMITER ;
