@@ -257,5 +257,63 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(15, Convert.ToDouble(Rows(new TaxCategory().LoadGrid()).Single(r => Convert.ToInt64(r["TaxCategoryID"]) == taxId)["SlsVatPerc"]));
             Assert.NotEqual(0, new TaxCategory { TaxCategoryID = taxId }.Delete());
         }
+
+        [Fact]
+        public void ShelvesAndVehiclesAreSavedListedEditedAndDeleted()
+        {
+            string name = Fresh("SHELF ");
+            var shelf = new Shelf { ShelfName = name, ShortName = "S", WarehouseID = 1, Remarks = "" };
+            long id = shelf.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, shelf.Save());
+            shelf.ShelfID = id;
+            shelf.ShortName = "S2";
+            Assert.NotEqual(0, shelf.Edit());
+            Assert.Equal("S2", Rows(new Shelf().LoadShelf()).Single(r => Convert.ToInt64(r["ShelfID"]) == id)["ShortName"].ToString());
+            Assert.NotEqual(0, new Shelf { ShelfID = id }.Delete());
+
+            string vehicle = Fresh("VAN ");
+            var van = new Vehicles { VehicleName = vehicle, VehicleNumber = Fresh("KL"), NoOfWheels = 4, Capacity = 1000, Odometer = "10", Remarks = "" };
+            long vehicleId = van.Save();
+            Assert.True(vehicleId > 0);
+            Assert.Equal(0, van.Save());
+            van.VehicleID = vehicleId;
+            van.Capacity = 1500;
+            Assert.NotEqual(0, van.Edit());
+            Assert.Equal(1500, Convert.ToInt32(Rows(new Vehicles().LoadVehicle()).Single(r => Convert.ToInt64(r["VehicleID"]) == vehicleId)["Capacity"]));
+            Assert.NotEqual(0, new Vehicles { VehicleID = vehicleId }.Delete());
+        }
+
+        [Fact]
+        public void SectionsAndGroupCategoriesAreSavedAndStayWhileAProductGroupIsInThem()
+        {
+            string section = Fresh("SEC ");
+            var sections = new Sections { SectionCode = Fresh("S"), SectionName = section, ShortName = "S", Remarks = "" };
+            long sectionId = sections.Save();
+            Assert.True(sectionId > 0);
+            Assert.Equal(0, sections.Save());
+            string category = Fresh("INC ");
+            var categories = new GroupCategory { GroupCategoryCode = Fresh("G"), GroupCategoryName = category, ShortName = "G", Remarks = "" };
+            long categoryId = categories.Save();
+            Assert.True(categoryId > 0);
+            Assert.Equal(0, categories.Save());
+
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, SectionID = (int)sectionId, GroupCategoryID = (int)categoryId, IsEditable = true, IsDeletable = true }.Save();
+            Assert.True(group > 0);
+            sections.SectionID = sectionId;
+            sections.SectionName = section + " X";
+            Assert.NotEqual(0, sections.Edit());
+            Assert.Equal(section + " X", Rows(new Sections().LoadSections()).Single(r => Convert.ToInt64(r["SectionID"]) == sectionId)["SectionName"].ToString());
+            categories.GroupCategoryID = categoryId;
+            categories.Remarks = "R";
+            Assert.NotEqual(0, categories.Edit());
+            Assert.Equal("R", Rows(new GroupCategory().LoadGroupCategory()).Single(r => Convert.ToInt64(r["GroupCategoryID"]) == categoryId)["Remarks"].ToString());
+
+            Assert.Equal(0, new Sections { SectionID = sectionId }.Delete());
+            Assert.Equal(0, new GroupCategory { GroupCategoryID = categoryId }.Delete());
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = group }.Delete());
+            Assert.NotEqual(0, new Sections { SectionID = sectionId }.Delete());
+            Assert.NotEqual(0, new GroupCategory { GroupCategoryID = categoryId }.Delete());
+        }
     }
 }
