@@ -183,6 +183,37 @@ CREATE TABLE IF NOT EXISTS tblGroupCategory (
   CreatedBy bigint NOT NULL DEFAULT 0
 );
 
+-- ---------- Sales routes and salesman routes ----------
+CREATE TABLE IF NOT EXISTS tblSalesRoute (
+  SalesRouteID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  RouteName varchar(200) NOT NULL,
+  ShortName varchar(50) NULL,
+  ParentRouteID bigint NOT NULL DEFAULT 0,
+  ChildCount bigint NOT NULL DEFAULT 0,
+  Remarks varchar(500) NULL,
+  isActive boolean NOT NULL DEFAULT TRUE,
+  CreditLimit decimal(18,4) NOT NULL DEFAULT 0,
+  SalesManID bigint NOT NULL DEFAULT 0,
+  WarehouseID bigint NOT NULL DEFAULT 0,
+  DriverID bigint NOT NULL DEFAULT 0,
+  VehicleID bigint NOT NULL DEFAULT 0,
+  SalesTarget decimal(18,4) NOT NULL DEFAULT 0,
+  IncentivePerc decimal(9,4) NOT NULL DEFAULT 0,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
+-- A salesman's route and the days (1,2,... of the week) he goes on it.
+CREATE TABLE IF NOT EXISTS tblSalesManRoute (
+  SalesManRouteID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  SalesManID bigint NOT NULL,
+  SalesRouteID bigint NOT NULL,
+  SalesDay varchar(50) NULL,
+  Remarks varchar(500) NULL,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1028,6 +1059,122 @@ BEGIN
     DELETE FROM tblGroupCategory WHERE GroupCategoryID = [@GroupCategoryID];
     SELECT ROW_COUNT();
   END IF;
+END//
+
+-- ---------- Sales routes (frmSalesRoute; the list "FrmSalesroute"; SalesRouteCombo) ----------
+-- SalesRoutes.save: a new route (SalesRouteID 0) or the route's new values; 0 when the branch has another of the name.
+CREATE PROCEDURE spInvSalesRouteSave([SalesRouteID] bigint, [RouteName] varchar(200), [ShortName] varchar(50), [BranchID] bigint,
+  [ParentRouteID] bigint, [Remarks] varchar(500), [ChildCount] bigint, [isActive] boolean, [UserID] bigint, [CreditLimit] double,
+  [SalesManID] int, [WarehouseID] int, [DriverID] int, [VehicleID] int, [SalesTarget] double, [IncentivePerc] double)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblSalesRoute r WHERE r.BranchID = [BranchID] AND r.RouteName = TRIM([RouteName])
+             AND r.SalesRouteID <> IFNULL([SalesRouteID], 0)) THEN
+    SELECT 0;
+  ELSEIF IFNULL([SalesRouteID], 0) = 0 THEN
+    INSERT INTO tblSalesRoute (BranchID, RouteName, ShortName, ParentRouteID, ChildCount, Remarks, isActive, CreditLimit, SalesManID,
+      WarehouseID, DriverID, VehicleID, SalesTarget, IncentivePerc, CreatedBy)
+    VALUES ([BranchID], TRIM([RouteName]), [ShortName], IFNULL([ParentRouteID], 0), IFNULL([ChildCount], 0), [Remarks],
+      IFNULL([isActive], TRUE), IFNULL([CreditLimit], 0), IFNULL([SalesManID], 0), IFNULL([WarehouseID], 0), IFNULL([DriverID], 0),
+      IFNULL([VehicleID], 0), IFNULL([SalesTarget], 0), IFNULL([IncentivePerc], 0), IFNULL([UserID], 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblSalesRoute r SET r.RouteName = TRIM([RouteName]), r.ShortName = [ShortName], r.ParentRouteID = IFNULL([ParentRouteID], 0),
+      r.Remarks = [Remarks], r.isActive = IFNULL([isActive], TRUE), r.CreditLimit = IFNULL([CreditLimit], 0),
+      r.SalesManID = IFNULL([SalesManID], 0), r.WarehouseID = IFNULL([WarehouseID], 0), r.DriverID = IFNULL([DriverID], 0),
+      r.VehicleID = IFNULL([VehicleID], 0), r.SalesTarget = IFNULL([SalesTarget], 0), r.IncentivePerc = IFNULL([IncentivePerc], 0)
+    WHERE r.SalesRouteID = [SalesRouteID];
+    SELECT r.SalesRouteID FROM tblSalesRoute r WHERE r.SalesRouteID = [SalesRouteID];
+  END IF;
+END//
+
+-- A route that a salesman goes on, or that has routes under it, stays.
+CREATE PROCEDURE spInvSalesRoutesDelete([SalesRouteID] bigint, [BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblSalesManRoute m WHERE m.SalesRouteID = [SalesRouteID])
+     OR EXISTS (SELECT 1 FROM tblSalesRoute r WHERE r.ParentRouteID = [SalesRouteID] AND r.SalesRouteID <> [SalesRouteID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE r FROM tblSalesRoute r WHERE r.SalesRouteID = [SalesRouteID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+-- The branch's routes (the list, and the route combos), under the names the list's Edit and the combos read.
+CREATE PROCEDURE spInvSubSalesRoute([ParentRouteID] bigint, [BranchID] bigint)
+BEGIN
+  SELECT r.SalesRouteID, r.RouteName, r.RouteName AS SalesRouteName, r.ShortName, r.ParentRouteID, r.ChildCount, r.SalesManID,
+         r.WarehouseID, r.Remarks, r.CreditLimit, r.SalesTarget, r.IncentivePerc, r.isActive AS IsActive
+  FROM tblSalesRoute r WHERE r.BranchID = [BranchID] ORDER BY r.RouteName;
+END//
+
+CREATE PROCEDURE spInvLoadSalesRoute([BranchID] bigint)
+BEGIN
+  CALL spInvSubSalesRoute(NULL, [BranchID]);
+END//
+
+CREATE PROCEDURE spInvSalesRoute([BranchID] bigint)
+BEGIN
+  CALL spInvSubSalesRoute(NULL, [BranchID]);
+END//
+
+CREATE PROCEDURE spInvlUpdateSalesRoute([SalesRouteID] bigint, [BranchID] bigint)
+BEGIN
+  SELECT r.SalesRouteID, r.RouteName, r.RouteName AS SalesRouteName, r.ShortName, r.ParentRouteID, r.ChildCount, r.SalesManID,
+         r.WarehouseID, r.Remarks, r.CreditLimit, r.SalesTarget, r.IncentivePerc, r.isActive AS IsActive
+  FROM tblSalesRoute r WHERE r.SalesRouteID = [SalesRouteID];
+END//
+
+-- ---------- Salesman routes (frmSalesManRoute; the list "Salesman_Route") ----------
+CREATE PROCEDURE spInvLoadSaleManRoutes([BranchID] bigint)
+BEGIN
+  SELECT m.SalesManRouteID, m.SalesManID, IFNULL(e.EmployeeName, '') AS SalesManName, m.SalesRouteID,
+         IFNULL(r.RouteName, '') AS SalesRouteName, m.SalesDay, m.Remarks
+  FROM tblSalesManRoute m LEFT JOIN tblEmployee e ON e.EmployeeID = m.SalesManID LEFT JOIN tblSalesRoute r ON r.SalesRouteID = m.SalesRouteID
+  WHERE m.BranchID = [BranchID] ORDER BY SalesManName, SalesRouteName;
+END//
+
+CREATE PROCEDURE spInvLoadSalesManRoutes([BranchID] bigint)
+BEGIN
+  SELECT m.SalesManRouteID, IFNULL(r.RouteName, '') AS SalesRouteName
+  FROM tblSalesManRoute m LEFT JOIN tblSalesRoute r ON r.SalesRouteID = m.SalesRouteID WHERE m.BranchID = [BranchID];
+END//
+
+CREATE PROCEDURE spInvLoadSalesmanName([BranchID] bigint)
+BEGIN
+  SELECT e.EmployeeID AS SalesManID, e.EmployeeName AS SalesManName FROM tblEmployee e WHERE e.BranchID = [BranchID] AND e.IsActive
+  ORDER BY e.EmployeeName;
+END//
+
+-- A salesman goes on a route once (0 when he already does).
+CREATE PROCEDURE spInvSalesmanRoute([SalesManID] bigint, [SalesRouteID] bigint, [SalesDay] varchar(50), [BranchID] bigint,
+  [Remarks] varchar(500), [UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblSalesManRoute m WHERE m.SalesManID = [SalesManID] AND m.SalesRouteID = [SalesRouteID]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblSalesManRoute (BranchID, SalesManID, SalesRouteID, SalesDay, Remarks, CreatedBy)
+    VALUES ([BranchID], [SalesManID], [SalesRouteID], [SalesDay], [Remarks], IFNULL([UserID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE spInvSalesmanSalesRouteEdit([SalesManRouteID] bigint, [SalesManID] bigint, [SalesRouteID] bigint,
+  [SalesDay] varchar(50), [BranchID] bigint, [Remarks] varchar(500), [UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblSalesManRoute m WHERE m.SalesManID = [SalesManID] AND m.SalesRouteID = [SalesRouteID]
+             AND m.SalesManRouteID <> [SalesManRouteID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblSalesManRoute m SET m.SalesManID = [SalesManID], m.SalesRouteID = [SalesRouteID], m.SalesDay = [SalesDay],
+      m.Remarks = [Remarks]
+    WHERE m.SalesManRouteID = [SalesManRouteID];
+    SELECT COUNT(*) FROM tblSalesManRoute m WHERE m.SalesManRouteID = [SalesManRouteID];
+  END IF;
+END//
+
+CREATE PROCEDURE spInvSalesmanSalesRouteDelete([SalesManRouteID] bigint, [BranchID] bigint)
+BEGIN
+  DELETE m FROM tblSalesManRoute m WHERE m.SalesManRouteID = [SalesManRouteID];
 END//
 
 DELIMITER ;

@@ -315,5 +315,33 @@ namespace Enterprise.Tests.Part003
             Assert.NotEqual(0, new Sections { SectionID = sectionId }.Delete());
             Assert.NotEqual(0, new GroupCategory { GroupCategoryID = categoryId }.Delete());
         }
+
+        [Fact]
+        public void SalesRoutesAndSalesmanRoutesAreSavedAndARouteASalesmanGoesOnStays()
+        {
+            string name = Fresh("ROUTE ");
+            var route = new SalesRoutes { RouteName = name, ShortName = "R", CreditLimit = 5000, isActive = true };
+            long id = route.save();
+            Assert.True(id > 0);
+            Assert.Equal(0, new SalesRoutes { RouteName = name }.save());
+            route.SalesRouteID = id;
+            route.SalesTarget = 20000;
+            Assert.NotEqual(0, route.save());
+            DataRow row = Rows(new SalesRoutes().LoadSalesRoutes()).Single(r => Convert.ToInt64(r["SalesRouteID"]) == id);
+            Assert.Equal(20000, Convert.ToDouble(row["SalesTarget"]));
+
+            var salesman = new SalesmanRote { SalesManID = 1, SalesRouteID = id, SalesDay = "1,3,", Remarks = "" };
+            long salesmanRoute = salesman.Save();
+            Assert.True(salesmanRoute > 0);
+            Assert.Equal(0, salesman.Save());
+            salesman.SalesManRouteID = salesmanRoute;
+            salesman.SalesDay = "2,";
+            Assert.NotEqual(0, salesman.Edit());
+            Assert.Equal("2,", Rows(new SalesmanRote().LoadSalesManRoutes()).Single(r => Convert.ToInt64(r["SalesManRouteID"]) == salesmanRoute)["SalesDay"].ToString());
+
+            Assert.Equal(0, new SalesRoutes { SalesRouteID = id }.Delete());
+            Assert.NotEqual(0, new SalesmanRote { SalesManRouteID = salesmanRoute }.Delete());
+            Assert.NotEqual(0, new SalesRoutes { SalesRouteID = id }.Delete());
+        }
     }
 }
