@@ -214,6 +214,35 @@ CREATE TABLE IF NOT EXISTS tblSalesManRoute (
   CreatedBy bigint NOT NULL DEFAULT 0
 );
 
+-- ---------- Schemes (frmSchemes; the list "Schemes") ----------
+CREATE TABLE IF NOT EXISTS tblScheme (
+  SchemeID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  SchemeCode varchar(50) NOT NULL,
+  SchemeName varchar(200) NOT NULL,
+  DateFrom date NULL,
+  DateTo date NULL,
+  SchemeType varchar(50) NULL,
+  ItemProductID bigint NOT NULL DEFAULT 0,
+  ItemBatchNo int NOT NULL DEFAULT 0,
+  QtyLimit decimal(18,4) NOT NULL DEFAULT 0,
+  SchemeRate decimal(18,4) NOT NULL DEFAULT 0,
+  FreeQty decimal(18,4) NOT NULL DEFAULT 0,
+  FreeItemProductID bigint NOT NULL DEFAULT 0,
+  SchemeStatus varchar(20) NULL,
+  DiscPerc decimal(9,4) NOT NULL DEFAULT 0
+);
+
+-- The discount scheme settings (frmSchemeSettings): which products of a group a scheme applies to. The form passes each
+-- product as "3432" followed by its list code; ProductID keeps that number.
+CREATE TABLE IF NOT EXISTS tblProductGroupScheme (
+  BranchID bigint NOT NULL,
+  ProductGroupID bigint NOT NULL,
+  SchemeID bigint NOT NULL,
+  ProductID bigint NOT NULL,
+  PRIMARY KEY (BranchID, ProductGroupID, ProductID)
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1175,6 +1204,101 @@ END//
 CREATE PROCEDURE spInvSalesmanSalesRouteDelete([SalesManRouteID] bigint, [BranchID] bigint)
 BEGIN
   DELETE m FROM tblSalesManRoute m WHERE m.SalesManRouteID = [SalesManRouteID];
+END//
+
+-- ---------- Schemes (Schems; frmSchemes; the scheme combos) ----------
+CREATE PROCEDURE be_icscheme_load([pi_Companyid] bigint)
+BEGIN
+  SELECT s.SchemeID, s.SchemeCode AS Code, s.SchemeName, s.SchemeType, s.SchemeStatus, DATE_FORMAT(s.DateFrom, '%d/%m/%Y') AS DateFrom,
+         DATE_FORMAT(s.DateTo, '%d/%m/%Y') AS DateTo, s.ItemBatchNo, s.ItemProductID, IFNULL(p.ProductName, '') AS ItemName,
+         s.FreeItemProductID, IFNULL(f.ProductName, '') AS FreeItemName, s.SchemeRate, s.QtyLimit, s.FreeQty, s.DiscPerc
+  FROM tblScheme s LEFT JOIN tblProducts p ON p.ProductID = s.ItemProductID LEFT JOIN tblProducts f ON f.ProductID = s.FreeItemProductID
+  WHERE s.BranchID = [pi_Companyid] ORDER BY s.SchemeName;
+END//
+
+-- The quantity schemes (a quantity or free goods) and the price schemes (a rate, an amount or a discount).
+CREATE PROCEDURE be_icscheme_qtyload([pi_Companyid] bigint)
+BEGIN
+  SELECT s.SchemeID, s.SchemeName FROM tblScheme s
+  WHERE s.BranchID = [pi_Companyid] AND s.SchemeType IN ('Quantity', 'Free') ORDER BY s.SchemeName;
+END//
+
+CREATE PROCEDURE be_icscheme_priceload([pi_Companyid] bigint)
+BEGIN
+  SELECT s.SchemeID, s.SchemeName FROM tblScheme s
+  WHERE s.BranchID = [pi_Companyid] AND s.SchemeType IN ('Rate', 'Amount', 'Discount') ORDER BY s.SchemeName;
+END//
+
+-- Schems.Save: the new scheme's ID; 0 when the branch has a scheme of the code.
+CREATE PROCEDURE Be_Icscheme_Insert([pi_CompanyId] bigint, [pi_Coded] varchar(50), [pi_Name] varchar(200), [pi_PeriodFrom] datetime,
+  [pi_PeriodTo] datetime, [pi_SchemeTypeName] varchar(50), [pi_ItemProductID] bigint, [pi_QtyLimit] double, [pi_Rate] double,
+  [pi_FreeQty] double, [pi_FreeItemProductID] bigint, [pi_Status] varchar(20), [pi_ItemBatchNo] int, [pi_DiscPerc] double)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblScheme s WHERE s.BranchID = [pi_CompanyId] AND s.SchemeCode = TRIM([pi_Coded])) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblScheme (BranchID, SchemeCode, SchemeName, DateFrom, DateTo, SchemeType, ItemProductID, QtyLimit, SchemeRate, FreeQty,
+      FreeItemProductID, SchemeStatus, ItemBatchNo, DiscPerc)
+    VALUES ([pi_CompanyId], TRIM([pi_Coded]), TRIM([pi_Name]), [pi_PeriodFrom], [pi_PeriodTo], [pi_SchemeTypeName],
+      IFNULL([pi_ItemProductID], 0), IFNULL([pi_QtyLimit], 0), IFNULL([pi_Rate], 0), IFNULL([pi_FreeQty], 0),
+      IFNULL([pi_FreeItemProductID], 0), [pi_Status], IFNULL([pi_ItemBatchNo], 0), IFNULL([pi_DiscPerc], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE Be_Icscheme_Update([pip_SchemeId] bigint, [pi_Coded] varchar(50), [pi_Name] varchar(200), [pi_CompanyId] bigint,
+  [pi_PeriodFrom] datetime, [pi_PeriodTo] datetime, [pi_SchemeTypeName] varchar(50), [pi_ItemProductID] bigint, [pi_QtyLimit] double,
+  [pi_Rate] double, [pi_FreeQty] double, [pi_FreeItemProductID] bigint, [pi_Status] varchar(20), [pi_ItemBatchNo] int,
+  [pi_DiscPerc] double)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblScheme s WHERE s.BranchID = [pi_CompanyId] AND s.SchemeCode = TRIM([pi_Coded])
+             AND s.SchemeID <> [pip_SchemeId]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblScheme s SET s.SchemeCode = TRIM([pi_Coded]), s.SchemeName = TRIM([pi_Name]), s.DateFrom = [pi_PeriodFrom],
+      s.DateTo = [pi_PeriodTo], s.SchemeType = [pi_SchemeTypeName], s.ItemProductID = IFNULL([pi_ItemProductID], 0),
+      s.QtyLimit = IFNULL([pi_QtyLimit], 0), s.SchemeRate = IFNULL([pi_Rate], 0), s.FreeQty = IFNULL([pi_FreeQty], 0),
+      s.FreeItemProductID = IFNULL([pi_FreeItemProductID], 0), s.SchemeStatus = [pi_Status], s.ItemBatchNo = IFNULL([pi_ItemBatchNo], 0),
+      s.DiscPerc = IFNULL([pi_DiscPerc], 0)
+    WHERE s.SchemeID = [pip_SchemeId];
+    SELECT COUNT(*) FROM tblScheme s WHERE s.SchemeID = [pip_SchemeId];
+  END IF;
+END//
+
+-- frmSchemes: the product of a barcode (a batch's barcode or auto barcode, or the product code).
+CREATE PROCEDURE sp_GetProductsByBarcode([@BranchID] bigint, [@Barcode] varchar(100))
+BEGIN
+  SELECT p.ProductID, p.ProductCode, p.ProductName, b.ProductBatchID
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductID = p.ProductID
+  WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode])
+  LIMIT 1;
+END//
+
+-- ---------- Discount scheme settings (frmSchemeSettings) ----------
+-- The group's products that the scheme does not hold yet (to add), then those it holds (to remove).
+CREATE PROCEDURE SP_Pry_PGS_ListDataForAddandRemove([BR_ID] bigint, [PSG_ID] bigint, [INTS_SCHEMEID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY p.ProductName) AS SlNo, CAST(p.ProductID AS char) AS ItemCode, p.ProductCode AS Code,
+         p.ProductName AS ItemName
+  FROM tblProducts p
+  WHERE p.BranchID = [BR_ID] AND p.ProductGroupID = [PSG_ID]
+    AND NOT EXISTS (SELECT 1 FROM tblProductGroupScheme g WHERE g.BranchID = [BR_ID] AND g.ProductGroupID = [PSG_ID]
+                    AND g.ProductID = CAST(CONCAT('3432', p.ProductID) AS UNSIGNED));
+  SELECT ROW_NUMBER() OVER (ORDER BY p.ProductName) AS SlNo, CAST(p.ProductID AS char) AS ItemCode, p.ProductCode AS Code,
+         p.ProductName AS ItemName
+  FROM tblProductGroupScheme g JOIN tblProducts p ON CAST(CONCAT('3432', p.ProductID) AS UNSIGNED) = g.ProductID
+  WHERE g.BranchID = [BR_ID] AND g.ProductGroupID = [PSG_ID] AND g.SchemeID = [INTS_SCHEMEID];
+END//
+
+CREATE PROCEDURE SP_Pry_PGS_Add([BR_ID] bigint, [PSG_ID] bigint, [INTS_SCHEMEID] bigint, [INTS_PRODUCTID] bigint)
+BEGIN
+  REPLACE INTO tblProductGroupScheme (BranchID, ProductGroupID, SchemeID, ProductID) VALUES ([BR_ID], [PSG_ID], [INTS_SCHEMEID], [INTS_PRODUCTID]);
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE SP_Pry_PGS_Delete([BR_ID] bigint, [PSG_ID] bigint, [INTS_PRODUCTID] bigint)
+BEGIN
+  DELETE g FROM tblProductGroupScheme g WHERE g.BranchID = [BR_ID] AND g.ProductGroupID = [PSG_ID] AND g.ProductID = [INTS_PRODUCTID];
 END//
 
 DELIMITER ;

@@ -343,5 +343,51 @@ namespace Enterprise.Tests.Part003
             Assert.NotEqual(0, new SalesmanRote { SalesManRouteID = salesmanRoute }.Delete());
             Assert.NotEqual(0, new SalesRoutes { SalesRouteID = id }.Delete());
         }
+
+        [Fact]
+        public void SchemesAreSavedListedEditedAndTheDiscountSchemeSettingsApplyOneToAGroupsProducts()
+        {
+            string code = Fresh("SC");
+            var scheme = new Schems
+            {
+                SchemeCode = code, SchemeName = "SCHEME " + code, SchemeType = "Discount", SchemeStatus = "Active", DiscPerc = 5,
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString()
+            };
+            long id = scheme.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, scheme.Save());
+            scheme.SchemeID = id;
+            scheme.DiscPerc = 7.5;
+            Assert.NotEqual(0, scheme.Edit());
+            DataRow row = Rows(new Schems().LoadScheme()).Single(r => Convert.ToInt64(r["SchemeID"]) == id);
+            Assert.Equal(7.5, Convert.ToDouble(row["DiscPerc"]));
+            Assert.Equal("Discount", row["SchemeType"].ToString());
+
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, IsEditable = true, IsDeletable = true }.Save();
+            var product = new Products
+            {
+                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            int added = 0, held = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSchemeSettings();
+                f.Show();
+                C<ComboBox>(f, "cbSchemes").SelectedValue = id;
+                C<ComboBox>(f, "cbProductGroup").SelectedValue = group;
+                var add = C<DataGridView>(f, "dgvSchemeAdd");
+                added = add.Rows.Count;
+                add.Rows[0].Cells["chkAdd"].Value = true;
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                C<ComboBox>(f, "cbSchemes").SelectedValue = id;
+                C<ComboBox>(f, "cbProductGroup").SelectedValue = group;
+                held = C<DataGridView>(f, "dgvSchemeRemove").Rows.Count;
+                f.Close();
+            });
+            Assert.Equal(1, added);
+            Assert.Equal(1, held);
+        }
     }
 }
