@@ -243,6 +243,40 @@ CREATE TABLE IF NOT EXISTS tblProductGroupScheme (
   PRIMARY KEY (BranchID, ProductGroupID, ProductID)
 );
 
+-- ---------- Hold items, substitute items, the purchasers' product groups ----------
+-- Batches held from sale (frmHoldItems), one row a batch.
+CREATE TABLE IF NOT EXISTS tblHoldItems (
+  HoldItemID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  ProductGroupID bigint NOT NULL DEFAULT 0
+);
+
+-- A batch (master) and the batches that may be sold in its place (frmSubstituteItems).
+CREATE TABLE IF NOT EXISTS tblSubstituteProducts (
+  SubstituteID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  MasterBatchID bigint NOT NULL,
+  SubBatchID bigint NOT NULL
+);
+
+-- The product groups an employee purchases (frmPurchaserAndProductGroups).
+CREATE TABLE IF NOT EXISTS tblPurchaserProductGroup (
+  BranchID bigint NOT NULL,
+  EmpID bigint NOT NULL,
+  ProductGroupID bigint NOT NULL,
+  PRIMARY KEY (BranchID, EmpID, ProductGroupID)
+);
+
+-- ---------- Warehouse stock alert (frmWarehouseStockAlert): the batches chosen to order, by product category ----------
+CREATE TABLE IF NOT EXISTS tblInventoryOrderList (
+  InventoryOrderID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  CategoryID bigint NOT NULL DEFAULT 0,
+  ProductBatchID bigint NOT NULL,
+  Qty decimal(18,4) NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1299,6 +1333,159 @@ END//
 CREATE PROCEDURE SP_Pry_PGS_Delete([BR_ID] bigint, [PSG_ID] bigint, [INTS_PRODUCTID] bigint)
 BEGIN
   DELETE g FROM tblProductGroupScheme g WHERE g.BranchID = [BR_ID] AND g.ProductGroupID = [PSG_ID] AND g.ProductID = [INTS_PRODUCTID];
+END//
+
+-- ---------- Hold items (frmHoldItems) ----------
+-- The branch's batches to pick from by barcode or name.
+CREATE PROCEDURE SP_SearchBarCodeAndName([@BarCode] varchar(100), [@CompanyID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, IFNULL(b.Barcode, CAST(b.AutoBarcode AS char)) AS ProductBatchCode, p.ProductName AS ProductBatchName,
+         p.ProductName, b.SalesRate AS StdSalesPrice, b.PurchaseRate AS StdPurchasePrice
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID WHERE b.BranchID = [@CompanyID];
+END//
+
+-- How many holds the batch has already (the form refuses it then).
+CREATE PROCEDURE SP_checkValidBarcode([@ProductBatchID] bigint, [@CompanyID] bigint)
+BEGIN
+  SELECT COUNT(*) AS Items FROM tblHoldItems WHERE BranchID = [@CompanyID] AND ProductBatchID = [@ProductBatchID];
+END//
+
+-- A hold; 0 when the batch is held already.
+CREATE PROCEDURE SP_InsertHoldItems([@CompanyID] bigint, [@ProductBatchID] bigint, [@ProductGroupID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblHoldItems WHERE BranchID = [@CompanyID] AND ProductBatchID = [@ProductBatchID]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblHoldItems (BranchID, ProductBatchID, ProductGroupID) VALUES ([@CompanyID], [@ProductBatchID], IFNULL([@ProductGroupID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE SP_DeleteHoldItems([@CompanyID] bigint, [@HoldItemID] bigint)
+BEGIN
+  DELETE FROM tblHoldItems WHERE HoldItemID = [@HoldItemID];
+END//
+
+-- The held batches (of a group; all with group 0).
+CREATE PROCEDURE SP_GetHoldItems([@CompanyID] bigint, [@ProductGroupID] bigint)
+BEGIN
+  SELECT h.HoldItemID, h.ProductBatchID, p.ProductName, IFNULL(b.Barcode, '') AS BarCode, b.SalesRate AS StdSalesPrice
+  FROM tblHoldItems h JOIN tblProductBatches b ON b.ProductBatchID = h.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE h.BranchID = [@CompanyID] AND (IFNULL([@ProductGroupID], 0) = 0 OR p.ProductGroupID = [@ProductGroupID])
+  ORDER BY p.ProductName;
+END//
+
+-- The batches of a group not held yet (the form holds them all).
+CREATE PROCEDURE SP_GetNameAndBarcodeByGroupID([@ProductGroupID] bigint, [@CompanyID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName AS ProductBatchName, IFNULL(b.Barcode, '') AS BarCode, b.SalesRate AS StdSalesPrice
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@CompanyID] AND p.ProductGroupID = [@ProductGroupID]
+    AND NOT EXISTS (SELECT 1 FROM tblHoldItems h WHERE h.ProductBatchID = b.ProductBatchID);
+END//
+
+-- ---------- Substitute items (frmSubstituteItems) ----------
+-- The branch's batches to choose a master from, with how many substitutes each has.
+CREATE PROCEDURE USP_Inventory_SubstituteProducts_SearchMasterProducts([@BranchID] bigint)
+BEGIN
+  SELECT p.ProductID AS ID, p.ProductCode AS Code, p.ProductName AS Name,
+         (SELECT COUNT(*) FROM tblSubstituteProducts s WHERE s.MasterBatchID = b.ProductBatchID) AS SubstituteID,
+         p.ProductID AS ID1, b.ProductBatchID AS BatchID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID WHERE b.BranchID = [@BranchID] ORDER BY p.ProductName;
+END//
+
+CREATE PROCEDURE USP_Inventory_SubstituteProducts_SelectMasterProducts([@BranchID] bigint, [@MasterProductBatchID] bigint)
+BEGIN
+  SELECT s.SubstituteID AS Substitutes, p.ProductName AS Name, IFNULL(b.Barcode, '') AS Barcode, s.SubBatchID AS BatchID
+  FROM tblSubstituteProducts s JOIN tblProductBatches b ON b.ProductBatchID = s.SubBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE s.MasterBatchID = [@MasterProductBatchID] ORDER BY s.SubstituteID;
+END//
+
+-- A substitute; 0 when it is the master itself or one already.
+CREATE PROCEDURE USP_Inventory_SubstituteProducts_SaveSubstituteProduct([@BranchID] bigint, [@MasterBatchID] bigint, [@SubBatchID] bigint)
+BEGIN
+  IF [@MasterBatchID] = [@SubBatchID]
+     OR EXISTS (SELECT 1 FROM tblSubstituteProducts WHERE MasterBatchID = [@MasterBatchID] AND SubBatchID = [@SubBatchID]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblSubstituteProducts (BranchID, MasterBatchID, SubBatchID) VALUES ([@BranchID], [@MasterBatchID], [@SubBatchID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE USP_Inventory_SubstituteProducts_DeleteSubstituteProduct([@BranchID] bigint, [@SubstituteID] bigint)
+BEGIN
+  DELETE FROM tblSubstituteProducts WHERE SubstituteID = [@SubstituteID];
+END//
+
+-- The batch of a barcode: its auto barcode (Barcode1), its own barcode (Barcode2) and its other units' barcodes (3-10), as numbers.
+CREATE PROCEDURE USP_Products_GetProductDetails_BarCodeAndXpression([@BarCode] varchar(100), [@BranchID] bigint)
+BEGIN
+  SELECT b.ProductBatchID AS BatchID, p.ProductName AS Name, p.ProductCode AS Code, b.AutoBarcode AS Barcode1,
+         IF(b.Barcode REGEXP '^[0-9]+$', CAST(b.Barcode AS decimal(20,0)), 0) AS Barcode2,
+         IFNULL((SELECT MAX(IF(u.Barcode REGEXP '^[0-9]+$', CAST(u.Barcode AS decimal(20,0)), 0)) FROM tblProductUnits u
+                 WHERE u.ProductBatchID = b.ProductBatchID), 0) AS Barcode3,
+         0 AS Barcode4, 0 AS Barcode5, 0 AS Barcode6, 0 AS Barcode7, 0 AS Barcode8, 0 AS Barcode9, 0 AS Barcode10
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BranchID] AND (CAST(b.AutoBarcode AS char) = [@BarCode] OR b.Barcode = [@BarCode]
+    OR EXISTS (SELECT 1 FROM tblProductUnits u WHERE u.ProductBatchID = b.ProductBatchID AND u.Barcode = [@BarCode]));
+END//
+
+-- ---------- The purchasers' product groups (frmPurchaserAndProductGroups) ----------
+CREATE PROCEDURE Sp_UnAssignedPurchaserProductGroups([@BranchID] bigint, [@EmpID] bigint)
+BEGIN
+  SELECT g.ProductGroupID, g.GroupName FROM tblProductGroup g
+  WHERE (g.BranchID IN (0, [@BranchID])) AND NOT EXISTS (SELECT 1 FROM tblPurchaserProductGroup a
+        WHERE a.BranchID = [@BranchID] AND a.EmpID = [@EmpID] AND a.ProductGroupID = g.ProductGroupID)
+  ORDER BY g.GroupName;
+END//
+
+CREATE PROCEDURE Sp_AssignedPurchaserProductGroups([@BranchID] bigint, [@EmpID] bigint)
+BEGIN
+  SELECT a.ProductGroupID AS AssignedProductGroupID, g.GroupName FROM tblPurchaserProductGroup a
+    JOIN tblProductGroup g ON g.ProductGroupID = a.ProductGroupID
+  WHERE a.BranchID = [@BranchID] AND a.EmpID = [@EmpID] ORDER BY g.GroupName;
+END//
+
+CREATE PROCEDURE Sp_tblPurchaserProductGroup([@BranchID] bigint, [@EmpID] bigint, [@ProductGroupID] bigint)
+BEGIN
+  INSERT IGNORE INTO tblPurchaserProductGroup (BranchID, EmpID, ProductGroupID) VALUES ([@BranchID], [@EmpID], [@ProductGroupID]);
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE Sp_DeletePurchaserProductGroup([@BranchID] bigint, [@EmpID] bigint, [@ProductGroupID] bigint)
+BEGIN
+  DELETE FROM tblPurchaserProductGroup WHERE BranchID = [@BranchID] AND EmpID = [@EmpID] AND ProductGroupID = [@ProductGroupID];
+END//
+
+-- ---------- Warehouse stock alert (frmWarehouseStockAlert) ----------
+-- The branch's batches (of the category; all with 0) whose stock is down to their product's minimum stock or reorder
+-- level, with the quantity to order (up to the maximum stock, else the reorder quantity); Select marks those chosen.
+CREATE PROCEDURE PaInventoryMasterGet([@BranchID] bigint, [@CategoryID] bigint, [@ReorderLevel] int)
+BEGIN
+  SELECT (o.ProductBatchID IS NOT NULL) AS `Select`, x.ProductBatchID AS ItemID, x.ProductCode AS Code, x.ProductName AS Item,
+         x.PurchaseRate AS `Cost Price`, '' AS State, x.Stock AS `Available Qty`, x.StockMin AS `Min Stock`, x.StockMax AS `Max Stock`,
+         x.ReOrderLevel AS `Reorder Level`, x.StockMax AS `Preferred Qty`, 0 AS `GRN Qty`, 0 AS `Updated Qty`,
+         IFNULL(o.Qty, IF(x.StockMax > x.Stock, x.StockMax - x.Stock, x.ReOrderQty)) AS `Order Qty`
+  FROM (SELECT b.ProductBatchID, p.ProductCode, p.ProductName, b.PurchaseRate, p.StockMin, p.StockMax, p.ReOrderLevel, p.ReOrderQty,
+               b.OpeningStock + IFNULL((SELECT SUM(t.Quantity) FROM tblStock t WHERE t.ProductBatchID = b.ProductBatchID), 0) AS Stock
+        FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+        WHERE b.BranchID = [@BranchID] AND b.IsActive AND (IFNULL([@CategoryID], 0) = 0 OR p.ProductCategoryID = [@CategoryID])) x
+    LEFT JOIN tblInventoryOrderList o ON o.BranchID = [@BranchID] AND o.CategoryID = IFNULL([@CategoryID], 0) AND o.ProductBatchID = x.ProductBatchID
+  WHERE (x.StockMin > 0 AND x.Stock <= x.StockMin) OR (x.ReOrderLevel > 0 AND x.Stock <= x.ReOrderLevel)
+  ORDER BY x.ProductName;
+END//
+
+-- Without a batch: the category's chosen batches are cleared; with one: the batch is chosen with its quantity.
+CREATE PROCEDURE PaInventoryMasterSave([@BranchID] bigint, [@CategoryID] bigint, [@PBatchID] bigint, [@Qty] double)
+BEGIN
+  IF [@PBatchID] IS NULL THEN
+    DELETE FROM tblInventoryOrderList WHERE BranchID = [@BranchID] AND CategoryID = IFNULL([@CategoryID], 0);
+  ELSE
+    INSERT INTO tblInventoryOrderList (BranchID, CategoryID, ProductBatchID, Qty)
+    VALUES ([@BranchID], IFNULL([@CategoryID], 0), [@PBatchID], IFNULL([@Qty], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
 END//
 
 DELIMITER ;
