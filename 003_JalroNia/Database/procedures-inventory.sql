@@ -274,7 +274,8 @@ CREATE TABLE IF NOT EXISTS tblInventoryOrderList (
   BranchID bigint NOT NULL,
   CategoryID bigint NOT NULL DEFAULT 0,
   ProductBatchID bigint NOT NULL,
-  Qty decimal(18,4) NOT NULL DEFAULT 0
+  Qty decimal(18,4) NOT NULL DEFAULT 0,
+  Selected boolean NOT NULL DEFAULT TRUE
 );
 
 DELIMITER //
@@ -1460,10 +1461,11 @@ END//
 
 -- ---------- Warehouse stock alert (frmWarehouseStockAlert) ----------
 -- The branch's batches (of the category; all with 0) whose stock is down to their product's minimum stock or reorder
--- level, with the quantity to order (up to the maximum stock, else the reorder quantity); Select marks those chosen.
+-- level, with the quantity to order (up to the maximum stock, else the reorder quantity); Select (a bit, the grid's check
+-- box) marks those chosen.
 CREATE PROCEDURE PaInventoryMasterGet([@BranchID] bigint, [@CategoryID] bigint, [@ReorderLevel] int)
 BEGIN
-  SELECT (o.ProductBatchID IS NOT NULL) AS `Select`, x.ProductBatchID AS ItemID, x.ProductCode AS Code, x.ProductName AS Item,
+  SELECT o.Selected AS `Select`, x.ProductBatchID AS ItemID, x.ProductCode AS Code, x.ProductName AS Item,
          x.PurchaseRate AS `Cost Price`, '' AS State, x.Stock AS `Available Qty`, x.StockMin AS `Min Stock`, x.StockMax AS `Max Stock`,
          x.ReOrderLevel AS `Reorder Level`, x.StockMax AS `Preferred Qty`, 0 AS `GRN Qty`, 0 AS `Updated Qty`,
          IFNULL(o.Qty, IF(x.StockMax > x.Stock, x.StockMax - x.Stock, x.ReOrderQty)) AS `Order Qty`

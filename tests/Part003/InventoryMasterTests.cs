@@ -389,5 +389,80 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, added);
             Assert.Equal(1, held);
         }
+
+        // A product with one batch, as the item master saves it.
+        static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0)
+        {
+            var product = new Products
+            {
+                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
+                StockMin = stockMin, StockMax = 20, OpeningStock = openingStock, StdPurchasePrice = 3, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        [Fact]
+        public void AHeldBatchIsHeldOnceAndASubstituteIsKeptOnce()
+        {
+            Products master = NewProduct(), other = NewProduct();
+            long hold = 0, again = -1, substitute = 0, twice = -1;
+            bool valid = true;
+            int held = 0, substitutes = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmHoldItems();
+                f.Show();
+                hold = (long)f.GetType().GetMethod("SaveHoldItem", Any).Invoke(f, new object[] { master.ProductBatchID, 0 });
+                f.GetType().GetField("SPProductBatchID", Any).SetValue(f, master.ProductBatchID);
+                valid = (bool)f.GetType().GetMethod("Validate", Any, null, Type.EmptyTypes, null).Invoke(f, null);
+                again = (long)f.GetType().GetMethod("SaveHoldItem", Any).Invoke(f, new object[] { master.ProductBatchID, 0 });
+                Call(f, "btnLoad_Click", null, EventArgs.Empty);
+                held = C<DataGridView>(f, "dgvHoldItems").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["HoldItemID"].Value) == hold.ToString());
+                f.Close();
+
+                var s = new JalroNia.Inventory.Masters.frmSubstituteItems();
+                s.Show();
+                substitute = (long)s.GetType().GetMethod("SaveSubstitueItem", Any).Invoke(s, new object[] { master.ProductBatchID, other.ProductBatchID });
+                twice = (long)s.GetType().GetMethod("SaveSubstitueItem", Any).Invoke(s, new object[] { master.ProductBatchID, other.ProductBatchID });
+                s.GetType().GetField("MasterProductBatchID", Any).SetValue(s, master.ProductBatchID);
+                Call(s, "LoadSubstituteItemsByMasterID");
+                substitutes = C<DataGridView>(s, "dgvSubstituteItems").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["SubstituteID"].Value) == substitute.ToString());
+                s.Close();
+            });
+            Assert.True(hold > 0);
+            Assert.False(valid);
+            Assert.Equal(0, again);
+            Assert.Equal(1, held);
+            Assert.True(substitute > 0);
+            Assert.Equal(0, twice);
+            Assert.Equal(1, substitutes);
+        }
+
+        [Fact]
+        public void TheWarehouseStockAlertListsABatchDownToItsMinimumAndKeepsItsOrder()
+        {
+            Products low = NewProduct(stockMin: 5, openingStock: 2), enough = NewProduct(stockMin: 5, openingStock: 9);
+            int listed = 0, chosen = 0;
+            bool enoughListed = true;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Reports.GridviewReports.frmWarehouseStockAlert();
+                f.Show();
+                var grid = C<DataGridView>(f, "dgvProductList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ItemID"].Value) == low.ProductBatchID);
+                listed = Convert.ToInt32(row.Cells["Order Qty"].Value);
+                enoughListed = grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["ItemID"].Value) == enough.ProductBatchID);
+                row.Cells["Select"].Value = true;
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.LoadProductList();
+                chosen = grid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToInt64(r.Cells["ItemID"].Value) == low.ProductBatchID && Equals(true, r.Cells["Select"].Value));
+                f.Close();
+            });
+            Assert.Equal(18, listed);
+            Assert.False(enoughListed);
+            Assert.Equal(1, chosen);
+        }
     }
 }
