@@ -1,0 +1,139 @@
+-- Production (issue 29): bills of materials (frmBillofMaterials, IxdeNex.Transaction.BillofMaterials), what the production
+-- entry (Production.frmProduction) reads from them, and the products the production windows pick from.
+-- A bill of materials belongs to a finished product: the quantity it makes and, per line, a raw material (or a by-product)
+-- batch with its quantity and rate.
+SET sql_mode = 'MSSQL';
+
+CREATE TABLE IF NOT EXISTS tblBillOfMaterialsMaster (
+  BomMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  BomName varchar(200) NULL,
+  ProductID bigint NOT NULL,
+  UnitID bigint NOT NULL DEFAULT 0,
+  Qty decimal(18,4) NOT NULL DEFAULT 1,
+  Remarks varchar(500) NULL,
+  CreatedBy bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tblBillOfMaterialsDetails (
+  BomDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BomMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  ProductID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL DEFAULT 0,
+  Qty decimal(18,4) NOT NULL DEFAULT 0,
+  UnitID bigint NOT NULL DEFAULT 0,
+  PURate decimal(18,4) NOT NULL DEFAULT 0,
+  Total decimal(18,4) NOT NULL DEFAULT 0,
+  Barcode varchar(100) NULL,
+  MaterialStatus varchar(20) NOT NULL,
+  KEY (BomMasterID)
+);
+
+DELIMITER //
+
+-- ---------- The products the production windows pick from (IxdeNex.Masters.Products) ----------
+-- LoadProductComboForManufacture: the branch's finished goods (or raw materials) as flagged on the item master.
+CREATE PROCEDURE spla_Products_SelectForManufacture([BRANCHID] bigint, [isRawMaterial] boolean, [isFinishedGood] boolean)
+BEGIN
+  SELECT p.ProductID, p.ProductName AS PDescription, p.ProductCode, IFNULL(p.UnitID, 0) AS UnitID
+  FROM tblProducts p
+  WHERE p.BranchID = [BRANCHID] AND p.IsActive AND (NOT IFNULL([isRawMaterial], FALSE) OR p.isRawMaterial)
+    AND (NOT IFNULL([isFinishedGood], FALSE) OR p.IsFinishedGood)
+  ORDER BY p.ProductName;
+END//
+
+-- GetProductsForManufacture (the raw material and by-product lines): the products of the kind whose name holds the text.
+CREATE PROCEDURE _Inventory_GetProductsForManufactureList([BRANCHID] bigint, [isRawMaterial] boolean, [isFinishedGood] boolean,
+  [ProductName] varchar(200))
+BEGIN
+  SELECT p.ProductID, p.ProductName AS PDescription, p.ProductCode AS PDisplayName
+  FROM tblProducts p
+  WHERE p.BranchID = [BRANCHID] AND p.IsActive AND (NOT IFNULL([isRawMaterial], FALSE) OR p.isRawMaterial)
+    AND (NOT IFNULL([isFinishedGood], FALSE) OR p.IsFinishedGood) AND p.ProductName LIKE CONCAT('%', IFNULL([ProductName], ''), '%')
+  ORDER BY p.ProductName;
+END//
+
+-- ---------- Bills of materials (BillofMaterials) ----------
+-- SaveMaster: a new bill (BomMasterID 0) or the bill's new values, whose lines the form then saves again; its ID.
+CREATE PROCEDURE InvBillOfMaterialsMasterINSERT([@BomMasterID] bigint, [@BomName] varchar(200), [@BranchID] bigint, [@ProductID] bigint,
+  [@UnitID] bigint, [@Qty] double, [@Remarks] varchar(500), [@UserID] bigint)
+BEGIN
+  IF IFNULL([@BomMasterID], 0) = 0 THEN
+    INSERT INTO tblBillOfMaterialsMaster (BranchID, BomName, ProductID, UnitID, Qty, Remarks, CreatedBy)
+    VALUES ([@BranchID], [@BomName], [@ProductID], IFNULL([@UnitID], 0), IFNULL([@Qty], 1), [@Remarks], IFNULL([@UserID], 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblBillOfMaterialsMaster SET BomName = [@BomName], ProductID = [@ProductID], UnitID = IFNULL([@UnitID], 0),
+      Qty = IFNULL([@Qty], 1), Remarks = [@Remarks]
+    WHERE BomMasterID = [@BomMasterID];
+    DELETE FROM tblBillOfMaterialsDetails WHERE BomMasterID = [@BomMasterID];
+    SELECT [@BomMasterID];
+  END IF;
+END//
+
+CREATE PROCEDURE InvBillOfMaterialsDetailsINSERT([@BomMasterID] bigint, [@BranchID] bigint, [@ProductID] bigint, [@ProductBatchID] bigint,
+  [@Qty] double, [@UnitID] bigint, [@PURate] double, [@Total] double, [@Barcode] varchar(100), [@MaterialStatus] varchar(20))
+BEGIN
+  INSERT INTO tblBillOfMaterialsDetails (BomMasterID, BranchID, ProductID, ProductBatchID, Qty, UnitID, PURate, Total, Barcode, MaterialStatus)
+  VALUES ([@BomMasterID], [@BranchID], [@ProductID], IFNULL([@ProductBatchID], 0), IFNULL([@Qty], 0), IFNULL([@UnitID], 0),
+    IFNULL([@PURate], 0), IFNULL([@Total], 0), [@Barcode], [@MaterialStatus]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- LoadBillofMaster: the product's bill.
+CREATE PROCEDURE InvBillOfMaterialsMasterSELECT([@BranchID] bigint, [@ProductID] bigint)
+BEGIN
+  SELECT BomMasterID, BomName AS BillofMaterial, ProductID, UnitID, Qty, Remarks
+  FROM tblBillOfMaterialsMaster WHERE BranchID = [@BranchID] AND ProductID = [@ProductID] ORDER BY BomMasterID DESC LIMIT 1;
+END//
+
+-- LoadBillofDetails: the bill's lines, under the names the form's grids read.
+CREATE PROCEDURE InvBillOfMaterialsDetailsSELECT([@BranchID] bigint, [@BomMasterID] bigint)
+BEGIN
+  SELECT d.BomDetailID, d.MaterialStatus, p.ProductCode, p.ProductName AS PDescription, d.Qty, IFNULL(u.UnitName, '') AS Unit, d.PURate,
+         d.Total, d.ProductID, d.ProductBatchID, d.UnitID, IFNULL(p.HSNCode, '') AS HSNCode
+  FROM tblBillOfMaterialsDetails d JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE d.BomMasterID = [@BomMasterID] ORDER BY d.BomDetailID;
+END//
+
+CREATE PROCEDURE InvBillOfMaterialsDELETE([@BomMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblBillOfMaterialsDetails WHERE BomMasterID = [@BomMasterID];
+  DELETE FROM tblBillOfMaterialsMaster WHERE BomMasterID = [@BomMasterID];
+  SELECT ROW_COUNT();
+END//
+
+-- ---------- What the production entry reads from a finished product's bill ----------
+-- The bill's raw materials (HistoryProductID: the batch), per the bill's quantity.
+CREATE PROCEDURE InvBillOfMaterialsDetailsSELECTByProductID([@BranchID] bigint, [@ProductID] bigint)
+BEGIN
+  SELECT d.ProductBatchID AS HistoryProductID, p.ProductName AS Name, d.Qty AS Quantity, IFNULL(u.UnitName, '') AS Unit,
+         d.PURate AS Rate, '' AS Account, '' AS HeadGroup, 'Yes' AS StockItem, d.ProductID, d.UnitID
+  FROM tblBillOfMaterialsMaster m JOIN tblBillOfMaterialsDetails d ON d.BomMasterID = m.BomMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE m.BranchID = [@BranchID] AND m.ProductID = [@ProductID] AND d.MaterialStatus = 'Rawmaterial'
+    AND m.BomMasterID = (SELECT MAX(BomMasterID) FROM tblBillOfMaterialsMaster WHERE BranchID = [@BranchID] AND ProductID = [@ProductID])
+  ORDER BY d.BomDetailID;
+END//
+
+-- The bill's by-products, the same names.
+CREATE PROCEDURE InvBillOfMaterialsSELECTByProducts([@BranchID] bigint, [@PID] bigint)
+BEGIN
+  SELECT d.ProductBatchID AS HistoryProductID, p.ProductName AS Name, d.Qty AS Quantity, IFNULL(u.UnitName, '') AS Unit,
+         d.PURate AS Rate, '' AS Account, '' AS HeadGroup, 'Yes' AS StockItem, d.ProductID, d.UnitID
+  FROM tblBillOfMaterialsMaster m JOIN tblBillOfMaterialsDetails d ON d.BomMasterID = m.BomMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE m.BranchID = [@BranchID] AND m.ProductID = [@PID] AND d.MaterialStatus = 'ByProduct'
+    AND m.BomMasterID = (SELECT MAX(BomMasterID) FROM tblBillOfMaterialsMaster WHERE BranchID = [@BranchID] AND ProductID = [@PID])
+  ORDER BY d.BomDetailID;
+END//
+
+-- How much of the finished product the bill makes.
+CREATE PROCEDURE InvBillOfMaterialsSELECTFinishedProductQuantity([@BranchID] bigint, [@PID] bigint)
+BEGIN
+  SELECT Qty AS Quantity FROM tblBillOfMaterialsMaster WHERE BranchID = [@BranchID] AND ProductID = [@PID]
+  ORDER BY BomMasterID DESC LIMIT 1;
+END//
+
+DELIMITER ;
