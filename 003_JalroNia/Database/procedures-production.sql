@@ -136,4 +136,25 @@ BEGIN
   ORDER BY BomMasterID DESC LIMIT 1;
 END//
 
+-- ---------- Production report (frmProductionReport) ----------
+-- One row a production voucher (the production entry saves its lines as "Inv$Transaction" lines: IN the finished goods and
+-- by-products, OUT the raw materials, DAMAGED the wastage) between the dates: what went in and came out, in quantity and value.
+CREATE PROCEDURE P3021_ProductionReport([BRANCHID] bigint, [DateFrom] datetime, [DateTo] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%Y-%m') AS Month, MONTHNAME(m.TransactionDate) AS MonthName, '' AS Category,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS Description, '' AS phase, IFNULL(m.Remarks, '') AS Remarks,
+         x.TotalInput, x.TotalInQty, x.TotalInQty AS TotalInputQty, x.TotalOutput, x.TotalOutQty, x.TotalWastageQty,
+         0 AS ScrapQty, IF(x.TotalOutQty = 0, 0, x.TotalInput / x.TotalOutQty) AS unitcost, x.TotalInput AS ActualOutputCost,
+         x.TotalOutput - x.TotalInput AS GrossProfitLoss, IF(x.TotalOutput < x.TotalInput, x.TotalInput - x.TotalOutput, 0) AS Loss
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID,
+                 SUM(IF(d.InvStatus = 'OUT', d.NetAmount, 0)) AS TotalInput, SUM(IF(d.InvStatus = 'OUT', d.Quantity, 0)) AS TotalInQty,
+                 SUM(IF(d.InvStatus = 'IN', d.NetAmount, 0)) AS TotalOutput, SUM(IF(d.InvStatus = 'IN', d.Quantity, 0)) AS TotalOutQty,
+                 SUM(IF(d.InvStatus = 'DAMAGED', d.Quantity, 0)) AS TotalWastageQty
+          FROM tblInvTransactionDetails d GROUP BY d.InvTransactionMasterID) x ON x.InvTransactionMasterID = m.InvTransactionMasterID
+  WHERE m.BranchID = [BRANCHID] AND m.VoucherType = 'Inv$Transaction'
+    AND CAST(m.TransactionDate AS date) BETWEEN IFNULL([DateFrom], '1900-01-01') AND IFNULL([DateTo], '2999-12-31')
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
 DELIMITER ;

@@ -89,5 +89,52 @@ namespace Enterprise.Tests.Part003
             Assert.True(bom.Delete() > 0);
             Assert.Empty(bom.LoadBillofMaster().Tables[0].Rows);
         }
+
+        [Fact]
+        public void TheProductionReportTotalsWhatAProductionVoucherTookInAndGaveOut()
+        {
+            Products bread = NewProduct(true, false), flour = NewProduct(false, true);
+            long number = 900000 + new Random().Next(99999);
+            // The production entry's save (frmProduction.SaveInvTranMaster / SaveInvTransDetails): an "Inv$Transaction"
+            // voucher, its finished goods IN and its raw materials OUT.
+            var master = new InventoryTransactionMaster
+            {
+                InvTransactionMasterID = 0, TransactionDate = DateTime.Today, ActiveStatus = true, Address1 = "", Address2 = "", Address3 = "",
+                Address4 = "", AdjustMentType = "Gross$Amount", PartyName = "", DeliveryDate = DateTime.Today, DeliveryNoteNumber = "",
+                DespatchDocumentNumber = "", GatePassNo = "", FromWarehouseID = 1, PurchaseInvoiceNumber = "", Remarks = "PRODUCTION TEST",
+                DueDate = DateTime.Today, OrderDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, QuotationDate = DateTime.Today,
+                DespatchDate = DateTime.Today, VoucherNumber = number.ToString(), VoucherPrefix = "PR", VoucherForm = "", VoucherType = "Inv$Transaction",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID)
+            };
+            long id = master.SaveMaster();
+            Assert.True(id > 0);
+            foreach (var (product, qty, amount, status) in new[] { (bread, 10.0, 50.0, "IN"), (flour, 25.0, 100.0, "OUT") })
+            {
+                var line = new InventoryTransactionsDetails
+                {
+                    InvTransactionMasterID = id, VoucherType = "Inv$Transaction", ProductBatchID = product.ProductBatchID, ProductID = product.ProductID,
+                    Quantity = qty, UnitPrice = amount / qty, UnitID = 1, NetAmount = amount, GrossValue = amount, NetValue = amount,
+                    ProductDescription = product.ProductName, InvStatus = status, WareHouseID = 1, Specification = ""
+                };
+                Assert.True(line.SaveDetails() > 0);
+            }
+
+            DataRow row = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmProductionReport();
+                report.Show();
+                Control grid = report.Controls.Find("dGrid", true)[0];
+                var table = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                row = table.Rows.Cast<DataRow>().Single(r => r["Description"].ToString() == "PR" + number);
+                report.Close();
+            });
+            Assert.Equal(10, Convert.ToDouble(row["TotalOutQty"]));
+            Assert.Equal(25, Convert.ToDouble(row["TotalInputQty"]));
+            Assert.Equal(100, Convert.ToDouble(row["TotalInput"]));
+            Assert.Equal(50, Convert.ToDouble(row["TotalOutput"]));
+            Assert.Equal(10, Convert.ToDouble(row["unitcost"]));
+            Assert.Equal(50, Convert.ToDouble(row["Loss"]));
+        }
     }
 }
