@@ -278,6 +278,16 @@ CREATE TABLE IF NOT EXISTS tblInventoryOrderList (
   Selected boolean NOT NULL DEFAULT TRUE
 );
 
+-- A batch's other barcodes (the item master's barcode window, frmProductBarcodes), each with the unit it sells in.
+CREATE TABLE IF NOT EXISTS tblProductBarcodes (
+  ProductBarcodeID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  Barcode varchar(100) NOT NULL,
+  UnitID bigint NOT NULL DEFAULT 0,
+  KEY (Barcode)
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -695,12 +705,12 @@ BEGIN
   WHERE b.BranchID = [BRANCHID] AND IFNULL(b.Location, '') <> '' ORDER BY b.Location;
 END//
 
--- BatchCriteriaCombo: how a product's batches are kept.
+-- BatchCriteriaCombo: how a product's batches are kept (the barcode window opens for "Batch Wise" ones).
 CREATE PROCEDURE ERP_LISTPRODUCTCODEOPTIONS()
 BEGIN
-  SELECT 'None' AS BATCHCRITERIACODE, 'No batches' AS OPTIONDESC
-  UNION ALL SELECT 'Batch', 'Batch number'
-  UNION ALL SELECT 'Expiry', 'Expiry date';
+  SELECT 'None' AS BATCHCRITERIACODE, 'None' AS OPTIONDESC
+  UNION ALL SELECT 'Batch', 'Batch Wise'
+  UNION ALL SELECT 'Expiry', 'Expiry Wise';
 END//
 
 -- The product list (frmMasterViewAdvanced "frmProducts"), under the names its Edit reads.
@@ -1488,6 +1498,43 @@ BEGIN
     VALUES ([@BranchID], IFNULL([@CategoryID], 0), [@PBatchID], IFNULL([@Qty], 0));
     SELECT LAST_INSERT_ID();
   END IF;
+END//
+
+-- ---------- A batch's other barcodes (frmProductBarcodes: Products.SaveBarcodes, DeleteBarcodes, LoadProductsBarcode) ----------
+CREATE PROCEDURE ERP_LOADPRODUCTS([PRODUCTBATCHID] bigint, [BRANCHID] bigint)
+BEGIN
+  SELECT x.Barcode AS BarCode, x.UnitID AS SubUnitID, IFNULL(u.UnitName, '') AS SubUnitCode
+  FROM tblProductBarcodes x LEFT JOIN tblUnit u ON u.UnitID = x.UnitID
+  WHERE x.ProductBatchID = [PRODUCTBATCHID] ORDER BY x.ProductBarcodeID;
+END//
+
+CREATE PROCEDURE ProductBarcode([@ProductBatchID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblProductBarcodes WHERE ProductBatchID = [@ProductBatchID];
+  SELECT ROW_COUNT();
+END//
+
+-- A barcode of the batch ("NA", which the window saves for none, keeps nothing).
+CREATE PROCEDURE ProductBarcodeAdd([@ProductBatchID] bigint, [@BranchID] bigint, [@Barcode] varchar(100), [@UnitID] varchar(20))
+BEGIN
+  IF IFNULL([@Barcode], 'NA') <> 'NA' THEN
+    INSERT INTO tblProductBarcodes (BranchID, ProductBatchID, Barcode, UnitID)
+    VALUES ([@BranchID], [@ProductBatchID], [@Barcode], IFNULL(NULLIF([@UnitID], ''), 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    SELECT 0;
+  END IF;
+END//
+
+-- The other batches that carry the barcode (their own, a unit's or another barcode of theirs): the window refuses it then.
+CREATE PROCEDURE IsDuplicateBarcodeExistForMultiBarcode([@BranchID] bigint, [@ProductBatchID] bigint, [@BarCode] varchar(100))
+BEGIN
+  SELECT [@BarCode] AS BarCode, p.ProductName, IFNULL(b.Barcode, CAST(b.AutoBarcode AS char)) AS ResultBarcode
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BranchID] AND b.ProductBatchID <> IFNULL([@ProductBatchID], 0)
+    AND (b.Barcode = [@BarCode] OR CAST(b.AutoBarcode AS char) = [@BarCode]
+      OR EXISTS (SELECT 1 FROM tblProductUnits u WHERE u.ProductBatchID = b.ProductBatchID AND u.Barcode = [@BarCode])
+      OR EXISTS (SELECT 1 FROM tblProductBarcodes x WHERE x.ProductBatchID = b.ProductBatchID AND x.Barcode = [@BarCode]));
 END//
 
 DELIMITER ;

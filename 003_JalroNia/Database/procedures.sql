@@ -218,16 +218,17 @@ BEGIN
 END//
 
 -- IxdeNex.Masters.ProductUnits.GetProductUnits: the units a batch sells in, its base unit first, then the other units
--- the item master gave it (tblProductUnits: UnitQty base units each, their barcode and price).
+-- the item master gave it (tblProductUnits: UnitQty base units each, their barcode and price); SubUnitID / SubUnitCode for
+-- the barcode window's unit list.
 CREATE PROCEDURE ERP_GETPRODUCTUNITS([@BRANCHID] bigint, [@PRODUCTBATCHID] bigint)
 BEGIN
   SELECT u.UnitID AS PRODUCTUNITID, u.UnitID AS UNITID, u.UnitName AS UNITNAME, 1 AS CONVERSIONFACTOR, b.SalesRate AS SALESRATE,
-         1 AS UnitQty, '' AS Barcode, '' AS conversion, b.SalesRate AS price
+         1 AS UnitQty, '' AS Barcode, '' AS conversion, b.SalesRate AS price, u.UnitID AS SubUnitID, u.UnitName AS SubUnitCode
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID JOIN tblUnit u ON u.UnitID = p.UnitID
   WHERE b.BranchID = [@BRANCHID] AND b.ProductBatchID = [@PRODUCTBATCHID]
   UNION ALL
   SELECT u.UnitID, u.UnitID, u.UnitName, pu.MultiFactor, pu.SPrice, pu.MultiFactor, IFNULL(pu.Barcode, ''), IFNULL(pu.UnitRemarks, ''),
-         pu.SPrice
+         pu.SPrice, u.UnitID, u.UnitName
   FROM tblProductUnits pu JOIN tblProductBatches b ON b.ProductBatchID = pu.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
     JOIN tblUnit u ON u.UnitID = pu.UnitID
   WHERE b.BranchID = [@BRANCHID] AND pu.ProductBatchID = [@PRODUCTBATCHID] AND pu.UnitID <> IFNULL(p.UnitID, 0);

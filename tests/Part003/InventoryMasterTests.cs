@@ -464,5 +464,24 @@ namespace Enterprise.Tests.Part003
             Assert.False(enoughListed);
             Assert.Equal(1, chosen);
         }
+
+        [Fact]
+        public void TheBarcodeWindowKeepsABatchsOtherBarcodesAndRefusesOneAnotherBatchHas()
+        {
+            Products first = NewProduct(), second = NewProduct();
+            string barcode = "9" + new Random().Next(100000000, 999999999);
+            void SaveBarcode(Products product) => Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmProductBarcodes(product.ProductBatchID, product.ProductName, "1");
+                f.Show();
+                C<TextBox>(f, "txtBarcode").Text = barcode;
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "saveButton1_Click", null, EventArgs.Empty);
+            });
+            SaveBarcode(first);
+            SaveBarcode(second);
+            Assert.Equal(barcode, Rows(new Products().LoadProductsBarcode(first.ProductBatchID.ToString())).Single()["BarCode"].ToString());
+            Assert.Empty(Rows(new Products().LoadProductsBarcode(second.ProductBatchID.ToString())));
+        }
     }
 }
