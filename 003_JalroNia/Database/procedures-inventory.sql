@@ -1537,4 +1537,24 @@ BEGIN
       OR EXISTS (SELECT 1 FROM tblProductBarcodes x WHERE x.ProductBatchID = b.ProductBatchID AND x.Barcode = [@BarCode]));
 END//
 
+-- ---------- Price settings (frmProductPriceSettings) ----------
+-- Each batch of the branch (of the product group @PriceCatID and the brand, -1 for any) in each price category, with the
+-- price it has there (else the batch's own), and in the standard category 0 ("ALL") with the batch's own prices.
+CREATE PROCEDURE Inventory_GetProductPriceSettingsBrandWiseGrp([@BranchID] bigint, [@PriceCatID] bigint, [@BrandID] bigint)
+BEGIN
+  SELECT p.ProductCode, p.ProductName, p.ProductName AS Product, c.PriceCategory, IFNULL(g.GroupName, '') AS GroupName,
+         IFNULL(u.UnitName, '') AS Unit, IFNULL(m.SalesPrice, b.SalesRate) AS SalesPrice, IFNULL(m.DiscountPerc, 0) AS SalesDiscPerc,
+         IFNULL(m.PurchasePrice, b.PurchaseRate) AS PurchasePrice, b.ProductBatchID AS BatchID, c.PriceCategoryID,
+         IFNULL(p.UnitID, 0) AS UnitID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+    JOIN (SELECT PriceCategoryID, PriceCategory FROM tblPriceCategory WHERE BranchID = [@BranchID]
+          UNION ALL SELECT 0, 'STANDARD') c
+    LEFT JOIN tblProductMultiPrice m ON m.ProductBatchID = b.ProductBatchID AND m.PriceCategoryID = c.PriceCategoryID
+      AND m.UnitID = IFNULL(p.UnitID, 0)
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@BranchID] AND (IFNULL([@PriceCatID], -1) < 0 OR p.ProductGroupID = [@PriceCatID])
+    AND (IFNULL([@BrandID], -1) < 0 OR b.BrandID = [@BrandID])
+  ORDER BY p.ProductName, c.PriceCategoryID;
+END//
+
 DELIMITER ;

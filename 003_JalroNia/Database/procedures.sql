@@ -201,7 +201,7 @@ END//
 CREATE PROCEDURE spDocument_PriceCategorys_Select([@BranchID] bigint)
 BEGIN
   SELECT PriceCategoryID, PriceCategory, PriceCategory AS PriceCategoryName, ShortName, Remarks AS PriceRemarks,
-         DiscountPerc AS PriceDiscPerc, MarginPerc AS PriceMarPerc
+         DiscountPerc AS PriceDiscPerc, MarginPerc AS PriceMarPerc, PriceCategoryID AS ID
   FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
 END//
 

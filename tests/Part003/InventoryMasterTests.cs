@@ -483,5 +483,34 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(barcode, Rows(new Products().LoadProductsBarcode(first.ProductBatchID.ToString())).Single()["BarCode"].ToString());
             Assert.Empty(Rows(new Products().LoadProductsBarcode(second.ProductBatchID.ToString())));
         }
+
+        [Fact]
+        public void ThePriceSettingsWindowSetsAGroupsPricesInAPriceCategory()
+        {
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, IsEditable = true, IsDeletable = true }.Save();
+            Products product = NewProduct(group);
+            int loaded = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmProductPriceSettings();
+                f.Show();
+                C<CheckBox>(f, "chkProductGp").Checked = true;
+                C<ComboBox>(f, "cbProductGp").SelectedValue = group;
+                var categories = C<CheckedListBox>(f, "chkListBox");
+                for (int i = 0; i < categories.Items.Count; i++)
+                    categories.SetItemChecked(i, Convert.ToInt32(((DataRowView)categories.Items[i])["ID"]) == 1);
+                Call(f, "btnLoadItems_Click", null, EventArgs.Empty);
+                var grid = C<DataGridView>(f, "dgvPriceSettings");
+                DataGridViewRow[] rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["BatchID"].Value) == product.ProductBatchID.ToString()).ToArray();
+                loaded = rows.Length;
+                rows[0].Cells["SalesRate"].Value = "8.75";
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal(1, loaded);
+            DataRow price = Rows(new ProductPrices { ProductBatchID = product.ProductBatchID }.LoadProductPrices()).Single();
+            Assert.Equal(1, Convert.ToInt64(price["PriceCategoryID"]));
+            Assert.Equal(8.75, Convert.ToDouble(price["SalesRate"]));
+        }
     }
 }
