@@ -288,6 +288,17 @@ CREATE TABLE IF NOT EXISTS tblProductBarcodes (
   KEY (Barcode)
 );
 
+-- A party's listed price of a batch in a unit, for a kind of voucher (frmListedProductPrices).
+CREATE TABLE IF NOT EXISTS tblListedProductPrices (
+  ListedPriceID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  LedgerID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  UnitID bigint NOT NULL DEFAULT 0,
+  VoucherType varchar(50) NOT NULL,
+  Price decimal(18,4) NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1555,6 +1566,53 @@ BEGIN
   WHERE b.BranchID = [@BranchID] AND (IFNULL([@PriceCatID], -1) < 0 OR p.ProductGroupID = [@PriceCatID])
     AND (IFNULL([@BrandID], -1) < 0 OR b.BrandID = [@BrandID])
   ORDER BY p.ProductName, c.PriceCategoryID;
+END//
+
+-- ---------- Listed product prices (frmListedProductPrices) ----------
+-- The batch of a code typed (its barcode, auto barcode or the product code), as the window reads it.
+CREATE PROCEDURE SP_frmProductBatchDescription_GetProductsByProductCode([@ProductCode] varchar(100), [@BranchID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName AS ItemName, p.ProductID, IFNULL(p.UnitID, 0) AS UnitID, IFNULL(b.Barcode, '') AS EAN,
+         p.ProductCode
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@ProductCode] OR CAST(b.AutoBarcode AS char) = [@ProductCode] OR p.ProductCode = [@ProductCode])
+  ORDER BY b.ProductBatchID LIMIT 1;
+END//
+
+-- The batch of the product chosen in the product list (ProductCombo, whose values are product IDs: the window passes one
+-- as @ProductBatchID).
+CREATE PROCEDURE SP_frmProductBatchDescription_GetProductsByProductBacthID([@ProductBatchID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName AS ItemName, p.ProductID, IFNULL(p.UnitID, 0) AS UnitID, IFNULL(b.Barcode, '') AS EAN,
+         p.ProductCode
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BranchID] AND p.ProductID = [@ProductBatchID] ORDER BY b.ProductBatchID LIMIT 1;
+END//
+
+CREATE PROCEDURE SP_frmListedProductPrices_GetListedProductPricesByLedgerID([@BranchID] bigint, [@LedgerID] bigint)
+BEGIN
+  SELECT IFNULL(l.LedgerName, '') AS Party, p.ProductName, p.ProductCode, IFNULL(u.UnitName, '') AS Unit, x.Price, x.ProductBatchID,
+         x.UnitID AS UnitIDs, p.ProductID AS ProductIDs, x.LedgerID, x.VoucherType, x.ListedPriceID
+  FROM tblListedProductPrices x JOIN tblProductBatches b ON b.ProductBatchID = x.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = x.LedgerID LEFT JOIN tblUnit u ON u.UnitID = x.UnitID
+  WHERE x.BranchID = [@BranchID] AND x.LedgerID = [@LedgerID] ORDER BY p.ProductName;
+END//
+
+-- The party's price of the batch in the unit for the voucher kind (a new one, or the one it had replaced); its ID.
+CREATE PROCEDURE SP_frmListedProduct_InsertListedProductPrices([@BranchID] bigint, [@SPProductBatchID] bigint, [@VoucherType] varchar(50),
+  [@LedgerID] bigint, [@UnitIDs] bigint, [@Price] double)
+BEGIN
+  DECLARE vID bigint;
+  SELECT ListedPriceID INTO vID FROM tblListedProductPrices WHERE BranchID = [@BranchID] AND LedgerID = [@LedgerID]
+    AND ProductBatchID = [@SPProductBatchID] AND UnitID = IFNULL([@UnitIDs], 0) AND VoucherType = [@VoucherType] LIMIT 1;
+  IF vID IS NULL THEN
+    INSERT INTO tblListedProductPrices (BranchID, LedgerID, ProductBatchID, UnitID, VoucherType, Price)
+    VALUES ([@BranchID], [@LedgerID], [@SPProductBatchID], IFNULL([@UnitIDs], 0), [@VoucherType], IFNULL([@Price], 0));
+    SET vID = LAST_INSERT_ID();
+  ELSE
+    UPDATE tblListedProductPrices SET Price = IFNULL([@Price], 0) WHERE ListedPriceID = vID;
+  END IF;
+  SELECT vID;
 END//
 
 DELIMITER ;

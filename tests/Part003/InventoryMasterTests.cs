@@ -512,5 +512,32 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, Convert.ToInt64(price["PriceCategoryID"]));
             Assert.Equal(8.75, Convert.ToDouble(price["SalesRate"]));
         }
+
+        [Fact]
+        public void AListedPriceIsKeptForThePartyAndListedAgain()
+        {
+            Products product = NewProduct();
+            long party = 0;
+            string listed = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmListedProductPrices();
+                f.Show();
+                var parties = C<ComboBox>(f, "cbParty");
+                parties.SelectedIndex = 0;
+                party = Convert.ToInt64(parties.SelectedValue);
+                C<TextBox>(f, "txtProductCode").Text = product.ProductCode;
+                Call(f, "TxtProductCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                C<TextBox>(f, "txtPrice").Text = "9.5";
+                Call(f, "BtnAdd_Click", null, EventArgs.Empty);
+                listed = string.Join(",", C<DataGridView>(f, "dgvListedProducts").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["ProductBatchID"].Value) == product.ProductBatchID.ToString())
+                    .Select(r => Convert.ToDouble(r.Cells["Price"].Value).ToString()));
+                f.Close();
+            });
+            Assert.True(party > 0);
+            Assert.Equal("9.5", listed);
+        }
     }
 }
