@@ -299,6 +299,17 @@ CREATE TABLE IF NOT EXISTS tblListedProductPrices (
   Price decimal(18,4) NOT NULL DEFAULT 0
 );
 
+-- A scheme's special price of a batch in a unit (frmSpecialPriceScheme, its price schemes).
+CREATE TABLE IF NOT EXISTS tblSpecialPrice (
+  SpecialPriceID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  SchemeID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  ProductGroupID bigint NOT NULL DEFAULT 0,
+  UnitID bigint NOT NULL DEFAULT 0,
+  Price decimal(18,4) NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1613,6 +1624,57 @@ BEGIN
     UPDATE tblListedProductPrices SET Price = IFNULL([@Price], 0) WHERE ListedPriceID = vID;
   END IF;
   SELECT vID;
+END//
+
+-- ---------- Special prices of price schemes (frmSpecialPriceScheme) ----------
+-- The batches a barcode or code can pick, as the window filters them (the barcode as a number when it is one).
+CREATE PROCEDURE spGetProductBatchDetailsByBarcode([@Barcode] varchar(100), [@BranchID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName AS Productname, IF(b.Barcode REGEXP '^[0-9]+$', CAST(b.Barcode AS decimal(20,0)), b.AutoBarcode) AS Barcode,
+         0 AS AlternateBarcode1, 0 AS AlternateBarcode2, IF(p.ProductCode REGEXP '^[0-9]+$', CAST(p.ProductCode AS decimal(20,0)), 0) AS Code,
+         IFNULL(p.UnitID, 0) AS PurchaseUnitID, IFNULL(u.UnitName, '') AS PurchaseUnitName, b.SalesRate AS SalesPrice,
+         b.PurchaseRate AS PurchasePrice, 0 AS AlternatePurchaseUnitID1, '' AS AlternatePurchaseUnitName1, 0 AS AlternateSalesPrice1,
+         0 AS AlternatePurchaseUnitID2, '' AS AlternatePurchaseUnitName2, 0 AS AlternateSalesPrice2
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode]);
+END//
+
+-- The batches of a group (the window gives them all the group's price).
+CREATE PROCEDURE spGetAllProductBatchByProductGroupID([@ProductGroupID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName, IFNULL(b.Barcode, '') AS Barcode, IFNULL(p.UnitID, 0) AS PurchaseUnitID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BranchID] AND p.ProductGroupID = [@ProductGroupID];
+END//
+
+-- RowID 0 when the batch has no special price in the scheme for the unit yet (the window refuses a second one).
+CREATE PROCEDURE spCheckSchemeAndSpecialPriceMatchingOrNot([@SchemeID] bigint, [@ProductBatchID] bigint, [@BranchID] bigint, [@UnitID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(SpecialPriceID), 0) AS RowID FROM tblSpecialPrice
+  WHERE SchemeID = [@SchemeID] AND ProductBatchID = [@ProductBatchID] AND UnitID = IFNULL([@UnitID], 0);
+END//
+
+CREATE PROCEDURE spAddSpecialPrice([@BranchID] bigint, [@SchemeID] bigint, [@ProductBatchID] bigint, [@Price] double, [@ProductGroupID] bigint,
+  [@UnitID] bigint)
+BEGIN
+  INSERT INTO tblSpecialPrice (BranchID, SchemeID, ProductBatchID, ProductGroupID, UnitID, Price)
+  VALUES ([@BranchID], [@SchemeID], [@ProductBatchID], IFNULL([@ProductGroupID], 0), IFNULL([@UnitID], 0), IFNULL([@Price], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE spGetSpecialPriceBySchemeID([@BranchID] bigint, [@Schemeid] bigint, [@ProductGroupID] bigint)
+BEGIN
+  SELECT x.SpecialPriceID, p.ProductName, IFNULL(b.Barcode, '') AS Barcode, IFNULL(u.UnitName, '') AS UnitName, x.Price AS SpecialPrice,
+         b.SalesRate AS SalesPrice
+  FROM tblSpecialPrice x JOIN tblProductBatches b ON b.ProductBatchID = x.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = x.UnitID
+  WHERE x.BranchID = [@BranchID] AND x.SchemeID = [@Schemeid] AND (IFNULL([@ProductGroupID], 0) = 0 OR x.ProductGroupID = [@ProductGroupID])
+  ORDER BY x.SpecialPriceID;
+END//
+
+CREATE PROCEDURE spDeleteSpecialPrice([@BranchID] bigint, [@SpecialpriceID] bigint)
+BEGIN
+  DELETE FROM tblSpecialPrice WHERE SpecialPriceID = [@SpecialpriceID];
 END//
 
 DELIMITER ;

@@ -539,5 +539,34 @@ namespace Enterprise.Tests.Part003
             Assert.True(party > 0);
             Assert.Equal("9.5", listed);
         }
+
+        [Fact]
+        public void ASpecialPriceIsKeptOnceForABatchInAPriceScheme()
+        {
+            string code = Fresh("SP");
+            long scheme = new Schems { SchemeCode = code, SchemeName = "SPECIAL " + code, SchemeType = "Rate", SchemeStatus = "Active",
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString() }.Save();
+            Products product = NewProduct();
+            string[] prices = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<ComboBox>(f, "cbScheme").SelectedValue = scheme;
+                for (int i = 0; i < 2; i++)
+                {
+                    C<TextBox>(f, "txtBarcode").Text = product.AutoBarcode.ToString();
+                    Call(f, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    C<TextBox>(f, "txtSpecialPrice").Text = "7";
+                    Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                }
+                Call(f, "LoadItemsBySchemeID");
+                prices = C<DataGridView>(f, "dgvPriceScheme").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["ProductName"].Value) == product.ProductName)
+                    .Select(r => Convert.ToString(r.Cells["Price"].Value)).ToArray();
+                f.Close();
+            });
+            Assert.Single(prices);
+            Assert.Equal(7, Convert.ToDouble(prices[0]));
+        }
     }
 }
