@@ -310,6 +310,19 @@ CREATE TABLE IF NOT EXISTS tblSpecialPrice (
   Price decimal(18,4) NOT NULL DEFAULT 0
 );
 
+-- A quantity scheme's free goods: buy Quantity of a batch, get FreeQty of the free batch (frmSpecialPriceScheme).
+CREATE TABLE IF NOT EXISTS tblQtyDiscount (
+  QtyDiscountID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  SchemeID bigint NOT NULL,
+  QtyProductBatchID bigint NOT NULL,
+  Quantity decimal(18,4) NOT NULL DEFAULT 0,
+  FreeQty decimal(18,4) NOT NULL DEFAULT 0,
+  FreeProductBatchID bigint NOT NULL DEFAULT 0,
+  UnitID bigint NOT NULL DEFAULT 0,
+  Remarks varchar(500) NULL
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1675,6 +1688,43 @@ END//
 CREATE PROCEDURE spDeleteSpecialPrice([@BranchID] bigint, [@SpecialpriceID] bigint)
 BEGIN
   DELETE FROM tblSpecialPrice WHERE SpecialPriceID = [@SpecialpriceID];
+END//
+
+-- ---------- Buy and get free (frmSpecialPriceScheme, its quantity schemes) ----------
+-- The scheme's quantity and free quantity, which the window fills in (whole numbers: it saves them as such).
+CREATE PROCEDURE spGetQtyDiscountBySchemeID([@BranchID] bigint, [@Schemeid] bigint)
+BEGIN
+  SELECT CAST(QtyLimit AS SIGNED) AS Quantity, CAST(FreeQty AS SIGNED) AS FreeQty FROM tblScheme WHERE SchemeID = [@Schemeid];
+END//
+
+-- RowID above 0 when the batch has free goods in the scheme already (the window refuses a second).
+CREATE PROCEDURE spCheckSchemeAndItemMatchingOrNot([@SchemeID] bigint, [@BranchID] bigint, [@QtyProductBatchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(QtyDiscountID), 0) AS RowID FROM tblQtyDiscount WHERE SchemeID = [@SchemeID] AND QtyProductBatchID = [@QtyProductBatchID];
+END//
+
+CREATE PROCEDURE spAddBuyOneGetFree([@BranchID] bigint, [@SchemeID] bigint, [@QtyProductBatchId] bigint, [@Quantity] double, [@FreeQty] double,
+  [@FreeProducBatchId] bigint, [@Remarks] varchar(500), [@UnitID] bigint)
+BEGIN
+  INSERT INTO tblQtyDiscount (BranchID, SchemeID, QtyProductBatchID, Quantity, FreeQty, FreeProductBatchID, UnitID, Remarks)
+  VALUES ([@BranchID], [@SchemeID], [@QtyProductBatchId], IFNULL([@Quantity], 0), IFNULL([@FreeQty], 0),
+    IFNULL([@FreeProducBatchId], [@QtyProductBatchId]), IFNULL([@UnitID], 0), [@Remarks]);
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE spGetBuyOneGetFreeBySchemeID([@BranchID] bigint, [@Schemeid] bigint)
+BEGIN
+  SELECT q.QtyDiscountID, p.ProductName, IFNULL(b.Barcode, '') AS Barcode, IFNULL(u.UnitName, '') AS UnitName, q.Quantity,
+         IFNULL(fp.ProductName, '') AS FreeProductName, q.FreeQty, b.SalesRate AS SalesPrice
+  FROM tblQtyDiscount q JOIN tblProductBatches b ON b.ProductBatchID = q.QtyProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductBatches fb ON fb.ProductBatchID = q.FreeProductBatchID LEFT JOIN tblProducts fp ON fp.ProductID = fb.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = q.UnitID
+  WHERE q.BranchID = [@BranchID] AND q.SchemeID = [@Schemeid] ORDER BY q.QtyDiscountID;
+END//
+
+CREATE PROCEDURE spDeleteQtyDiscount([@BranchID] bigint, [@QtyDiscountID] bigint)
+BEGIN
+  DELETE FROM tblQtyDiscount WHERE QtyDiscountID = [@QtyDiscountID];
 END//
 
 DELIMITER ;

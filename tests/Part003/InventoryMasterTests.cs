@@ -568,5 +568,37 @@ namespace Enterprise.Tests.Part003
             Assert.Single(prices);
             Assert.Equal(7, Convert.ToDouble(prices[0]));
         }
+
+        [Fact]
+        public void AFreeGoodsOfferIsKeptOnceForABatchInAQuantityScheme()
+        {
+            string code = Fresh("QS");
+            long scheme = new Schems { SchemeCode = code, SchemeName = "BUY 2 GET 1 " + code, SchemeType = "Free", SchemeStatus = "Active", QtyLimit = 2, FreeQty = 1,
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString() }.Save();
+            Products product = NewProduct();
+            string[] offers = null;
+            string quantity = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<ComboBox>(f, "cbQtyScheme").SelectedValue = scheme;
+                quantity = C<TextBox>(f, "txtQty").Text;
+                for (int i = 0; i < 2; i++)
+                {
+                    C<TextBox>(f, "txtQtyBarcode").Text = product.AutoBarcode.ToString();
+                    Call(f, "txtQtyBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Call(f, "btnBuyOneGetFree_Click", null, EventArgs.Empty);
+                }
+                C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().ToList().ForEach(r => r.Cells["QPName"].Value = null);
+                Call(f, "LoadBuyOnetGetItemsBySchemeID");
+                offers = C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["QPName"].Value) == product.ProductName)
+                    .Select(r => Convert.ToString(r.Cells["FreeQty"].Value)).ToArray();
+                f.Close();
+            });
+            Assert.Equal(2, Convert.ToDouble(quantity));
+            Assert.Single(offers);
+            Assert.Equal(1, Convert.ToDouble(offers[0]));
+        }
     }
 }
