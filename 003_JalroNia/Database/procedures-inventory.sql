@@ -323,6 +323,14 @@ CREATE TABLE IF NOT EXISTS tblQtyDiscount (
   Remarks varchar(500) NULL
 );
 
+-- The warehouses an employee works in (frmWarehousesAndEmployees).
+CREATE TABLE IF NOT EXISTS tblEmployeeWarehouses (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  WarehouseID bigint NOT NULL,
+  EmployeeID bigint NOT NULL
+);
+
 DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
@@ -1725,6 +1733,30 @@ END//
 CREATE PROCEDURE spDeleteQtyDiscount([@BranchID] bigint, [@QtyDiscountID] bigint)
 BEGIN
   DELETE FROM tblQtyDiscount WHERE QtyDiscountID = [@QtyDiscountID];
+END//
+
+-- ---------- Warehouses and employees (frmWarehousesAndEmployees) ----------
+-- An employee's warehouse; 0 when the employee has it already.
+CREATE PROCEDURE XtraSpEmployeesWarehouses([_BRANCHID] bigint, [_ID] bigint, [_WAREHOUSEID] bigint, [_EMPLOYEEID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblEmployeeWarehouses WHERE BranchID = [_BRANCHID] AND WarehouseID = [_WAREHOUSEID] AND EmployeeID = [_EMPLOYEEID]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblEmployeeWarehouses (BranchID, WarehouseID, EmployeeID) VALUES ([_BRANCHID], [_WAREHOUSEID], [_EMPLOYEEID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE XtraSpEmployeesWarehousesDelete([_ID] bigint)
+BEGIN
+  DELETE FROM tblEmployeeWarehouses WHERE ID = [_ID];
+END//
+
+CREATE PROCEDURE XtraSpWarehousesEmployeesList([_BRANCHID] bigint)
+BEGIN
+  SELECT x.ID, IFNULL(e.EmployeeName, '') AS Employee, IFNULL(w.WarehouseName, '') AS Warehouse
+  FROM tblEmployeeWarehouses x LEFT JOIN tblEmployee e ON e.EmployeeID = x.EmployeeID LEFT JOIN tblWarehouse w ON w.WarehouseID = x.WarehouseID
+  WHERE x.BranchID = [_BRANCHID] ORDER BY x.ID;
 END//
 
 DELIMITER ;

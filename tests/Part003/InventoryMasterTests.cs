@@ -600,5 +600,25 @@ namespace Enterprise.Tests.Part003
             Assert.Single(offers);
             Assert.Equal(1, Convert.ToDouble(offers[0]));
         }
+
+        [Fact]
+        public void AnEmployeeIsGivenAWarehouseOnce()
+        {
+            string name = Fresh("STORE ");
+            long warehouse = new Warehouse { WarehouseName = name, ShortName = "S", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" }.Save();
+            int listed = -1;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmWarehousesAndEmployees();
+                f.Show();
+                C<ComboBox>(f, "cbWarehouses").SelectedValue = warehouse;
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "btnLoad_Click", null, EventArgs.Empty);
+                listed = C<DataGridView>(f, "dgvWarehousesAndEmployees").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["Warehouse"].Value) == name);
+                f.Close();
+            });
+            Assert.Equal(1, listed);
+        }
     }
 }
