@@ -860,7 +860,7 @@ END//
 -- A product's batches (the item master's batch grid), under the names LoadBatchDetailsToCOntrols reads.
 CREATE PROCEDURE spla_ProductBatches_SelectbyID([BRANCHID] bigint, [ProductID] bigint)
 BEGIN
-  SELECT b.ProductBatchID, b.ProductBatchID AS tid_ProductBatch, b.ProductID AS product_tid_product, 0 AS supplier_tid_supplier,
+  SELECT b.ProductBatchID, b.ProductBatchID AS BATCH_ID, b.ProductBatchID AS tid_ProductBatch, b.ProductID AS product_tid_product, 0 AS supplier_tid_supplier,
          0 AS ReceivedGrnID, b.BranchID AS fk_Branch_tid_Branch, 0 AS isOpenningBalance, 0 AS storagelocation_tid_storagelocation,
          0 AS DecimalPoints, IFNULL(b.BatchNo, '') AS BatchName, IFNULL(b.BatchNo, '') AS Batch, b.MfgDate AS PurchaseDate,
          b.ExpiryDate, b.SalesRate AS upSaleRate, b.PurchaseRate AS UPCostRate, b.OpeningStock AS qty,
@@ -926,6 +926,18 @@ BEGIN
   SELECT DISTINCT d.InvTransactionMasterID AS seriesid FROM tblInvTransactionDetails d
   WHERE d.ProductBatchID = [PRODUCTBATCHID] AND d.UnitID <> 0
     AND d.UnitID NOT IN ([UNIT1], [UNIT2], [UNIT3], [UNIT4], [UNIT5], [UNIT6], [UNIT7], [UNIT8], [UNIT9], [UNIT10]);
+END//
+
+-- The item master's stock button (ItemStockSummary): the batch's stock in each warehouse of the branch (-1: all), its
+-- voucher movements and, in warehouse 1, its opening stock.
+CREATE PROCEDURE SP_INV_PRD_SetItemStockSummary([@BATCH_ID] bigint, [@BRANCH_ID] bigint, [@WAREHOUSE_ID] bigint)
+BEGIN
+  SELECT w.WarehouseName AS WAREHOUSE, IFNULL(s.Quantity, 0) + IF(w.WarehouseID = 1, b.OpeningStock, 0) AS STOCKQTY, 0 AS DISPLAYQTY,
+         IFNULL(s.Quantity, 0) + IF(w.WarehouseID = 1, b.OpeningStock, 0) AS TOTALSTOCKQTY
+  FROM tblWarehouse w JOIN tblProductBatches b ON b.ProductBatchID = [@BATCH_ID]
+    LEFT JOIN tblStock s ON s.ProductBatchID = b.ProductBatchID AND s.WarehouseID = w.WarehouseID
+  WHERE w.BranchID = [@BRANCH_ID] AND (IFNULL([@WAREHOUSE_ID], -1) = -1 OR w.WarehouseID = [@WAREHOUSE_ID])
+  ORDER BY w.WarehouseID;
 END//
 
 -- ---------- A batch's prices by price category (the Prices tab: ProductPrices) ----------

@@ -620,5 +620,24 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(1, listed);
         }
+
+        [Fact]
+        public void TheItemWindowShowsABatchsStockByWarehouse()
+        {
+            Products product = NewProduct(openingStock: 4);
+            string stock = "";
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<TextBox>(f, "txtCode").Text = product.ProductCode;
+                Call(f, "txtCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Call(f, "btnShowStock_Click", null, EventArgs.Empty);
+                stock = string.Join(",", C<DataGridView>(f, "dgvStock").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["WAREHOUSE"].Value) == "MAIN STORE").Select(r => Convert.ToDouble(r.Cells["STOCKQTY"].Value).ToString()));
+                f.Close();
+            });
+            Assert.Equal("4", stock);
+        }
     }
 }
