@@ -639,5 +639,31 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal("4", stock);
         }
+
+        [Fact]
+        public void TheProductListsEditOpensTheItemWindowOnTheChosenProduct()
+        {
+            Products product = NewProduct();
+            string name = "";
+            var seen = Ui.Run(() =>
+            {
+                var list = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(JalroNia.Inventory.Masters.Form_Code.PRODUCTS);
+                list.Show();
+                object grid = null, view = null;
+                for (Type t = list.GetType(); t != null && (grid == null || view == null); t = t.BaseType)
+                {
+                    grid = grid ?? t.GetField("gdMaster", Any)?.GetValue(list);
+                    view = view ?? t.GetField("dgvMaster", Any)?.GetValue(list);
+                }
+                var table = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                int index = table.Rows.IndexOf(table.Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == product.ProductCode));
+                name = table.Rows[index]["ItemName"].ToString();
+                view.GetType().GetMethod("SelectRow").Invoke(view, new object[] { index });
+                Call(list, "btnEdit_Click", null, EventArgs.Empty);
+                list.Close();
+            });
+            Assert.Equal(product.ProductName, name);
+            Assert.Contains("JalroNia.Inventory.Masters.frmItems", seen);
+        }
     }
 }
