@@ -665,5 +665,25 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(product.ProductName, name);
             Assert.Contains("JalroNia.Inventory.Masters.frmItems", seen);
         }
+
+        [Fact]
+        public void TheItemWindowsSearchFindsAProductByNameAndLoadsIt()
+        {
+            Products product = NewProduct();
+            string loaded = "", code = "";
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<ComboBox>(f, "cbSearchItem").Text = "Product";
+                C<TextBox>(f, "txtSearch").Text = product.ProductName;
+                Call(f, "txtSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+                loaded = C<ComboBox>(f, "cbItemName").Text;
+                code = C<TextBox>(f, "txtCode").Text;
+                f.Close();
+            });
+            Assert.Equal(product.ProductName, loaded);
+            Assert.Equal(product.ProductCode, code);
+        }
     }
 }
