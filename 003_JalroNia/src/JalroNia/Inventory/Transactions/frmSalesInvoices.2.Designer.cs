@@ -71,6 +71,7 @@ namespace JalroNia.Inventory.Transactions
         {
             dsPartyMaster = new CydaVo.Masters.Parties().LoadActiveParties();
             RefreshCombo();
+            cbCreditAccount.refreshAccountLedgers();
             this.cbCreditAccount.SelectedValue = Convert.ToInt32("32"+ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
         }
         private void txtLedgerCode_TextChanged(object sender, EventArgs e)

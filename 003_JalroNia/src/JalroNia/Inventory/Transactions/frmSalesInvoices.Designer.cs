@@ -168,22 +168,24 @@ namespace JalroNia.Inventory.Transactions
 
         private void InitializeSummaryColumns()
         {
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns[""].Index;
+            // The column names were blank here (Columns[""] is null and threw); they are the grid's own
+            // columns, as the sales quotation and booking windows name theirs.
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["PCode"].Index;
             dgvInventory.ShowAutoSummary = true;
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddSummaryColumns("");
-            dgvInventory.AddUserEntryColumns("");
-            dgvInventory.AddUserEntryColumns("");
-            dgvInventory.AddUserEntryColumns("");
-            dgvInventory.AddUserEntryColumns("");
-            dgvInventory.AddUserEntryColumns("");
-            dgvInventory.AddUserEntryColumns("");
+            dgvInventory.AddSummaryColumns("Qty");
+            dgvInventory.AddSummaryColumns("Free");
+            dgvInventory.AddSummaryColumns("Gross");
+            dgvInventory.AddSummaryColumns("Discount");
+            dgvInventory.AddSummaryColumns("NetValue");
+            dgvInventory.AddSummaryColumns("VatAmount");
+            dgvInventory.AddSummaryColumns("Total");
+            dgvInventory.AddSummaryColumns("Cost");
+            dgvInventory.AddUserEntryColumns("PCode");
+            dgvInventory.AddUserEntryColumns("Qty");
+            dgvInventory.AddUserEntryColumns("UnitPrice");
+            dgvInventory.AddUserEntryColumns("DiscPerc");
+            dgvInventory.AddUserEntryColumns("Discount");
+            dgvInventory.AddUserEntryColumns("Free");
             foreach (DataGridViewColumn column in dgvInventory.Columns)
             {
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
