@@ -93,3 +93,8 @@ INSERT INTO AccGroups (AccGroupID, BranchID, AccountGroupName, ShortName, AccGro
   (27, 10001, 'Cash-in-Hand', 'CIH', 'CASHINHAND', 6, 'A', 'CASHIH', FALSE, FALSE, TRUE, 270),
   (28, 10001, 'Bank Accounts', 'BA', 'BANKACCOUNTS', 6, 'A', 'BANKAC', FALSE, FALSE, TRUE, 280);
 UPDATE tblAccLedger SET AccGroupID = 27 WHERE LedgerID = 1;
+
+-- ---------- Sales (issue 30): inventory transactions may be entered (the voucher windows' Save, Edit, Delete) ----------
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainInventoryTransactionsEntry', 'True');
+-- The salesman the sales windows require ("By:"), an employee of the branch.
+INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, 'S1', 'Salesman');

@@ -404,7 +404,7 @@ namespace JalroNia.Inventory.Transactions
                 // A row counts as incomplete when its quantity is 0 or its item name is blank.
                 for (int cn = 0; cn < cnt_dgvInventory_FirstFreeRow; cn++)
                 {
-                    if (ZenbeVia.General.Val(dgvInventory.Rows[cn].Cells["Quantity"].FormattedValue.ToString()) == 0 || dgvInventory.Rows[cn].Cells["ItemName"].FormattedValue.ToString() == "")
+                    if (ZenbeVia.General.Val(dgvInventory.Rows[cn].Cells["Qty"].FormattedValue.ToString()) == 0 || dgvInventory.Rows[cn].Cells["Product"].FormattedValue.ToString() == "")
                     {
                         ZenbeVia.General.ShowMessageBox("Please enter the '" + (cn + 1) + "' row particulars", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return false;
@@ -414,7 +414,7 @@ namespace JalroNia.Inventory.Transactions
                 // the grid.
                 for (int i = cnt_dgvInventory_FirstFreeRow; i < dgvInventory.Rows.Count; i++)
                 {
-                    if (dgvInventory.Rows[i].Cells["ItemName"].FormattedValue.ToString() != "")
+                    if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() != "")
                     {
                         ZenbeVia.General.ShowMessageBox("There is some free rows at row '" + (cnt_dgvInventory_FirstFreeRow + 1), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return false;
@@ -567,11 +567,11 @@ namespace JalroNia.Inventory.Transactions
                 {
                     for (int ii = 0; ii < cnt_dgvInventory_FirstFreeRow; ii++)
                     {
-                        if (dgvInventory.Rows[ii].Cells["cSRlnums"].FormattedValue.ToString() != "")
+                        if (dgvInventory.Rows[ii].Cells[Serial.Name].FormattedValue.ToString() != "")
                         {
                             string errormsg = "";
                             // Serials are comma-separated, and blank entries are skipped.
-                            string[] srl = dgvInventory.Rows[ii].Cells["cSRlnums"].FormattedValue.ToString().Split(',');
+                            string[] srl = dgvInventory.Rows[ii].Cells[Serial.Name].FormattedValue.ToString().Split(',');
                             foreach (var item in srl)
                             {
                                 if (item.Trim() != "")

@@ -184,9 +184,8 @@ namespace JalroNia.Inventory.Transactions
             CrLedger = TD.LedgerID;
             DrLedger = TD.RelatedLedgerID;
             TD.Debit = 0;
-            // The sales credit is the sum of the grid's "Debit" column, so it depends on that
-            // column holding the line values.
-            TD.Credit = dgvInventory.CalculateColumnSum("Debit");
+            // The sales credit is the sum of the lines' net values (the grid has no "Debit" column).
+            TD.Credit = dgvInventory.CalculateColumnSum("NetValue");
             // When tax is applied after the bill discount, the discount is taken off the sales
             // credit itself. BillDiscAmount is then zeroed so the separate discount debit further
             // down is skipped and the discount is not counted twice.
