@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CydaVo.Transactions;
+using IxdeNex.Transaction;
 using JalroNia.Inventory.Transactions;
 using Xunit;
 
@@ -39,6 +42,7 @@ namespace Enterprise.Tests.Part003
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                     {
                         said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) ?? f.GetType().Name));
+                        if (f is JalroNia.Accounts.Transactions.frmPrintTemplates) { Call(f, "dgvDesign_CellClick", null, null); continue; }
                         f.DialogResult = DialogResult.Yes;
                         f.Close();
                     }
@@ -114,6 +118,88 @@ namespace Enterprise.Tests.Part003
                 form.Close();
             });
             Assert.True(saved > 1, string.Join(" | ", said));
+        }
+    
+
+        // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
+        // INVTX); its ID.
+        static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat)
+        {
+            string prefix = "P" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            double net = qty * price, total = net + vat;
+            var master = new InventoryTransactionMaster
+            {
+                TransactionDate = DateTime.Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = prefix,
+                VoucherForm = "", VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FromWarehouseID = 1, OrderDate = DateTime.Today,
+                QuotationDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, DeliveryDate = DateTime.Today, DueDate = DateTime.Today,
+                DespatchDate = DateTime.Today, TotalGross = net, VatAmount = vat, GrandTotal = total, CashAmt = total, CashOrCredit = "CASH",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            };
+            long id = master.SaveMaster();
+            Assert.True(id > 1);
+            var line = new InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, ProductBatchID = product.ProductBatchID,
+                ProductID = product.ProductID, Quantity = qty, UnitPrice = price, RateWithTax = price, GrossValue = net, NetValue = net,
+                VatPercentage = 15, TotalVatAmount = vat, NetAmount = total, ProductDescription = "", WareHouseID = 1, TransDate = DateTime.Today
+            };
+            Assert.True(line.SaveDetails() > 0);
+            return id;
+        }
+
+        // A dot-matrix design (PrintTrans' layout: the common settings line, then the invoice header, page header,
+        // lines, page footer and invoice footer, each field NAME^TEXT^FONT^SIZE^LEFT^TOP^BOLD^ITALIC^UNDERLINE^ALIGN^LENGTH^SECTION).
+        const string Design = "<invoice>\n" +
+            "C^0^0^66^10^0^0^1^^80^66^^False^^0^^1^False^0^^False\n" +
+            "**\nInv_Sale_No^^Courier^10^0^1^False^False^False^L^20^IH^~LedgerName^^Courier^10^30^1^False^False^False^L^30^IH^~\n**IH\n" +
+            "**\nGross_Value^^Courier^10^0^2^False^False^False^L^20^PH^~\n**PH\n" +
+            "**\nProductName^^Courier^10^0^4^False^False^False^L^30^DT^~InvQty^^Courier^10^32^4^False^False^False^L^8^DT^~NetAmount^^Courier^10^42^4^False^False^False^L^12^DT^~\n**DT\n" +
+            "**\nVatAmount^^Courier^10^0^20^False^False^False^L^20^PF^~\n**PF\n" +
+            "**\nGrandTotal^^Courier^10^0^21^False^False^False^L^20^IF^~\n**IF\n**EO\n";
+
+        // Printing a saved invoice (the invoice window's PrintVoucher: PrintTrans with the design chosen in
+        // frmPrintTemplates) writes the invoice through 004's DrafPrinter to the print file (the program's settings name
+        // it, so this runs in the program's domain); each print is counted.
+        [Fact]
+        public void ASavedInvoicePrintsThroughItsDesignToTheDotMatrixPrinter()
+        {
+            string[] printed = InDomain.Run<SalesPrint, string[]>("JalroNia", p => p.Print());
+            Assert.True(printed[1].Contains(printed[0]), printed[1]);      // the line's item
+            Assert.Contains("Cash", printed[1]);          // the customer
+            Assert.Contains("115", printed[1]);           // the grand total
+            Assert.Equal("1", printed[2]);                // one print counted
+        }
+
+        public sealed class SalesPrint : InDomain
+        {
+            // Assertions do not cross the domain: a failure comes back as the text.
+            public string[] Print()
+            {
+                try { return PrintInDomain(); } catch (Exception e) { return new[] { "?", e.ToString(), "" }; }
+            }
+
+            string[] PrintInDomain()
+            {
+                new SalesTests();
+                var product = NewProduct(25);
+                long id = SaveSale(product, 4, 25, 15);
+                Assert.True(new ZenbeVia.InvoiceDesginTemplates
+                {
+                    VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FormType = "", TemplateName = "Dot matrix " + id, TemplateDesign = Design
+                }.Save() > 0);
+                string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
+                File.Delete(printer);
+                ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                var said = SalesTests.Run(() =>
+                {
+                    new JalroNia.Accounts.Transactions.PrintTrans(id, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), false, 1, false, "");
+                    new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
+                });
+                if (!File.Exists(printer)) return new[] { product.ProductName, "nothing printed: " + string.Join(" | ", said), "" };
+                string count = ZenbeVia.DB.ExecuteScalar_SP("sp_getPRINTCOUNT", new object[,] { { "VOUCHERID", id }, { "BRANCHID", ZenbeVia.General.BRANCHID },
+                    { "@VchrType", ZenbeVia.General.VOUCHER_SALES_INVOICE }, { "@IsInvTrans", true }, { "@VchrForm", "" }, { "Prefix", "" } }).ToString();
+                return new[] { product.ProductName, File.ReadAllText(printer), count };
+            }
         }
     }
 }

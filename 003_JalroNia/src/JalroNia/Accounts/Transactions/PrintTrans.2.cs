@@ -25,6 +25,12 @@ namespace JalroNia.Accounts.Transactions
         {
             try
             {
+                // The print document, its dialogs and the row and page counters, as the kitchen print's
+                // constructor sets them (this one never created them: PD.PrintPage below threw).
+                PD = new System.Drawing.Printing.PrintDocument();
+                printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
+                printDialog1 = new PrintDialog();
+                R = PageNo = 1;
                 this.IsFromSalesReceipt = IsFromSalesReceipt;
                 // Zero or negative copy counts leave NoofCopies at its current value.
                 if (PrintCopies > 0)
