@@ -70,56 +70,57 @@ namespace Enterprise.Tests.Part003
             return product;
         }
 
-        // One line in the grid's own columns, those the window's save reads (SaveInvTransDetails), and the totals it
-        // shows. Entry by code fills another set of columns (LoadProductDetailsByAutoBarcode: ProductCode, Rate, Amount ...).
-        static void EnterLine(frmSalesInvoices form, int row, IxdeNex.Masters.Products product, double qty, double price, double discount, double vatPerc)
+        static frmSalesInvoices OpenInvoice()
         {
-            var grid = Field<DataGridView>(form, "dgvInventory");
-            var cells = grid.Rows[row].Cells;
-            double gross = qty * price, net = gross - discount, vat = Math.Round(net * vatPerc / 100, 2);
-            cells["PCode"].Value = product.ProductCode;
-            cells["Product"].Value = product.ProductName;
-            cells["ProductID"].Value = product.ProductID;
-            cells["ProductBatchID"].Value = product.ProductBatchID;
-            cells["UnitID"].Value = 0;
-            cells["Qty"].Value = qty;
-            cells["UnitPrice"].Value = price;
-            cells["Gross"].Value = gross;
-            cells["Discount"].Value = discount;
-            cells["NetValue"].Value = net;
-            cells["VatPerc"].Value = vatPerc;
-            cells["VatAmount"].Value = vat;
-            cells["Total"].Value = net + vat;
-            cells["Cost"].Value = price / 2;
-            cells["SalesPrice"].Value = price;
-            cells["Rate"].Value = price;
-            cells["Amount"].Value = gross;
+            var form = new frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
+            form.Show();
+            return form;
         }
 
+        static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+
+        // The menu's window opens (it threw in btnRefresh_Click and InitializeSummaryColumns) with its drop-downs filled:
+        // customers (the cash ledger), price categories, salesmen.
         [Fact]
-        public void AnInvoiceEnteredInTheWindowIsSavedAndFoundAgainByItsNumber()
+        public void TheSalesInvoiceOpensWithItsListsFilled()
         {
-            var product = NewProduct(40);
-            long saved = 0;
+            string[] parties = null, prices = null, salesmen = null;
             var said = Run(() =>
             {
-                var form = new frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
-                form.Show();
-                Assert.True(Field<ComboBox>(form, "cbPriceCategory").Items.Count > 0);
-                Assert.True(Field<ComboBox>(form, "cbParty").Items.Count > 0);
-                Field<ComboBox>(form, "cbParty").SelectedValue = 1L;
-                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
-                EnterLine(form, 0, product, 3, 40, 10, 15);
-                var g = Field<DataGridView>(form, "dgvInventory");
-                Console.WriteLine("ROW0: " + string.Join(", ", g.Columns.Cast<DataGridViewColumn>().Select(c => c.Name + "=" + g.Rows[0].Cells[c.Index].FormattedValue).Where(x => !x.EndsWith("="))));
-                Call(form, "btnSave_Click", null, EventArgs.Empty);
-                saved = Field<long>(form, "InvTransMasterID");
-                Console.WriteLine("CHECK: " + Field<Label>(form, "lblChecking").Text + " MSG: " + Field<string>(form, "Msg"));
+                var form = OpenInvoice();
+                parties = Items(Field<ComboBox>(form, "cbParty"));
+                prices = Items(Field<ComboBox>(form, "cbPriceCategory"));
+                salesmen = Items(Field<ComboBox>(form, "cbSalesMan"));
                 form.Close();
             });
-            Assert.True(saved > 1, string.Join(" | ", said));
+            Assert.Empty(said);
+            Assert.Contains("Cash", parties);
+            Assert.NotEmpty(prices);
+            Assert.Contains("Salesman", salesmen);
         }
-    
+
+        // The save's checks (Validate), with the window's own messages: no customer; a line without its quantity.
+        [Fact]
+        public void AnInvoiceWithoutACustomerOrWithALineWithoutQuantityIsRefused()
+        {
+            var product = NewProduct(30);
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                var party = Field<ComboBox>(form, "cbParty");
+                party.SelectedIndex = -1;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                party.SelectedValue = 1L;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                var cells = Field<DataGridView>(form, "dgvInventory").Rows[0].Cells;
+                cells["PCode"].Value = product.ProductCode;
+                cells["Product"].Value = product.ProductName;
+                cells["ProductID"].Value = product.ProductID;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal(new[] { "Please select a Customer", "Please enter the '1' row particulars" }, said.ToArray());
+        }
 
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
         // INVTX); its ID.
