@@ -31,9 +31,10 @@ namespace Enterprise.Tests.Part003
             form.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
 
         // Runs the window's code on an STA thread; the texts of the message boxes it showed (each answered with its first button).
+        static List<string> said;
         static List<string> Run(Action action)
         {
-            var said = new List<string>();
+            said = new List<string>();
             var thread = new System.Threading.Thread(() =>
             {
                 var timer = new Timer { Interval = 200 };
@@ -200,6 +201,52 @@ namespace Enterprise.Tests.Part003
                 string count = ZenbeVia.DB.ExecuteScalar_SP("sp_getPRINTCOUNT", new object[,] { { "VOUCHERID", id }, { "BRANCHID", ZenbeVia.General.BRANCHID },
                     { "@VchrType", ZenbeVia.General.VOUCHER_SALES_INVOICE }, { "@IsInvTrans", true }, { "@VchrForm", "" }, { "Prefix", "" } }).ToString();
                 return new[] { product.ProductName, File.ReadAllText(printer), count };
+            }
+        }
+
+        // The other sales windows open from their menu items and left-toolbar buttons in the back-office main window
+        // (run in the program's domain, as the main window is).
+        [Fact]
+        public void TheSalesWindowsOpenFromTheMainWindow()
+        {
+            string[] opened = InDomain.Run<SalesWindows, string[]>("JalroNia", w => w.Open(
+                "salesReturnToolStripMenuItem_Click", "mnuSalesReturnVAT_Click", "salesOrderToolStripMenuItem_Click",
+                "mnuGoodsDeliveryReturn_Click", "salesReceiptToolStripMenuItem_Click", "btnCashTender_Click",
+                "salesBookingToolStripMenuItem_Click", "salesViewToolStripMenuItem_Click", "mnuSearchInvoice_Click",
+                "mnuVatSalesInvoice_Click", "mnuSalesCash_Click"));
+            Assert.Equal(new[] { "frmSalesReturns", "frmSalesReturns", "frmSalesOrder", "frmDeliveryReturn", "frmSalesReceipt",
+                "frmSalesReceiptsGarrirel", "frmSalesBooking", "frmSalesView", "frmSearchInvoices", "frmSalesInvoices", "frmSalesInvoices" }, opened);
+        }
+
+        public sealed class SalesWindows : InDomain
+        {
+            // Each handler's new window (its type name), or the error it raised.
+            public string[] Open(params string[] handlers)
+            {
+                var opened = new List<string>();
+                new SalesTests();
+                SalesTests.Run(() =>
+                {
+                    var main = new JalroNia.frmMain("admin");
+                    ZenbeVia.General.IsForce_Close = true;
+                    main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                    main.Show();
+                    foreach (string handler in handlers)
+                    {
+                        try
+                        {
+                            var before = Application.OpenForms.Cast<Form>().ToList();
+                            Call(main, handler, null, EventArgs.Empty);
+                            var fresh = Application.OpenForms.Cast<Form>().Except(before).ToList();
+                            opened.Add(fresh.Count > 0 ? fresh[0].GetType().Name : "none");
+                            fresh.ForEach(f => f.Close());
+                        }
+                        catch (Exception e) { opened.Add(handler + ": " + (e.InnerException ?? e).Message); }
+                        foreach (Form child in main.MdiChildren) child.Close();
+                    }
+                    main.Hide();   // (closing the main window ends the program)
+                });
+                return opened.ToArray();
             }
         }
     }
