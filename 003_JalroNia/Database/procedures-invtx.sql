@@ -324,13 +324,19 @@ END//
 
 -- ---------- Loading a voucher ----------
 
--- The master row a voucher window loads, with the party's and warehouse's names.
+-- The master row a voucher window loads, with the party's, price category's and warehouses' names, and under the other
+-- names the windows read it by (InvTransMasterID, VoucherDate / TransDate, PartyLedgerID, Address, MobileNo ...).
 CREATE PROCEDURE InvTrans_SelectMaster(pID bigint, pBranchID bigint)
 BEGIN
   SELECT m.*, m.Form AS VoucherForm, m.DeliveryNoteNumber AS DelivetyNoteNumber, m.CounterShiftID AS COUNTER_SHIFT_ID,
-         m.PriceCategoryID AS PriceCatergoryID, IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(w.WarehouseName, '') AS WarehouseName
+         m.PriceCategoryID AS PriceCatergoryID, m.InvTransactionMasterID AS InvTransMasterID, m.TransactionDate AS VoucherDate,
+         m.TransactionDate AS TransDate, m.TransactionDate AS Trans_Date, m.TransactionDate AS TransDateTime,
+         m.LedgerID AS PartyLedgerID, m.Address1 AS Address, m.Address4 AS MobileNo, m.Address4 AS MobileNumber,
+         IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(p.PriceCategory, '') AS PriceCategory,
+         IFNULL(w.WarehouseName, '') AS WarehouseName, IFNULL(t.WarehouseName, '') AS ToWarehouse
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
-    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+    LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
   WHERE m.InvTransactionMasterID = pID AND m.BranchID = pBranchID;
 END//
 
@@ -369,12 +375,17 @@ BEGIN
   ORDER BY m.TransactionDate, m.VoucherNumber;
 END//
 
--- The lines of a voucher in their order, with the product's code, name and unit.
+-- The lines of a voucher in their order, with the product's code, name, unit and batch, and under the other names the
+-- windows read them by (Qty, Rate, Amount, VATPerc, ItemCode ...).
 CREATE PROCEDURE InvTrans_SelectDetails(pID bigint, pBranchID bigint)
 BEGIN
-  SELECT d.*, d.InvTransactionDetailID AS InvTransDetailID, d.WarehouseID AS WareHouseID, IFNULL(p.ProductCode, '') AS ProductCode,
-         IFNULL(p.ProductName, '') AS ProductName, IFNULL(b.Barcode, '') AS Barcode, IFNULL(u.UnitName, '') AS UnitName,
-         IFNULL(w.WarehouseName, '') AS WarehouseName
+  SELECT d.*, d.InvTransactionDetailID AS InvTransDetailID, d.InvTransactionDetailID AS InvTransactionDetailsID,
+         d.WarehouseID AS WareHouseID, d.Quantity AS Qty, d.Free AS FreeQty, d.UnitPrice AS Rate, d.GrossValue AS GrossAmount,
+         d.DiscountAmt1 AS DiscAmount, d.TotalDiscount AS Discount, d.VatPercentage AS VATPerc, d.TotalVatAmount AS VATAmount,
+         d.NetAmount AS Amount, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductCode, '') AS ItemCode,
+         IFNULL(p.ProductName, '') AS ProductName, IFNULL(p.ProductName, '') AS ItemDescription, IFNULL(p.HSNCode, '') AS HSNCode,
+         IFNULL(b.Barcode, '') AS Barcode, b.ExpiryDate, b.ExpiryDate AS ExpDate, IFNULL(u.UnitName, '') AS UnitName,
+         IFNULL(u.UnitName, '') AS Unit, IFNULL(w.WarehouseName, '') AS WarehouseName
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
@@ -557,21 +568,6 @@ END//
 CREATE PROCEDURE InvAccTransactionsGetClosedDate([@BranchID] bigint, [@Category] varchar(50))
 BEGIN
   SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing WHERE BranchID = [@BranchID] HAVING MAX(ClosedDate) IS NOT NULL;
-END//
-
--- shared: ACCTX (issue 27's group; not on any branch when this was written). AccTransactionDetails.Save_SingleEntry: one
--- ledger line as given (LedgerID debited with Debit or credited with Credit; RelatedLedgerID the other side); its ID.
-CREATE PROCEDURE spAccInsUpdAccTransactionDetails_SingleEntry([@AccTransactionMasterID] bigint, [@BranchID] bigint,
-  [@LedgerID] bigint, [@RelatedLedgerID] bigint, [@Debit] double, [@Credit] double, [@Incentives] double, [@Narration] varchar(500),
-  [@AdjAmount] double, [@BankDate] datetime, [@ChequeNumber] varchar(50), [@ParticularsLedgerID] bigint, [@isDr] boolean,
-  [@isDisplay] boolean, [@CheckStatus] varchar(20), [@CheckBouncedDate] datetime, [@BillwiseDetails] varchar(4000),
-  [@CostCentreID] int, [@BankName] varchar(200), [@NameOnCheque] varchar(200), [@ProjectID] int)
-BEGIN
-  INSERT INTO tblAccTransactionDetails (AccTransactionMasterID, BranchID, LedgerID, RelatedLedgerID, Debit, Credit, Narration,
-    ChequeNumber, BankDate, CheckStatus, IsDisplay)
-  VALUES ([@AccTransactionMasterID], [@BranchID], [@LedgerID], [@RelatedLedgerID], IFNULL([@Debit], 0), IFNULL([@Credit], 0),
-    [@Narration], [@ChequeNumber], [@BankDate], [@CheckStatus], IFNULL([@isDisplay], TRUE));
-  SELECT LAST_INSERT_ID();
 END//
 
 DELIMITER ;
