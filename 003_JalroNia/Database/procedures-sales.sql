@@ -12,6 +12,28 @@ CREATE TABLE IF NOT EXISTS tblVehicle (
   IsActive boolean NOT NULL DEFAULT TRUE
 );
 
+-- Job tracking (frmJobTracking): a sales invoice given to an employee (the delivery man) for delivery, its job slip
+-- printed, then delivered or finished with the employee's other jobs.
+CREATE TABLE IF NOT EXISTS tblJobTracking (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  EmployeeID bigint NOT NULL DEFAULT 0,
+  InvTransactionMasterID bigint NOT NULL,
+  InvoiceNumber bigint NOT NULL,
+  FormType varchar(50) NOT NULL DEFAULT '',
+  UniqueReference varchar(100) NULL,
+  InvoiceAmount decimal(18,4) NOT NULL DEFAULT 0,
+  FinancialYearID bigint NOT NULL DEFAULT 0,
+  AddedBy bigint NOT NULL DEFAULT 0,
+  AssignedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  IsPrinted boolean NOT NULL DEFAULT FALSE,
+  IsDelivered boolean NOT NULL DEFAULT FALSE,
+  DeliveredOn datetime NULL
+);
+
+-- The employees by the ID the job tracking window's employee box takes (its SQL reads TempEmployee).
+CREATE OR REPLACE VIEW TempEmployee AS SELECT EmployeeID AS ID, BranchID, EmployeeCode, EmployeeName FROM tblEmployee;
+
 DELIMITER //
 
 -- CydaVo.Masters.Parties.LoadActiveParties: the branch's active ledgers with the party details the sales
@@ -30,6 +52,89 @@ END//
 CREATE PROCEDURE sp_LoadAllVehiclesByBranchID([@BRANCHID] bigint)
 BEGIN
   SELECT VehicleID, VehicleNo, VehicleName FROM tblVehicle WHERE BranchID = [@BRANCHID] AND IsActive ORDER BY VehicleNo;
+END//
+
+-- frmJobTracking.AssignNewInvoice: the sales invoice of that number (and form) of the year given to the employee; the
+-- job's ID, -2 when no such invoice was saved, -3 when it is already given to someone, -1 when the reference is taken.
+CREATE PROCEDURE spAssignInvoiceToEmployeeForJobTracking([@BranchID] bigint, [@EmployeeID] bigint, [@InvoiceNumber] bigint,
+  [@AddedBy] bigint, [@FormType] varchar(50), [@UniqueReference] varchar(100), [@InvoiceAmount] double, [@FinancialYearID] bigint)
+BEGIN
+  DECLARE inv bigint DEFAULT (SELECT MAX(InvTransactionMasterID) FROM tblInvTransactionMaster WHERE BranchID = [@BranchID]
+    AND VoucherType = 'SALES' AND VoucherNumber = [@InvoiceNumber] AND IFNULL(Form, '') = IFNULL([@FormType], '')
+    AND FinancialYearID = [@FinancialYearID]);
+  IF inv IS NULL THEN
+    SELECT -2;
+  ELSEIF IFNULL([@UniqueReference], '') <> '' AND EXISTS (SELECT 1 FROM tblJobTracking WHERE BranchID = [@BranchID] AND UniqueReference = [@UniqueReference]) THEN
+    SELECT -1;
+  ELSEIF EXISTS (SELECT 1 FROM tblJobTracking WHERE InvTransactionMasterID = inv) THEN
+    SELECT -3;
+  ELSE
+    INSERT INTO tblJobTracking (BranchID, EmployeeID, InvTransactionMasterID, InvoiceNumber, FormType, UniqueReference, InvoiceAmount,
+      FinancialYearID, AddedBy)
+    VALUES ([@BranchID], IFNULL([@EmployeeID], 0), inv, [@InvoiceNumber], IFNULL([@FormType], ''), [@UniqueReference],
+      IFNULL([@InvoiceAmount], 0), [@FinancialYearID], IFNULL([@AddedBy], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- frmJobTracking: the invoice's party, address and date as the number is typed.
+CREATE PROCEDURE spJobTracking_GetPartyNameByInvoice([@BranchID] bigint, [@InvoiceNumber] bigint, [@FormType] varchar(50),
+  [@FinancialYearID] bigint)
+BEGIN
+  SELECT IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, IFNULL(m.Address1, '') AS Address, m.TransactionDate AS Date,
+         m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.VoucherNumber = [@InvoiceNumber]
+    AND IFNULL(m.Form, '') = IFNULL([@FormType], '') AND m.FinancialYearID = [@FinancialYearID]
+  ORDER BY m.InvTransactionMasterID DESC LIMIT 1;
+END//
+
+-- frmJobTracking.ShowInvoicesToPrint: the job slips given on the day, not yet printed (or printed, for a reprint).
+CREATE PROCEDURE spGetJobSlipListForPrint([@BranchID] bigint, [@IsReprint] boolean, [@TransactionDate] datetime)
+BEGIN
+  SELECT FALSE AS Sel, j.ID, j.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), j.InvoiceNumber) AS VoucherNumber,
+         m.TransactionDate, DATE_FORMAT(j.AssignedOn, '%H:%i') AS Time, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName,
+         j.InvoiceAmount AS Amount, IFNULL(e.EmployeeName, '') AS EmployeeName, '' AS Warehouse, j.IsDelivered AS IsAmountReceived
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+  LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID LEFT JOIN tblEmployee e ON e.EmployeeID = j.EmployeeID
+  WHERE j.BranchID = [@BranchID] AND j.IsPrinted = IFNULL([@IsReprint], FALSE) AND DATE(j.AssignedOn) = DATE([@TransactionDate])
+  ORDER BY j.ID;
+END//
+
+-- frmJobTracking.ShowSalesReturnInvoicesToPrint: the day's sales returns.
+CREATE PROCEDURE spGetSalesReturnListForPrint([@BranchID] bigint, [@IsReprint] boolean, [@TransactionDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS SalesReturnInvMasterId, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
+         IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES_RETURN' AND DATE(m.TransactionDate) = DATE([@TransactionDate])
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- frmJobTracking.UpdateJobSlipPrintStatus: the slip was printed.
+CREATE PROCEDURE spUpdateJobSlipPrintStatus([@BranchID] bigint, [@ID] bigint)
+BEGIN
+  UPDATE tblJobTracking SET IsPrinted = TRUE WHERE BranchID = [@BranchID] AND ID = [@ID];
+END//
+
+-- frmJobTracking.UpdateStatus: the job's invoice was delivered.
+CREATE PROCEDURE spUpdateJobSlipStatusAsDelived([@ID] bigint)
+BEGIN
+  UPDATE tblJobTracking SET IsDelivered = TRUE, DeliveredOn = NOW() WHERE ID = [@ID];
+END//
+
+-- frmJobTracking.btnFinishJob_Click: the employee's jobs not yet delivered and their total; they are then delivered.
+CREATE PROCEDURE spFinishJobSlip([@BranchID] bigint, [@EmployeeID] bigint)
+BEGIN
+  SELECT j.ID, CONCAT(IFNULL(m.VoucherPrefix, ''), j.InvoiceNumber) AS VoucherNumber,
+         IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, j.InvoiceAmount
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+  LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE j.BranchID = [@BranchID] AND j.EmployeeID = [@EmployeeID] AND NOT j.IsDelivered ORDER BY j.ID;
+  SELECT IFNULL(SUM(InvoiceAmount), 0) AS TOTAL FROM tblJobTracking
+  WHERE BranchID = [@BranchID] AND EmployeeID = [@EmployeeID] AND NOT IsDelivered;
+  UPDATE tblJobTracking SET IsDelivered = TRUE, DeliveredOn = NOW()
+  WHERE BranchID = [@BranchID] AND EmployeeID = [@EmployeeID] AND NOT IsDelivered;
 END//
 
 DELIMITER ;

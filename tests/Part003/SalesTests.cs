@@ -125,13 +125,13 @@ namespace Enterprise.Tests.Part003
 
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
         // INVTX); its ID.
-        static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat)
+        static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1)
         {
             string prefix = "P" + Guid.NewGuid().ToString("N").Substring(0, 6);
             double net = qty * price, total = net + vat;
             var master = new InventoryTransactionMaster
             {
-                TransactionDate = DateTime.Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = prefix,
+                TransactionDate = DateTime.Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = number.ToString(), VoucherPrefix = prefix,
                 VoucherForm = "", VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FromWarehouseID = 1, OrderDate = DateTime.Today,
                 QuotationDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, DeliveryDate = DateTime.Today, DueDate = DateTime.Today,
                 DespatchDate = DateTime.Today, TotalGross = net, VatAmount = vat, GrandTotal = total, CashAmt = total, CashOrCredit = "CASH",
@@ -248,6 +248,45 @@ namespace Enterprise.Tests.Part003
                 });
                 return opened.ToArray();
             }
+        }
+
+        // Job tracking (Inventory > Masters > More > Job Track): a saved invoice is given to an employee by its number,
+        // once only (the window's own messages), listed for the job slip's print, and delivered when the employee's job
+        // is finished.
+        [Fact]
+        public void AnInvoiceIsGivenToAnEmployeeOnceListedForPrintAndDeliveredWhenTheJobFinishes()
+        {
+            long number = 900000000 + new Random().Next(99999999);
+            SaveSale(NewProduct(20), 2, 20, 6, number);
+            string employee = ZenbeVia.DB.ExecuteQuery("SELECT ID FROM TempEmployee WHERE EmployeeName = 'Salesman'").Tables[0].Rows[0][0].ToString();
+            var messages = new List<string>();
+            string[] listed = null, finished = null;
+            string total = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmJobTracking();
+                form.Show();
+                foreach (string invoice in new[] { number.ToString(), number.ToString(), (number + 1).ToString() })
+                {
+                    Field<TextBox>(form, "txtInvoiceNumber").Text = invoice;
+                    Field<TextBox>(form, "txtAmount").Text = "46";
+                    Field<TextBox>(form, "txtEmployeeID").Text = employee;
+                    Call(form, "btnSave_Click", null, EventArgs.Empty);
+                    messages.Add(Field<Label>(form, "lblMessage").Text);
+                }
+                Call(form, "ShowInvoicesToPrint");
+                listed = Field<DataGridView>(form, "dgvInvoices").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["VoucherNumber"].Value)).ToArray();
+                Field<TextBox>(form, "txtEmployeeIDFinish").Text = employee;
+                Call(form, "btnFinishJob_Click", null, EventArgs.Empty);
+                finished = Field<DataGridView>(form, "dgvFinishedJobs").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["InvNumber"].Value)).ToArray();
+                total = Field<Label>(form, "lblJobInvTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.Equal(new[] { "Data Saved", "This Invoice is Aleardy Assigned!", "Sales Invoice Not Created for this Invoice Number" }, messages.ToArray());
+            Assert.Contains(listed, v => v.EndsWith(number.ToString()));
+            Assert.Contains(finished, v => v.EndsWith(number.ToString()));
+            Assert.True(ZenbeVia.General.Val(total) >= 46);
         }
     }
 }
