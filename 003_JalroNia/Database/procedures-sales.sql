@@ -137,4 +137,20 @@ BEGIN
   WHERE BranchID = [@BranchID] AND EmployeeID = [@EmployeeID] AND NOT IsDelivered;
 END//
 
+-- frmSalesView (Inventory > Transactions > Sales-Detail View): the day's sales bookings (frmSalesBooking, voucher type
+-- "Sales Booking"), each with its salesman, party and amounts, to be billed; the date comes as dd/MMM/yyyy text.
+CREATE PROCEDURE RSP_FILL_SALESVIEW([@TransDate] varchar(20), [@argBranchID] bigint)
+BEGIN
+  SELECT m.InvTransactionMasterID AS tmInvTransactionMasterID, m.InvTransactionMasterID AS tmTransactionMasterID,
+         IFNULL(m.VoucherPrefix, '') AS tmVoucherNoPrefix, m.VoucherNumber AS tmVoucherNo, m.TransactionDate,
+         IFNULL(e.EmployeeName, '') AS tmSalespersonName, IFNULL(e.EmployeeName, '') AS tmEmployeeName, m.LedgerID AS tmPartyAccountID,
+         m.GrandTotal + m.BillDiscount - m.RoundAmount AS tmNetTotal, m.BillDiscount AS Discount, m.RoundAmount AS RoundOff,
+         m.GrandTotal AS BillAmount, IFNULL(m.Remarks, '') AS Narration, m.BranchID AS tmBRANCHID, m.FinancialYearID AS tmFINYEARID,
+         m.VoucherType AS tmTransactionType, IFNULL(m.Form, '') AS tmVoucherForm
+  FROM tblInvTransactionMaster m LEFT JOIN tblEmployee e ON e.EmployeeID = m.SalesManID
+  WHERE m.BranchID = [@argBranchID] AND m.VoucherType = 'Sales Booking' AND m.IsActive
+    AND DATE(m.TransactionDate) = STR_TO_DATE([@TransDate], '%d/%b/%Y')
+  ORDER BY m.InvTransactionMasterID;
+END//
+
 DELIMITER ;

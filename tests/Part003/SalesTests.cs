@@ -125,14 +125,14 @@ namespace Enterprise.Tests.Part003
 
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
         // INVTX); its ID.
-        static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1)
+        static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1, string type = ZenbeVia.General.VOUCHER_SALES_INVOICE)
         {
             string prefix = "P" + Guid.NewGuid().ToString("N").Substring(0, 6);
             double net = qty * price, total = net + vat;
             var master = new InventoryTransactionMaster
             {
                 TransactionDate = DateTime.Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = number.ToString(), VoucherPrefix = prefix,
-                VoucherForm = "", VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FromWarehouseID = 1, OrderDate = DateTime.Today,
+                VoucherForm = "", VoucherType = type, FromWarehouseID = 1, OrderDate = DateTime.Today,
                 QuotationDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, DeliveryDate = DateTime.Today, DueDate = DateTime.Today,
                 DespatchDate = DateTime.Today, TotalGross = net, VatAmount = vat, GrandTotal = total, CashAmt = total, CashOrCredit = "CASH",
                 FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
@@ -141,7 +141,7 @@ namespace Enterprise.Tests.Part003
             Assert.True(id > 1);
             var line = new InventoryTransactionsDetails
             {
-                InvTransactionMasterID = id, VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, ProductBatchID = product.ProductBatchID,
+                InvTransactionMasterID = id, VoucherType = type, ProductBatchID = product.ProductBatchID,
                 ProductID = product.ProductID, Quantity = qty, UnitPrice = price, RateWithTax = price, GrossValue = net, NetValue = net,
                 VatPercentage = 15, TotalVatAmount = vat, NetAmount = total, ProductDescription = "", WareHouseID = 1, TransDate = DateTime.Today
             };
@@ -287,6 +287,35 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(listed, v => v.EndsWith(number.ToString()));
             Assert.Contains(finished, v => v.EndsWith(number.ToString()));
             Assert.True(ZenbeVia.General.Val(total) >= 46);
+        }
+
+        // The sales detail view (Inventory > Transactions > Sales-Detail View) lists the day's sales bookings with their
+        // amounts; a booking picked shows its total to bill.
+        [Fact]
+        public void TheSalesViewListsTheDaysBookingsWithTheirAmounts()
+        {
+            long number = 800000000 + new Random().Next(99999999);
+            long booking = SaveSale(NewProduct(10), 3, 10, 4.5, number, "Sales Booking");
+            string[] row = null;
+            string total = null;
+            var said = Run(() =>
+            {
+                var form = new frmSalesView();
+                form.Show();
+                Call(form, "btnView_Click", null, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSalesView");
+                var mine = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["tmInvTransactionMasterID"].Value) == booking);
+                row = new[] { "tmVoucherNo", "tmSalespersonName", "BillAmount" }.Select(c => Convert.ToString(mine.Cells[c].Value)).ToArray();
+                grid.ClearSelection();
+                mine.Selected = true;
+                Call(form, "dgvSalesView_CellClick", null, null);
+                total = Field<TextBox>(form, "txtGrandTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.Equal(number.ToString(), row[0]);
+            Assert.Equal(34.5, ZenbeVia.General.Val(row[2]));
+            Assert.Equal(34.5, ZenbeVia.General.Val(total));
         }
     }
 }
