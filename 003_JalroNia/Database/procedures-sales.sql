@@ -153,4 +153,34 @@ BEGIN
   ORDER BY m.InvTransactionMasterID;
 END//
 
+-- frmSalesReceipt (Inventory > Transactions > Sales Receipt): the day's sales invoices still to be paid, one button
+-- each (its prefix and amount).
+CREATE PROCEDURE spGetVouchersReceipt([@pTransactionDate] datetime, [@pBranchID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS ID, InvTransactionMasterID AS CmnVoucherMasterID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@pBranchID] AND VoucherType = 'SALES' AND IsActive AND DATE(TransactionDate) = DATE([@pTransactionDate])
+    AND CashReceived + BankAmt < GrandTotal
+  ORDER BY InvTransactionMasterID;
+END//
+
+-- frmSalesReceipt: a bill picked from the buttons (the button's ID comes as @VoucherForm), or without one the day's
+-- sales returns; the columns in the order the window reads them (form, type, prefix, voucher, voucher, number,
+-- number, amount, salesman, reference, -, party, sales account, party, round-off, discount %, cash received, return).
+CREATE PROCEDURE usp_InvSalesMaster_ListForTouchScreenToPrint([@TransactionDate] datetime, [@BranchID] bigint,
+  [@VoucherForm] varchar(50), [@VoucherPrefix] varchar(50))
+BEGIN
+  SELECT IFNULL(Form, '') AS TransactionForm, VoucherType, IFNULL(VoucherPrefix, '') AS VoucherPrefix, InvTransactionMasterID,
+         InvTransactionMasterID AS CmnVoucherMasterID, VoucherNumber AS VoucherNo, VoucherNumber AS TransactionNo,
+         GrandTotal AS TransactionAmount, SalesManID AS SalesManLedgerID, IFNULL(MannualInvoiceNumber, '') AS Reference, 0 AS Unused,
+         LedgerID, InventoryLedgerID AS AccountID, LedgerID AS PartyLedgerID, RoundAmount AS DiscountFixed, 0 AS DiscountPercent,
+         CashReceived, SRAmount AS ReturnAmount, InvTransactionMasterID AS ID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+  FROM tblInvTransactionMaster
+  WHERE IsActive AND (CASE WHEN IFNULL([@VoucherForm], '') <> '' THEN InvTransactionMasterID = [@VoucherForm]
+    ELSE BranchID = [@BranchID] AND VoucherType = 'SALES_RETURN' AND DATE(TransactionDate) = DATE([@TransactionDate]) END)
+  ORDER BY InvTransactionMasterID;
+END//
+
 DELIMITER ;

@@ -317,5 +317,34 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(34.5, ZenbeVia.General.Val(row[2]));
             Assert.Equal(34.5, ZenbeVia.General.Val(total));
         }
+
+        // The sales receipt (Inventory > Transactions > Sales Receipt) shows the day's unpaid invoices as buttons (prefix and
+        // amount); a button picks its bill into the receipt, whose net total is then the bill's.
+        [Fact]
+        public void TheSalesReceiptShowsTheDaysUnpaidInvoicesAndPicksOne()
+        {
+            long id = SaveSale(NewProduct(12), 5, 12, 9);   // 69, nothing received yet
+            string[] buttons = null;
+            string picked = null, net = null;
+            var said = Run(() =>
+            {
+                var form = new frmSalesReceipt();
+                form.Show();
+                Call(form, "refreshSalesViewItems");
+                var mine = Field<Panel>(form, "pnlSalesView").Controls.OfType<Button>().Single(b => Convert.ToString(b.Tag) == id.ToString());
+                buttons = mine.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Call(form, "ActiveButton_Click", mine, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSelectedVouchers");
+                int column = Field<DataGridViewColumn>(form, "cInvTransactionMasterID").Index;
+                picked = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).Where(v => v != ""));
+                net = Field<TextBox>(form, "txtNetTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.StartsWith("P", buttons[0]);
+            Assert.Equal(69, ZenbeVia.General.Val(buttons[1]));
+            Assert.Equal(id.ToString(), picked);
+            Assert.Equal(69, ZenbeVia.General.Val(net));
+        }
     }
 }

@@ -314,6 +314,8 @@ namespace JalroNia.Inventory.Transactions
             this.txtBillDisc.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.txtBillDisc);
             this.dgvSelectedVouchers.Name = "dgvSelectedVouchers";
+            // The window adds the picked bills itself (Rows.Add, then fills the last row): no new-row line.
+            this.dgvSelectedVouchers.AllowUserToAddRows = false;
             this.dgvSelectedVouchers.Location = new System.Drawing.Point(8, 692);
             this.dgvSelectedVouchers.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvSelectedVouchers);
