@@ -73,13 +73,18 @@ namespace Enterprise.Tests.Part003
             string name = Fresh("Debtors");
             var said = Run(() =>
             {
-                var form = new JalroNia.Accounts.Masters.frmAccGroups();
-                form.Show();
-                Get<TextBox>(form, "txtName").Text = name;
-                Get<ComboBox>(form, "cbGroup").SelectedValue = 26L;   // under Sundry Debtors
-                Click(form, "btnSave_Click");
+                foreach (int i in new[] { 1, 2 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmAccGroups();
+                    form.Show();
+                    Get<TextBox>(form, "txtName").Text = name;
+                    Get<ComboBox>(form, "cbGroup").SelectedValue = 26L;   // under Sundry Debtors
+                    Click(form, "btnSave_Click");
+                }
             });
-            Assert.Empty(said);
+            // The second, of a taken name, is refused.
+            Assert.Single(said);
+            Assert.StartsWith("Error Code:Unable to Save Account Group to Database", said[0]);
             DataRow group = new AccountGroups().LoadAccGroups().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["AccountGroupName"] == name);
             Assert.Equal(26L, Convert.ToInt64(group["Parent Group ID"]));
 
@@ -91,9 +96,11 @@ namespace Enterprise.Tests.Part003
                 new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "CASHBANKCUSTLGRS" }, { "@pLedgerID", 0 } });
             Assert.Contains(customers.Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["LedgerID"]) == id);
 
-            // The group is taken, and it can't go while a ledger is under it; its ledger deleted, it goes.
-            var again = new AccountGroups { AccountGroupName = name, ParentGroupID = 26, Editable = true, Deletable = true, Common = true };
-            Assert.Equal(0, again.Save());
+            // Renamed through the list's Edit; it can't go while a ledger is under it; its ledger deleted, it goes.
+            var edited = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]), AccountGroupName = name + " Ltd",
+                ParentGroupID = 26, Editable = true, Deletable = true, Common = true, ReasonforModification = "renamed" };
+            Assert.True(edited.Edit() > 0);
+            Assert.Equal(name + " Ltd", new AccountGroups().LoadAccGroupsByID(edited.AccountGroupID).Tables[0].Rows[0]["AccountGroupName"]);
             var groups = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]) };
             Assert.Equal(0, groups.Delete());
             Assert.Equal(1, new AccountLedgers { LedgerID = id }.Delete());
@@ -105,6 +112,49 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(0, new AccountGroups { AccountGroupID = 26 }.Delete());
             Assert.Equal(0, new AccountGroups { AccountGroupID = 27 }.Delete());
+        }
+
+        [Fact]
+        public void TheTrialBalanceOrderWindowMovesAGroupDown()
+        {
+            long first = 0, second = 0;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccgroupsOrderArrangements();
+                form.Show();
+                var grid = Get<DataGridView>(form, "dgvAccgroups");
+                first = Convert.ToInt64(grid.Rows[0].Cells["AccGroupID"].Value);
+                second = Convert.ToInt64(grid.Rows[1].Cells["AccGroupID"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["AccountGroupName"];
+                Click(form, "btnDown_Click");
+                Click(form, "saveButton1_Click");
+            });
+            Assert.Equal(new[] { "Order Changed Successfully" }, said);
+            Assert.Equal(10, Scalar("SELECT DisplayOrder FROM AccGroups WHERE AccGroupID = " + second));
+            Assert.Equal(20, Scalar("SELECT DisplayOrder FROM AccGroups WHERE AccGroupID = " + first));
+        }
+
+        [Fact]
+        public void TheChartOfAccountsShowsALedgerUnderItsGroupWithItsBalance()
+        {
+            string name = Fresh("Customer");
+            long customer = Customer(name);
+            Voucher("CB", 65, customer);
+            string[][] rows = null;
+            Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmChartOfAccounts();
+                form.Show();
+                Get<CheckBox>(form, "chkShowBalances").Checked = true;
+                Click(form, "btnRefresh_Click");
+                rows = Get<DataGridView>(form, "dgvAccounts").Rows.Cast<DataGridViewRow>()
+                    .Select(r => new[] { Convert.ToString(r.Cells["Account"].Value), Convert.ToString(r.Cells["Balance"].Value) }).ToArray();
+            });
+            int group = Array.FindIndex(rows, r => r[0].Trim() == "Sundry Debtors"), ledger = Array.FindIndex(rows, r => r[0].Trim() == name);
+            Assert.True(group >= 0 && ledger > group);
+            Assert.Equal(-65, double.Parse(rows[ledger][1]));
+            Func<string, int> indent = a => a.Length - a.TrimStart().Length;
+            Assert.True(indent(rows[ledger][0]) > indent(rows[group][0]));
         }
 
         [Fact]
@@ -128,6 +178,18 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Enter the ledger name and select its group", "Ledger name already exists" }, said);
             DataRow row = new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Account Ledger Name"] == name);
             Assert.Equal(28L, Convert.ToInt64(row["Account Group ID"]));
+            // Edited from the list: the window opened on the ledger saves its new name.
+            var ledger = new AccountLedgers { LedgerID = Convert.ToInt64(row["Account Ledger ID"]), LedgerName = name, AccGroupID = 28, LedgerCode = "",
+                AliasName = "", remarks = "", IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            Assert.Empty(Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccLedgers(ledger);
+                form.Show();
+                Get<TextBox>(form, "txtName").Text = name + " Main";
+                Click(form, "btnSave_Click");
+            }));
+            Assert.Contains(new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Account Ledger Name"] == name + " Main");
+            name += " Main";
             // A bank: the voucher windows' bank drop-down lists it.
             var banks = ZenbeVia.DB.ExecuteQuery_SP("IFS_LoadAccountLedgersToDropDown",
                 new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "BANKAC" }, { "@pLedgerID", 0 } });
@@ -178,11 +240,215 @@ namespace Enterprise.Tests.Part003
             DataRow row = new Currencies().LoadCurrencies().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Currency Name"] == name);
             Assert.NotEqual("", row["Country Name"]);
 
-            var rate = new ExchangeRates { ToCurrency = "USD " + name, Rate = 3.75, RateDate = DateTime.Today, CStatus = true };
-            Assert.True(rate.Save() > 0);
-            Assert.Equal(3.75, new ExchangeRates { ToCurrency = rate.ToCurrency }.GetCurrencyExchangeRate());
+            // Its rate to the branch's currency, from the exchange rates window.
+            said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCurrencyExchange();
+                form.Show();
+                Get<ComboBox>(form, "cbCurrency").SelectedValue = 1L;
+                var row = Get<DataGridView>(form, "dgvExchange").Rows[0];
+                row.Cells[1].Value = "USD " + name;
+                row.Cells[2].Value = "3.75";
+                row.Cells[3].Value = DateTime.Today;
+                row.Cells[4].Value = true;
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            Assert.Equal(3.75, new ExchangeRates { ToCurrency = "USD " + name }.GetCurrencyExchangeRate());
             // A second currency of that name is refused.
             Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
+        }
+
+        /// <summary>A customer as the party form saves it: its ledger under Sundry Debtors, then the party on it.</summary>
+        static Parties Party(string name, string code, string type)
+        {
+            long ledger = Customer(name);
+            return new Parties { PartyName = name, PartyCode = code, DisplayName = name, LedgerID = ledger, PartyType = type, IsActive = true,
+                IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditDays = 30, CreditAmount = 1000 };
+        }
+
+        [Fact]
+        public void ACustomerIsSavedListedInTheCustomersWindowAndEdited()
+        {
+            string name = Fresh("Customer"), code = Fresh("C").Replace(" ", "");
+            var party = Party(name, code, "Customers");
+            Assert.Equal(1, party.Save());
+
+            DataTable shown = null;
+            Run(() =>
+            {
+                var list = new JalroNia.Accounts.Masters.frmMasterViewAdvanced("FormID1290", "Customers", "Customers", 810, 450);
+                list.Show();
+                object grid = typeof(ZenbeVia.Windows.Forms.frmMasterViewAdvanced).GetField("gdMaster", Any).GetValue(list);
+                shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+            });
+            DataRow row = shown.Rows.Cast<DataRow>().Single(r => (string)r["Party Name"] == name);
+            Assert.DoesNotContain(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Name"] == name);
+
+            DataRow saved = new Parties().LoadPartiesByID(Convert.ToInt64(row["Party ID"])).Tables[0].Rows[0];
+            Assert.Equal(26L, Convert.ToInt64(saved["Account Group ID"]));
+            party.PartyID = Convert.ToInt64(row["Party ID"]);
+            party.MobilePhone = "555 0100";
+            Assert.Equal(1, party.Edit());
+            Assert.Equal("555 0100", new Parties().LoadPartiesByID(party.PartyID).Tables[0].Rows[0]["MobilePhone"]);
+        }
+
+        [Fact]
+        public void APartyCodeIsTakenOnceAndAPartyWithVouchersIsNotDeleted()
+        {
+            string code = Fresh("S").Replace(" ", "");
+            var party = Party(Fresh("Supplier"), code, "Suppliers");
+            Assert.Equal(1, party.Save());
+            Assert.Equal(0, Party(Fresh("Supplier"), code, "Suppliers").Save());
+
+            long id = Convert.ToInt64(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>()
+                .Single(r => (string)r["Party Name"] == party.PartyName)["Party ID"]);
+            Voucher("CP", 75, party.LedgerID);
+            Assert.Equal(0, new Parties { PartyID = id }.Delete());
+        }
+
+        [Fact]
+        public void APartyCategoryIsSavedOnceAndListed()
+        {
+            string name = Fresh("Wholesale");
+            Assert.True(new PartyCategory { PartyCategoryName = name, remarks = "" }.Save() > 0);
+            Assert.Equal(0, new PartyCategory { PartyCategoryName = name, remarks = "" }.Save());
+            Assert.Contains(new PartyCategory().LoadPartyCategory().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Category Name"] == name);
+        }
+
+        [Fact]
+        public void ThePrivilegeCardWindowSavesACardTheListShowsAndRefusesATakenNumber()
+        {
+            string number = Fresh("PC").Replace(" ", "");
+            var said = Run(() =>
+            {
+                foreach (int i in new[] { 1, 2, 3 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmPrivilageCard();
+                    form.Show();
+                    if (i > 1) Get<TextBox>(form, "txtCardNumber").Text = number;
+                    Get<TextBox>(form, "txtHolderName").Text = "Holder";
+                    Click(form, "btnSave_Click");
+                }
+            });
+            Assert.Equal(new[] { "Enter the card number", "Unable to save Privilege Card" }, said);
+            DataRow row = new PrivilageCard().LoadPrivilegeCards().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Card Number"] == number);
+            Assert.Equal("Holder", row["Card Holder Name"]);
+        }
+
+        [Fact]
+        public void BankReconciliationClearsALineOfTheBankAccountOnTheBanksDate()
+        {
+            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("BR", 500, customer);
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = bank, RelatedLedgerID = customer, Amount = 200,
+                Narration = "", isDisplay = true, voucherType = "BR" }.Save();
+
+            var pending = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBankReconciliation();
+                form.Show();
+                Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvTransaction");
+                DataGridViewRow line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value) != "");
+                Assert.Equal("200", Convert.ToDouble(line.Cells["Debit"].Value).ToString());
+                line.Cells["Select"].Value = true;
+                line.Cells["BankDate"].Value = DateTime.Today.ToString(ZenbeVia.General.GetDateFormat());
+                Click(form, "btnSave_Click");
+                pending.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value)).Where(v => v != ""));
+            });
+            Assert.Empty(said);
+            Assert.Empty(pending);
+            DataRow cleared = ZenbeVia.DB.ExecuteQuery_SP("spBankReconciliation_List", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },
+                { "@LedgerID", bank }, { "@ReconciledAndPending", true } }).Tables[0].Rows[0];
+            Assert.Equal("R", cleared["Status"]);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
+        }
+
+        /// <summary>A bank payment by cheque, dated today, from the cash account (ledger 1) to the party; its id.</summary>
+        static long ChequePayment(long party, string cheque, double amount)
+        {
+            long master = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "BP", FormType = "", VoucherPrefix = cheque, VoucherNumber = 1,
+                TransactionDate = DateTime.Now, TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Cr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "" }.Save();
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = party, RelatedLedgerID = 1, Amount = amount,
+                Narration = "", ChequeNumber = cheque, BankDate = DateTime.Today, isDisplay = true, voucherType = "BP" }.Save();
+            return master;
+        }
+
+        [Fact]
+        public void PostDatedChequesClearedOrBouncedLeaveTheListAndABouncedOneIsReversed()
+        {
+            long supplier = Customer(Fresh("Supplier"));
+            string cleared = Fresh("CHQ").Replace(" ", ""), bounced = Fresh("CHQ").Replace(" ", "");
+            long master = ChequePayment(supplier, cleared, 90);
+            ChequePayment(supplier, bounced, 40);
+            var ledgers = new AccountLedgers();
+            Assert.Equal(130, ledgers.GetLedgerBalance(supplier));
+
+            var listed = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmPDC();
+                form.Show();
+                Get<RadioButton>(form, "rbPayments").Checked = true;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvPDC");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == cleared);
+                Assert.Equal(90, ZenbeVia.General.Val(row.Cells["Amount"].Value));
+                row.Cells["Cleared"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == bounced);
+                row.Cells["Bounced"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                Click(form, "btnSave_Click");
+                listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChequeNumber"].Value)));
+            });
+            Assert.Empty(said);
+            Assert.DoesNotContain(cleared, listed);
+            Assert.DoesNotContain(bounced, listed);
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblAccTransactionDetails WHERE CheckStatus = 'Cleared' AND AccTransactionMasterID = " + master));
+            // The bounced payment is reversed: the supplier is left with the cleared one.
+            Assert.Equal(90, ledgers.GetLedgerBalance(supplier));
+        }
+
+        [Fact]
+        public void AUsersCashLedgerIsSavedOnceAndListed()
+        {
+            string name = Fresh("cashier");
+            int user = new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", PassKey = "" }.Save();
+            Assert.True(user > 0);
+            var mapping = new UserLedgers { BranchID = (int)ZenbeVia.General.BRANCHID, UserID = user, LedgerID = 1 };
+            Assert.True(mapping.Save() > 0);
+            Assert.Equal(0, mapping.Save());
+            Assert.Equal(1, new UserLedgers().GetUserLedgerbyUserID(user));
+            Assert.Contains(new UserLedgers().LoadUserLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["User"] == name && (string)r["Ledger"] == "Cash");
+        }
+
+        [Fact]
+        public void TheCustomerAndSupplierLedgerWindowKeepsThePickedCustomers()
+        {
+            string name = Fresh("Customer");
+            long customer = Customer(name);
+            bool? shown = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCustsuppledger();
+                form.Show();
+                Get<RadioButton>(form, "rbtnCustomers").Checked = true;
+                Click(form, "btnLoad_Click");
+                var grid = Get<DataGridView>(form, "dgvLedgers");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value = true;
+                Click(form, "saveButton1_Click");
+                Click(form, "btnLoad_Click");
+                shown = (bool)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value;
+            });
+            Assert.Equal(new[] { "Successfully Entered" }, said);
+            Assert.True(shown);
         }
 
         /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
@@ -268,7 +534,7 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
-        public void TheVoucherWindowRefusesAVoucherWithNothingInItAndOneAgainstItsOwnMasterAccount()
+        public void TheVoucherWindowRefusesAnEmptyVoucherOneAgainstItsOwnMasterAccountAndAJournalWithoutItsSide()
         {
             var said = Run(() =>
             {
@@ -281,6 +547,11 @@ namespace Enterprise.Tests.Part003
             said = new List<string>();
             Assert.Equal(0, VoucherWindow("CB", "Dr", 1, 1, 10, said));
             Assert.Equal(new[] { "You Can not select Both Debit and Credit Account as the Master Account. Row : 1" }, said);
+
+            // A journal needs the side of its reference account.
+            said = new List<string>();
+            Assert.Equal(0, VoucherWindow("JV", "", 1, Customer(Fresh("Customer")), 10, said));
+            Assert.Equal(new[] { "Please Select Debir or Credit to referece this Account" }, said);
         }
     }
 }
