@@ -151,4 +151,30 @@ BEGIN
   ORDER BY d.InvTransactionDetailID;
 END//
 
+-- PrintTrans.LoadAccData: a saved accounting voucher's header (receipt, payment, journal ...) under the names the
+-- print and its designs read.
+CREATE PROCEDURE STSP_FA_GETTRANSMASTER_DATA([@AccTransMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT m.AccTransactionMasterID AS ID, m.VoucherType, IFNULL(m.FormType, '') AS FormType, IFNULL(m.VoucherPrefix, '') AS PreFix,
+         m.VoucherNumber AS Voucher_No, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
+         m.TransactionDate AS Date, m.TransactionDate, IFNULL(m.ReferenceNumber, '') AS ReferenceNumber,
+         IFNULL(m.Particulars, '') AS Particulars, IFNULL(m.CommonNarration, '') AS Narration, IFNULL(m.Remarks, '') AS Remarks,
+         m.TotalDebit AS Debit, m.TotalCredit AS Credit, GREATEST(m.TotalDebit, m.TotalCredit) AS Amount,
+         GREATEST(m.TotalDebit, m.TotalCredit) AS NetValue, GREATEST(m.TotalDebit, m.TotalCredit) AS GrantTotal,
+         CASE WHEN UPPER(IFNULL(m.DrCr, '')) LIKE 'D%' THEN 'DEBIT' ELSE 'CREDIT' END AS DRCR
+  FROM tblAccTransactionMaster m
+  WHERE m.AccTransactionMasterID = [@AccTransMasterID] AND m.BranchID = [@BranchID];
+END//
+
+-- PrintTrans.LoadAccData: the voucher's lines (LedgerID the line's ledger, heLedgerID the other side).
+CREATE PROCEDURE STSP_FA_GETTRANSDETAILS_DATA([@AccTransMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT d.AccTransactionDetailID AS ID, d.LedgerID, l.LedgerName, d.RelatedLedgerID AS heLedgerID, r.LedgerName AS RelatedLedgerName,
+         d.Debit, d.Credit, d.Debit + d.Credit AS Amount, IFNULL(d.Narration, '') AS Narration, IFNULL(d.ChequeNumber, '') AS ChequeNumber
+  FROM tblAccTransactionDetails d
+  LEFT JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+  WHERE d.AccTransactionMasterID = [@AccTransMasterID] AND d.BranchID = [@BranchID] AND d.IsDisplay
+  ORDER BY d.AccTransactionDetailID;
+END//
+
 DELIMITER ;

@@ -172,8 +172,58 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("1", printed[2]);                // one print counted
         }
 
+        // A receipt voucher (the voucher window's print: PrintTrans of the accounting voucher) prints its lines, the ledgers
+        // and amount, through its design to the dot-matrix printer.
+        [Fact]
+        public void ACashReceiptPrintsItsLedgersAndAmount()
+        {
+            string[] printed = InDomain.Run<SalesPrint, string[]>("JalroNia", p => p.PrintReceipt());
+            Assert.True(printed[1].Contains(printed[0]), printed[1]);   // the customer's ledger
+            Assert.Contains("Cash", printed[1]);
+            Assert.Contains("275", printed[1]);
+        }
+
         public sealed class SalesPrint : InDomain
         {
+            public string[] PrintReceipt()
+            {
+                try
+                {
+                    new SalesTests();
+                    string name = "Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    long customer = new CydaVo.Masters.AccountLedgers
+                    {
+                        LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+                        Deletable = true, IsCommon = true
+                    }.Save();
+                    long id = new AccTransactionMaster
+                    {
+                        VoucherType = "CB", FormType = "CB", VoucherPrefix = "R" + name.Substring(14), VoucherNumber = 1, TransactionDate = DateTime.Now,
+                        TotalDebit = 275, TotalCredit = 275, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash", ReferenceNumber = "",
+                        Remarks = "", CommonNarration = ""
+                    }.Save();
+                    new AccTransactionDetails
+                    {
+                        AccTransactionMasterID = id, LedgerID = 1, RelatedLedgerID = customer, ParticularsLedgerID = customer, Amount = 275,
+                        Narration = "", isDisplay = true, voucherType = "CB"
+                    }.Save();
+                    new ZenbeVia.InvoiceDesginTemplates
+                    {
+                        VoucherType = "CB", FormType = "CB", TemplateName = "Receipt " + id, TemplateDesign = "<receipt>\n" +
+                            "C^0^0^66^10^0^0^1^^80^66^^False^^0^^1^False^0^^False\n" +
+                            "**\nVoucherNumber^^Courier^10^0^1^False^False^False^L^20^IH^~\n**IH\n**\n**PH\n" +
+                            "**\nLedgerName^^Courier^10^0^3^False^False^False^L^30^DT^~RelatedLedgerName^^Courier^10^32^3^False^False^False^L^30^DT^~Amount^^Courier^10^64^3^False^False^False^L^12^DT^~\n**DT\n" +
+                            "**\n**PF\n**\nAmount^^Courier^10^0^10^False^False^False^L^20^IF^~\n**IF\n**EO\n"
+                    }.Save();
+                    string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
+                    File.Delete(printer);
+                    ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                    var said = SalesTests.Run(() => new JalroNia.Accounts.Transactions.PrintTrans(id, "CB", "CB", false, false, DateTime.Today.ToShortDateString(), false, 1, false));
+                    return new[] { name, File.Exists(printer) ? File.ReadAllText(printer) : "nothing printed: " + string.Join(" | ", said) };
+                }
+                catch (Exception e) { return new[] { "?", e.ToString() }; }
+            }
+
             // Assertions do not cross the domain: a failure comes back as the text.
             public string[] Print()
             {
@@ -239,10 +289,10 @@ namespace Enterprise.Tests.Part003
                             Call(main, handler, null, EventArgs.Empty);
                             var fresh = Application.OpenForms.Cast<Form>().Except(before).ToList();
                             opened.Add(fresh.Count > 0 ? fresh[0].GetType().Name : "none");
-                            fresh.ForEach(f => f.Close());
+                            fresh.ForEach(f => { f.Close(); f.Dispose(); });
+                            Application.DoEvents();
                         }
                         catch (Exception e) { opened.Add(handler + ": " + (e.InnerException ?? e).Message); }
-                        foreach (Form child in main.MdiChildren) child.Close();
                     }
                     main.Hide();   // (closing the main window ends the program)
                 });
