@@ -126,3 +126,8 @@ INSERT INTO tblVoucherTypes (VoucherType, Description) VALUES
   ('SI', 'Sales'), ('SR', 'Sales Return'), ('PI', 'Purchase'), ('PR', 'Purchase Return'), ('SO', 'Sales Order'),
   ('PO', 'Purchase Order'), ('SQ', 'Sales Quotation'), ('OS', 'Opening Stock'), ('BTO', 'Branch Transfer Out'),
   ('CR', 'Cash Receipt'), ('CP', 'Cash Payment'), ('BR', 'Bank Receipt'), ('BP', 'Bank Payment'), ('JV', 'Journal');
+
+-- ---------- Sales (issue 30): inventory transactions may be entered (the voucher windows' Save, Edit, Delete) ----------
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainInventoryTransactionsEntry', 'True');
+-- The salesman the sales windows require ("By:"), an employee of the branch.
+INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, 'S1', 'Salesman');

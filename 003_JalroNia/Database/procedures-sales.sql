@@ -1,0 +1,159 @@
+-- Sales (issue 30): the sales windows' own procedures (sales invoice, return, quotation, order, delivery,
+-- receipt ...), in MariaDB's SQL. The voucher tables and their save/load are INVTX's (tables.sql,
+-- procedures-invtx.sql); printing is in procedures-print.sql.
+SET sql_mode = 'MSSQL';
+
+-- Job tracking (frmJobTracking): a sales invoice given to an employee (the delivery man) for delivery, its job slip
+-- printed, then delivered or finished with the employee's other jobs.
+CREATE TABLE IF NOT EXISTS tblJobTracking (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  EmployeeID bigint NOT NULL DEFAULT 0,
+  InvTransactionMasterID bigint NOT NULL,
+  InvoiceNumber bigint NOT NULL,
+  FormType varchar(50) NOT NULL DEFAULT '',
+  UniqueReference varchar(100) NULL,
+  InvoiceAmount decimal(18,4) NOT NULL DEFAULT 0,
+  FinancialYearID bigint NOT NULL DEFAULT 0,
+  AddedBy bigint NOT NULL DEFAULT 0,
+  AssignedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  IsPrinted boolean NOT NULL DEFAULT FALSE,
+  IsDelivered boolean NOT NULL DEFAULT FALSE,
+  DeliveredOn datetime NULL
+);
+
+-- The employees by the ID the job tracking window's employee box takes (its SQL reads TempEmployee).
+CREATE OR REPLACE VIEW TempEmployee AS SELECT EmployeeID AS ID, BranchID, EmployeeCode, EmployeeName FROM tblEmployee;
+
+DELIMITER //
+
+-- frmJobTracking.AssignNewInvoice: the sales invoice of that number (and form) of the year given to the employee; the
+-- job's ID, -2 when no such invoice was saved, -3 when it is already given to someone, -1 when the reference is taken.
+CREATE PROCEDURE spAssignInvoiceToEmployeeForJobTracking([@BranchID] bigint, [@EmployeeID] bigint, [@InvoiceNumber] bigint,
+  [@AddedBy] bigint, [@FormType] varchar(50), [@UniqueReference] varchar(100), [@InvoiceAmount] double, [@FinancialYearID] bigint)
+BEGIN
+  DECLARE inv bigint DEFAULT (SELECT MAX(InvTransactionMasterID) FROM tblInvTransactionMaster WHERE BranchID = [@BranchID]
+    AND VoucherType = 'SALES' AND VoucherNumber = [@InvoiceNumber] AND IFNULL(Form, '') = IFNULL([@FormType], '')
+    AND FinancialYearID = [@FinancialYearID]);
+  IF inv IS NULL THEN
+    SELECT -2;
+  ELSEIF IFNULL([@UniqueReference], '') <> '' AND EXISTS (SELECT 1 FROM tblJobTracking WHERE BranchID = [@BranchID] AND UniqueReference = [@UniqueReference]) THEN
+    SELECT -1;
+  ELSEIF EXISTS (SELECT 1 FROM tblJobTracking WHERE InvTransactionMasterID = inv) THEN
+    SELECT -3;
+  ELSE
+    INSERT INTO tblJobTracking (BranchID, EmployeeID, InvTransactionMasterID, InvoiceNumber, FormType, UniqueReference, InvoiceAmount,
+      FinancialYearID, AddedBy)
+    VALUES ([@BranchID], IFNULL([@EmployeeID], 0), inv, [@InvoiceNumber], IFNULL([@FormType], ''), [@UniqueReference],
+      IFNULL([@InvoiceAmount], 0), [@FinancialYearID], IFNULL([@AddedBy], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- frmJobTracking: the invoice's party, address and date as the number is typed.
+CREATE PROCEDURE spJobTracking_GetPartyNameByInvoice([@BranchID] bigint, [@InvoiceNumber] bigint, [@FormType] varchar(50),
+  [@FinancialYearID] bigint)
+BEGIN
+  SELECT IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, IFNULL(m.Address1, '') AS Address, m.TransactionDate AS Date,
+         m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.VoucherNumber = [@InvoiceNumber]
+    AND IFNULL(m.Form, '') = IFNULL([@FormType], '') AND m.FinancialYearID = [@FinancialYearID]
+  ORDER BY m.InvTransactionMasterID DESC LIMIT 1;
+END//
+
+-- frmJobTracking.ShowInvoicesToPrint: the job slips given on the day, not yet printed (or printed, for a reprint).
+CREATE PROCEDURE spGetJobSlipListForPrint([@BranchID] bigint, [@IsReprint] boolean, [@TransactionDate] datetime)
+BEGIN
+  SELECT FALSE AS Sel, j.ID, j.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), j.InvoiceNumber) AS VoucherNumber,
+         m.TransactionDate, DATE_FORMAT(j.AssignedOn, '%H:%i') AS Time, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName,
+         j.InvoiceAmount AS Amount, IFNULL(e.EmployeeName, '') AS EmployeeName, '' AS Warehouse, j.IsDelivered AS IsAmountReceived
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+  LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID LEFT JOIN tblEmployee e ON e.EmployeeID = j.EmployeeID
+  WHERE j.BranchID = [@BranchID] AND j.IsPrinted = IFNULL([@IsReprint], FALSE) AND DATE(j.AssignedOn) = DATE([@TransactionDate])
+  ORDER BY j.ID;
+END//
+
+-- frmJobTracking.ShowSalesReturnInvoicesToPrint: the day's sales returns.
+CREATE PROCEDURE spGetSalesReturnListForPrint([@BranchID] bigint, [@IsReprint] boolean, [@TransactionDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS SalesReturnInvMasterId, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
+         IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES_RETURN' AND DATE(m.TransactionDate) = DATE([@TransactionDate])
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- frmJobTracking.UpdateJobSlipPrintStatus: the slip was printed.
+CREATE PROCEDURE spUpdateJobSlipPrintStatus([@BranchID] bigint, [@ID] bigint)
+BEGIN
+  UPDATE tblJobTracking SET IsPrinted = TRUE WHERE BranchID = [@BranchID] AND ID = [@ID];
+END//
+
+-- frmJobTracking.UpdateStatus: the job's invoice was delivered.
+CREATE PROCEDURE spUpdateJobSlipStatusAsDelived([@ID] bigint)
+BEGIN
+  UPDATE tblJobTracking SET IsDelivered = TRUE, DeliveredOn = NOW() WHERE ID = [@ID];
+END//
+
+-- frmJobTracking.btnFinishJob_Click: the employee's jobs not yet delivered and their total; they are then delivered.
+CREATE PROCEDURE spFinishJobSlip([@BranchID] bigint, [@EmployeeID] bigint)
+BEGIN
+  SELECT j.ID, CONCAT(IFNULL(m.VoucherPrefix, ''), j.InvoiceNumber) AS VoucherNumber,
+         IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, j.InvoiceAmount
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+  LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE j.BranchID = [@BranchID] AND j.EmployeeID = [@EmployeeID] AND NOT j.IsDelivered ORDER BY j.ID;
+  SELECT IFNULL(SUM(InvoiceAmount), 0) AS TOTAL FROM tblJobTracking
+  WHERE BranchID = [@BranchID] AND EmployeeID = [@EmployeeID] AND NOT IsDelivered;
+  UPDATE tblJobTracking SET IsDelivered = TRUE, DeliveredOn = NOW()
+  WHERE BranchID = [@BranchID] AND EmployeeID = [@EmployeeID] AND NOT IsDelivered;
+END//
+
+-- frmSalesView (Inventory > Transactions > Sales-Detail View): the day's sales bookings (frmSalesBooking, voucher type
+-- "Sales Booking"), each with its salesman, party and amounts, to be billed; the date comes as dd/MMM/yyyy text.
+CREATE PROCEDURE RSP_FILL_SALESVIEW([@TransDate] varchar(20), [@argBranchID] bigint)
+BEGIN
+  SELECT m.InvTransactionMasterID AS tmInvTransactionMasterID, m.InvTransactionMasterID AS tmTransactionMasterID,
+         IFNULL(m.VoucherPrefix, '') AS tmVoucherNoPrefix, m.VoucherNumber AS tmVoucherNo, m.TransactionDate,
+         IFNULL(e.EmployeeName, '') AS tmSalespersonName, IFNULL(e.EmployeeName, '') AS tmEmployeeName, m.LedgerID AS tmPartyAccountID,
+         m.GrandTotal + m.BillDiscount - m.RoundAmount AS tmNetTotal, m.BillDiscount AS Discount, m.RoundAmount AS RoundOff,
+         m.GrandTotal AS BillAmount, IFNULL(m.Remarks, '') AS Narration, m.BranchID AS tmBRANCHID, m.FinancialYearID AS tmFINYEARID,
+         m.VoucherType AS tmTransactionType, IFNULL(m.Form, '') AS tmVoucherForm
+  FROM tblInvTransactionMaster m LEFT JOIN tblEmployee e ON e.EmployeeID = m.SalesManID
+  WHERE m.BranchID = [@argBranchID] AND m.VoucherType = 'Sales Booking' AND m.IsActive
+    AND DATE(m.TransactionDate) = STR_TO_DATE([@TransDate], '%d/%b/%Y')
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- frmSalesReceipt (Inventory > Transactions > Sales Receipt): the day's sales invoices still to be paid, one button
+-- each (its prefix and amount).
+CREATE PROCEDURE spGetVouchersReceipt([@pTransactionDate] datetime, [@pBranchID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS ID, InvTransactionMasterID AS CmnVoucherMasterID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@pBranchID] AND VoucherType = 'SALES' AND IsActive AND DATE(TransactionDate) = DATE([@pTransactionDate])
+    AND CashReceived + BankAmt < GrandTotal
+  ORDER BY InvTransactionMasterID;
+END//
+
+-- frmSalesReceipt: a bill picked from the buttons (the button's ID comes as @VoucherForm), or without one the day's
+-- sales returns; the columns in the order the window reads them (form, type, prefix, voucher, voucher, number,
+-- number, amount, salesman, reference, -, party, sales account, party, round-off, discount %, cash received, return).
+CREATE PROCEDURE usp_InvSalesMaster_ListForTouchScreenToPrint([@TransactionDate] datetime, [@BranchID] bigint,
+  [@VoucherForm] varchar(50), [@VoucherPrefix] varchar(50))
+BEGIN
+  SELECT IFNULL(Form, '') AS TransactionForm, VoucherType, IFNULL(VoucherPrefix, '') AS VoucherPrefix, InvTransactionMasterID,
+         InvTransactionMasterID AS CmnVoucherMasterID, VoucherNumber AS VoucherNo, VoucherNumber AS TransactionNo,
+         GrandTotal AS TransactionAmount, SalesManID AS SalesManLedgerID, IFNULL(MannualInvoiceNumber, '') AS Reference, 0 AS Unused,
+         LedgerID, InventoryLedgerID AS AccountID, LedgerID AS PartyLedgerID, RoundAmount AS DiscountFixed, 0 AS DiscountPercent,
+         CashReceived, SRAmount AS ReturnAmount, InvTransactionMasterID AS ID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+  FROM tblInvTransactionMaster
+  WHERE IsActive AND (CASE WHEN IFNULL([@VoucherForm], '') <> '' THEN InvTransactionMasterID = [@VoucherForm]
+    ELSE BranchID = [@BranchID] AND VoucherType = 'SALES_RETURN' AND DATE(TransactionDate) = DATE([@TransactionDate]) END)
+  ORDER BY InvTransactionMasterID;
+END//
+
+DELIMITER ;

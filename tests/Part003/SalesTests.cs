@@ -1,0 +1,400 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CydaVo.Transactions;
+using IxdeNex.Transaction;
+using JalroNia.Inventory.Transactions;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The sales invoice window as the menu opens it (Inventory > Transactions > Sales Invoice-Normal:
+    // frmSalesInvoices(VOUCHER_SALES_INVOICE, "", "")), logged in as the administrator.
+    public class SalesTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public SalesTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+        static object Call(object form, string name, params object[] args) =>
+            form.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+
+        // Runs the window's code on an STA thread; the texts of the message boxes it showed (each answered with its first button).
+        static List<string> said;
+        static List<string> Run(Action action)
+        {
+            said = new List<string>();
+            var thread = new System.Threading.Thread(() =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) ?? f.GetType().Name));
+                        if (f is JalroNia.Accounts.Transactions.frmPrintTemplates) { Call(f, "dgvDesign_CellClick", null, null); continue; }
+                        f.DialogResult = DialogResult.Yes;
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                try { action(); } catch (Exception ex) { said.Add("EXCEPTION " + ex); }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(120000));
+            return said;
+        }
+
+        static IxdeNex.Masters.Products NewProduct(double price)
+        {
+            string code = "S" + DateTime.Now.Ticks;
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "SALE ITEM " + code, ItemType = "Inventory", BatchCriteria = "None",
+                IsActive = true, CanSale = true, CanPurchase = true, StdPurchasePrice = price / 2, StdSalesPrice = price,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        static frmSalesInvoices OpenInvoice()
+        {
+            var form = new frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
+            form.Show();
+            return form;
+        }
+
+        static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+
+        // The menu's window opens (it threw in btnRefresh_Click and InitializeSummaryColumns) with its drop-downs filled:
+        // customers (the cash ledger), price categories, salesmen.
+        [Fact]
+        public void TheSalesInvoiceOpensWithItsListsFilled()
+        {
+            string[] parties = null, prices = null, salesmen = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                parties = Items(Field<ComboBox>(form, "cbParty"));
+                prices = Items(Field<ComboBox>(form, "cbPriceCategory"));
+                salesmen = Items(Field<ComboBox>(form, "cbSalesMan"));
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.Contains("Cash", parties);
+            Assert.NotEmpty(prices);
+            Assert.Contains("Salesman", salesmen);
+        }
+
+        // The save's checks (Validate), with the window's own messages: no customer; a line without its quantity.
+        [Fact]
+        public void AnInvoiceWithoutACustomerOrWithALineWithoutQuantityIsRefused()
+        {
+            var product = NewProduct(30);
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                var party = Field<ComboBox>(form, "cbParty");
+                party.SelectedIndex = -1;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                party.SelectedValue = 1L;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                var cells = Field<DataGridView>(form, "dgvInventory").Rows[0].Cells;
+                cells["PCode"].Value = product.ProductCode;
+                cells["Product"].Value = product.ProductName;
+                cells["ProductID"].Value = product.ProductID;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal(new[] { "Please select a Customer", "Please enter the '1' row particulars" }, said.ToArray());
+        }
+
+        // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
+        // INVTX); its ID.
+        static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1, string type = ZenbeVia.General.VOUCHER_SALES_INVOICE)
+        {
+            string prefix = "P" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            double net = qty * price, total = net + vat;
+            var master = new InventoryTransactionMaster
+            {
+                TransactionDate = DateTime.Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = number.ToString(), VoucherPrefix = prefix,
+                VoucherForm = "", VoucherType = type, FromWarehouseID = 1, OrderDate = DateTime.Today,
+                QuotationDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, DeliveryDate = DateTime.Today, DueDate = DateTime.Today,
+                DespatchDate = DateTime.Today, TotalGross = net, VatAmount = vat, GrandTotal = total, CashAmt = total, CashOrCredit = "CASH",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            };
+            long id = master.SaveMaster();
+            Assert.True(id > 1);
+            var line = new InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = type, ProductBatchID = product.ProductBatchID,
+                ProductID = product.ProductID, Quantity = qty, UnitPrice = price, RateWithTax = price, GrossValue = net, NetValue = net,
+                VatPercentage = 15, TotalVatAmount = vat, NetAmount = total, ProductDescription = "", WareHouseID = 1, TransDate = DateTime.Today
+            };
+            Assert.True(line.SaveDetails() > 0);
+            return id;
+        }
+
+        // A dot-matrix design (PrintTrans' layout: the common settings line, then the invoice header, page header,
+        // lines, page footer and invoice footer, each field NAME^TEXT^FONT^SIZE^LEFT^TOP^BOLD^ITALIC^UNDERLINE^ALIGN^LENGTH^SECTION).
+        const string Design = "<invoice>\n" +
+            "C^0^0^66^10^0^0^1^^80^66^^False^^0^^1^False^0^^False\n" +
+            "**\nInv_Sale_No^^Courier^10^0^1^False^False^False^L^20^IH^~LedgerName^^Courier^10^30^1^False^False^False^L^30^IH^~\n**IH\n" +
+            "**\nGross_Value^^Courier^10^0^2^False^False^False^L^20^PH^~\n**PH\n" +
+            "**\nProductName^^Courier^10^0^4^False^False^False^L^30^DT^~InvQty^^Courier^10^32^4^False^False^False^L^8^DT^~NetAmount^^Courier^10^42^4^False^False^False^L^12^DT^~\n**DT\n" +
+            "**\nVatAmount^^Courier^10^0^20^False^False^False^L^20^PF^~\n**PF\n" +
+            "**\nGrandTotal^^Courier^10^0^21^False^False^False^L^20^IF^~\n**IF\n**EO\n";
+
+        // Printing a saved invoice (the invoice window's PrintVoucher: PrintTrans with the design chosen in
+        // frmPrintTemplates) writes the invoice through 004's DrafPrinter to the print file (the program's settings name
+        // it, so this runs in the program's domain); each print is counted.
+        [Fact]
+        public void ASavedInvoicePrintsThroughItsDesignToTheDotMatrixPrinter()
+        {
+            string[] printed = InDomain.Run<SalesPrint, string[]>("JalroNia", p => p.Print());
+            Assert.True(printed[1].Contains(printed[0]), printed[1]);      // the line's item
+            Assert.Contains("Cash", printed[1]);          // the customer
+            Assert.Contains("115", printed[1]);           // the grand total
+            Assert.Equal("1", printed[2]);                // one print counted
+        }
+
+        // A receipt voucher (the voucher window's print: PrintTrans of the accounting voucher) prints its lines, the ledgers
+        // and amount, through its design to the dot-matrix printer.
+        [Fact]
+        public void ACashReceiptPrintsItsLedgersAndAmount()
+        {
+            string[] printed = InDomain.Run<SalesPrint, string[]>("JalroNia", p => p.PrintReceipt());
+            Assert.True(printed[1].Contains(printed[0]), printed[1]);   // the customer's ledger
+            Assert.Contains("Cash", printed[1]);
+            Assert.Contains("275", printed[1]);
+        }
+
+        public sealed class SalesPrint : InDomain
+        {
+            public string[] PrintReceipt()
+            {
+                try
+                {
+                    new SalesTests();
+                    string name = "Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    long customer = new CydaVo.Masters.AccountLedgers
+                    {
+                        LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+                        Deletable = true, IsCommon = true
+                    }.Save();
+                    long id = new AccTransactionMaster
+                    {
+                        VoucherType = "CB", FormType = "CB", VoucherPrefix = "R" + name.Substring(14), VoucherNumber = 1, TransactionDate = DateTime.Now,
+                        TotalDebit = 275, TotalCredit = 275, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash", ReferenceNumber = "",
+                        Remarks = "", CommonNarration = ""
+                    }.Save();
+                    new AccTransactionDetails
+                    {
+                        AccTransactionMasterID = id, LedgerID = 1, RelatedLedgerID = customer, ParticularsLedgerID = customer, Amount = 275,
+                        Narration = "", isDisplay = true, voucherType = "CB"
+                    }.Save();
+                    new ZenbeVia.InvoiceDesginTemplates
+                    {
+                        VoucherType = "CB", FormType = "CB", TemplateName = "Receipt " + id, TemplateDesign = "<receipt>\n" +
+                            "C^0^0^66^10^0^0^1^^80^66^^False^^0^^1^False^0^^False\n" +
+                            "**\nVoucherNumber^^Courier^10^0^1^False^False^False^L^20^IH^~\n**IH\n**\n**PH\n" +
+                            "**\nLedgerName^^Courier^10^0^3^False^False^False^L^30^DT^~RelatedLedgerName^^Courier^10^32^3^False^False^False^L^30^DT^~Amount^^Courier^10^64^3^False^False^False^L^12^DT^~\n**DT\n" +
+                            "**\n**PF\n**\nAmount^^Courier^10^0^10^False^False^False^L^20^IF^~\n**IF\n**EO\n"
+                    }.Save();
+                    string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
+                    File.Delete(printer);
+                    ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                    var said = SalesTests.Run(() => new JalroNia.Accounts.Transactions.PrintTrans(id, "CB", "CB", false, false, DateTime.Today.ToShortDateString(), false, 1, false));
+                    return new[] { name, File.Exists(printer) ? File.ReadAllText(printer) : "nothing printed: " + string.Join(" | ", said) };
+                }
+                catch (Exception e) { return new[] { "?", e.ToString() }; }
+            }
+
+            // Assertions do not cross the domain: a failure comes back as the text.
+            public string[] Print()
+            {
+                try { return PrintInDomain(); } catch (Exception e) { return new[] { "?", e.ToString(), "" }; }
+            }
+
+            string[] PrintInDomain()
+            {
+                new SalesTests();
+                var product = NewProduct(25);
+                long id = SaveSale(product, 4, 25, 15);
+                Assert.True(new ZenbeVia.InvoiceDesginTemplates
+                {
+                    VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FormType = "", TemplateName = "Dot matrix " + id, TemplateDesign = Design
+                }.Save() > 0);
+                string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
+                File.Delete(printer);
+                ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                var said = SalesTests.Run(() =>
+                {
+                    new JalroNia.Accounts.Transactions.PrintTrans(id, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), false, 1, false, "");
+                    new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
+                });
+                if (!File.Exists(printer)) return new[] { product.ProductName, "nothing printed: " + string.Join(" | ", said), "" };
+                string count = ZenbeVia.DB.ExecuteScalar_SP("sp_getPRINTCOUNT", new object[,] { { "VOUCHERID", id }, { "BRANCHID", ZenbeVia.General.BRANCHID },
+                    { "@VchrType", ZenbeVia.General.VOUCHER_SALES_INVOICE }, { "@IsInvTrans", true }, { "@VchrForm", "" }, { "Prefix", "" } }).ToString();
+                return new[] { product.ProductName, File.ReadAllText(printer), count };
+            }
+        }
+
+        // The other sales windows open from their menu items and left-toolbar buttons in the back-office main window
+        // (run in the program's domain, as the main window is).
+        [Fact]
+        public void TheSalesWindowsOpenFromTheMainWindow()
+        {
+            string[] opened = InDomain.Run<SalesWindows, string[]>("JalroNia", w => w.Open(
+                "salesReturnToolStripMenuItem_Click", "mnuSalesReturnVAT_Click", "salesOrderToolStripMenuItem_Click",
+                "mnuGoodsDeliveryReturn_Click", "salesReceiptToolStripMenuItem_Click", "btnCashTender_Click",
+                "salesBookingToolStripMenuItem_Click", "salesViewToolStripMenuItem_Click", "mnuSearchInvoice_Click",
+                "mnuVatSalesInvoice_Click", "mnuSalesCash_Click"));
+            Assert.Equal(new[] { "frmSalesReturns", "frmSalesReturns", "frmSalesOrder", "frmDeliveryReturn", "frmSalesReceipt",
+                "frmSalesReceiptsGarrirel", "frmSalesBooking", "frmSalesView", "frmSearchInvoices", "frmSalesInvoices", "frmSalesInvoices" }, opened);
+        }
+
+        public sealed class SalesWindows : InDomain
+        {
+            // Each handler's new window (its type name), or the error it raised.
+            public string[] Open(params string[] handlers)
+            {
+                var opened = new List<string>();
+                new SalesTests();
+                SalesTests.Run(() =>
+                {
+                    var main = new JalroNia.frmMain("admin");
+                    ZenbeVia.General.IsForce_Close = true;
+                    main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                    main.Show();
+                    foreach (string handler in handlers)
+                    {
+                        try
+                        {
+                            var before = Application.OpenForms.Cast<Form>().ToList();
+                            Call(main, handler, null, EventArgs.Empty);
+                            var fresh = Application.OpenForms.Cast<Form>().Except(before).ToList();
+                            opened.Add(fresh.Count > 0 ? fresh[0].GetType().Name : "none");
+                            fresh.ForEach(f => { f.Close(); f.Dispose(); });
+                            Application.DoEvents();
+                        }
+                        catch (Exception e) { opened.Add(handler + ": " + (e.InnerException ?? e).Message); }
+                    }
+                    main.Hide();   // (closing the main window ends the program)
+                });
+                return opened.ToArray();
+            }
+        }
+
+        // Job tracking (Inventory > Masters > More > Job Track): a saved invoice is given to an employee by its number,
+        // once only (the window's own messages), listed for the job slip's print, and delivered when the employee's job
+        // is finished.
+        [Fact]
+        public void AnInvoiceIsGivenToAnEmployeeOnceListedForPrintAndDeliveredWhenTheJobFinishes()
+        {
+            long number = 900000000 + new Random().Next(99999999);
+            SaveSale(NewProduct(20), 2, 20, 6, number);
+            string employee = ZenbeVia.DB.ExecuteQuery("SELECT ID FROM TempEmployee WHERE EmployeeName = 'Salesman'").Tables[0].Rows[0][0].ToString();
+            var messages = new List<string>();
+            string[] listed = null, finished = null;
+            string total = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmJobTracking();
+                form.Show();
+                foreach (string invoice in new[] { number.ToString(), number.ToString(), (number + 1).ToString() })
+                {
+                    Field<TextBox>(form, "txtInvoiceNumber").Text = invoice;
+                    Field<TextBox>(form, "txtAmount").Text = "46";
+                    Field<TextBox>(form, "txtEmployeeID").Text = employee;
+                    Call(form, "btnSave_Click", null, EventArgs.Empty);
+                    messages.Add(Field<Label>(form, "lblMessage").Text);
+                }
+                Call(form, "ShowInvoicesToPrint");
+                listed = Field<DataGridView>(form, "dgvInvoices").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["VoucherNumber"].Value)).ToArray();
+                Field<TextBox>(form, "txtEmployeeIDFinish").Text = employee;
+                Call(form, "btnFinishJob_Click", null, EventArgs.Empty);
+                finished = Field<DataGridView>(form, "dgvFinishedJobs").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["InvNumber"].Value)).ToArray();
+                total = Field<Label>(form, "lblJobInvTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.Equal(new[] { "Data Saved", "This Invoice is Aleardy Assigned!", "Sales Invoice Not Created for this Invoice Number" }, messages.ToArray());
+            Assert.Contains(listed, v => v.EndsWith(number.ToString()));
+            Assert.Contains(finished, v => v.EndsWith(number.ToString()));
+            Assert.True(ZenbeVia.General.Val(total) >= 46);
+        }
+
+        // The sales detail view (Inventory > Transactions > Sales-Detail View) lists the day's sales bookings with their
+        // amounts; a booking picked shows its total to bill.
+        [Fact]
+        public void TheSalesViewListsTheDaysBookingsWithTheirAmounts()
+        {
+            long number = 800000000 + new Random().Next(99999999);
+            long booking = SaveSale(NewProduct(10), 3, 10, 4.5, number, "Sales Booking");
+            string[] row = null;
+            string total = null;
+            var said = Run(() =>
+            {
+                var form = new frmSalesView();
+                form.Show();
+                Call(form, "btnView_Click", null, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSalesView");
+                var mine = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["tmInvTransactionMasterID"].Value) == booking);
+                row = new[] { "tmVoucherNo", "tmSalespersonName", "BillAmount" }.Select(c => Convert.ToString(mine.Cells[c].Value)).ToArray();
+                grid.ClearSelection();
+                mine.Selected = true;
+                Call(form, "dgvSalesView_CellClick", null, null);
+                total = Field<TextBox>(form, "txtGrandTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.Equal(number.ToString(), row[0]);
+            Assert.Equal(34.5, ZenbeVia.General.Val(row[2]));
+            Assert.Equal(34.5, ZenbeVia.General.Val(total));
+        }
+
+        // The sales receipt (Inventory > Transactions > Sales Receipt) shows the day's unpaid invoices as buttons (prefix and
+        // amount); a button picks its bill into the receipt, whose net total is then the bill's.
+        [Fact]
+        public void TheSalesReceiptShowsTheDaysUnpaidInvoicesAndPicksOne()
+        {
+            long id = SaveSale(NewProduct(12), 5, 12, 9);   // 69, nothing received yet
+            string[] buttons = null;
+            string picked = null, net = null;
+            var said = Run(() =>
+            {
+                var form = new frmSalesReceipt();
+                form.Show();
+                Call(form, "refreshSalesViewItems");
+                var mine = Field<Panel>(form, "pnlSalesView").Controls.OfType<Button>().Single(b => Convert.ToString(b.Tag) == id.ToString());
+                buttons = mine.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Call(form, "ActiveButton_Click", mine, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSelectedVouchers");
+                int column = Field<DataGridViewColumn>(form, "cInvTransactionMasterID").Index;
+                picked = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).Where(v => v != ""));
+                net = Field<TextBox>(form, "txtNetTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.StartsWith("P", buttons[0]);
+            Assert.Equal(69, ZenbeVia.General.Val(buttons[1]));
+            Assert.Equal(id.ToString(), picked);
+            Assert.Equal(69, ZenbeVia.General.Val(net));
+        }
+    }
+}
