@@ -159,4 +159,49 @@ BEGIN
   SELECT LAST_INSERT_ID();
 END//
 
+-- ---------- The KOT window (GarteFen frmTouchSales) ----------
+
+-- IxdeNex.Masters.ProductUnits.LoadProductUnitsForKOT: the units a batch sells in (more than one opens the unit picker).
+CREATE PROCEDURE POS_GETPRODUCTUNITS([@PRODUCTBATCHID] bigint, [@BRANCHID] bigint)
+BEGIN
+  SELECT u.UnitID, u.UnitName, 1 AS ConversionFactor, b.SalesRate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.ProductBatchID = [@PRODUCTBATCHID] AND b.BranchID = [@BRANCHID];
+END//
+
+-- frmTouchSales.GetProductPriceCategorySalesPrice: the product's sales rate in the branch (the window passes the
+-- product's id as ProductBatchID); 0 or no row keeps the rate of the product list.
+CREATE PROCEDURE ProductPriceCategoryPrice_Get([@ClientID] bigint, [@ProductBatchID] bigint, [@PriceCategoryID] bigint, [@UnitID] bigint)
+BEGIN
+  SELECT b.SalesRate AS SalesPrice FROM tblProductBatches b
+  WHERE b.BranchID = [@ClientID] AND b.ProductID = [@ProductBatchID] ORDER BY b.ProductBatchID DESC LIMIT 1;
+END//
+
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.LoadInvTransactionMasterByTableAndSeat (the order look-up
+-- of a table): the day's active orders at a table (its number, or its id) and seat; then their ids.
+CREATE PROCEDURE InvTransMaster_LoadBytableandseatnumber([@BranchID] bigint, [@FinancialYearID] bigint, [@TableNumber] varchar(50),
+  [@SeatNumber] varchar(50), [@VoucherType] varchar(50), [@VoucherForm] varchar(50), [@TransactionDate] datetime)
+BEGIN
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpTableOrders (InvTransactionMasterID bigint PRIMARY KEY);
+  DELETE FROM tmpTableOrders;
+  INSERT INTO tmpTableOrders
+  SELECT m.InvTransactionMasterID FROM tblInvTransactionMaster m LEFT JOIN tblSittingTables t ON t.TableID = m.TableID
+  WHERE m.BranchID = [@BranchID] AND m.FinancialYearID = [@FinancialYearID] AND m.IsActive AND m.TableID > 0
+    AND (t.TableNo = [@TableNumber] OR CAST(m.TableID AS char) = [@TableNumber])
+    AND (IFNULL([@SeatNumber], '') = '' OR m.SeatNumber = [@SeatNumber])
+    AND (IFNULL([@VoucherType], '') = '' OR m.VoucherType = [@VoucherType])
+    AND (IFNULL([@VoucherForm], '') = '' OR m.Form = [@VoucherForm])
+    AND DATE(m.TransactionDate) = DATE([@TransactionDate]);
+  SELECT m.InvTransactionMasterID AS InvTransMasterID, m.DeliveryManID AS DelPartyLedgerID, IFNULL(m.PartyName, '') AS Name,
+         IFNULL(m.Address1, '') AS Address1, IFNULL(m.Address2, '') AS Address2, IFNULL(m.Address3, '') AS Address3,
+         IFNULL(m.Address4, '') AS Address4, m.LedgerID AS PartyLedgerID, IFNULL(m.DeviceCode, '') AS MachineID,
+         IFNULL(m.[InOut], '') AS Online, m.EmployeeID AS WaiterID, IFNULL(e.EmployeeName, '') AS WaiterName,
+         m.VoucherNumber AS BillNumber, m.TransactionDate AS BillDate, IFNULL(t.TableNo, '') AS TableNo, m.SeatNumber AS SeatFrom,
+         m.GrandTotal AS NetAmount, m.BillDiscount AS DiscAmount, m.AdjustmentAmount AS AdditionalAmt
+  FROM tmpTableOrders o JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = o.InvTransactionMasterID
+  LEFT JOIN tblSittingTables t ON t.TableID = m.TableID LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  ORDER BY m.InvTransactionMasterID;
+  SELECT InvTransactionMasterID, InvTransactionMasterID AS MasterID FROM tmpTableOrders ORDER BY InvTransactionMasterID;
+END//
+
 DELIMITER ;

@@ -35,6 +35,40 @@ namespace Enterprise.Tests.Part003
             string[] listed = Restaurant003.Run(r => r.SaveTablesTwiceAndList(prefix, 1, 3, 4));
             Assert.Equal(new[] { prefix + "1|4", prefix + "2|4", prefix + "3|4" }, listed.Where(t => t.StartsWith(prefix)).ToArray());
         }
+
+        // F1 at a table: the order is saved with its table and seat, found again by the order look-up
+        // of the table, its dishes leave the stock and the cash ledger takes the bill.
+        [Fact]
+        public void ADineInOrderIsSavedAtItsTableAndTakenFromTheStock()
+        {
+            string code = Fresh("D");
+            string[] r = Restaurant003.Run(x => x.TakeOrder(code, false, 0));
+            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat 1" }, r);
+        }
+
+        // Billing: F1 opens the payment panel; the cash tendered settles the bill, which is saved.
+        [Fact]
+        public void ABillIsSettledFromThePaymentPanel()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("B"), false, 30));
+            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat 1" }, r);
+        }
+
+        // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
+        [Fact]
+        public void AnOrderWithoutAWaiterIsRefused()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("W"), false, 0, true));
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 0" }, r);
+        }
+
+        // A take-away keeps no table.
+        [Fact]
+        public void ATakeAwayOrderKeepsNoTable()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("P"), true, 0));
+            Assert.Equal(new[] { "stock -2", "cash 25", "orders 0" }, r);
+        }
     }
 
     /// <summary>The restaurant's windows in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -117,6 +151,102 @@ namespace Enterprise.Tests.Part003
                 rows = MasterView("Tables", "TableNo", "NoofSeats");
             });
             return rows;
+        }
+
+        static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        /// <summary>A dish as the item master saves it (with a unit, rate 12.50) and a waiter; the dish's batch.</summary>
+        static long NewDish(string code)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblUnit (UnitName) VALUES ('" + code + "')");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, '" + code + "', 'Waiter " + code + "')");
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "DISH " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 5, StdSalesPrice = 12.5, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
+                OpeningDate = DateTime.Today,
+                BasicUnitID = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT UnitID FROM tblUnit WHERE UnitName = '" + code + "'").Tables[0].Rows[0][0])
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product.ProductBatchID;
+        }
+
+        /// <summary>The restaurant window as the KOT start opens it (its Shown handler run).</summary>
+        static GarteFen.Transactions.frmTouchSales OpenKot()
+        {
+            var kot = new GarteFen.Transactions.frmTouchSales();
+            // Closing the restaurant ends the program unless it is a forced close or its exit has begun.
+            ZenbeVia.General.IsForce_Close = true;
+            typeof(GarteFen.Transactions.frmTouchSales).GetField("Exiting", Any).SetValue(kot, true);
+            kot.Show();
+            typeof(GarteFen.Transactions.frmTouchSales).GetMethod("frmTouchSales_Shown", Any).Invoke(kot, new object[] { kot, EventArgs.Empty });
+            return kot;
+        }
+
+        static void Press(object form, string handler, object sender = null) =>
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
+
+        /// <summary>The day's orders at seat 1 of a table, as the order look-up finds them.</summary>
+        static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
+        {
+            TableNumber = tableNo, SeatNumber = "1", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+        }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
+
+        /// <summary>
+        /// Two of a new dish ordered at a new table (eat type given) with F1; with cash &gt; 0 billed instead and
+        /// settled from the payment panel. The batch's stock, the cash ledger's change, the orders the table's
+        /// look-up finds (and the first one's total and seat).
+        /// </summary>
+        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false)
+        {
+            LogIn();
+            int beforePayment = -1;
+            long batch = NewDish(code);
+            var table = new IxdeNex.Masters.SittingTables { TableNo = "T" + code, NoofSeats = 4 };
+            table.TableID = table.Save();
+            double cashBefore = new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1);
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                // TEMP until the ledger drop-down's combined types load (LEDGER, issue-27)
+                var party = Field<ZenleTo.AccLedgerCombo>(kot, "cbParty"); party.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.All; party.refreshAccountLedgers(); party.SelectedValue = 1L;
+                if (noWaiter) Field<ComboBox>(kot, "cbwaiter").SelectedIndex = -1;
+                if (cash > 0) Press(kot, "btnBilling_Click");
+                var dish = new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch };
+                Press(kot, "ProductButtons_Click", dish);
+                Press(kot, "ProductButtons_Click", dish);
+                if (takeAway) Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
+                else
+                {
+                    // the table picked: its number shown, its id kept
+                    var tableBox = Field<ZenbeVia.Windows.Forms.TextBox>(kot, "txtTableNoTbBill");
+                    tableBox.Text = table.TableNo;
+                    tableBox.ControlValue = table.TableID.ToString();
+                }
+                Press(kot, "btnSave_Click");
+                if (cash > 0)
+                {
+                    beforePayment = Orders(table.TableNo).Rows.Count;
+                    Field<Control>(kot, "txtPaymentCashRcvd").Text = cash.ToString();
+                    Press(kot, "btnApplyPayments_Click");
+                }
+                kot.Close();
+            });
+            var r = new List<string>
+            {
+                "stock " + Convert.ToDouble(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), "1")),
+                "cash " + (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1) - cashBefore)
+            };
+            var orders = Orders(table.TableNo);
+            if (cash > 0) r.Add("before payment " + beforePayment);
+            r.Add("orders " + orders.Rows.Count);
+            if (orders.Rows.Count > 0)
+            {
+                r.Add("net " + Convert.ToDouble(orders.Rows[0]["NetAmount"]));
+                r.Add("seat " + orders.Rows[0]["SeatFrom"]);
+            }
+            return r.ToArray();
         }
     }
 }

@@ -64,6 +64,8 @@ namespace GarteFen.Transactions
             pnlPayment.Visible = false;
             VOUCHERTYPE = BillingVoucherType.Sales;
             Text = VOUCHERTYPE;
+            // The order takes the next number of the series (the number box is empty on opening).
+            GetNextVrNo(VOUCHERTYPE);
         }
 
         private void calculate()

@@ -25,28 +25,26 @@ namespace GarteFen.Transactions
             {
                 // The loop stops at the first row with a blank description, so the empty new-row
                 // line at the bottom of the grid and any rows after it are never saved.
-                if (dgvItems.Rows[i].Cells["ServiceDescription"].FormattedValue.ToString() == "")
+                if (dgvItems.Rows[i].Cells["Item"].FormattedValue.ToString() == "")
                 {
                     break;
                 }
-                givenObj.ProductDescription = dgvItems.Rows[i].Cells["ServiceDescription"].FormattedValue.ToString();
-                // Batch ID and product ID both take the service ID, so each service is treated as
-                // its own single batch.
-                givenObj.ProductBatchID = Convert.ToInt64(dgvItems.Rows[i].Cells["ServiceID"].Value.ToString());
-                givenObj.ProductID = Convert.ToInt64(dgvItems.Rows[i].Cells["ServiceID"].Value.ToString());
-                givenObj.Quantity = General.Val(dgvItems.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                givenObj.UnitPrice = General.Val(dgvItems.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
-                givenObj.RateWithTax = General.Val(dgvItems.Rows[i].Cells["Rate"].FormattedValue.ToString());
+                givenObj.ProductDescription = dgvItems.Rows[i].Cells["ItemDescription"].FormattedValue.ToString();
+                givenObj.ProductBatchID = Convert.ToInt64(dgvItems.Rows[i].Cells["ProductBatchID"].Value.ToString());
+                givenObj.ProductID = Convert.ToInt64(dgvItems.Rows[i].Cells["ProductID"].Value.ToString());
+                givenObj.Quantity = General.Val(dgvItems.Rows[i].Cells["Qty"].FormattedValue.ToString());
+                givenObj.UnitPrice = General.Val(dgvItems.Rows[i].Cells["Rate"].FormattedValue.ToString());
+                givenObj.RateWithTax = General.Val(dgvItems.Rows[i].Cells["RatePlusTax"].FormattedValue.ToString());
                 givenObj.DiscountPer1 = 0;
                 givenObj.DiscountAmt1 = 0;
                 givenObj.UnitID = Convert.ToInt32(dgvItems.Rows[i].Cells["UnitID"].Value.ToString());
-                givenObj.VatPercentage = Convert.ToDouble(dgvItems.Rows[i].Cells["VatPerc"].Value.ToString());
+                givenObj.VatPercentage = Convert.ToDouble(dgvItems.Rows[i].Cells["VATPerc"].Value.ToString());
                 givenObj.TotalVatAmount = Convert.ToDouble(dgvItems.Rows[i].Cells["VatAmount"].Value.ToString());
                 givenObj.CSTPerc = 0;
                 givenObj.CSTAmt = 0;
-                givenObj.GrossValue = General.Val(dgvItems.Rows[i].Cells["TotalAmount"].FormattedValue.ToString());
-                givenObj.NetValue = General.Val(dgvItems.Rows[i].Cells["Total"].FormattedValue.ToString());
-                givenObj.NetAmount = General.Val(dgvItems.Rows[i].Cells["Total"].FormattedValue.ToString());
+                givenObj.GrossValue = General.Val(dgvItems.Rows[i].Cells["Gross"].FormattedValue.ToString());
+                givenObj.NetValue = General.Val(dgvItems.Rows[i].Cells["Amount"].FormattedValue.ToString());
+                givenObj.NetAmount = General.Val(dgvItems.Rows[i].Cells["Amount"].FormattedValue.ToString());
                 givenObj.InvStatus = "";
                 // A preset warehouse greater than zero wins; otherwise the line goes to warehouse
                 // 1.
@@ -58,11 +56,11 @@ namespace GarteFen.Transactions
                 {
                     givenObj.WareHouseID = 1;
                 }
-                // ModelNo is written only for combined rows. For other rows it keeps whatever the
-                // previous row left in the shared object.
-                if (dgvItems.Rows[i].Cells["Combined"].FormattedValue.ToString() == "True")
+                // ModelNo is written only for open items (code "0"), which carry their name in it.
+                // For other rows it keeps whatever the previous row left in the shared object.
+                if (dgvItems.Rows[i].Cells["ProductCode"].FormattedValue.ToString() == "0")
                 {
-                    givenObj.ModelNo = dgvItems.Rows[i].Cells["ServiceDescription"].FormattedValue.ToString();
+                    givenObj.ModelNo = dgvItems.Rows[i].Cells["Item"].FormattedValue.ToString();
                 }
                 // If any row fails to save, the method returns 0 at once. Rows already saved by
                 // earlier iterations are not undone here.

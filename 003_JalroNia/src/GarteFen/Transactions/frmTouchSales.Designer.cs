@@ -30,8 +30,8 @@ namespace GarteFen.Transactions
 
                 if (dt.Rows.Count > 0)
                 {
-                    itemID = Convert.ToInt64(dt.Rows[0]["MProductID"].ToString());
-                    selectedUnitID = Convert.ToInt32(dt.Rows[0]["MProductUnitID"].ToString());
+                    itemID = Convert.ToInt64(dt.Rows[0]["ProductID"].ToString());
+                    selectedUnitID = Convert.ToInt32(dt.Rows[0]["UnitID"].ToString());
 
                     if (MULTI_UNIT_ID > 0)
                         selectedUnitID = MULTI_UNIT_ID;
@@ -40,24 +40,24 @@ namespace GarteFen.Transactions
                     {
                         for (int dgvCnt = 0; dgvCnt < dgvItems.Rows.Count; dgvCnt++)
                         {
-                            if (dgvItems.Rows[dgvCnt].Cells["colGridID"].FormattedValue.ToString() == "")
+                            if (dgvItems.Rows[dgvCnt].Cells["SI"].FormattedValue.ToString() == "")
                             {
                                 break;
                             }
 
-                            if (itemID == Convert.ToInt64("" + dgvItems.Rows[dgvCnt].Cells["colGridItemID"].FormattedValue.ToString())
-                    && selectedUnitID == Convert.ToInt32("" + dgvItems.Rows[dgvCnt].Cells["colGridUnitID"].FormattedValue.ToString())
-                     && dgvItems.Rows[dgvCnt].Cells["colGridWeighed"].FormattedValue.ToString() == "" && !blnDisableAutoIncrementQty)
+                            if (itemID == Convert.ToInt64("" + dgvItems.Rows[dgvCnt].Cells["ProductID"].FormattedValue.ToString())
+                    && selectedUnitID == Convert.ToInt32("" + dgvItems.Rows[dgvCnt].Cells["UnitID"].FormattedValue.ToString())
+                     && !blnDisableAutoIncrementQty)
                             {
                                 if (btnAddLess.Text == "+")
                                 {
-                                    dgvItems.Rows[dgvCnt].Cells["colGridQty"].Value = (Convert.ToDouble(dgvItems.Rows[dgvCnt].Cells["colGridQty"].Value) + Qty);
+                                    dgvItems.Rows[dgvCnt].Cells["Qty"].Value = (Convert.ToDouble(dgvItems.Rows[dgvCnt].Cells["Qty"].Value) + Qty);
                                 }
                                 else
                                 {
-                                    if (Math.Round(Convert.ToDouble(dgvItems.Rows[dgvCnt].Cells["colGridQty"].Value), 0) != 1)
+                                    if (Math.Round(Convert.ToDouble(dgvItems.Rows[dgvCnt].Cells["Qty"].Value), 0) != 1)
                                     {
-                                        dgvItems.Rows[dgvCnt].Cells["colGridQty"].Value = (Convert.ToDouble(dgvItems.Rows[dgvCnt].Cells["colGridQty"].Value) - Qty);
+                                        dgvItems.Rows[dgvCnt].Cells["Qty"].Value = (Convert.ToDouble(dgvItems.Rows[dgvCnt].Cells["Qty"].Value) - Qty);
                                     }
                                     else
                                     {
@@ -65,17 +65,17 @@ namespace GarteFen.Transactions
                                     }
                                 }
 
-                                double RowTax = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["colGridTax"].Value);
-                                double RowAmount = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["colGridAmount"].Value);
-                                double Price = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["colGridPrice"].Value);
+                                double RowTax = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["VATPerc"].Value);
+                                double RowAmount = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["Gross"].Value);
+                                double Price = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["Rate"].Value);
 
                                 if (blnShowRateBeforeTax)
                                 {
                                     Price = Price / (1 + RowTax / 100);
-                                    dgvItems.Rows[dgvCnt].Cells["colGridRate"].Value = Convert.ToDecimal(Price).ToString("0.00");
+                                    dgvItems.Rows[dgvCnt].Cells["RatePlusTax"].Value = Convert.ToDecimal(Price).ToString("0.00");
                                 }
 
-                                double RowQuantity = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["colGridQty"].Value);
+                                double RowQuantity = Convert.ToDouble("0" + dgvItems.Rows[dgvCnt].Cells["Qty"].Value);
 
                                 double _Amount = Price * RowQuantity;
                                 double _TaxAmount = 0;
@@ -91,14 +91,14 @@ namespace GarteFen.Transactions
 
                                 double _GrandTotal = _Amount + _TaxAmount;
 
-                                dgvItems.Rows[dgvCnt].Cells["colGridTaxAmount"].Value = General.GetFormattedValue(_TaxAmount);
-                                dgvItems.Rows[dgvCnt].Cells["colGridAmount"].Value = General.GetFormattedValue(_GrandTotal);
-                                dgvItems.Rows[dgvCnt].Cells["colGridActualAmount"].Value = General.GetFormattedValue(_Amount);
+                                dgvItems.Rows[dgvCnt].Cells["VatAmount"].Value = General.GetFormattedValue(_TaxAmount);
+                                dgvItems.Rows[dgvCnt].Cells["Amount"].Value = General.GetFormattedValue(_GrandTotal);
+                                dgvItems.Rows[dgvCnt].Cells["Gross"].Value = General.GetFormattedValue(_Amount);
 
                                 double dbl_UnitPrice = 0;
                                 dbl_UnitPrice = _GrandTotal / RowQuantity;
 
-                                General.ShowPoleDisplay(dgvItems.Rows[dgvCnt].Cells["colGridItemName"].FormattedValue.ToString(), General.Currency_ShortName + " " + General.Val(dbl_UnitPrice).ToString(General.GetCurrencyFormat()));
+                                General.ShowPoleDisplay(dgvItems.Rows[dgvCnt].Cells["Item"].FormattedValue.ToString(), General.Currency_ShortName + " " + General.Val(dbl_UnitPrice).ToString(General.GetCurrencyFormat()));
 
                                 CalculateTotal();
                                 return;
@@ -110,14 +110,14 @@ namespace GarteFen.Transactions
                     dgv_Index = dgvItems.FirstFreeRow;
                     activeItemGridRow = dgv_Index;
 
-                    dgvItems.Rows[dgv_Index].Cells["colGridID"].Value = (dgv_Index + 1).ToString();
-                    dgvItems.Rows[dgv_Index].Cells["colGridDescription"].Value = dt.Rows[0]["MProductName"].ToString().Trim() + " " + MULTI_UNIT_NAME;
-                    dgvItems.Rows[dgv_Index].Cells["colGridUnit"].Value = dt.Rows[0]["MProductName"].ToString().Trim();
-                    dgvItems.Rows[dgv_Index].Cells["colGridItemName"].Value = dt.Rows[0]["MProductName"].ToString().Trim() + System.Environment.NewLine + dt.Rows[0]["MProductName"].ToString().Trim();
-                    dgvItems.Rows[dgv_Index].Cells["colGridQty"].Value = Qty.ToString();
-                    dgvItems.Rows[dgv_Index].Cells["colGridUnitName"].Value = dt.Rows[0]["MProductUnitName"].ToString();
+                    dgvItems.Rows[dgv_Index].Cells["SI"].Value = (dgv_Index + 1).ToString();
+                    dgvItems.Rows[dgv_Index].Cells["Item"].Value = dt.Rows[0]["Description"].ToString().Trim() + System.Environment.NewLine + dt.Rows[0]["Description"].ToString().Trim();
+                    dgvItems.Rows[dgv_Index].Cells["Qty"].Value = Qty.ToString();
+                    dgvItems.Rows[dgv_Index].Cells["ProductBatchID"].Value = dt.Rows[0]["ProductBatchID"].ToString();
+                    dgvItems.Rows[dgv_Index].Cells["ProductGroupID"].Value = dt.Rows[0]["ProductGroupID"].ToString();
+                    dgvItems.Rows[dgv_Index].Cells["VATPerc"].Value = dt.Rows[0]["TaxPerc"].ToString();
 
-                    if (WeighPrice == 0) Rate = Convert.ToDouble(dt.Rows[0]["MProductSaleRate"]);
+                    if (WeighPrice == 0) Rate = Convert.ToDouble(dt.Rows[0]["SalesRate"]);
                     if (MULTI_UNIT_ID > 0)
                     {
                         Rate = MULTI_UNIT_RATE;
@@ -128,7 +128,7 @@ namespace GarteFen.Transactions
 
                     if (ZenbeVia.Settings.InventorySettings.MaintainSchemes)
                     {
-                        double SchemeP = LoadSchemeDiscount(Convert.ToInt64(dt.Rows[0]["MProductBatchID"].ToString()));
+                        double SchemeP = LoadSchemeDiscount(Convert.ToInt64(dt.Rows[0]["ProductBatchID"].ToString()));
                         double UnitPrice1 = 0;
 
                         if (SchemeP > 0)
@@ -147,37 +147,37 @@ namespace GarteFen.Transactions
 
                     if (unitPrice == 0)
                     {
-                        unitPrice = Convert.ToDouble(dt.Rows[0]["MProductSaleRate"]);
+                        unitPrice = Convert.ToDouble(dt.Rows[0]["SalesRate"]);
                         if (WeighPrice > 0) unitPrice = WeighPrice;
                         if (MULTI_UNIT_ID > 0)
                         {
                             unitPrice = MULTI_UNIT_RATE;
                         }
-                        dgvItems.Rows[dgv_Index].Cells["colGridPrice"].Value = unitPrice;
+                        dgvItems.Rows[dgv_Index].Cells["Rate"].Value = unitPrice;
                     }
                     else
                     {
-                        dgvItems.Rows[dgv_Index].Cells["colGridPrice"].Value = unitPrice;
+                        dgvItems.Rows[dgv_Index].Cells["Rate"].Value = unitPrice;
                     }
 
-                    dgvItems.Rows[dgv_Index].Cells["colGridRate"].Value = dgvItems.Rows[dgv_Index].Cells["colGridPrice"].Value;
-                    ActualPrice = Convert.ToDouble(dgvItems.Rows[dgv_Index].Cells["colGridPrice"].Value);
+                    dgvItems.Rows[dgv_Index].Cells["RatePlusTax"].Value = dgvItems.Rows[dgv_Index].Cells["Rate"].Value;
+                    ActualPrice = Convert.ToDouble(dgvItems.Rows[dgv_Index].Cells["Rate"].Value);
 
                     if (isOpenProduct)
                     {
-                        dgvItems.Rows[dgv_Index].Cells["colGridItemName"].Value = txtOpenProduct.Text.ToUpper();
+                        dgvItems.Rows[dgv_Index].Cells["Item"].Value = txtOpenProduct.Text.ToUpper();
                     }
 
-                    double UnitPrice = Convert.ToDouble("0" + dgvItems.Rows[dgv_Index].Cells["colGridPrice"].Value);
-                    double Tax = Convert.ToDouble("0" + dgvItems.Rows[dgv_Index].Cells["colGridTax"].Value);
+                    double UnitPrice = Convert.ToDouble("0" + dgvItems.Rows[dgv_Index].Cells["Rate"].Value);
+                    double Tax = Convert.ToDouble("0" + dgvItems.Rows[dgv_Index].Cells["VATPerc"].Value);
 
                     if (blnShowRateBeforeTax)
                     {
                         UnitPrice = UnitPrice / (1 + Tax / 100);
-                        dgvItems.Rows[dgv_Index].Cells["colGridRate"].Value = Convert.ToDecimal(UnitPrice).ToString("0.00");
+                        dgvItems.Rows[dgv_Index].Cells["RatePlusTax"].Value = Convert.ToDecimal(UnitPrice).ToString("0.00");
 
                     }
-                    double Quantity = Convert.ToDouble("0" + dgvItems.Rows[dgv_Index].Cells["colGridQty"].Value);
+                    double Quantity = Convert.ToDouble("0" + dgvItems.Rows[dgv_Index].Cells["Qty"].Value);
 
                     double Amount = UnitPrice * Quantity;
                     double TaxAmount = 0;
@@ -193,17 +193,15 @@ namespace GarteFen.Transactions
 
                     double GrandTotal = Amount + TaxAmount;
 
-                    dgvItems.Rows[dgv_Index].Cells["colGridAmount"].Value = Convert.ToDecimal(Amount).ToString("0.00");
-                    dgvItems.Rows[dgv_Index].Cells["colGridTaxAmount"].Value = TaxAmount.ToString("0.00");
-                    dgvItems.Rows[dgv_Index].Cells["colGridGrandTotal"].Value = GrandTotal.ToString(General.GetCurrencyFormat());
-                    dgvItems.Rows[dgv_Index].Cells["colGridItemID"].Value = itemID;
-                    dgvItems.Rows[dgv_Index].Cells["colGridItemUOM"].Value = dt.Rows[0]["MProductUom"].ToString();
-                    dgvItems.Rows[dgv_Index].Cells["colGridUnitID"].Value = selectedUnitID.ToString();
-                    dgvItems.Rows[dgv_Index].Cells["colGridProductCode"].Value = dt.Rows[0]["MProductCode"].ToString();
-                    dgvItems.Rows[dgv_Index].Cells["colGridCalculationMethodID"].Value = dt.Rows[0]["MProductCalculationMethodID"].ToString();
+                    dgvItems.Rows[dgv_Index].Cells["Gross"].Value = Convert.ToDecimal(Amount).ToString("0.00");
+                    dgvItems.Rows[dgv_Index].Cells["VatAmount"].Value = TaxAmount.ToString("0.00");
+                    dgvItems.Rows[dgv_Index].Cells["Amount"].Value = GrandTotal.ToString(General.GetCurrencyFormat());
+                    dgvItems.Rows[dgv_Index].Cells["ProductID"].Value = itemID;
+                    dgvItems.Rows[dgv_Index].Cells["UnitID"].Value = selectedUnitID.ToString();
+                    dgvItems.Rows[dgv_Index].Cells["ProductCode"].Value = dt.Rows[0]["Code"].ToString();
 
                     CalculateTotal();
-                    General.ShowPoleDisplay(dgvItems.Rows[dgv_Index].Cells["colGridItemName"].FormattedValue.ToString(), General.Currency_ShortName + " " + General.Val(ActualPrice).ToString(General.GetCurrencyFormat()));
+                    General.ShowPoleDisplay(dgvItems.Rows[dgv_Index].Cells["Item"].FormattedValue.ToString(), General.Currency_ShortName + " " + General.Val(ActualPrice).ToString(General.GetCurrencyFormat()));
 
                     dgvItems_DisplayedRowCount = dgvItems.DisplayedRowCount(false);
                     if (dgv_Index > dgvItems_DisplayedRowCount) dgvItems.FirstDisplayedScrollingRowIndex = (dgv_Index - dgvItems_DisplayedRowCount);
