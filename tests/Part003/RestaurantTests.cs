@@ -165,7 +165,7 @@ namespace Enterprise.Tests.Part003
             {
                 ProductCode = code, ProductName = "DISH " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
                 CanPurchase = true, StdPurchasePrice = 5, StdSalesPrice = 12.5, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
-                OpeningDate = DateTime.Today,
+                OpeningDate = DateTime.Today, IsActive = true,
                 BasicUnitID = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT UnitID FROM tblUnit WHERE UnitName = '" + code + "'").Tables[0].Rows[0][0])
             };
             Assert.True(product.SaveProducts() > 0);

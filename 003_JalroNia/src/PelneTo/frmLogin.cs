@@ -65,6 +65,8 @@ namespace PelneTo
                 ZenbeVia.General.GetPresetWarehouseID();
                 ZenbeVia.General.GetPresetCostCentreID();
                 ZenbeVia.Settings.LoadAllSettings();
+                // The user's rights, which the windows' add/edit/delete checks read (as the back office's main window loads them).
+                ZenbeVia.UserRights.LoadUserRightsByUserType();
 
                 if (ZenbeVia.Settings.AccountsSettings.AllowSalesCounter == true && ZenbeVia.General.USERTYPECODE != "SA")
                 {
