@@ -59,3 +59,16 @@ INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
 INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
+
+-- Purchase and stock (issue 31): the branch's warehouses (the voucher lines go to warehouse 1 unless warehouses are
+-- kept), the purchase account the purchase invoices post to, and inventory vouchers may be entered.
+INSERT INTO tblWarehouse (BranchID, WarehouseName, WarehouseType)
+SELECT 10001, 'Main Warehouse', 'Stock' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblWarehouse WHERE BranchID = 10001);
+INSERT INTO tblWarehouse (BranchID, WarehouseName, WarehouseType) VALUES (10001, 'Store Room', 'Stock');
+INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
+VALUES (10001, 'PUR', 'Purchase Account', 'PURACC', FALSE, FALSE, TRUE);
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultPurchaseAccID', LedgerID FROM tblAccLedger WHERE BranchID = 10001 AND LedgerName = 'Purchase Account';
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultWareHouseID', MIN(WarehouseID) FROM tblWarehouse WHERE BranchID = 10001;
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainInventoryTransactionsEntry', 'True');

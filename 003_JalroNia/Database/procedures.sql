@@ -194,7 +194,7 @@ END//
 -- IxdeNex.Masters.PriceCategory
 CREATE PROCEDURE spDocument_PriceCategorys_Select([@BranchID] bigint)
 BEGIN
-  SELECT PriceCategoryID, PriceCategory FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
+  SELECT PriceCategoryID, PriceCategory, PriceCategory AS PriceCategoryName FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
 END//
 
 -- GarteFen frmTouchSales.LoadPriceCategory
@@ -241,11 +241,12 @@ BEGIN
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NOT NULL ORDER BY s.CloseTime DESC LIMIT 1;
 END//
 
--- ZenbeVia.General.getLastVoucherNumber and others: the last number of a voucher series.
+-- ZenbeVia.General.getLastVoucherNumber and others: the number the next voucher of a series takes (the windows show
+-- LASTVRNO as the new voucher's number).
 CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
   [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
 BEGIN
-  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, IFNULL(MAX(VoucherNumber), 0) AS LASTVRNO FROM tblInvTransactionMaster
+  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, IFNULL(MAX(VoucherNumber), 0) + 1 AS LASTVRNO FROM tblInvTransactionMaster
   WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
     AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID];
 END//
