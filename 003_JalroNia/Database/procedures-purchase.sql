@@ -2,6 +2,15 @@
 -- (JalroNia.Inventory.Transactions.frmPurchaseInvoice, frmPurchaseReturn, frmPurchaseOrders ...). The vouchers
 -- themselves are saved by the INVTX procedures (procedures-invtx.sql).
 SET sql_mode = 'MSSQL';
+
+-- The vehicles goods come and go in (the voucher windows' vehicle list, IxdeNex.Masters.Vehicles).
+CREATE TABLE IF NOT EXISTS tblVehicles (
+  VehicleID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  VehicleName varchar(200) NOT NULL,
+  VehicleNumber varchar(50) NULL
+);
+
 DELIMITER //
 
 -- CydaVo.Masters.Parties.LoadActiveParties: the branch's active parties (suppliers and customers are ledgers), under
@@ -11,6 +20,12 @@ BEGIN
   SELECT LedgerID, LedgerID AS PartyID, LedgerCode, LedgerName AS MasterName, LedgerName AS PartyName,
     '' AS Address1, '' AS Address2, '' AS VatNumber, 0 AS DefaultRateID
   FROM tblAccLedger WHERE BranchID = [@i_BranchID] AND IsActive ORDER BY LedgerName;
+END//
+
+-- Vehicles.LoadVehicleToDropdown (ZenleTo.VehicleCombo of the voucher windows): the branch's vehicles.
+CREATE PROCEDURE sp_LoadAllVehiclesByBranchID([@BRANCHID] bigint)
+BEGIN
+  SELECT VehicleID, VehicleName, VehicleNumber FROM tblVehicles WHERE BranchID = [@BRANCHID] ORDER BY VehicleName;
 END//
 
 DELIMITER ;

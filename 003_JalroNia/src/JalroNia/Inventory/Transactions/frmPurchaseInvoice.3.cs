@@ -111,7 +111,7 @@ namespace JalroNia.Inventory.Transactions
                     int count = dgvInventory.FirstFreeRow;
                     for (int i = 0; i < count; i++)
                     {
-                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0)
+                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["cInvQty"].FormattedValue.ToString()) == 0)
                         {
                             ZenbeVia.General.ShowMessageBox(ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_NO_QTY_RATE") + (i + 1).ToString() + ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_Line_End"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return false;
@@ -120,11 +120,11 @@ namespace JalroNia.Inventory.Transactions
 
                     for (int i = 0; i < count; i++)
                     {
-                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString()) == 0)
+                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["cRate"].FormattedValue.ToString()) == 0)
                         {
                             if (ZenbeVia.General.ShowMessageBox(ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_NO_QTY_RATE") + (i + 1).ToString() + ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_Line_zero"), ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("TitleConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                             {
-                                dgvInventory.CurrentCell = dgvInventory["Product", i];
+                                dgvInventory.CurrentCell = dgvInventory["cProduct", i];
                                 return false;
                             }
                         }
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
                     // which would be skipped by the saving loops, so the save is refused.
                     for (int i = count; i < dgvInventory.Rows.Count; i++)
                     {
-                        if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() != "")
+                        if (dgvInventory.Rows[i].Cells["cProduct"].FormattedValue.ToString() != "")
                         {
                             ZenbeVia.General.ShowMessageBox(ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_NO_PRODUCT_NAME") + (count + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return false;
@@ -154,7 +154,7 @@ namespace JalroNia.Inventory.Transactions
         private void ChangeGrossToUnitRate()
         {
             double Qty = 0, Amt = 0, Rate = 0, ForeignAmt = 0, ForeignRate = 0;
-            Rate = General.Val(dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString());
+            Rate = General.Val(dgvInventory.CurrentRow.Cells["cRate"].FormattedValue.ToString());
             ForeignRate = General.Val(dgvInventory.CurrentRow.Cells[UnitPriceFC.Index].FormattedValue.ToString());
             Amt = General.Val(dgvInventory.CurrentRow.Cells[Total.Index].FormattedValue.ToString());
             ForeignAmt = General.Val(dgvInventory.CurrentRow.Cells[GrossFC.Index].FormattedValue.ToString());
@@ -173,7 +173,7 @@ namespace JalroNia.Inventory.Transactions
                         // local rate is 87.50.
                         Rate = ForeignRate * General.Val(txtExchangeRate.Text);
                         dgvInventory.CurrentRow.Cells[UnitPriceFC.Index].Value = ForeignRate.ToString("0.00");
-                        dgvInventory.CurrentRow.Cells["UnitPrice"].Value = Rate.ToString("0.00");
+                        dgvInventory.CurrentRow.Cells["cRate"].Value = Rate.ToString("0.00");
                         CalculateRowAmount(-1);
                     }
                 }
@@ -190,7 +190,7 @@ namespace JalroNia.Inventory.Transactions
                         Rate = Amt / Qty;
                         // The rate is stored as formatted text with group separators, so it is
                         // read back through General.Val rather than parsed directly.
-                        dgvInventory.CurrentRow.Cells["UnitPrice"].Value = Rate.ToString("#,##,##,##,##0.00");
+                        dgvInventory.CurrentRow.Cells["cRate"].Value = Rate.ToString("#,##,##,##,##0.00");
                         CalculateRowAmount(-1);
                     }
                 }

@@ -37,9 +37,9 @@ namespace JalroNia.Inventory.Transactions
                     InvTD.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                     InvTD.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
                     InvTD.Quantity = ZenbeVia.General.Val(
-                        dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
+                        dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
                     InvTD.QtyInNumbers = Convert.ToInt64("" +
-                                                      dgvInventory.Rows[i].Cells["NosQty"].FormattedValue
+                                                      dgvInventory.Rows[i].Cells["QtyInNumbers"].FormattedValue
                                                           .ToString());
                     InvTD.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue
                         .ToString());
@@ -50,45 +50,46 @@ namespace JalroNia.Inventory.Transactions
                     // that value is what gets checked against zero.
                     InvTD.UnitID = 1;
                     InvTD.DiscountPer1 =
-                        ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
-                    InvTD.DiscountAmt1 =
                         ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
+                    InvTD.DiscountAmt1 =
+                        ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
                     InvTD.CSTPerc =
                         ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["CSTPerc"].FormattedValue.ToString());
                     InvTD.CSTAmt = ZenbeVia.General.Val(
-                        dgvInventory.Rows[i].Cells["CST"].FormattedValue.ToString());
+                        dgvInventory.Rows[i].Cells["AdditionalExpense"].FormattedValue.ToString());
                     InvTD.SupplierLedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
                     InvTD.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
                     InvTD.AdditionalExpense = ZenbeVia.General.Val(
-                        dgvInventory.Rows[i].Cells["AdditionalExpense"].FormattedValue.ToString());
-                    InvTD.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["VatPerc"]
+                        dgvInventory.Rows[i].Cells["SchemeDiscount"].FormattedValue.ToString());
+                    InvTD.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TaxPerc"]
                         .FormattedValue.ToString());
-                    InvTD.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["VatAmount"]
+                    InvTD.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TaxAmount"]
                         .FormattedValue.ToString());
-                    InvTD.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Gross"]
+                    InvTD.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["GrossAmount"]
                         .FormattedValue.ToString());
                     InvTD.NetValue = ZenbeVia.General.Val(
-                        dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
+                        dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
                     InvTD.NetAmount = ZenbeVia.General.Val(
-                        dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
+                        dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
                     InvTD.ProductDescription = "";
                     InvTD.InvStatus = "";
                     InvTD.MarginPer = ZenbeVia.General.Val(
-                        dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
+                        dgvInventory.Rows[i].Cells["StdSalesPrice"].FormattedValue.ToString());
                     InvTD.StdSalesPrice =
                         ZenbeVia.General.Val(
-                            dgvInventory.Rows[i].Cells["SalesPrice"].FormattedValue.ToString());
-                    InvTD.Specification = "";
+                            dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString());
+                    InvTD.Specification =
+                        dgvInventory.Rows[i].Cells["SupplierProductReferenceCode"].FormattedValue.ToString();
                     InvTD.CostPerItem =
-                        ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue
+                        ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TotalProfit"].FormattedValue
                             .ToString());
                     InvTD.TotalProfit = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Profit"]
                         .FormattedValue.ToString());
-                    InvTD.BarcodeQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["StickerQty"]
+                    InvTD.BarcodeQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["BarcodeQty"]
                         .FormattedValue.ToString());
                     InvTD.ProductDescription =
                         dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
-                    InvTD.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["RatePlusTax"]
+                    InvTD.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["RateTax"]
                         .FormattedValue.ToString());
                     // When no tax-inclusive rate is entered, the plain unit price is stored
                     // instead.
@@ -165,12 +166,12 @@ namespace JalroNia.Inventory.Transactions
 
                     InvTD.StockUpdate = AllowStockUpdate;
                     InvTD.SupplierProductReferenceCode =
-                        dgvInventory.Rows[i].Cells["SupplierReferenceProductCode"].FormattedValue.ToString();
+                        dgvInventory.Rows[i].Cells["ProductUniqueCode"].FormattedValue.ToString();
                     InvTD.GRTransDetailID = Convert.ToInt64("" +
-                                                         dgvInventory.Rows[i].Cells["GRTransDetailsID"]
+                                                         dgvInventory.Rows[i].Cells["GrossRateWithTaxAndDiscount"]
                                                              .FormattedValue.ToString());
 
-                    InvTD.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["POTransDetailsID"].FormattedValue.ToString();
+                    InvTD.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["CSTPerc"].FormattedValue.ToString();
                     // The tag can be empty. If reading it throws, the value from the previous row
                     // stays on the reused object.
                     try

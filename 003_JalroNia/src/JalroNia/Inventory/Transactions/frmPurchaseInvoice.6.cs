@@ -361,25 +361,25 @@ namespace JalroNia.Inventory.Transactions
                 // 1000 = 0.25 of 80 = 20. When nothing is to be shared, the share from the
                 // previous line stays but is not used.
                 if (TotalLocalExpense != 0)
-                    PercentValueOfTotal = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString()) / General.Val(txtNetAmount.Text);
+                    PercentValueOfTotal = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) / General.Val(txtNetAmount.Text);
 
                 // A line with a positive Qty gets a per-unit base spread over paid plus free
                 // quantity. A line with no Qty takes the MRP cell as it is.
                 if (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) > 0)
                 {
                     var MRP = General.Val(dgvInventory.Rows[i].Cells["MRP"].FormattedValue.ToString());
-                    var PurchaseRate = General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
-                    var DiscountRate = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
+                    var PurchaseRate = General.Val(dgvInventory.Rows[i].Cells["PurchaseRate"].FormattedValue.ToString());
+                    var DiscountRate = General.Val(dgvInventory.Rows[i].Cells["DiscountRate"].FormattedValue.ToString());
 
                     // Which formula is used depends on SetProductCostWithVATAmount. Without it,
                     // the purchase rate is also taken off.
                     if (!InventorySettings.SetProductCostWithVATAmount)
                         LocalExpense = ((MRP - PurchaseRate - DiscountRate) /
-                             (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString())));
+                             (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells["FreeQty"].FormattedValue.ToString())));
                     else
                     {
                         LocalExpense = ((MRP - DiscountRate) /
-                            (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString())));
+                            (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells["FreeQty"].FormattedValue.ToString())));
                     }
                 }
                 else
@@ -389,15 +389,15 @@ namespace JalroNia.Inventory.Transactions
 
                 // The shared charge is added only to lines with free quantity. Example: 20 over 8
                 // paid + 2 free = 2 per unit.
-                if (General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString()) > 0 && TotalLocalExpense != 0)
+                if (General.Val(dgvInventory.Rows[i].Cells["FreeQty"].FormattedValue.ToString()) > 0 && TotalLocalExpense != 0)
                 {
                     LocalExpense += ((TotalLocalExpense * PercentValueOfTotal) /
                          (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString())
-                         + General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString())));
+                         + General.Val(dgvInventory.Rows[i].Cells["FreeQty"].FormattedValue.ToString())));
                 }
 
                 // The value is stored as plain ToString, with no numeric format applied.
-                dgvInventory.Rows[i].Cells["TotalAddExpense"].Value = LocalExpense.ToString();
+                dgvInventory.Rows[i].Cells["CommonExpense"].Value = LocalExpense.ToString();
             }
         }
         #endregion
