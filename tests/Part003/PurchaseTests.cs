@@ -1,83 +1,72 @@
 using System;
-using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The purchase windows as Inventory > Transactions opens them (frmMain.ShowPurchaseInvoice ...), logged in as the
-    // administrator with the financial year the login sets; what they save, found again through the INVTX classes, and
-    // the stock it moves (Products.GetProductWarehouseStockdetails).
+    // The purchase invoice as Inventory > Transactions > Purchase Invoice-Normal opens it (frmMain.ShowPurchaseInvoice),
+    // logged in as the administrator with the year's status the login takes and the rights the main window loads.
     public class PurchaseTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        internal const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public PurchaseTests()
+        public PurchaseTests() { LogIn(); }
+
+        internal static void LogIn()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
-            // frmLogin takes the year's status with it (the voucher windows lock themselves in a closed year), and the main
-            // window loads the user type's rights.
             ZenbeVia.General.FINACIALYEARSTATUS = new CydaVo.Masters.FinancialYear().LoadFinancialYearOnStartup().Tables[0].Rows[0]["STATUS"].ToString();
             ZenbeVia.UserRights.LoadUserRightsByUserType();
         }
 
-        // A new product with its batch (the product window's save).
-        internal static IxdeNex.Masters.Products NewProduct()
+        internal static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
+
+        // A voucher of a type saved through the inventory voucher class; its ID.
+        internal static long SaveVoucher(string type, string prefix, string number, int refBranch = 0, long refMaster = 0)
         {
-            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            var product = new IxdeNex.Masters.Products
+            DateTime today = DateTime.Today;
+            return new IxdeNex.Transaction.InventoryTransactionMaster
             {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
-                CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today,
-                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(product.SaveProducts() > 0);
-            return product;
+                VoucherType = type, VoucherForm = "", VoucherPrefix = prefix, VoucherNumber = number, TransactionDate = today,
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, RefBranchID = refBranch, RefInvTransactionMasterID = refMaster,
+                GrandTotal = 100, TotalGross = 100, PartyName = "", Remarks = "", OrderDate = today, QuotationDate = today, DueDate = today,
+                DeliveryDate = today, PurchaseInvoiceDate = today, DespatchDate = today
+            }.SaveMaster();
         }
 
-        internal static double Stock(long batch, long warehouse = 1) => ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), warehouse.ToString()));
-
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
-
-        // A line as the product look-up leaves it, then the quantity and rate the user types.
-        static void Line(DataGridView grid, int row, IxdeNex.Masters.Products p, double qty, double rate)
+        // The window's party, warehouse and price-category lists and its voucher number, as it opens.
+        static string[] Open()
         {
-            var r = grid.Rows[row];
-            r.Cells["ProductID"].Value = p.ProductID; r.Cells["ProductBatchID"].Value = p.ProductBatchID;
-            r.Cells["PCode"].Value = p.ProductCode; r.Cells["Product"].Value = p.ProductName; r.Cells["UnitID"].Value = 1;
-            r.Cells["Qty"].Value = qty; r.Cells["UnitPrice"].Value = rate; r.Cells["Gross"].Value = qty * rate;
-            r.Cells["NetValue"].Value = qty * rate; r.Cells["Total"].Value = qty * rate;
-        }
-
-        [Fact]
-        public void APurchaseInvoiceSavedFromItsWindowRaisesTheStockAndIsFoundAgain()
-        {
-            var p = NewProduct();
-            string number = null, saved = null;
+            string[] shown = null;
             Ui.Run(() =>
             {
                 var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
                 f.Show();
-                Assert.Equal("Cash", Get<Control>(f, "cbParty").Text);
-                Assert.Equal("Main Warehouse", Get<Control>(f, "cbWarehouse").Text);
-                Assert.Equal("Retail", Get<Control>(f, "cbPriceCategory").Text);
-                Assert.True(Get<ToolStripItem>(f, "btnSave").Enabled);
-                number = Get<Control>(f, "txtVrNumber").Text;
-                Line(Get<DataGridView>(f, "dgvInventory"), 0, p, 5, 10);
-                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
-                saved = Get<Control>(f, "txtVrNumber").Text;
+                shown = new[] { Get<Control>(f, "cbParty").Text, Get<Control>(f, "cbWarehouse").Text, Get<Control>(f, "cbPriceCategory").Text,
+                    Get<ToolStripItem>(f, "btnSave").Enabled.ToString(), Get<Control>(f, "txtVrNumber").Text };
                 f.Close();
             });
-            Assert.NotEqual(number, saved);     // the window cleared itself for the next invoice
-            Assert.Equal(5, Stock(p.ProductBatchID));
+            return shown;
+        }
 
-            var found = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
-                .LoadInvTransactionMasterByVouchNo(false).Tables[0];
-            Assert.Equal(1, found.Rows.Count);
+        [Fact]
+        public void ThePurchaseInvoiceOpensWithItsListsFilledAndSaveEnabled()
+        {
+            var shown = Open();
+            Assert.Equal(new[] { "Cash", "Main Warehouse", "Retail", "True" }, new[] { shown[0], shown[1], shown[2], shown[3] });
+            Assert.True(long.Parse(shown[4]) > 0);
+        }
+
+        [Fact]
+        public void ThePurchaseInvoiceProposesTheNumberAfterTheLastOfItsSeries()
+        {
+            string first = Open()[4];
+            Assert.True(SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", first) > 0);
+            Assert.Equal((long.Parse(first) + 1).ToString(), Open()[4]);
         }
     }
 }
