@@ -559,19 +559,4 @@ BEGIN
   SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing WHERE BranchID = [@BranchID] HAVING MAX(ClosedDate) IS NOT NULL;
 END//
 
--- shared: ACCTX (issue 27's group; not on any branch when this was written). AccTransactionDetails.Save_SingleEntry: one
--- ledger line as given (LedgerID debited with Debit or credited with Credit; RelatedLedgerID the other side); its ID.
-CREATE PROCEDURE spAccInsUpdAccTransactionDetails_SingleEntry([@AccTransactionMasterID] bigint, [@BranchID] bigint,
-  [@LedgerID] bigint, [@RelatedLedgerID] bigint, [@Debit] double, [@Credit] double, [@Incentives] double, [@Narration] varchar(500),
-  [@AdjAmount] double, [@BankDate] datetime, [@ChequeNumber] varchar(50), [@ParticularsLedgerID] bigint, [@isDr] boolean,
-  [@isDisplay] boolean, [@CheckStatus] varchar(20), [@CheckBouncedDate] datetime, [@BillwiseDetails] varchar(4000),
-  [@CostCentreID] int, [@BankName] varchar(200), [@NameOnCheque] varchar(200), [@ProjectID] int)
-BEGIN
-  INSERT INTO tblAccTransactionDetails (AccTransactionMasterID, BranchID, LedgerID, RelatedLedgerID, Debit, Credit, Narration,
-    ChequeNumber, BankDate, CheckStatus, IsDisplay)
-  VALUES ([@AccTransactionMasterID], [@BranchID], [@LedgerID], [@RelatedLedgerID], IFNULL([@Debit], 0), IFNULL([@Credit], 0),
-    [@Narration], [@ChequeNumber], [@BankDate], [@CheckStatus], IFNULL([@isDisplay], TRUE));
-  SELECT LAST_INSERT_ID();
-END//
-
 DELIMITER ;
