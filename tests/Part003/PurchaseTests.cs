@@ -23,6 +23,10 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.UserRights.LoadUserRightsByUserType();
         }
 
+        // The name of warehouse 1, the one the voucher windows start on.
+        internal static string MainWarehouse() =>
+            new IxdeNex.Masters.Warehouse().LoadWarehouses("").Tables[0].Select("WarehouseID = 1")[0]["WarehouseName"].ToString();
+
         internal static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
 
         // A voucher of a type saved through the inventory voucher class; its ID.
@@ -57,7 +61,7 @@ namespace Enterprise.Tests.Part003
         public void ThePurchaseInvoiceOpensWithItsListsFilledAndSaveEnabled()
         {
             var shown = Open();
-            Assert.Equal(new[] { "Cash", "Main Warehouse", "Retail", "True" }, new[] { shown[0], shown[1], shown[2], shown[3] });
+            Assert.Equal(new[] { "Cash", MainWarehouse(), "Retail", "True" }, new[] { shown[0], shown[1], shown[2], shown[3] });
             Assert.True(long.Parse(shown[4]) > 0);
         }
 

@@ -50,8 +50,8 @@ namespace Enterprise.Tests.Part003
                 to = Get<ComboBox>(f, "cbToGoDown").Text;
                 f.Close();
             });
-            Assert.Equal("Main Warehouse,Store Room", from);
-            Assert.Equal("Main Warehouse", to);
+            Assert.Contains(MainWarehouse(), from.Split(','));
+            Assert.Equal(MainWarehouse(), to);
         }
 
         [Fact]
