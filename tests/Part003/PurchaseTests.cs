@@ -66,6 +66,20 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void ThePurchaseWindowsOpenFromTheirMenuItemsWithTheirLists()
+        {
+            string w = MainWarehouse();
+            Assert.Equal(new[]
+            {
+                "frmPurchaseInvoice:" + w, "frmPurchaseInvoice:" + w, "frmPurchaseReturn:" + w, "frmPurchaseReturn:" + w,
+                "frmPurchaseOrders:" + w, "frmPurchaseOrders:" + w, "frmPurchaseEstimates:" + w,
+                "frmPurchaseOrderTransit:" + w, "frmGenerateLPO:", "frmDeliveryReturn:" + w
+            }, InDomain.Run<StockMain, string[]>("JalroNia", m => m.OpenFromMenu(new[] { "mnuVatPurchaseInvoice", "purchaseImportToolStripMenuItem",
+                "MnuPurchaseReturn", "mnuPurchaseReturnVAT", "MnuPurchaseOrder", "MnuPurchaseQuotation", "MnuPurchaseEstimate", "mnuPurchaseOrderTransit",
+                "mnuGenerateLPO", "mnuGoodsReceiptReturn" })));
+        }
+
+        [Fact]
         public void ThePurchaseInvoiceProposesTheNumberAfterTheLastOfItsSeries()
         {
             string first = Open()[4];

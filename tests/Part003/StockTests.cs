@@ -30,6 +30,40 @@ namespace Enterprise.Tests.Part003
             });
             return listed;
         }
+
+        /// <summary>
+        /// Clicks each of the main window's menu items in turn: for each, the window it opened and the warehouse its list starts
+        /// on, or the error it raised.
+        /// </summary>
+        public string[] OpenFromMenu(string[] items)
+        {
+            LogIn();
+            var opened = new System.Collections.Generic.List<string>();
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Ui.Run(() =>
+            {
+                var main = new JalroNia.frmMain("admin");
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                main.Shown += (s, e) =>
+                {
+                    foreach (string item in items)
+                    {
+                        try
+                        {
+                            Get<ToolStripItem>(main, item).PerformClick();
+                            Form f = main.MdiChildren.Last();
+                            string[] lists = { "cbWarehouse", "cbFromGoDown", "cbWareHouse", "cbFromWarehouse" };
+                            opened.Add(f.GetType().Name + ":" + string.Join(":", lists.Select(n => f.GetType().GetField(n, Any)?.GetValue(f) as Control).Where(c => c != null).Select(c => c.Text)));
+                            f.Dispose();
+                        }
+                        catch (Exception ex) { opened.Add(item + ": " + (ex.InnerException ?? ex).Message); }
+                    }
+                };
+                Application.Run(main);
+            });
+            return opened.ToArray();
+        }
     }
 
     // The stock windows as Inventory > Transactions > Stock Journals opens them, and the main window's panels.
@@ -38,20 +72,17 @@ namespace Enterprise.Tests.Part003
         public StockTests() { LogIn(); }
 
         [Fact]
-        public void TheStockCountWindowOpensWithTheWarehouses()
+        public void TheStockWindowsOpenFromTheirMenuItemsWithTheWarehouses()
         {
-            string from = null, to = null;
-            Ui.Run(() =>
+            string w = MainWarehouse();
+            Assert.Equal(new[]
             {
-                // frmMain.mnuStockCountTransactions_Click
-                var f = new JalroNia.Inventory.Transactions.frmStockTransaction("DT_SC", "", "Record", "Pending");
-                f.Show();
-                from = string.Join(",", Get<ComboBox>(f, "cbFromGoDown").Items.Cast<object>().Select(i => ((System.Data.DataRowView)i)["WarehouseName"]));
-                to = Get<ComboBox>(f, "cbToGoDown").Text;
-                f.Close();
-            });
-            Assert.Contains(MainWarehouse(), from.Split(','));
-            Assert.Equal(MainWarehouse(), to);
+                "frmOpeningStock:" + w, "frmStockTransaction:" + w, "frmStockTransaction:" + w, "frmStockTransaction:" + w,
+                "frmStockTransaction:" + w, "frmStockTransaction:" + w, "frmStockAdjusters:" + w, "frmBranchTransfer:" + w, "frmBranchTransfer:" + w,
+                "frmPurchaseInvoice:" + w, "frmVANItemLoadRequest:" + w
+            }, InDomain.Run<StockMain, string[]>("JalroNia", m => m.OpenFromMenu(new[] { "MnuOpeningStock", "MnuStockTransfer", "MnuDamageEntry",
+                "MnuExcessAddStock", "MnuShortagelessStock", "mnuStockCountTransactions", "MnuStockAdjuster", "MnuBranchTransOut",
+                "MnuBranchTransferIn_Click", "mnuStockTransferFromBranch", "mnuItemLoadRequest" })));
         }
 
         [Fact]
