@@ -419,20 +419,22 @@ BEGIN
   WHERE InvTransactionMasterID = [@InvTransMasterID] AND BranchID = [@BranchID] AND TaxPercentage = [@TaxPercentage];
 END//
 
--- SelectTransactionEditMode / UpdateTransactionEditMode: who has a voucher open for editing ('' none).
-CREATE PROCEDURE SP_Brilavo_Trans_SelectInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
-  [@InvTransactionMasterID] bigint)
-BEGIN
-  SELECT IFNULL(EditMode, '') AS EditMode FROM tblInvTransactionMaster
-  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
-END//
-
+-- UpdateTransactionEditMode / SelectTransactionEditMode: a window opening a voucher for editing marks it with who and when
+-- (EditRemarks), and clears the mark ('') when the edit ends; the mark ('' none) tells other windows it is being edited.
 CREATE PROCEDURE SP_BRILAVO_Trans_UpdateInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
   [@InvTransactionMasterID] bigint, [@EditRemarks] varchar(500))
 BEGIN
-  UPDATE tblInvTransactionMaster SET EditMode = [@TransType], EditRemarks = [@EditRemarks]
+  UPDATE tblInvTransactionMaster SET EditMode = IF(IFNULL([@EditRemarks], '') = '', NULL, [@TransType]),
+    EditRemarks = NULLIF([@EditRemarks], '')
   WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
   SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE SP_Brilavo_Trans_SelectInvTransactionEditMode([@BranchID] bigint, [@TransType] varchar(50),
+  [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT IFNULL(EditRemarks, '') AS EditRemarks FROM tblInvTransactionMaster
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
 END//
 
 -- General.GetNextActiveVoucherNumber: the number after the last voucher of the series that is not deleted.
@@ -441,6 +443,49 @@ BEGIN
   SELECT IFNULL(MAX(VoucherNumber), 0) + 1 FROM tblInvTransactionMaster
   WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND IsActive AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
     AND IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '');
+END//
+
+-- SelectVoucherDetailsByInvMasterID (the voucher windows, after a save): the voucher's number as the message shows it.
+CREATE PROCEDURE InvTransMaster_SelectVoucherDetailsByInvMasterID([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT IFNULL(VoucherPrefix, '') AS VoucherPrefix, '' AS DailyVoucherNumber, VoucherNumber, '' AS VoucherPostfix,
+         VoucherType AS VoucherName, IFNULL(Form, '') AS VoucherForm
+  FROM tblInvTransactionMaster WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+END//
+
+-- The states the windows set on a saved voucher: invoiced, locked, verified, its status, the approval notification.
+CREATE PROCEDURE InvTransMaster_UpdateInvTransactionMasterInvoiced([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@IsInvoiced] boolean)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsInvoiced = [@IsInvoiced] WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateInvTransactionMasterLocked([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@IsLocked] boolean)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsLocked = [@IsLocked] WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateInvTransactionMasterVerified([@BranchID] bigint, [@InvTransactionMaster_ID] bigint)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsVerified = TRUE WHERE InvTransactionMasterID = [@InvTransactionMaster_ID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateTransactionStatus([@InvTransactionMasterID] bigint, [@UserID] bigint, [@BranchID] bigint,
+  [@Status] varchar(50))
+BEGIN
+  UPDATE tblInvTransactionMaster SET TransactionStatus = [@Status], ModifiedOn = NOW()
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE InvTransMaster_UpdateAcceptRejectNotification([@InvTransactionMasterID] bigint, [@BranchID] bigint,
+  [@ShowNotification] boolean)
+BEGIN
+  UPDATE tblInvTransactionMaster SET ShowNotification = [@ShowNotification]
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
 END//
 
 -- ---------- Deleting a voucher ----------
@@ -507,28 +552,11 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
--- InvAccTransactions.GetClosedDate: the last closed date of the branch in the category (any category for ''); no row while
--- no period is closed, and the caller then takes every date as open.
+-- InvAccTransactions.GetClosedDate: the branch's last closed date, whatever the category the window names ("", "Inventory",
+-- "TS", "1/1/2020" ...); no row while no period is closed, and the caller then takes every date as open.
 CREATE PROCEDURE InvAccTransactionsGetClosedDate([@BranchID] bigint, [@Category] varchar(50))
 BEGIN
-  SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing
-  WHERE BranchID = [@BranchID] AND (IFNULL([@Category], '') = '' OR Category = [@Category])
-  HAVING MAX(ClosedDate) IS NOT NULL;
-END//
-
--- shared: ACCTX (issue 27's group; not on any branch when this was written). AccTransactionDetails.Save_SingleEntry: one
--- ledger line as given (LedgerID debited with Debit or credited with Credit; RelatedLedgerID the other side); its ID.
-CREATE PROCEDURE spAccInsUpdAccTransactionDetails_SingleEntry([@AccTransactionMasterID] bigint, [@BranchID] bigint,
-  [@LedgerID] bigint, [@RelatedLedgerID] bigint, [@Debit] double, [@Credit] double, [@Incentives] double, [@Narration] varchar(500),
-  [@AdjAmount] double, [@BankDate] datetime, [@ChequeNumber] varchar(50), [@ParticularsLedgerID] bigint, [@isDr] boolean,
-  [@isDisplay] boolean, [@CheckStatus] varchar(20), [@CheckBouncedDate] datetime, [@BillwiseDetails] varchar(4000),
-  [@CostCentreID] int, [@BankName] varchar(200), [@NameOnCheque] varchar(200), [@ProjectID] int)
-BEGIN
-  INSERT INTO tblAccTransactionDetails (AccTransactionMasterID, BranchID, LedgerID, RelatedLedgerID, Debit, Credit, Narration,
-    ChequeNumber, BankDate, CheckStatus, IsDisplay)
-  VALUES ([@AccTransactionMasterID], [@BranchID], [@LedgerID], [@RelatedLedgerID], IFNULL([@Debit], 0), IFNULL([@Credit], 0),
-    [@Narration], [@ChequeNumber], [@BankDate], [@CheckStatus], IFNULL([@isDisplay], TRUE));
-  SELECT LAST_INSERT_ID();
+  SELECT MAX(ClosedDate) AS ClosedDate FROM tblPeriodClosing WHERE BranchID = [@BranchID] HAVING MAX(ClosedDate) IS NOT NULL;
 END//
 
 DELIMITER ;

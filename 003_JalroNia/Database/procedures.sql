@@ -176,12 +176,18 @@ BEGIN
   WHERE u.UserID = [@USERID] AND IFNULL(r.UserRights, t.UserRights) IS NOT NULL;
 END//
 
--- CydaVo.Masters.AccountLedgers: the branch's ledgers of a type (all without one).
+-- CydaVo.Masters.AccountLedgers: the branch's ledgers of a type (all without one); the combined types of ZenleTo.AccLedgerCombo
+-- (CASHBANK..., ...CUSUPLDGRS..., INCMSANDDIRTINCMES, LIAEXPENSES) take each of their kinds.
 CREATE PROCEDURE IFS_LoadAccountLedgersToDropDown([@pBranchID] bigint, [@pAccType] varchar(50), [@pLedgerID] bigint)
 BEGIN
-  SELECT LedgerID, LedgerCode, LedgerName, AccType FROM tblAccLedger
-  WHERE BranchID = [@pBranchID] AND IsActive AND (IFNULL([@pAccType], '') = '' OR AccType = [@pAccType] OR LedgerID = [@pLedgerID])
-  ORDER BY LedgerName;
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.AccType FROM tblAccLedger l LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE l.BranchID = [@pBranchID] AND l.IsActive AND (IFNULL([@pAccType], '') = '' OR l.AccType = [@pAccType] OR l.LedgerID = [@pLedgerID]
+    OR ([@pAccType] LIKE 'CASHBANK%' AND l.AccType IN ('CASHIH', 'BANKAC'))
+    OR ([@pAccType] LIKE '%CUSUPLDGRS%' AND l.AccType IN ('CUSTLGRS', 'SUPLDGRS'))
+    OR ([@pAccType] LIKE '%CUSTLGRS%' AND l.AccType = 'CUSTLGRS') OR ([@pAccType] LIKE '%SUPLDGRS%' AND l.AccType = 'SUPLDGRS')
+    OR ([@pAccType] = 'INCMSANDDIRTINCMES' AND l.AccType IN ('INCOME', 'SLSACC'))
+    OR ([@pAccType] = 'LIAEXPENSES' AND g.Nature IN ('L', 'E')))
+  ORDER BY l.LedgerName;
 END//
 
 -- IxdeNex.Masters.Warehouse: the branch's warehouses of a type (all without one).
@@ -194,7 +200,9 @@ END//
 -- IxdeNex.Masters.PriceCategory
 CREATE PROCEDURE spDocument_PriceCategorys_Select([@BranchID] bigint)
 BEGIN
-  SELECT PriceCategoryID, PriceCategory FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
+  SELECT PriceCategoryID, PriceCategory, PriceCategory AS PriceCategoryName, ShortName, Remarks AS PriceRemarks,
+         DiscountPerc AS PriceDiscPerc, MarginPerc AS PriceMarPerc
+  FROM tblPriceCategory WHERE BranchID = [@BranchID] ORDER BY PriceCategoryID;
 END//
 
 -- GarteFen frmTouchSales.LoadPriceCategory
@@ -209,12 +217,20 @@ BEGIN
   SELECT EmployeeID AS EmployeeId, EmployeeName FROM tblEmployee WHERE BranchID = [@ClientID] AND IsActive ORDER BY EmployeeName;
 END//
 
--- IxdeNex.Masters.ProductUnits.GetProductUnits: the units a batch sells in.
+-- IxdeNex.Masters.ProductUnits.GetProductUnits: the units a batch sells in, its base unit first, then the other units
+-- the item master gave it (tblProductUnits: UnitQty base units each, their barcode and price).
 CREATE PROCEDURE ERP_GETPRODUCTUNITS([@BRANCHID] bigint, [@PRODUCTBATCHID] bigint)
 BEGIN
-  SELECT u.UnitID AS PRODUCTUNITID, u.UnitID AS UNITID, u.UnitName AS UNITNAME, 1 AS CONVERSIONFACTOR, b.SalesRate AS SALESRATE
+  SELECT u.UnitID AS PRODUCTUNITID, u.UnitID AS UNITID, u.UnitName AS UNITNAME, 1 AS CONVERSIONFACTOR, b.SalesRate AS SALESRATE,
+         1 AS UnitQty, '' AS Barcode, '' AS conversion, b.SalesRate AS price
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID JOIN tblUnit u ON u.UnitID = p.UnitID
-  WHERE b.BranchID = [@BRANCHID] AND b.ProductBatchID = [@PRODUCTBATCHID];
+  WHERE b.BranchID = [@BRANCHID] AND b.ProductBatchID = [@PRODUCTBATCHID]
+  UNION ALL
+  SELECT u.UnitID, u.UnitID, u.UnitName, pu.MultiFactor, pu.SPrice, pu.MultiFactor, IFNULL(pu.Barcode, ''), IFNULL(pu.UnitRemarks, ''),
+         pu.SPrice
+  FROM tblProductUnits pu JOIN tblProductBatches b ON b.ProductBatchID = pu.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    JOIN tblUnit u ON u.UnitID = pu.UnitID
+  WHERE b.BranchID = [@BRANCHID] AND pu.ProductBatchID = [@PRODUCTBATCHID] AND pu.UnitID <> IFNULL(p.UnitID, 0);
 END//
 
 -- IxdeNex.Masters.Products.SelectFastMoovingKeyboardProducts: the quick keys of a keypad group.
@@ -241,13 +257,18 @@ BEGIN
   WHERE s.BranchID = [@pBranchID] AND s.CounterID = [@pCounterID] AND s.CloseTime IS NOT NULL ORDER BY s.CloseTime DESC LIMIT 1;
 END//
 
--- ZenbeVia.General.getLastVoucherNumber and others: the last number of a voucher series.
+-- ZenbeVia.General.getLastVoucherNumber and others: the number a new voucher of the series takes (one above the last,
+-- inventory or accounting), which the voucher windows show.
 CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
   [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
 BEGIN
-  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, IFNULL(MAX(VoucherNumber), 0) AS LASTVRNO FROM tblInvTransactionMaster
-  WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
-    AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID];
+  SELECT IFNULL([@VOUCHERPREFIX], '') AS VOUCHERPREFIX, GREATEST(
+    (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblInvTransactionMaster
+     WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
+       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
+    (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblAccTransactionMaster
+     WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
+       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
 END//
 
 -- ZenbeVia.General.IsSyncServerDatabase: the highest voucher id of the branch.
@@ -286,10 +307,16 @@ BEGIN
   SELECT PayTypeID AS ID, PayTypeName AS Name FROM tblPayType WHERE BranchID = [@BranchID] ORDER BY PayTypeID;
 END//
 
--- CydaVo.Masters.Currencies and ZenbeVia.AmountInWords: the branch's currencies, or one (CurrencyID 0: all).
+-- CydaVo.Masters.Currencies and ZenbeVia.AmountInWords: the branch's currencies, or one (CurrencyID 0: all); the captioned
+-- columns are the currency list's (frmMasterViewAdvanced).
 CREATE PROCEDURE ERP_CURRENCY_SELECT([@BranchID] bigint, [@CurrencyID] bigint)
 BEGIN
-  SELECT CurrencyID, CurrencyName, Currency_ShortName, ExchangeRate, BranchID AS branchid, UserID AS userid FROM tblCurrency
+  SELECT CurrencyID, CurrencyName, Currency_ShortName, ExchangeRate, BranchID AS branchid, UserID AS userid,
+         CurrencyID AS [Currency ID], CurrencyName AS [Currency Name], IFNULL(CurrencySymbol, '') AS [Currency Symbol],
+         IFNULL(CurrencyCode, Currency_ShortName) AS [Currency Code], IFNULL(SubUnit, '') AS [Sub Unit],
+         IFNULL(SubUnitSymbol, '') AS [Sub Unit Symbol], CountryID AS [Country ID],
+         IFNULL((SELECT CountryName FROM tblCountry n WHERE n.CountryID = c.CountryID), '') AS [Country Name]
+  FROM tblCurrency c
   WHERE BranchID = [@BranchID] AND (IFNULL([@CurrencyID], 0) = 0 OR CurrencyID = [@CurrencyID]) ORDER BY CurrencyID;
 END//
 
@@ -317,16 +344,17 @@ END//
 
 -- ---------- Account ledgers (CydaVo.Masters.AccountLedgers: the ledger form's save, the ledger list) ----------
 
--- AccountLedgers.Save: a new ledger of the branch; its LedgerID.
+-- AccountLedgers.Save: a new ledger of the branch, of its group's ledger type (AccGroups, procedures-accounts.sql); its LedgerID.
 CREATE PROCEDURE IFS_InsertAccountLedgers([@pBranchID] bigint, [@pLedgerName] varchar(200), [@pAccGroupID] bigint,
   [@pLedgerCode] varchar(50), [@pAliasName] varchar(200), [@pEditable] boolean, [@pIsBillwiseApplicable] boolean,
   [@pDeletable] boolean, [@pRemarks] varchar(500), [@pIsIncomeLedger] boolean, [@pIsActive] boolean, [@pUserID] bigint,
   [@pIsProtected] boolean, [@pIsCommon] boolean, [@AccTransactionID] bigint, [@IsCostCentreApplicable] boolean,
   [@pArabicName] varchar(200))
 BEGIN
-  INSERT INTO tblAccLedger (BranchID, LedgerName, AccGroupID, LedgerCode, AliasName, Editable, IsBillwiseApplicable, Deletable,
+  INSERT INTO tblAccLedger (BranchID, LedgerName, AccGroupID, AccType, LedgerCode, AliasName, Editable, IsBillwiseApplicable, Deletable,
     Remarks, IsIncomeLedger, IsActive, CreatedBy, IsProtected, IsCommon, AccTransactionID, IsCostCentreApplicable, ArabicName)
-  VALUES ([@pBranchID], [@pLedgerName], [@pAccGroupID], IFNULL([@pLedgerCode], ''), [@pAliasName], [@pEditable], [@pIsBillwiseApplicable],
+  VALUES ([@pBranchID], [@pLedgerName], [@pAccGroupID], (SELECT LedgerType FROM AccGroups WHERE AccGroupID = [@pAccGroupID]),
+    IFNULL([@pLedgerCode], ''), [@pAliasName], [@pEditable], [@pIsBillwiseApplicable],
     [@pDeletable], [@pRemarks], [@pIsIncomeLedger], [@pIsActive], [@pUserID], [@pIsProtected], [@pIsCommon], IFNULL([@AccTransactionID], 0),
     [@IsCostCentreApplicable], [@pArabicName]);
   SELECT LAST_INSERT_ID();
@@ -357,7 +385,8 @@ BEGIN
   SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerID = [@pLedgerID] AND AccType IN ('CASHIH', 'BANKAC');
 END//
 
--- IxdeNex.Masters.Products.SaveProducts (the product form's Save): the new product's ProductID.
+-- IxdeNex.Masters.Products.SaveProducts (the product form's Save): the new product's ProductID; 0 when the branch has
+-- a product of that code.
 CREATE PROCEDURE usp_Save_Products([@ProductCode] varchar(50), [@ProductName] varchar(200), [@BranchID] bigint,
   [@ProductGroupID] bigint, [@ProductCategoryID] bigint, [@SupplierID] bigint, [@FinYearID] bigint, [@SupplyMethod] varchar(50),
   [@HSNCode] varchar(50), [@CommodityCode] varchar(50), [@IsActive] boolean, [@ItemAliasCode] varchar(50), [@ItemAlias] varchar(200),
@@ -366,14 +395,19 @@ CREATE PROCEDURE usp_Save_Products([@ProductCode] varchar(50), [@ProductName] va
   [@CanPurchase] boolean, [@CanManufacture] boolean, [@ItemType] varchar(50), [@CreatedBy] bigint, [@TaxCategoryID] bigint,
   [@BatchCriteria] varchar(50), [@isRawMaterial] boolean, [@IsFinishedGood] boolean, [@IsWeighingScale] boolean, [@UnitQty] int)
 BEGIN
+  IF EXISTS (SELECT 1 FROM tblProducts WHERE BranchID = [@BranchID] AND ProductCode = [@ProductCode]) THEN
+    SELECT 0;
+  ELSE
   INSERT INTO tblProducts (BranchID, ProductCode, ProductName, ProductGroupID, ProductCategoryID, UnitID, TaxCategoryID, HSNCode,
     CommodityCode, ItemAlias, ItemNameinSecondLanguage, StockMin, StockMax, ReOrderLevel, ReOrderQty, CanSale, CanPurchase,
-    CanManufacture, ItemType, BatchCriteria, isRawMaterial, IsFinishedGood, IsWeighingScaleItem, IsActive, CreatedBy)
+    CanManufacture, ItemType, BatchCriteria, isRawMaterial, IsFinishedGood, IsWeighingScaleItem, IsActive, CreatedBy, UnitQty)
   VALUES ([@BranchID], [@ProductCode], [@ProductName], NULLIF([@ProductGroupID], 0), IFNULL([@ProductCategoryID], 0),
     NULLIF([@BasicUnitID], 0), IFNULL([@TaxCategoryID], 0), [@HSNCode], [@CommodityCode], [@ItemAlias], [@ItemNameinSecondLanguage],
     IFNULL([@StockMin], 0), IFNULL([@StockMax], 0), IFNULL([@ReOrderLevel], 0), IFNULL([@ReOrderQty], 0), [@CanSale], [@CanPurchase],
-    [@CanManufacture], [@ItemType], [@BatchCriteria], [@isRawMaterial], [@IsFinishedGood], [@IsWeighingScale], [@IsActive], [@CreatedBy]);
+    [@CanManufacture], [@ItemType], [@BatchCriteria], [@isRawMaterial], [@IsFinishedGood], [@IsWeighingScale], [@IsActive], [@CreatedBy],
+    IFNULL([@UnitQty], 0));
   SELECT LAST_INSERT_ID();
+  END IF;
 END//
 
 -- IxdeNex.Products.SaveBatch: the product's batch in the branch. A batch saved without an auto barcode takes the
@@ -398,9 +432,13 @@ BEGIN
     SELECT IFNULL(MAX(AutoBarcode), 0) + 1 INTO vBarcode FROM tblProductBatches WHERE BranchID = [@BranchID];
   END IF;
   INSERT INTO tblProductBatches (ProductID, BranchID, AutoBarcode, Barcode, SalesRate, PurchaseRate, MRP, ExpiryDate,
-    OpeningStock, IsActive, CreatedBy)
+    OpeningStock, IsActive, CreatedBy, BrandID, WarehouseID, ShelfID, BatchNo, MinSalePrice, DisplayCost, Specification, MfgDate,
+    DefSalesUnitID, DefPurchaseUnitID, DefReportUnitID, Location)
   VALUES ([@ProductID], [@BranchID], vBarcode, IFNULL(NULLIF([@MannualBarcode], ''), vBarcode), IFNULL([@StdSalesPrice], 0),
-    IFNULL([@StdPurchasePrice], 0), IFNULL([@MRP], 0), [@ExpiryDate], IFNULL([@OpeningStock], 0), [@IsActive], [@UserID]);
+    IFNULL([@StdPurchasePrice], 0), IFNULL([@MRP], 0), [@ExpiryDate], IFNULL([@OpeningStock], 0), [@IsActive], [@UserID],
+    IFNULL([@BrandID], 0), IFNULL(NULLIF([@WarehouseID], 0), 1), IFNULL([@ShelfID], 0), [@BatchNo], IFNULL([@MinSalePrice], 0),
+    IFNULL([@DisplayCost], 0), [@Specification], [@MfgDate], IFNULL([@DefSalesUnitID], 0), IFNULL([@DefPurchaseUnitID], 0),
+    IFNULL([@DefReportUnitID], 0), [@Location]);
   SET vID = LAST_INSERT_ID();
   SELECT vID AS ProductBatchID;
   SELECT vBarcode AS RET_VALUE, vID AS ProductBatchID;

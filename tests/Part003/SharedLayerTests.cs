@@ -26,7 +26,11 @@ namespace Enterprise.Tests.Part003
 
         static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
-        static long Unit() => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MIN(UnitID) FROM tblUnit WHERE UnitName = 'Nos'").Tables[0].Rows[0][0]);
+        // A unit of its own (the units are the item masters' module's; none ship).
+        static readonly string unitName = "U" + Fresh();
+        static long unitId;
+        static long unit => unitId > 0 ? unitId : unitId = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery(
+            "INSERT INTO tblUnit (UnitName) VALUES ('" + unitName + "'); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
 
         // A product with its batch as the product form saves it.
         static Products Product(double salesRate)
@@ -36,7 +40,7 @@ namespace Enterprise.Tests.Part003
             {
                 ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
                 CanPurchase = true, StdPurchasePrice = salesRate * 0.8, StdSalesPrice = salesRate, MannualBarcode = "B" + code,
-                BasicUnitID = Unit(), IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+                BasicUnitID = unit, IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
             };
             Assert.True(p.SaveProducts() > 0);
             return p;
@@ -50,15 +54,19 @@ namespace Enterprise.Tests.Part003
 
         static double Stock(Products p) => ZenbeVia.General.Val(new Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1"));
 
-        // The voucher's header, lines and (for a sale) its postings, as the invoice windows save them; the voucher's ID.
+        // The voucher's header, lines and (for a sale) its postings, as the invoice windows save them (editId: the voucher
+        // loaded for editing, which keeps its number); the voucher's ID.
         static long SaveInvoice(string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
+            => SaveInvoice(0, type, form, prefix, party, account, lines);
+
+        static long SaveInvoice(long editId, string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.p.StdSalesPrice);
-            long number = ZenbeVia.General.getNextVoucherNumber(form, type, prefix);
+            long number = editId > 0 ? 1 : ZenbeVia.General.getNextVoucherNumber(form, type, prefix);
             DateTime today = DateTime.Today;
             var master = new InventoryTransactionMaster
             {
-                InvTransactionMasterID = 0, TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = party,
+                InvTransactionMasterID = editId, TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = party,
                 InventoryLedgerID = account, VoucherNumber = number.ToString(), VoucherPrefix = prefix, VoucherForm = form, VoucherType = type,
                 FromWarehouseID = 1, OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today,
                 DueDate = today, DespatchDate = today, TotalGross = total, GrandTotal = total, CreditAmt = total, CashOrCredit = "CREDIT",
@@ -66,11 +74,12 @@ namespace Enterprise.Tests.Part003
             };
             long id = master.SaveMaster();
             Assert.True(id > 1);
+            if (editId > 0) Assert.Equal(editId, id);
 
             var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
             foreach (var (p, qty) in lines)
             {
-                line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = Unit();
+                line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = unit;
                 line.UnitPrice = p.StdSalesPrice; line.RateWithTax = p.StdSalesPrice; line.GrossValue = line.NetValue = line.NetAmount = qty * p.StdSalesPrice;
                 line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
                 Assert.True(line.SaveDetails() > 0);
@@ -147,6 +156,39 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AnEditedSalesInvoiceReplacesItsLinesStockAndPosting()
+        {
+            Products tea = Product(10), juice = Product(5);
+            long customer = Ledger("Customer"), sales = Ledger("Sales");
+            string prefix = "SI" + Fresh();
+            long id = SaveInvoice(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", prefix, customer, sales, (tea, 4));
+
+            SaveInvoice(id, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", prefix, customer, sales, (juice, 1));
+
+            Assert.Equal(0, Stock(tea));
+            Assert.Equal(-1, Stock(juice));
+            Assert.Equal(5, new AccountLedgers().GetLedgerBalance(customer));
+            Assert.Equal(new[] { juice.ProductBatchID }, new InventoryTransactionMaster { InvTransactionMasterID = id }
+                .LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ProductBatchID"])));
+        }
+
+        // The invoice windows' Edit marks the voucher (who, when); another window's Edit or Delete finds the mark and refuses,
+        // until the edit ends (UndoEditMode) and clears it.
+        [Fact]
+        public void AVoucherOpenedForEditingIsMarkedUntilTheEditEnds()
+        {
+            long id = SaveInvoice(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), Ledger("Customer"), Ledger("Sales"), (Product(3), 1));
+            var check = new InventoryTransactionMaster { TType = "VCT4", InvTransactionMasterID = id };
+            Assert.Equal("", check.SelectTransactionEditMode());
+
+            new InventoryTransactionMaster { TType = "VCT4", InvTransactionMasterID = id, EditRemarks = "PC1 admin 10:00" }.UpdateTransactionEditMode();
+            Assert.Equal("PC1 admin 10:00", check.SelectTransactionEditMode());
+
+            new InventoryTransactionMaster { TType = "EDIT", InvTransactionMasterID = id, EditRemarks = "" }.UpdateTransactionEditMode();
+            Assert.Equal("", check.SelectTransactionEditMode());
+        }
+
+        [Fact]
         public void APurchaseInvoiceRaisesTheStock()
         {
             Products tea = Product(10);
@@ -169,8 +211,8 @@ namespace Enterprise.Tests.Part003
                 DataRow row = found.Rows.Cast<DataRow>().Single();
                 Assert.Equal(tea.ProductBatchID, Convert.ToInt64(row["ProductBatchID"]));
                 Assert.Equal(tea.ProductCode, row["ProductCode"].ToString());
-                Assert.Equal(Unit(), Convert.ToInt64(row["UnitID"]));
-                Assert.Equal("Nos", row["UnitName"].ToString());
+                Assert.Equal(unit, Convert.ToInt64(row["UnitID"]));
+                Assert.Equal(unitName, row["UnitName"].ToString());
                 Assert.Equal(12.5m, Convert.ToDecimal(row["SalesRate"]));
             }
             Assert.Empty(new Products().GetProductsForSalesTransactionsByCode("X" + tea.MannualBarcode, "", 1, "SALES").Rows);
