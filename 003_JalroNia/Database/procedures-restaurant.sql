@@ -204,4 +204,17 @@ BEGIN
   SELECT InvTransactionMasterID, InvTransactionMasterID AS MasterID FROM tmpTableOrders ORDER BY InvTransactionMasterID;
 END//
 
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.SelectOrderedAndPrintedTables (the order look-up's table
+-- panel): the tables with the day's active orders, an eat type given or not (the panel takes LocationID as the table's id).
+CREATE PROCEDURE POSTable_SelectIsActivePosTables([@BranchID] bigint, [@Date] datetime, [@InOut] varchar(20))
+BEGIN
+  SELECT t.TableID, t.TableNo AS TableName, IFNULL(t.Location, '') AS Location, t.TableID AS LocationID,
+         m.VoucherType, IFNULL(m.TokenNumber, '') AS TokenNumber, IFNULL(e.EmployeeName, '') AS Waiter, m.CounterID,
+         m.InvTransactionMasterID, m.SeatNumber
+  FROM tblInvTransactionMaster m JOIN tblSittingTables t ON t.TableID = m.TableID LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND DATE(m.TransactionDate) = DATE([@Date])
+    AND (IFNULL([@InOut], '') = '' OR m.[InOut] = [@InOut])
+  ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo, m.InvTransactionMasterID;
+END//
+
 DELIMITER ;

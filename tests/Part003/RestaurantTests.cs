@@ -54,6 +54,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat 1" }, r);
         }
 
+        // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
+        [Fact]
+        public void TheOrderLookUpShowsTheTableOfAnOrder()
+        {
+            string code = Fresh("L");
+            Assert.Equal("T" + code + "|a waiter", Restaurant003.Run(x => x.OrderAndLookUp(code)));
+        }
+
         // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
         [Fact]
         public void AnOrderWithoutAWaiterIsRefused()
@@ -187,6 +195,22 @@ namespace Enterprise.Tests.Part003
         static void Press(object form, string handler, object sender = null) =>
             form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
 
+        /// <summary>A dine-in order, then the order look-up as the restaurant opens it: its button of that table, with a waiter or not.</summary>
+        public string OrderAndLookUp(string code)
+        {
+            TakeOrder(code, false, 0);
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var lookUp = new GarteFen.Transactions.frmOrderLookup();
+                lookUp.Show();
+                foreach (Control c in Field<Control>(lookUp, "pnlTables").Controls)
+                    if (c is GarteFen.Transactions.TouchSittingTables t && t.TableNumber == "T" + code) shown = t.TableNumber + (t.WaiterName.StartsWith("Waiter ") ? "|a waiter" : "|" + t.WaiterName);
+                lookUp.Close();
+            });
+            return shown;
+        }
+
         /// <summary>The day's orders at seat 1 of a table, as the order look-up finds them.</summary>
         static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
         {
@@ -209,8 +233,6 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var kot = OpenKot();
-                // TEMP until the ledger drop-down's combined types load (LEDGER, issue-27)
-                var party = Field<ZenleTo.AccLedgerCombo>(kot, "cbParty"); party.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.All; party.refreshAccountLedgers(); party.SelectedValue = 1L;
                 if (noWaiter) Field<ComboBox>(kot, "cbwaiter").SelectedIndex = -1;
                 if (cash > 0) Press(kot, "btnBilling_Click");
                 var dish = new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch };
