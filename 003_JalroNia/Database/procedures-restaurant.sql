@@ -24,9 +24,6 @@ CREATE TABLE IF NOT EXISTS tblTableLocations (
   Location varchar(100) NOT NULL
 );
 
--- The kitchen a product group's orders go to.
-ALTER TABLE tblProductGroup ADD COLUMN IF NOT EXISTS KitchenID int NOT NULL DEFAULT 0;
-
 DELIMITER //
 
 -- ---------- Kitchens (frmMasterViewAdvanced "Kitchen", frmKitchens, ZenleTo.KitchenCombo) ----------
@@ -49,7 +46,8 @@ BEGIN
   END IF;
 END//
 
--- Kitchens.Delete: 1, or 0 when a product group still sends its orders to the kitchen.
+-- Kitchens.Delete: 1, or 0 when a product group still sends its orders to the kitchen (tblProductGroup.KitchenID, the item
+-- master's).
 CREATE PROCEDURE USP_STK_Delete_Name2KitchenMasters([@KitchenId] int, [@BranchID] bigint)
 BEGIN
   IF EXISTS (SELECT 1 FROM tblProductGroup WHERE KitchenID = [@KitchenId]) THEN

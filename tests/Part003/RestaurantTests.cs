@@ -36,6 +36,13 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { prefix + "1|4", prefix + "2|4", prefix + "3|4" }, listed.Where(t => t.StartsWith(prefix)).ToArray());
         }
 
+        // Product descriptions: the kitchen notes of a product group are saved and shown again when the group is chosen.
+        [Fact]
+        public void AProductGroupsKitchenNotesAreSavedAndShownAgain()
+        {
+            Assert.Equal(new[] { "LS|less spicy", "NO|no onion" }, Restaurant003.Run(r => r.SaveDescriptions(Fresh("Group "))));
+        }
+
         // F1 at a table: the order is saved with its table and seat, found again by the order look-up
         // of the table, its dishes leave the stock and the cash ledger takes the bill.
         [Fact]
@@ -60,6 +67,14 @@ namespace Enterprise.Tests.Part003
         {
             string code = Fresh("L");
             Assert.Equal("T" + code + "|a waiter", Restaurant003.Run(x => x.OrderAndLookUp(code)));
+        }
+
+        // F7 Menu: the other menu opens, and from it the restaurant's cash balance and reservation reports.
+        [Fact]
+        public void TheOtherMenuOpensItsReports()
+        {
+            Assert.Equal(new[] { "GarteFen.Report.frmDailyCashBalanceReport", "GarteFen.Report.frmReservationReport", "GarteFen.Transactions.frmOtherMenus" },
+                Restaurant003.Run(r => r.OtherMenu()));
         }
 
         // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
@@ -137,6 +152,50 @@ namespace Enterprise.Tests.Part003
             int inUse = kitchen.Delete();
             ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblProductGroup WHERE KitchenID = " + kitchen.KitchenID);
             return new[] { inUse, kitchen.Delete() };
+        }
+
+        public string[] OtherMenu()
+        {
+            LogIn();
+            var opened = new List<string>();
+            Ui.Run(() =>
+            {
+                var menu = new GarteFen.Transactions.frmOtherMenus();
+                menu.Show();
+                Press(menu, "BtnCashBalanceReport_Click");
+                Press(menu, "btnReservationReport_Click");
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { opened.Add(f.GetType().FullName); if (f != menu) f.Close(); }
+                menu.Close();
+            });
+            return opened.OrderBy(n => n).ToArray();
+        }
+
+        public string[] SaveDescriptions(string group)
+        {
+            LogIn();
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductGroup (BranchID, GroupName) VALUES (10001, '" + group + "')");
+            long groupId = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductGroupID FROM tblProductGroup WHERE GroupName = '" + group + "'").Tables[0].Rows[0][0]);
+            var shown = new List<string>();
+            Ui.Run(() =>
+            {
+                var editor = new JalroNia.Inventory.Masters.frmProductDescription();
+                editor.Show();
+                var groups = Field<ComboBox>(editor, "cbProductGroup");
+                var notes = Field<DataGridView>(editor, "dgvProductDescriptions");
+                groups.SelectedValue = groupId;
+                notes.Rows[0].Cells["DescriptionHead"].Value = "LS"; notes.Rows[0].Cells["Description"].Value = "less spicy";
+                notes.Rows[1].Cells["DescriptionHead"].Value = "NO"; notes.Rows[1].Cells["Description"].Value = "no onion";
+                Press(editor, "btnAdd_Click");
+                editor.Close();
+
+                editor = new JalroNia.Inventory.Masters.frmProductDescription();
+                editor.Show();
+                Field<ComboBox>(editor, "cbProductGroup").SelectedValue = groupId;
+                foreach (DataGridViewRow row in Field<DataGridView>(editor, "dgvProductDescriptions").Rows)
+                    if (Convert.ToString(row.Cells["DescriptionHead"].Value) != "") shown.Add(row.Cells["DescriptionHead"].Value + "|" + row.Cells["Description"].Value);
+                editor.Close();
+            });
+            return shown.ToArray();
         }
 
         public string[] SaveTablesTwiceAndList(string prefix, int from, int to, int seats)
