@@ -103,6 +103,7 @@ namespace Enterprise.Tests.Part003
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the restaurant's and the point of sale's login do
             ZenbeVia.General.getGeneralValues();
         }
 
@@ -305,6 +306,7 @@ namespace Enterprise.Tests.Part003
                     tableBox.Text = table.TableNo;
                     tableBox.ControlValue = table.TableID.ToString();
                 }
+                Assert.True(Field<Control>(kot, "btnSave").Enabled);   // the user's add right, once a dish is in
                 Press(kot, "btnSave_Click");
                 if (cash > 0)
                 {
