@@ -131,3 +131,13 @@ INSERT INTO tblVoucherTypes (VoucherType, Description) VALUES
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainInventoryTransactionsEntry', 'True');
 -- The salesman the sales windows require ("By:"), an employee of the branch.
 INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, 'S1', 'Salesman');
+
+-- Purchase and stock (issue 31): the purchase account the purchase invoices post to, the warehouse the voucher windows
+-- start on, and inventory vouchers may be entered.
+INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID, Editable, Deletable, IsProtected)
+VALUES (10001, 'PUR', 'Purchase Account', 'PURACC', 11, FALSE, FALSE, TRUE);
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultPurchaseAccID', LedgerID FROM tblAccLedger WHERE BranchID = 10001 AND LedgerName = 'Purchase Account';
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultWareHouseID', MIN(WarehouseID) FROM tblWarehouse WHERE BranchID = 10001;
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainInventoryTransactionsEntry', 'True');

@@ -1,0 +1,218 @@
+-- The restaurant (GarteFen: the KOT window frmTouchSales, its order look-up and other menu) and its masters in the
+-- back office (Inventory > Masters > Restaurant: kitchens, sitting tables, product descriptions), in MariaDB's SQL.
+SET sql_mode = 'MSSQL';
+
+-- The kitchens a branch prints its orders in (IxdeNex.Masters.Kitchens).
+CREATE TABLE IF NOT EXISTS tblKitchens (
+  KitchenID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  KitchenName varchar(100) NOT NULL,
+  PrinterName varchar(200) NULL
+);
+
+-- The sitting tables of a branch (IxdeNex.Masters.SittingTables) and the locations they stand in.
+CREATE TABLE IF NOT EXISTS tblSittingTables (
+  TableID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  TableNo varchar(50) NOT NULL,
+  PriceCategoryID bigint NOT NULL DEFAULT 0,
+  NoofSeats int NOT NULL DEFAULT 0,
+  Location varchar(100) NULL
+);
+CREATE TABLE IF NOT EXISTS tblTableLocations (
+  BranchID bigint NOT NULL,
+  Location varchar(100) NOT NULL
+);
+
+DELIMITER //
+
+-- ---------- Kitchens (frmMasterViewAdvanced "Kitchen", frmKitchens, ZenleTo.KitchenCombo) ----------
+
+-- Kitchens.Save: a new kitchen (KitchenId 0) or an edited one; its id, or 0 when another kitchen of the branch
+-- has the name (frmKitchens: "Existing name").
+CREATE PROCEDURE USP_STK_Add_Name2KitchenMasters([@KitchenId] int, [@KitchenName] varchar(100), [@BranchID] bigint,
+  [@PrinterName] varchar(200))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblKitchens WHERE BranchID = [@BranchID] AND KitchenName = [@KitchenName]
+             AND KitchenID <> IFNULL([@KitchenId], 0)) THEN
+    SELECT 0;
+  ELSEIF IFNULL([@KitchenId], 0) = 0 THEN
+    INSERT INTO tblKitchens (BranchID, KitchenName, PrinterName) VALUES ([@BranchID], [@KitchenName], [@PrinterName]);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblKitchens SET KitchenName = [@KitchenName], PrinterName = [@PrinterName]
+    WHERE KitchenID = [@KitchenId] AND BranchID = [@BranchID];
+    SELECT [@KitchenId];
+  END IF;
+END//
+
+-- Kitchens.Delete: 1, or 0 when a product group still sends its orders to the kitchen (tblProductGroup.KitchenID, the item
+-- master's).
+CREATE PROCEDURE USP_STK_Delete_Name2KitchenMasters([@KitchenId] int, [@BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblProductGroup WHERE KitchenID = [@KitchenId]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblKitchens WHERE KitchenID = [@KitchenId] AND BranchID = [@BranchID];
+    SELECT 1;
+  END IF;
+END//
+
+-- Kitchens.LoadKitchensToGrid / SelectKitchens: the master view's rows.
+CREATE PROCEDURE USP_STK_Select_Name2KitchenMasters([@BranchID] bigint)
+BEGIN
+  SELECT KitchenID, KitchenName, PrinterName FROM tblKitchens WHERE BranchID = [@BranchID] ORDER BY KitchenName;
+END//
+
+-- Kitchens.LoadKitchensToDropdown / LoadKitchensByID (KitchenId given): the kitchens for a drop-down.
+CREATE PROCEDURE USP_STK_Select_KitchenMaster([@BranchID] bigint, [@KitchenId] int)
+BEGIN
+  SELECT KitchenID AS KitchenId, KitchenName, PrinterName FROM tblKitchens
+  WHERE BranchID = [@BranchID] AND (IFNULL([@KitchenId], 0) = 0 OR KitchenID = [@KitchenId]) ORDER BY KitchenName;
+END//
+
+-- ---------- Sitting tables (frmMasterViewAdvanced "Tables", frmSittingTables, ZenleTo.TableLocationCombo) ----------
+
+-- SittingTables.Save: a new table (TableID 0) or an edited one; its id, or 0 when another table of the branch has
+-- the number (frmSittingTables rolls the range back).
+CREATE PROCEDURE procSaveSittingTable([@TableID] int, [@TableNo] varchar(50), [@BranchID] bigint, [@PriceCategoryID] bigint,
+  [@NoofSeats] int, [@Location] varchar(100))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblSittingTables WHERE BranchID = [@BranchID] AND TableNo = [@TableNo] AND TableID <> IFNULL([@TableID], 0)) THEN
+    SELECT 0;
+  ELSEIF IFNULL([@TableID], 0) = 0 THEN
+    INSERT INTO tblSittingTables (BranchID, TableNo, PriceCategoryID, NoofSeats, Location)
+    VALUES ([@BranchID], [@TableNo], IFNULL([@PriceCategoryID], 0), IFNULL([@NoofSeats], 0), [@Location]);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblSittingTables SET TableNo = [@TableNo], PriceCategoryID = IFNULL([@PriceCategoryID], 0), NoofSeats = IFNULL([@NoofSeats], 0),
+      Location = [@Location]
+    WHERE TableID = [@TableID] AND BranchID = [@BranchID];
+    SELECT [@TableID];
+  END IF;
+END//
+
+-- SittingTables.Delete: 1, or 0 while an order at the table is not billed yet.
+CREATE PROCEDURE procDeleteSittingTable([@TableID] int, [@BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblInvTransactionMaster WHERE BranchID = [@BranchID] AND TableID = [@TableID] AND IsActive
+             AND NOT IsInvoiced AND NOT IsKOTInvoiced) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblSittingTables WHERE TableID = [@TableID] AND BranchID = [@BranchID];
+    SELECT 1;
+  END IF;
+END//
+
+-- SittingTables.LoadTablesToGrid: the master view's rows.
+CREATE PROCEDURE procLoadTablesToGrid([@BranchID] bigint)
+BEGIN
+  SELECT t.TableID, t.TableNo, t.NoofSeats, t.Location, t.PriceCategoryID, p.PriceCategory
+  FROM tblSittingTables t LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = t.PriceCategoryID
+  WHERE t.BranchID = [@BranchID] ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo;
+END//
+
+-- SittingTables.SelectDistinctLocation (the editor's location list) and LoadLocationToCombo.
+CREATE PROCEDURE procSelectDistinctLocation([@BranchID] bigint)
+BEGIN
+  SELECT DISTINCT Location FROM tblTableLocations WHERE BranchID = [@BranchID] ORDER BY Location;
+END//
+
+CREATE PROCEDURE procLoadLocationToCombo([@BranchID] bigint)
+BEGIN
+  SELECT DISTINCT Location FROM tblTableLocations WHERE BranchID = [@BranchID] ORDER BY Location;
+END//
+
+-- SittingTables.DeleteLocations then SaveLocation a row: the editor's location list replaces the branch's.
+CREATE PROCEDURE procDeleteLocations([@BranchID] bigint)
+BEGIN
+  DELETE FROM tblTableLocations WHERE BranchID = [@BranchID];
+END//
+
+CREATE PROCEDURE procSaveLocation([@BranchID] bigint, [@Location] varchar(100))
+BEGIN
+  IF TRIM(IFNULL([@Location], '')) <> '' THEN
+    INSERT INTO tblTableLocations (BranchID, Location) VALUES ([@BranchID], TRIM([@Location]));
+  END IF;
+END//
+
+-- ---------- Product descriptions (frmProductDescription): the kitchen notes of a product group ----------
+
+CREATE PROCEDURE Inv_ProductDescriptionSelectByIDComboProductGroup([@GroupID] bigint)
+BEGIN
+  SELECT DescriptionID, Symbol AS DescriptionHead, Description, ROW_NUMBER() OVER (ORDER BY DescriptionID) AS SI
+  FROM tblProductDescription WHERE ProductGroupID = [@GroupID] ORDER BY DescriptionID;
+END//
+
+CREATE PROCEDURE Inv_ProductDescriptionWithGroupIdDelete([@GroupID] bigint, [@Branchid] bigint)
+BEGIN
+  DELETE FROM tblProductDescription WHERE ProductGroupID = [@GroupID] AND BranchID = [@Branchid];
+END//
+
+CREATE PROCEDURE Inv_ProductDescriptionInsert([@BranchID] bigint, [@GroupID] bigint, [@DescriptionHead] varchar(50),
+  [@Description] varchar(200))
+BEGIN
+  INSERT INTO tblProductDescription (BranchID, ProductGroupID, Symbol, Description)
+  VALUES ([@BranchID], [@GroupID], [@DescriptionHead], IFNULL([@Description], ''));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- ---------- The KOT window (GarteFen frmTouchSales) ----------
+
+-- IxdeNex.Masters.ProductUnits.LoadProductUnitsForKOT: the units a batch sells in (more than one opens the unit picker).
+CREATE PROCEDURE POS_GETPRODUCTUNITS([@PRODUCTBATCHID] bigint, [@BRANCHID] bigint)
+BEGIN
+  SELECT u.UnitID, u.UnitName, 1 AS ConversionFactor, b.SalesRate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.ProductBatchID = [@PRODUCTBATCHID] AND b.BranchID = [@BRANCHID];
+END//
+
+-- frmTouchSales.GetProductPriceCategorySalesPrice: the product's sales rate in the branch (the window passes the
+-- product's id as ProductBatchID); 0 or no row keeps the rate of the product list.
+CREATE PROCEDURE ProductPriceCategoryPrice_Get([@ClientID] bigint, [@ProductBatchID] bigint, [@PriceCategoryID] bigint, [@UnitID] bigint)
+BEGIN
+  SELECT b.SalesRate AS SalesPrice FROM tblProductBatches b
+  WHERE b.BranchID = [@ClientID] AND b.ProductID = [@ProductBatchID] ORDER BY b.ProductBatchID DESC LIMIT 1;
+END//
+
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.LoadInvTransactionMasterByTableAndSeat (the order look-up
+-- of a table): the day's active orders at a table (its number, or its id) and seat; then their ids.
+CREATE PROCEDURE InvTransMaster_LoadBytableandseatnumber([@BranchID] bigint, [@FinancialYearID] bigint, [@TableNumber] varchar(50),
+  [@SeatNumber] varchar(50), [@VoucherType] varchar(50), [@VoucherForm] varchar(50), [@TransactionDate] datetime)
+BEGIN
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpTableOrders (InvTransactionMasterID bigint PRIMARY KEY);
+  DELETE FROM tmpTableOrders;
+  INSERT INTO tmpTableOrders
+  SELECT m.InvTransactionMasterID FROM tblInvTransactionMaster m LEFT JOIN tblSittingTables t ON t.TableID = m.TableID
+  WHERE m.BranchID = [@BranchID] AND m.FinancialYearID = [@FinancialYearID] AND m.IsActive AND m.TableID > 0
+    AND (t.TableNo = [@TableNumber] OR CAST(m.TableID AS char) = [@TableNumber])
+    AND (IFNULL([@SeatNumber], '') = '' OR m.SeatNumber = [@SeatNumber])
+    AND (IFNULL([@VoucherType], '') = '' OR m.VoucherType = [@VoucherType])
+    AND (IFNULL([@VoucherForm], '') = '' OR m.Form = [@VoucherForm])
+    AND DATE(m.TransactionDate) = DATE([@TransactionDate]);
+  SELECT m.InvTransactionMasterID AS InvTransMasterID, m.DeliveryManID AS DelPartyLedgerID, IFNULL(m.PartyName, '') AS Name,
+         IFNULL(m.Address1, '') AS Address1, IFNULL(m.Address2, '') AS Address2, IFNULL(m.Address3, '') AS Address3,
+         IFNULL(m.Address4, '') AS Address4, m.LedgerID AS PartyLedgerID, IFNULL(m.DeviceCode, '') AS MachineID,
+         IFNULL(m.[InOut], '') AS Online, m.EmployeeID AS WaiterID, IFNULL(e.EmployeeName, '') AS WaiterName,
+         m.VoucherNumber AS BillNumber, m.TransactionDate AS BillDate, IFNULL(t.TableNo, '') AS TableNo, m.SeatNumber AS SeatFrom,
+         m.GrandTotal AS NetAmount, m.BillDiscount AS DiscAmount, m.AdjustmentAmount AS AdditionalAmt
+  FROM tmpTableOrders o JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = o.InvTransactionMasterID
+  LEFT JOIN tblSittingTables t ON t.TableID = m.TableID LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  ORDER BY m.InvTransactionMasterID;
+  SELECT InvTransactionMasterID, InvTransactionMasterID AS MasterID FROM tmpTableOrders ORDER BY InvTransactionMasterID;
+END//
+
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.SelectOrderedAndPrintedTables (the order look-up's table
+-- panel): the tables with the day's active orders, an eat type given or not (the panel takes LocationID as the table's id).
+CREATE PROCEDURE POSTable_SelectIsActivePosTables([@BranchID] bigint, [@Date] datetime, [@InOut] varchar(20))
+BEGIN
+  SELECT t.TableID, t.TableNo AS TableName, IFNULL(t.Location, '') AS Location, t.TableID AS LocationID,
+         m.VoucherType, IFNULL(m.TokenNumber, '') AS TokenNumber, IFNULL(e.EmployeeName, '') AS Waiter, m.CounterID,
+         m.InvTransactionMasterID, m.SeatNumber
+  FROM tblInvTransactionMaster m JOIN tblSittingTables t ON t.TableID = m.TableID LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND DATE(m.TransactionDate) = DATE([@Date])
+    AND (IFNULL([@InOut], '') = '' OR m.[InOut] = [@InOut])
+  ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo, m.InvTransactionMasterID;
+END//
+
+DELIMITER ;

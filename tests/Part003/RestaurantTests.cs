@@ -1,0 +1,335 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The restaurant: its masters in the back office (Inventory > Masters > Restaurant: the master view
+    // frmMasterViewAdvanced "Kitchen"/"Tables" and their editors) and the KOT window, logged in as the
+    // administrator, in 003's own domain.
+    public class RestaurantTests
+    {
+        static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [Fact]
+        public void KitchensAreSavedListedAndATakenNameIsRefused()
+        {
+            string name = Fresh("Kitchen ");
+            string[] listed = Restaurant003.Run(r => r.SaveKitchenTwiceAndList(name));
+            Assert.Single(listed, name);
+        }
+
+        [Fact]
+        public void AKitchenAProductGroupPrintsInIsNotDeleted()
+        {
+            Assert.Equal(new[] { 0, 1 }, Restaurant003.Run(r => r.DeleteKitchenInUseThenFree(Fresh("Kitchen "))));
+        }
+
+        [Fact]
+        public void TablesAreSavedAsARangeListedAndATakenNumberIsRefused()
+        {
+            string prefix = Fresh("T");
+            string[] listed = Restaurant003.Run(r => r.SaveTablesTwiceAndList(prefix, 1, 3, 4));
+            Assert.Equal(new[] { prefix + "1|4", prefix + "2|4", prefix + "3|4" }, listed.Where(t => t.StartsWith(prefix)).ToArray());
+        }
+
+        // Product descriptions: the kitchen notes of a product group are saved and shown again when the group is chosen.
+        [Fact]
+        public void AProductGroupsKitchenNotesAreSavedAndShownAgain()
+        {
+            Assert.Equal(new[] { "LS|less spicy", "NO|no onion" }, Restaurant003.Run(r => r.SaveDescriptions(Fresh("Group "))));
+        }
+
+        // F1 at a table: the order is saved with its table and seat, found again by the order look-up
+        // of the table, its dishes leave the stock and the cash ledger takes the bill.
+        [Fact]
+        public void ADineInOrderIsSavedAtItsTableAndTakenFromTheStock()
+        {
+            string code = Fresh("D");
+            string[] r = Restaurant003.Run(x => x.TakeOrder(code, false, 0));
+            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat 1" }, r);
+        }
+
+        // Billing: F1 opens the payment panel; the cash tendered settles the bill, which is saved.
+        [Fact]
+        public void ABillIsSettledFromThePaymentPanel()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("B"), false, 30));
+            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat 1" }, r);
+        }
+
+        // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
+        [Fact]
+        public void TheOrderLookUpShowsTheTableOfAnOrder()
+        {
+            string code = Fresh("L");
+            Assert.Equal("T" + code + "|a waiter", Restaurant003.Run(x => x.OrderAndLookUp(code)));
+        }
+
+        // F7 Menu: the other menu opens, and from it the restaurant's cash balance and reservation reports.
+        [Fact]
+        public void TheOtherMenuOpensItsReports()
+        {
+            Assert.Equal(new[] { "GarteFen.Report.frmDailyCashBalanceReport", "GarteFen.Report.frmReservationReport", "GarteFen.Transactions.frmOtherMenus" },
+                Restaurant003.Run(r => r.OtherMenu()));
+        }
+
+        // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
+        [Fact]
+        public void AnOrderWithoutAWaiterIsRefused()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("W"), false, 0, true));
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 0" }, r);
+        }
+
+        // A take-away keeps no table.
+        [Fact]
+        public void ATakeAwayOrderKeepsNoTable()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("P"), true, 0));
+            Assert.Equal(new[] { "stock -2", "cash 25", "orders 0" }, r);
+        }
+    }
+
+    /// <summary>The restaurant's windows in JalroNia.exe's domain, logged in as the administrator.</summary>
+    public sealed class Restaurant003 : InDomain
+    {
+        public static T Run<T>(Func<Restaurant003, T> call) => Run("JalroNia", call);
+
+        static void LogIn()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the restaurant's and the point of sale's login do
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static void Click(Control form, string button) =>
+            form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        static void Set(Control form, string control, string text) => form.Controls.Find(control, true)[0].Text = text;
+
+        /// <summary>The master view's rows (the given columns joined by "|") as its menu item opens it.</summary>
+        static string[] MasterView(string formCode, params string[] columns)
+        {
+            var rows = new List<string>();
+            var view = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(formCode, formCode, 0, 0);
+            view.Show();
+            for (int i = 0; i < view.dgvMaster.RowCount; i++)
+                rows.Add(string.Join("|", columns.Select(c => Convert.ToString(view.dgvMaster.GetRowCellValue(i, c)))));
+            view.Close();
+            return rows.ToArray();
+        }
+
+        public string[] SaveKitchenTwiceAndList(string name)
+        {
+            LogIn();
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var editor = new JalroNia.Inventory.Masters.frmKitchens();
+                    editor.Show();
+                    Set(editor, "txtName", name);
+                    Click(editor, "btnSave");   // the second is refused: "Existing name"
+                    editor.Close();
+                }
+                rows = MasterView("Kitchen", "KitchenName");
+            });
+            return rows;
+        }
+
+        public int[] DeleteKitchenInUseThenFree(string name)
+        {
+            LogIn();
+            var kitchen = new IxdeNex.Masters.Kitchens { KitchenName = name, PrinterName = "" };
+            kitchen.KitchenID = kitchen.Save();
+            Assert.True(kitchen.KitchenID > 0);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductGroup (GroupName, KitchenID) VALUES ('" + name + "', " + kitchen.KitchenID + ")");
+            int inUse = kitchen.Delete();
+            ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblProductGroup WHERE KitchenID = " + kitchen.KitchenID);
+            return new[] { inUse, kitchen.Delete() };
+        }
+
+        public string[] OtherMenu()
+        {
+            LogIn();
+            var opened = new List<string>();
+            Ui.Run(() =>
+            {
+                var menu = new GarteFen.Transactions.frmOtherMenus();
+                menu.Show();
+                Press(menu, "BtnCashBalanceReport_Click");
+                Press(menu, "btnReservationReport_Click");
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { opened.Add(f.GetType().FullName); if (f != menu) f.Close(); }
+                menu.Close();
+            });
+            return opened.OrderBy(n => n).ToArray();
+        }
+
+        public string[] SaveDescriptions(string group)
+        {
+            LogIn();
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductGroup (BranchID, GroupName) VALUES (10001, '" + group + "')");
+            long groupId = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductGroupID FROM tblProductGroup WHERE GroupName = '" + group + "'").Tables[0].Rows[0][0]);
+            var shown = new List<string>();
+            Ui.Run(() =>
+            {
+                var editor = new JalroNia.Inventory.Masters.frmProductDescription();
+                editor.Show();
+                var groups = Field<ComboBox>(editor, "cbProductGroup");
+                var notes = Field<DataGridView>(editor, "dgvProductDescriptions");
+                groups.SelectedValue = groupId;
+                notes.Rows[0].Cells["DescriptionHead"].Value = "LS"; notes.Rows[0].Cells["Description"].Value = "less spicy";
+                notes.Rows[1].Cells["DescriptionHead"].Value = "NO"; notes.Rows[1].Cells["Description"].Value = "no onion";
+                Press(editor, "btnAdd_Click");
+                editor.Close();
+
+                editor = new JalroNia.Inventory.Masters.frmProductDescription();
+                editor.Show();
+                Field<ComboBox>(editor, "cbProductGroup").SelectedValue = groupId;
+                foreach (DataGridViewRow row in Field<DataGridView>(editor, "dgvProductDescriptions").Rows)
+                    if (Convert.ToString(row.Cells["DescriptionHead"].Value) != "") shown.Add(row.Cells["DescriptionHead"].Value + "|" + row.Cells["Description"].Value);
+                editor.Close();
+            });
+            return shown.ToArray();
+        }
+
+        public string[] SaveTablesTwiceAndList(string prefix, int from, int to, int seats)
+        {
+            LogIn();
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var editor = new JalroNia.Inventory.Masters.frmSittingTables();
+                    editor.Show();
+                    Set(editor, "txtPrefix", prefix);
+                    Set(editor, "txtTableNoFrom", from.ToString());
+                    Set(editor, "txtTableNoTo", to.ToString());
+                    Set(editor, "txtNoofSeats", seats.ToString());
+                    Click(editor, "btnSave");   // the second is refused ("Error !!!") and rolled back
+                    editor.Close();
+                }
+                rows = MasterView("Tables", "TableNo", "NoofSeats");
+            });
+            return rows;
+        }
+
+        static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        /// <summary>A dish as the item master saves it (with a unit, rate 12.50) and a waiter; the dish's batch.</summary>
+        static long NewDish(string code)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblUnit (UnitName) VALUES ('" + code + "')");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, '" + code + "', 'Waiter " + code + "')");
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "DISH " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 5, StdSalesPrice = 12.5, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
+                OpeningDate = DateTime.Today, IsActive = true,
+                BasicUnitID = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT UnitID FROM tblUnit WHERE UnitName = '" + code + "'").Tables[0].Rows[0][0])
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product.ProductBatchID;
+        }
+
+        /// <summary>The restaurant window as the KOT start opens it (its Shown handler run).</summary>
+        static GarteFen.Transactions.frmTouchSales OpenKot()
+        {
+            var kot = new GarteFen.Transactions.frmTouchSales();
+            // Closing the restaurant ends the program unless it is a forced close or its exit has begun.
+            ZenbeVia.General.IsForce_Close = true;
+            typeof(GarteFen.Transactions.frmTouchSales).GetField("Exiting", Any).SetValue(kot, true);
+            kot.Show();
+            typeof(GarteFen.Transactions.frmTouchSales).GetMethod("frmTouchSales_Shown", Any).Invoke(kot, new object[] { kot, EventArgs.Empty });
+            return kot;
+        }
+
+        static void Press(object form, string handler, object sender = null) =>
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
+
+        /// <summary>A dine-in order, then the order look-up as the restaurant opens it: its button of that table, with a waiter or not.</summary>
+        public string OrderAndLookUp(string code)
+        {
+            TakeOrder(code, false, 0);
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var lookUp = new GarteFen.Transactions.frmOrderLookup();
+                lookUp.Show();
+                foreach (Control c in Field<Control>(lookUp, "pnlTables").Controls)
+                    if (c is GarteFen.Transactions.TouchSittingTables t && t.TableNumber == "T" + code) shown = t.TableNumber + (t.WaiterName.StartsWith("Waiter ") ? "|a waiter" : "|" + t.WaiterName);
+                lookUp.Close();
+            });
+            return shown;
+        }
+
+        /// <summary>The day's orders at seat 1 of a table, as the order look-up finds them.</summary>
+        static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
+        {
+            TableNumber = tableNo, SeatNumber = "1", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+        }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
+
+        /// <summary>
+        /// Two of a new dish ordered at a new table (eat type given) with F1; with cash &gt; 0 billed instead and
+        /// settled from the payment panel. The batch's stock, the cash ledger's change, the orders the table's
+        /// look-up finds (and the first one's total and seat).
+        /// </summary>
+        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false)
+        {
+            LogIn();
+            int beforePayment = -1;
+            long batch = NewDish(code);
+            var table = new IxdeNex.Masters.SittingTables { TableNo = "T" + code, NoofSeats = 4 };
+            table.TableID = table.Save();
+            double cashBefore = new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1);
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                if (noWaiter) Field<ComboBox>(kot, "cbwaiter").SelectedIndex = -1;
+                if (cash > 0) Press(kot, "btnBilling_Click");
+                var dish = new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch };
+                Press(kot, "ProductButtons_Click", dish);
+                Press(kot, "ProductButtons_Click", dish);
+                if (takeAway) Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
+                else
+                {
+                    // the table picked: its number shown, its id kept
+                    var tableBox = Field<ZenbeVia.Windows.Forms.TextBox>(kot, "txtTableNoTbBill");
+                    tableBox.Text = table.TableNo;
+                    tableBox.ControlValue = table.TableID.ToString();
+                }
+                Assert.True(Field<Control>(kot, "btnSave").Enabled);   // the user's add right, once a dish is in
+                Press(kot, "btnSave_Click");
+                if (cash > 0)
+                {
+                    beforePayment = Orders(table.TableNo).Rows.Count;
+                    Field<Control>(kot, "txtPaymentCashRcvd").Text = cash.ToString();
+                    Press(kot, "btnApplyPayments_Click");
+                }
+                kot.Close();
+            });
+            var r = new List<string>
+            {
+                "stock " + Convert.ToDouble(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), "1")),
+                "cash " + (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1) - cashBefore)
+            };
+            var orders = Orders(table.TableNo);
+            if (cash > 0) r.Add("before payment " + beforePayment);
+            r.Add("orders " + orders.Rows.Count);
+            if (orders.Rows.Count > 0)
+            {
+                r.Add("net " + Convert.ToDouble(orders.Rows[0]["NetAmount"]));
+                r.Add("seat " + orders.Rows[0]["SeatFrom"]);
+            }
+            return r.ToArray();
+        }
+    }
+}
