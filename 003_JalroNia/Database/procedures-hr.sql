@@ -1,0 +1,341 @@
+-- HR: employees, leave types, job works, benefit and deduction heads, leave entry, salary processing,
+-- employee loans and the HR reports, in MariaDB's SQL (as procedures.sql).
+SET sql_mode = 'MSSQL';
+
+ALTER TABLE tblEmployee
+  ADD COLUMN IF NOT EXISTS ShortName varchar(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Gender varchar(20) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS DesignationID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DOJ datetime NULL,
+  ADD COLUMN IF NOT EXISTS Probotion_Period1 varchar(50) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Address1 varchar(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Address2 varchar(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Address3 varchar(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS StateName varchar(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PIN varchar(20) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Phone varchar(50) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Mobile varchar(50) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Email varchar(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Nationality varchar(100) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS BloodGroup varchar(10) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PassportNo varchar(50) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS PassportExpDate datetime NULL,
+  ADD COLUMN IF NOT EXISTS VisaDetails varchar(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS VisaExpDate datetime NULL,
+  ADD COLUMN IF NOT EXISTS DOB datetime NULL,
+  ADD COLUMN IF NOT EXISTS IsResign boolean NOT NULL DEFAULT FALSE,
+  ADD COLUMN IF NOT EXISTS ResignDate datetime NULL,
+  ADD COLUMN IF NOT EXISTS Qualification varchar(200) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Notes varchar(500) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS Remarks varchar(500) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS WindowsEmpImage longblob NULL,
+  ADD COLUMN IF NOT EXISTS WageType varchar(50) NOT NULL DEFAULT '',
+  ADD COLUMN IF NOT EXISTS WageAmt decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CL decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DA decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS PF decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IncentivePerc decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS OTAmount decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TotalWorkingHrs decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CostCentreID int NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SalesTarget decimal(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CreatedUserID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CreatedDate datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ADD COLUMN IF NOT EXISTS ModifiedUserID bigint NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ModifiedDate datetime NULL;
+
+CREATE TABLE IF NOT EXISTS tblLeaveType (
+  LeaveTypeID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  LeaveTypeName varchar(100) NOT NULL,
+  LeaveDescription varchar(500) NOT NULL DEFAULT '',
+  AffectOnBasic boolean NOT NULL DEFAULT FALSE,
+  CreatedUserID bigint NOT NULL DEFAULT 0,
+  ModifiedUserID bigint NOT NULL DEFAULT 0,
+  UNIQUE (BranchID, LeaveTypeName)
+);
+
+CREATE TABLE IF NOT EXISTS tblJobWorks (
+  JobID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  JobCode varchar(50) NOT NULL,
+  JobName varchar(200) NOT NULL DEFAULT '',
+  UnitRate decimal(18,4) NOT NULL DEFAULT 0,
+  Remarks varchar(500) NOT NULL DEFAULT '',
+  UserID bigint NOT NULL DEFAULT 0,
+  UNIQUE (BranchID, JobCode)
+);
+
+-- Benefit (Earnings) and deduction (Deductions) heads of the salary.
+CREATE TABLE IF NOT EXISTS tblBenefitsAndDeductions (
+  BenefitDeductionID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  BenefitDeductionName varchar(100) NOT NULL,
+  BenefitDeductType varchar(20) NOT NULL,
+  IsBasic boolean NOT NULL DEFAULT FALSE,
+  UserID bigint NOT NULL DEFAULT 0,
+  UNIQUE (BranchID, BenefitDeductionName)
+);
+
+DELIMITER //
+
+-- ValraTo.Masters.Employees.Save: the new employee's id; 0 when the code is taken in the branch.
+CREATE PROCEDURE Mas_EmployeeAdd([@BranchID] bigint, [@EmployeeCode] varchar(50), [@EmployeeName] varchar(200),
+  [@ShortName] varchar(100), [@Gender] varchar(20), [@DesignationID] bigint, [@AccLedgerID] bigint, [@DOJ] datetime,
+  [@Probotion_Period1] varchar(50), [@CreatedUserID] bigint, [@IsActive] boolean, [@Address1] varchar(200),
+  [@Address2] varchar(200), [@Address3] varchar(200), [@StateName] varchar(100), [@PIN] varchar(20), [@Phone] varchar(50),
+  [@Mobile] varchar(50), [@Email] varchar(100), [@Nationality] varchar(100), [@BloodGroup] varchar(10),
+  [@PassportNo] varchar(50), [@PassportExpDate] datetime, [@VisaDetails] varchar(200), [@VisaExpDate] datetime,
+  [@DOB] datetime, [@IsResign] boolean, [@ResignDate] datetime, [@Qualification] varchar(200), [@Notes] varchar(500),
+  [@Remarks] varchar(500), [@WindowsEmpImage] longblob, [@WageType] varchar(50), [@WageAmt] decimal(18,4),
+  [@CL] decimal(18,4), [@DA] decimal(18,4), [@PF] decimal(18,4), [@IncentivePerc] decimal(18,4),
+  [@OTAmount] decimal(18,4), [@TotalWorkingHrs] decimal(18,4), [@CostCentreID] int, [@SalesTarget] decimal(18,4))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblEmployee WHERE BranchID = [@BranchID] AND EmployeeCode = [@EmployeeCode]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName, ShortName, Gender, DesignationID, AccLedgerID, DOJ,
+      Probotion_Period1, CreatedUserID, IsActive, Address1, Address2, Address3, StateName, PIN, Phone, Mobile, Email,
+      Nationality, BloodGroup, PassportNo, PassportExpDate, VisaDetails, VisaExpDate, DOB, IsResign, ResignDate,
+      Qualification, Notes, Remarks, WindowsEmpImage, WageType, WageAmt, CL, DA, PF, IncentivePerc, OTAmount,
+      TotalWorkingHrs, CostCentreID, SalesTarget)
+    VALUES ([@BranchID], [@EmployeeCode], [@EmployeeName], IFNULL([@ShortName], ''), IFNULL([@Gender], ''),
+      IFNULL([@DesignationID], 0), IFNULL([@AccLedgerID], 0), [@DOJ], IFNULL([@Probotion_Period1], ''), [@CreatedUserID],
+      IFNULL([@IsActive], TRUE), IFNULL([@Address1], ''), IFNULL([@Address2], ''), IFNULL([@Address3], ''),
+      IFNULL([@StateName], ''), IFNULL([@PIN], ''), IFNULL([@Phone], ''), IFNULL([@Mobile], ''), IFNULL([@Email], ''),
+      IFNULL([@Nationality], ''), IFNULL([@BloodGroup], ''), IFNULL([@PassportNo], ''), [@PassportExpDate],
+      IFNULL([@VisaDetails], ''), [@VisaExpDate], [@DOB], IFNULL([@IsResign], FALSE), [@ResignDate],
+      IFNULL([@Qualification], ''), IFNULL([@Notes], ''), IFNULL([@Remarks], ''), [@WindowsEmpImage],
+      IFNULL([@WageType], ''), IFNULL([@WageAmt], 0), IFNULL([@CL], 0), IFNULL([@DA], 0), IFNULL([@PF], 0),
+      IFNULL([@IncentivePerc], 0), IFNULL([@OTAmount], 0), IFNULL([@TotalWorkingHrs], 0), IFNULL([@CostCentreID], 0),
+      IFNULL([@SalesTarget], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- ValraTo.Masters.Employees.Edit: 1 when updated; -1 when the new name is another ledger's (the employee's
+-- salary ledger is renamed with the employee); 0 when the code is another employee's.
+CREATE PROCEDURE Mas_EmployeeEdit([@EmployeeID] bigint, [@BranchID] bigint, [@EmployeeCode] varchar(50),
+  [@EmployeeName] varchar(200), [@ShortName] varchar(100), [@Address1] varchar(200), [@Address2] varchar(200),
+  [@Address3] varchar(200), [@StateName] varchar(100), [@PIN] varchar(20), [@Phone] varchar(50), [@Mobile] varchar(50),
+  [@Email] varchar(100), [@DesignationID] bigint, [@AccLedgerID] bigint, [@Nationality] varchar(100),
+  [@Gender] varchar(20), [@BloodGroup] varchar(10), [@PassportNo] varchar(50), [@PassportExpDate] datetime,
+  [@VisaDetails] varchar(200), [@VisaExpDate] datetime, [@DOB] datetime, [@DOJ] datetime, [@IsResign] boolean,
+  [@ResignDate] datetime, [@Qualification] varchar(200), [@Notes] varchar(500), [@Remarks] varchar(500),
+  [@WindowsEmpImage] longblob, [@ModifiedUserID] bigint, [@IsActive] boolean, [@Probotion_Period1] varchar(50),
+  [@WageType] varchar(50), [@WageAmt] decimal(18,4), [@IsNameChanged] boolean, [@CL] decimal(18,4),
+  [@DA] decimal(18,4), [@PF] decimal(18,4), [@IncentivePerc] decimal(18,4), [@OTAmount] decimal(18,4),
+  [@TotalWorkingHrs] decimal(18,4), [@CostCentreID] int, [@SalesTarget] decimal(18,4))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblEmployee WHERE BranchID = [@BranchID] AND EmployeeCode = [@EmployeeCode] AND EmployeeID <> [@EmployeeID]) THEN
+    SELECT 0;
+  ELSEIF [@IsNameChanged] AND EXISTS (SELECT 1 FROM tblAccLedger WHERE LedgerName = [@EmployeeName] AND LedgerID <> IFNULL([@AccLedgerID], 0)) THEN
+    SELECT -1;
+  ELSE
+    UPDATE tblEmployee SET EmployeeCode = [@EmployeeCode], EmployeeName = [@EmployeeName], ShortName = IFNULL([@ShortName], ''),
+      Address1 = IFNULL([@Address1], ''), Address2 = IFNULL([@Address2], ''), Address3 = IFNULL([@Address3], ''),
+      StateName = IFNULL([@StateName], ''), PIN = IFNULL([@PIN], ''), Phone = IFNULL([@Phone], ''), Mobile = IFNULL([@Mobile], ''),
+      Email = IFNULL([@Email], ''), DesignationID = IFNULL([@DesignationID], 0), AccLedgerID = IFNULL([@AccLedgerID], 0),
+      Nationality = IFNULL([@Nationality], ''), Gender = IFNULL([@Gender], ''), BloodGroup = IFNULL([@BloodGroup], ''),
+      PassportNo = IFNULL([@PassportNo], ''), PassportExpDate = [@PassportExpDate], VisaDetails = IFNULL([@VisaDetails], ''),
+      VisaExpDate = [@VisaExpDate], DOB = [@DOB], DOJ = [@DOJ], IsResign = IFNULL([@IsResign], FALSE), ResignDate = [@ResignDate],
+      Qualification = IFNULL([@Qualification], ''), Notes = IFNULL([@Notes], ''), Remarks = IFNULL([@Remarks], ''),
+      WindowsEmpImage = [@WindowsEmpImage], ModifiedUserID = [@ModifiedUserID], ModifiedDate = NOW(),
+      IsActive = IFNULL([@IsActive], TRUE), Probotion_Period1 = IFNULL([@Probotion_Period1], ''), WageType = IFNULL([@WageType], ''),
+      WageAmt = IFNULL([@WageAmt], 0), CL = IFNULL([@CL], 0), DA = IFNULL([@DA], 0), PF = IFNULL([@PF], 0),
+      IncentivePerc = IFNULL([@IncentivePerc], 0), OTAmount = IFNULL([@OTAmount], 0), TotalWorkingHrs = IFNULL([@TotalWorkingHrs], 0),
+      CostCentreID = IFNULL([@CostCentreID], 0), SalesTarget = IFNULL([@SalesTarget], 0)
+    WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+    IF [@IsNameChanged] THEN
+      UPDATE tblAccLedger SET LedgerName = [@EmployeeName] WHERE LedgerID = [@AccLedgerID];
+    END IF;
+    SELECT 1;
+  END IF;
+END//
+
+-- ValraTo.Masters.Employees.delete: 1 when deleted; 0 when a salary, leave or loan of the employee is saved.
+CREATE PROCEDURE Mas_EmployeeDelete([@EmployeeID] bigint, [@BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblSalaryDetails WHERE EmployeeID = [@EmployeeID])
+     OR EXISTS (SELECT 1 FROM tblLeaveEntry WHERE EmployeeID = [@EmployeeID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+-- The master view's list (HR > Masters > Employees) with every column that its edit reads.
+CREATE PROCEDURE Mas_EmployeeLoad([@BranchID] bigint)
+BEGIN
+  SELECT e.*, IFNULL(l.LedgerName, '') AS LedgerName
+  FROM tblEmployee e LEFT JOIN tblAccLedger l ON l.LedgerID = e.AccLedgerID
+  WHERE e.BranchID = [@BranchID] ORDER BY e.EmployeeName;
+END//
+
+CREATE PROCEDURE Mas_EmployeeLoad_PD([@BranchID] bigint)
+BEGIN
+  SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee WHERE BranchID = [@BranchID] AND IsActive ORDER BY EmployeeName;
+END//
+
+CREATE PROCEDURE Mas_EmployeeLoadByEmployeeID([@EmployeeID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT * FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+END//
+
+CREATE PROCEDURE Mas_EmployeeLoadById([@BranchID] bigint, [@EmployeeCode] varchar(50))
+BEGIN
+  SELECT * FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
+END//
+
+CREATE PROCEDURE Mas_GetEmployeeDetailsByCode([@EmployeeCode] varchar(50), [@BranchID] bigint)
+BEGIN
+  SELECT * FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
+END//
+
+-- The next free numeric employee code of the branch; the employee window gives the employee's salary ledger the
+-- same code, so it is past the branch's numeric ledger codes too.
+CREATE PROCEDURE Mas_GetEmployeeCode([@BranchID] bigint)
+BEGIN
+  SELECT GREATEST(
+    (SELECT IFNULL(MAX(CAST(EmployeeCode AS UNSIGNED)), 0) FROM tblEmployee WHERE BranchID = [@BranchID] AND EmployeeCode REGEXP '^[0-9]+$'),
+    (SELECT IFNULL(MAX(CAST(LedgerCode AS UNSIGNED)), 0) FROM tblAccLedger WHERE BranchID = [@BranchID] AND LedgerCode REGEXP '^[0-9]+$')) + 1;
+END//
+
+CREATE PROCEDURE Mas_EmployeeCostCentreUpdate([@EmployeeID] bigint, [@BranchID] bigint, [@CostCentreID] int)
+BEGIN
+  UPDATE tblEmployee SET CostCentreID = [@CostCentreID] WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+-- ValraTo.Masters.LeaveType: the new id, or 0 for a name taken in the branch.
+CREATE PROCEDURE spLeaveType_Save([@LeaveTypeName] varchar(100), [@LeaveDescription] varchar(500), [@BranchID] bigint,
+  [@AffectOnBasic] boolean, [@CreatedUserID] bigint)
+BEGIN
+  IF IFNULL(TRIM([@LeaveTypeName]), '') = '' OR EXISTS (SELECT 1 FROM tblLeaveType WHERE BranchID = [@BranchID] AND LeaveTypeName = [@LeaveTypeName]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblLeaveType (BranchID, LeaveTypeName, LeaveDescription, AffectOnBasic, CreatedUserID)
+    VALUES ([@BranchID], [@LeaveTypeName], IFNULL([@LeaveDescription], ''), IFNULL([@AffectOnBasic], FALSE), [@CreatedUserID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE spLeaveType_Edit([@LeaveTypeID] bigint, [@LeaveTypeName] varchar(100), [@LeaveDescription] varchar(500),
+  [@BranchID] bigint, [@AffectOnBasic] boolean, [@ModifiedUserID] bigint)
+BEGIN
+  IF IFNULL(TRIM([@LeaveTypeName]), '') = '' OR EXISTS (SELECT 1 FROM tblLeaveType WHERE BranchID = [@BranchID] AND LeaveTypeName = [@LeaveTypeName] AND LeaveTypeID <> [@LeaveTypeID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblLeaveType SET LeaveTypeName = [@LeaveTypeName], LeaveDescription = IFNULL([@LeaveDescription], ''),
+      AffectOnBasic = IFNULL([@AffectOnBasic], FALSE), ModifiedUserID = [@ModifiedUserID]
+    WHERE LeaveTypeID = [@LeaveTypeID] AND BranchID = [@BranchID];
+    SELECT 1;
+  END IF;
+END//
+
+-- 0 (not deleted) while a leave entry uses the type.
+CREATE PROCEDURE spLeaveType_Delete([@LeaveTypeID] bigint, [@BranchID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblLeaveEntry WHERE LeaveTypeID = [@LeaveTypeID]) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM tblLeaveType WHERE LeaveTypeID = [@LeaveTypeID] AND BranchID = [@BranchID];
+    SELECT ROW_COUNT();
+  END IF;
+END//
+
+CREATE PROCEDURE spLeaveType_SelectAll([@BranchID] bigint)
+BEGIN
+  SELECT LeaveTypeID, LeaveTypeName, LeaveDescription, AffectOnBasic FROM tblLeaveType
+  WHERE BranchID = [@BranchID] ORDER BY LeaveTypeName;
+END//
+
+-- ValraTo.Masters.JobWorks.Save: adds (JobID 0) or updates; the id, or 0 for a code taken in the branch.
+CREATE PROCEDURE spJobWorks_Save([@JobID] bigint, [@JobCode] varchar(50), [@JobName] varchar(200), [@Remarks] varchar(500),
+  [@UnitRate] decimal(18,4), [@BranchID] bigint, [@UserID] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblJobWorks WHERE BranchID = [@BranchID] AND JobCode = [@JobCode] AND JobID <> IFNULL([@JobID], 0)) THEN
+    SELECT 0;
+  ELSEIF IFNULL([@JobID], 0) = 0 THEN
+    INSERT INTO tblJobWorks (BranchID, JobCode, JobName, UnitRate, Remarks, UserID)
+    VALUES ([@BranchID], [@JobCode], IFNULL([@JobName], ''), IFNULL([@UnitRate], 0), IFNULL([@Remarks], ''), [@UserID]);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblJobWorks SET JobCode = [@JobCode], JobName = IFNULL([@JobName], ''), UnitRate = IFNULL([@UnitRate], 0),
+      Remarks = IFNULL([@Remarks], ''), UserID = [@UserID]
+    WHERE JobID = [@JobID] AND BranchID = [@BranchID];
+    SELECT [@JobID];
+  END IF;
+END//
+
+CREATE PROCEDURE spJobWorks_SelectAll([@BranchID] bigint)
+BEGIN
+  SELECT JobID, JobCode, JobName, UnitRate, Remarks FROM tblJobWorks WHERE BranchID = [@BranchID] ORDER BY JobCode;
+END//
+
+CREATE PROCEDURE spJobWorks_Delete([@JobID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblJobWorks WHERE JobID = [@JobID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+-- ValraTo.Masters.BenefitsAndDeductions: the id, or 0 for a name taken in the branch.
+CREATE PROCEDURE SP_BENEFITSANDDEDUCTION_ADDUPDATE([@BRANCHID] bigint, [@BENEFITDEDUCTIONNAME] varchar(100),
+  [@BENEFITDEDUCTTYPE] varchar(20), [@ISBASIC] boolean, [@USERID] bigint)
+BEGIN
+  IF IFNULL(TRIM([@BENEFITDEDUCTIONNAME]), '') = '' OR EXISTS (SELECT 1 FROM tblBenefitsAndDeductions WHERE BranchID = [@BRANCHID] AND BenefitDeductionName = [@BENEFITDEDUCTIONNAME]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblBenefitsAndDeductions (BranchID, BenefitDeductionName, BenefitDeductType, IsBasic, UserID)
+    VALUES ([@BRANCHID], [@BENEFITDEDUCTIONNAME], [@BENEFITDEDUCTTYPE], IFNULL([@ISBASIC], FALSE), [@USERID]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+CREATE PROCEDURE SP_BENEFITSANDDEDUCTION_EDIT([@BENEFITDEDUCTIONID] bigint, [@BRANCHID] bigint,
+  [@BENEFITDEDUCTIONNAME] varchar(100), [@BENEFITDEDUCTTYPE] varchar(20), [@ISBASIC] boolean, [@USERID] bigint)
+BEGIN
+  IF IFNULL(TRIM([@BENEFITDEDUCTIONNAME]), '') = '' OR EXISTS (SELECT 1 FROM tblBenefitsAndDeductions WHERE BranchID = [@BRANCHID] AND BenefitDeductionName = [@BENEFITDEDUCTIONNAME] AND BenefitDeductionID <> [@BENEFITDEDUCTIONID]) THEN
+    SELECT 0;
+  ELSE
+    UPDATE tblBenefitsAndDeductions SET BenefitDeductionName = [@BENEFITDEDUCTIONNAME], BenefitDeductType = [@BENEFITDEDUCTTYPE],
+      IsBasic = IFNULL([@ISBASIC], FALSE), UserID = [@USERID]
+    WHERE BenefitDeductionID = [@BENEFITDEDUCTIONID] AND BranchID = [@BRANCHID];
+    SELECT 1;
+  END IF;
+END//
+
+CREATE PROCEDURE SP_BENEFITSANDDEDUCTION_DELETE([@BENEFITDEDUCTIONID] bigint, [@BRANCHID] bigint)
+BEGIN
+  DELETE FROM tblBenefitsAndDeductions WHERE BenefitDeductionID = [@BENEFITDEDUCTIONID] AND BranchID = [@BRANCHID];
+  SELECT ROW_COUNT();
+END//
+
+CREATE PROCEDURE SELECT_BENEFITSANDDEDUCTIONS([@BRANCHID] bigint)
+BEGIN
+  SELECT BenefitDeductionID, BenefitDeductionName, BenefitDeductType, IsBasic FROM tblBenefitsAndDeductions
+  WHERE BranchID = [@BRANCHID] ORDER BY BenefitDeductType DESC, BenefitDeductionName;
+END//
+
+-- The two kinds of head the benefit and deduction master offers.
+CREATE PROCEDURE LOAD_BENEFIT_TYPE([@BRANCHID] bigint)
+BEGIN
+  SELECT 'Earnings' AS BenefitDeductType UNION ALL SELECT 'Deductions';
+END//
+
+-- shared: LEDGER. AccountLedgers.IsLedgerCodeExist (the employee window uses the employee code as its salary
+-- ledger's code): how many ledgers of the branch have the code.
+CREATE PROCEDURE IFS_CheckLedgerCodeExistOrNot([@pBranchID] bigint, [@pLedgerCode] varchar(50))
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerCode = [@pLedgerCode];
+END//
+
+-- shared: LEDGER. AccountLedgers.GetNextLedgerCode: the next free numeric ledger code of the branch.
+CREATE PROCEDURE IFS_GetNextLedgerCode([@pBranchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(CAST(LedgerCode AS UNSIGNED)), 0) + 1 FROM tblAccLedger
+  WHERE BranchID = [@pBranchID] AND LedgerCode REGEXP '^[0-9]+$';
+END//
+
+DELIMITER ;

@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalroNia.HR.Masters;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    /// <summary>The HR windows in 003's own domain, logged in as the administrator as the login leaves it.</summary>
+    public sealed class HrWindows : InDomain
+    {
+        public static T Run<T>(Func<HrWindows, T> call) => Run("JalroNia", call);
+
+        public HrWindows()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static void Click(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        static Control Field(Form form, string control) =>
+            (Control)form.GetType().GetField(control, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        static void Set(Form form, string control, string text) => Field(form, control).Text = text;
+
+        /// <summary>The HR master view as the HR > Masters menu opens it (frmMain.showHRMaster); its list.</summary>
+        public string[][] Master(string menuCode, params string[] columns)
+        {
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var view = new frmMasterViewAdvanced(menuCode, "", 900, 450);
+                view.Show();
+                rows = ((DataTable)view.gdMaster.DataSource).Rows.Cast<DataRow>().Select(r => columns.Select(c => Convert.ToString(r[c])).ToArray()).ToArray();
+                view.Close();
+            });
+            return rows;
+        }
+
+        /// <summary>The employee window as the master view's Add opens it: a name and a wage, then Save; the windows it showed.</summary>
+        public string[] AddEmployee(string code, string name, string wage)
+        {
+            return Ui.Run(() =>
+            {
+                var form = new frmEmployee();
+                form.Show();
+                if (code != null) Set(form, "txtEmpCode", code);
+                Set(form, "txtEmpName", name);
+                Set(form, "txtWageAmt", wage);
+                Click(form, "btnSave_Click");
+                form.Close();
+            }).ToArray();
+        }
+
+        /// <summary>The master view's Edit of the employee with this code: the employee window renames it and saves.</summary>
+        public void RenameEmployee(string code, string newName)
+        {
+            Ui.Run(() =>
+            {
+                var view = new frmMasterViewAdvanced("frmEmployee", "", 900, 450);
+                DataRow row = ((DataTable)view.gdMaster.DataSource).Rows.Cast<DataRow>().Single(r => r["EmployeeCode"].ToString() == code);
+                var form = new frmEmployee(new ValraTo.Masters.Employees
+                {
+                    EmployeeID = Convert.ToInt64(row["EmployeeID"]), AccLedgerID = Convert.ToInt64(row["AccLedgerID"]), EmployeeCode = code,
+                    EmployeeName = row["EmployeeName"].ToString(), Gender = row["Gender"].ToString(), WageAmt = Convert.ToDouble(row["WageAmt"]),
+                    DOB = DateTime.Today, DOJ = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today, ResignDate = DateTime.Today
+                });
+                form.Show();
+                Set(form, "txtEmpName", newName);
+                Click(form, "btnSave_Click");
+                view.Dispose();
+            });
+        }
+
+        /// <summary>The leave type window's Save with this name.</summary>
+        public void AddLeaveType(string name)
+        {
+            Ui.Run(() =>
+            {
+                var form = new frmLeaveType();
+                form.Show();
+                Set(form, "txtLeaveTypeName", name);
+                Click(form, "btnSave_Click");
+                form.Close();
+            });
+        }
+
+        /// <summary>The job work window's Save; the windows it showed (its message when refused).</summary>
+        public string[] AddJobWork(string code, string name, string rate)
+        {
+            return Ui.Run(() =>
+            {
+                var form = new frmJobWorks();
+                form.Show();
+                Set(form, "txtJobCode", code);
+                Set(form, "txtJobName", name);
+                Set(form, "txtUnitRate", rate);
+                Click(form, "btnSave_Click");
+                form.Close();
+            }).ToArray();
+        }
+
+        /// <summary>The benefit and deduction head window's Save of a head of this type.</summary>
+        public void AddHead(string name, string type)
+        {
+            Ui.Run(() =>
+            {
+                var form = new frmBenefitsAndDeductions();
+                form.Show();
+                Set(form, "txtName", name);
+                ((ComboBox)Field(form, "cboType")).SelectedItem = type;
+                Click(form, "btnSave_Click");
+                form.Close();
+            });
+        }
+    }
+
+    public class HrTests
+    {
+        static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [Fact]
+        public void EmployeesAreSavedListedAndRenamedWithTheirLedger()
+        {
+            string a = Fresh("Emp "), b = Fresh("Emp ");
+            HrWindows.Run(w => w.AddEmployee(null, a, "1500"));
+            HrWindows.Run(w => w.AddEmployee(null, b, "1800"));
+            string[][] list = HrWindows.Run(w => w.Master("frmEmployee", "EmployeeName", "WageAmt", "LedgerName", "EmployeeCode"));
+            string[] first = list.Single(r => r[0] == a), second = list.Single(r => r[0] == b);
+            Assert.Equal(1500, double.Parse(first[1]));
+            Assert.Equal(a, first[2]);                                    // its salary ledger, named after it
+            Assert.Equal(long.Parse(first[3]) + 1, long.Parse(second[3]));  // the next code
+
+            string renamed = Fresh("Emp ");
+            HrWindows.Run(w => { w.RenameEmployee(first[3], renamed); return 0; });
+            list = HrWindows.Run(w => w.Master("frmEmployee", "EmployeeName", "LedgerName", "EmployeeCode"));
+            Assert.Equal(new[] { renamed, renamed }, list.Single(r => r[2] == first[3]).Take(2));
+        }
+
+        [Fact]
+        public void AnEmployeeWithoutANameOrWithATakenCodeIsNotSaved()
+        {
+            string name = Fresh("Emp ");
+            Assert.Contains(HrWindows.Run(w => w.AddEmployee(null, "", "100")), f => f.Contains("MessageBox"));
+            HrWindows.Run(w => w.AddEmployee(null, name, "100"));
+            string code = HrWindows.Run(w => w.Master("frmEmployee", "EmployeeName", "EmployeeCode")).Single(r => r[0] == name)[1];
+            string other = Fresh("Emp ");
+            Assert.Contains(HrWindows.Run(w => w.AddEmployee(code, other, "100")), f => f.Contains("MessageBox"));
+            Assert.DoesNotContain(HrWindows.Run(w => w.Master("frmEmployee", "EmployeeName")), r => r[0] == other);
+        }
+
+        [Fact]
+        public void LeaveTypesJobWorksAndHeadsAreSavedOnceAndListed()
+        {
+            string leave = Fresh("Leave "), job = Fresh("J"), head = Fresh("Head ");
+            HrWindows.Run(w => { w.AddLeaveType(leave); w.AddLeaveType(leave); return 0; });
+            Assert.Single(HrWindows.Run(w => w.Master("FrmLeaveType", "LeaveTypeName")), r => r[0] == leave);
+
+            Assert.DoesNotContain(HrWindows.Run(w => w.AddJobWork(job, "Stitching", "12.5")), f => f.Contains("MessageBox"));
+            Assert.Contains(HrWindows.Run(w => w.AddJobWork(job, "Again", "1")), f => f.Contains("MessageBox"));   // "Unable to save Job Work"
+            Assert.Equal(new[] { "Stitching", "12.5" }, HrWindows.Run(w => w.Master("frmJobWork", "JobCode", "JobName", "UnitRate")).Single(r => r[0] == job).Skip(1).Select(v => v.Contains('.') ? v.TrimEnd('0') : v));
+
+            HrWindows.Run(w => { w.AddHead(head, "Deductions"); return 0; });
+            Assert.Equal("Deductions", HrWindows.Run(w => w.Master("frmBenefitDeduction", "BenefitDeductionName", "BenefitDeductType")).Single(r => r[0] == head)[1]);
+        }
+    }
+}
