@@ -116,6 +116,54 @@ namespace Enterprise.Tests.Part003
                 form.Close();
             });
         }
+
+        /// <summary>A fixed-asset master window's Save (asset type, asset department) with a code and a name.</summary>
+        public void AddAssetMaster(string window, string code, string name)
+        {
+            Ui.Run(() =>
+            {
+                Form form = window == "type" ? (Form)new JalroNia.FAM.Masters.frmAssetTypes() : new JalroNia.FAM.Masters.frmAssetDepartment();
+                form.Show();
+                Set(form, window == "type" ? "txtAssetTypeCode" : "txtAssetDepartmentCode", code);
+                Set(form, window == "type" ? "txtAssetTypeName" : "txtAssetDepartmentName", name);
+                Click(form, "BtnSave_Click");
+                form.Close();
+            });
+        }
+
+        /// <summary>The asset window's Save of an asset of the type and department with these names.</summary>
+        public void AddAsset(string code, string name, string type, string department, string cost)
+        {
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.FAM.Masters.frmFixedAssets();
+                form.Show();
+                Set(form, "txtAssetCode", code);
+                Set(form, "txtAssetName", name);
+                Set(form, "txtPurchaseCost", cost);
+                Set(form, "txtQty", "1");
+                ((ComboBox)Field(form, "cbAssetType")).Text = type;
+                ((ComboBox)Field(form, "cbDepartment")).Text = department;
+                ((ComboBox)Field(form, "cbAssetType")).SelectedIndex = ((ComboBox)Field(form, "cbAssetType")).FindStringExact(type);
+                ((ComboBox)Field(form, "cbDepartment")).SelectedIndex = ((ComboBox)Field(form, "cbDepartment")).FindStringExact(department);
+                Click(form, "btnSave_Click");
+                form.Close();
+            });
+        }
+
+        /// <summary>A fixed-asset master view as the Fixed Assets > Masters menu opens it; its list.</summary>
+        public string[][] AssetMaster(string menuCode, params string[] columns)
+        {
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var view = new JalroNia.FAM.Masters.frmMasterViewAdvanced(menuCode, "", 0, 0);
+                view.Show();
+                rows = ((DataTable)view.gdMaster.DataSource).Rows.Cast<DataRow>().Select(r => columns.Select(c => Convert.ToString(r[c])).ToArray()).ToArray();
+                view.Close();
+            });
+            return rows;
+        }
     }
 
     public class HrTests
@@ -165,6 +213,17 @@ namespace Enterprise.Tests.Part003
 
             HrWindows.Run(w => { w.AddHead(head, "Deductions"); return 0; });
             Assert.Equal("Deductions", HrWindows.Run(w => w.Master("frmBenefitDeduction", "BenefitDeductionName", "BenefitDeductType")).Single(r => r[0] == head)[1]);
+        }
+    
+        [Fact]
+        public void AnAssetIsRegisteredUnderItsTypeAndDepartment()
+        {
+            string type = Fresh("Type "), dept = Fresh("Dept "), asset = Fresh("A");
+            HrWindows.Run(w => { w.AddAssetMaster("type", type.Substring(5), type); w.AddAssetMaster("department", dept.Substring(5), dept); return 0; });
+            HrWindows.Run(w => { w.AddAsset(asset, "Forklift", type, dept, "25000"); return 0; });
+            string[] row = HrWindows.Run(w => w.AssetMaster("FAM_FA", "AssetCode", "AssetName", "AssetType", "AssetDepartment", "PurchaseCost")).Single(r => r[0] == asset);
+            Assert.Equal(new[] { "Forklift", type, dept }, row.Skip(1).Take(3));
+            Assert.Equal(25000, double.Parse(row[4]));
         }
     }
 }

@@ -398,8 +398,8 @@ namespace JalroNia.FAM.Masters
                             SelectedID = Convert.ToInt32(drv["AssetDepartmentId"].ToString());
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
-                                JalroNia.FAM.Classes.AssetTypes objAssetDepartment = new JalroNia.FAM.Classes.AssetTypes();
-                                objAssetDepartment.AssetTypesID = SelectedID;
+                                JalroNia.FAM.Classes.AssetDepartment objAssetDepartment = new JalroNia.FAM.Classes.AssetDepartment();
+                                objAssetDepartment.AssetDepartmentID = SelectedID;
                                 if (objAssetDepartment.Delete() > 0)
                                     RefreshForm();
                                 else
