@@ -153,16 +153,11 @@ BEGIN
   END IF;
 END//
 
--- ValraTo.Masters.Employees.delete: 1 when deleted; 0 when a salary, leave or loan of the employee is saved.
+-- ValraTo.Masters.Employees.delete: 1 when deleted.
 CREATE PROCEDURE Mas_EmployeeDelete([@EmployeeID] bigint, [@BranchID] bigint)
 BEGIN
-  IF EXISTS (SELECT 1 FROM tblSalaryDetails WHERE EmployeeID = [@EmployeeID])
-     OR EXISTS (SELECT 1 FROM tblLeaveEntry WHERE EmployeeID = [@EmployeeID]) THEN
-    SELECT 0;
-  ELSE
-    DELETE FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
-    SELECT ROW_COUNT();
-  END IF;
+  DELETE FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
 END//
 
 -- The master view's list (HR > Masters > Employees) with every column that its edit reads.
@@ -234,21 +229,22 @@ BEGIN
   END IF;
 END//
 
--- 0 (not deleted) while a leave entry uses the type.
 CREATE PROCEDURE spLeaveType_Delete([@LeaveTypeID] bigint, [@BranchID] bigint)
 BEGIN
-  IF EXISTS (SELECT 1 FROM tblLeaveEntry WHERE LeaveTypeID = [@LeaveTypeID]) THEN
-    SELECT 0;
-  ELSE
-    DELETE FROM tblLeaveType WHERE LeaveTypeID = [@LeaveTypeID] AND BranchID = [@BranchID];
-    SELECT ROW_COUNT();
-  END IF;
+  DELETE FROM tblLeaveType WHERE LeaveTypeID = [@LeaveTypeID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
 END//
 
 CREATE PROCEDURE spLeaveType_SelectAll([@BranchID] bigint)
 BEGIN
   SELECT LeaveTypeID, LeaveTypeName, LeaveDescription, AffectOnBasic FROM tblLeaveType
   WHERE BranchID = [@BranchID] ORDER BY LeaveTypeName;
+END//
+
+-- The leave entry window's employees (HR > Transactions > Employee Leave Entry).
+CREATE PROCEDURE spLeaveEntry([@BranchID] bigint)
+BEGIN
+  SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee WHERE BranchID = [@BranchID] AND IsActive AND NOT IsResign ORDER BY EmployeeName;
 END//
 
 -- ValraTo.Masters.JobWorks.Save: adds (JobID 0) or updates; the id, or 0 for a code taken in the branch.
