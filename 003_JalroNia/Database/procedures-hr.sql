@@ -320,18 +320,4 @@ BEGIN
   SELECT 'Earnings' AS BenefitDeductType UNION ALL SELECT 'Deductions';
 END//
 
--- shared: LEDGER. AccountLedgers.IsLedgerCodeExist (the employee window uses the employee code as its salary
--- ledger's code): how many ledgers of the branch have the code.
-CREATE PROCEDURE IFS_CheckLedgerCodeExistOrNot([@pBranchID] bigint, [@pLedgerCode] varchar(50))
-BEGIN
-  SELECT COUNT(*) FROM tblAccLedger WHERE BranchID = [@pBranchID] AND LedgerCode = [@pLedgerCode];
-END//
-
--- shared: LEDGER. AccountLedgers.GetNextLedgerCode: the next free numeric ledger code of the branch.
-CREATE PROCEDURE IFS_GetNextLedgerCode([@pBranchID] bigint)
-BEGIN
-  SELECT IFNULL(MAX(CAST(LedgerCode AS UNSIGNED)), 0) + 1 FROM tblAccLedger
-  WHERE BranchID = [@pBranchID] AND LedgerCode REGEXP '^[0-9]+$';
-END//
-
 DELIMITER ;
