@@ -257,7 +257,7 @@ namespace JalroNia.Accounts.Transactions
         private void setupSummaryRow()
         {
             dgvAccounts.RequiredColumnIndex = 1;
-            dgvAccounts.AddSummaryColumns("Amount");
+            dgvAccounts.AddSummaryColumns("dgvTxtAmount");
             dgvAccounts.AddSummaryColumns("AmountFC");
             dgvAccounts.AddSummaryColumns("Discount");
             dgvAccounts.AddSummaryColumns("Debit");
@@ -341,12 +341,12 @@ namespace JalroNia.Accounts.Transactions
                         // These fields are set only while they are zero. A value found on an
                         // earlier call is kept and not replaced on later calls.
                         if (FirstDebitLedgerID == 0)
-                            FirstDebitLedgerID = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue);
+                            FirstDebitLedgerID = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].FormattedValue);
                     }
                     else
                     {
                         if (FirstCreditLedgerid == 0)
-                            FirstCreditLedgerid = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue);
+                            FirstCreditLedgerid = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].FormattedValue);
                     }
                     // The scan stops as soon as both the first debit ledger and the first credit
                     // ledger are known.
@@ -410,16 +410,16 @@ namespace JalroNia.Accounts.Transactions
                 return false;
             }
 
-            // Receipt, Contra and any other type except Journal and Payment must not list the
+            // Receipt, Contra and any other type except Journal (JV, as the save names it) and Payment must not list the
             // master account as a row ledger, because it would then sit on both sides. The ids are
             // compared as text, so an unselected master account compares as "0".
-            if (VOUCHERTYPE != "Journal" && VOUCHERTYPE != "Payment")
+            if (VOUCHERTYPE != "JV" && VOUCHERTYPE != "Payment")
             {
                 // This loop covers every grid row, including rows past FirstFreeRow, unlike the
                 // Receipt scan above.
                 for (int i = 0; i < dgvAccounts.Rows.Count; i++)
                 {
-                    if (Convert.ToInt64("0" + cbMasterAccount.SelectedValue).ToString() == dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue.ToString())
+                    if (Convert.ToInt64("0" + cbMasterAccount.SelectedValue).ToString() == dgvAccounts.Rows[i].Cells["dgvCmbAccounts"].FormattedValue.ToString())
                     {
                         General.ShowMessageBox("You Can not select Both Debit and Credit Account as the Master Account. Row : " + (i + 1).ToString(), "Validation Errors", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
@@ -428,7 +428,7 @@ namespace JalroNia.Accounts.Transactions
             }
 
             // Journal vouchers need an explicit debit or credit side for the reference account.
-            if (VOUCHERTYPE == "Journal")
+            if (VOUCHERTYPE == "JV")
             {
                 if (cbJVDebitCredit.Text == "")
                 {

@@ -1,0 +1,532 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydaVo.Masters;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The accounts masters and vouchers (General menu): account groups, ledgers, departments, currencies and the
+    // accounting vouchers, through their windows and business classes, logged in as the administrator.
+    public class AccountsTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public AccountsTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static string Fresh(string what) => what + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        /// <summary>Runs a window's steps on an STA thread; the texts of the message boxes they raised (each answered with its first button).</summary>
+        static List<string> Run(Action steps)
+        {
+            var said = new List<string>();
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
+                    {
+                        said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f)));
+                        var b = Controls(f).OfType<Button>().FirstOrDefault();
+                        if (b != null) b.PerformClick(); else f.Close();
+                    }
+                };
+                timer.Start();
+                try { steps(); } catch (Exception ex) { error = ex; }
+                timer.Dispose();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000), "the window did not finish");
+            if (error != null) throw new Exception("failed", error);
+            return said;
+        }
+
+        static IEnumerable<Control> Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
+        static T Get<T>(object form, string field) => (T)form.GetType().GetField(field, Any).GetValue(form);
+        static void Click(object form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        static long Scalar(string sql) => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery(sql).Tables[0].Rows[0][0]);
+
+        static long Customer(string name) => new AccountLedgers
+        {
+            LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+            IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
+
+        [Fact]
+        public void TheAccountGroupWindowSavesAGroupWhoseLedgersTakeItsParentsKind()
+        {
+            string name = Fresh("Debtors");
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccGroups();
+                form.Show();
+                Get<TextBox>(form, "txtName").Text = name;
+                Get<ComboBox>(form, "cbGroup").SelectedValue = 26L;   // under Sundry Debtors
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            DataRow group = new AccountGroups().LoadAccGroups().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["AccountGroupName"] == name);
+            Assert.Equal(26L, Convert.ToInt64(group["Parent Group ID"]));
+
+            // A ledger saved under it is a customer: the customers' drop-down lists it.
+            var ledger = new AccountLedgers { LedgerName = Fresh("Shop"), LedgerCode = "", AliasName = "", remarks = "",
+                AccGroupID = Convert.ToInt64(group["AccountGroupID"]), IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            long id = ledger.Save();
+            var customers = ZenbeVia.DB.ExecuteQuery_SP("IFS_LoadAccountLedgersToDropDown",
+                new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "CASHBANKCUSTLGRS" }, { "@pLedgerID", 0 } });
+            Assert.Contains(customers.Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["LedgerID"]) == id);
+
+            // The group is taken, and it can't go while a ledger is under it; its ledger deleted, it goes.
+            var again = new AccountGroups { AccountGroupName = name, ParentGroupID = 26, Editable = true, Deletable = true, Common = true };
+            Assert.Equal(0, again.Save());
+            // Renamed through the list's Edit.
+            var edited = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]), AccountGroupName = name + " Ltd",
+                ParentGroupID = 26, Editable = true, Deletable = true, Common = true, ReasonforModification = "renamed" };
+            Assert.True(edited.Edit() > 0);
+            Assert.Equal(name + " Ltd", new AccountGroups().LoadAccGroupsByID(edited.AccountGroupID).Tables[0].Rows[0]["AccountGroupName"]);
+            var groups = new AccountGroups { AccountGroupID = Convert.ToInt64(group["AccountGroupID"]) };
+            Assert.Equal(0, groups.Delete());
+            Assert.Equal(1, new AccountLedgers { LedgerID = id }.Delete());
+            Assert.Equal(1, groups.Delete());
+        }
+
+        [Fact]
+        public void TheStandardGroupsCanNotBeDeleted()
+        {
+            Assert.Equal(0, new AccountGroups { AccountGroupID = 26 }.Delete());
+            Assert.Equal(0, new AccountGroups { AccountGroupID = 27 }.Delete());
+        }
+
+        [Fact]
+        public void TheTrialBalanceOrderWindowMovesAGroupDown()
+        {
+            long first = 0, second = 0;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccgroupsOrderArrangements();
+                form.Show();
+                var grid = Get<DataGridView>(form, "dgvAccgroups");
+                first = Convert.ToInt64(grid.Rows[0].Cells["AccGroupID"].Value);
+                second = Convert.ToInt64(grid.Rows[1].Cells["AccGroupID"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["AccountGroupName"];
+                Click(form, "btnDown_Click");
+                Click(form, "saveButton1_Click");
+            });
+            Assert.Equal(new[] { "Order Changed Successfully" }, said);
+            Assert.Equal(10, Scalar("SELECT DisplayOrder FROM AccGroups WHERE AccGroupID = " + second));
+            Assert.Equal(20, Scalar("SELECT DisplayOrder FROM AccGroups WHERE AccGroupID = " + first));
+        }
+
+        [Fact]
+        public void TheLedgerWindowSavesALedgerAndRefusesAnEmptyOrTakenName()
+        {
+            string name = Fresh("Bank");
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccLedgers();
+                form.Show();
+                Click(form, "btnSave_Click");
+                Get<TextBox>(form, "txtName").Text = name;
+                Get<ComboBox>(form, "cbGroup").SelectedValue = 28L;   // Bank Accounts
+                Click(form, "btnSave_Click");
+                var second = new JalroNia.Accounts.Masters.frmAccLedgers();
+                second.Show();
+                Get<TextBox>(second, "txtName").Text = name;
+                Get<ComboBox>(second, "cbGroup").SelectedValue = 28L;
+                Click(second, "btnSave_Click");
+            });
+            Assert.Equal(new[] { "Enter the ledger name and select its group", "Ledger name already exists" }, said);
+            DataRow row = new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Account Ledger Name"] == name);
+            Assert.Equal(28L, Convert.ToInt64(row["Account Group ID"]));
+            // Edited from the list: the window opened on the ledger saves its new name.
+            var ledger = new AccountLedgers { LedgerID = Convert.ToInt64(row["Account Ledger ID"]), LedgerName = name, AccGroupID = 28, LedgerCode = "",
+                AliasName = "", remarks = "", IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            Assert.Empty(Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmAccLedgers(ledger);
+                form.Show();
+                Get<TextBox>(form, "txtName").Text = name + " Main";
+                Click(form, "btnSave_Click");
+            }));
+            Assert.Contains(new AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Account Ledger Name"] == name + " Main");
+            name += " Main";
+            // A bank: the voucher windows' bank drop-down lists it.
+            var banks = ZenbeVia.DB.ExecuteQuery_SP("IFS_LoadAccountLedgersToDropDown",
+                new object[,] { { "@pBranchID", ZenbeVia.General.BRANCHID }, { "@pAccType", "BANKAC" }, { "@pLedgerID", 0 } });
+            Assert.Contains(banks.Tables[0].Rows.Cast<DataRow>(), r => (string)r["LedgerName"] == name);
+        }
+
+        [Fact]
+        public void ALedgerWithVoucherLinesIsNotDeleted()
+        {
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("CB", 40, customer);
+            Assert.True(master > 0);
+            Assert.Equal(0, new AccountLedgers { LedgerID = customer }.Delete());
+        }
+
+        [Fact]
+        public void TheDepartmentWindowSavesADepartmentTheListShowsAndRefusesATakenName()
+        {
+            string name = Fresh("Stores");
+            var said = Run(() =>
+            {
+                foreach (int i in new[] { 1, 2 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmDepartments();
+                    form.Show();
+                    Get<TextBox>(form, "txtName").Text = name;
+                    Click(form, "btnSave_Click");
+                }
+            });
+            Assert.Equal(new[] { "Unable to save Department" }, said);
+            DataRow row = new Departments().LoadDepartments().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Department Name"] == name);
+            Assert.Equal(1, new Departments { DepartmentID = Convert.ToInt64(row["Department ID"]) }.Delete());
+        }
+
+        [Fact]
+        public void TheCurrencyWindowSavesACurrencyAndItsExchangeRateIsFoundAgain()
+        {
+            string name = Fresh("Dollar");
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCurrencies();
+                form.Show();
+                Get<TextBox>(form, "txtCurrName").Text = name;
+                Get<TextBox>(form, "txtCurrencyCode").Text = "USD";
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            DataRow row = new Currencies().LoadCurrencies().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Currency Name"] == name);
+            Assert.NotEqual("", row["Country Name"]);
+
+            // Its rate to the branch's currency, from the exchange rates window.
+            said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCurrencyExchange();
+                form.Show();
+                Get<ComboBox>(form, "cbCurrency").SelectedValue = 1L;
+                var row = Get<DataGridView>(form, "dgvExchange").Rows[0];
+                row.Cells[1].Value = "USD " + name;
+                row.Cells[2].Value = "3.75";
+                row.Cells[3].Value = DateTime.Today;
+                row.Cells[4].Value = true;
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            Assert.Equal(3.75, new ExchangeRates { ToCurrency = "USD " + name }.GetCurrencyExchangeRate());
+            // A second currency of that name is refused.
+            Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
+        }
+
+        /// <summary>A customer as the party form saves it: its ledger under Sundry Debtors, then the party on it.</summary>
+        static Parties Party(string name, string code, string type)
+        {
+            long ledger = Customer(name);
+            return new Parties { PartyName = name, PartyCode = code, DisplayName = name, LedgerID = ledger, PartyType = type, IsActive = true,
+                IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditDays = 30, CreditAmount = 1000 };
+        }
+
+        [Fact]
+        public void ACustomerIsSavedListedInTheCustomersWindowAndEdited()
+        {
+            string name = Fresh("Customer"), code = Fresh("C").Replace(" ", "");
+            var party = Party(name, code, "Customers");
+            Assert.Equal(1, party.Save());
+
+            DataTable shown = null;
+            Run(() =>
+            {
+                var list = new JalroNia.Accounts.Masters.frmMasterViewAdvanced("FormID1290", "Customers", "Customers", 810, 450);
+                list.Show();
+                object grid = typeof(ZenbeVia.Windows.Forms.frmMasterViewAdvanced).GetField("gdMaster", Any).GetValue(list);
+                shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+            });
+            DataRow row = shown.Rows.Cast<DataRow>().Single(r => (string)r["Party Name"] == name);
+            Assert.DoesNotContain(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Name"] == name);
+
+            DataRow saved = new Parties().LoadPartiesByID(Convert.ToInt64(row["Party ID"])).Tables[0].Rows[0];
+            Assert.Equal(26L, Convert.ToInt64(saved["Account Group ID"]));
+            party.PartyID = Convert.ToInt64(row["Party ID"]);
+            party.MobilePhone = "555 0100";
+            Assert.Equal(1, party.Edit());
+            Assert.Equal("555 0100", new Parties().LoadPartiesByID(party.PartyID).Tables[0].Rows[0]["MobilePhone"]);
+        }
+
+        [Fact]
+        public void APartyCodeIsTakenOnceAndAPartyWithVouchersIsNotDeleted()
+        {
+            string code = Fresh("S").Replace(" ", "");
+            var party = Party(Fresh("Supplier"), code, "Suppliers");
+            Assert.Equal(1, party.Save());
+            Assert.Equal(0, Party(Fresh("Supplier"), code, "Suppliers").Save());
+
+            long id = Convert.ToInt64(new Parties().LoadPartiesByPartyType("Suppliers").Tables[0].Rows.Cast<DataRow>()
+                .Single(r => (string)r["Party Name"] == party.PartyName)["Party ID"]);
+            Voucher("CP", 75, party.LedgerID);
+            Assert.Equal(0, new Parties { PartyID = id }.Delete());
+        }
+
+        [Fact]
+        public void APartyCategoryIsSavedOnceAndListed()
+        {
+            string name = Fresh("Wholesale");
+            Assert.True(new PartyCategory { PartyCategoryName = name, remarks = "" }.Save() > 0);
+            Assert.Equal(0, new PartyCategory { PartyCategoryName = name, remarks = "" }.Save());
+            Assert.Contains(new PartyCategory().LoadPartyCategory().Tables[0].Rows.Cast<DataRow>(), r => (string)r["Party Category Name"] == name);
+        }
+
+        [Fact]
+        public void ThePrivilegeCardWindowSavesACardTheListShowsAndRefusesATakenNumber()
+        {
+            string number = Fresh("PC").Replace(" ", "");
+            var said = Run(() =>
+            {
+                foreach (int i in new[] { 1, 2, 3 })
+                {
+                    var form = new JalroNia.Accounts.Masters.frmPrivilageCard();
+                    form.Show();
+                    if (i > 1) Get<TextBox>(form, "txtCardNumber").Text = number;
+                    Get<TextBox>(form, "txtHolderName").Text = "Holder";
+                    Click(form, "btnSave_Click");
+                }
+            });
+            Assert.Equal(new[] { "Enter the card number", "Unable to save Privilege Card" }, said);
+            DataRow row = new PrivilageCard().LoadPrivilegeCards().Tables[0].Rows.Cast<DataRow>().Single(r => (string)r["Card Number"] == number);
+            Assert.Equal("Holder", row["Card Holder Name"]);
+        }
+
+        [Fact]
+        public void BankReconciliationClearsALineOfTheBankAccountOnTheBanksDate()
+        {
+            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("BR", 500, customer);
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = bank, RelatedLedgerID = customer, Amount = 200,
+                Narration = "", isDisplay = true, voucherType = "BR" }.Save();
+
+            var pending = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBankReconciliation();
+                form.Show();
+                Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvTransaction");
+                DataGridViewRow line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value) != "");
+                Assert.Equal("200", Convert.ToDouble(line.Cells["Debit"].Value).ToString());
+                line.Cells["Select"].Value = true;
+                line.Cells["BankDate"].Value = DateTime.Today.ToString(ZenbeVia.General.GetDateFormat());
+                Click(form, "btnSave_Click");
+                pending.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value)).Where(v => v != ""));
+            });
+            Assert.Empty(said);
+            Assert.Empty(pending);
+            DataRow cleared = ZenbeVia.DB.ExecuteQuery_SP("spBankReconciliation_List", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },
+                { "@LedgerID", bank }, { "@ReconciledAndPending", true } }).Tables[0].Rows[0];
+            Assert.Equal("R", cleared["Status"]);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
+        }
+
+        /// <summary>A bank payment by cheque, dated today, from the cash account (ledger 1) to the party; its id.</summary>
+        static long ChequePayment(long party, string cheque, double amount)
+        {
+            long master = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "BP", FormType = "", VoucherPrefix = cheque, VoucherNumber = 1,
+                TransactionDate = DateTime.Now, TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Cr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "" }.Save();
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = party, RelatedLedgerID = 1, Amount = amount,
+                Narration = "", ChequeNumber = cheque, BankDate = DateTime.Today, isDisplay = true, voucherType = "BP" }.Save();
+            return master;
+        }
+
+        [Fact]
+        public void PostDatedChequesClearedOrBouncedLeaveTheListAndABouncedOneIsReversed()
+        {
+            long supplier = Customer(Fresh("Supplier"));
+            string cleared = Fresh("CHQ").Replace(" ", ""), bounced = Fresh("CHQ").Replace(" ", "");
+            long master = ChequePayment(supplier, cleared, 90);
+            ChequePayment(supplier, bounced, 40);
+            var ledgers = new AccountLedgers();
+            Assert.Equal(130, ledgers.GetLedgerBalance(supplier));
+
+            var listed = new List<string>();
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmPDC();
+                form.Show();
+                Get<RadioButton>(form, "rbPayments").Checked = true;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvPDC");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == cleared);
+                Assert.Equal(90, ZenbeVia.General.Val(row.Cells["Amount"].Value));
+                row.Cells["Cleared"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ChequeNumber"].Value) == bounced);
+                row.Cells["Bounced"].Value = true;
+                row.Cells["Date"].Value = DateTime.Today.ToString("dd/MM/yyyy");
+                Click(form, "btnSave_Click");
+                listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChequeNumber"].Value)));
+            });
+            Assert.Empty(said);
+            Assert.DoesNotContain(cleared, listed);
+            Assert.DoesNotContain(bounced, listed);
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblAccTransactionDetails WHERE CheckStatus = 'Cleared' AND AccTransactionMasterID = " + master));
+            // The bounced payment is reversed: the supplier is left with the cleared one.
+            Assert.Equal(90, ledgers.GetLedgerBalance(supplier));
+        }
+
+        [Fact]
+        public void AUsersCashLedgerIsSavedOnceAndListed()
+        {
+            string name = Fresh("cashier");
+            int user = new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", PassKey = "" }.Save();
+            Assert.True(user > 0);
+            var mapping = new UserLedgers { BranchID = (int)ZenbeVia.General.BRANCHID, UserID = user, LedgerID = 1 };
+            Assert.True(mapping.Save() > 0);
+            Assert.Equal(0, mapping.Save());
+            Assert.Equal(1, new UserLedgers().GetUserLedgerbyUserID(user));
+            Assert.Contains(new UserLedgers().LoadUserLedgers().Tables[0].Rows.Cast<DataRow>(), r => (string)r["User"] == name && (string)r["Ledger"] == "Cash");
+        }
+
+        [Fact]
+        public void TheCustomerAndSupplierLedgerWindowKeepsThePickedCustomers()
+        {
+            string name = Fresh("Customer");
+            long customer = Customer(name);
+            bool? shown = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCustsuppledger();
+                form.Show();
+                Get<RadioButton>(form, "rbtnCustomers").Checked = true;
+                Click(form, "btnLoad_Click");
+                var grid = Get<DataGridView>(form, "dgvLedgers");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value = true;
+                Click(form, "saveButton1_Click");
+                Click(form, "btnLoad_Click");
+                shown = (bool)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LedgerName"].Value == name).Cells["Show"].Value;
+            });
+            Assert.Equal(new[] { "Successfully Entered" }, said);
+            Assert.True(shown);
+        }
+
+        /// <summary>A voucher of a type as the voucher window saves it: the master account is cash (ledger 1).</summary>
+        static long Voucher(string type, double amount, long party)
+        {
+            var m = new CydaVo.Transactions.AccTransactionMaster
+            {
+                VoucherType = type, FormType = "", VoucherPrefix = Fresh("T").Replace(" ", ""), VoucherNumber = 1, TransactionDate = DateTime.Now,
+                TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = ""
+            };
+            long id = m.Save();
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = id, LedgerID = 1, RelatedLedgerID = party, Amount = amount,
+                Narration = "", isDisplay = true, voucherType = type }.Save();
+            return id;
+        }
+
+        /// <summary>
+        /// The voucher window as its menu item opens it (frmVoucherSelector: no voucher forms set up, so the window
+        /// itself), a line added for the party and saved; the voucher's id.
+        /// </summary>
+        static long VoucherWindow(string type, string drcr, long master, long party, double amount, List<string> said, string side = "")
+        {
+            long before = Scalar("SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster");
+            said.AddRange(Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmAccTransaction(type, "", "", type, type, drcr);
+                form.Show();
+                Get<ComboBox>(form, "cbMasterAccount").SelectedValue = master;
+                Get<ComboBox>(form, "cbLedger").SelectedValue = party;
+                Get<TextBox>(form, "txtAmount").Text = amount.ToString();
+                Get<ComboBox>(form, "cbDebitCredit").Text = side;
+                Click(form, "btnAdd_Click");
+                Click(form, "btnSave_Click");
+            }));
+            return Scalar("SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster") > before
+                ? Scalar("SELECT MAX(AccTransactionMasterID) FROM tblAccTransactionMaster") : 0;
+        }
+
+        [Fact]
+        public void ACashReceiptAndACashPaymentFromTheVoucherWindowMoveTheBalances()
+        {
+            var ledgers = new AccountLedgers();
+            long customer = Customer(Fresh("Customer"));
+            double cash = ledgers.GetLedgerBalance(1);
+            var said = new List<string>();
+
+            Assert.True(VoucherWindow("CB", "Dr", 1, customer, 300, said) > 0);
+            Assert.Equal(cash + 300, ledgers.GetLedgerBalance(1));
+            Assert.Equal(-300, ledgers.GetLedgerBalance(customer));
+
+            Assert.True(VoucherWindow("CP", "Cr", 1, customer, 120, said) > 0);
+            Assert.Equal(cash + 180, ledgers.GetLedgerBalance(1));
+            Assert.Equal(-180, ledgers.GetLedgerBalance(customer));
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void TheNextReceiptFromTheWindowTakesTheNextNumber()
+        {
+            long customer = Customer(Fresh("Customer"));
+            var said = new List<string>();
+            long first = VoucherWindow("BR", "Dr", 1, customer, 10, said), second = VoucherWindow("BR", "Dr", 1, customer, 20, said);
+            Assert.Equal(Scalar("SELECT VoucherNumber FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + first) + 1,
+                Scalar("SELECT VoucherNumber FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + second));
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void AnOpeningBalanceFromTheWindowIsEnteredAgainstTheSuspenseAccount()
+        {
+            var ledgers = new AccountLedgers();
+            long bank = new AccountLedgers { LedgerName = Fresh("Bank"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long suspense = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
+            double before = ledgers.GetLedgerBalance(suspense);
+            var said = new List<string>();
+            // A line marked Credit: the save (SaveDetails, PV) posts the ledger against the suspense account, the ledger first.
+            Assert.True(VoucherWindow("PV", "", 1, bank, 500, said, "Credit") > 0);
+            Assert.Equal(500, ledgers.GetLedgerBalance(bank));
+            Assert.Equal(before - 500, ledgers.GetLedgerBalance(suspense));
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void TheVoucherWindowRefusesAnEmptyVoucherOneAgainstItsOwnMasterAccountAndAJournalWithoutItsSide()
+        {
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "Receipt", "Dr");
+                form.Show();
+                Click(form, "btnSave_Click");
+            });
+            Assert.Equal(new[] { "Nothing to Save. Please enter atleast one transaction before adding." }, said);
+
+            said = new List<string>();
+            Assert.Equal(0, VoucherWindow("CB", "Dr", 1, 1, 10, said));
+            Assert.Equal(new[] { "You Can not select Both Debit and Credit Account as the Master Account. Row : 1" }, said);
+
+            // A journal needs the side of its reference account.
+            said = new List<string>();
+            Assert.Equal(0, VoucherWindow("JV", "", 1, Customer(Fresh("Customer")), 10, said));
+            Assert.Equal(new[] { "Please Select Debir or Credit to referece this Account" }, said);
+        }
+    }
+}
