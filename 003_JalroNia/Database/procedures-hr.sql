@@ -77,6 +77,18 @@ CREATE TABLE IF NOT EXISTS tblBenefitsAndDeductions (
   UNIQUE (BranchID, BenefitDeductionName)
 );
 
+-- Employee loans (HR > Masters > More > Employee Loan Master): the amount lent and the months it is recovered in.
+CREATE TABLE IF NOT EXISTS tblEmployeeLoan (
+  LoanID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  EmployeeID bigint NOT NULL,
+  Amount decimal(18,4) NOT NULL,
+  Months int NOT NULL DEFAULT 1,
+  TransDate datetime NULL,
+  UserID bigint NOT NULL DEFAULT 0,
+  LogComment varchar(500) NOT NULL DEFAULT ''
+);
+
 DELIMITER //
 
 -- ValraTo.Masters.Employees.Save: the new employee's id; 0 when the code is taken in the branch.
@@ -239,6 +251,42 @@ CREATE PROCEDURE spLeaveType_SelectAll([@BranchID] bigint)
 BEGIN
   SELECT LeaveTypeID, LeaveTypeName, LeaveDescription, AffectOnBasic FROM tblLeaveType
   WHERE BranchID = [@BranchID] ORDER BY LeaveTypeName;
+END//
+
+-- frmLoanMaster: a new loan's id; -1 when the employee's loan of this amount and months is already saved.
+CREATE PROCEDURE SP_INSERT_EMP_LOAN([@BRANCHID] bigint, [@EID] bigint, [@AMOUNT] decimal(18,4), [@MONTHS] int, [@USERID] bigint,
+  [@USERPCNAME] varchar(100), [@FISCALYEAR_ID] datetime, [@LOG_COMMENT] varchar(500))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblEmployeeLoan WHERE BranchID = [@BRANCHID] AND EmployeeID = [@EID] AND Amount = [@AMOUNT] AND Months = [@MONTHS]) THEN
+    SELECT -1;
+  ELSE
+    INSERT INTO tblEmployeeLoan (BranchID, EmployeeID, Amount, Months, TransDate, UserID, LogComment)
+    VALUES ([@BRANCHID], [@EID], [@AMOUNT], IFNULL([@MONTHS], 1), [@FISCALYEAR_ID], [@USERID], IFNULL([@LOG_COMMENT], ''));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- frmLoanMaster's edit of a loan (BENEFITID): 1 when updated.
+CREATE PROCEDURE SP_UPDATE_EMP_LOAN([@BRANCHID] bigint, [@EID] bigint, [@AMOUNT] decimal(18,4), [@BENEFITID] bigint, [@USERID] bigint,
+  [@SYS_DATETIME] datetime, [@USERPCNAME] varchar(100), [@LOG_COMMENT] varchar(500))
+BEGIN
+  UPDATE tblEmployeeLoan SET EmployeeID = [@EID], Amount = [@AMOUNT], TransDate = [@SYS_DATETIME], UserID = [@USERID]
+  WHERE LoanID = [@BENEFITID] AND BranchID = [@BRANCHID];
+  SELECT IF(ROW_COUNT() > 0, 1, 0);
+END//
+
+CREATE PROCEDURE SP_DELETE_EMP_LOAN([@BRANCHID] bigint, [@LOANID] bigint)
+BEGIN
+  DELETE FROM tblEmployeeLoan WHERE LoanID = [@LOANID] AND BranchID = [@BRANCHID];
+  SELECT IF(ROW_COUNT() > 0, 1, 0);
+END//
+
+-- The loan master's list.
+CREATE PROCEDURE SP_FILL_EMP_LOAN([@BRANCHID] bigint)
+BEGIN
+  SELECT e.EmployeeName AS Employee, l.EmployeeID AS EMPID, l.Amount AS AMOUNT, l.LoanID AS LOANID, l.Months AS months
+  FROM tblEmployeeLoan l JOIN tblEmployee e ON e.EmployeeID = l.EmployeeID
+  WHERE l.BranchID = [@BRANCHID] ORDER BY l.LoanID;
 END//
 
 -- The leave entry window's employees (HR > Transactions > Employee Leave Entry).

@@ -50,6 +50,7 @@ namespace Enterprise.Tests.Part003
                 if (code != null) Set(form, "txtEmpCode", code);
                 Set(form, "txtEmpName", name);
                 Set(form, "txtWageAmt", wage);
+                ((CheckBox)Field(form, "chkIsActive")).Checked = true;
                 Click(form, "btnSave_Click");
                 form.Close();
             }).ToArray();
@@ -115,6 +116,29 @@ namespace Enterprise.Tests.Part003
                 Click(form, "btnSave_Click");
                 form.Close();
             });
+        }
+
+        /// <summary>
+        /// The loan master (HR > Masters > More > Employee Loan Master): an employee, an amount and its months,
+        /// Enter in the amount; the windows it showed and the list it then shows (employee, amount, months).
+        /// </summary>
+        public string[][] AddLoan(string employee, string amount, string months, out string[] shown)
+        {
+            string[][] rows = null;
+            shown = Ui.Run(() =>
+            {
+                var form = new frmLoanMaster();
+                form.Show();
+                var employees = (ComboBox)Field(form, "cbEmployee");
+                employees.SelectedValue = ((DataTable)employees.DataSource).Rows.Cast<DataRow>().Single(r => r["EmployeeName"].ToString() == employee)["EmployeeID"];
+                ((ComboBox)Field(form, "cbMonths")).SelectedIndex = ((ComboBox)Field(form, "cbMonths")).FindStringExact(months);
+                Set(form, "txtAmount", amount);
+                form.GetType().GetMethod("txtAmount_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                rows = ((DataGridView)Field(form, "dgvEmployeeLoanList")).Rows.Cast<DataGridViewRow>().Where(r => r.Cells["LEmployee"].Value != null && r.Cells["LEmployee"].Value.ToString() != "")
+                    .Select(r => new[] { r.Cells["LEmployee"].Value.ToString(), r.Cells["LAmount"].Value.ToString(), r.Cells["Months"].Value.ToString() }).ToArray();
+                form.Close();
+            }).ToArray();
+            return rows;
         }
 
         /// <summary>A fixed-asset master window's Save (asset type, asset department) with a code and a name.</summary>
@@ -215,6 +239,21 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Deductions", HrWindows.Run(w => w.Master("frmBenefitDeduction", "BenefitDeductionName", "BenefitDeductType")).Single(r => r[0] == head)[1]);
         }
     
+        [Fact]
+        public void ALoanIsListedForItsEmployeeAndTheSameLoanAgainIsRefused()
+        {
+            string name = Fresh("Emp ");
+            HrWindows.Run(w => w.AddEmployee(null, name, "900"));
+            string[] shown = null;
+            string[][] rows = HrWindows.Run(w => w.AddLoan(name, "1200", "6", out shown));
+            Assert.Equal(1200, double.Parse(rows.Single(r => r[0] == name)[1]));
+            Assert.Equal("6", rows.Single(r => r[0] == name)[2]);
+            Assert.DoesNotContain(shown, f => f.Contains("MessageBox"));
+            rows = HrWindows.Run(w => w.AddLoan(name, "1200", "6", out shown));
+            Assert.Contains(shown, f => f.Contains("MessageBox"));      // "This Transaction Has Occured Again"
+            Assert.Single(rows, r => r[0] == name);
+        }
+
         [Fact]
         public void AnAssetIsRegisteredUnderItsTypeAndDepartment()
         {
