@@ -293,7 +293,9 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var kot = OpenKot();
-                if (noWaiter) Field<ComboBox>(kot, "cbwaiter").SelectedIndex = -1;
+                var waiters = Field<ComboBox>(kot, "cbwaiter");
+                if (noWaiter) waiters.SelectedIndex = -1;
+                else waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
                 if (cash > 0) Press(kot, "btnBilling_Click");
                 var dish = new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch };
                 Press(kot, "ProductButtons_Click", dish);
