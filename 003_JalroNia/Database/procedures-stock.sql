@@ -52,4 +52,44 @@ BEGIN
   ORDER BY m.InvTransactionMasterID;
 END//
 
+-- The stock report (Inventory > Reports & Analysis > STOCK REPORT, toolbar Stock: frmStockReports.getStockReport): the
+-- stock by product (by batch when batch-wise) and warehouse as on a date, from the vouchers' lines (InwardsQty -
+-- OutwardsQty) dated up to it and the batches' opening stock (warehouse 1), valued at the batches' purchase rate; filters
+-- of -1, 0 or '' are off. The window groups the rows by ProductGroup and totals Stock, StockNos and StockValue.
+CREATE PROCEDURE CreateStockReportValuationMethodWise([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint,
+  [@BrandID] bigint, [@ProductCategoryID] bigint, [@WarehouseID] bigint, [@AsonDate] datetime, [@SupplierID] bigint,
+  [@ValuationMethod] varchar(50), [@IsBatchwiseStockreport] boolean, [@Barcode] varchar(100), [@ProductCode] varchar(50),
+  [@GroupCategoryID] bigint, [@SectionID] bigint, [@Location] varchar(100))
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS ProductGroup, p.ProductID, p.ProductName AS Product, p.ReOrderLevel AS ReorderLevel,
+    IFNULL(p.ItemAlias, '') AS idesc, SUM(m.Qty) AS Stock, 1 AS Conversion2, SUM(m.Qty * b.PurchaseRate) AS StockValue, 1 AS Conversion1,
+    IFNULL(u.UnitName, '') AS StatUnit, IFNULL(w.WarehouseName, '') AS Warehouse, '' AS AltUnit, p.ProductCode, IFNULL(br.BrandName, '') AS Brand,
+    '' AS FitPerStat, MAX(b.MRP) AS MRP, SUM(m.Nos) AS StockNos, MAX(IFNULL(b.Barcode, '')) AS barcode, MAX(b.AutoBarcode) AS autobarcode,
+    '' AS Serial, p.StockMin AS MinLevel, p.StockMax AS MaxLevel, IF([@IsBatchwiseStockreport], MAX(b.ProductBatchID), p.ProductID) AS AutoKey
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, SUM(d.InwardsQty - d.OutwardsQty) AS Qty, SUM(d.QtyInNoInwards - d.QtyInNoOutwards) AS Nos
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster t ON t.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE d.BranchID = [@BranchID] AND t.TransactionDate < DATE([@AsonDate]) + INTERVAL 1 DAY
+        GROUP BY d.ProductBatchID, d.WarehouseID
+        UNION ALL
+        SELECT ProductBatchID, 1, OpeningStock, 0 FROM tblProductBatches WHERE BranchID = [@BranchID]) m
+    JOIN tblProductBatches b ON b.ProductBatchID = m.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.WarehouseID
+  WHERE (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [@ProductCategoryID])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR m.WarehouseID = [@WarehouseID])
+    AND (IFNULL([@SupplierID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails s
+      WHERE s.ProductBatchID = b.ProductBatchID AND s.SupplierLedgerID = [@SupplierID]))
+    AND (IFNULL([@Barcode], '') = '' OR b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode])
+    AND (IFNULL([@ProductCode], '') = '' OR p.ProductCode = [@ProductCode])
+    AND (IFNULL([@Location], '') = '' OR b.Location = [@Location])
+  GROUP BY IF([@IsBatchwiseStockreport], b.ProductBatchID, p.ProductID), m.WarehouseID
+  ORDER BY ProductGroup, Product, Warehouse;
+END//
+
 DELIMITER ;

@@ -66,10 +66,60 @@ namespace Enterprise.Tests.Part003
         }
     }
 
-    // The stock windows as Inventory > Transactions > Stock Journals opens them, and the main window's panels.
+    // The stock windows as Inventory > Transactions > Stock Journals opens them, the stock report and the main window's panels.
     public class StockTests
     {
         public StockTests() { LogIn(); }
+
+        // A new product with its batch (the product window's save).
+        static IxdeNex.Masters.Products NewProduct()
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        // The stock report of a product as on a date, as its dialog opens it: the product's rows (stock, value, warehouse).
+        static string[] StockReport(IxdeNex.Masters.Products p, DateTime asOn)
+        {
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.GridviewReports.frmStockReports
+                {
+                    ProductGroupID = -1, ProductID = p.ProductID, BrandID = -1, ProductCategoryID = -1, WarehouseID = -1, SupplierID = -1,
+                    GroupCategoryID = -1, SectionID = -1, Location = "", ValuationMethod = "FIFO", StockLevel = "Y", AsonDate = asOn
+                };
+                report.Show();
+                rows = Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == p.ProductName)
+                    .Select(r => r.Cells[2].Value + "|" + r.Cells[5].Value + "|" + r.Cells[10].Value).ToArray();
+                report.Close();
+            });
+            return rows;
+        }
+
+        [Fact]
+        public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
+        {
+            var p = NewProduct();
+            // A purchase of 5 at 10 as the purchase invoice saves it: its header, then its line in warehouse 1.
+            long purchase = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "S" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = purchase, VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, ProductID = p.ProductID,
+                ProductBatchID = p.ProductBatchID, Quantity = 5, UnitID = 1, UnitPrice = 10, GrossValue = 50, NetValue = 50, NetAmount = 50,
+                TransDate = DateTime.Today, WareHouseID = 1
+            }.SaveDetails() > 0);
+
+            Assert.Equal(new[] { "5|50|" + MainWarehouse() }, StockReport(p, DateTime.Today));
+            Assert.Equal(new[] { "0|0|" + MainWarehouse() }, StockReport(p, DateTime.Today.AddDays(-1)));
+        }
 
         [Fact]
         public void TheStockWindowsOpenFromTheirMenuItemsWithTheWarehouses()
