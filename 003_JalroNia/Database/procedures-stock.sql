@@ -92,4 +92,15 @@ BEGIN
   ORDER BY ProductGroup, Product, Warehouse;
 END//
 
+-- The same report as the stock report dialog asks for it (its report type "Details" takes this procedure).
+CREATE PROCEDURE CreateStockReportValuationMethodWiseThreePL([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint,
+  [@BrandID] bigint, [@ProductCategoryID] bigint, [@WarehouseID] bigint, [@AsonDate] datetime, [@SupplierID] bigint,
+  [@ValuationMethod] varchar(50), [@IsBatchwiseStockreport] boolean, [@Barcode] varchar(100), [@ProductCode] varchar(50),
+  [@GroupCategoryID] bigint, [@SectionID] bigint, [@Location] varchar(100))
+BEGIN
+  CALL CreateStockReportValuationMethodWise([@BranchID], [@ProductGroupID], [@ProductID], [@BrandID], [@ProductCategoryID], [@WarehouseID],
+    [@AsonDate], [@SupplierID], [@ValuationMethod], [@IsBatchwiseStockreport], [@Barcode], [@ProductCode], [@GroupCategoryID], [@SectionID],
+    [@Location]);
+END//
+
 DELIMITER ;

@@ -85,18 +85,20 @@ namespace Enterprise.Tests.Part003
             return product;
         }
 
-        // The stock report of a product as on a date, as its dialog opens it: the product's rows (stock, value, warehouse).
+        // The stock report (Inventory > Reports & Analysis > STOCK REPORT...) of a product as on a date, shown from its dialog:
+        // the product's rows (stock, value, warehouse).
         static string[] StockReport(IxdeNex.Masters.Products p, DateTime asOn)
         {
             string[] rows = null;
             Ui.Run(() =>
             {
-                var report = new JalroNia.Inventory.Reports.GridviewReports.frmStockReports
-                {
-                    ProductGroupID = -1, ProductID = p.ProductID, BrandID = -1, ProductCategoryID = -1, WarehouseID = -1, SupplierID = -1,
-                    GroupCategoryID = -1, SectionID = -1, Location = "", ValuationMethod = "FIFO", StockLevel = "Y", AsonDate = asOn
-                };
-                report.Show();
+                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockReportDialogue();
+                dialog.Show();
+                Get<CheckBox>(dialog, "chkProduct").Checked = true;
+                Get<ComboBox>(dialog, "cbProduct").SelectedValue = p.ProductID;
+                Get<DateTimePicker>(dialog, "dtpAsOnDate").Value = asOn;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockReports>().Single();
                 rows = Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == p.ProductName)
                     .Select(r => r.Cells[2].Value + "|" + r.Cells[5].Value + "|" + r.Cells[10].Value).ToArray();
                 report.Close();
