@@ -80,6 +80,35 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void APurchaseReturnSavedFromItsWindowTakesTheStockOutAndIsFoundAgain()
+        {
+            var p = StockTests.NewProduct();
+            StockTests.Purchase(p, 5);
+            string number = null, next = null;
+            Ui.Run(() =>
+            {
+                // frmMain.ShowPurchaseReturnInvoice("")
+                var f = new JalroNia.Inventory.Transactions.frmPurchaseReturn(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "", "");
+                f.Show();
+                f.GetType().GetMethod("frmPurchaseInvoice_Shown", Any).Invoke(f, new object[] { f, EventArgs.Empty });
+                number = Get<Control>(f, "txtVrNumber").Text;
+                // The line as the product look-up leaves it, with the quantity and rate typed.
+                var line = Get<DataGridView>(f, "dgvInventory").Rows[0];
+                foreach (var cell in new (string, object)[] { ("ProductID", p.ProductID), ("colProductID", p.ProductID), ("colBatchID", p.ProductBatchID), ("colItem", p.ProductName),
+                    ("colUnitID", 1), ("colQty", 2), ("colPrice", 10), ("colGrossValue", 20), ("colNetValue", 20), ("colAmount", 20) })
+                    line.Cells[Get<DataGridViewColumn>(f, cell.Item1).Index].Value = cell.Item2;
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                next = Get<Control>(f, "txtVrNumber").Text;
+                f.Close();
+            });
+            Assert.Equal((long.Parse(number) + 1).ToString(), next);
+            Assert.Equal("3", new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1").TrimEnd('0').TrimEnd('.'));
+            var found = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_RETURN, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
+                .LoadInvTransactionMasterByVouchNo(false).Tables[0];
+            Assert.Equal(1, found.Rows.Count);
+        }
+
+        [Fact]
         public void ThePurchaseInvoiceProposesTheNumberAfterTheLastOfItsSeries()
         {
             string first = Open()[4];

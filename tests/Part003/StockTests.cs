@@ -72,7 +72,7 @@ namespace Enterprise.Tests.Part003
         public StockTests() { LogIn(); }
 
         // A new product with its batch (the product window's save).
-        static IxdeNex.Masters.Products NewProduct()
+        internal static IxdeNex.Masters.Products NewProduct()
         {
             string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var product = new IxdeNex.Masters.Products
@@ -106,18 +106,24 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
-        [Fact]
-        public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
+        // A purchase of a product at 10 as the purchase invoice saves it (its save stops at a hidden string): its header,
+        // then its line in warehouse 1.
+        internal static void Purchase(IxdeNex.Masters.Products p, double qty)
         {
-            var p = NewProduct();
-            // A purchase of 5 at 10 as the purchase invoice saves it: its header, then its line in warehouse 1.
             long purchase = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "S" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
             Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
             {
                 InvTransactionMasterID = purchase, VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, ProductID = p.ProductID,
-                ProductBatchID = p.ProductBatchID, Quantity = 5, UnitID = 1, UnitPrice = 10, GrossValue = 50, NetValue = 50, NetAmount = 50,
-                TransDate = DateTime.Today, WareHouseID = 1
+                ProductBatchID = p.ProductBatchID, Quantity = qty, UnitID = 1, UnitPrice = 10, GrossValue = qty * 10, NetValue = qty * 10,
+                NetAmount = qty * 10, TransDate = DateTime.Today, WareHouseID = 1
             }.SaveDetails() > 0);
+        }
+
+        [Fact]
+        public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
 
             Assert.Equal(new[] { "5|50|" + MainWarehouse() }, StockReport(p, DateTime.Today));
             Assert.Equal(new[] { "0|0|" + MainWarehouse() }, StockReport(p, DateTime.Today.AddDays(-1)));

@@ -492,6 +492,7 @@ namespace IxdeNex.Transaction
                 case General.SALES_INVOICE:
                 case General.DEBIT_NOTE:
                 case General.SALES_SALE_NOTE:
+                case General.VOUCHER_PURCHASE_RETURN:
                     dblInwards = 0;
                     dblOutwards = Quantity + Free;
                     lngQtyInNos = 0;

@@ -548,6 +548,11 @@ namespace JalroNia.Inventory.Transactions
         private void Initialize()
         {
             SetInsearchOption();
+            // The grid's totals, which CalculateTotal reads from its summary row (the summary columns were never set up).
+            dgvInventory.ShowAutoSummary = true;
+            dgvInventory.AddSummaryColumns(colNetValue.Index);
+            dgvInventory.AddSummaryColumns(colAmount.Index);
+            dgvInventory.AddSummaryColumns(colTaxAmt.Index);
        
             if (ZenbeVia.Settings.AccountsSettings.MaintainProjectSite)
             {

@@ -320,7 +320,7 @@ namespace JalroNia.Inventory.Transactions
             decimal decDiscountAmt = default(decimal);
             decimal MaxVatRowPer = default(decimal);
             decimal TotGrossAmt = default(decimal);
-            TotGrossAmt = General.ValDecimal(dgvInventory.GetSummaryValue("dgvtTaxAmt"));
+            TotGrossAmt = General.ValDecimal(dgvInventory.GetSummaryValue("colTaxAmt"));
             decDiscountAmt = Convert.ToDecimal("" + txtBillDiscount.Text);
             if (decDiscountAmt <= 0)
                 return decimal.Zero;
@@ -361,12 +361,12 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void CalculateTotal()
         {
-            double taxableamt = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("dgvtVatAmount"));
+            double taxableamt = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colNetValue"));
 
             double Total, vat, vatrow;
-            Total = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("dgvtNetAmount"));
+            Total = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colAmount"));
 
-            vatrow = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("dgvtTaxAmt"));
+            vatrow = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colTaxAmt"));
 
 
 

@@ -266,7 +266,7 @@ namespace JalroNia.Inventory.Transactions
 
             for (int i = 0; i < NumberOfRows; i++)
             {
-                if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["dgvcmbProduct"].FormattedValue.ToString()) == 0)
+                if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colProductID"].FormattedValue.ToString()) == 0)
                 {
                     ZenbeVia.General.ShowMessageBox("No Product Code in Line: " + (i + 1).ToString() + ".Transaction Invalid", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -275,13 +275,13 @@ namespace JalroNia.Inventory.Transactions
 
             for (int i = 0; i < NumberOfRows; i++)
             {
-                if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["dgvchQty"].FormattedValue.ToString()) == 0)
+                if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colQty"].FormattedValue.ToString()) == 0)
                 {
                     if (ZenbeVia.General.ShowMessageBox("Quantity is Zero in Line:" + (i + 1).ToString() + ".Press Yes to Continue...", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No)
                     {
                         // Moves the cursor to the product cell of the zero-quantity line so the
                         // user lands on the row they refused to accept.
-                        dgvInventory.CurrentCell = dgvInventory["dgvcmbProduct", i];
+                        dgvInventory.CurrentCell = dgvInventory["colProductID", i];
                         return false;
                     }
                 }
@@ -292,7 +292,7 @@ namespace JalroNia.Inventory.Transactions
             // product.
             for (int i = NumberOfRows; i < dgvInventory.Rows.Count; i++)
             {
-                if (dgvInventory.Rows[i].Cells["dgvcmbProduct"].FormattedValue.ToString() != "")
+                if (dgvInventory.Rows[i].Cells["colProductID"].FormattedValue.ToString() != "")
                 {
                     ZenbeVia.General.ShowMessageBox("No Product Code in Line:" + (NumberOfRows + 1).ToString(), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -465,10 +465,10 @@ namespace JalroNia.Inventory.Transactions
 
                 // TotalGross is assigned again a few lines below from the same column sum, so both
                 // assignments give the same value.
-                inventoryTransactionMasterSave.TotalGross = dgvInventory.CalculateColumnSum("dgvchTotalAmt");
-                inventoryTransactionMasterSave.TotalDiscount = dgvInventory.CalculateColumnSum("dgvchDiscount");
+                inventoryTransactionMasterSave.TotalGross = dgvInventory.CalculateColumnSum("colGrossValue");
+                inventoryTransactionMasterSave.TotalDiscount = dgvInventory.CalculateColumnSum("colDiscAmount");
                 inventoryTransactionMasterSave.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
-                inventoryTransactionMasterSave.TotalGross = dgvInventory.CalculateColumnSum("dgvchTotalAmt");
+                inventoryTransactionMasterSave.TotalGross = dgvInventory.CalculateColumnSum("colGrossValue");
                 inventoryTransactionMasterSave.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 inventoryTransactionMasterSave.FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID);
                 // This replaces the zero set earlier, so the paid amount from the form is what
