@@ -14,12 +14,13 @@ CREATE TABLE IF NOT EXISTS tblVehicles (
 DELIMITER //
 
 -- CydaVo.Masters.Parties.LoadActiveParties: the branch's active parties (suppliers and customers are ledgers), under
--- the names the voucher windows read when a party is picked (LedgerCode, MasterName, Address1 ...); a ledger has no price
--- category of its own, so DefaultRateID, which the windows select on picking the party, is the branch's first.
+-- the names the voucher windows read when a party is picked (LedgerCode, MasterName, Address1 ...; the point of sale:
+-- PARTY_NAME, P_ADDRESS ...); a ledger has no price category of its own, so DefaultRateID, which the windows select on
+-- picking the party, is the branch's first.
 CREATE PROCEDURE sp_s_ActiveParties([@i_BranchID] bigint)
 BEGIN
   SELECT LedgerID, LedgerID AS PartyID, LedgerCode, LedgerName AS MasterName, LedgerName AS PartyName,
-    '' AS Address1, '' AS Address2, '' AS VatNumber,
+    '' AS Address1, '' AS Address2, '' AS VatNumber, LedgerName AS PARTY_NAME, '' AS P_ADDRESS, '' AS P_PHONE, '' AS P_VAT_NO,
     (SELECT MIN(PriceCategoryID) FROM tblPriceCategory WHERE BranchID = [@i_BranchID]) AS DefaultRateID
   FROM tblAccLedger WHERE BranchID = [@i_BranchID] AND IsActive ORDER BY LedgerName;
 END//

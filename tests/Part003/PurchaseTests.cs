@@ -50,7 +50,8 @@ namespace Enterprise.Tests.Part003
             {
                 var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
                 f.Show();
-                shown = new[] { Get<Control>(f, "cbParty").Text, Get<Control>(f, "cbWarehouse").Text, Get<Control>(f, "cbPriceCategory").Text,
+                var categories = Get<ComboBox>(f, "cbPriceCategory");
+                shown = new[] { Get<Control>(f, "cbParty").Text, Get<Control>(f, "cbWarehouse").Text, categories.GetItemText(categories.Items[0]),
                     Get<ToolStripItem>(f, "btnSave").Enabled.ToString(), Get<Control>(f, "txtVrNumber").Text };
                 f.Close();
             });
