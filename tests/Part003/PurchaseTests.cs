@@ -80,30 +80,44 @@ namespace Enterprise.Tests.Part003
                 "mnuGenerateLPO", "mnuGoodsReceiptReturn" })));
         }
 
+        // The purchase return as frmMain.ShowPurchaseReturnInvoice("") opens it, a line as the product look-up leaves it (with the
+        // quantity and rate typed; without its product code when noCode), saved with its button: the number it shows after the save.
+        static string SaveReturn(IxdeNex.Masters.Products p, bool noCode, out string number)
+        {
+            string before = null, after = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmPurchaseReturn(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "", "");
+                f.Show();
+                f.GetType().GetMethod("frmPurchaseInvoice_Shown", Any).Invoke(f, new object[] { f, EventArgs.Empty });
+                before = Get<Control>(f, "txtVrNumber").Text;
+                var line = Get<DataGridView>(f, "dgvInventory").Rows[0];
+                foreach (var cell in new (string, object)[] { ("ProductID", p.ProductID), ("colProductID", noCode ? "" : (object)p.ProductID),
+                    ("colBatchID", p.ProductBatchID), ("colItem", p.ProductName), ("colUnitID", 1), ("colQty", 2), ("colPrice", 10),
+                    ("colGrossValue", 20), ("colNetValue", 20), ("colAmount", 20) })
+                    line.Cells[Get<DataGridViewColumn>(f, cell.Item1).Index].Value = cell.Item2;
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                after = Get<Control>(f, "txtVrNumber").Text;
+                f.Close();
+            });
+            number = before;
+            return after;
+        }
+
         [Fact]
         public void APurchaseReturnSavedFromItsWindowTakesTheStockOutAndIsFoundAgain()
         {
             var p = StockTests.NewProduct();
             StockTests.Purchase(p, 5);
-            string number = null, next = null;
-            Ui.Run(() =>
-            {
-                // frmMain.ShowPurchaseReturnInvoice("")
-                var f = new JalroNia.Inventory.Transactions.frmPurchaseReturn(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "", "");
-                f.Show();
-                f.GetType().GetMethod("frmPurchaseInvoice_Shown", Any).Invoke(f, new object[] { f, EventArgs.Empty });
-                number = Get<Control>(f, "txtVrNumber").Text;
-                // The line as the product look-up leaves it, with the quantity and rate typed.
-                var line = Get<DataGridView>(f, "dgvInventory").Rows[0];
-                foreach (var cell in new (string, object)[] { ("ProductID", p.ProductID), ("colProductID", p.ProductID), ("colBatchID", p.ProductBatchID), ("colItem", p.ProductName),
-                    ("colUnitID", 1), ("colQty", 2), ("colPrice", 10), ("colGrossValue", 20), ("colNetValue", 20), ("colAmount", 20) })
-                    line.Cells[Get<DataGridViewColumn>(f, cell.Item1).Index].Value = cell.Item2;
-                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
-                next = Get<Control>(f, "txtVrNumber").Text;
-                f.Close();
-            });
+            Assert.Equal(5, StockTests.Stock(p));
+
+            // A line without its product code is refused (the window's message), and nothing is saved.
+            Assert.Equal(SaveReturn(p, true, out string refused), refused);
+            Assert.Equal(5, StockTests.Stock(p));
+
+            string next = SaveReturn(p, false, out string number);
             Assert.Equal((long.Parse(number) + 1).ToString(), next);
-            Assert.Equal("3", new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1").TrimEnd('0').TrimEnd('.'));
+            Assert.Equal(3, StockTests.Stock(p));
             var found = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_RETURN, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
                 .LoadInvTransactionMasterByVouchNo(false).Tables[0];
             Assert.Equal(1, found.Rows.Count);

@@ -119,6 +119,10 @@ namespace Enterprise.Tests.Part003
             }.SaveDetails() > 0);
         }
 
+        // A batch's stock in warehouse 1 (the voucher windows' stock column: Products.GetProductWarehouseStockdetails).
+        internal static double Stock(IxdeNex.Masters.Products p) =>
+            ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1"));
+
         [Fact]
         public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
         {
