@@ -50,7 +50,8 @@ namespace Enterprise.Tests.Part003
             {
                 var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
                 f.Show();
-                shown = new[] { Get<Control>(f, "cbParty").Text, Get<Control>(f, "cbWarehouse").Text, Get<Control>(f, "cbPriceCategory").Text,
+                var categories = Get<ComboBox>(f, "cbPriceCategory");
+                shown = new[] { Get<Control>(f, "cbParty").Text, Get<Control>(f, "cbWarehouse").Text, categories.GetItemText(categories.Items[0]),
                     Get<ToolStripItem>(f, "btnSave").Enabled.ToString(), Get<Control>(f, "txtVrNumber").Text };
                 f.Close();
             });
@@ -77,6 +78,49 @@ namespace Enterprise.Tests.Part003
             }, InDomain.Run<StockMain, string[]>("JalroNia", m => m.OpenFromMenu(new[] { "mnuVatPurchaseInvoice", "purchaseImportToolStripMenuItem",
                 "MnuPurchaseReturn", "mnuPurchaseReturnVAT", "MnuPurchaseOrder", "MnuPurchaseQuotation", "MnuPurchaseEstimate", "mnuPurchaseOrderTransit",
                 "mnuGenerateLPO", "mnuGoodsReceiptReturn" })));
+        }
+
+        // The purchase return as frmMain.ShowPurchaseReturnInvoice("") opens it, a line as the product look-up leaves it (with the
+        // quantity and rate typed; without its product code when noCode), saved with its button: the number it shows after the save.
+        static string SaveReturn(IxdeNex.Masters.Products p, bool noCode, out string number)
+        {
+            string before = null, after = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmPurchaseReturn(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "", "");
+                f.Show();
+                f.GetType().GetMethod("frmPurchaseInvoice_Shown", Any).Invoke(f, new object[] { f, EventArgs.Empty });
+                before = Get<Control>(f, "txtVrNumber").Text;
+                var line = Get<DataGridView>(f, "dgvInventory").Rows[0];
+                foreach (var cell in new (string, object)[] { ("ProductID", p.ProductID), ("colProductID", noCode ? "" : (object)p.ProductID),
+                    ("colBatchID", p.ProductBatchID), ("colItem", p.ProductName), ("colUnitID", 1), ("colQty", 2), ("colPrice", 10),
+                    ("colGrossValue", 20), ("colNetValue", 20), ("colAmount", 20) })
+                    line.Cells[Get<DataGridViewColumn>(f, cell.Item1).Index].Value = cell.Item2;
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                after = Get<Control>(f, "txtVrNumber").Text;
+                f.Close();
+            });
+            number = before;
+            return after;
+        }
+
+        [Fact]
+        public void APurchaseReturnSavedFromItsWindowTakesTheStockOutAndIsFoundAgain()
+        {
+            var p = StockTests.NewProduct();
+            StockTests.Purchase(p, 5);
+            Assert.Equal(5, StockTests.Stock(p));
+
+            // A line without its product code is refused (the window's message), and nothing is saved.
+            Assert.Equal(SaveReturn(p, true, out string refused), refused);
+            Assert.Equal(5, StockTests.Stock(p));
+
+            string next = SaveReturn(p, false, out string number);
+            Assert.Equal((long.Parse(number) + 1).ToString(), next);
+            Assert.Equal(3, StockTests.Stock(p));
+            var found = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_RETURN, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
+                .LoadInvTransactionMasterByVouchNo(false).Tables[0];
+            Assert.Equal(1, found.Rows.Count);
         }
 
         [Fact]

@@ -66,10 +66,72 @@ namespace Enterprise.Tests.Part003
         }
     }
 
-    // The stock windows as Inventory > Transactions > Stock Journals opens them, and the main window's panels.
+    // The stock windows as Inventory > Transactions > Stock Journals opens them, the stock report and the main window's panels.
     public class StockTests
     {
         public StockTests() { LogIn(); }
+
+        // A new product with its batch (the product window's save).
+        internal static IxdeNex.Masters.Products NewProduct()
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        // The stock report (Inventory > Reports & Analysis > STOCK REPORT...) of a product as on a date, shown from its dialog:
+        // the product's rows (stock, value, warehouse).
+        static string[] StockReport(IxdeNex.Masters.Products p, DateTime asOn)
+        {
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockReportDialogue();
+                dialog.Show();
+                Get<CheckBox>(dialog, "chkProduct").Checked = true;
+                Get<ComboBox>(dialog, "cbProduct").SelectedValue = p.ProductID;
+                Get<DateTimePicker>(dialog, "dtpAsOnDate").Value = asOn;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockReports>().Single();
+                rows = Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == p.ProductName)
+                    .Select(r => r.Cells[2].Value + "|" + r.Cells[5].Value + "|" + r.Cells[10].Value).ToArray();
+                report.Close();
+            });
+            return rows;
+        }
+
+        // A purchase of a product at 10 as the purchase invoice saves it (its save stops at a hidden string): its header,
+        // then its line in warehouse 1.
+        internal static void Purchase(IxdeNex.Masters.Products p, double qty)
+        {
+            long purchase = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "S" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = purchase, VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, ProductID = p.ProductID,
+                ProductBatchID = p.ProductBatchID, Quantity = qty, UnitID = 1, UnitPrice = 10, GrossValue = qty * 10, NetValue = qty * 10,
+                NetAmount = qty * 10, TransDate = DateTime.Today, WareHouseID = 1
+            }.SaveDetails() > 0);
+        }
+
+        // A batch's stock in warehouse 1 (the voucher windows' stock column: Products.GetProductWarehouseStockdetails).
+        internal static double Stock(IxdeNex.Masters.Products p) =>
+            ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1"));
+
+        [Fact]
+        public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
+
+            Assert.Equal(new[] { "5|50|" + MainWarehouse() }, StockReport(p, DateTime.Today));
+            Assert.Equal(new[] { "0|0|" + MainWarehouse() }, StockReport(p, DateTime.Today.AddDays(-1)));
+        }
 
         [Fact]
         public void TheStockWindowsOpenFromTheirMenuItemsWithTheWarehouses()
