@@ -596,7 +596,9 @@ BEGIN
   SELECT l.LedgerID, l.LedgerID AS PartyID, l.LedgerCode, l.LedgerCode AS PartyCode, l.LedgerName AS PartyName, l.LedgerName AS MasterName,
          IFNULL(p.Address1, '') AS Address1, IFNULL(p.Address2, '') AS Address2, IFNULL(p.Address3, '') AS Address3,
          IFNULL(p.MobilePhone, '') AS MobileNo, IFNULL(p.TaxNumber, '') AS VATNumber, IFNULL(p.PriceCategoryID, 0) AS PriceCategoryID,
-         IFNULL(p.StopCredit, FALSE) AS IsStopCredit, 0 AS DefaultRateID, IFNULL(p.PartyType, '') AS PartyType
+         IFNULL(p.StopCredit, FALSE) AS IsStopCredit, IFNULL(p.PartyType, '') AS PartyType, IFNULL(p.MobilePhone, '') AS ContactNo,
+         (SELECT MIN(c.PriceCategoryID) FROM tblPriceCategory c WHERE c.BranchID = [@i_BranchID]) AS DefaultRateID,
+         l.LedgerName AS PARTY_NAME, IFNULL(p.Address1, '') AS P_ADDRESS, IFNULL(p.MobilePhone, '') AS P_PHONE, IFNULL(p.TaxNumber, '') AS P_VAT_NO
   FROM tblAccLedger l LEFT JOIN tblParty p ON p.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = l.LedgerID)
   WHERE l.BranchID = [@i_BranchID] AND l.IsActive
   ORDER BY l.LedgerName;

@@ -253,6 +253,7 @@ namespace Enterprise.Tests.Part003
             string name = Fresh("Rent");
             long rent = Ledger(name, 15);   // Indirect Expenses
             DateTime day = FreshDay();
+            if (day.Day == 1) day = day.AddDays(1);   // the day before in the same month
             Voucher("CP", 1, rent, day, 120);
             Voucher("CP", 1, rent, day.AddDays(-1), 30);
 
