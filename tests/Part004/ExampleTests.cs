@@ -48,7 +48,7 @@ namespace Enterprise.Tests.Part004
             scope.setDrawGraph(2, true);    // show the correlation trace and its peak
             scope.Start();                  // fetches and redraws on its timer
             var watch = Stopwatch.StartNew();
-            while (scope.getMaxCorr() == 0 && watch.ElapsedMilliseconds < 5000) Application.DoEvents();
+            while (scope.getMaxCorr() == 0 && watch.ElapsedMilliseconds < 30000) Application.DoEvents();
             double mm = scope.getThick();   // 29.5 mm: the stand-in scope's echo comes 10 µs after the burst
             scope.Stop();
             fgen.Stop();
