@@ -60,6 +60,16 @@ INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, E
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
 
+-- Inventory masters (issue 29): master entry on (the master forms' Save), the root product group that groups are made
+-- under, a base unit, the main warehouse (1, where opening stock lies) and a tax category.
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainMasterEntry', 'True');
+INSERT INTO tblProductGroup (ProductGroupID, BranchID, GroupName, ShortName, ParentGroupID, IsEditable, IsDeletable, GStatus)
+VALUES (1, 0, 'PRIMARY', 'PRIMARY', 1, FALSE, FALSE, 'E');
+INSERT INTO tblUnit (UnitID, BranchID, UnitCode, UnitName, UnitType, DecimalPoints) VALUES (1, 0, 'NOS', 'NOS', 'Primary Unit', 0);
+INSERT INTO tblWarehouse (WarehouseID, BranchID, WarehouseName, ShortName, WarehouseType, IsStockWarehouse)
+VALUES (1, 10001, 'MAIN STORE', 'MAIN', 'Store', TRUE);
+INSERT INTO tblTaxCategory (TaxCategoryID, BranchID, TaxCategoryName) VALUES (1, 0, 'NO TAX');
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'BatchCriteria', 'None');
 -- ---------- Accounts (issue 27): the standard account groups, under the fixed ids the program and its tests use ----------
 -- (26 Sundry Debtors: the customers; 22 Sundry Creditors: the suppliers; 27 Cash-in-Hand; 28 Bank Accounts.)
 INSERT INTO AccGroups (AccGroupID, BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType,
@@ -101,3 +111,13 @@ SELECT 10001, 'SuspenseLedgerID', LedgerID FROM tblAccLedger WHERE LedgerCode = 
 -- The branch's own currency (the voucher window takes the first currency, at rate 1).
 INSERT INTO tblCurrency (BranchID, CurrencyName, Currency_ShortName, CurrencyCode, CurrencySymbol, SubUnit, SubUnitSymbol, ExchangeRate)
 VALUES (10001, 'Local Currency', 'LCY', 'LCY', '', 'Cents', '', 1);
+
+-- Purchase and stock (issue 31): the purchase account the purchase invoices post to, the warehouse the voucher windows
+-- start on, and inventory vouchers may be entered.
+INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID, Editable, Deletable, IsProtected)
+VALUES (10001, 'PUR', 'Purchase Account', 'PURACC', 11, FALSE, FALSE, TRUE);
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultPurchaseAccID', LedgerID FROM tblAccLedger WHERE BranchID = 10001 AND LedgerName = 'Purchase Account';
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultWareHouseID', MIN(WarehouseID) FROM tblWarehouse WHERE BranchID = 10001;
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainInventoryTransactionsEntry', 'True');

@@ -1,0 +1,95 @@
+-- Stock (issue 31): the stock windows' own procedures and the main window's pending branch-transfer and stock-transit
+-- panels (JalroNia.frmMain.ShowPendingBTOAndOtherTrans, tmrBTO_Tick, tmrInitiatedStockTransfer_Tick). A branch transfer
+-- out (voucher type BTO) names the branch it goes to in RefBranchID; it is pending until a voucher of the receiving
+-- side (the branch transfer in, a stock-transit receipt) names it in RefInvTransactionMasterID.
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- The main window's pending-BTO list (SQLStoreProcedures.BTI_BTO_Pending_Count): every pending branch transfer out;
+-- xx_TblName and DBID are hidden.
+CREATE PROCEDURE BTI_BTO_Pending_Count()
+BEGIN
+  SELECT 'BTO' AS xx_TblName, DATABASE() AS DBID, f.BranchName AS [From Branch], t.BranchName AS [To Branch],
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [BTO No], m.TransactionDate AS [Date], m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch f ON f.BranchID = m.BranchID LEFT JOIN tblBranch t ON t.BranchID = m.RefBranchID
+  WHERE m.VoucherType = 'BTO' AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster r WHERE r.RefInvTransactionMasterID = m.InvTransactionMasterID)
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- The pending-BTI list (BranchStockTransferListInPendingNew, with ShowBTINotification): the pending transfers to the
+-- branch; a double click opens the branch transfer in on BT_NO (prefix) and BT_NO_SERIAL (number).
+CREATE PROCEDURE BranchStockTransferListInPendingNew([@BranchId] bigint)
+BEGIN
+  SELECT 'BTO' AS xx_TblName, DATABASE() AS DBID, f.BranchCode, IFNULL(m.VoucherPrefix, '') AS BT_NO, m.VoucherNumber AS BT_NO_SERIAL,
+    f.BranchName AS [From Branch], m.TransactionDate AS [Date], m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch f ON f.BranchID = m.BranchID
+  WHERE m.VoucherType = 'BTO' AND m.RefBranchID = [@BranchId]
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster r WHERE r.RefInvTransactionMasterID = m.InvTransactionMasterID)
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- The same list when the marker file \ShowPendingBTO.72 is there (BranchStockTransferListByToBranchID); TransToBranchID,
+-- FromBranchCode and TransDetName are hidden.
+CREATE PROCEDURE BranchStockTransferListByToBranchID([@BranchId] bigint)
+BEGIN
+  SELECT m.RefBranchID AS TransToBranchID, f.BranchCode AS FromBranchCode, 'BTO' AS TransDetName, f.BranchName AS [From Branch],
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [BTO No], m.TransactionDate AS [Date], m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch f ON f.BranchID = m.BranchID
+  WHERE m.VoucherType = 'BTO' AND m.RefBranchID = [@BranchId]
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster r WHERE r.RefInvTransactionMasterID = m.InvTransactionMasterID)
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- The stock-transit panel (tmrInitiatedStockTransfer_Tick): the branch's transfers in transit (STT) not yet received,
+-- those the employee made when one is given; BillSort is hidden, the double click opens the transfer on it.
+CREATE PROCEDURE spu_GetInitiatedTempStockTransfer([@BranchID] bigint, [@EmployeeID] bigint)
+BEGIN
+  SELECT m.VoucherNumber AS VoucherNo, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS TransfDate, m.InvTransactionMasterID AS BillSort,
+    w.WarehouseName AS [From], t.WarehouseName AS [To], m.Remarks
+  FROM tblInvTransactionMaster m LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'STT' AND (IFNULL([@EmployeeID], 0) = 0 OR m.EmployeeID = [@EmployeeID])
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster r WHERE r.RefInvTransactionMasterID = m.InvTransactionMasterID)
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- The stock report (Inventory > Reports & Analysis > STOCK REPORT, toolbar Stock: frmStockReports.getStockReport): the
+-- stock by product (by batch when batch-wise) and warehouse as on a date, from the vouchers' lines (InwardsQty -
+-- OutwardsQty) dated up to it and the batches' opening stock (warehouse 1), valued at the batches' purchase rate; filters
+-- of -1, 0 or '' are off. The window groups the rows by ProductGroup and totals Stock, StockNos and StockValue.
+CREATE PROCEDURE CreateStockReportValuationMethodWise([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint,
+  [@BrandID] bigint, [@ProductCategoryID] bigint, [@WarehouseID] bigint, [@AsonDate] datetime, [@SupplierID] bigint,
+  [@ValuationMethod] varchar(50), [@IsBatchwiseStockreport] boolean, [@Barcode] varchar(100), [@ProductCode] varchar(50),
+  [@GroupCategoryID] bigint, [@SectionID] bigint, [@Location] varchar(100))
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS ProductGroup, p.ProductID, p.ProductName AS Product, p.ReOrderLevel AS ReorderLevel,
+    IFNULL(p.ItemAlias, '') AS idesc, SUM(m.Qty) AS Stock, 1 AS Conversion2, SUM(m.Qty * b.PurchaseRate) AS StockValue, 1 AS Conversion1,
+    IFNULL(u.UnitName, '') AS StatUnit, IFNULL(w.WarehouseName, '') AS Warehouse, '' AS AltUnit, p.ProductCode, IFNULL(br.BrandName, '') AS Brand,
+    '' AS FitPerStat, MAX(b.MRP) AS MRP, SUM(m.Nos) AS StockNos, MAX(IFNULL(b.Barcode, '')) AS barcode, MAX(b.AutoBarcode) AS autobarcode,
+    '' AS Serial, p.StockMin AS MinLevel, p.StockMax AS MaxLevel, IF([@IsBatchwiseStockreport], MAX(b.ProductBatchID), p.ProductID) AS AutoKey
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, SUM(d.InwardsQty - d.OutwardsQty) AS Qty, SUM(d.QtyInNoInwards - d.QtyInNoOutwards) AS Nos
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster t ON t.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE d.BranchID = [@BranchID] AND t.TransactionDate < DATE([@AsonDate]) + INTERVAL 1 DAY
+        GROUP BY d.ProductBatchID, d.WarehouseID
+        UNION ALL
+        SELECT ProductBatchID, 1, OpeningStock, 0 FROM tblProductBatches WHERE BranchID = [@BranchID]) m
+    JOIN tblProductBatches b ON b.ProductBatchID = m.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.WarehouseID
+  WHERE (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [@ProductCategoryID])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR m.WarehouseID = [@WarehouseID])
+    AND (IFNULL([@SupplierID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails s
+      WHERE s.ProductBatchID = b.ProductBatchID AND s.SupplierLedgerID = [@SupplierID]))
+    AND (IFNULL([@Barcode], '') = '' OR b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode])
+    AND (IFNULL([@ProductCode], '') = '' OR p.ProductCode = [@ProductCode])
+    AND (IFNULL([@Location], '') = '' OR b.Location = [@Location])
+  GROUP BY IF([@IsBatchwiseStockreport], b.ProductBatchID, p.ProductID), m.WarehouseID
+  ORDER BY ProductGroup, Product, Warehouse;
+END//
+
+DELIMITER ;

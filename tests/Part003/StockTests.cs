@@ -1,0 +1,150 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static Enterprise.Tests.Part003.PurchaseTests;
+
+namespace Enterprise.Tests.Part003
+{
+    /// <summary>The back-office main window in its own domain (its closing would end the program otherwise).</summary>
+    public sealed class StockMain : InDomain
+    {
+        /// <summary>The main window's pending-transfer panel, opened with its button: the BTO numbers it lists.</summary>
+        public string[] PendingBranchTransfers()
+        {
+            LogIn();
+            string[] listed = null;
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Ui.Run(() =>
+            {
+                var main = new JalroNia.frmMain("admin");
+                // Closing the back office ends the program unless it is a forced close or the exit has begun.
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                main.Shown += (s, e) =>
+                {
+                    main.GetType().GetMethod("btnPendingBTO_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+                    listed = Get<DataGridView>(main, "dgvPendingBTO").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["BTO No"].Value)).ToArray();
+                };
+                Application.Run(main);
+            });
+            return listed;
+        }
+
+        /// <summary>
+        /// Clicks each of the main window's menu items in turn: for each, the window it opened and the warehouse its list starts
+        /// on, or the error it raised.
+        /// </summary>
+        public string[] OpenFromMenu(string[] items)
+        {
+            LogIn();
+            var opened = new System.Collections.Generic.List<string>();
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Ui.Run(() =>
+            {
+                var main = new JalroNia.frmMain("admin");
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                main.Shown += (s, e) =>
+                {
+                    foreach (string item in items)
+                    {
+                        try
+                        {
+                            Get<ToolStripItem>(main, item).PerformClick();
+                            Form f = main.MdiChildren.Last();
+                            string[] lists = { "cbWarehouse", "cbFromGoDown", "cbWareHouse", "cbFromWarehouse" };
+                            opened.Add(f.GetType().Name + ":" + string.Join(":", lists.Select(n => f.GetType().GetField(n, Any)?.GetValue(f) as Control).Where(c => c != null).Select(c => c.Text)));
+                            f.Dispose();
+                        }
+                        catch (Exception ex) { opened.Add(item + ": " + (ex.InnerException ?? ex).Message); }
+                    }
+                };
+                Application.Run(main);
+            });
+            return opened.ToArray();
+        }
+    }
+
+    // The stock windows as Inventory > Transactions > Stock Journals opens them, the stock report and the main window's panels.
+    public class StockTests
+    {
+        public StockTests() { LogIn(); }
+
+        // A new product with its batch (the product window's save).
+        static IxdeNex.Masters.Products NewProduct()
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        // The stock report of a product as on a date, as its dialog opens it: the product's rows (stock, value, warehouse).
+        static string[] StockReport(IxdeNex.Masters.Products p, DateTime asOn)
+        {
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.GridviewReports.frmStockReports
+                {
+                    ProductGroupID = -1, ProductID = p.ProductID, BrandID = -1, ProductCategoryID = -1, WarehouseID = -1, SupplierID = -1,
+                    GroupCategoryID = -1, SectionID = -1, Location = "", ValuationMethod = "FIFO", StockLevel = "Y", AsonDate = asOn
+                };
+                report.Show();
+                rows = Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == p.ProductName)
+                    .Select(r => r.Cells[2].Value + "|" + r.Cells[5].Value + "|" + r.Cells[10].Value).ToArray();
+                report.Close();
+            });
+            return rows;
+        }
+
+        [Fact]
+        public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
+        {
+            var p = NewProduct();
+            // A purchase of 5 at 10 as the purchase invoice saves it: its header, then its line in warehouse 1.
+            long purchase = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "S" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = purchase, VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, ProductID = p.ProductID,
+                ProductBatchID = p.ProductBatchID, Quantity = 5, UnitID = 1, UnitPrice = 10, GrossValue = 50, NetValue = 50, NetAmount = 50,
+                TransDate = DateTime.Today, WareHouseID = 1
+            }.SaveDetails() > 0);
+
+            Assert.Equal(new[] { "5|50|" + MainWarehouse() }, StockReport(p, DateTime.Today));
+            Assert.Equal(new[] { "0|0|" + MainWarehouse() }, StockReport(p, DateTime.Today.AddDays(-1)));
+        }
+
+        [Fact]
+        public void TheStockWindowsOpenFromTheirMenuItemsWithTheWarehouses()
+        {
+            string w = MainWarehouse();
+            Assert.Equal(new[]
+            {
+                "frmOpeningStock:" + w, "frmStockTransaction:" + w, "frmStockTransaction:" + w, "frmStockTransaction:" + w,
+                "frmStockTransaction:" + w, "frmStockTransaction:" + w, "frmStockAdjusters:" + w, "frmBranchTransfer:" + w, "frmBranchTransfer:" + w,
+                "frmPurchaseInvoice:" + w, "frmVANItemLoadRequest:" + w
+            }, InDomain.Run<StockMain, string[]>("JalroNia", m => m.OpenFromMenu(new[] { "MnuOpeningStock", "MnuStockTransfer", "MnuDamageEntry",
+                "MnuExcessAddStock", "MnuShortagelessStock", "mnuStockCountTransactions", "MnuStockAdjuster", "MnuBranchTransOut",
+                "MnuBranchTransferIn_Click", "mnuStockTransferFromBranch", "mnuItemLoadRequest" })));
+        }
+
+        [Fact]
+        public void ABranchTransferOutIsPendingOnTheMainWindowUntilItIsReceived()
+        {
+            string prefix = "T" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            long bto = SaveVoucher("BTO", prefix, "1", 10001);
+            Assert.True(bto > 0);
+            Assert.Contains(prefix + "1", InDomain.Run<StockMain, string[]>("JalroNia", m => m.PendingBranchTransfers()));
+
+            Assert.True(SaveVoucher("BTI", prefix, "1", 10001, bto) > 0);
+            Assert.DoesNotContain(prefix + "1", InDomain.Run<StockMain, string[]>("JalroNia", m => m.PendingBranchTransfers()));
+        }
+    }
+}
