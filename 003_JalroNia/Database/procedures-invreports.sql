@@ -1,0 +1,139 @@
+-- Inventory reports and the dashboard (issue 33): the report windows of Inventory > Reports & Analysis, the left
+-- toolbar Stock and Dashboard, computed from the saved inventory vouchers (tblInvTransactionMaster / Details; a
+-- line's stock movement is InwardsQty - OutwardsQty in its WarehouseID) and the products' batches.
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- The saved voucher type a report's voucher-type name stands for: the menus pass the window names ("SI",
+-- "SalesInvoice", "PurchaseInvoice" ...), the vouchers keep the types the invoice windows save ("SALES",
+-- "PURCHASE" ...). A name that is already a saved type, or unknown, stays as it is.
+CREATE FUNCTION fnInvRptVoucherType(Name varchar(100)) RETURNS varchar(100) DETERMINISTIC
+BEGIN
+  RETURN CASE UPPER(REPLACE(REPLACE(IFNULL(Name, ''), ' ', ''), '_', ''))
+    WHEN 'SI' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
+    WHEN 'SR' THEN 'SALES_RETURN' WHEN 'SALESRETURN' THEN 'SALES_RETURN'
+    WHEN 'PI' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
+    WHEN 'PR' THEN 'PURCHASE RETURN' WHEN 'PURCHASERETURN' THEN 'PURCHASE RETURN'
+    WHEN 'SALESORDER' THEN 'SO' WHEN 'PURCHASEORDER' THEN 'PO'
+    ELSE Name END;
+END//
+
+-- The stock report as the toolbar Stock's dialog runs it (frmStockReportDialogue gives the report type "Details",
+-- which frmStockReports.getStockReport sends here): the same rows as the stock report of the purchase and stock
+-- module (CreateStockReportValuationMethodWise, procedures-stock.sql).
+CREATE PROCEDURE CreateStockReportValuationMethodWiseThreePL([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint,
+  [@BrandID] bigint, [@ProductCategoryID] bigint, [@WarehouseID] bigint, [@AsonDate] datetime, [@SupplierID] bigint,
+  [@ValuationMethod] varchar(50), [@IsBatchwiseStockreport] boolean, [@Barcode] varchar(100), [@ProductCode] varchar(50),
+  [@GroupCategoryID] bigint, [@SectionID] bigint, [@Location] varchar(100))
+BEGIN
+  CALL CreateStockReportValuationMethodWise([@BranchID], [@ProductGroupID], [@ProductID], [@BrandID], [@ProductCategoryID],
+    [@WarehouseID], [@AsonDate], [@SupplierID], [@ValuationMethod], [@IsBatchwiseStockreport], [@Barcode], [@ProductCode],
+    [@GroupCategoryID], [@SectionID], [@Location]);
+END//
+
+-- The stock ledger of a product (frmStockLedgerReport through IxdeNex.Reports.Reports.getLedgerStockReport): the
+-- opening stock before the from-date (the batches' opening stock and the earlier lines), then each voucher line of the
+-- period with its running balance.
+CREATE PROCEDURE _PRO_LedgerStockReport([@BRANCH_ID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@PRODUCT_ID] bigint)
+BEGIN
+  SELECT VoucherDate, VoucherType, VoucherNo, Party, Warehouse, Inwards, Outwards,
+    SUM(Inwards - Outwards) OVER (ORDER BY SortKey, VoucherDate, LineID) AS Balance
+  FROM (
+    SELECT 0 AS SortKey, 0 AS LineID, DATE([@FROMDATE]) AS VoucherDate, 'OPENING' AS VoucherType, '' AS VoucherNo, '' AS Party,
+      '' AS Warehouse, IFNULL(SUM(o.Qty), 0) AS Inwards, 0 AS Outwards
+    FROM (SELECT b.OpeningStock AS Qty FROM tblProductBatches b WHERE b.ProductID = [@PRODUCT_ID] AND b.BranchID = [@BRANCH_ID]
+          UNION ALL
+          SELECT d.InwardsQty - d.OutwardsQty FROM tblInvTransactionDetails d
+            JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+          WHERE d.ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@PRODUCT_ID])
+            AND d.BranchID = [@BRANCH_ID] AND m.TransactionDate < DATE([@FROMDATE])) o
+    UNION ALL
+    SELECT 1, d.InvTransactionDetailID, DATE(m.TransactionDate), m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+      IFNULL(m.PartyName, ''), IFNULL(w.WarehouseName, ''), d.InwardsQty, d.OutwardsQty
+    FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+      LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+    WHERE d.ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@PRODUCT_ID]) AND d.BranchID = [@BRANCH_ID] AND (d.InwardsQty <> 0 OR d.OutwardsQty <> 0)
+      AND m.TransactionDate >= DATE([@FROMDATE]) AND m.TransactionDate < DATE([@TODATE]) + INTERVAL 1 DAY) r
+  ORDER BY SortKey, VoucherDate, LineID;
+END//
+
+-- The summary reports (Sales / Sales Return / Purchase / Order Summary ... : frmSummaryReport.getSummaryReport): a row
+-- per voucher of the type in the period, with its quantity (of the product when one is chosen), net amount, tax,
+-- discounts and profit, and its mode (Cash, Credit, Card) that the window filters on; filters of -1, 0, '' or 'ALL'
+-- are off. VoucherNo is "type form" and No "prefix number", which a double click opens the voucher by.
+CREATE PROCEDURE RptSummaryReport([@BranchID] bigint, [@VoucherType] varchar(100), [@FromDate] datetime, [@ToDate] datetime,
+  [@SalesRouteID] bigint, [@CounterID] bigint, [@SalesmanID] bigint, [@ProductID] bigint, [@PartyID] bigint,
+  [@VoucherForm] varchar(100), [@WarehouseID] bigint, [@PartyCategoryID] bigint)
+BEGIN
+  SELECT m.InvTransactionMasterID AS VoucherID, m.VoucherType, CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherNo,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS No, m.FinancialYearID AS FY, m.InvTransactionMasterID AS TransactionMasterID,
+    DATE(m.TransactionDate) AS TransactionDate, DATE_FORMAT(m.CreatedOn, '%H:%i') AS InvTime, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName,
+    '' AS SalesRoute, IFNULL(p.ProductName, '') AS ProductName, d.Qty, d.Cost AS PieceCost, d.Gross AS RetailPrice, 0 AS WholeSalePrice,
+    m.VatAmount AS Tax, m.VatAmount AS SalesTax, 0 AS AdvTax, m.BillDiscount, m.RoundAmount AS RoundOff, m.RoundAmount AS ROnBill,
+    m.GrandTotal AS NetAmount, m.TotalProfit AS Profit, 0 AS BaleQty, IFNULL(w.WarehouseName, '') AS StockAt, '' AS Unit, '' AS Imeino,
+    0 AS LedGBalance, 0 AS Clearance, m.CostCentreID AS CostCenterID, IFNULL(m.Form, '') AS VoucherForm, 0 AS BalBLWT,
+    CASE WHEN UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0 THEN 'Credit' WHEN m.BankAmt > 0 THEN 'Card' ELSE 'Cash' END AS Mode,
+    0 AS ExpenseAmount
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, SUM(d.Quantity) AS Qty, SUM(d.CostPerItem * d.Quantity) AS Cost, SUM(d.GrossValue) AS Gross
+          FROM tblInvTransactionDetails d
+          WHERE IFNULL([@ProductID], -1) <= 0 OR d.ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@ProductID])
+          GROUP BY d.InvTransactionMasterID) d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+    LEFT JOIN tblProducts p ON p.ProductID = [@ProductID]
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = fnInvRptVoucherType([@VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@CounterID], -1) <= 0 OR m.CounterID = [@CounterID])
+    AND (IFNULL([@SalesmanID], -1) <= 0 OR m.SalesManID = [@SalesmanID])
+    AND (IFNULL([@PartyID], -1) <= 0 OR m.LedgerID = [@PartyID])
+    AND (IFNULL([@VoucherForm], '') IN ('', 'ALL') OR m.Form = [@VoucherForm])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR m.FromWarehouseID = [@WarehouseID])
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+-- The register reports (Sales / Purchase Register ...: frmInventoryRegisterReport.getRegisterReport): a row per voucher
+-- line of the type in the period, with its party, product, quantity, amounts and tax; filters of -1, 0 or '' are off.
+CREATE PROCEDURE gspInventoryRegisterReport([@CmpID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@VoucherType] varchar(100),
+  [@ProductGroupID] bigint, [@BrandID] bigint, [@ProductID] bigint, [@VATPerc] decimal(9,4), [@SalesRouteID] bigint,
+  [@SalesmanID] bigint, [@WarehouseID] bigint, [@VoucherForm] varchar(100), [@GroupCategoryID] bigint, [@SectionID] bigint,
+  [@ProductCode] varchar(50), [@PartyLedgerID] bigint, [@CostCenterID] bigint, [@SupplierID] bigint)
+BEGIN
+  SELECT d.InvTransactionDetailID AS OrderIndexNo, IF(d.UnitPrice < d.CostPerItem, 1, 0) AS BelowCost,
+    m.VoucherType AS rVoucherTypeIDCol, DATE(m.TransactionDate) AS rEntryDateCol, IFNULL(m.Form, '') AS rVoucherFormCol,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS rVoucherNumberCol, m.FinancialYearID AS rFinancialYearIDCol,
+    IFNULL(l.LedgerCode, '') AS rPartyCodeCol, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS rPartyNameCol,
+    IFNULL(m.PurchaseInvoiceNumber, '') AS rAgainstInvoiceCol, DATE(m.PurchaseInvoiceDate) AS rInvoiceDateCol,
+    DATEDIFF(m.DueDate, m.TransactionDate) AS rDueDaysCol, IFNULL(m.Address2, '') AS rCityCol,
+    p.ProductCode AS rProductCodeCol, p.ProductName AS rProductNameCol, IFNULL(br.BrandName, '') AS rBrandNameCol,
+    IFNULL(w.WarehouseName, '') AS rWarehouseNameCol, IFNULL(u.UnitName, '') AS rUOMCol, d.Quantity AS rQuantityCol,
+    d.UnitPrice AS rNetRateCol, d.GrossValue AS rGrossAmountCol, d.TotalDiscount AS rDiscountCol, d.VatPercentage AS rTaxPercentageCol,
+    d.CGSTPerc AS rCGSTPercentageCol, d.CGST AS rCGSTAmountCol, d.SGSTPerc AS rSGSTPercentageCol, d.SGST AS rSGSTAmountCol,
+    d.IGSTPerc AS rIGSTPercentageCol, IF(d.IGST <> 0, d.IGST, d.TotalVatAmount) AS rIGSTAmountCol, d.AdditionalExpense AS rFrightAmountCol,
+    d.NetAmount AS rBillAmountCol, d.CostPerItem AS rCostRateCol, d.CostPerItem * d.Quantity AS rCostAmountCol,
+    IFNULL(s.LedgerName, '') AS rSupplierCol, '' AS rSalesManCol, 0 AS rPaidAmountCol, 0 AS rOutstandingCol
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblAccLedger s ON s.LedgerID = d.SupplierLedgerID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE m.BranchID = [@CmpID] AND m.VoucherType = fnInvRptVoucherType([@VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@VATPerc], -1) < 0 OR d.VatPercentage = [@VATPerc])
+    AND (IFNULL([@SalesmanID], -1) <= 0 OR m.SalesManID = [@SalesmanID])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR d.WarehouseID = [@WarehouseID])
+    AND (IFNULL([@VoucherForm], '') IN ('', 'ALL') OR m.Form = [@VoucherForm])
+    AND (IFNULL([@ProductCode], '') = '' OR p.ProductCode = [@ProductCode])
+    AND (IFNULL([@PartyLedgerID], -1) <= 0 OR m.LedgerID = [@PartyLedgerID])
+    AND (IFNULL([@SupplierID], -1) <= 0 OR d.SupplierLedgerID = [@SupplierID])
+  ORDER BY m.TransactionDate, m.VoucherNumber, d.InvTransactionDetailID;
+END//
+
+DELIMITER ;

@@ -1,0 +1,160 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeNex.Masters;
+using IxdeNex.Transaction;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The inventory reports (Inventory > Reports & Analysis, the left toolbar Stock) on vouchers saved through the shared
+    // classes as the sales and purchase invoice windows save them, logged in as the administrator.
+    public class InventoryReportTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public InventoryReportTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+
+        static Products Product(double rate)
+        {
+            string code = "R" + Fresh();
+            var p = new Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
+                IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            return p;
+        }
+
+        static long Ledger(string kind) => new CydaVo.Masters.AccountLedgers
+        {
+            LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = 26,
+            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
+
+        // A voucher's header and lines as the invoice windows save them (SaveMaster, then SaveDetails per line); its ID.
+        static long Save(string type, string form, long party, bool cash, params (Products p, double qty, double rate)[] lines)
+        {
+            double total = lines.Sum(l => l.qty * l.rate);
+            string prefix = "V" + Fresh(), shownPrefix = prefix;
+            long number = 1;
+            ZenbeVia.General.getLastVoucherNumber(form, type, prefix, true, ref shownPrefix, ref number);
+            DateTime today = DateTime.Today;
+            long id = new InventoryTransactionMaster
+            {
+                TransactionDate = today, Address1 = "", PartyName = "", LedgerID = party, InventoryLedgerID = party,
+                VoucherNumber = number.ToString(), VoucherPrefix = prefix, VoucherForm = form, VoucherType = type, FromWarehouseID = 1,
+                OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                TotalGross = total, GrandTotal = total, CashAmt = cash ? total : 0, CreditAmt = cash ? 0 : total, CashOrCredit = cash ? "CASH" : "CREDIT",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            Assert.True(id > 1);
+            var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
+            foreach (var (p, qty, rate) in lines)
+            {
+                line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = 1;
+                line.UnitPrice = line.RateWithTax = rate; line.GrossValue = line.NetValue = line.NetAmount = qty * rate;
+                line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
+                Assert.True(line.SaveDetails() > 0);
+            }
+            return id;
+        }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
+
+        static DataGridViewRow[] Rows(Form f) => Get<DataGridView>(f, "dgvReport").Rows.Cast<DataGridViewRow>().ToArray();
+
+        static decimal Dec(object v) => Convert.ToDecimal(ZenbeVia.General.Val(v));
+
+        // Shows a report window, reads it, closes it.
+        static T Report<T>(Form report, Func<Form, T> read)
+        {
+            T result = default(T);
+            Ui.Run(() => { report.Show(); result = read(report); report.Close(); });
+            return result;
+        }
+
+        [Fact]
+        public void TheToolbarStockReportShowsWhatThePurchaseBroughtAndTheSaleTook()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 10, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+
+            string[] row = null;
+            Ui.Run(() =>
+            {
+                // The left toolbar's Stock opens the dialog; its Show opens the report (report type "Details").
+                var dialog = new frmStockReportDialogue();
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmStockReports>().Last();
+                row = Rows(report).Where(r => Convert.ToString(r.Cells[1].Value) == tea.ProductName)
+                    .Select(r => Dec(r.Cells[2].Value) + "|" + Dec(r.Cells[5].Value)).SingleOrDefault()?.Split('|');
+                report.Close();
+            });
+            Assert.Equal(new[] { "7", "56" }, row.Select(v => decimal.Parse(v).ToString("0.##")));
+        }
+
+        [Fact]
+        public void TheStockLedgerRunsTheBalanceDownTheVouchersOfThePeriod()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 10, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+
+            var rows = Report(new frmStockLedgerReport { ProductID = tea.ProductID, FromDate = DateTime.Today, ToDate = DateTime.Today },
+                f => Rows(f).Where(r => !r.IsNewRow).Select(r => (Convert.ToString(r.Cells["VoucherType"].Value), Dec(r.Cells["Inwards"].Value),
+                    Dec(r.Cells["Outwards"].Value), Dec(r.Cells["Balance"].Value))).ToArray());
+            Assert.Equal(new[] { ("OPENING", 0m, 0m, 0m), ("PURCHASE", 10m, 0m, 10m), ("SALES", 0m, 3m, 7m) }, rows);
+        }
+
+        // The summary lists a customer's sales of the period and totals them; the mode filter keeps only its cash sales.
+        [Fact]
+        public void TheSalesSummaryTotalsACustomersInvoicesAndFiltersThemByMode()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long customer = Ledger("Customer"), other = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10), (juice, 3, 4));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, (juice, 5, 4));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", other, true, (tea, 1, 10));
+
+            Func<bool, decimal[]> summary = cashOnly => Report(new frmSummaryReport
+            {
+                VoucherType = "SI", PartyID = customer, FromDate = DateTime.Today, ToDate = DateTime.Today, CashSales = cashOnly
+            }, f => Rows(f).Select(r => Dec(r.Cells["NetAmount"].Value)).ToArray());
+
+            Assert.Equal(new[] { 32m, 20m, 52m }, summary(false));
+            Assert.Equal(new[] { 32m, 32m }, summary(true));
+        }
+
+        [Fact]
+        public void ThePurchaseRegisterListsTheLinesOfAProductAndTotalsThem()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long supplier = Ledger("Supplier");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", supplier, false, (tea, 4, 8), (juice, 6, 3));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", supplier, false, (tea, 1, 8));
+
+            var rows = Report(new frmInventoryRegisterReport
+            {
+                VoucherType = "PurchaseInvoice", ProductID = tea.ProductID, FromDate = DateTime.Today, ToDate = DateTime.Today
+            }, f => Rows(f).Select(r => Dec(r.Cells["rQuantityCol"].Value) + "|" + Dec(r.Cells["rBillAmountCol"].Value)).ToArray());
+            Assert.Equal(new[] { "4|32", "1|8", "5|40" }, rows.Select(r => string.Join("|", r.Split('|').Select(v => decimal.Parse(v).ToString("0.##")))));
+        }
+    }
+}
