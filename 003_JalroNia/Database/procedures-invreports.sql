@@ -136,4 +136,74 @@ BEGIN
   ORDER BY m.TransactionDate, m.VoucherNumber, d.InvTransactionDetailID;
 END//
 
+-- The price list (Inventory > Reports & Analysis > Product List: frmPriceList): each active batch of the branch's
+-- products with its rates; filters of -1 or 0 are off.
+CREATE PROCEDURE SP_rpt_PriceList([@BranchId] bigint, [@ProductCategoryID] bigint, [@BrandID] bigint, [@ItemID] bigint,
+  [@ProductGroupID] bigint, [@TaxCategoryID] bigint)
+BEGIN
+  SELECT p.ProductCode AS [Code], p.ProductName AS [Product], IFNULL(g.GroupName, '') AS [Group], IFNULL(br.BrandName, '') AS [Brand],
+    IFNULL(c.ProductCategoryName, '') AS [Category], IFNULL(b.Barcode, '') AS [Barcode], IFNULL(u.UnitName, '') AS [Unit],
+    b.PurchaseRate AS [Purchase Rate], b.SalesRate AS [Sales Rate], b.MRP, IFNULL(t.TaxCategoryName, '') AS [Tax Category], p.TaxPerc AS [Tax %]
+  FROM tblProductBatches b
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblTaxCategory t ON t.TaxCategoryID = p.TaxCategoryID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@BranchId] AND p.IsActive AND IFNULL(b.IsActive, TRUE)
+    AND (IFNULL([@ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [@ProductCategoryID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ItemID], -1) <= 0 OR p.ProductID = [@ItemID])
+    AND (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@TaxCategoryID], -1) <= 0 OR p.TaxCategoryID = [@TaxCategoryID])
+  ORDER BY p.ProductName, b.ProductBatchID;
+END//
+
+-- The VAT reports (Sales-Reports / Purchase-Reports > VAT Reports: frmTaxReport.getTaxReport): the taxable amount
+-- (clmSameEntityAmount), tax (clmTaxAmount) and both (clmTaxNetAmount) of the voucher lines of the period, by VAT rate
+-- (summary) or by voucher and rate (detail, which a double click opens by clmTaxVoucherNo "type form" and
+-- clmTaxTransaction "prefix number"; the window writes text in clmTaxNetTotal of its totals row); a VAT_PERC of -1 takes every rate. Output tax: sales less sales returns; input
+-- tax: purchases less purchase returns.
+CREATE PROCEDURE InvRptVatLines([@FROM_DATE] datetime, [@TO_DATE] datetime, [@VAT_PERC] decimal(9,4), [@BRANCH_ID] bigint,
+  [@Side] varchar(10), [@Detailed] boolean)
+BEGIN
+  SELECT DATE(MIN(m.TransactionDate)) AS clmTaxDate, MIN(CONCAT(m.VoucherType, ' ', IFNULL(m.Form, ''))) AS clmTaxVoucherNo,
+    MIN(CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber)) AS clmTaxTransaction,
+    MIN(IFNULL(NULLIF(m.PartyName, ''), l.LedgerName)) AS clmTaxParty, d.VatPercentage AS clmTaxPerc,
+    SUM(IF(m.VoucherType LIKE '%RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount)) AS clmSameEntityAmount,
+    SUM(IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.TotalVatAmount) AS clmTaxAmount,
+    SUM(IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.NetAmount) AS clmTaxNetAmount,
+    CAST(MIN(m.GrandTotal) AS char) AS clmTaxNetTotal
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BRANCH_ID]
+    AND m.VoucherType IN (IF([@Side] = 'CUS', 'SALES', 'PURCHASE'), IF([@Side] = 'CUS', 'SALES_RETURN', 'PURCHASE RETURN'))
+    AND m.TransactionDate >= DATE([@FROM_DATE]) AND m.TransactionDate < DATE([@TO_DATE]) + INTERVAL 1 DAY
+    AND (IFNULL([@VAT_PERC], -1) < 0 OR d.VatPercentage = [@VAT_PERC])
+  GROUP BY IF([@Detailed], m.InvTransactionMasterID, 0), d.VatPercentage
+  ORDER BY IF([@Detailed], MIN(m.TransactionDate), 0), IF([@Detailed], MIN(m.InvTransactionMasterID), 0), d.VatPercentage;
+END//
+
+CREATE PROCEDURE FN_SALES_VAT_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'CUS', FALSE);
+END//
+
+CREATE PROCEDURE FN_SALES_VAT_DETAIL([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'CUS', TRUE);
+END//
+
+CREATE PROCEDURE FN_PURCHASE_VAT_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', FALSE);
+END//
+
+CREATE PROCEDURE FN_PURCHASE_VAT_DETAIL([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', TRUE);
+END//
+
 DELIMITER ;

@@ -46,6 +46,10 @@ namespace Enterprise.Tests.Part003
 
         // A voucher's header and lines as the invoice windows save them (SaveMaster, then SaveDetails per line); its ID.
         static long Save(string type, string form, long party, bool cash, params (Products p, double qty, double rate)[] lines)
+            => Save(type, form, party, cash, 0, lines);
+
+        // vat: the lines' VAT % on top of their amount (the line's NetAmount includes it).
+        static long Save(string type, string form, long party, bool cash, double vat, params (Products p, double qty, double rate)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.rate);
             string prefix = "V" + Fresh(), shownPrefix = prefix;
@@ -65,7 +69,8 @@ namespace Enterprise.Tests.Part003
             foreach (var (p, qty, rate) in lines)
             {
                 line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = 1;
-                line.UnitPrice = line.RateWithTax = rate; line.GrossValue = line.NetValue = line.NetAmount = qty * rate;
+                line.UnitPrice = line.RateWithTax = rate; line.GrossValue = line.NetValue = qty * rate;
+                line.VatPercentage = vat; line.TotalVatAmount = qty * rate * vat / 100; line.NetAmount = qty * rate + line.TotalVatAmount;
                 line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
                 Assert.True(line.SaveDetails() > 0);
             }
@@ -155,6 +160,68 @@ namespace Enterprise.Tests.Part003
                 VoucherType = "PurchaseInvoice", ProductID = tea.ProductID, FromDate = DateTime.Today, ToDate = DateTime.Today
             }, f => Rows(f).Select(r => Dec(r.Cells["rQuantityCol"].Value) + "|" + Dec(r.Cells["rBillAmountCol"].Value)).ToArray());
             Assert.Equal(new[] { "4|32", "1|8", "5|40" }, rows.Select(r => string.Join("|", r.Split('|').Select(v => decimal.Parse(v).ToString("0.##")))));
+        }
+    
+        // Product List: its dialog's Show lists each product with its rates; the item filter keeps one.
+        [Fact]
+        public void ThePriceListShowsAProductsRates()
+        {
+            Products tea = Product(12.5);
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmPriceListDialog();
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmPriceList>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["Code"].Value) == tea.ProductCode)
+                    .Select(r => Dec(r.Cells["Sales Rate"].Value) + "|" + Dec(r.Cells["Purchase Rate"].Value)).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "12.5|10" }, rows.Select(r => string.Join("|", r.Split('|').Select(v => decimal.Parse(v).ToString("0.##")))));
+
+            int listed = Report(new frmPriceList { ItemID = tea.ProductID, ProductGroupID = -1, BrandID = -1, ProductCategoryID = -1, TaxCategoryID = -1 },
+                f => Rows(f).Count(r => !r.IsNewRow));
+            Assert.Equal(1, listed);
+        }
+
+        // The output VAT report (Sales-Reports > VAT Reports, summary and detail) and the input VAT report: taxable amount,
+        // tax and both, from the lines of the period at the chosen rate; a sales return takes its tax off.
+        [Fact]
+        public void TheVatReportsTotalTheTaxOfTheSalesOrPurchasesAtARate()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            double rate = 7 + new Random().Next(1, 90) / 100.0;   // a rate of this test's own
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, rate, (tea, 10, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, rate, (tea, 5, 10));
+            Save(ZenbeVia.General.VOUCHER_SALES_RETURN, "SALES RETURN", party, true, rate, (tea, 2, 10));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, rate, (tea, 4, 10));
+
+            Func<string, bool, decimal[][]> vat = (menuType, summary) =>
+            {
+                decimal[][] rows = null;
+                Ui.Run(() =>
+                {
+                    var dialog = new frmTaxReportDialog { VoucherType = menuType, IsSummarized = summary };
+                    dialog.Show();
+                    Get<CheckBox>(dialog, "chkVATPerc").Checked = true;
+                    Get<Control>(dialog, "txtVatPercentage").Text = rate.ToString();
+                    Get<Button>(dialog, "btnShow").PerformClick();
+                    Form report = Application.OpenForms.OfType<frmTaxReport>().Last();
+                    rows = Rows(report).Where(r => !r.IsNewRow).Select(r => new[] { "clmSameEntityAmount", "clmTaxAmount", "clmTaxNetAmount" }
+                        .Select(c => Math.Round(Dec(r.Cells[c].Value), 2)).ToArray()).ToArray();
+                    report.Close();
+                });
+                return rows;
+            };
+            decimal tax = Math.Round(130m * (decimal)rate / 100, 2);
+
+            decimal[][] output = vat("SalesInvoice", true);
+            Assert.Equal(new[] { 130m, tax, 130m + tax }, output[0]);
+            Assert.Equal(2, output.Length);   // the rate's row and the totals row
+            Assert.Equal(4, vat("SalesInvoice", false).Length);   // the three vouchers and the totals row
+            Assert.Equal(Math.Round(40m * (decimal)rate / 100, 2), vat("PurchaseInvoice", true)[0][1]);
         }
     }
 }

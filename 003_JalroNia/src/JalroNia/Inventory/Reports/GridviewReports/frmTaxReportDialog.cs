@@ -46,7 +46,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void btnShow_Click(object sender, EventArgs e)
         {
             frmTaxReport frmTaxReport = new frmTaxReport();
-            frmTaxReport.VoucherType = this.VoucherType;
+            // The menus open the dialog for VchType.SalesInvoice / PurchaseInvoice; the report knows output tax as "CUS" and
+            // input tax as "SUP".
+            frmTaxReport.VoucherType = this.VoucherType == VchType.PurchaseInvoice ? "SUP" : "CUS";
             frmTaxReport.FromDate = dtpDateFrom.Value;
             frmTaxReport.ToDate = dtpDateTo.Value;
             frmTaxReport.IsSummarized = rbtnSummary.Checked ? true : false;
