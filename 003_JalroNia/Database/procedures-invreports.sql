@@ -6,11 +6,11 @@ DELIMITER //
 
 -- The saved voucher type a report's voucher-type name stands for: the menus pass the window names ("SI",
 -- "SalesInvoice", "PurchaseInvoice" ...), the vouchers keep the types the invoice windows save ("SALES",
--- "PURCHASE" ...). A name that is already a saved type, or unknown, stays as it is.
+-- "PURCHASE" ...); Invoice Month wise Summary opens its dialog for the sales invoices as "32". A name that is already a saved type, or unknown, stays as it is.
 CREATE FUNCTION fnInvRptVoucherType(Name varchar(100)) RETURNS varchar(100) DETERMINISTIC
 BEGIN
   RETURN CASE UPPER(REPLACE(REPLACE(IFNULL(Name, ''), ' ', ''), '_', ''))
-    WHEN 'SI' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
+    WHEN 'SI' THEN 'SALES' WHEN '32' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
     WHEN 'SR' THEN 'SALES_RETURN' WHEN 'SALESRETURN' THEN 'SALES_RETURN'
     WHEN 'PI' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
     WHEN 'PR' THEN 'PURCHASE RETURN' WHEN 'PURCHASERETURN' THEN 'PURCHASE RETURN'
@@ -68,12 +68,12 @@ BEGIN
   SELECT m.InvTransactionMasterID AS VoucherID, m.VoucherType, CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherNo,
     CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS No, m.FinancialYearID AS FY, m.InvTransactionMasterID AS TransactionMasterID,
     DATE(m.TransactionDate) AS TransactionDate, DATE_FORMAT(m.CreatedOn, '%H:%i') AS InvTime, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName,
-    '' AS SalesRoute, IFNULL(p.ProductName, '') AS ProductName, d.Qty, d.Cost AS PieceCost, d.Gross AS RetailPrice, 0 AS WholeSalePrice,
-    m.VatAmount AS Tax, m.VatAmount AS SalesTax, 0 AS AdvTax, m.BillDiscount, m.RoundAmount AS RoundOff, m.RoundAmount AS ROnBill,
-    m.GrandTotal AS NetAmount, m.TotalProfit AS Profit, 0 AS BaleQty, IFNULL(w.WarehouseName, '') AS StockAt, '' AS Unit, '' AS Imeino,
-    0 AS LedGBalance, 0 AS Clearance, m.CostCentreID AS CostCenterID, IFNULL(m.Form, '') AS VoucherForm, 0 AS BalBLWT,
+    '' AS SalesRoute, IFNULL(p.ProductName, '') AS ProductName, d.Qty, d.Cost AS PieceCost, d.Gross AS RetailPrice, CAST(0 AS decimal(18,4)) AS WholeSalePrice,
+    m.VatAmount AS Tax, m.VatAmount AS SalesTax, CAST(0 AS decimal(18,4)) AS AdvTax, m.BillDiscount, m.RoundAmount AS RoundOff, m.RoundAmount AS ROnBill,
+    m.GrandTotal AS NetAmount, m.TotalProfit AS Profit, CAST(0 AS decimal(18,4)) AS BaleQty, IFNULL(w.WarehouseName, '') AS StockAt, '' AS Unit, '' AS Imeino,
+    CAST(0 AS decimal(18,4)) AS LedGBalance, CAST(0 AS decimal(18,4)) AS Clearance, m.CostCentreID AS CostCenterID, IFNULL(m.Form, '') AS VoucherForm, CAST(0 AS decimal(18,4)) AS BalBLWT,
     CASE WHEN UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0 THEN 'Credit' WHEN m.BankAmt > 0 THEN 'Card' ELSE 'Cash' END AS Mode,
-    0 AS ExpenseAmount
+    CAST(0 AS decimal(18,4)) AS ExpenseAmount
   FROM tblInvTransactionMaster m
     JOIN (SELECT d.InvTransactionMasterID, SUM(d.Quantity) AS Qty, SUM(d.CostPerItem * d.Quantity) AS Cost, SUM(d.GrossValue) AS Gross
           FROM tblInvTransactionDetails d
@@ -111,7 +111,7 @@ BEGIN
     d.CGSTPerc AS rCGSTPercentageCol, d.CGST AS rCGSTAmountCol, d.SGSTPerc AS rSGSTPercentageCol, d.SGST AS rSGSTAmountCol,
     d.IGSTPerc AS rIGSTPercentageCol, IF(d.IGST <> 0, d.IGST, d.TotalVatAmount) AS rIGSTAmountCol, d.AdditionalExpense AS rFrightAmountCol,
     d.NetAmount AS rBillAmountCol, d.CostPerItem AS rCostRateCol, d.CostPerItem * d.Quantity AS rCostAmountCol,
-    IFNULL(s.LedgerName, '') AS rSupplierCol, '' AS rSalesManCol, 0 AS rPaidAmountCol, 0 AS rOutstandingCol
+    IFNULL(s.LedgerName, '') AS rSupplierCol, '' AS rSalesManCol, CAST(0 AS decimal(18,4)) AS rPaidAmountCol, CAST(0 AS decimal(18,4)) AS rOutstandingCol
   FROM tblInvTransactionDetails d
     JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
     JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
@@ -204,6 +204,52 @@ END//
 CREATE PROCEDURE FN_PURCHASE_VAT_DETAIL([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
 BEGIN
   CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', TRUE);
+END//
+
+-- The month-wise summary (Sales-Reports > Invoice Month wise Summary: frmMonthWiseSummaryReport.getSummaryReport, with
+-- VoucherGroup "Month"): a row per month of the period with the vouchers' quantity, gross, discount, tax and net
+-- amount; filters of -1, 0 or '' are off.
+CREATE PROCEDURE Voucher_Summary_Report_Gridview([Branch_Id] bigint, [VoucherType] varchar(100), [FromDate] datetime,
+  [ToDate] datetime, [SalesRouteID] bigint, [CounterID] bigint, [SalesManID] bigint, [PartyID] bigint, [VoucherForm] varchar(100),
+  [WarehouseID] bigint, [VoucherGroup] varchar(50))
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%Y%m') AS ID, DATE_FORMAT(MIN(m.TransactionDate), '%M %Y') AS GroupBy,
+    SUM(d.Qty) AS Qty, SUM(d.Qty) AS LocalQty, SUM(m.TotalGross) AS Gross, SUM(d.FreeQty) AS FreeAmount,
+    SUM(m.TotalDiscount + m.BillDiscount) AS TotalDiscount, SUM(m.VatAmount) AS Tax, SUM(m.GrandTotal) AS Net_Amount,
+    CAST(0 AS decimal(18,4)) AS Opening_Balance, SUM(m.CashAmt + m.BankAmt) AS Paid, SUM(m.GrandTotal - m.CashAmt - m.BankAmt) AS Balance,
+    SUM(m.GrandTotal) AS LocalVal, CAST(0 AS decimal(18,4)) AS ReceivedQty, CAST(0 AS decimal(18,4)) AS ReceivedAmount
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT InvTransactionMasterID, SUM(Quantity) AS Qty, SUM(Free) AS FreeQty FROM tblInvTransactionDetails
+          GROUP BY InvTransactionMasterID) d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+  WHERE m.BranchID = [Branch_Id] AND m.VoucherType = fnInvRptVoucherType([VoucherType])
+    AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([CounterID], -1) <= 0 OR m.CounterID = [CounterID])
+    AND (IFNULL([SalesManID], -1) <= 0 OR m.SalesManID = [SalesManID])
+    AND (IFNULL([PartyID], -1) <= 0 OR m.LedgerID = [PartyID])
+    AND (IFNULL([VoucherForm], '') IN ('', 'ALL') OR m.Form = [VoucherForm])
+    AND (IFNULL([WarehouseID], -1) <= 0 OR m.FromWarehouseID = [WarehouseID])
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY ID;
+END//
+
+-- The dashboard summaries (DashBoard > Summary Reports: frmDashboardSummary, two branches side by side): a branch's
+-- vouchers of the type in the period, with their quantity, gross, discount, tax and net; ST is "type form" and Prefix
+-- "prefix number", which a double click opens the voucher by; the window writes "REPORT TOTAL" in VoucherDate.
+CREATE PROCEDURE S_DashboardSummary([BranchID] bigint, [VoucherType] varchar(100), [@FromDate] datetime, [@toDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS RefVoucher, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS Prefix,
+    CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS ST, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS TransTypeName,
+    IF(m.OrderNumber > 0, CAST(m.OrderNumber AS char), '') AS OrderList, DATE_FORMAT(m.TransactionDate, '%d-%b-%Y') AS VoucherDate,
+    d.Qty AS Quantity, CAST(0 AS decimal(18,4)) AS Weight, m.TotalGross AS Gross, m.TotalDiscount + m.BillDiscount AS Discount,
+    IF(m.GrandTotal > 0, ROUND(m.VatAmount * 100 / (m.GrandTotal - m.VatAmount), 2), 0) AS Tax, m.VatAmount AS TaxAmount,
+    m.GrandTotal AS NetPayable
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT InvTransactionMasterID, SUM(Quantity) AS Qty FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) d
+      ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = fnInvRptVoucherType([VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@toDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.VoucherNumber;
 END//
 
 DELIMITER ;

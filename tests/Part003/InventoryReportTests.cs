@@ -223,5 +223,64 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(4, vat("SalesInvoice", false).Length);   // the three vouchers and the totals row
             Assert.Equal(Math.Round(40m * (decimal)rate / 100, 2), vat("PurchaseInvoice", true)[0][1]);
         }
+    
+        // Sales-Reports > Invoice Month wise Summary (its menu opens the dialog for "32", the sales invoices): this month's
+        // row of the customer chosen in the dialog totals the customer's invoices.
+        [Fact]
+        public void TheMonthWiseSummaryTotalsTheMonthsInvoicesOfTheChosenCustomer()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, (tea, 3, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (tea, 7, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmMonthWiseSummaryDialouge(false) { VoucherType = "32" };
+                dialog.Show();
+                dialog.dtpFromDate.Value = dialog.dtpToDate.Value = DateTime.Today;
+                dialog.cbAccLedger.SelectedValue = customer;
+                dialog.ckbParty.Checked = true;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmMonthWiseSummaryReport>().Last();
+                rows = Rows(report).Select(r => Convert.ToString(r.Cells["GroupBy"].Value) + "|" + Dec(r.Cells["Qty"].Value).ToString("0.##")
+                    + "|" + Dec(r.Cells["Net_Amount"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { DateTime.Today.ToString("MMMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|5|50", "|5|50" }, rows);
+        }
+
+        // DashBoard > Summary Reports > Sales Summary compares two branches: each side lists its branch's sales of the period.
+        [Fact]
+        public void TheDashboardSalesSummaryListsEachBranchsInvoices()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            long id = Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10));
+            long other = 20000 + new Random().Next(1, 70000);
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblBranch (BranchID, CompanyID, BranchCode, BranchName) VALUES (" + other + ", 1, 'B" + other + "', 'Branch " + other + "')");
+            try
+            {
+                string[][] sides = null;
+                Ui.Run(() =>
+                {
+                    var dashboard = new JalroNia.Dashboard.frmDashboardSummary { VoucherType = JalroNia.VchType.SalesInvoice };
+                    dashboard.Show();
+                    Get<ComboBox>(dashboard, "cbBranch1").SelectedValue = ZenbeVia.General.BRANCHID;
+                    Get<ComboBox>(dashboard, "cbBranch2").SelectedValue = other;
+                    Get<Button>(dashboard, "btnCompare").PerformClick();
+                    sides = new[] { "dgvSummary1", "dgvSummary2" }.Select(g => Get<DataGridView>(dashboard, g).Rows.Cast<DataGridViewRow>()
+                        .Where(r => Dec(r.Cells["RefVoucher"].Value) == id || Convert.ToString(r.Cells["VoucherDate"].Value) == "REPORT TOTAL")
+                        .Select(r => Convert.ToString(r.Cells["VoucherDate"].Value) == "REPORT TOTAL" ? "TOTAL"
+                            : Dec(r.Cells["Quantity"].Value).ToString("0.##") + "|" + Dec(r.Cells["NetPayable"].Value).ToString("0.##")).ToArray()).ToArray();
+                    dashboard.Close();
+                });
+                Assert.Equal(new[] { "2|20", "TOTAL" }, sides[0]);
+                Assert.Equal(new[] { "TOTAL" }, sides[1]);   // the other branch: only its totals row
+            }
+            finally { ZenbeVia.DB.ExecuteQuery("DELETE FROM tblBranch WHERE BranchID = " + other); }
+        }
     }
 }

@@ -149,8 +149,8 @@ namespace JalroNia.Dashboard
 
         private void frmDashboardItemWiseReport_Load(object sender, EventArgs e)
         {
-            cbBranch1.RefreshBranch(2);
-            cbBranch2.RefreshBranch(2);
+            cbBranch1.RefreshBranch(1);
+            cbBranch2.RefreshBranch(1);
         }
 
         private void frmDashboardItemWiseReport_Resize(object sender, EventArgs e)

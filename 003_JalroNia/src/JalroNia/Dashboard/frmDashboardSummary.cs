@@ -239,9 +239,10 @@ namespace JalroNia.Dashboard
         }
         private void frmDashboardSummary_Load(object sender, EventArgs e)
         {
-            // Both combos are filled the same way so that either side can show any branch.
-            cbBranch1.RefreshBranch(2);
-            cbBranch2.RefreshBranch(2);
+            // Both combos list the branches of the company (1, as the main window's branch list) so that either side can
+            // show any branch.
+            cbBranch1.RefreshBranch(1);
+            cbBranch2.RefreshBranch(1);
         }
 
         private void dgvSummary1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

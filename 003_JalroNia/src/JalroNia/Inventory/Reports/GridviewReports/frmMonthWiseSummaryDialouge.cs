@@ -78,7 +78,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // SalesRouteID is a field, so its value stays set after the report is shown. A route
             // left unticked still gets -1 below.
             if (cbSalesRoute.Items.Count > 0 && chkSalesRoute.Checked)
-                SalesRouteID = Convert.ToInt64("4" + cbSalesRoute.SelectedValue);
+                SalesRouteID = Convert.ToInt64("0" + cbSalesRoute.SelectedValue);
 
             frmMonthWiseSummaryReport x = new frmMonthWiseSummaryReport
             {
@@ -100,30 +100,29 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
             if (chkSalesman.Checked)
             {
-                x.SalemanID = Convert.ToInt64("6" + cbSalesman.SelectedValue);
+                x.SalemanID = Convert.ToInt64("0" + cbSalesman.SelectedValue);
                 x.SalesManName = cbSalesman.Text;
             }
             else x.SalemanID = -1;
 
             if (chkCounter.Checked)
             {
-                // Counter IDs are parsed as 32-bit values, so a long selected value plus the
-                // prefix digit can overflow Convert.ToInt32.
-                x.CounterID = Convert.ToInt32("2" + cbCounter.SelectedValue);
+                // Counter IDs are parsed as 32-bit values; the "0" prefix turns no selection into 0.
+                x.CounterID = Convert.ToInt32("0" + cbCounter.SelectedValue);
                 x.CounterName = cbCounter.Text;
             }
             else x.CounterID = -1;
 
             if (chkProduct.Checked)
             {
-                x.ProductID = Convert.ToInt64("5" + cbProducts.SelectedValue);
+                x.ProductID = Convert.ToInt64("0" + cbProducts.SelectedValue);
                 x.ProductName = cbProducts.Text;
             }
             else x.ProductID = -1;
 
             if (ckbParty.Checked)
             {
-                x.PartyID = Convert.ToInt64("8" + cbAccLedger.SelectedValue);
+                x.PartyID = Convert.ToInt64("0" + cbAccLedger.SelectedValue);
                 x.Party = cbAccLedger.Text;
             }
             else x.PartyID = -1;
