@@ -252,4 +252,59 @@ BEGIN
   ORDER BY m.TransactionDate, m.VoucherNumber;
 END//
 
+-- The item-wise summaries (ITEMWISE SUMMARY REPORT > SALES, PURCHASE ...: frmItemwiseInventorySummaryReport): a row per
+-- product of the vouchers of the type in the period, grouped by product group (GroupName), with its quantity, free
+-- quantity, cost (InvestedAmount), net amount and profit; filters of -1, 0 or '' are off.
+CREATE PROCEDURE SP_ERP_ITEMWISE_INVENTORY_SUMMARY([Branch] bigint, [fromDate] datetime, [toDate] datetime, [voucherType] varchar(100),
+  [groupID] bigint, [brandID] bigint, [productID] bigint, [salesRouteID] bigint, [salesmanID] bigint, [warehouseID] bigint,
+  [PartyID] bigint, [SupplierID] bigint, [groupCategoryID] bigint, [sectionID] bigint, [ProductCode] varchar(50),
+  [ToBranchID] bigint, [ToWarehouseID] bigint, [Location] varchar(100))
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS GroupName, p.ProductCode, p.ProductName, SUM(d.Quantity) AS Quantity, SUM(d.Free) AS FreeQuantity,
+    IF(SUM(d.Quantity) <> 0, SUM(d.NetAmount) / SUM(d.Quantity), 0) AS AspRate, CAST(0 AS decimal(18,4)) AS Unit,
+    SUM(d.CostPerItem * d.Quantity) AS InvestedAmount, SUM(d.NetAmount) AS NetAmount,
+    SUM(d.NetAmount - d.TotalVatAmount - d.CostPerItem * d.Quantity) AS ProfitAmount, MAX(IFNULL(b.Barcode, '')) AS BarCode,
+    MAX(b.PurchaseRate) AS CostPrice, MAX(b.PurchaseRate) AS LandedRate, MAX(br.BranchName) AS BranchName,
+    MAX(IFNULL(b.Location, '')) AS LocationName, '' AS SectionName
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [Branch] AND m.VoucherType = fnInvRptVoucherType([voucherType])
+    AND m.TransactionDate >= DATE([fromDate]) AND m.TransactionDate < DATE([toDate]) + INTERVAL 1 DAY
+    AND (IFNULL([groupID], -1) <= 0 OR p.ProductGroupID = [groupID])
+    AND (IFNULL([brandID], -1) <= 0 OR b.BrandID = [brandID])
+    AND (IFNULL([productID], -1) <= 0 OR p.ProductID = [productID])
+    AND (IFNULL([salesmanID], -1) <= 0 OR m.SalesManID = [salesmanID])
+    AND (IFNULL([warehouseID], -1) <= 0 OR d.WarehouseID = [warehouseID])
+    AND (IFNULL([PartyID], -1) <= 0 OR m.LedgerID = [PartyID])
+    AND (IFNULL([SupplierID], -1) <= 0 OR d.SupplierLedgerID = [SupplierID])
+    AND (IFNULL([ProductCode], '') = '' OR p.ProductCode = [ProductCode])
+    AND (IFNULL([ToBranchID], -1) <= 0 OR m.RefBranchID = [ToBranchID])
+    AND (IFNULL([ToWarehouseID], -1) <= 0 OR d.ToWarehouseID = [ToWarehouseID])
+    AND (IFNULL([Location], '') = '' OR b.Location = [Location])
+  GROUP BY p.ProductID
+  ORDER BY GroupName, p.ProductName;
+END//
+
+-- The item-wise dashboards (DashBoard > Item Wise Reports: frmDashboardItemWiseReport, two branches side by side): a
+-- branch's products on the vouchers of the type in the period, with quantity, free, returned (Red), gross, discount,
+-- tax and net; the window writes "Total sum." in ItemMaster.
+CREATE PROCEDURE Proc_CmpPurchaseItemWise([@T_BranchPlantRSN] bigint, [@T_FromDate] datetime, [@T_ToDate] datetime,
+  [@T_VoucherType] varchar(100))
+BEGIN
+  SELECT p.ProductID AS RSN, p.ProductName AS ItemMaster, SUM(d.Quantity) AS Qty, SUM(d.Free) AS Free, CAST(0 AS decimal(18,4)) AS Red,
+    SUM(d.GrossValue) AS GrossVal, SUM(d.TotalDiscount) AS Discount, SUM(d.TotalVatAmount) AS Tax, SUM(d.NetAmount) AS NetBill
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE m.BranchID = [@T_BranchPlantRSN] AND m.VoucherType = fnInvRptVoucherType([@T_VoucherType])
+    AND m.TransactionDate >= DATE([@T_FromDate]) AND m.TransactionDate < DATE([@T_ToDate]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID
+  ORDER BY p.ProductName;
+END//
+
 DELIMITER ;

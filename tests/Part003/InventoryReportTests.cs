@@ -252,7 +252,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { DateTime.Today.ToString("MMMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|5|50", "|5|50" }, rows);
         }
 
-        // DashBoard > Summary Reports > Sales Summary compares two branches: each side lists its branch's sales of the period.
+        // DashBoard > Summary Reports > Sales Summary and Item Wise Reports > Sales compare two branches: each side lists its
+        // branch's sales of the period.
         [Fact]
         public void TheDashboardSalesSummaryListsEachBranchsInvoices()
         {
@@ -279,8 +280,48 @@ namespace Enterprise.Tests.Part003
                 });
                 Assert.Equal(new[] { "2|20", "TOTAL" }, sides[0]);
                 Assert.Equal(new[] { "TOTAL" }, sides[1]);   // the other branch: only its totals row
+
+                // Item Wise Reports > Sales: the product's quantity and net in the branch, none in the other.
+                Ui.Run(() =>
+                {
+                    var dashboard = new JalroNia.Dashboard.frmDashboardItemWiseReport { VoucherType = JalroNia.VchType.SalesInvoice };
+                    dashboard.Show();
+                    Get<ComboBox>(dashboard, "cbBranch1").SelectedValue = ZenbeVia.General.BRANCHID;
+                    Get<ComboBox>(dashboard, "cbBranch2").SelectedValue = other;
+                    Get<Button>(dashboard, "btnCompare").PerformClick();
+                    sides = new[] { "dgvSummary1", "dgvSummary2" }.Select(g => Get<DataGridView>(dashboard, g).Rows.Cast<DataGridViewRow>()
+                        .Where(r => Convert.ToString(r.Cells["ItemMaster"].Value) == tea.ProductName)
+                        .Select(r => Dec(r.Cells["Qty"].Value).ToString("0.##") + "|" + Dec(r.Cells["NetBill"].Value).ToString("0.##")).ToArray()).ToArray();
+                    dashboard.Close();
+                });
+                Assert.Equal(new[] { "2|20" }, sides[0]);
+                Assert.Empty(sides[1]);
             }
             finally { ZenbeVia.DB.ExecuteQuery("DELETE FROM tblBranch WHERE BranchID = " + other); }
+        }
+    
+        // ITEMWISE SUMMARY REPORT > SALES: the product's row totals its quantity and net amount over the period's invoices.
+        [Fact]
+        public void TheItemwiseSalesSummaryTotalsEachProductsInvoices()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long customer = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10), (juice, 3, 4));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 5, 10));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", customer, true, (tea, 50, 8));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmItemwiseInventoryTransactionDialog("SALES");
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmItemwiseInventorySummaryReport>().Last();
+                rows = Rows(report).Where(r => new[] { tea.ProductName, juice.ProductName }.Contains(Convert.ToString(r.Cells[1].Value)))
+                    .Select(r => r.Cells[1].Value + "|" + Dec(r.Cells[2].Value).ToString("0.##") + "|" + Dec(r.Cells[6].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { tea.ProductName + "|7|70", juice.ProductName + "|3|12" }.OrderBy(r => r), rows.OrderBy(r => r));
         }
     }
 }

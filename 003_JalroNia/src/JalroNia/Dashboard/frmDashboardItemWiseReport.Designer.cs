@@ -90,6 +90,7 @@ namespace JalroNia.Dashboard
             // dgvSummary2
             // 
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dgvSummary2.AllowUserToAddRows = false;
             this.dgvSummary2.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle2;
             this.dgvSummary2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvSummary2.ControlCode = null;
@@ -110,6 +111,7 @@ namespace JalroNia.Dashboard
             // dgvSummary1
             // 
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dgvSummary1.AllowUserToAddRows = false;
             this.dgvSummary1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             this.dgvSummary1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvSummary1.ControlCode = null;
