@@ -6,13 +6,13 @@ DELIMITER //
 
 -- The saved voucher type a report's voucher-type name stands for: the menus pass the window names ("SI",
 -- "SalesInvoice", "PurchaseInvoice" ...), the vouchers keep the types the invoice windows save ("SALES",
--- "PURCHASE" ...); Invoice Month wise Summary opens its dialog for the sales invoices as "32". A name that is already a saved type, or unknown, stays as it is.
+-- "PURCHASE" ...); the charts and Invoice Month wise Summary name the sales invoices "32" and the purchases "34" (Charts.CheckBox). A name that is already a saved type, or unknown, stays as it is.
 CREATE FUNCTION fnInvRptVoucherType(Name varchar(100)) RETURNS varchar(100) DETERMINISTIC
 BEGIN
   RETURN CASE UPPER(REPLACE(REPLACE(IFNULL(Name, ''), ' ', ''), '_', ''))
     WHEN 'SI' THEN 'SALES' WHEN '32' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
     WHEN 'SR' THEN 'SALES_RETURN' WHEN 'SALESRETURN' THEN 'SALES_RETURN'
-    WHEN 'PI' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
+    WHEN 'PI' THEN 'PURCHASE' WHEN '34' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
     WHEN 'PR' THEN 'PURCHASE RETURN' WHEN 'PURCHASERETURN' THEN 'PURCHASE RETURN'
     WHEN 'SALESORDER' THEN 'SO' WHEN 'PURCHASEORDER' THEN 'PO'
     ELSE Name END;
@@ -305,6 +305,22 @@ BEGIN
     AND m.TransactionDate >= DATE([@T_FromDate]) AND m.TransactionDate < DATE([@T_ToDate]) + INTERVAL 1 DAY
   GROUP BY p.ProductID
   ORDER BY p.ProductName;
+END//
+
+-- The monthly chart (left toolbar Dashboard, GRAPHICAL REPORT > SALES SUMMARY: frmChartView.LoadData): the vouchers'
+-- total per month of the period (YearMonth, TotalAmount), each row naming the chart's voucher code in VoucherType,
+-- which the window labels the months by; a branch of -1 (the developer's view) takes every branch, a salesman of -1
+-- or 0 every salesman.
+CREATE PROCEDURE spChartView([@VoucherType] varchar(100), [@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime,
+  [@SalesManID] bigint)
+BEGIN
+  SELECT [@VoucherType] AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth, SUM(m.GrandTotal) AS TotalAmount
+  FROM tblInvTransactionMaster m
+  WHERE (IFNULL([@BranchID], -1) = -1 OR m.BranchID = [@BranchID]) AND m.VoucherType = fnInvRptVoucherType([@VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@SalesManID], -1) <= 0 OR m.SalesManID = [@SalesManID])
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
 END//
 
 DELIMITER ;
