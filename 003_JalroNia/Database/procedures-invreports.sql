@@ -323,4 +323,35 @@ BEGIN
   ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
 END//
 
+-- The grouped sales summary (Sales-Reports > Party Group Wise Sales: frmGroupedSalesSummary, a pivot of product group
+-- (Period) by branch (Location) and month (MonthName), totalling ValueCurrency and Qty): a row per sales line of the
+-- period, with the invoice's and the product's details in the pivot's filter fields; a supplier of 0 takes all.
+CREATE PROCEDURE Comp_SP_SalesSummaryByGroup_R01([@p_BranchCode] bigint, [@p_DateFrom] datetime, [@p_DateTo] datetime,
+  [@p_SupplierCode] bigint)
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS Period, IFNULL(br.BranchName, '') AS Location, DATE_FORMAT(m.TransactionDate, '%M') AS MonthName,
+    DATE_FORMAT(m.TransactionDate, '%m-%Y') AS [Month Year], p.ProductName AS Title, p.ProductCode AS CheckLineCode,
+    p.ProductName AS CheckLineLabel, IFNULL(g.GroupName, '') AS CheckCuisineLabel,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS CheckNo, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS InvoiceNo,
+    IFNULL(u.UserName, '') AS CheckPosUserName, '' AS CheckReasonCode, m.UserID AS CRUserID, DATE(m.TransactionDate) AS CRDate,
+    HOUR(m.CreatedOn) AS HourPeriod, m.NoofGuest AS GuestCount, m.InvTransactionMasterID AS InternalOrder, p.IsWeighingScaleItem AS IsItemWeighted,
+    CAST(d.NetAmount AS decimal(18,4)) AS ValueCurrency, CAST(d.Quantity AS decimal(18,4)) AS Qty, CAST(d.Quantity AS decimal(18,4)) AS ItemQty,
+    CAST(d.NetAmount AS decimal(18,4)) AS ItemValue, CAST(d.NetAmount AS decimal(18,4)) AS ItemValueMc,
+    CAST(m.GrandTotal AS decimal(18,4)) AS CheckValue, CAST(m.GrandTotal AS decimal(18,4)) AS CheckValueCurrency,
+    CAST(d.TotalVatAmount AS decimal(18,4)) AS AddedTaxMC, CAST(d.TotalDiscount AS decimal(18,4)) AS DiscountMC,
+    CAST(d.NetAmount AS decimal(18,4)) AS HourPeriodMC, CAST(d.NetAmount AS decimal(18,4)) AS MonthYearMC,
+    CAST(d.NetAmount AS decimal(18,4)) AS MonthYearMC2, CAST(0 AS decimal(18,4)) AS [Value %], CAST(0 AS decimal(18,4)) AS [Qty %]
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+    LEFT JOIN tblUsers u ON u.UserID = m.UserID
+  WHERE m.BranchID = [@p_BranchCode] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@p_DateFrom]) AND m.TransactionDate < DATE([@p_DateTo]) + INTERVAL 1 DAY
+    AND (IFNULL([@p_SupplierCode], 0) <= 0 OR d.SupplierLedgerID = [@p_SupplierCode])
+  ORDER BY m.TransactionDate, d.InvTransactionDetailID;
+END//
+
 DELIMITER ;

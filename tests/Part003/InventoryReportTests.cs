@@ -323,5 +323,34 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { tea.ProductName + "|7|70", juice.ProductName + "|3|12" }.OrderBy(r => r), rows.OrderBy(r => r));
         }
+    
+        // Sales-Reports > Party Group Wise Sales (the pivot window): for the chosen supplier's products, the grand total of
+        // the period's sales value and quantity.
+        [Fact]
+        public void TheGroupedSalesSummaryTotalsTheSupplierLinesOfThePeriod()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long supplier = Ledger("Supplier");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", supplier, true, (tea, 2, 10), (juice, 3, 4));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", supplier, false, (tea, 1, 10));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", supplier, false, (tea, 9, 8));
+
+            string total = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmGroupedSalesSummary();
+                report.Show();
+                report.dtpDateFrom.Value = report.dtpTo.Value = DateTime.Today;
+                report.cbSupplier.SelectedValue = supplier;
+                report.chkSupplier.Checked = true;
+                Get<Button>(report, "btnShow").PerformClick();
+                var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                total = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == "Grand Total")
+                    .Select(r => Dec(r.Cells["Grand Total|ValueCurrency"].Value).ToString("0.##") + "|" + Dec(r.Cells["Grand Total|Qty"].Value).ToString("0.##"))
+                    .Single();
+                report.Close();
+            });
+            Assert.Equal("42|6", total);
+        }
     }
 }
