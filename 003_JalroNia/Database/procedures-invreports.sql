@@ -6,13 +6,13 @@ DELIMITER //
 
 -- The saved voucher type a report's voucher-type name stands for: the menus pass the window names ("SI",
 -- "SalesInvoice", "PurchaseInvoice" ...), the vouchers keep the types the invoice windows save ("SALES",
--- "PURCHASE" ...); the charts and Invoice Month wise Summary name the sales invoices "32" and the purchases "34" (Charts.CheckBox). A name that is already a saved type, or unknown, stays as it is.
+-- "PURCHASE" ...); the charts and Invoice Month wise Summary name the sales invoices "32" and the purchases "34" (Charts.CheckBox), the daily statements "V16406" and "V29313". A name that is already a saved type, or unknown, stays as it is.
 CREATE FUNCTION fnInvRptVoucherType(Name varchar(100)) RETURNS varchar(100) DETERMINISTIC
 BEGIN
   RETURN CASE UPPER(REPLACE(REPLACE(IFNULL(Name, ''), ' ', ''), '_', ''))
-    WHEN 'SI' THEN 'SALES' WHEN '32' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
+    WHEN 'SI' THEN 'SALES' WHEN '32' THEN 'SALES' WHEN 'V16406' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
     WHEN 'SR' THEN 'SALES_RETURN' WHEN 'SALESRETURN' THEN 'SALES_RETURN'
-    WHEN 'PI' THEN 'PURCHASE' WHEN '34' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
+    WHEN 'PI' THEN 'PURCHASE' WHEN '34' THEN 'PURCHASE' WHEN 'V29313' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
     WHEN 'PR' THEN 'PURCHASE RETURN' WHEN 'PURCHASERETURN' THEN 'PURCHASE RETURN'
     WHEN 'SALESORDER' THEN 'SO' WHEN 'PURCHASEORDER' THEN 'PO'
     ELSE Name END;
@@ -352,6 +352,37 @@ BEGIN
     AND m.TransactionDate >= DATE([@p_DateFrom]) AND m.TransactionDate < DATE([@p_DateTo]) + INTERVAL 1 DAY
     AND (IFNULL([@p_SupplierCode], 0) <= 0 OR d.SupplierLedgerID = [@p_SupplierCode])
   ORDER BY m.TransactionDate, d.InvTransactionDetailID;
+END//
+
+-- The daily statements of sales and purchases (DAILY STATEMENT > SALES, PURCHASE: frmDailyStatementVTypeRpt): each
+-- voucher of the type in the period with its amount, the party's side of a sale in dr and of a purchase in cr.
+CREATE PROCEDURE RptrInvStatementSummary([_BranchID] bigint, [_DateFrom] datetime, [_DateTo] datetime, [_VoucherType] varchar(100))
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d-%m-%Y') AS vchDate, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS vchNumber,
+    CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherNo, IFNULL(NULLIF(m.PurchaseInvoiceNumber, ''), IFNULL(m.MannualInvoiceNumber, '')) AS RefNo,
+    m.GrandTotal AS Amount, IF(m.VoucherType IN ('SALES', 'PURCHASE RETURN'), m.GrandTotal, 0) AS dr,
+    IF(m.VoucherType IN ('SALES', 'PURCHASE RETURN'), 0, m.GrandTotal) AS cr
+  FROM tblInvTransactionMaster m
+  WHERE m.BranchID = [_BranchID] AND m.VoucherType = fnInvRptVoucherType([_VoucherType])
+    AND m.TransactionDate >= DATE([_DateFrom]) AND m.TransactionDate < DATE([_DateTo]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+-- The daily summary statement (DAILY STATEMENT > SUMMARY: frmDailySatatementSumReport): each ledger with postings in the
+-- period, its debits and credits of the period and its closing balance (debits less credits up to the period's end).
+CREATE PROCEDURE SProc_fillDailyBalanceReport_Inventory([@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  SELECT l.LedgerName AS Name, IFNULL(l.AccType, '') AS AccountType, IFNULL(g.AccountGroupName, '') AS AccountGroup,
+    SUM(IF(m.TransactionDate >= DATE([@DateFrom]), d.Debit, 0)) AS Debit, SUM(IF(m.TransactionDate >= DATE([@DateFrom]), d.Credit, 0)) AS Credit,
+    SUM(d.Debit - d.Credit) AS ClBalance
+  FROM tblAccTransactionDetails d
+    JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    LEFT JOIN accgroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = [@BranchID] AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY
+  GROUP BY l.LedgerID
+  HAVING SUM(IF(m.TransactionDate >= DATE([@DateFrom]), ABS(d.Debit) + ABS(d.Credit), 0)) <> 0
+  ORDER BY l.LedgerName;
 END//
 
 DELIMITER ;

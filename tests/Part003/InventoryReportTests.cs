@@ -352,5 +352,26 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal("42|6", total);
         }
+    
+        // DAILY STATEMENT > SALES / PURCHASE (the day books of the software date, as their menu items open them): the totals
+        // row grows by a new invoice's amount, on the party's side (dr for a sale, cr for a purchase).
+        [Fact]
+        public void TheDailyStatementsTotalTheDaysSalesAndPurchases()
+        {
+            Func<string, string, decimal[]> daybook = (code, name) => Report(new frmDailyStatementVTypeRpt
+            {
+                VoucherType = code, VoucherTypeName = name, DateFrom = ZenbeVia.General.SoftwareDate, DateTo = ZenbeVia.General.SoftwareDate
+            }, f => Rows(f).Where(r => Convert.ToString(r.Cells["VoucherNo"].Value) == "Total")
+                .Select(r => new[] { Dec(r.Cells["Amount"].Value), Dec(r.Cells["dr"].Value), Dec(r.Cells["cr"].Value) }).SingleOrDefault() ?? new decimal[3]);
+            decimal[] sales = daybook("V16406", "SALES"), purchases = daybook("V29313", "PURCHASE");
+            long party = Ledger("Party");
+            Products tea = Product(10);
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, false, (tea, 1, 10));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 5, 8));
+
+            Assert.Equal(new[] { sales[0] + 40, sales[1] + 40, sales[2] }, daybook("V16406", "SALES"));
+            Assert.Equal(new[] { purchases[0] + 40, purchases[1], purchases[2] + 40 }, daybook("V29313", "PURCHASE"));
+        }
     }
 }
