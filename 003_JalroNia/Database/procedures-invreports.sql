@@ -385,4 +385,35 @@ BEGIN
   ORDER BY l.LedgerName;
 END//
 
+-- The expiry report (EXPIRY REPORT: frmExpiryReport): the batches expiring in the period with their stock (opening stock
+-- and the voucher lines) by warehouse; the window totals per product WAREHOUSE_NAME (the stock value at the purchase
+-- rate) and STOCK_AMOUNT (at the sales rate) and reads BRAND_NAME (MRP) and PRODUCT_CATEGORY_NAME (days to expiry) as
+-- numbers; filters of -1 or 0 are off.
+CREATE PROCEDURE SP_EXPIRY_REPORT([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint, [@BrandID] bigint,
+  [@ProductCategoryID] bigint, [@WarehouseID] bigint, [P_FROM_DATE] datetime, [P_TO_DATE] datetime, [P_SUPPLIER_ID] bigint,
+  [P_VALUE_METHOD] varchar(50))
+BEGIN
+  SELECT p.ProductName AS PRODUCTNAME, SUM(s.Qty) AS QTY, IFNULL(NULLIF(b.BatchNo, ''), b.Barcode) AS BATCH_CODE,
+    DATE_FORMAT(b.MfgDate, '%d-%m-%Y') AS MFG_DATE, DATE_FORMAT(b.ExpiryDate, '%d-%m-%Y') AS BEST_BEFORE_DATE,
+    SUM(s.Qty) * b.PurchaseRate AS WAREHOUSE_NAME, b.PurchaseRate AS STOCK_VALUE, SUM(s.Qty) * b.SalesRate AS STOCK_AMOUNT,
+    DATEDIFF(b.ExpiryDate, CURDATE()) AS PRODUCT_CATEGORY_NAME, b.MRP AS BRAND_NAME, IFNULL(g.GroupName, '') AS PRODUCT_GROUP_NAME,
+    '' AS SUPPLIER_NAME, '' AS SECTION_NAME, IF(p.IsActive, 'NO', 'YES') AS DISCONTINUED, p.ReOrderLevel AS REORDER
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, d.InwardsQty - d.OutwardsQty AS Qty FROM tblInvTransactionDetails d WHERE d.BranchID = [@BranchID]
+        UNION ALL SELECT ProductBatchID, 1, OpeningStock FROM tblProductBatches WHERE BranchID = [@BranchID]) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+  WHERE b.ExpiryDate >= DATE([P_FROM_DATE]) AND b.ExpiryDate < DATE([P_TO_DATE]) + INTERVAL 1 DAY
+    AND (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [@ProductCategoryID])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR s.WarehouseID = [@WarehouseID])
+    AND (IFNULL([P_SUPPLIER_ID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails x
+      WHERE x.ProductBatchID = b.ProductBatchID AND x.SupplierLedgerID = [P_SUPPLIER_ID]))
+  GROUP BY b.ProductBatchID
+  HAVING SUM(s.Qty) <> 0
+  ORDER BY p.ProductName, b.ExpiryDate;
+END//
+
 DELIMITER ;

@@ -373,5 +373,24 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { sales[0] + 40, sales[1] + 40, sales[2] }, daybook("V16406", "SALES"));
             Assert.Equal(new[] { purchases[0] + 40, purchases[1], purchases[2] + 40 }, daybook("V29313", "PURCHASE"));
         }
+    
+        // EXPIRY REPORT: a batch expiring in the period, with its stock valued at the purchase and the sales rate.
+        [Fact]
+        public void TheExpiryReportValuesTheStockOfTheBatchesExpiringInThePeriod()
+        {
+            Products tea = Product(10);   // its batch expires in a year
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 10, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 4, 10));
+
+            Func<DateTime, string> expiring = to => Report(new frmExpiryReport
+            {
+                ProductID = tea.ProductID, ProductGroupID = -1, BrandID = -1, ProductCategoryID = -1, WarehouseID = -1, SupplierID = -1,
+                SectionID = -1, Barcode = -1, FromDate = DateTime.Today, ToDate = to, StockValueMethod = "FIFO"
+            }, f => string.Join(";", Rows(f).Where(r => Convert.ToString(r.Cells["MFG_DATE"].Value) == "GRAND TOTAL:")
+                .Select(r => Dec(r.Cells["WAREHOUSE_NAME"].Value).ToString("0.##") + "|" + Dec(r.Cells["STOCK_AMOUNT"].Value).ToString("0.##"))));
+            Assert.Equal("48|60", expiring(DateTime.Today.AddYears(2)));
+            Assert.Equal("", expiring(DateTime.Today.AddMonths(6)));
+        }
     }
 }
