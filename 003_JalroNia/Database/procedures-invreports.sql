@@ -18,19 +18,6 @@ BEGIN
     ELSE Name END;
 END//
 
--- The stock report as the toolbar Stock's dialog runs it (frmStockReportDialogue gives the report type "Details",
--- which frmStockReports.getStockReport sends here): the same rows as the stock report of the purchase and stock
--- module (CreateStockReportValuationMethodWise, procedures-stock.sql).
-CREATE PROCEDURE CreateStockReportValuationMethodWiseThreePL([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint,
-  [@BrandID] bigint, [@ProductCategoryID] bigint, [@WarehouseID] bigint, [@AsonDate] datetime, [@SupplierID] bigint,
-  [@ValuationMethod] varchar(50), [@IsBatchwiseStockreport] boolean, [@Barcode] varchar(100), [@ProductCode] varchar(50),
-  [@GroupCategoryID] bigint, [@SectionID] bigint, [@Location] varchar(100))
-BEGIN
-  CALL CreateStockReportValuationMethodWise([@BranchID], [@ProductGroupID], [@ProductID], [@BrandID], [@ProductCategoryID],
-    [@WarehouseID], [@AsonDate], [@SupplierID], [@ValuationMethod], [@IsBatchwiseStockreport], [@Barcode], [@ProductCode],
-    [@GroupCategoryID], [@SectionID], [@Location]);
-END//
-
 -- The stock ledger of a product (frmStockLedgerReport through IxdeNex.Reports.Reports.getLedgerStockReport): the
 -- opening stock before the from-date (the batches' opening stock and the earlier lines), then each voucher line of the
 -- period with its running balance.
