@@ -38,9 +38,10 @@ namespace Enterprise.Tests.Part003
             return p;
         }
 
+        // A ledger under Sundry Creditors (22) for a supplier, else under Sundry Debtors (26).
         static long Ledger(string kind) => new CydaVo.Masters.AccountLedgers
         {
-            LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = 26,
+            LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = kind == "Supplier" ? 22 : 26,
             IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
         }.Save();
 
