@@ -403,4 +403,24 @@ BEGIN
   ORDER BY p.ProductName, b.ExpiryDate;
 END//
 
+-- The inventory summary (INVENTORY SUMMARY: frmInventorySummaryReport): the branch's financial year open on today
+-- (else its latest), then each book (voucher type and form) of the year's vouchers up to the date, with the date it
+-- was first used; a branch of 0 or less takes every branch.
+CREATE PROCEDURE PrIvcInventorySummaryBrFyID([_BranchID] bigint)
+BEGIN
+  SELECT FinancialYearID FROM tblFinancialYear WHERE BranchID = [_BranchID] OR IFNULL([_BranchID], 0) <= 0
+  ORDER BY CURDATE() BETWEEN DATE(DateFrom) AND DATE(DateTo) DESC, DateFrom DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE PrIvcInventorySummaryRptBrFyID([_BranchID] bigint, [_FinancialYearID] bigint, [_AsOnDate] datetime)
+BEGIN
+  SELECT m.VoucherType AS Book, IFNULL(m.Form, '') AS FormType, IFNULL(b.BranchName, '') AS Branch,
+    DATE_FORMAT(MIN(m.TransactionDate), '%d-%m-%Y') AS OpenDate, m.BranchID AS BrachID, m.VoucherType AS VType
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch b ON b.BranchID = m.BranchID
+  WHERE (IFNULL([_BranchID], 0) <= 0 OR m.BranchID = [_BranchID]) AND m.FinancialYearID = [_FinancialYearID]
+    AND m.TransactionDate < DATE([_AsOnDate]) + INTERVAL 1 DAY
+  GROUP BY m.BranchID, m.VoucherType, m.Form
+  ORDER BY Branch, Book, FormType;
+END//
+
 DELIMITER ;

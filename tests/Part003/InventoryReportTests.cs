@@ -393,5 +393,16 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("48|60", expiring(DateTime.Today.AddYears(2)));
             Assert.Equal("", expiring(DateTime.Today.AddMonths(6)));
         }
+    
+        // INVENTORY SUMMARY: each book (voucher type and form) of the year's vouchers with the date it was first used.
+        [Fact]
+        public void TheInventorySummaryListsTheBooksOfTheYear()
+        {
+            string form = "FORM " + Fresh();
+            Save(ZenbeVia.General.SALES_INVOICE, form, Ledger("Customer"), true, (Product(10), 1, 10));
+            var rows = Report(new frmInventorySummaryReport(), f => Rows(f).Where(r => Convert.ToString(r.Cells["FormType"].Value) == form)
+                .Select(r => r.Cells["Book"].Value + "|" + r.Cells["OpenDate"].Value).ToArray());
+            Assert.Equal(new[] { "SALES|" + DateTime.Today.ToString("dd-MM-yyyy") }, rows);
+        }
     }
 }
