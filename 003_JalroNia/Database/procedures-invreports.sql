@@ -1,0 +1,426 @@
+-- Inventory reports and the dashboard (issue 33): the report windows of Inventory > Reports & Analysis, the left
+-- toolbar Stock and Dashboard, computed from the saved inventory vouchers (tblInvTransactionMaster / Details; a
+-- line's stock movement is InwardsQty - OutwardsQty in its WarehouseID) and the products' batches.
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- The saved voucher type a report's voucher-type name stands for: the menus pass the window names ("SI",
+-- "SalesInvoice", "PurchaseInvoice" ...), the vouchers keep the types the invoice windows save ("SALES",
+-- "PURCHASE" ...); the charts and Invoice Month wise Summary name the sales invoices "32" and the purchases "34" (Charts.CheckBox), the daily statements "V16406" and "V29313". A name that is already a saved type, or unknown, stays as it is.
+CREATE FUNCTION fnInvRptVoucherType(Name varchar(100)) RETURNS varchar(100) DETERMINISTIC
+BEGIN
+  RETURN CASE UPPER(REPLACE(REPLACE(IFNULL(Name, ''), ' ', ''), '_', ''))
+    WHEN 'SI' THEN 'SALES' WHEN '32' THEN 'SALES' WHEN 'V16406' THEN 'SALES' WHEN 'SALESINVOICE' THEN 'SALES' WHEN 'SALES' THEN 'SALES'
+    WHEN 'SR' THEN 'SALES_RETURN' WHEN 'SALESRETURN' THEN 'SALES_RETURN'
+    WHEN 'PI' THEN 'PURCHASE' WHEN '34' THEN 'PURCHASE' WHEN 'V29313' THEN 'PURCHASE' WHEN 'PURCHASEINVOICE' THEN 'PURCHASE' WHEN 'PURCHASE' THEN 'PURCHASE'
+    WHEN 'PR' THEN 'PURCHASE RETURN' WHEN 'PURCHASERETURN' THEN 'PURCHASE RETURN'
+    WHEN 'SALESORDER' THEN 'SO' WHEN 'PURCHASEORDER' THEN 'PO'
+    ELSE Name END;
+END//
+
+-- The stock ledger of a product (frmStockLedgerReport through IxdeNex.Reports.Reports.getLedgerStockReport): the
+-- opening stock before the from-date (the batches' opening stock and the earlier lines), then each voucher line of the
+-- period with its running balance.
+CREATE PROCEDURE _PRO_LedgerStockReport([@BRANCH_ID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@PRODUCT_ID] bigint)
+BEGIN
+  SELECT VoucherDate, VoucherType, VoucherNo, Party, Warehouse, Inwards, Outwards,
+    SUM(Inwards - Outwards) OVER (ORDER BY SortKey, VoucherDate, LineID) AS Balance
+  FROM (
+    SELECT 0 AS SortKey, 0 AS LineID, DATE([@FROMDATE]) AS VoucherDate, 'OPENING' AS VoucherType, '' AS VoucherNo, '' AS Party,
+      '' AS Warehouse, IFNULL(SUM(o.Qty), 0) AS Inwards, 0 AS Outwards
+    FROM (SELECT b.OpeningStock AS Qty FROM tblProductBatches b WHERE b.ProductID = [@PRODUCT_ID] AND b.BranchID = [@BRANCH_ID]
+          UNION ALL
+          SELECT d.InwardsQty - d.OutwardsQty FROM tblInvTransactionDetails d
+            JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+          WHERE d.ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@PRODUCT_ID])
+            AND d.BranchID = [@BRANCH_ID] AND m.TransactionDate < DATE([@FROMDATE])) o
+    UNION ALL
+    SELECT 1, d.InvTransactionDetailID, DATE(m.TransactionDate), m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+      IFNULL(m.PartyName, ''), IFNULL(w.WarehouseName, ''), d.InwardsQty, d.OutwardsQty
+    FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+      LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+    WHERE d.ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@PRODUCT_ID]) AND d.BranchID = [@BRANCH_ID] AND (d.InwardsQty <> 0 OR d.OutwardsQty <> 0)
+      AND m.TransactionDate >= DATE([@FROMDATE]) AND m.TransactionDate < DATE([@TODATE]) + INTERVAL 1 DAY) r
+  ORDER BY SortKey, VoucherDate, LineID;
+END//
+
+-- The summary reports (Sales / Sales Return / Purchase / Order Summary ... : frmSummaryReport.getSummaryReport): a row
+-- per voucher of the type in the period, with its quantity (of the product when one is chosen), net amount, tax,
+-- discounts and profit, and its mode (Cash, Credit, Card) that the window filters on; filters of -1, 0, '' or 'ALL'
+-- are off. VoucherNo is "type form" and No "prefix number", which a double click opens the voucher by.
+CREATE PROCEDURE RptSummaryReport([@BranchID] bigint, [@VoucherType] varchar(100), [@FromDate] datetime, [@ToDate] datetime,
+  [@SalesRouteID] bigint, [@CounterID] bigint, [@SalesmanID] bigint, [@ProductID] bigint, [@PartyID] bigint,
+  [@VoucherForm] varchar(100), [@WarehouseID] bigint, [@PartyCategoryID] bigint)
+BEGIN
+  SELECT m.InvTransactionMasterID AS VoucherID, m.VoucherType, CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherNo,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS No, m.FinancialYearID AS FY, m.InvTransactionMasterID AS TransactionMasterID,
+    DATE(m.TransactionDate) AS TransactionDate, DATE_FORMAT(m.CreatedOn, '%H:%i') AS InvTime, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName,
+    '' AS SalesRoute, IFNULL(p.ProductName, '') AS ProductName, d.Qty, d.Cost AS PieceCost, d.Gross AS RetailPrice, CAST(0 AS decimal(18,4)) AS WholeSalePrice,
+    m.VatAmount AS Tax, m.VatAmount AS SalesTax, CAST(0 AS decimal(18,4)) AS AdvTax, m.BillDiscount, m.RoundAmount AS RoundOff, m.RoundAmount AS ROnBill,
+    m.GrandTotal AS NetAmount, m.TotalProfit AS Profit, CAST(0 AS decimal(18,4)) AS BaleQty, IFNULL(w.WarehouseName, '') AS StockAt, '' AS Unit, '' AS Imeino,
+    CAST(0 AS decimal(18,4)) AS LedGBalance, CAST(0 AS decimal(18,4)) AS Clearance, m.CostCentreID AS CostCenterID, IFNULL(m.Form, '') AS VoucherForm, CAST(0 AS decimal(18,4)) AS BalBLWT,
+    CASE WHEN UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0 THEN 'Credit' WHEN m.BankAmt > 0 THEN 'Card' ELSE 'Cash' END AS Mode,
+    CAST(0 AS decimal(18,4)) AS ExpenseAmount
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, SUM(d.Quantity) AS Qty, SUM(d.CostPerItem * d.Quantity) AS Cost, SUM(d.GrossValue) AS Gross
+          FROM tblInvTransactionDetails d
+          WHERE IFNULL([@ProductID], -1) <= 0 OR d.ProductBatchID IN (SELECT ProductBatchID FROM tblProductBatches WHERE ProductID = [@ProductID])
+          GROUP BY d.InvTransactionMasterID) d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+    LEFT JOIN tblProducts p ON p.ProductID = [@ProductID]
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = fnInvRptVoucherType([@VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@CounterID], -1) <= 0 OR m.CounterID = [@CounterID])
+    AND (IFNULL([@SalesmanID], -1) <= 0 OR m.SalesManID = [@SalesmanID])
+    AND (IFNULL([@PartyID], -1) <= 0 OR m.LedgerID = [@PartyID])
+    AND (IFNULL([@VoucherForm], '') IN ('', 'ALL') OR m.Form = [@VoucherForm])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR m.FromWarehouseID = [@WarehouseID])
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+-- The register reports (Sales / Purchase Register ...: frmInventoryRegisterReport.getRegisterReport): a row per voucher
+-- line of the type in the period, with its party, product, quantity, amounts and tax; filters of -1, 0 or '' are off.
+CREATE PROCEDURE gspInventoryRegisterReport([@CmpID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@VoucherType] varchar(100),
+  [@ProductGroupID] bigint, [@BrandID] bigint, [@ProductID] bigint, [@VATPerc] decimal(9,4), [@SalesRouteID] bigint,
+  [@SalesmanID] bigint, [@WarehouseID] bigint, [@VoucherForm] varchar(100), [@GroupCategoryID] bigint, [@SectionID] bigint,
+  [@ProductCode] varchar(50), [@PartyLedgerID] bigint, [@CostCenterID] bigint, [@SupplierID] bigint)
+BEGIN
+  SELECT d.InvTransactionDetailID AS OrderIndexNo, IF(d.UnitPrice < d.CostPerItem, 1, 0) AS BelowCost,
+    m.VoucherType AS rVoucherTypeIDCol, DATE(m.TransactionDate) AS rEntryDateCol, IFNULL(m.Form, '') AS rVoucherFormCol,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS rVoucherNumberCol, m.FinancialYearID AS rFinancialYearIDCol,
+    IFNULL(l.LedgerCode, '') AS rPartyCodeCol, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS rPartyNameCol,
+    IFNULL(m.PurchaseInvoiceNumber, '') AS rAgainstInvoiceCol, DATE(m.PurchaseInvoiceDate) AS rInvoiceDateCol,
+    DATEDIFF(m.DueDate, m.TransactionDate) AS rDueDaysCol, IFNULL(m.Address2, '') AS rCityCol,
+    p.ProductCode AS rProductCodeCol, p.ProductName AS rProductNameCol, IFNULL(br.BrandName, '') AS rBrandNameCol,
+    IFNULL(w.WarehouseName, '') AS rWarehouseNameCol, IFNULL(u.UnitName, '') AS rUOMCol, d.Quantity AS rQuantityCol,
+    d.UnitPrice AS rNetRateCol, d.GrossValue AS rGrossAmountCol, d.TotalDiscount AS rDiscountCol, d.VatPercentage AS rTaxPercentageCol,
+    d.CGSTPerc AS rCGSTPercentageCol, d.CGST AS rCGSTAmountCol, d.SGSTPerc AS rSGSTPercentageCol, d.SGST AS rSGSTAmountCol,
+    d.IGSTPerc AS rIGSTPercentageCol, IF(d.IGST <> 0, d.IGST, d.TotalVatAmount) AS rIGSTAmountCol, d.AdditionalExpense AS rFrightAmountCol,
+    d.NetAmount AS rBillAmountCol, d.CostPerItem AS rCostRateCol, d.CostPerItem * d.Quantity AS rCostAmountCol,
+    IFNULL(s.LedgerName, '') AS rSupplierCol, '' AS rSalesManCol, CAST(0 AS decimal(18,4)) AS rPaidAmountCol, CAST(0 AS decimal(18,4)) AS rOutstandingCol
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblAccLedger s ON s.LedgerID = d.SupplierLedgerID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE m.BranchID = [@CmpID] AND m.VoucherType = fnInvRptVoucherType([@VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@VATPerc], -1) < 0 OR d.VatPercentage = [@VATPerc])
+    AND (IFNULL([@SalesmanID], -1) <= 0 OR m.SalesManID = [@SalesmanID])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR d.WarehouseID = [@WarehouseID])
+    AND (IFNULL([@VoucherForm], '') IN ('', 'ALL') OR m.Form = [@VoucherForm])
+    AND (IFNULL([@ProductCode], '') = '' OR p.ProductCode = [@ProductCode])
+    AND (IFNULL([@PartyLedgerID], -1) <= 0 OR m.LedgerID = [@PartyLedgerID])
+    AND (IFNULL([@SupplierID], -1) <= 0 OR d.SupplierLedgerID = [@SupplierID])
+  ORDER BY m.TransactionDate, m.VoucherNumber, d.InvTransactionDetailID;
+END//
+
+-- The price list (Inventory > Reports & Analysis > Product List: frmPriceList): each active batch of the branch's
+-- products with its rates; filters of -1 or 0 are off.
+CREATE PROCEDURE SP_rpt_PriceList([@BranchId] bigint, [@ProductCategoryID] bigint, [@BrandID] bigint, [@ItemID] bigint,
+  [@ProductGroupID] bigint, [@TaxCategoryID] bigint)
+BEGIN
+  SELECT p.ProductCode AS [Code], p.ProductName AS [Product], IFNULL(g.GroupName, '') AS [Group], IFNULL(br.BrandName, '') AS [Brand],
+    IFNULL(c.ProductCategoryName, '') AS [Category], IFNULL(b.Barcode, '') AS [Barcode], IFNULL(u.UnitName, '') AS [Unit],
+    b.PurchaseRate AS [Purchase Rate], b.SalesRate AS [Sales Rate], b.MRP, IFNULL(t.TaxCategoryName, '') AS [Tax Category], p.TaxPerc AS [Tax %]
+  FROM tblProductBatches b
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblTaxCategory t ON t.TaxCategoryID = p.TaxCategoryID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@BranchId] AND p.IsActive AND IFNULL(b.IsActive, TRUE)
+    AND (IFNULL([@ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [@ProductCategoryID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ItemID], -1) <= 0 OR p.ProductID = [@ItemID])
+    AND (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@TaxCategoryID], -1) <= 0 OR p.TaxCategoryID = [@TaxCategoryID])
+  ORDER BY p.ProductName, b.ProductBatchID;
+END//
+
+-- The VAT reports (Sales-Reports / Purchase-Reports > VAT Reports: frmTaxReport.getTaxReport): the taxable amount
+-- (clmSameEntityAmount), tax (clmTaxAmount) and both (clmTaxNetAmount) of the voucher lines of the period, by VAT rate
+-- (summary) or by voucher and rate (detail, which a double click opens by clmTaxVoucherNo "type form" and
+-- clmTaxTransaction "prefix number"; the window writes text in clmTaxNetTotal of its totals row); a VAT_PERC of -1 takes every rate. Output tax: sales less sales returns; input
+-- tax: purchases less purchase returns.
+CREATE PROCEDURE InvRptVatLines([@FROM_DATE] datetime, [@TO_DATE] datetime, [@VAT_PERC] decimal(9,4), [@BRANCH_ID] bigint,
+  [@Side] varchar(10), [@Detailed] boolean)
+BEGIN
+  SELECT DATE(MIN(m.TransactionDate)) AS clmTaxDate, MIN(CONCAT(m.VoucherType, ' ', IFNULL(m.Form, ''))) AS clmTaxVoucherNo,
+    MIN(CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber)) AS clmTaxTransaction,
+    MIN(IFNULL(NULLIF(m.PartyName, ''), l.LedgerName)) AS clmTaxParty, d.VatPercentage AS clmTaxPerc,
+    SUM(IF(m.VoucherType LIKE '%RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount)) AS clmSameEntityAmount,
+    SUM(IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.TotalVatAmount) AS clmTaxAmount,
+    SUM(IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.NetAmount) AS clmTaxNetAmount,
+    CAST(MIN(m.GrandTotal) AS char) AS clmTaxNetTotal
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BRANCH_ID]
+    AND m.VoucherType IN (IF([@Side] = 'CUS', 'SALES', 'PURCHASE'), IF([@Side] = 'CUS', 'SALES_RETURN', 'PURCHASE RETURN'))
+    AND m.TransactionDate >= DATE([@FROM_DATE]) AND m.TransactionDate < DATE([@TO_DATE]) + INTERVAL 1 DAY
+    AND (IFNULL([@VAT_PERC], -1) < 0 OR d.VatPercentage = [@VAT_PERC])
+  GROUP BY IF([@Detailed], m.InvTransactionMasterID, 0), d.VatPercentage
+  ORDER BY IF([@Detailed], MIN(m.TransactionDate), 0), IF([@Detailed], MIN(m.InvTransactionMasterID), 0), d.VatPercentage;
+END//
+
+CREATE PROCEDURE FN_SALES_VAT_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'CUS', FALSE);
+END//
+
+CREATE PROCEDURE FN_SALES_VAT_DETAIL([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'CUS', TRUE);
+END//
+
+CREATE PROCEDURE FN_PURCHASE_VAT_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', FALSE);
+END//
+
+CREATE PROCEDURE FN_PURCHASE_VAT_DETAIL([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', TRUE);
+END//
+
+-- The month-wise summary (Sales-Reports > Invoice Month wise Summary: frmMonthWiseSummaryReport.getSummaryReport, with
+-- VoucherGroup "Month"): a row per month of the period with the vouchers' quantity, gross, discount, tax and net
+-- amount; filters of -1, 0 or '' are off.
+CREATE PROCEDURE Voucher_Summary_Report_Gridview([Branch_Id] bigint, [VoucherType] varchar(100), [FromDate] datetime,
+  [ToDate] datetime, [SalesRouteID] bigint, [CounterID] bigint, [SalesManID] bigint, [PartyID] bigint, [VoucherForm] varchar(100),
+  [WarehouseID] bigint, [VoucherGroup] varchar(50))
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%Y%m') AS ID, DATE_FORMAT(MIN(m.TransactionDate), '%M %Y') AS GroupBy,
+    SUM(d.Qty) AS Qty, SUM(d.Qty) AS LocalQty, SUM(m.TotalGross) AS Gross, SUM(d.FreeQty) AS FreeAmount,
+    SUM(m.TotalDiscount + m.BillDiscount) AS TotalDiscount, SUM(m.VatAmount) AS Tax, SUM(m.GrandTotal) AS Net_Amount,
+    CAST(0 AS decimal(18,4)) AS Opening_Balance, SUM(m.CashAmt + m.BankAmt) AS Paid, SUM(m.GrandTotal - m.CashAmt - m.BankAmt) AS Balance,
+    SUM(m.GrandTotal) AS LocalVal, CAST(0 AS decimal(18,4)) AS ReceivedQty, CAST(0 AS decimal(18,4)) AS ReceivedAmount
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT InvTransactionMasterID, SUM(Quantity) AS Qty, SUM(Free) AS FreeQty FROM tblInvTransactionDetails
+          GROUP BY InvTransactionMasterID) d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+  WHERE m.BranchID = [Branch_Id] AND m.VoucherType = fnInvRptVoucherType([VoucherType])
+    AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([CounterID], -1) <= 0 OR m.CounterID = [CounterID])
+    AND (IFNULL([SalesManID], -1) <= 0 OR m.SalesManID = [SalesManID])
+    AND (IFNULL([PartyID], -1) <= 0 OR m.LedgerID = [PartyID])
+    AND (IFNULL([VoucherForm], '') IN ('', 'ALL') OR m.Form = [VoucherForm])
+    AND (IFNULL([WarehouseID], -1) <= 0 OR m.FromWarehouseID = [WarehouseID])
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY ID;
+END//
+
+-- The dashboard summaries (DashBoard > Summary Reports: frmDashboardSummary, two branches side by side): a branch's
+-- vouchers of the type in the period, with their quantity, gross, discount, tax and net; ST is "type form" and Prefix
+-- "prefix number", which a double click opens the voucher by; the window writes "REPORT TOTAL" in VoucherDate.
+CREATE PROCEDURE S_DashboardSummary([BranchID] bigint, [VoucherType] varchar(100), [@FromDate] datetime, [@toDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS RefVoucher, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS Prefix,
+    CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS ST, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS TransTypeName,
+    IF(m.OrderNumber > 0, CAST(m.OrderNumber AS char), '') AS OrderList, DATE_FORMAT(m.TransactionDate, '%d-%b-%Y') AS VoucherDate,
+    d.Qty AS Quantity, CAST(0 AS decimal(18,4)) AS Weight, m.TotalGross AS Gross, m.TotalDiscount + m.BillDiscount AS Discount,
+    IF(m.GrandTotal > 0, ROUND(m.VatAmount * 100 / (m.GrandTotal - m.VatAmount), 2), 0) AS Tax, m.VatAmount AS TaxAmount,
+    m.GrandTotal AS NetPayable
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT InvTransactionMasterID, SUM(Quantity) AS Qty FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) d
+      ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = fnInvRptVoucherType([VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@toDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+-- The item-wise summaries (ITEMWISE SUMMARY REPORT > SALES, PURCHASE ...: frmItemwiseInventorySummaryReport): a row per
+-- product of the vouchers of the type in the period, grouped by product group (GroupName), with its quantity, free
+-- quantity, cost (InvestedAmount), net amount and profit; filters of -1, 0 or '' are off.
+CREATE PROCEDURE SP_ERP_ITEMWISE_INVENTORY_SUMMARY([Branch] bigint, [fromDate] datetime, [toDate] datetime, [voucherType] varchar(100),
+  [groupID] bigint, [brandID] bigint, [productID] bigint, [salesRouteID] bigint, [salesmanID] bigint, [warehouseID] bigint,
+  [PartyID] bigint, [SupplierID] bigint, [groupCategoryID] bigint, [sectionID] bigint, [ProductCode] varchar(50),
+  [ToBranchID] bigint, [ToWarehouseID] bigint, [Location] varchar(100))
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS GroupName, p.ProductCode, p.ProductName, SUM(d.Quantity) AS Quantity, SUM(d.Free) AS FreeQuantity,
+    IF(SUM(d.Quantity) <> 0, SUM(d.NetAmount) / SUM(d.Quantity), 0) AS AspRate, CAST(0 AS decimal(18,4)) AS Unit,
+    SUM(d.CostPerItem * d.Quantity) AS InvestedAmount, SUM(d.NetAmount) AS NetAmount,
+    SUM(d.NetAmount - d.TotalVatAmount - d.CostPerItem * d.Quantity) AS ProfitAmount, MAX(IFNULL(b.Barcode, '')) AS BarCode,
+    MAX(b.PurchaseRate) AS CostPrice, MAX(b.PurchaseRate) AS LandedRate, MAX(br.BranchName) AS BranchName,
+    MAX(IFNULL(b.Location, '')) AS LocationName, '' AS SectionName
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [Branch] AND m.VoucherType = fnInvRptVoucherType([voucherType])
+    AND m.TransactionDate >= DATE([fromDate]) AND m.TransactionDate < DATE([toDate]) + INTERVAL 1 DAY
+    AND (IFNULL([groupID], -1) <= 0 OR p.ProductGroupID = [groupID])
+    AND (IFNULL([brandID], -1) <= 0 OR b.BrandID = [brandID])
+    AND (IFNULL([productID], -1) <= 0 OR p.ProductID = [productID])
+    AND (IFNULL([salesmanID], -1) <= 0 OR m.SalesManID = [salesmanID])
+    AND (IFNULL([warehouseID], -1) <= 0 OR d.WarehouseID = [warehouseID])
+    AND (IFNULL([PartyID], -1) <= 0 OR m.LedgerID = [PartyID])
+    AND (IFNULL([SupplierID], -1) <= 0 OR d.SupplierLedgerID = [SupplierID])
+    AND (IFNULL([ProductCode], '') = '' OR p.ProductCode = [ProductCode])
+    AND (IFNULL([ToBranchID], -1) <= 0 OR m.RefBranchID = [ToBranchID])
+    AND (IFNULL([ToWarehouseID], -1) <= 0 OR d.ToWarehouseID = [ToWarehouseID])
+    AND (IFNULL([Location], '') = '' OR b.Location = [Location])
+  GROUP BY p.ProductID
+  ORDER BY GroupName, p.ProductName;
+END//
+
+-- The item-wise dashboards (DashBoard > Item Wise Reports: frmDashboardItemWiseReport, two branches side by side): a
+-- branch's products on the vouchers of the type in the period, with quantity, free, returned (Red), gross, discount,
+-- tax and net; the window writes "Total sum." in ItemMaster.
+CREATE PROCEDURE Proc_CmpPurchaseItemWise([@T_BranchPlantRSN] bigint, [@T_FromDate] datetime, [@T_ToDate] datetime,
+  [@T_VoucherType] varchar(100))
+BEGIN
+  SELECT p.ProductID AS RSN, p.ProductName AS ItemMaster, SUM(d.Quantity) AS Qty, SUM(d.Free) AS Free, CAST(0 AS decimal(18,4)) AS Red,
+    SUM(d.GrossValue) AS GrossVal, SUM(d.TotalDiscount) AS Discount, SUM(d.TotalVatAmount) AS Tax, SUM(d.NetAmount) AS NetBill
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE m.BranchID = [@T_BranchPlantRSN] AND m.VoucherType = fnInvRptVoucherType([@T_VoucherType])
+    AND m.TransactionDate >= DATE([@T_FromDate]) AND m.TransactionDate < DATE([@T_ToDate]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID
+  ORDER BY p.ProductName;
+END//
+
+-- The monthly chart (left toolbar Dashboard, GRAPHICAL REPORT > SALES SUMMARY: frmChartView.LoadData): the vouchers'
+-- total per month of the period (YearMonth, TotalAmount), each row naming the chart's voucher code in VoucherType,
+-- which the window labels the months by; a branch of -1 (the developer's view) takes every branch, a salesman of -1
+-- or 0 every salesman.
+CREATE PROCEDURE spChartView([@VoucherType] varchar(100), [@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime,
+  [@SalesManID] bigint)
+BEGIN
+  SELECT [@VoucherType] AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth, SUM(m.GrandTotal) AS TotalAmount
+  FROM tblInvTransactionMaster m
+  WHERE (IFNULL([@BranchID], -1) = -1 OR m.BranchID = [@BranchID]) AND m.VoucherType = fnInvRptVoucherType([@VoucherType])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@SalesManID], -1) <= 0 OR m.SalesManID = [@SalesManID])
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
+-- The grouped sales summary (Sales-Reports > Party Group Wise Sales: frmGroupedSalesSummary, a pivot of product group
+-- (Period) by branch (Location) and month (MonthName), totalling ValueCurrency and Qty): a row per sales line of the
+-- period, with the invoice's and the product's details in the pivot's filter fields; a supplier of 0 takes all.
+CREATE PROCEDURE Comp_SP_SalesSummaryByGroup_R01([@p_BranchCode] bigint, [@p_DateFrom] datetime, [@p_DateTo] datetime,
+  [@p_SupplierCode] bigint)
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS Period, IFNULL(br.BranchName, '') AS Location, DATE_FORMAT(m.TransactionDate, '%M') AS MonthName,
+    DATE_FORMAT(m.TransactionDate, '%m-%Y') AS [Month Year], p.ProductName AS Title, p.ProductCode AS CheckLineCode,
+    p.ProductName AS CheckLineLabel, IFNULL(g.GroupName, '') AS CheckCuisineLabel,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS CheckNo, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS InvoiceNo,
+    IFNULL(u.UserName, '') AS CheckPosUserName, '' AS CheckReasonCode, m.UserID AS CRUserID, DATE(m.TransactionDate) AS CRDate,
+    HOUR(m.CreatedOn) AS HourPeriod, m.NoofGuest AS GuestCount, m.InvTransactionMasterID AS InternalOrder, p.IsWeighingScaleItem AS IsItemWeighted,
+    CAST(d.NetAmount AS decimal(18,4)) AS ValueCurrency, CAST(d.Quantity AS decimal(18,4)) AS Qty, CAST(d.Quantity AS decimal(18,4)) AS ItemQty,
+    CAST(d.NetAmount AS decimal(18,4)) AS ItemValue, CAST(d.NetAmount AS decimal(18,4)) AS ItemValueMc,
+    CAST(m.GrandTotal AS decimal(18,4)) AS CheckValue, CAST(m.GrandTotal AS decimal(18,4)) AS CheckValueCurrency,
+    CAST(d.TotalVatAmount AS decimal(18,4)) AS AddedTaxMC, CAST(d.TotalDiscount AS decimal(18,4)) AS DiscountMC,
+    CAST(d.NetAmount AS decimal(18,4)) AS HourPeriodMC, CAST(d.NetAmount AS decimal(18,4)) AS MonthYearMC,
+    CAST(d.NetAmount AS decimal(18,4)) AS MonthYearMC2, CAST(0 AS decimal(18,4)) AS [Value %], CAST(0 AS decimal(18,4)) AS [Qty %]
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+    LEFT JOIN tblUsers u ON u.UserID = m.UserID
+  WHERE m.BranchID = [@p_BranchCode] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@p_DateFrom]) AND m.TransactionDate < DATE([@p_DateTo]) + INTERVAL 1 DAY
+    AND (IFNULL([@p_SupplierCode], 0) <= 0 OR d.SupplierLedgerID = [@p_SupplierCode])
+  ORDER BY m.TransactionDate, d.InvTransactionDetailID;
+END//
+
+-- The daily statements of sales and purchases (DAILY STATEMENT > SALES, PURCHASE: frmDailyStatementVTypeRpt): each
+-- voucher of the type in the period with its amount, the party's side of a sale in dr and of a purchase in cr.
+CREATE PROCEDURE RptrInvStatementSummary([_BranchID] bigint, [_DateFrom] datetime, [_DateTo] datetime, [_VoucherType] varchar(100))
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d-%m-%Y') AS vchDate, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS vchNumber,
+    CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherNo, IFNULL(NULLIF(m.PurchaseInvoiceNumber, ''), IFNULL(m.MannualInvoiceNumber, '')) AS RefNo,
+    m.GrandTotal AS Amount, IF(m.VoucherType IN ('SALES', 'PURCHASE RETURN'), m.GrandTotal, 0) AS dr,
+    IF(m.VoucherType IN ('SALES', 'PURCHASE RETURN'), 0, m.GrandTotal) AS cr
+  FROM tblInvTransactionMaster m
+  WHERE m.BranchID = [_BranchID] AND m.VoucherType = fnInvRptVoucherType([_VoucherType])
+    AND m.TransactionDate >= DATE([_DateFrom]) AND m.TransactionDate < DATE([_DateTo]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+-- The daily summary statement (DAILY STATEMENT > SUMMARY: frmDailySatatementSumReport): each ledger with postings in the
+-- period, its debits and credits of the period and its closing balance (debits less credits up to the period's end).
+CREATE PROCEDURE SProc_fillDailyBalanceReport_Inventory([@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  SELECT l.LedgerName AS Name, IFNULL(l.AccType, '') AS AccountType, IFNULL(g.AccountGroupName, '') AS AccountGroup,
+    SUM(IF(m.TransactionDate >= DATE([@DateFrom]), d.Debit, 0)) AS Debit, SUM(IF(m.TransactionDate >= DATE([@DateFrom]), d.Credit, 0)) AS Credit,
+    SUM(d.Debit - d.Credit) AS ClBalance
+  FROM tblAccTransactionDetails d
+    JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    LEFT JOIN accgroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = [@BranchID] AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY
+  GROUP BY l.LedgerID
+  HAVING SUM(IF(m.TransactionDate >= DATE([@DateFrom]), ABS(d.Debit) + ABS(d.Credit), 0)) <> 0
+  ORDER BY l.LedgerName;
+END//
+
+-- The expiry report (EXPIRY REPORT: frmExpiryReport): the batches expiring in the period with their stock (opening stock
+-- and the voucher lines) by warehouse; the window totals per product WAREHOUSE_NAME (the stock value at the purchase
+-- rate) and STOCK_AMOUNT (at the sales rate) and reads BRAND_NAME (MRP) and PRODUCT_CATEGORY_NAME (days to expiry) as
+-- numbers; filters of -1 or 0 are off.
+CREATE PROCEDURE SP_EXPIRY_REPORT([@BranchID] bigint, [@ProductGroupID] bigint, [@ProductID] bigint, [@BrandID] bigint,
+  [@ProductCategoryID] bigint, [@WarehouseID] bigint, [P_FROM_DATE] datetime, [P_TO_DATE] datetime, [P_SUPPLIER_ID] bigint,
+  [P_VALUE_METHOD] varchar(50))
+BEGIN
+  SELECT p.ProductName AS PRODUCTNAME, SUM(s.Qty) AS QTY, IFNULL(NULLIF(b.BatchNo, ''), b.Barcode) AS BATCH_CODE,
+    DATE_FORMAT(b.MfgDate, '%d-%m-%Y') AS MFG_DATE, DATE_FORMAT(b.ExpiryDate, '%d-%m-%Y') AS BEST_BEFORE_DATE,
+    SUM(s.Qty) * b.PurchaseRate AS WAREHOUSE_NAME, b.PurchaseRate AS STOCK_VALUE, SUM(s.Qty) * b.SalesRate AS STOCK_AMOUNT,
+    DATEDIFF(b.ExpiryDate, CURDATE()) AS PRODUCT_CATEGORY_NAME, b.MRP AS BRAND_NAME, IFNULL(g.GroupName, '') AS PRODUCT_GROUP_NAME,
+    '' AS SUPPLIER_NAME, '' AS SECTION_NAME, IF(p.IsActive, 'NO', 'YES') AS DISCONTINUED, p.ReOrderLevel AS REORDER
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, d.InwardsQty - d.OutwardsQty AS Qty FROM tblInvTransactionDetails d WHERE d.BranchID = [@BranchID]
+        UNION ALL SELECT ProductBatchID, 1, OpeningStock FROM tblProductBatches WHERE BranchID = [@BranchID]) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+  WHERE b.ExpiryDate >= DATE([P_FROM_DATE]) AND b.ExpiryDate < DATE([P_TO_DATE]) + INTERVAL 1 DAY
+    AND (IFNULL([@ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@ProductGroupID])
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@BrandID], -1) <= 0 OR b.BrandID = [@BrandID])
+    AND (IFNULL([@ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [@ProductCategoryID])
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR s.WarehouseID = [@WarehouseID])
+    AND (IFNULL([P_SUPPLIER_ID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails x
+      WHERE x.ProductBatchID = b.ProductBatchID AND x.SupplierLedgerID = [P_SUPPLIER_ID]))
+  GROUP BY b.ProductBatchID
+  HAVING SUM(s.Qty) <> 0
+  ORDER BY p.ProductName, b.ExpiryDate;
+END//
+
+-- The inventory summary (INVENTORY SUMMARY: frmInventorySummaryReport): the branch's financial year open on today
+-- (else its latest), then each book (voucher type and form) of the year's vouchers up to the date, with the date it
+-- was first used; a branch of 0 or less takes every branch.
+CREATE PROCEDURE PrIvcInventorySummaryBrFyID([_BranchID] bigint)
+BEGIN
+  SELECT FinancialYearID FROM tblFinancialYear WHERE BranchID = [_BranchID] OR IFNULL([_BranchID], 0) <= 0
+  ORDER BY CURDATE() BETWEEN DATE(DateFrom) AND DATE(DateTo) DESC, DateFrom DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE PrIvcInventorySummaryRptBrFyID([_BranchID] bigint, [_FinancialYearID] bigint, [_AsOnDate] datetime)
+BEGIN
+  SELECT m.VoucherType AS Book, IFNULL(m.Form, '') AS FormType, IFNULL(b.BranchName, '') AS Branch,
+    DATE_FORMAT(MIN(m.TransactionDate), '%d-%m-%Y') AS OpenDate, m.BranchID AS BrachID, m.VoucherType AS VType
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch b ON b.BranchID = m.BranchID
+  WHERE (IFNULL([_BranchID], 0) <= 0 OR m.BranchID = [_BranchID]) AND m.FinancialYearID = [_FinancialYearID]
+    AND m.TransactionDate < DATE([_AsOnDate]) + INTERVAL 1 DAY
+  GROUP BY m.BranchID, m.VoucherType, m.Form
+  ORDER BY Branch, Book, FormType;
+END//
+
+DELIMITER ;
