@@ -59,3 +59,7 @@ INSERT INTO tblPriceCategory (BranchID, PriceCategory) VALUES (10001, 'Retail');
 INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, Editable, Deletable, IsProtected)
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
+
+-- ---------- Shortcut-code jobs (issue 35): the SMS gateway is the stand-in stubs/SmsGateway on this machine ----------
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+VALUES (0, 'SMSURL', 'http://127.0.0.1:8735/send?to=$MOBILENUMBER$&text=$MESSAGE$');
