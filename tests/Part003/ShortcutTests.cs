@@ -3,6 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using CydaVo.Masters;
+using CydaVo.Transactions;
+using IxdeNex.Transaction;
 using Xunit;
 
 namespace Enterprise.Tests.Part003
@@ -11,6 +15,108 @@ namespace Enterprise.Tests.Part003
     public sealed class ShortcutWindows : InDomain
     {
         public static T Run<T>(Func<ShortcutWindows, T> call) => Run("JalroNia", call);
+
+        static void LogIn()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static object Call(object form, string method) => form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(form, method.EndsWith("_Click") ? new object[] { null, EventArgs.Empty } : new object[0]);
+
+        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        // A grid's rows, each its cells' texts joined by "|".
+        static string[] Rows(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>()
+            .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+
+        static long Ledger(string name, long group) => new AccountLedgers
+        {
+            LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
+
+        // A journal of today: ledger against the cash ledger (1), debit or credit, as the voucher windows post it.
+        static void Journal(long ledger, double debit, double credit)
+        {
+            DateTime today = DateTime.Today;
+            long acc = new AccTransactionMaster
+            {
+                AccTransactionMasterID = 0, BankDate = today, CheckBouncedDate = today, CommonNarration = "", CurrencyID = 1, CurrencyRate = 1,
+                DueDate = today, FormType = "JOURNAL", IsPosted = true, OnlineTrans = "", Particulars = "", ReferenceDate = today,
+                ReferenceNumber = "", Remarks = "", DrCr = "DR", TotalCredit = debit + credit, TotalDebit = debit + credit, TransactionDate = today,
+                VoucherNumber = 1, VoucherPrefix = "JV", VoucherType = "JOURNAL"
+            }.Save();
+            var td = new AccTransactionDetails
+            {
+                AccTransactionMasterID = acc, AdjAmount = 0, BankDate = Convert.ToDateTime(ZenbeVia.General.SQLDate.NULLDate),
+                CheckStatus = "Cha", ChequeNumber = "", CurrencyID = 1, ExchangeRate = 1, isDisplay = true, isDr = debit > 0, Narration = ""
+            };
+            Assert.True(td.Save_SingleEntry(ledger, 1, debit, credit) > 0);
+            Assert.True(td.Save_SingleEntry(1, ledger, credit, debit) > 0);
+        }
+
+        // A sales invoice's header of today as the invoice window saves it (cash and credit parts).
+        static void Sale(double cash, double credit)
+        {
+            DateTime today = DateTime.Today;
+            Assert.True(new InventoryTransactionMaster
+            {
+                TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = "SC",
+                VoucherForm = "SALES INVOICE", VoucherType = ZenbeVia.General.SALES_INVOICE, FromWarehouseID = 1, OrderDate = today,
+                QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                TotalGross = cash + credit, GrandTotal = cash + credit, CashAmt = cash, CreditAmt = credit, CashOrCredit = "CASH",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster() > 0);
+        }
+
+        /// <summary>Profit and loss by cost centre (code COST_CENTER): an income and an expense journal, Show; the rows.</summary>
+        public string[] ProfitAndLossByCostCentre(string income, string expense)
+        {
+            LogIn();
+            long inc = Ledger(income, 13), exp = Ledger(expense, 15);
+            Journal(inc, 0, 150);
+            Journal(exp, 40, 0);
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Accounts.GridviewReports.frmProfitAndLossByCostCentre();
+                form.Show();
+                Call(form, "btnShow_Click");
+                rows = Rows(Field<DataGridView>(form, "dgvReport"));
+                form.Close();
+            });
+            return rows;
+        }
+
+        /// <summary>The all-branch sales (code ALL_BRANCH_SALES_REPORT) and month-wise (MONTHWISE_REP) reports before and after
+        /// a sale: this branch's last row of today, and this month's row.</summary>
+        public string[][] SalesReports(double cash, double credit)
+        {
+            LogIn();
+            var seen = new System.Collections.Generic.List<string[]>();
+            for (int i = 0; i < 2; i++)
+            {
+                if (i == 1) Sale(cash, credit);
+                Ui.Run(() =>
+                {
+                    var all = new JalroNia.Inventory.Reports.GridviewReports.frmAllBranchSalesReport(ZenbeVia.General.SoftwareDate.Date, DateTime.Today);
+                    all.Show();
+                    string today = DateTime.Today.ToString("dd/MM/yyyy");
+                    seen.Add(Rows(Field<DataGridView>(all, "dgvReport")).Where(r => r.Contains("|" + today + "|")).ToArray());
+                    all.Close();
+                    var month = new JalroNia.Inventory.Reports.DevExpressReports.frmMonthwiseReport();
+                    month.Show();
+                    object pivot = Field<object>(month, "pdgvMonthSummary");
+                    var table = (System.Data.DataTable)pivot.GetType().GetProperty("DataSource").GetValue(pivot);
+                    seen.Add(table == null ? new string[0] : table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+                    month.Close();
+                });
+            }
+            return seen.ToArray();
+        }
 
         /// <summary>The group SMS window (code GROUP_SMS): numbers, a message, Send.</summary>
         public void GroupSms(string numbers, string message)
@@ -45,6 +151,28 @@ namespace Enterprise.Tests.Part003
             }
             Assert.Equal(new[] { "_" + string.Join("_", numbers.Take(10)) + "\tOffer today", "_" + string.Join("_", numbers.Skip(10)) + "\tOffer today" },
                 File.ReadAllLines(log).OrderBy(l => l.Length).Reverse());
+        }
+
+        // The profit and loss by cost centre shows each income and expense ledger with what was posted to it between the dates.
+        [Fact]
+        public void TheProfitAndLossByCostCentreShowsTheIncomeAndExpenseJournals()
+        {
+            string income = "Rent in " + Guid.NewGuid().ToString("N").Substring(0, 8), expense = "Fuel " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] rows = ShortcutWindows.Run(w => w.ProfitAndLossByCostCentre(income, expense));
+            Assert.Equal(150, double.Parse(rows.Single(r => r.Contains("|" + income + "|")).Split('|')[5]));
+            Assert.Equal(40, double.Parse(rows.Single(r => r.Contains("|" + expense + "|")).Split('|')[5]));
+        }
+
+        // The all-branch sales report's day row and the month-wise report's month row grow by a saved sale.
+        [Fact]
+        public void TheAllBranchAndMonthwiseSalesReportsCountASavedSale()
+        {
+            string[][] seen = ShortcutWindows.Run(w => w.SalesReports(25, 12.5));
+            Func<string[], int, double> cell = (rows, i) => rows.Length == 0 ? 0 : double.Parse(rows.Last().Split('|')[i]);
+            Assert.Equal(25, cell(seen[2], 3) - cell(seen[0], 3), 2);
+            Assert.Equal(12.5, cell(seen[2], 4) - cell(seen[0], 4), 2);
+            Assert.Equal(1, cell(seen[3], 1) - cell(seen[1], 1), 2);
+            Assert.Equal(37.5, cell(seen[3], 5) - cell(seen[1], 5), 2);
         }
     }
 }
