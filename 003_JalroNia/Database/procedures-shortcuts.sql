@@ -60,4 +60,38 @@ BEGIN
   ORDER BY 1;
 END//
 
+-- frmStockAging (code STOCK_AGING, through frmStockAgingReportDialog): a row a product of the branch's stock as on the
+-- date: StockToday what is left, Period1/2/3Stock the quantities received within Period1 days, Period1 to Period2,
+-- Period2 to Period3 days before (a period of 0 gives none), Period5/6/7Stock the same receipts' values, ExpiryStocks
+-- what is left of batches expired by then. ProductID / ProductBatchID / ProdGroup / ProdCategory -1: all.
+CREATE PROCEDURE SPWINERPSTOCKAGINGREPORT([@ToBranchID] bigint, [@AsOn] datetime, [@ProductID] bigint, [@ProductBatchID] bigint,
+  [@ProdGroup] bigint, [@ProdCategory] bigint, [@Period1] int, [@Period2] int, [@Period3] int, [@Period4] int, [@Period5] int,
+  [@Period6] int, [@Period7] int)
+BEGIN
+  SELECT p.ProductCode, p.ProductName, u.UnitName AS UOMName, '' AS VoucherTypeDesc,
+         SUM(d.InwardsQty - d.OutwardsQty) AS StockToday,
+         SUM(IF(x.Age <= [@Period1] AND [@Period1] > 0, d.InwardsQty, 0)) AS Period1Stock,
+         SUM(IF(x.Age > [@Period1] AND x.Age <= [@Period2] AND [@Period2] > 0, d.InwardsQty, 0)) AS Period2Stock,
+         SUM(IF(x.Age > [@Period2] AND x.Age <= [@Period3] AND [@Period3] > 0, d.InwardsQty, 0)) AS Period3Stock,
+         SUM(IF(x.Age <= [@Period1] AND [@Period1] > 0, d.InwardsQty * d.UnitPrice, 0)) AS Period5Stock,
+         SUM(IF(x.Age > [@Period1] AND x.Age <= [@Period2] AND [@Period2] > 0, d.InwardsQty * d.UnitPrice, 0)) AS Period6Stock,
+         SUM(IF(x.Age > [@Period2] AND x.Age <= [@Period3] AND [@Period3] > 0, d.InwardsQty * d.UnitPrice, 0)) AS Period7Stock,
+         SUM(IF(b.ExpiryDate <= DATE([@AsOn]), d.InwardsQty - d.OutwardsQty, 0)) AS ExpiryStocks
+  FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+  JOIN (SELECT InvTransactionMasterID, DATEDIFF(DATE([@AsOn]), DATE(TransactionDate)) AS Age FROM tblInvTransactionMaster) x
+    ON x.InvTransactionMasterID = m.InvTransactionMasterID
+  JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+  JOIN tblProducts p ON p.ProductID = b.ProductID
+  LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE m.BranchID = [@ToBranchID] AND x.Age >= 0
+    AND (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@ProductBatchID], -1) <= 0 OR b.ProductBatchID = [@ProductBatchID])
+    AND (IFNULL([@ProdGroup], -1) <= 0 OR p.ProductGroupID = [@ProdGroup])
+    AND (IFNULL([@ProdCategory], -1) <= 0 OR p.ProductCategoryID = [@ProdCategory])
+  GROUP BY p.ProductID, p.ProductCode, p.ProductName, u.UnitName
+  HAVING SUM(d.InwardsQty - d.OutwardsQty) <> 0
+  ORDER BY p.ProductName;
+END//
+
 DELIMITER ;

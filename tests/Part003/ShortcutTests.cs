@@ -47,8 +47,9 @@ namespace Enterprise.Tests.Part003
                 AccTransactionMasterID = 0, BankDate = today, CheckBouncedDate = today, CommonNarration = "", CurrencyID = 1, CurrencyRate = 1,
                 DueDate = today, FormType = "JOURNAL", IsPosted = true, OnlineTrans = "", Particulars = "", ReferenceDate = today,
                 ReferenceNumber = "", Remarks = "", DrCr = "DR", TotalCredit = debit + credit, TotalDebit = debit + credit, TransactionDate = today,
-                VoucherNumber = 1, VoucherPrefix = "JV", VoucherType = "JOURNAL"
+                VoucherNumber = 1, VoucherPrefix = "J" + Guid.NewGuid().ToString("N").Substring(0, 8), VoucherType = "JOURNAL"
             }.Save();
+            Assert.True(acc > 0);
             var td = new AccTransactionDetails
             {
                 AccTransactionMasterID = acc, AdjAmount = 0, BankDate = Convert.ToDateTime(ZenbeVia.General.SQLDate.NULLDate),
@@ -70,6 +71,50 @@ namespace Enterprise.Tests.Part003
                 TotalGross = cash + credit, GrandTotal = cash + credit, CashAmt = cash, CreditAmt = credit, CashOrCredit = "CASH",
                 FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
             }.SaveMaster() > 0);
+        }
+
+        /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show with its periods
+        /// (10, 15 ... days); the product's row of the report it opens.</summary>
+        public string StockAging(double qty, double rate)
+        {
+            LogIn();
+            string code = "AG" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var p = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = rate, StdSalesPrice = rate, MannualBarcode = "B" + code, IsActive = true,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            DateTime today = DateTime.Today;
+            long id = new InventoryTransactionMaster
+            {
+                TransactionDate = today, Address1 = "", PartyName = "Supplier", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = "PC",
+                VoucherForm = "PURCHASE INVOICE", VoucherType = ZenbeVia.General.PURCHASE, FromWarehouseID = 1, OrderDate = today,
+                QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                TotalGross = qty * rate, GrandTotal = qty * rate, CreditAmt = qty * rate, CashOrCredit = "CREDIT",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            Assert.True(new InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = ZenbeVia.General.PURCHASE, ProductBatchID = p.ProductBatchID, ProductID = p.ProductID,
+                Quantity = qty, UnitPrice = rate, RateWithTax = rate, GrossValue = qty * rate, NetValue = qty * rate, NetAmount = qty * rate,
+                ProductDescription = "", WareHouseID = 1, SupplierLedgerID = 1, TransDate = today
+            }.SaveDetails() > 0);
+            string row = null;
+            Ui.Run(() =>
+            {
+                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockAgingReportDialog();
+                dialog.Show();
+                Call(dialog, "btnShow_Click");
+                var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockAging>().FirstOrDefault();
+                if (report == null) throw new Exception(string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.Name)));
+                var grid = Field<DataGridView>(report, "dgvReport");
+                row = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["ProductCode"].Value) == code)
+                    .Select(r => r.Cells["StockToday"].Value + "|" + r.Cells["Period1Stock"].Value + "|" + r.Cells["Period5Stock"].Value).SingleOrDefault();
+                report.Close();
+            });
+            return row;
         }
 
         /// <summary>Profit and loss by cost centre (code COST_CENTER): an income and an expense journal, Show; the rows.</summary>
@@ -159,6 +204,7 @@ namespace Enterprise.Tests.Part003
         {
             string income = "Rent in " + Guid.NewGuid().ToString("N").Substring(0, 8), expense = "Fuel " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] rows = ShortcutWindows.Run(w => w.ProfitAndLossByCostCentre(income, expense));
+            Assert.True(rows.Any(r => r.Contains(income)), string.Join("\n", rows));
             Assert.Equal(150, double.Parse(rows.Single(r => r.Contains("|" + income + "|")).Split('|')[5]));
             Assert.Equal(40, double.Parse(rows.Single(r => r.Contains("|" + expense + "|")).Split('|')[5]));
         }
@@ -173,6 +219,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(12.5, cell(seen[2], 4) - cell(seen[0], 4), 2);
             Assert.Equal(1, cell(seen[3], 1) - cell(seen[1], 1), 2);
             Assert.Equal(37.5, cell(seen[3], 5) - cell(seen[1], 5), 2);
+        }
+
+        // The stock aging report shows a product bought today in the first period, its quantity and value.
+        [Fact]
+        public void TheStockAgingReportPutsTodaysPurchaseInTheFirstPeriod()
+        {
+            string row = ShortcutWindows.Run(w => w.StockAging(6, 2.5));
+            Assert.Equal(new[] { 6.0, 6, 15 }, row.Split('|').Select(double.Parse));
         }
     }
 }

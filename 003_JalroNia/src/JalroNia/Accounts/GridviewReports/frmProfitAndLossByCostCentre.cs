@@ -214,7 +214,7 @@ namespace JalroNia.Accounts.GridviewReports
             lblReportTitle.Text = "Profit & Loss From " + dtpDateFrom.Value.ToShortDateString() + " To " + dtpTo.Value.ToShortDateString();
             if (chkCostCenter.Checked)
             {
-                lblReportTitle.Text = "\r\n + " + cbCostCenter.Text;
+                lblReportTitle.Text += "\r\n" + cbCostCenter.Text;
             }
             dgvReport.RemoveAllRow();
             // The format methods add into these fields, so they must be zeroed before every run or
