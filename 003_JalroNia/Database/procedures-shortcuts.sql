@@ -1,7 +1,40 @@
 -- The jobs reached only by a code in the main window's shortcut box (frmMain.txtShortCut_KeyDown): the profit and
 -- loss by cost centre and the extra inventory reports, computed from the saved vouchers.
 SET sql_mode = 'MSSQL';
+
+-- A customer's eye prescription (frmOptics_details, code OPTICS_DETAILS; also from the ledger list and the sales order):
+-- a row per kind (Distance, Near, Add), right and left eye.
+CREATE TABLE IF NOT EXISTS tblPhysicianVision (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  PartyID bigint NOT NULL,
+  Ctype varchar(50) NOT NULL,
+  RE_SPH varchar(20) NULL, RE_CYL varchar(20) NULL, RE_AXIS varchar(20) NULL, RE_VN varchar(20) NULL,
+  LE_SPH varchar(20) NULL, LE_CYL varchar(20) NULL, LE_AXIS varchar(20) NULL, LE_VN varchar(20) NULL,
+  REMARKS varchar(1000) NULL,
+  UNIQUE KEY (BranchID, PartyID, Ctype)
+);
+
 DELIMITER //
+
+-- Optics_Details.Upsert: the party's row of the kind, new or replaced (the window passes no stored ID); its ID.
+CREATE PROCEDURE spPHYSICIANVISIONUPSERT([@ID] bigint, [@BranchID] bigint, [@PartyID] bigint, [@Ctype] varchar(50),
+  [@RE_SPH] varchar(20), [@RE_CYL] varchar(20), [@RE_AXIS] varchar(20), [@RE_VN] varchar(20), [@LE_SPH] varchar(20),
+  [@LE_CYL] varchar(20), [@LE_AXIS] varchar(20), [@LE_VN] varchar(20), [@REMARKS] varchar(1000))
+BEGIN
+  INSERT INTO tblPhysicianVision (BranchID, PartyID, Ctype, RE_SPH, RE_CYL, RE_AXIS, RE_VN, LE_SPH, LE_CYL, LE_AXIS, LE_VN, REMARKS)
+  VALUES ([@BranchID], [@PartyID], [@Ctype], [@RE_SPH], [@RE_CYL], [@RE_AXIS], [@RE_VN], [@LE_SPH], [@LE_CYL], [@LE_AXIS], [@LE_VN], [@REMARKS])
+  ON DUPLICATE KEY UPDATE RE_SPH = VALUES(RE_SPH), RE_CYL = VALUES(RE_CYL), RE_AXIS = VALUES(RE_AXIS), RE_VN = VALUES(RE_VN),
+    LE_SPH = VALUES(LE_SPH), LE_CYL = VALUES(LE_CYL), LE_AXIS = VALUES(LE_AXIS), LE_VN = VALUES(LE_VN), REMARKS = VALUES(REMARKS);
+  SELECT ID FROM tblPhysicianVision WHERE BranchID = [@BranchID] AND PartyID = [@PartyID] AND Ctype = [@Ctype];
+END//
+
+-- Optics_Details.LoadVisionDetails: the party's rows in the order first saved.
+CREATE PROCEDURE spSelectPhysicianVision([@PartyID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT ID, CType, RE_SPH, RE_CYL, RE_AXIS, RE_VN, LE_SPH, LE_CYL, LE_AXIS, LE_VN, REMARKS
+  FROM tblPhysicianVision WHERE BranchID = [@BranchID] AND PartyID = [@PartyID] ORDER BY ID;
+END//
 
 -- frmProfitAndLossByCostCentre (code COST_CENTER): table 0 the income ledgers (credit less debit), table 1 the
 -- expense ledgers (debit less credit) posted between the dates, each under its account group (OC_GROUPID, Groupname),

@@ -73,6 +73,31 @@ namespace Enterprise.Tests.Part003
             }.SaveMaster() > 0);
         }
 
+        /// <summary>The optics details window (code OPTICS_DETAILS) of a new customer: the right eye's sphere of the three rows and
+        /// the remarks saved; the rows and remarks the window shows when it opens again for the customer.</summary>
+        public string[] Optics(string remarks, params string[] sphere)
+        {
+            LogIn();
+            int party = (int)Ledger("Optics " + Guid.NewGuid().ToString("N").Substring(0, 8), 26);
+            string[] shown = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Inventory.Masters.frmOptics_details(party, "Customer");
+                form.Show();
+                var grid = Field<DataGridView>(form, "dgvGridDetails");
+                for (int i = 0; i < 3; i++) grid.Rows[i].Cells["RE_SPH"].Value = sphere[i];
+                Field<Control>(form, "txtRemarks").Text = remarks;
+                Call(form, "btnSave_Click");
+                form.Close();
+                var again = new JalroNia.Inventory.Masters.frmOptics_details(party, "Customer");
+                again.Show();
+                shown = Rows(Field<DataGridView>(again, "dgvGridDetails")).Select(r => string.Join("|", r.Split('|').Where(c => c != "")))
+                    .Concat(new[] { Field<Control>(again, "txtRemarks").Text }).ToArray();
+                again.Close();
+            });
+            return shown;
+        }
+
         /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show with its periods
         /// (10, 15 ... days); the product's row of the report it opens.</summary>
         public string StockAging(double qty, double rate)
@@ -227,6 +252,14 @@ namespace Enterprise.Tests.Part003
         {
             string row = ShortcutWindows.Run(w => w.StockAging(6, 2.5));
             Assert.Equal(new[] { 6.0, 6, 15 }, row.Split('|').Select(double.Parse));
+        }
+
+        // A customer's eye prescription is saved row by row and shown again when the window opens for the customer.
+        [Fact]
+        public void TheOpticsDetailsOfACustomerAreSavedAndShownAgain()
+        {
+            string[] shown = ShortcutWindows.Run(w => w.Optics("Anti-glare", "-1.25", "+0.50", "+1.75"));
+            Assert.Equal(new[] { "Distance|-1.25", "Near|+0.50", "Add|+1.75", "Anti-glare" }, shown);
         }
     }
 }
