@@ -127,4 +127,39 @@ BEGIN
   ORDER BY p.ProductName;
 END//
 
+-- frmStockAdjusterVarienceReport (code STK_ADJ_V_RP): the lines of the quantity adjustments between the dates in the
+-- warehouse (0: all): the batch's stock in the warehouse before the adjustment (BEFOREADJ), the quantity it added or
+-- took (ADJQTY) and the stock after it (AFTERADJ).
+CREATE PROCEDURE sp_sel_StockAdjusterVariance_rpt([@BRANCHID] bigint, [@WAREHOUSEID] varchar(20), [@FROMDATE] datetime, [@TODATE] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS FULLDATE, IFNULL(g.GroupName, '') AS ITEMGRPNAME,
+         IFNULL(w.WarehouseName, '') AS WAREHOUSENAME, IF(d.InwardsQty - d.OutwardsQty < 0, 'SHORTAGE', 'EXCESS') AS ITEMMOVENATURENAME,
+         m.VoucherType AS ITEMMOVETYPENAME, p.ProductName AS ITEM, IFNULL(b.Barcode, '') AS ADJBATCHNO, b.ExpiryDate AS EXPIRYDATE,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS ADJUSTERINGNO, m.TransactionDate AS PROCESSEDDATE,
+         IFNULL(u.UserName, '') AS PREPAREDBY, IFNULL(u.UserName, '') AS APPROVEDBY, IFNULL(w.WarehouseName, '') AS Store_Location,
+         IFNULL(w.WarehouseType, '') AS Location_Desc,
+         (SELECT IFNULL(SUM(e.InwardsQty - e.OutwardsQty), 0) FROM tblInvTransactionDetails e
+            JOIN tblInvTransactionMaster em ON em.InvTransactionMasterID = e.InvTransactionMasterID
+          WHERE e.ProductBatchID = d.ProductBatchID AND e.WarehouseID = d.WarehouseID AND em.BranchID = m.BranchID
+            AND (em.TransactionDate < m.TransactionDate OR (em.TransactionDate = m.TransactionDate
+              AND e.InvTransactionDetailID < d.InvTransactionDetailID))) AS BEFOREADJ,
+         d.InwardsQty - d.OutwardsQty AS ADJQTY,
+         (SELECT IFNULL(SUM(e.InwardsQty - e.OutwardsQty), 0) FROM tblInvTransactionDetails e
+            JOIN tblInvTransactionMaster em ON em.InvTransactionMasterID = e.InvTransactionMasterID
+          WHERE e.ProductBatchID = d.ProductBatchID AND e.WarehouseID = d.WarehouseID AND em.BranchID = m.BranchID
+            AND (em.TransactionDate < m.TransactionDate OR (em.TransactionDate = m.TransactionDate
+              AND e.InvTransactionDetailID <= d.InvTransactionDetailID))) AS AFTERADJ
+  FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+  JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+  JOIN tblProducts p ON p.ProductID = b.ProductID
+  LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+  LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+  LEFT JOIN tblUsers u ON u.UserID = m.UserID
+  WHERE m.BranchID = [@BRANCHID] AND m.VoucherType = 'QTY ADJUSTMENT'
+    AND DATE(m.TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE])
+    AND (IFNULL(CAST(NULLIF([@WAREHOUSEID], '') AS SIGNED), 0) <= 0 OR d.WarehouseID = CAST([@WAREHOUSEID] AS SIGNED))
+  ORDER BY m.TransactionDate, d.InvTransactionDetailID;
+END//
+
 DELIMITER ;

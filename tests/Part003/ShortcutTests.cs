@@ -98,34 +98,66 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
-        /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show with its periods
-        /// (10, 15 ... days); the product's row of the report it opens.</summary>
-        public string StockAging(double qty, double rate)
+        // A new product (code) and a voucher of today of the type moving qty of it into warehouse 1, as the voucher windows save them.
+        static IxdeNex.Masters.Products Stocked(string code, string type, double qty, double rate, IxdeNex.Masters.Products p = null)
         {
-            LogIn();
-            string code = "AG" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-            var p = new IxdeNex.Masters.Products
+            if (p == null)
             {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
-                CanPurchase = true, StdPurchasePrice = rate, StdSalesPrice = rate, MannualBarcode = "B" + code, IsActive = true,
-                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
+                p = new IxdeNex.Masters.Products
+                {
+                    ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                    CanPurchase = true, StdPurchasePrice = rate, StdSalesPrice = rate, MannualBarcode = "B" + code, IsActive = true,
+                    MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+                };
+                Assert.True(p.SaveProducts() > 0);
+            }
             DateTime today = DateTime.Today;
             long id = new InventoryTransactionMaster
             {
                 TransactionDate = today, Address1 = "", PartyName = "Supplier", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = "PC",
-                VoucherForm = "PURCHASE INVOICE", VoucherType = ZenbeVia.General.PURCHASE, FromWarehouseID = 1, OrderDate = today,
+                VoucherForm = type, VoucherType = type, FromWarehouseID = 1, OrderDate = today,
                 QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
                 TotalGross = qty * rate, GrandTotal = qty * rate, CreditAmt = qty * rate, CashOrCredit = "CREDIT",
                 FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
             }.SaveMaster();
             Assert.True(new InventoryTransactionsDetails
             {
-                InvTransactionMasterID = id, VoucherType = ZenbeVia.General.PURCHASE, ProductBatchID = p.ProductBatchID, ProductID = p.ProductID,
+                InvTransactionMasterID = id, VoucherType = type, ProductBatchID = p.ProductBatchID, ProductID = p.ProductID,
                 Quantity = qty, UnitPrice = rate, RateWithTax = rate, GrossValue = qty * rate, NetValue = qty * rate, NetAmount = qty * rate,
                 ProductDescription = "", WareHouseID = 1, SupplierLedgerID = 1, TransDate = today
             }.SaveDetails() > 0);
+            return p;
+        }
+
+        /// <summary>The stock adjuster variance report (code STK_ADJ_V_RP): a product bought, then adjusted; Show; the product's rows
+        /// (stock before, adjusted, after).</summary>
+        public string[] StockAdjusterVariance(double bought, double adjusted)
+        {
+            LogIn();
+            string code = "AV" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Stocked(code, ZenbeVia.General.QTY_ADJUSTMENT, adjusted, 1, Stocked(code, ZenbeVia.General.PURCHASE, bought, 1));
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Inventory.Reports.DevExpressReports.frmStockAdjusterVarienceReport();
+                form.Show();
+                Call(form, "btnShow_Click");
+                object pivot = Field<object>(form, "dGrid");
+                var table = (System.Data.DataTable)pivot.GetType().GetProperty("DataSource").GetValue(pivot);
+                rows = table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["ITEM"] == "ITEM " + code)
+                    .Select(r => Convert.ToDouble(r["BEFOREADJ"]) + "|" + Convert.ToDouble(r["ADJQTY"]) + "|" + Convert.ToDouble(r["AFTERADJ"])).ToArray();
+                form.Close();
+            });
+            return rows;
+        }
+
+        /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show with its periods
+        /// (10, 15 ... days); the product's row of the report it opens.</summary>
+        public string StockAging(double qty, double rate)
+        {
+            LogIn();
+            string code = "AG" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Stocked(code, ZenbeVia.General.PURCHASE, qty, rate);
             string row = null;
             Ui.Run(() =>
             {
@@ -260,6 +292,13 @@ namespace Enterprise.Tests.Part003
         {
             string[] shown = ShortcutWindows.Run(w => w.Optics("Anti-glare", "-1.25", "+0.50", "+1.75"));
             Assert.Equal(new[] { "Distance|-1.25", "Near|+0.50", "Add|+1.75", "Anti-glare" }, shown);
+        }
+
+        // The stock adjuster variance report shows an adjustment with the stock before and after it.
+        [Fact]
+        public void TheStockAdjusterVarianceReportShowsTheStockBeforeAndAfterAnAdjustment()
+        {
+            Assert.Equal(new[] { "6|-2|4" }, ShortcutWindows.Run(w => w.StockAdjusterVariance(6, -2)));
         }
     }
 }
