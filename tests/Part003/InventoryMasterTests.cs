@@ -1,0 +1,689 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeNex.Masters;
+using frmItems = JalroNia.Inventory.Masters.frmItems;
+using GeneralConsts = JalroNia.Inventory.Masters.GeneralConsts;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The inventory masters (Inventory > Masters): the item master window (frmItems) and the master classes its list
+    // window (frmMasterViewAdvanced) and editor forms save through, logged in as the administrator.
+    public class InventoryMasterTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public InventoryMasterTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+        }
+
+        static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+        static T C<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+        static void Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Any).Invoke(form, args);
+        static DataRow[] Rows(DataSet ds) => ds.Tables[0].Rows.Cast<DataRow>().ToArray();
+
+        [Fact]
+        public void TheItemWindowSavesAProductWithItsUnitsAndPricesAndEditsIt()
+        {
+            string code = Fresh("IT"), name = "ITEM " + code;
+            long category = new ProductCategory { ProductCategoryCode = Fresh("C"), ProductCategoryName = Fresh("CAT "), isCommon = false }.Save();
+            long brand = new Brands { BrandName = Fresh("BRAND "), isCommon = false }.Save();
+            long box = new UnitofMeasures { UnitCode = Fresh("B"), UnitName = Fresh("BOX"), UnitType = GeneralConsts.PRIMARY_UNIT, MultipleFactor = 1, TotalUnitinBaseUnit = 1 }.Save();
+            Assert.True(category > 0 && brand > 0 && box > 0);
+            bool units = ZenbeVia.Settings.InventorySettings.AllowMultiunits, rates = ZenbeVia.Settings.InventorySettings.AllowMultiRate;
+            try
+            {
+                ZenbeVia.Settings.InventorySettings.AllowMultiunits = ZenbeVia.Settings.InventorySettings.AllowMultiRate = true;
+                Ui.Run(() =>
+                {
+                    var f = new frmItems();
+                    f.Show();
+                    C<CheckBox>(f, "chkManual").Checked = true;
+                    C<TextBox>(f, "txtCode").Text = code;
+                    C<ComboBox>(f, "cbItemName").Text = name;
+                    C<ComboBox>(f, "cbItemGroup").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbTaxCategory").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbCategory").SelectedValue = category;
+                    C<ComboBox>(f, "cbBrands").SelectedValue = brand;
+                    C<TextBox>(f, "txtPurPrice").Text = "10";
+                    C<TextBox>(f, "txtSalesPrice").Text = "12.5";
+                    C<ComboBox>(f, "cbUnit2").SelectedValue = box;
+                    C<TextBox>(f, "txtUnit2").Text = "12";
+                    C<TextBox>(f, "txtPrice2").Text = "140";
+                    C<TextBox>(f, "txtBarcode2").Text = "B" + code;
+                    var tabs = C<TabControl>(f, "tabItems");
+                    tabs.SelectedTab = C<TabPage>(f, "tpMultiRate");
+                    var retail = C<DataGridView>(f, "dgvMRates").Rows.Cast<DataGridViewRow>()
+                        .First(r => r.Cells["PriceCategoryID"].Value.ToString() == "1" && r.Cells["UnitID"].Value.ToString() == "1");
+                    retail.Cells["SalesRate"].Value = "11.5";
+                    Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    f.Close();
+                });
+
+                DataRow product = Rows(new Products().LoadProductsUsingProductCode(code)).Single();
+                Assert.Equal(name, product["Name"].ToString());
+                long productId = Convert.ToInt64(product["ProductID"]);
+                DataRow batch = Rows(new Products().GetProductBatches(productId, 1)).Single();
+                long batchId = Convert.ToInt64(batch["ProductBatchID"]);
+                Assert.Equal(12.5, Convert.ToDouble(batch["SalesRate"]));
+                DataRow[] productUnits = Rows(new ProductUnits().GetProductUnits(batchId));
+                Assert.Equal(new[] { 1L, box }, productUnits.Select(r => Convert.ToInt64(r["UnitID"])).ToArray());
+                Assert.Equal(12, Convert.ToDouble(productUnits[1]["UnitQty"]));
+                Assert.Equal("B" + code, productUnits[1]["Barcode"].ToString());
+                DataRow price = Rows(new ProductPrices { ProductBatchID = batchId }.LoadProductPrices()).Single(r => Convert.ToInt64(r["UnitID"]) == 1);
+                Assert.Equal(11.5, Convert.ToDouble(price["SalesRate"]));
+
+                // The code typed and Enter load the product; Edit, a new name and price, Save.
+                Ui.Run(() =>
+                {
+                    var f = new frmItems();
+                    f.Show();
+                    C<TextBox>(f, "txtCode").Text = code;
+                    Call(f, "txtCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Assert.Equal(name, C<ComboBox>(f, "cbItemName").Text);
+                    Call(f, "btnEdit_Click", null, EventArgs.Empty);
+                    C<ComboBox>(f, "cbItemName").Text = name + " NEW";
+                    C<TextBox>(f, "txtSalesPrice").Text = "13";
+                    Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    f.Close();
+                });
+                DataRow listed = Rows(new Products().SelectProductForGridview()).Single(r => r["Code"].ToString() == code);
+                Assert.Equal(name + " NEW", listed["ItemName"].ToString());
+                Assert.Equal(13, Convert.ToDouble(Rows(new Products().GetProductBatches(productId, 1)).Single()["SalesRate"]));
+                Assert.Equal(2, new ProductUnits().GetProductUnits(batchId).Tables[0].Rows.Count);
+
+                Assert.True(new Products { ProductID = productId }.Delete() > 0);
+                Assert.Empty(Rows(new Products().LoadProductsUsingProductCode(code)));
+            }
+            finally
+            {
+                ZenbeVia.Settings.InventorySettings.AllowMultiunits = units;
+                ZenbeVia.Settings.InventorySettings.AllowMultiRate = rates;
+            }
+        }
+
+        [Fact]
+        public void AProductCodeIsTakenOnceSavedAndAnEditToATakenNameIsRefused()
+        {
+            string code = Fresh("T"), other = Fresh("T");
+            Products New(string c) => new Products
+            {
+                ProductCode = c, ProductName = "ITEM " + c, ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1,
+                TaxCategoryID = 1, CanSale = true, CanPurchase = true, StdSalesPrice = 5, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(New(code).SaveProducts() > 0);
+            Assert.Equal(0, New(code).SaveProducts());
+
+            Products second = New(other);
+            Assert.True(second.SaveProducts() > 0);
+            Products Edited(string name) { var p = New(other); p.ProductID = second.ProductID; p.ProductBatchID = second.ProductBatchID; p.ProductName = name; return p; }
+            Assert.Equal(-1, Edited("ITEM " + code).EditProducts());
+            Assert.True(Edited("ITEM " + other + " B").EditProducts() > 0);
+            Assert.Equal("ITEM " + other + " B", Rows(new Products().LoadProductsUsingProductCode(other)).Single()["Name"].ToString());
+        }
+
+        [Fact]
+        public void ProductGroupsAreSavedUnderAGroupListedEditedAndDeletedUnlessInUse()
+        {
+            string name = Fresh("GRP ");
+            var group = new ProductGroup { GroupName = name, ShortName = "G", ParentGroupID = 1, GStatus = "E", IsEditable = true, IsDeletable = true };
+            long id = group.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, group.Save());                                        // the name is taken
+            long child = new ProductGroup { GroupName = Fresh("SUB "), ParentGroupID = id, IsEditable = true, IsDeletable = true }.Save();
+            Assert.True(child > 0);
+
+            DataRow row = Rows(new ProductGroup().LoadProductGroup()).Single(r => Convert.ToInt64(r["ProductGroupID"]) == id);
+            Assert.Equal(name, row["ProductGroupName"].ToString());
+            Assert.True(Convert.ToBoolean(row["isEditable"]));
+
+            group.ProductGroupID = id;
+            group.GroupName = name + " X";
+            Assert.NotEqual(0, group.Edit());
+            Assert.Equal(name + " X", Rows(new ProductGroup { ProductGroupID = id }.LoadProductGroupByID()).Single()["GroupName"].ToString());
+
+            Assert.Equal(0, new ProductGroup { ProductGroupID = id }.Delete());   // it holds a group
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = child }.Delete());
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = id }.Delete());
+            Assert.DoesNotContain(Rows(new ProductGroup().LoadProductGroup()), r => Convert.ToInt64(r["ProductGroupID"]) == id);
+        }
+
+        [Fact]
+        public void UnitsAreSavedListedEditedAndAUnitInUseStays()
+        {
+            string name = Fresh("U");
+            var unit = new UnitofMeasures { UnitCode = name, UnitName = name, UnitType = GeneralConsts.PRIMARY_UNIT, DecimalPoints = 2, MultipleFactor = 1, TotalUnitinBaseUnit = 1 };
+            long id = unit.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, unit.Save());
+            DataRow row = Rows(new UnitofMeasures().LoadUnit()).Single(r => Convert.ToInt64(r["UnitID"]) == id);
+            Assert.Equal("Base", row["UnitType"].ToString());
+
+            unit.UnitID = id;
+            unit.UnitName = name + "X";
+            Assert.NotEqual(0, unit.Edit());
+            Assert.Equal(name + "X", Rows(new UnitofMeasures().LoadUnit()).Single(r => Convert.ToInt64(r["UnitID"]) == id)["UnitName"].ToString());
+
+            var product = new Products
+            {
+                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = id, ProductGroupID = 1,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            Assert.Equal(0, new UnitofMeasures { UnitID = id }.Delete());
+            Assert.True(new Products { ProductID = product.ProductID }.Delete() > 0);
+            Assert.NotEqual(0, new UnitofMeasures { UnitID = id }.Delete());
+        }
+
+        [Fact]
+        public void CategoriesAndBrandsAreSavedListedEditedAndDeleted()
+        {
+            string code = Fresh("C"), name = Fresh("CAT ");
+            var category = new ProductCategory { ProductCategoryCode = code, ProductCategoryName = name, ShortName = "C", isCommon = false };
+            long id = category.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, category.Save());
+            category.ProductCategoryID = id;
+            category.ProductCategoryName = name + " X";
+            Assert.NotEqual(0, category.Edit());
+            Assert.Equal(name + " X", Rows(new ProductCategory().LoadProductCategory()).Single(r => Convert.ToInt64(r["ProductCategoryID"]) == id)["CategoryName"].ToString());
+            Assert.NotEqual(0, new ProductCategory { ProductCategoryID = id }.Delete());
+
+            string brandName = Fresh("BRAND ");
+            var brand = new Brands { BrandName = brandName, BrandShortName = "B", isCommon = false };
+            long brandId = brand.Save();
+            Assert.True(brandId > 0);
+            Assert.Equal(0, brand.Save());
+            brand.BrandID = brandId;
+            brand.BrandName = brandName + " X";
+            Assert.NotEqual(0, brand.Edit());
+            Assert.Equal(brandName + " X", Rows(new Brands().LoadBrandsWind()).Single(r => Convert.ToInt64(r["BrandID"]) == brandId)["BrandName"].ToString());
+            Assert.NotEqual(0, new Brands { BrandID = brandId }.Delete());
+            Assert.DoesNotContain(Rows(new Brands().LoadBrandsWind()), r => Convert.ToInt64(r["BrandID"]) == brandId);
+        }
+
+        [Fact]
+        public void PriceCategoriesAreSavedListedEditedAndTheFirstStays()
+        {
+            string name = Fresh("PC ");
+            var category = new PriceCategory { PriceCategoryName = name, ShortName = "P", DiscountPerc = 5, MarginPerc = 10, Remarks = "" };
+            long id = category.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, category.Save());
+            category.PriceCategoryID = id;
+            category.DiscountPerc = 7;
+            Assert.NotEqual(0, category.Edit());
+            DataRow row = Rows(new PriceCategory().LoadPriceCategory()).Single(r => Convert.ToInt64(r["PriceCategoryID"]) == id);
+            Assert.Equal(name, row["PriceCategoryName"].ToString());
+            Assert.Equal(7, Convert.ToDouble(row["PriceDiscPerc"]));
+            Assert.Equal(0, new PriceCategory { PriceCategoryID = 1 }.Delete());
+            Assert.NotEqual(0, new PriceCategory { PriceCategoryID = id }.Delete());
+        }
+
+        [Fact]
+        public void WarehousesAndTaxCategoriesAreSavedListedEditedAndDeleted()
+        {
+            string name = Fresh("STORE ");
+            var warehouse = new Warehouse { WarehouseName = name, ShortName = "S", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" };
+            long id = warehouse.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, warehouse.Save());
+            warehouse.WarehouseID = id;
+            warehouse.ShortName = "S2";
+            Assert.NotEqual(0, warehouse.Edit());
+            Assert.Equal("S2", new Warehouse().GetWarehouseShortname((int)id));
+            Assert.Contains(Rows(new Warehouse().LoadWarehouse()), r => r["WarehouseName"].ToString() == name);
+            Assert.Equal(0, new Warehouse { WarehouseID = 1 }.Delete());
+            Assert.NotEqual(0, new Warehouse { WarehouseID = id }.Delete());
+
+            string tax = Fresh("VAT ");
+            var category = new TaxCategory { TaxCategoryName = tax, SVatPerc = 5, PVatPerc = 5 };
+            long taxId = category.Save();
+            Assert.True(taxId > 0);
+            Assert.Equal(0, category.Save());
+            category.TaxCategoryID = taxId;
+            category.SVatPerc = 15;
+            Assert.NotEqual(0, category.Edit());
+            Assert.Equal(15, Convert.ToDouble(Rows(new TaxCategory().LoadGrid()).Single(r => Convert.ToInt64(r["TaxCategoryID"]) == taxId)["SlsVatPerc"]));
+            Assert.NotEqual(0, new TaxCategory { TaxCategoryID = taxId }.Delete());
+        }
+
+        [Fact]
+        public void ShelvesAndVehiclesAreSavedListedEditedAndDeleted()
+        {
+            string name = Fresh("SHELF ");
+            var shelf = new Shelf { ShelfName = name, ShortName = "S", WarehouseID = 1, Remarks = "" };
+            long id = shelf.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, shelf.Save());
+            shelf.ShelfID = id;
+            shelf.ShortName = "S2";
+            Assert.NotEqual(0, shelf.Edit());
+            Assert.Equal("S2", Rows(new Shelf().LoadShelf()).Single(r => Convert.ToInt64(r["ShelfID"]) == id)["ShortName"].ToString());
+            Assert.NotEqual(0, new Shelf { ShelfID = id }.Delete());
+
+            string vehicle = Fresh("VAN ");
+            var van = new Vehicles { VehicleName = vehicle, VehicleNumber = Fresh("KL"), NoOfWheels = 4, Capacity = 1000, Odometer = "10", Remarks = "" };
+            long vehicleId = van.Save();
+            Assert.True(vehicleId > 0);
+            Assert.Equal(0, van.Save());
+            van.VehicleID = vehicleId;
+            van.Capacity = 1500;
+            Assert.NotEqual(0, van.Edit());
+            Assert.Equal(1500, Convert.ToInt32(Rows(new Vehicles().LoadVehicle()).Single(r => Convert.ToInt64(r["VehicleID"]) == vehicleId)["Capacity"]));
+            Assert.NotEqual(0, new Vehicles { VehicleID = vehicleId }.Delete());
+        }
+
+        [Fact]
+        public void SectionsAndGroupCategoriesAreSavedAndStayWhileAProductGroupIsInThem()
+        {
+            string section = Fresh("SEC ");
+            var sections = new Sections { SectionCode = Fresh("S"), SectionName = section, ShortName = "S", Remarks = "" };
+            long sectionId = sections.Save();
+            Assert.True(sectionId > 0);
+            Assert.Equal(0, sections.Save());
+            string category = Fresh("INC ");
+            var categories = new GroupCategory { GroupCategoryCode = Fresh("G"), GroupCategoryName = category, ShortName = "G", Remarks = "" };
+            long categoryId = categories.Save();
+            Assert.True(categoryId > 0);
+            Assert.Equal(0, categories.Save());
+
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, SectionID = (int)sectionId, GroupCategoryID = (int)categoryId, IsEditable = true, IsDeletable = true }.Save();
+            Assert.True(group > 0);
+            sections.SectionID = sectionId;
+            sections.SectionName = section + " X";
+            Assert.NotEqual(0, sections.Edit());
+            Assert.Equal(section + " X", Rows(new Sections().LoadSections()).Single(r => Convert.ToInt64(r["SectionID"]) == sectionId)["SectionName"].ToString());
+            categories.GroupCategoryID = categoryId;
+            categories.Remarks = "R";
+            Assert.NotEqual(0, categories.Edit());
+            Assert.Equal("R", Rows(new GroupCategory().LoadGroupCategory()).Single(r => Convert.ToInt64(r["GroupCategoryID"]) == categoryId)["Remarks"].ToString());
+
+            Assert.Equal(0, new Sections { SectionID = sectionId }.Delete());
+            Assert.Equal(0, new GroupCategory { GroupCategoryID = categoryId }.Delete());
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = group }.Delete());
+            Assert.NotEqual(0, new Sections { SectionID = sectionId }.Delete());
+            Assert.NotEqual(0, new GroupCategory { GroupCategoryID = categoryId }.Delete());
+        }
+
+        [Fact]
+        public void SalesRoutesAndSalesmanRoutesAreSavedAndARouteASalesmanGoesOnStays()
+        {
+            string name = Fresh("ROUTE ");
+            var route = new SalesRoutes { RouteName = name, ShortName = "R", CreditLimit = 5000, isActive = true };
+            long id = route.save();
+            Assert.True(id > 0);
+            Assert.Equal(0, new SalesRoutes { RouteName = name }.save());
+            route.SalesRouteID = id;
+            route.SalesTarget = 20000;
+            Assert.NotEqual(0, route.save());
+            DataRow row = Rows(new SalesRoutes().LoadSalesRoutes()).Single(r => Convert.ToInt64(r["SalesRouteID"]) == id);
+            Assert.Equal(20000, Convert.ToDouble(row["SalesTarget"]));
+
+            var salesman = new SalesmanRote { SalesManID = 1, SalesRouteID = id, SalesDay = "1,3,", Remarks = "" };
+            long salesmanRoute = salesman.Save();
+            Assert.True(salesmanRoute > 0);
+            Assert.Equal(0, salesman.Save());
+            salesman.SalesManRouteID = salesmanRoute;
+            salesman.SalesDay = "2,";
+            Assert.NotEqual(0, salesman.Edit());
+            Assert.Equal("2,", Rows(new SalesmanRote().LoadSalesManRoutes()).Single(r => Convert.ToInt64(r["SalesManRouteID"]) == salesmanRoute)["SalesDay"].ToString());
+
+            Assert.Equal(0, new SalesRoutes { SalesRouteID = id }.Delete());
+            Assert.NotEqual(0, new SalesmanRote { SalesManRouteID = salesmanRoute }.Delete());
+            Assert.NotEqual(0, new SalesRoutes { SalesRouteID = id }.Delete());
+        }
+
+        [Fact]
+        public void SchemesAreSavedListedEditedAndTheDiscountSchemeSettingsApplyOneToAGroupsProducts()
+        {
+            string code = Fresh("SC");
+            var scheme = new Schems
+            {
+                SchemeCode = code, SchemeName = "SCHEME " + code, SchemeType = "Discount", SchemeStatus = "Active", DiscPerc = 5,
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString()
+            };
+            long id = scheme.Save();
+            Assert.True(id > 0);
+            Assert.Equal(0, scheme.Save());
+            scheme.SchemeID = id;
+            scheme.DiscPerc = 7.5;
+            Assert.NotEqual(0, scheme.Edit());
+            DataRow row = Rows(new Schems().LoadScheme()).Single(r => Convert.ToInt64(r["SchemeID"]) == id);
+            Assert.Equal(7.5, Convert.ToDouble(row["DiscPerc"]));
+            Assert.Equal("Discount", row["SchemeType"].ToString());
+
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, IsEditable = true, IsDeletable = true }.Save();
+            var product = new Products
+            {
+                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            int added = 0, held = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSchemeSettings();
+                f.Show();
+                C<ComboBox>(f, "cbSchemes").SelectedValue = id;
+                C<ComboBox>(f, "cbProductGroup").SelectedValue = group;
+                var add = C<DataGridView>(f, "dgvSchemeAdd");
+                added = add.Rows.Count;
+                add.Rows[0].Cells["chkAdd"].Value = true;
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                C<ComboBox>(f, "cbSchemes").SelectedValue = id;
+                C<ComboBox>(f, "cbProductGroup").SelectedValue = group;
+                held = C<DataGridView>(f, "dgvSchemeRemove").Rows.Count;
+                f.Close();
+            });
+            Assert.Equal(1, added);
+            Assert.Equal(1, held);
+        }
+
+        // A product with one batch, as the item master saves it.
+        static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0)
+        {
+            var product = new Products
+            {
+                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
+                StockMin = stockMin, StockMax = 20, OpeningStock = openingStock, StdPurchasePrice = 3, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        [Fact]
+        public void AHeldBatchIsHeldOnceAndASubstituteIsKeptOnce()
+        {
+            Products master = NewProduct(), other = NewProduct();
+            long hold = 0, again = -1, substitute = 0, twice = -1;
+            bool valid = true;
+            int held = 0, substitutes = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmHoldItems();
+                f.Show();
+                hold = (long)f.GetType().GetMethod("SaveHoldItem", Any).Invoke(f, new object[] { master.ProductBatchID, 0 });
+                f.GetType().GetField("SPProductBatchID", Any).SetValue(f, master.ProductBatchID);
+                valid = (bool)f.GetType().GetMethod("Validate", Any, null, Type.EmptyTypes, null).Invoke(f, null);
+                again = (long)f.GetType().GetMethod("SaveHoldItem", Any).Invoke(f, new object[] { master.ProductBatchID, 0 });
+                Call(f, "btnLoad_Click", null, EventArgs.Empty);
+                held = C<DataGridView>(f, "dgvHoldItems").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["HoldItemID"].Value) == hold.ToString());
+                f.Close();
+
+                var s = new JalroNia.Inventory.Masters.frmSubstituteItems();
+                s.Show();
+                substitute = (long)s.GetType().GetMethod("SaveSubstitueItem", Any).Invoke(s, new object[] { master.ProductBatchID, other.ProductBatchID });
+                twice = (long)s.GetType().GetMethod("SaveSubstitueItem", Any).Invoke(s, new object[] { master.ProductBatchID, other.ProductBatchID });
+                s.GetType().GetField("MasterProductBatchID", Any).SetValue(s, master.ProductBatchID);
+                Call(s, "LoadSubstituteItemsByMasterID");
+                substitutes = C<DataGridView>(s, "dgvSubstituteItems").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["SubstituteID"].Value) == substitute.ToString());
+                s.Close();
+            });
+            Assert.True(hold > 0);
+            Assert.False(valid);
+            Assert.Equal(0, again);
+            Assert.Equal(1, held);
+            Assert.True(substitute > 0);
+            Assert.Equal(0, twice);
+            Assert.Equal(1, substitutes);
+        }
+
+        [Fact]
+        public void TheWarehouseStockAlertListsABatchDownToItsMinimumAndKeepsItsOrder()
+        {
+            Products low = NewProduct(stockMin: 5, openingStock: 2), enough = NewProduct(stockMin: 5, openingStock: 9);
+            int listed = 0, chosen = 0;
+            bool enoughListed = true;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Reports.GridviewReports.frmWarehouseStockAlert();
+                f.Show();
+                var grid = C<DataGridView>(f, "dgvProductList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ItemID"].Value) == low.ProductBatchID);
+                listed = Convert.ToInt32(row.Cells["Order Qty"].Value);
+                enoughListed = grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["ItemID"].Value) == enough.ProductBatchID);
+                row.Cells["Select"].Value = true;
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.LoadProductList();
+                chosen = grid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToInt64(r.Cells["ItemID"].Value) == low.ProductBatchID && Equals(true, r.Cells["Select"].Value));
+                f.Close();
+            });
+            Assert.Equal(18, listed);
+            Assert.False(enoughListed);
+            Assert.Equal(1, chosen);
+        }
+
+        [Fact]
+        public void TheBarcodeWindowKeepsABatchsOtherBarcodesAndRefusesOneAnotherBatchHas()
+        {
+            Products first = NewProduct(), second = NewProduct();
+            string barcode = "9" + new Random().Next(100000000, 999999999);
+            void SaveBarcode(Products product) => Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmProductBarcodes(product.ProductBatchID, product.ProductName, "1");
+                f.Show();
+                C<TextBox>(f, "txtBarcode").Text = barcode;
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "saveButton1_Click", null, EventArgs.Empty);
+            });
+            SaveBarcode(first);
+            SaveBarcode(second);
+            Assert.Equal(barcode, Rows(new Products().LoadProductsBarcode(first.ProductBatchID.ToString())).Single()["BarCode"].ToString());
+            Assert.Empty(Rows(new Products().LoadProductsBarcode(second.ProductBatchID.ToString())));
+        }
+
+        [Fact]
+        public void ThePriceSettingsWindowSetsAGroupsPricesInAPriceCategory()
+        {
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, IsEditable = true, IsDeletable = true }.Save();
+            Products product = NewProduct(group);
+            int loaded = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmProductPriceSettings();
+                f.Show();
+                C<CheckBox>(f, "chkProductGp").Checked = true;
+                C<ComboBox>(f, "cbProductGp").SelectedValue = group;
+                var categories = C<CheckedListBox>(f, "chkListBox");
+                for (int i = 0; i < categories.Items.Count; i++)
+                    categories.SetItemChecked(i, Convert.ToInt32(((DataRowView)categories.Items[i])["ID"]) == 1);
+                Call(f, "btnLoadItems_Click", null, EventArgs.Empty);
+                var grid = C<DataGridView>(f, "dgvPriceSettings");
+                DataGridViewRow[] rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["BatchID"].Value) == product.ProductBatchID.ToString()).ToArray();
+                loaded = rows.Length;
+                rows[0].Cells["SalesRate"].Value = "8.75";
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal(1, loaded);
+            DataRow price = Rows(new ProductPrices { ProductBatchID = product.ProductBatchID }.LoadProductPrices()).Single();
+            Assert.Equal(1, Convert.ToInt64(price["PriceCategoryID"]));
+            Assert.Equal(8.75, Convert.ToDouble(price["SalesRate"]));
+        }
+
+        [Fact]
+        public void AListedPriceIsKeptForThePartyAndListedAgain()
+        {
+            Products product = NewProduct();
+            long party = 0;
+            string listed = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmListedProductPrices();
+                f.Show();
+                var parties = C<ComboBox>(f, "cbParty");
+                parties.SelectedIndex = 0;
+                party = Convert.ToInt64(parties.SelectedValue);
+                C<TextBox>(f, "txtProductCode").Text = product.ProductCode;
+                Call(f, "TxtProductCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                C<TextBox>(f, "txtPrice").Text = "9.5";
+                Call(f, "BtnAdd_Click", null, EventArgs.Empty);
+                listed = string.Join(",", C<DataGridView>(f, "dgvListedProducts").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["ProductBatchID"].Value) == product.ProductBatchID.ToString())
+                    .Select(r => Convert.ToDouble(r.Cells["Price"].Value).ToString()));
+                f.Close();
+            });
+            Assert.True(party > 0);
+            Assert.Equal("9.5", listed);
+        }
+
+        [Fact]
+        public void ASpecialPriceIsKeptOnceForABatchInAPriceScheme()
+        {
+            string code = Fresh("SP");
+            long scheme = new Schems { SchemeCode = code, SchemeName = "SPECIAL " + code, SchemeType = "Rate", SchemeStatus = "Active",
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString() }.Save();
+            Products product = NewProduct();
+            string[] prices = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<ComboBox>(f, "cbScheme").SelectedValue = scheme;
+                for (int i = 0; i < 2; i++)
+                {
+                    C<TextBox>(f, "txtBarcode").Text = product.AutoBarcode.ToString();
+                    Call(f, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    C<TextBox>(f, "txtSpecialPrice").Text = "7";
+                    Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                }
+                Call(f, "LoadItemsBySchemeID");
+                prices = C<DataGridView>(f, "dgvPriceScheme").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["ProductName"].Value) == product.ProductName)
+                    .Select(r => Convert.ToString(r.Cells["Price"].Value)).ToArray();
+                f.Close();
+            });
+            Assert.Single(prices);
+            Assert.Equal(7, Convert.ToDouble(prices[0]));
+        }
+
+        [Fact]
+        public void AFreeGoodsOfferIsKeptOnceForABatchInAQuantityScheme()
+        {
+            string code = Fresh("QS");
+            long scheme = new Schems { SchemeCode = code, SchemeName = "BUY 2 GET 1 " + code, SchemeType = "Free", SchemeStatus = "Active", QtyLimit = 2, FreeQty = 1,
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString() }.Save();
+            Products product = NewProduct();
+            string[] offers = null;
+            string quantity = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<ComboBox>(f, "cbQtyScheme").SelectedValue = scheme;
+                quantity = C<TextBox>(f, "txtQty").Text;
+                for (int i = 0; i < 2; i++)
+                {
+                    C<TextBox>(f, "txtQtyBarcode").Text = product.AutoBarcode.ToString();
+                    Call(f, "txtQtyBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Call(f, "btnBuyOneGetFree_Click", null, EventArgs.Empty);
+                }
+                C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().ToList().ForEach(r => r.Cells["QPName"].Value = null);
+                Call(f, "LoadBuyOnetGetItemsBySchemeID");
+                offers = C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["QPName"].Value) == product.ProductName)
+                    .Select(r => Convert.ToString(r.Cells["FreeQty"].Value)).ToArray();
+                f.Close();
+            });
+            Assert.Equal(2, Convert.ToDouble(quantity));
+            Assert.Single(offers);
+            Assert.Equal(1, Convert.ToDouble(offers[0]));
+        }
+
+        [Fact]
+        public void AnEmployeeIsGivenAWarehouseOnce()
+        {
+            string name = Fresh("STORE ");
+            long warehouse = new Warehouse { WarehouseName = name, ShortName = "S", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" }.Save();
+            int listed = -1;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmWarehousesAndEmployees();
+                f.Show();
+                C<ComboBox>(f, "cbWarehouses").SelectedValue = warehouse;
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                Call(f, "btnLoad_Click", null, EventArgs.Empty);
+                listed = C<DataGridView>(f, "dgvWarehousesAndEmployees").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["Warehouse"].Value) == name);
+                f.Close();
+            });
+            Assert.Equal(1, listed);
+        }
+
+        [Fact]
+        public void TheItemWindowShowsABatchsStockByWarehouse()
+        {
+            Products product = NewProduct(openingStock: 4);
+            string stock = "";
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<TextBox>(f, "txtCode").Text = product.ProductCode;
+                Call(f, "txtCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Call(f, "btnShowStock_Click", null, EventArgs.Empty);
+                stock = string.Join(",", C<DataGridView>(f, "dgvStock").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["WAREHOUSE"].Value) == "MAIN STORE").Select(r => Convert.ToDouble(r.Cells["STOCKQTY"].Value).ToString()));
+                f.Close();
+            });
+            Assert.Equal("4", stock);
+        }
+
+        [Fact]
+        public void TheProductListsEditOpensTheItemWindowOnTheChosenProduct()
+        {
+            Products product = NewProduct();
+            string name = "";
+            var seen = Ui.Run(() =>
+            {
+                var list = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(JalroNia.Inventory.Masters.Form_Code.PRODUCTS);
+                list.Show();
+                object grid = null, view = null;
+                for (Type t = list.GetType(); t != null && (grid == null || view == null); t = t.BaseType)
+                {
+                    grid = grid ?? t.GetField("gdMaster", Any)?.GetValue(list);
+                    view = view ?? t.GetField("dgvMaster", Any)?.GetValue(list);
+                }
+                var table = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                int index = table.Rows.IndexOf(table.Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == product.ProductCode));
+                name = table.Rows[index]["ItemName"].ToString();
+                view.GetType().GetMethod("SelectRow").Invoke(view, new object[] { index });
+                Call(list, "btnEdit_Click", null, EventArgs.Empty);
+                list.Close();
+            });
+            Assert.Equal(product.ProductName, name);
+            Assert.Contains("JalroNia.Inventory.Masters.frmItems", seen);
+        }
+
+        [Fact]
+        public void TheItemWindowsSearchFindsAProductByNameAndLoadsIt()
+        {
+            Products product = NewProduct();
+            string loaded = "", code = "";
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<ComboBox>(f, "cbSearchItem").Text = "Product";
+                C<TextBox>(f, "txtSearch").Text = product.ProductName;
+                Call(f, "txtSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+                loaded = C<ComboBox>(f, "cbItemName").Text;
+                code = C<TextBox>(f, "txtCode").Text;
+                f.Close();
+            });
+            Assert.Equal(product.ProductName, loaded);
+            Assert.Equal(product.ProductCode, code);
+        }
+    }
+}

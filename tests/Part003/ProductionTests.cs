@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeNex.Masters;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // Production/Service: the bill of materials window (frmBillofMaterials) and what the production entry reads from a
+    // bill, logged in as the administrator.
+    public class ProductionTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public ProductionTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+        }
+
+        static T C<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+        static void Call(object form, string method) => form.GetType().GetMethod(method, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        static Products NewProduct(bool finished, bool raw)
+        {
+            string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            var product = new Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1,
+                IsFinishedGood = finished, isRawMaterial = raw, StdPurchasePrice = 4, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
+                OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        [Fact]
+        public void ABillOfMaterialsIsSavedFromItsWindowAndReadByTheProductionEntry()
+        {
+            Products bread = NewProduct(true, false), flour = NewProduct(false, true), empty = NewProduct(true, false);
+            string loadedRaw = "", loadedQty = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Production.frmBillofMaterials();
+                f.Show();
+                C<ComboBox>(f, "cbProducts").SelectedValue = bread.ProductID;
+                C<TextBox>(f, "txtBillofMaterial").Text = "BREAD BOM";
+                C<TextBox>(f, "txtQty").Text = "10";
+                C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                DataGridViewRow line = C<DataGridView>(f, "dgvRM").Rows[0];
+                line.Cells["RmItemName"].Value = flour.ProductName;
+                line.Cells["RmQty"].Value = "2.5";
+                line.Cells["RmPURate"].Value = "4";
+                line.Cells["RmTotal"].Value = "10";
+                line.Cells["RmProductID"].Value = flour.ProductID;
+                line.Cells["RmBatchID"].Value = flour.ProductBatchID;
+                line.Cells["RmUnitID"].Value = 1;
+                Call(f, "btnSave_Click");
+
+                // A bill without raw materials is refused ("Failed"), and nothing of it stays.
+                C<ComboBox>(f, "cbProducts").SelectedValue = empty.ProductID;
+                C<TextBox>(f, "txtQty").Text = "1";
+                C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                Call(f, "btnSave_Click");
+
+                // Choosing the product again loads its bill.
+                C<ComboBox>(f, "cbProducts").SelectedValue = bread.ProductID;
+                loadedRaw = Convert.ToString(C<DataGridView>(f, "dgvRM").Rows[0].Cells["RmItemName"].Value);
+                loadedQty = C<TextBox>(f, "txtQty").Text;
+                f.Close();
+            });
+            Assert.Equal(flour.ProductName, loadedRaw);
+            Assert.Equal(10, Convert.ToDouble(loadedQty));
+            Assert.Empty(new BillofMaterials { ProductID = empty.ProductID }.LoadBillofMaster().Tables[0].Rows);
+
+            var bom = new BillofMaterials { ProductID = bread.ProductID };
+            DataRow raw = bom.LoadBillofDetailsByProductID().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(flour.ProductBatchID, Convert.ToInt64(raw["HistoryProductID"]));
+            Assert.Equal(2.5, Convert.ToDouble(raw["Quantity"]));
+            Assert.Equal(10, Convert.ToDouble(bom.SelectFinishedProductQuantity(bread.ProductID).Tables[0].Rows[0]["Quantity"]));
+
+            bom.BomMasterID = Convert.ToInt32(bom.LoadBillofMaster().Tables[0].Rows[0]["BomMasterID"]);
+            Assert.True(bom.Delete() > 0);
+            Assert.Empty(bom.LoadBillofMaster().Tables[0].Rows);
+        }
+
+        [Fact]
+        public void TheProductionReportTotalsWhatAProductionVoucherTookInAndGaveOut()
+        {
+            Products bread = NewProduct(true, false), flour = NewProduct(false, true);
+            long number = 900000 + new Random().Next(99999);
+            // The production entry's save (frmProduction.SaveInvTranMaster / SaveInvTransDetails): an "Inv$Transaction"
+            // voucher, its finished goods IN and its raw materials OUT.
+            var master = new InventoryTransactionMaster
+            {
+                InvTransactionMasterID = 0, TransactionDate = DateTime.Today, ActiveStatus = true, Address1 = "", Address2 = "", Address3 = "",
+                Address4 = "", AdjustMentType = "Gross$Amount", PartyName = "", DeliveryDate = DateTime.Today, DeliveryNoteNumber = "",
+                DespatchDocumentNumber = "", GatePassNo = "", FromWarehouseID = 1, PurchaseInvoiceNumber = "", Remarks = "PRODUCTION TEST",
+                DueDate = DateTime.Today, OrderDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, QuotationDate = DateTime.Today,
+                DespatchDate = DateTime.Today, VoucherNumber = number.ToString(), VoucherPrefix = "PR", VoucherForm = "", VoucherType = "Inv$Transaction",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID)
+            };
+            long id = master.SaveMaster();
+            Assert.True(id > 0);
+            foreach (var (product, qty, amount, status) in new[] { (bread, 10.0, 50.0, "IN"), (flour, 25.0, 100.0, "OUT") })
+            {
+                var line = new InventoryTransactionsDetails
+                {
+                    InvTransactionMasterID = id, VoucherType = "Inv$Transaction", ProductBatchID = product.ProductBatchID, ProductID = product.ProductID,
+                    Quantity = qty, UnitPrice = amount / qty, UnitID = 1, NetAmount = amount, GrossValue = amount, NetValue = amount,
+                    ProductDescription = product.ProductName, InvStatus = status, WareHouseID = 1, Specification = ""
+                };
+                Assert.True(line.SaveDetails() > 0);
+            }
+
+            DataRow row = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmProductionReport();
+                report.Show();
+                Control grid = report.Controls.Find("dGrid", true)[0];
+                var table = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                row = table.Rows.Cast<DataRow>().Single(r => r["Description"].ToString() == "PR" + number);
+                report.Close();
+            });
+            Assert.Equal(10, Convert.ToDouble(row["TotalOutQty"]));
+            Assert.Equal(25, Convert.ToDouble(row["TotalInputQty"]));
+            Assert.Equal(100, Convert.ToDouble(row["TotalInput"]));
+            Assert.Equal(50, Convert.ToDouble(row["TotalOutput"]));
+            Assert.Equal(10, Convert.ToDouble(row["unitcost"]));
+            Assert.Equal(50, Convert.ToDouble(row["Loss"]));
+        }
+    }
+}
