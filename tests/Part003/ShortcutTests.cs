@@ -151,18 +151,20 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
-        /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show with its periods
-        /// (10, 15 ... days); the product's row of the report it opens.</summary>
+        /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show for the product with its
+        /// periods (10, 15 ... days); the product's row of the report it opens.</summary>
         public string StockAging(double qty, double rate)
         {
             LogIn();
             string code = "AG" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-            Stocked(code, ZenbeVia.General.PURCHASE, qty, rate);
+            long product = Stocked(code, ZenbeVia.General.PURCHASE, qty, rate).ProductID;
             string row = null;
             Ui.Run(() =>
             {
                 var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockAgingReportDialog();
                 dialog.Show();
+                dialog.rbProducts.Checked = true;
+                dialog.cbProducts.SelectedValue = product;
                 Call(dialog, "btnShow_Click");
                 var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockAging>().FirstOrDefault();
                 if (report == null) throw new Exception(string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.Name)));

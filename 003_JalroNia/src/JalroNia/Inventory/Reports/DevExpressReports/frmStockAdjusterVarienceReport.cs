@@ -65,9 +65,11 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             dGrid.Fields.Add("APPROVEDBY", DevExpress.XtraPivotGrid.PivotArea.RowArea);
             dGrid.Fields.Add("Store_Location", DevExpress.XtraPivotGrid.PivotArea.RowArea);
             dGrid.Fields.Add("Location_Desc", DevExpress.XtraPivotGrid.PivotArea.RowArea);
+            dGrid.Fields.Add("BEFOREADJ", DevExpress.XtraPivotGrid.PivotArea.DataArea);
+            dGrid.Fields.Add("AFTERADJ", DevExpress.XtraPivotGrid.PivotArea.DataArea);
+            dGrid.Fields.Add("ADJQTY", DevExpress.XtraPivotGrid.PivotArea.DataArea);
 
-            // These lookups by name expect BEFOREADJ, AFTERADJ and ADJQTY to already exist on the
-            // grid.
+            // These lookups by name find the BEFOREADJ, AFTERADJ and ADJQTY value fields added above.
             dGrid.Fields["BEFOREADJ"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             dGrid.Fields["BEFOREADJ"].CellFormat.FormatString = ZenbeVia.General.Currency_Format;
             dGrid.Fields["AFTERADJ"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
