@@ -162,4 +162,39 @@ BEGIN
   ORDER BY m.TransactionDate, d.InvTransactionDetailID;
 END//
 
+-- shared: PRODUCT. Products.LoadProductsForList (frmItemListSearch, code ITEM_SEARCH): the branch's active products, a
+-- row a batch: code, barcode, name, unit, rates rounded to decimalround places.
+CREATE PROCEDURE spla_Products_SelectMainListing([@BRANCHID] bigint, [@decimalround] int)
+BEGIN
+  SELECT p.ProductID, b.ProductBatchID, p.ProductCode AS CODE, IFNULL(b.Barcode, '') AS BARCODE, p.ProductName AS ITEMNAME,
+         IFNULL(u.UnitName, '') AS UNIT, ROUND(b.SalesRate, IFNULL([@decimalround], 2)) AS SRATE,
+         ROUND(b.MRP, IFNULL([@decimalround], 2)) AS MRP
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductID = p.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE p.IsActive AND b.IsActive AND (p.BranchID IN (0, [@BRANCHID]) OR b.BranchID = [@BRANCHID])
+  ORDER BY p.ProductName, b.ProductBatchID;
+END//
+
+-- shared: PRODUCT. Products.SelectProductsForListForItemSearch (frmItemPopupSelection, code ITEM_POPUP_SELECTION; the
+-- voucher windows' item pop-up): a row a batch with its stock in the warehouse (wwstock; 0: in all) and, as 'TRUE'/'FALSE',
+-- whether it may be sold (AllowSales) or bought (AllowPurchase).
+CREATE PROCEDURE spla_Products_SelectMainListingForItemSearch([@BRANCHID] bigint, [@decimalround] int, [@WarehouseID] int)
+BEGIN
+  SELECT p.ProductID, b.ProductBatchID, p.ProductCode AS Code, p.ProductCode AS PCODE, IFNULL(b.Barcode, '') AS BARCODE,
+         IFNULL(b.AutoBarcode, 0) AS AutoBarCode, p.ProductName, IFNULL(p.ItemNameinSecondLanguage, '') AS ArabicName,
+         IFNULL(p.ProductGroupID, 0) AS ProductGroupID, IFNULL(p.UnitID, 0) AS UnitID, IFNULL(p.UnitID, 0) AS ProdUnitID,
+         IFNULL(u.UnitName, '') AS UnitName, '' AS UnitRemark, '' AS UnitAlterName, '' AS UnitAlterRemark, 1 AS ConvRatio,
+         ROUND(b.SalesRate, IFNULL([@decimalround], 2)) AS SRate, ROUND(b.SalesRate, IFNULL([@decimalround], 2)) AS msrate,
+         ROUND(b.SalesRate * (1 + p.TaxPerc / 100), IFNULL([@decimalround], 2)) AS SrateIncVat,
+         ROUND(b.MRP, IFNULL([@decimalround], 2)) AS MRP, IFNULL(s.Quantity, 0) AS wwstock,
+         IFNULL(w.WarehouseID, [@WarehouseID]) AS WarehouseId, IFNULL(w.WarehouseName, '') AS WarehouseName,
+         IF(p.CanSale, 'TRUE', 'FALSE') AS AllowSales, IF(p.CanPurchase, 'TRUE', 'FALSE') AS AllowPurchase
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductID = p.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  LEFT JOIN (SELECT ProductBatchID, SUM(Quantity) AS Quantity FROM tblStock
+             WHERE BranchID = [@BRANCHID] AND (IFNULL([@WarehouseID], 0) <= 0 OR WarehouseID = [@WarehouseID])
+             GROUP BY ProductBatchID) s ON s.ProductBatchID = b.ProductBatchID
+  LEFT JOIN tblWarehouse w ON w.WarehouseID = [@WarehouseID]
+  WHERE p.IsActive AND b.IsActive AND (p.BranchID IN (0, [@BRANCHID]) OR b.BranchID = [@BRANCHID])
+  ORDER BY p.ProductName, b.ProductBatchID;
+END//
+
 DELIMITER ;

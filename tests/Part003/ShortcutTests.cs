@@ -151,6 +151,33 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
+        /// <summary>The item search (code ITEM_SEARCH) and item pop-up (ITEM_POPUP_SELECTION) windows after a product is bought:
+        /// the product's rows in each, its name with its barcode, and its name with its stock.</summary>
+        public string[] ItemSearches()
+        {
+            LogIn();
+            string code = "IS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Stocked(code, ZenbeVia.General.PURCHASE, 3, 2);
+            var found = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var search = new JalroNia.Inventory.Masters.frmItemListSearch();
+                search.Show();
+                found.AddRange(Field<DataGridView>(search, "dgvReport").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["ITEMNAME"].Value) == "ITEM " + code)
+                    .Select(r => r.Cells["ITEMNAME"].Value + "|" + r.Cells["BARCODE"].Value));
+                search.Close();
+                var popup = new JalroNia.Inventory.Masters.frmItemPopupSelection();
+                popup.Show();
+                object grid = Field<object>(popup, "gdMaster");
+                var table = (System.Data.DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                found.AddRange(table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["ProductName"] == "ITEM " + code)
+                    .Select(r => r["ProductName"] + "|" + Convert.ToDouble(r["wwstock"])));
+                popup.Close();
+            });
+            return found.ToArray();
+        }
+
         /// <summary>The stock aging report (code STOCK_AGING): a product bought today, the options dialog's Show for the product with its
         /// periods (10, 15 ... days); the product's row of the report it opens.</summary>
         public string StockAging(double qty, double rate)
@@ -301,6 +328,16 @@ namespace Enterprise.Tests.Part003
         public void TheStockAdjusterVarianceReportShowsTheStockBeforeAndAfterAnAdjustment()
         {
             Assert.Equal(new[] { "6|-2|4" }, ShortcutWindows.Run(w => w.StockAdjusterVariance(6, -2)));
+        }
+
+        // A product bought is listed by the item search with its barcode and by the item pop-up with its stock.
+        [Fact]
+        public void TheItemSearchAndPopupListABoughtProduct()
+        {
+            string[] found = ShortcutWindows.Run(w => w.ItemSearches());
+            Assert.Equal(2, found.Length);
+            Assert.Matches("^ITEM IS\\w+\\|BIS\\w+$", found[0]);
+            Assert.Matches("^ITEM IS\\w+\\|3$", found[1]);
         }
     }
 }
