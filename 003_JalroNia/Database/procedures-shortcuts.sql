@@ -197,4 +197,18 @@ BEGIN
   ORDER BY p.ProductName, b.ProductBatchID;
 END//
 
+-- shared: INVTX. InventoryTransactionMaster.SelectSalesSummaryForSearch (frmSalesSummarySearch, code SALES_SEARCH): the
+-- branch's sales invoices between the dates, a row each: its lines' taxable and exempt (no tax) values, tax and total.
+CREATE PROCEDURE POSInvTrans_SelectSummaryForGSTRSales([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS [Date], CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS InvoiceNo,
+         IFNULL(m.PartyName, '') AS PartyName,
+         IFNULL(SUM(IF(d.VatPercentage > 0, d.NetValue, 0)), 0) AS Taxable, IFNULL(SUM(IF(d.VatPercentage > 0, 0, d.NetValue)), 0) AS Exempt,
+         IFNULL(SUM(d.TotalVatAmount), 0) AS Tax, m.GrandTotal AS NetAmount, m.InvTransactionMasterID
+  FROM tblInvTransactionMaster m LEFT JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND DATE(m.TransactionDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
+  GROUP BY m.InvTransactionMasterID, m.TransactionDate, m.VoucherPrefix, m.VoucherNumber, m.PartyName, m.GrandTotal
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
 DELIMITER ;

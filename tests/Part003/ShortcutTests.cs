@@ -114,7 +114,7 @@ namespace Enterprise.Tests.Part003
             DateTime today = DateTime.Today;
             long id = new InventoryTransactionMaster
             {
-                TransactionDate = today, Address1 = "", PartyName = "Supplier", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = "PC",
+                TransactionDate = today, Address1 = "", PartyName = "Supplier", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = code,
                 VoucherForm = type, VoucherType = type, FromWarehouseID = 1, OrderDate = today,
                 QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
                 TotalGross = qty * rate, GrandTotal = qty * rate, CreditAmt = qty * rate, CashOrCredit = "CREDIT",
@@ -174,6 +174,32 @@ namespace Enterprise.Tests.Part003
                 found.AddRange(table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["ProductName"] == "ITEM " + code)
                     .Select(r => r["ProductName"] + "|" + Convert.ToDouble(r["wwstock"])));
                 popup.Close();
+            });
+            return found.ToArray();
+        }
+
+        /// <summary>The sales search (code SALES_SEARCH) and the alternate product master (PRODUCT_MASTER) after a product is sold:
+        /// the invoice's row (taxable, exempt, total) and the product's row (code, name).</summary>
+        public string[] SalesSearchAndProductMaster()
+        {
+            LogIn();
+            string code = "SS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Stocked(code, ZenbeVia.General.SALES_INVOICE, 3, 2);
+            var found = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var search = new JalroNia.Inventory.Masters.frmSalesSummarySearch();
+                search.Show();
+                found.AddRange(Field<DataGridView>(search, "dgvReport").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["InvoiceNo"].Value) == code + "1")
+                    .Select(r => string.Join("|", new[] { "Taxable", "Exempt", "NetAmount" }.Select(c => ZenbeVia.General.Val(Convert.ToString(r.Cells[c].Value))))));
+                search.Close();
+                var master = new JalroNia.Inventory.Masters.frmProductMaster();
+                master.Show();
+                object grid = Field<object>(master, "gdMaster");
+                var table = (System.Data.DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                found.AddRange(table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Code"] == code).Select(r => r["Code"] + "|" + r["ItemName"]));
+                master.Close();
             });
             return found.ToArray();
         }
@@ -338,6 +364,16 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, found.Length);
             Assert.Matches("^ITEM IS\\w+\\|BIS\\w+$", found[0]);
             Assert.Matches("^ITEM IS\\w+\\|3$", found[1]);
+        }
+
+        // A sale is listed by the sales search with its exempt value and total; its product by the alternate product master.
+        [Fact]
+        public void TheSalesSearchListsASaleAndTheProductMasterItsProduct()
+        {
+            string[] found = ShortcutWindows.Run(w => w.SalesSearchAndProductMaster());
+            Assert.Equal(2, found.Length);
+            Assert.Equal("0|6|6", found[0]);
+            Assert.Matches("^(SS\\w+)\\|ITEM \\1$", found[1]);
         }
     }
 }
