@@ -229,6 +229,24 @@ namespace Enterprise.Tests.Part003
             return row;
         }
 
+        /// <summary>The stock aging options dialog's Show with a first period longer than the second: whether the report opened.</summary>
+        public bool StockAgingWithPeriodsOutOfOrder()
+        {
+            LogIn();
+            bool opened = true;
+            Ui.Run(() =>
+            {
+                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockAgingReportDialog();
+                dialog.Show();
+                dialog.txtP1.Text = "30";
+                dialog.txtP2.Text = "15";
+                Call(dialog, "btnShow_Click");
+                opened = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockAging>().Any();
+                dialog.Close();
+            });
+            return opened;
+        }
+
         /// <summary>Profit and loss by cost centre (code COST_CENTER): an income and an expense journal, Show; the rows.</summary>
         public string[] ProfitAndLossByCostCentre(string income, string expense)
         {
@@ -374,6 +392,13 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, found.Length);
             Assert.Equal("0|6|6", found[0]);
             Assert.Matches("^(SS\\w+)\\|ITEM \\1$", found[1]);
+        }
+
+        // The stock aging periods must grow: a second period shorter than the first is refused and no report opens.
+        [Fact]
+        public void TheStockAgingReportRefusesPeriodsOutOfOrder()
+        {
+            Assert.False(ShortcutWindows.Run(w => w.StockAgingWithPeriodsOutOfOrder()));
         }
     }
 }
