@@ -211,4 +211,27 @@ BEGIN
   ORDER BY m.TransactionDate, m.InvTransactionMasterID;
 END//
 
+-- frmInventorySummaryForPosting (code INVENTORY_SUMMARY_POSTING, "Daily Sales/Purchase"): table 0 the branch's sales
+-- invoices of the dates (Sales), table 1 its sales returns (Sales Return), a row each with the party, the first line's product (MODELNAME),
+-- the gross (SalePrice) and the total; the vehicle dealer's fields (vehicle, engine, chassis, charges) that no voucher here
+-- keeps come empty or 0 (EntryDate, ChequeNo, Executive 0: the window shows them as amounts).
+CREATE PROCEDURE Pro_SelectDailyReport([@FromBranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  DECLARE vType int DEFAULT 0;
+  WHILE vType < 2 DO
+    SELECT b.BranchName AS BRANCHNAME, IFNULL(m.PartyName, '') AS CUSTOMERNAME, '' AS CUSTOMERMOBILE, '' AS VEHICLENO, '' AS ENGINENO,
+           '' AS CHASSISNO, '' AS COLORNAME,
+           IFNULL((SELECT p.ProductName FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+                   WHERE d.InvTransactionMasterID = m.InvTransactionMasterID ORDER BY d.InvTransactionDetailID LIMIT 1), '') AS MODELNAME,
+           IFNULL(u.UserName, '') AS EMPLOYEENAME, m.TotalGross AS SalePrice, 0 AS Exterior, 0 AS Fitment, 0 AS Lubricant,
+           0 AS Insurance, 0 AS RTO, 0 AS RoadTax, 0 AS AccessoriesTotal, 0 AS FittmentTotal, 0 AS OtherCharges,
+           m.GrandTotal, 0 AS EntryDate, 0 AS ChequeNo, 0 AS Executive
+    FROM tblInvTransactionMaster m JOIN tblBranch b ON b.BranchID = m.BranchID LEFT JOIN tblUsers u ON u.UserID = m.UserID
+    WHERE m.BranchID = [@FromBranchID] AND m.VoucherType = IF(vType = 0, 'SALES', 'SALES_RETURN')
+      AND DATE(m.TransactionDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
+    ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+    SET vType = vType + 1;
+  END WHILE;
+END//
+
 DELIMITER ;

@@ -98,7 +98,8 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
-        // A new product (code) and a voucher of today of the type moving qty of it into warehouse 1, as the voucher windows save them.
+        // A new product (code; or p) and a voucher of today of the type, numbered and made out to code, with qty of it in warehouse 1,
+        // as the voucher windows save them.
         static IxdeNex.Masters.Products Stocked(string code, string type, double qty, double rate, IxdeNex.Masters.Products p = null)
         {
             if (p == null)
@@ -114,7 +115,7 @@ namespace Enterprise.Tests.Part003
             DateTime today = DateTime.Today;
             long id = new InventoryTransactionMaster
             {
-                TransactionDate = today, Address1 = "", PartyName = "Supplier", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = code,
+                TransactionDate = today, Address1 = "", PartyName = code, LedgerID = 1, VoucherNumber = "1", VoucherPrefix = code,
                 VoucherForm = type, VoucherType = type, FromWarehouseID = 1, OrderDate = today,
                 QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
                 TotalGross = qty * rate, GrandTotal = qty * rate, CreditAmt = qty * rate, CashOrCredit = "CREDIT",
@@ -200,6 +201,34 @@ namespace Enterprise.Tests.Part003
                 var table = (System.Data.DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
                 found.AddRange(table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["Code"] == code).Select(r => r["Code"] + "|" + r["ItemName"]));
                 master.Close();
+            });
+            return found.ToArray();
+        }
+
+        /// <summary>The daily sales/purchase report (code INVENTORY_SUMMARY_POSTING) after a sale and a sales return: the sale's row
+        /// (product, gross, total) as the window opens (Sales), then the return's row for Sales Return.</summary>
+        public string[] DailySalesPurchase()
+        {
+            LogIn();
+            string sale = "DS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), salesReturn = "DR" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Stocked(sale, ZenbeVia.General.SALES_INVOICE, 3, 2);
+            Stocked(salesReturn, ZenbeVia.General.SALES_RETURN, 4, 5);
+            var found = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Inventory.Reports.DevExpressReports.frmInventorySummaryForPosting();
+                form.Show();
+                Func<string, System.Collections.Generic.IEnumerable<string>> rows = party =>
+                {
+                    object pivot = Field<object>(form, "dGrid");
+                    var table = (System.Data.DataTable)pivot.GetType().GetProperty("DataSource").GetValue(pivot);
+                    return table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["CUSTOMERNAME"] == party)
+                        .Select(r => r["MODELNAME"] + "|" + Convert.ToDouble(r["SalePrice"]) + "|" + Convert.ToDouble(r["GrandTotal"]));
+                };
+                found.AddRange(rows(sale));
+                Field<RadioButton>(form, "rdSalesReturn").Checked = true;
+                found.AddRange(rows(salesReturn));
+                form.Close();
             });
             return found.ToArray();
         }
@@ -399,6 +428,16 @@ namespace Enterprise.Tests.Part003
         public void TheStockAgingReportRefusesPeriodsOutOfOrder()
         {
             Assert.False(ShortcutWindows.Run(w => w.StockAgingWithPeriodsOutOfOrder()));
+        }
+
+        // The daily sales/purchase report shows a sale of the day and, for Sales Return, a return, with its product and totals.
+        [Fact]
+        public void TheDailySalesPurchaseReportShowsTheDaysInvoices()
+        {
+            string[] found = ShortcutWindows.Run(w => w.DailySalesPurchase());
+            Assert.Equal(2, found.Length);
+            Assert.Matches("^ITEM DS\\w+\\|6\\|6$", found[0]);
+            Assert.Matches("^ITEM DR\\w+\\|20\\|20$", found[1]);
         }
     }
 }
