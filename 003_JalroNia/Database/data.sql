@@ -60,6 +60,9 @@ INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, E
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
 
+-- ---------- Shortcut-code jobs (issue 35): the SMS gateway is the stand-in stubs/SmsGateway on this machine ----------
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+VALUES (0, 'SMSURL', 'http://127.0.0.1:8735/send?to=$MOBILENUMBER$&text=$MESSAGE$');
 -- Inventory masters (issue 29): master entry on (the master forms' Save), the root product group that groups are made
 -- under, a base unit, the main warehouse (1, where opening stock lies) and a tax category.
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainMasterEntry', 'True');
