@@ -141,6 +141,11 @@ INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID,
 VALUES (10001, 'PUR', 'Purchase Account', 'PURACC', 11, FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
 SELECT 10001, 'DefaultPurchaseAccID', LedgerID FROM tblAccLedger WHERE BranchID = 10001 AND LedgerName = 'Purchase Account';
+-- The sales account that the sales vouchers (restaurant orders and bills, invoices) post their sales to.
+INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID, Editable, Deletable, IsProtected)
+VALUES (10001, 'SAL', 'Sales Account', 'SLSACC', 10, FALSE, FALSE, TRUE);
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'DefaultSalesAccID', LedgerID FROM tblAccLedger WHERE BranchID = 10001 AND LedgerName = 'Sales Account';
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
 SELECT 10001, 'DefaultWareHouseID', MIN(WarehouseID) FROM tblWarehouse WHERE BranchID = 10001;
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainInventoryTransactionsEntry', 'True');
