@@ -144,7 +144,8 @@ namespace Enterprise.Tests.Part003
                 VoucherType = "SI", PartyID = customer, FromDate = DateTime.Today, ToDate = DateTime.Today, CashSales = cashOnly
             }, f => Rows(f).Select(r => Dec(r.Cells["NetAmount"].Value)).ToArray());
 
-            Assert.Equal(new[] { 32m, 20m, 52m }, summary(false));
+            decimal[] all = summary(false);   // the two invoices of the day (in either order), then their total
+            Assert.Equal(new[] { 20m, 32m, 52m }, all.Take(2).OrderBy(v => v).Concat(all.Skip(2)));
             Assert.Equal(new[] { 32m, 32m }, summary(true));
         }
 

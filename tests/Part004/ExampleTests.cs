@@ -11,11 +11,29 @@ using Xunit;
 
 namespace Enterprise.Tests.Part004
 {
-    /// <summary>The README example of part 004, run as written there.</summary>
+    /// <summary>
+    /// The README example of part 004, run as written there, in an application domain of its own (as 003's windows
+    /// are): the scope redraws on a WinForms timer, which does not tick in the test domain once other tests have run
+    /// windows there.
+    /// </summary>
     public class ExampleTests
     {
         [Fact]
         public void ReadmeExampleRuns()
+        {
+            string[] r = Enterprise.Tests.Part003.InDomain.Run<Example004, string[]>("JalroNia", e => e.Run());
+            Assert.Equal(29.5, double.Parse(r[0]), 6);
+            Assert.Equal(29.5, double.Parse(r[1]), 6);
+            Assert.Equal(33.925, double.Parse(r[2]), 6);
+            Assert.Equal("\x1b" + "E SALES REPORT" + Environment.NewLine + "\x1b" + "F" + Environment.NewLine + "Item"
+                + new string(' ', 26) + "Qty" + string.Concat(System.Linq.Enumerable.Repeat(Environment.NewLine, 5)), r[3]);
+        }
+    }
+
+    /// <summary>The example, and what it gave: the thickness, two points of the map, the text that reached the printer.</summary>
+    public sealed class Example004 : Enterprise.Tests.Part003.InDomain
+    {
+        public string[] Run()
         {
             string dir = Path.Combine(Path.GetTempPath(), "p004-example-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -61,14 +79,9 @@ namespace Enterprise.Tests.Part004
             map.DrawChart(Color.Black, OutputWindow.COLORMAP_JET, thick);
             // --- end of example ---
 
-            Assert.Equal(29.5, mm, 6);
-            Assert.Equal(29.5, thick[0, 0], 6);
-            Assert.Equal(33.925, thick[1, 1], 6);
             watch.Restart();
             while (!File.Exists(Path.Combine(dir, "sent.prn")) && watch.ElapsedMilliseconds < 5000) System.Threading.Thread.Sleep(50);
-            Assert.Equal("\x1b" + "E SALES REPORT" + Environment.NewLine + "\x1b" + "F" + Environment.NewLine + "Item"
-                + new string(' ', 26) + "Qty" + string.Concat(System.Linq.Enumerable.Repeat(Environment.NewLine, 5)),
-                File.ReadAllText(Path.Combine(dir, "sent.prn")));
+            return new[] { mm.ToString("R"), thick[0, 0].ToString("R"), thick[1, 1].ToString("R"), File.ReadAllText(Path.Combine(dir, "sent.prn")) };
         }
     }
 }
