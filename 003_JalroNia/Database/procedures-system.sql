@@ -784,4 +784,61 @@ BEGIN
   WHERE s.BranchID = [@pBranchID] AND DATE(s.OpenTime) = DATE([@pDate]) ORDER BY s.OpenTime;
 END//
 
+-- System > Bill Management (frmBillManagement): the series of the branch's sales, purchases and returns, listed by
+-- their form type.
+CREATE PROCEDURE SP_Inv_LoadFormTypes([@BRANCHID] bigint, [@FINANCIALYEARID] bigint, [@FORMTYPE] varchar(50))
+BEGIN
+  SELECT FormType AS NAME, FormType AS VAL FROM tblVouchers
+  WHERE BranchID = [@BRANCHID] AND FinancialYearID = [@FINANCIALYEARID]
+    AND VoucherType IN ('SALES', 'PURCHASE', 'SALES_RETURN', 'PURCHASE_RETURN')
+  ORDER BY FormType;
+END//
+
+-- frmBillManagement, Bill Reset's Show: the sales bills of the day with their tax and amounts.
+CREATE PROCEDURE SP_Inv_GetLastDateForTrans([@BRANCHID] bigint, [@TODATE] datetime)
+BEGIN
+  SELECT CONCAT(IFNULL(VoucherPrefix, ''), VoucherNumber) AS BillNo, TransactionDate AS Date, VatAmount AS TaxAmt,
+         GrandTotal - VatAmount AS Rate, GrandTotal AS TNetAmount, IsLocked, InvTransactionMasterID
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND VoucherType = 'SALES' AND DATE(TransactionDate) = DATE([@TODATE])
+  ORDER BY VoucherNumber;
+END//
+
+-- frmBillManagement, Re-Arrangement's Show: the bills of a series (form type and prefix) in the dates, in number order.
+CREATE PROCEDURE SP_rptInvSalePurRet_Simple([@BRANCHID] bigint, [@Date_From] datetime, [@Date_To] datetime, [@FormType] varchar(50),
+  [@VPrefix] varchar(20))
+BEGIN
+  SELECT InvTransactionMasterID AS InvTransMasterID, TransactionDate AS InvoiceDate, CONCAT(IFNULL(VoucherPrefix, ''), VoucherNumber) AS Vno,
+         Form AS FormType, VatAmount AS TaxAmt, GrandTotal AS NetAmount
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND Form = [@FormType] AND IFNULL(VoucherPrefix, '') = IFNULL([@VPrefix], '')
+    AND DATE(TransactionDate) BETWEEN DATE([@Date_From]) AND DATE([@Date_To])
+  ORDER BY VoucherNumber;
+END//
+
+-- frmBillManagement.GetLastVno: the number the series' first bill of the date takes (one above its last before it).
+CREATE PROCEDURE SP_Inv_GetLastVno([@BRANCHID] bigint, [@FROMDATE] datetime, [@FORMTYPE] varchar(50), [@VPrefix] varchar(20))
+BEGIN
+  SELECT IFNULL(MAX(VoucherNumber), 0) + 1 FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND Form = [@FORMTYPE] AND IFNULL(VoucherPrefix, '') = IFNULL([@VPrefix], '')
+    AND DATE(TransactionDate) < DATE([@FROMDATE]);
+END//
+
+-- frmBillManagement.BillReArrangement: the series' bills in the dates numbered again from the start number, in their
+-- number order, with their postings; the number of bills renumbered.
+CREATE PROCEDURE SP_rearrangeVnos([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@STARTVNO] bigint,
+  [@FormType] varchar(50), [@VPrefix] varchar(20))
+BEGIN
+  CREATE TEMPORARY TABLE tmpRearrange AS
+    SELECT InvTransactionMasterID AS ID, [@STARTVNO] - 1 + ROW_NUMBER() OVER (ORDER BY VoucherNumber, InvTransactionMasterID) AS NewVno
+    FROM tblInvTransactionMaster
+    WHERE BranchID = [@BRANCHID] AND Form = [@FormType] AND IFNULL(VoucherPrefix, '') = IFNULL([@VPrefix], '')
+      AND DATE(TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE]);
+  UPDATE tblInvTransactionMaster m JOIN tmpRearrange t ON t.ID = m.InvTransactionMasterID SET m.VoucherNumber = t.NewVno;
+  UPDATE tblAccTransactionMaster a JOIN tmpRearrange t ON t.ID = a.InvTransactionID SET a.VoucherNumber = t.NewVno
+  WHERE a.BranchID = [@BRANCHID];
+  SELECT COUNT(*) FROM tmpRearrange;
+  DROP TEMPORARY TABLE tmpRearrange;
+END//
+
 DELIMITER ;

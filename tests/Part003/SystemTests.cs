@@ -330,6 +330,68 @@ namespace Enterprise.Tests.Part003
             });
             Assert.True(ledgers > 0);
         }
+
+        // System > Bill Management, Re-Arrangement: the series' bills in the dates are listed, refused with a wrong
+        // password, then numbered again from the start number with their postings.
+        [Fact]
+        public void BillManagementRenumbersASeries()
+        {
+            string form = "B" + Fresh(6);
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "SALES" }.Save() > 0);
+            Func<long, long> bill = n => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, " +
+                "VoucherPrefix, VoucherNumber, FinancialYearID, TransactionDate, GrandTotal, VatAmount) VALUES (10001, 'SALES', '" + form + "', '', " + n +
+                ", " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE(), 100, 5); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
+            long first = bill(5), second = bill(9);
+            string[] listed = null;
+            var said = YesRun(() =>
+            {
+                var bills = new JalroNia.General.frmBillManagement();
+                bills.Show();
+                Field<ComboBox>(bills, "cbFromTypeSearch").Text = form;
+                Field<ComboBox>(bills, "cbFormType").SelectedIndex = Field<ComboBox>(bills, "cbFormType").FindStringExact(form);
+                Click(bills, "btnShowRearrange_Click");
+                listed = Field<DataGridView>(bills, "dgvRearrange").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNo"].Value + ":" + r.Cells["TaxAmount"].Value).ToArray();
+                Field<Control>(bills, "txtStartBillNo").Text = "1";
+                Field<Control>(bills, "txtReArrangePasswrd").Text = "wrong";
+                Click(bills, "btnRearrange_Click");
+                Field<Control>(bills, "txtReArrangePasswrd").Text = "sysadmin";
+                Click(bills, "btnRearrange_Click");
+                bills.Close();
+            });
+            Assert.Equal(new[] { "5:5", "9:5" }, listed);
+            Assert.Contains("Invalid Password", said);
+            Assert.Contains("Bills Re-Arranged", said);
+            Func<long, long> number = id => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT VoucherNumber FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0]);
+            Assert.Equal(1, number(first));
+            Assert.Equal(2, number(second));
+        }
+
+        // Runs window code on an STA thread answering each message box with its first button (Yes, OK); their texts.
+        static System.Collections.Generic.List<string> YesRun(Action action)
+        {
+            var said = new System.Collections.Generic.List<string>();
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) ?? f.GetType().Name));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                };
+                timer.Start();
+                try { action(); } catch (Exception ex) { error = ex; }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            if (error != null) throw new Exception("failed", error);
+            return said;
+        }
     }
 
     /// <summary>The main window in its own domain, as a user of the first data opens it.</summary>
