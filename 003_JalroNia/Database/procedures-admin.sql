@@ -237,4 +237,41 @@ BEGIN
   SELECT 1;
 END//
 
+-- System > Export & Import (ImportExcel): the look-ups of a party sheet's names; each gives the id found, or 0 (the
+-- window then saves the master).
+CREATE PROCEDURE CHK_LedgerByCode_SP([@LedgerCode] varchar(50), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT LedgerID FROM tblAccLedger WHERE LedgerCode = [@LedgerCode] AND BranchID = [@BranchID] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_AccLedger_SP([@LedgerName] varchar(200), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT LedgerID FROM tblAccLedger WHERE LedgerName = [@LedgerName] AND BranchID = [@BranchID] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_AccGroup_SP([@BranchID] bigint, [@AccGroupName] varchar(200))
+BEGIN
+  SELECT IFNULL((SELECT AccGroupID FROM AccGroups WHERE AccountGroupName = [@AccGroupName] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_PriceCategory_SP([@PriceCategoryName] varchar(100), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT PriceCategoryID FROM tblPriceCategory WHERE PriceCategory = [@PriceCategoryName] AND BranchID = [@BranchID] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_FormType_SP([@FormType] varchar(50), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT VoucherID FROM tblVouchers WHERE FormType = [@FormType] AND BranchID = [@BranchID] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_PartyCategory_SP([@PartyCategoryName] varchar(200), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT PartyCategoryID FROM tblPartyCategory WHERE PartyCatName = [@PartyCategoryName] AND BranchID = [@BranchID] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_Route_SP([@RouteName] varchar(200), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT SalesRouteID FROM tblSalesRoute WHERE RouteName = [@RouteName] AND BranchID = [@BranchID] LIMIT 1), 0);
+END//
+
 DELIMITER ;

@@ -247,5 +247,52 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, count(other));
             Assert.Equal(0, Convert.ToInt32(new CydaVo.Masters.Vouchers().LoadFormTypeByVoucherType("CB").Tables[0].Select("FormType = '" + form + "'")[0]["LastVoucherNumber"]));
         }
+        // System > Export & Import, parties: a sheet's new parties are saved with their ledgers in the customers' or
+        // suppliers' group and a debit opening balance; a code already taken is skipped; a row the code can't read
+        // stops the import with the row's number.
+        [Fact]
+        public void ImportExcelSavesPartiesWithOpeningBalances()
+        {
+            string tag = Fresh(6), customer = "C" + tag, supplier = "S" + tag, file = Path.Combine(Path.GetTempPath(), "parties-" + tag + ".xlsx");
+            Func<string, object[][], string> sheet = (path, rows) =>
+            {
+                using (var book = new ClosedXML.Excel.XLWorkbook())
+                {
+                    var ws = book.AddWorksheet("Parties excel");
+                    for (int c = 0; c < 25; c++) ws.Cell(1, c + 1).Value = "Col" + c;
+                    for (int r = 0; r < rows.Length; r++)
+                        for (int c = 0; c < rows[r].Length; c++) ws.Cell(r + 2, c + 1).Value = Convert.ToString(rows[r][c]);
+                    book.SaveAs(path);
+                }
+                return path;
+            };
+            // SI, code, type, name, display, 4 addresses, phone, mobile, fax, mail, billwise, credit days/amount, price
+            // category, form type, party category, tax no, CST no, route, opening balance, Dr/Cr, date
+            Func<string, string, string, string, object[]> row = (code, type, billwise, balance) => new object[]
+            {
+                1, code, type, "Party " + code, code, "Street", "", "", "", "0471", "9447", "", "", billwise, 30, 5000,
+                "Retail " + tag, "PT" + tag, "Cat " + tag, "TRN" + code, "", "Route " + tag, balance, "DR", ""
+            };
+            sheet(file, new[] { row(customer, "Customer", "True", "250"), row(supplier, "Supplier", "False", ""), row(customer, "Customer", "True", "99") });
+            var said = SystemTests.YesRun(() =>
+            {
+                var import = new JalroNia.General.ImportExcel();
+                import.Show();
+                Field<Control>(import, "txtFilePath").Text = file;
+                Field<CheckBox>(import, "chkParties").Checked = true;
+                Click(import, "btnimport_Click");
+                Field<Control>(import, "txtFilePath").Text = sheet(file, new[] { row("X" + tag, "Customer", "", "") });
+                Field<CheckBox>(import, "chkParties").Checked = true;
+                Click(import, "btnimport_Click");
+                import.Close();
+            });
+            Func<string, DataRow> party = code => ZenbeVia.DB.ExecuteQuery("select p.PartyName, g.AccountGroupName, p.LedgerID from tblParty p join tblAccLedger l on " +
+                "l.LedgerID = p.LedgerID join AccGroups g on g.AccGroupID = l.AccGroupID where p.PartyCode = '" + code + "'").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("Party " + customer + ":Sundry Debtors", party(customer)[0] + ":" + party(customer)[1]);
+            Assert.Equal("Sundry Creditors", party(supplier)[1]);
+            Assert.Equal(250m, Convert.ToDecimal(ZenbeVia.DB.ExecuteQuery("select sum(Debit - Credit) from tblAccTransactionDetails where LedgerID = " + party(customer)[2]).Tables[0].Rows[0][0]));
+            Assert.Contains("Error at Row: 2", said);
+            File.Delete(file);
+        }
     }
 }

@@ -367,7 +367,7 @@ namespace Enterprise.Tests.Part003
         }
 
         // Runs window code on an STA thread answering each message box with its first button (Yes, OK); their texts.
-        static System.Collections.Generic.List<string> YesRun(Action action)
+        internal static System.Collections.Generic.List<string> YesRun(Action action)
         {
             var said = new System.Collections.Generic.List<string>();
             Exception error = null;
