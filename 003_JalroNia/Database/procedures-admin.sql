@@ -274,4 +274,35 @@ BEGIN
   SELECT IFNULL((SELECT SalesRouteID FROM tblSalesRoute WHERE RouteName = [@RouteName] AND BranchID = [@BranchID] LIMIT 1), 0);
 END//
 
+-- ImportExcel, products: the item sheet's code and names.
+CREATE PROCEDURE CHK_Products_SP([@ProductCode] varchar(50), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT ProductID FROM tblProducts WHERE ProductCode = [@ProductCode] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_ProductGroup_SP([@ProductGroupName] varchar(200), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT ProductGroupID FROM tblProductGroup WHERE GroupName = [@ProductGroupName] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_ProductCategory_SP([@ProductCategoryName] varchar(200), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT ProductCategoryID FROM tblProductCategory WHERE ProductCategoryName = [@ProductCategoryName] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_Unit_SP([@UnitofMeasureShortName] varchar(50), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT UnitID FROM tblUnit WHERE UnitCode = [@UnitofMeasureShortName] OR UnitName = [@UnitofMeasureShortName] LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_TaxCategory_SP([@TaxCategoryName] decimal(9,4), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT TaxCategoryID FROM tblTaxCategory WHERE SlsVatPerc = [@TaxCategoryName] ORDER BY TaxCategoryID LIMIT 1), 0);
+END//
+
+CREATE PROCEDURE CHK_Brand_SP([@BrandName] varchar(200), [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT BrandID FROM tblBrands WHERE BrandName = [@BrandName] LIMIT 1), 0);
+END//
+
 DELIMITER ;

@@ -294,5 +294,44 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("Error at Row: 2", said);
             File.Delete(file);
         }
+        // System > Export & Import, products: a sheet's items are saved with their group, brand, price and opening stock.
+        [Fact]
+        public void ImportExcelSavesProductsWithOpeningStock()
+        {
+            string tag = Fresh(6), file = Path.Combine(Path.GetTempPath(), "items-" + tag + ".xlsx");
+            // SI, code, auto/manual barcode, name, group, category, unit, tax %, brand, sales/purchase price, MRP, stock,
+            // stock in NOs, batch, expiry, specification, alias, second-language name, batch criteria, units 2 and 3
+            Func<string, double, object[]> row = (code, stock) => new object[]
+            {
+                1, code, 0, "M" + code, "Item " + code, "Group " + tag, "Cat " + tag, "NOS", 0, "Brand " + tag, 12.5, 10, 15, stock, "", "", "",
+                "", "", "", "", "", "", "", "", "", ""
+            };
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = book.AddWorksheet("ImportProducts");
+                var rows = new[] { row("A" + tag, 10), row("B" + tag, 4) };
+                for (int c = 0; c < 27; c++) ws.Cell(1, c + 1).Value = "Col" + c;
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < 27; c++) ws.Cell(r + 2, c + 1).Value = Convert.ToString(rows[r][c]);
+                book.SaveAs(file);
+            }
+            var said = SystemTests.YesRun(() =>
+            {
+                var import = new JalroNia.General.ImportExcel();
+                import.Show();
+                Field<Control>(import, "txtFilePath").Text = file;
+                Field<CheckBox>(import, "chkProducts").Checked = true;
+                Click(import, "btnimport_Click");
+                import.Close();
+            });
+            Assert.Contains("Import Done Sucessfully", said);
+            Func<string, string> item = code => string.Join(":", ZenbeVia.DB.ExecuteQuery("select p.ProductName, g.GroupName from tblProducts p join tblProductGroup g on " +
+                "g.ProductGroupID = p.ProductGroupID where p.ProductCode = '" + code + "'").Tables[0].Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal("Item A" + tag + ":Group " + tag, item("A" + tag));
+            string batch = Convert.ToString(ZenbeVia.DB.ExecuteQuery("select b.ProductBatchID from tblProductBatches b join tblProducts p on " +
+                "p.ProductID = b.ProductID where p.ProductCode = 'B" + tag + "'").Tables[0].Rows[0][0]);
+            Assert.Equal(4, ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch, "1")));
+            File.Delete(file);
+        }
     }
 }
