@@ -305,4 +305,13 @@ BEGIN
   SELECT IFNULL((SELECT BrandID FROM tblBrands WHERE BrandName = [@BrandName] LIMIT 1), 0);
 END//
 
+-- System > Invoice Designer (ZenbeVia.InvoiceDesigner.LoadFormTypes): the series of a voucher type, for the design's
+-- form type.
+CREATE PROCEDURE Cp_CustomerVoucher_FormType([_Cp_Base_Id] bigint, [_Cp_FinPeriod_Id] bigint, [_CustomerType_Flag] varchar(50))
+BEGIN
+  SELECT FormType AS [Form Type], VoucherID AS [Form Id] FROM tblVouchers
+  WHERE BranchID = [_Cp_Base_Id] AND FinancialYearID = [_Cp_FinPeriod_Id] AND VoucherType = [_CustomerType_Flag]
+  ORDER BY FormType;
+END//
+
 DELIMITER ;

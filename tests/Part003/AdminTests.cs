@@ -333,5 +333,31 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(4, ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch, "1")));
             File.Delete(file);
         }
+        // System > Invoice Designer: a voucher type lists its series as form types; a design is not saved as the series'
+        // default without a design name. (The saved default is a file beside the executable, JalroNia.exe's folder.)
+        [Fact]
+        public void InvoiceDesignerListsTheSeriesAndNeedsADesignName()
+        {
+            string form = "D" + Fresh(6).ToUpper();
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "POS" }.Save() > 0);
+            string[] forms = null;
+            // The designs folder the program ships beside it (the test domain's base directory has no closing separator).
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Invoice Designs");
+            var said = SystemTests.YesRun(() =>
+            {
+                var design = new ZenbeVia.InvoiceDesigner();
+                design.Show();
+                var type = Field<ComboBox>(design, "cbVoucherType");
+                type.SelectedIndex = type.Items.IndexOf("POS");
+                var formTypes = Field<ComboBox>(design, "cbFormType");
+                forms = formTypes.Items.Cast<DataRowView>().Select(r => Convert.ToString(r["Form Type"])).ToArray();
+                formTypes.SelectedIndex = Array.IndexOf(forms, form);
+                Field<ComboBox>(design, "cbDesignName").Text = "";
+                Click(design, "btnSetAsDefault_Click");
+                design.Close();
+            });
+            Assert.Contains(form, forms);
+            Assert.Equal(new[] { "Can't Save The Report Design Without Setting Report Design Name." }, said);
+        }
     }
 }
