@@ -237,16 +237,17 @@ BEGIN
   SELECT 1;
 END//
 
--- System > Export & Import (ImportExcel): the look-ups of a party sheet's names; each gives the id found, or 0 (the
+-- System > Export & Import (ImportExcel): the look-ups of a party or employee sheet's names; each gives the id found, or 0 (the
 -- window then saves the master).
 CREATE PROCEDURE CHK_LedgerByCode_SP([@LedgerCode] varchar(50), [@BranchID] bigint)
 BEGIN
   SELECT IFNULL((SELECT LedgerID FROM tblAccLedger WHERE LedgerCode = [@LedgerCode] AND BranchID = [@BranchID] LIMIT 1), 0);
 END//
 
-CREATE PROCEDURE CHK_AccLedger_SP([@LedgerName] varchar(200), [@BranchID] bigint)
+-- (the party sheet passes the name as @LedgerName, the employee sheet as @AccLedgerName)
+CREATE PROCEDURE CHK_AccLedger_SP([@LedgerName] varchar(200), [@BranchID] bigint, [@AccLedgerName] varchar(200))
 BEGIN
-  SELECT IFNULL((SELECT LedgerID FROM tblAccLedger WHERE LedgerName = [@LedgerName] AND BranchID = [@BranchID] LIMIT 1), 0);
+  SELECT IFNULL((SELECT LedgerID FROM tblAccLedger WHERE LedgerName = IFNULL([@LedgerName], [@AccLedgerName]) AND BranchID = [@BranchID] LIMIT 1), 0);
 END//
 
 CREATE PROCEDURE CHK_AccGroup_SP([@BranchID] bigint, [@AccGroupName] varchar(200))

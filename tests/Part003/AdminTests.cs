@@ -333,6 +333,37 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(4, ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch, "1")));
             File.Delete(file);
         }
+        // System > Export & Import, employees: a sheet's employees are saved with their salary ledger, found again by code.
+        [Fact]
+        public void ImportExcelSavesEmployeesWithTheirLedger()
+        {
+            string code = "E" + Fresh(6), ledger = "Salary " + code, file = Path.Combine(Path.GetTempPath(), "staff-" + code + ".xlsx");
+            double day = DateTime.Today.ToOADate();
+            // code, name, short name, 3 addresses, state, PIN, phone, mobile, mail, designation, ledger, nationality, gender,
+            // blood group, passport and expiry, visa and expiry, birth, joining, resigned and date, qualification, notes, remarks,
+            // active, probation, temporary, wage, CL, DA, PF
+            object[] row = { code, "Staff " + code, code, "Street", "", "", "State", "695001", "0471", "9447", "", "Clerk", ledger, "Indian",
+                "M", "O+", "P1", day + 900, "", day + 300, day - 9000, day, "False", day, "", "", "", "True", "", "False", 15000, 0, 0, 0 };
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = book.AddWorksheet("Employee excel");
+                for (int c = 0; c < row.Length; c++) { ws.Cell(1, c + 1).Value = "Col" + c; ws.Cell(2, c + 1).Value = Convert.ToString(row[c]); }
+                book.SaveAs(file);
+            }
+            SystemTests.YesRun(() =>
+            {
+                var import = new JalroNia.General.ImportExcel();
+                import.Show();
+                Field<Control>(import, "txtFilePath").Text = file;
+                Field<CheckBox>(import, "chkEmployees").Checked = true;
+                Click(import, "btnimport_Click");
+                import.Close();
+            });
+            Assert.Equal("Staff " + code + ":" + ledger, string.Join(":", ZenbeVia.DB.ExecuteQuery("select e.EmployeeName, l.LedgerName from tblEmployee e join tblAccLedger l " +
+                "on l.LedgerID = e.AccLedgerID where e.EmployeeCode = '" + code + "'").Tables[0].Rows.Cast<DataRow>().Single().ItemArray));
+            File.Delete(file);
+        }
+
         // System > Invoice Designer: a voucher type lists its series as form types; a design is not saved as the series'
         // default without a design name. (The saved default is a file beside the executable, JalroNia.exe's folder.)
         [Fact]
