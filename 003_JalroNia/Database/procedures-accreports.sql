@@ -528,4 +528,166 @@ BEGIN
   ORDER BY l.LedgerName;
 END//
 
+-- ---------- Daily closing (General > Reports > Dialy Closing: frmDailyClosingReport) ----------
+
+-- What the branch's accounting vouchers of a day (not an invoice's postings) credit to the ledgers of a group and its
+-- subgroups.
+CREATE FUNCTION AccRpt_DayGroupCredit(BranchID bigint, Day datetime, GroupID bigint) RETURNS double
+BEGIN
+  RETURN (SELECT CAST(IFNULL(SUM(d.Credit), 0) AS double)
+          FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+            JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+          WHERE d.BranchID = BranchID AND m.InvTransactionID = 0 AND DATE(m.TransactionDate) = DATE(Day)
+            AND (g.AccGroupID = GroupID OR g.ParentGroupID = GroupID));
+END//
+
+-- sp_rptDailyClosingStatement: the branch's figures of the day toDate in the five tables the window puts on its fixed rows:
+-- (0) AssetDescription / TotalAmount: 'Credit/Direct Sales' the day's sales invoices (their grand totals), 'Assets' what the
+-- day's accounting vouchers credit to fixed-asset ledgers (assets sold); (1) AMOUNT the tax of the day's sales invoice lines;
+-- (2) AMOUNT what the day's accounting vouchers credit to the duties and taxes ledgers; (3) AMOUNT what they bring into the
+-- cash and bank ledgers (the other collections); (4) AMOUNT what they credit to investment ledgers (investments sold).
+CREATE PROCEDURE sp_rptDailyClosingStatement([frmBranchID] bigint, [@toDate] datetime)
+BEGIN
+  SELECT 'Credit/Direct Sales' AS AssetDescription, CAST(IFNULL(SUM(GrandTotal), 0) AS double) AS TotalAmount
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [frmBranchID] AND VoucherType = 'SALES' AND DATE(TransactionDate) = DATE([@toDate])
+  UNION ALL
+  SELECT 'Assets', AccRpt_DayGroupCredit([frmBranchID], [@toDate], 4);
+  SELECT CAST(IFNULL(SUM(d.TotalVatAmount), 0) AS double) AS AMOUNT
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+  WHERE m.BranchID = [frmBranchID] AND m.VoucherType = 'SALES' AND DATE(m.TransactionDate) = DATE([@toDate]);
+  SELECT AccRpt_DayGroupCredit([frmBranchID], [@toDate], 20) AS AMOUNT;
+  SELECT CAST(IFNULL(SUM(d.Debit), 0) AS double) AS AMOUNT
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [frmBranchID] AND m.InvTransactionID = 0 AND DATE(m.TransactionDate) = DATE([@toDate])
+    AND l.AccType IN ('CASHIH', 'BANKAC');
+  SELECT AccRpt_DayGroupCredit([frmBranchID], [@toDate], 5) AS AMOUNT;
+END//
+
+-- ---------- Cash summary (General > Reports > Cash Summary: frmCashSummaryDlg, then frmCashSummaryReport) ----------
+
+-- PROC_RPT_CASHSUMMARY (the branch comes under the name "0"): (0) the summary's lines, Particulars / AMOUNT: the cash ledgers'
+-- balance before from, what the period's vouchers credit and debit them, and their balance at to; (1) CLOSINGBALANCE the
+-- balance before from, which the ledger-wise views open with; (2) the period day by day (DEBIT, CREDIT; the window runs the
+-- balance, DBAMOUNT and CLOSINGBALANCE, down the days).
+CREATE PROCEDURE PROC_RPT_CASHSUMMARY([0] bigint, [@from] datetime, [@to] datetime)
+BEGIN
+  DECLARE Opening, Debits, Credits double;
+  SELECT CAST(IFNULL(SUM(IF(m.TransactionDate < DATE([@from]), d.Debit - d.Credit, 0)), 0) AS double),
+         CAST(IFNULL(SUM(IF(m.TransactionDate >= DATE([@from]), d.Debit, 0)), 0) AS double),
+         CAST(IFNULL(SUM(IF(m.TransactionDate >= DATE([@from]), d.Credit, 0)), 0) AS double)
+    INTO Opening, Debits, Credits
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [0] AND l.AccType = 'CASHIH' AND m.TransactionDate < DATE([@to]) + INTERVAL 1 DAY;
+  SELECT '~~ CASH IN HAND OPENING' AS Particulars, Opening AS AMOUNT
+  UNION ALL SELECT '~~ CASH CONTRA CREDIT', Credits
+  UNION ALL SELECT '~~ CASH CONTRA DEBIT', Debits
+  UNION ALL SELECT '~~ CASH IN HAND CLOSING', Opening + Debits - Credits;
+  SELECT Opening AS CLOSINGBALANCE;
+  SELECT DATE(m.TransactionDate) AS [DATE], CAST(0 AS double) AS OPENINGBALANCE, CAST(0 AS double) AS DBAMOUNT,
+         CAST(SUM(d.Debit) AS double) AS DEBIT, CAST(SUM(d.Credit) AS double) AS CREDIT, CAST(0 AS double) AS CLOSINGBALANCE,
+         0 AS DALEDGERID
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [0] AND l.AccType = 'CASHIH'
+    AND m.TransactionDate >= DATE([@from]) AND m.TransactionDate < DATE([@to]) + INTERVAL 1 DAY
+  GROUP BY DATE(m.TransactionDate)
+  ORDER BY DATE(m.TransactionDate);
+END//
+
+-- ---------- Income and expense statement (General > Reports > Income And Expense: frmIncomeExpenseStatementDlg, then
+-- frmIncomeExpenseStatementReport) ----------
+
+-- GET_INCOME_EXPENSE_STATEMENT_GRIDVIEW: each income and expense ledger of the branch with movements from FromDate to ToDate,
+-- under its group (GroupName; GROUPBY_NAME INCOME or EXPENSE, incomes first), with its balance of the period on its side
+-- (op_balance_Dr debits less credits, op_balance_Cr credits less debits; Balance_Type Dr or Cr); the window nets each group.
+CREATE PROCEDURE GET_INCOME_EXPENSE_STATEMENT_GRIDVIEW([@BRANCHID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT IF(g.Nature = 'I', 'INCOME', 'EXPENSE') AS GROUPBY_NAME, g.AccountGroupName AS GroupName, l.LedgerID AS LEDGERID,
+         l.LedgerName AS Description, IF(SUM(d.Debit - d.Credit) > 0, 'Dr', 'Cr') AS Balance_Type,
+         CAST(GREATEST(SUM(d.Debit - d.Credit), 0) AS double) AS op_balance_Dr,
+         CAST(GREATEST(SUM(d.Credit - d.Debit), 0) AS double) AS op_balance_Cr
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = [@BRANCHID] AND g.Nature IN ('I', 'E')
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY g.Nature, g.AccountGroupName, l.LedgerID, l.LedgerName
+  HAVING SUM(d.Debit - d.Credit) <> 0
+  ORDER BY g.Nature DESC, g.AccountGroupName, l.LedgerName;
+END//
+
+-- ---------- Profit report (General > Reports > Profit Report: frmProfitReportDlg, then frmProfitReport) ----------
+
+-- SP_I_ProReport_PROFIT_ALL: each line of the branch's sales invoices (sales returns with their quantity and amounts negative)
+-- from FROMDATE to TODATE, party by party (PARTYNAME), with its quantity, rate, net amount with tax (TOTALNET), tax (TOTALVAT),
+-- the cost the window prices it at (BUYINGPRICE: the line's cost, else the batch's purchase rate; BASECOST the batch's purchase
+-- rate) and the batch's stock in hand (CURSTOCKVALUE). No bill-level amounts (SUBTOTAL, DISCOUNTAMOUNT 0): the window adds
+-- the party's last line's SUBTOTAL less DISCOUNTAMOUNT to its profit. Filters of -1, 0 or '' are off (product group, product,
+-- party, voucher form, salesman, warehouse, brand, colour); the others have no column here.
+CREATE PROCEDURE SP_I_ProReport_PROFIT_ALL([BRANCHID] bigint, [FROMDATE] datetime, [TODATE] datetime, [PRODUCTGROUPID] bigint,
+  [PRODUCTID] bigint, [PARTYID] bigint, [FORMTYPE] varchar(100), [SALESMANID] bigint, [WAREHOUSEID] bigint, [STOCKVAL] varchar(50),
+  [SALESROUTEID] bigint, [BRANDID] bigint, [COLOUR] varchar(100), [WARRANTY] varchar(100), [SHOWAVGPRICE] boolean,
+  [GROUPCATEGORYID] bigint, [SECTIONID] bigint)
+BEGIN
+  SELECT IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, 'CASH')) AS PARTYNAME, DATE([TODATE]) AS TODATE,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS BILLNO, DATE(m.TransactionDate) AS INDATE,
+         p.ProductName AS PRODUCTNAME, IFNULL(u.UnitName, '') AS UNITNAME, IFNULL(b.BatchNo, '') AS BATCHNO, d.ProductBatchID AS PRODUCTBATCHID,
+         CAST(IF(m.VoucherType = 'SALES', 1, -1) * d.Quantity AS double) AS QTY, CAST(IF(m.VoucherType = 'SALES', 1, -1) * d.Free AS double) AS FREEQTY,
+         CAST(d.UnitPrice AS double) AS RATE, CAST(IF(m.VoucherType = 'SALES', 1, -1) * d.NetAmount AS double) AS TOTALNET,
+         CAST(d.TotalVatAmount AS double) AS TOTALVAT, CAST(IF(d.CostPerItem > 0, d.CostPerItem, IFNULL(b.PurchaseRate, 0)) AS double) AS BUYINGPRICE,
+         CAST(IFNULL(b.PurchaseRate, 0) AS double) AS BASECOST, CAST(0 AS double) AS PRIVATEMARK, 1 AS CONVERSION2,
+         CAST((SELECT IFNULL(SUM(s.Quantity), 0) FROM tblStock s WHERE s.BranchID = m.BranchID AND s.ProductBatchID = d.ProductBatchID) AS double) AS CURSTOCKVALUE,
+         CAST(0 AS double) AS SUBTOTAL, CAST(0 AS double) AS DISCOUNTAMOUNT
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BRANCHID] AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+    AND m.TransactionDate >= DATE([FROMDATE]) AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY
+    AND (IFNULL([PRODUCTGROUPID], -1) <= 0 OR p.ProductGroupID = [PRODUCTGROUPID])
+    AND (IFNULL([PRODUCTID], -1) <= 0 OR d.ProductID = [PRODUCTID])
+    AND (IFNULL([PARTYID], -1) <= 0 OR m.LedgerID = [PARTYID])
+    AND (IFNULL([FORMTYPE], '') = '' OR m.Form = [FORMTYPE])
+    AND (IFNULL([SALESMANID], -1) <= 0 OR m.SalesManID = [SALESMANID])
+    AND (IFNULL([WAREHOUSEID], -1) <= 0 OR d.WarehouseID = [WAREHOUSEID])
+    AND (IFNULL([BRANDID], -1) <= 0 OR b.BrandID = [BRANDID])
+    AND (IFNULL([COLOUR], '') = '' OR d.Color = [COLOUR])
+  ORDER BY PARTYNAME, m.TransactionDate, m.InvTransactionMasterID, d.RowNumber, d.InvTransactionDetailID;
+END//
+
+-- ---------- Counter shift report (General > Reports > Cash Counter Shift Report: frmCounterShiftDialog, then
+-- frmCounterShiftReport) ----------
+
+-- SP_GetCounterShiftReport: each shift of the branch opened from p_FromDate to p_ToDate (of a counter, of a user; -1: all),
+-- counter by counter: its opening cash (OpeningBalance) and the system's (CashinHand, the difference DifferenceAmount), the
+-- sales of its invoices (UserSalesAmount) and sales returns (SalesReturnAmounnt), their net (UserTotalAmount), what the
+-- shift's accounting vouchers brought into and paid out of the counter's cash ledger (ReceiptAmount, PaymentAmount) and the
+-- counted closing cash less the system's (ClosingBalance).
+CREATE PROCEDURE SP_GetCounterShiftReport([p_BranchID] bigint, [p_FromDate] datetime, [p_ToDate] datetime, [p_CounterID] bigint,
+  [p_UserID] bigint, [p_InSalesReturnCode] varchar(100))
+BEGIN
+  SELECT s.CounterShiftID AS pkShiftID, CONCAT('Shift ', s.CounterShiftID) AS ShiftName, DATE_FORMAT(s.OpenTime, '%H:%i') AS Alias,
+         IFNULL(c.CounterName, '') AS CounterName, s.CounterID AS CounterNameWithID, u.UserName AS FIRSTNAME, s.OpenTime AS CreatedDate,
+         CAST(s.OpeningCash AS double) AS OpeningBalance, CAST(s.OpeningCashBySystem AS double) AS CashinHand,
+         CAST(s.OpeningCash - s.OpeningCashBySystem AS double) AS DifferenceAmount,
+         CAST(IFNULL(i.Sales, 0) AS double) AS UserSalesAmount, CAST(IFNULL(i.Returns, 0) AS double) AS SalesReturnAmounnt,
+         CAST(IFNULL(i.Sales, 0) - IFNULL(i.Returns, 0) AS double) AS UserTotalAmount,
+         CAST(IFNULL(a.Receipts, 0) AS double) AS ReceiptAmount, CAST(IFNULL(a.Payments, 0) AS double) AS PaymentAmount,
+         CAST(s.ClosingCash - s.ClosingCashBySystem AS double) AS ClosingBalance
+  FROM tblCounterShift s JOIN tblUsers u ON u.UserID = s.UserID LEFT JOIN tblCounter c ON c.CounterID = s.CounterID
+    LEFT JOIN (SELECT CounterShiftID, SUM(IF(VoucherType = 'SALES', GrandTotal, 0)) AS Sales, SUM(IF(VoucherType = 'SALES_RETURN', GrandTotal, 0)) AS Returns
+               FROM tblInvTransactionMaster WHERE BranchID = [p_BranchID] AND CounterShiftID > 0 GROUP BY CounterShiftID) i
+      ON i.CounterShiftID = s.CounterShiftID
+    LEFT JOIN (SELECT m.CounterShiftID, SUM(d.Debit) AS Receipts, SUM(d.Credit) AS Payments
+               FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+                 JOIN tblCounterShift cs ON cs.CounterShiftID = m.CounterShiftID JOIN tblCounter cc ON cc.CounterID = cs.CounterID
+               WHERE m.BranchID = [p_BranchID] AND m.CounterShiftID > 0 AND m.InvTransactionID = 0 AND d.LedgerID = cc.CashLedgerID
+               GROUP BY m.CounterShiftID) a ON a.CounterShiftID = s.CounterShiftID
+  WHERE s.BranchID = [p_BranchID] AND s.OpenTime >= DATE([p_FromDate]) AND s.OpenTime < DATE([p_ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([p_CounterID], -1) <= 0 OR s.CounterID = [p_CounterID])
+    AND (IFNULL([p_UserID], -1) <= 0 OR s.UserID = [p_UserID])
+  ORDER BY CounterName, s.OpenTime;
+END//
+
 DELIMITER ;

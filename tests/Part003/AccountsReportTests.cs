@@ -349,6 +349,128 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(new[] { name, "100", "-50", "200", "300", "0", "550" }, rows);
             Assert.Equal("GRAND TOTAL", rows.Last()[0]);
         }
+        // A product sold at rate, bought at 80% of it (its batch's purchase rate).
+        static IxdeNex.Masters.Products Product(double rate)
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var p = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
+                IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            return p;
+        }
+
+        // A sales invoice (or return) of one line as the invoice windows save it (SaveMaster, then SaveDetails), with vat % on top.
+        static void Sale(string type, long party, DateTime date, IxdeNex.Masters.Products p, double qty, double rate, double vat = 0)
+        {
+            double net = qty * rate * (1 + vat / 100);
+            long id = new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                TransactionDate = date, Address1 = "", PartyName = "", LedgerID = party, InventoryLedgerID = party, VoucherNumber = "1",
+                VoucherPrefix = Fresh("S").Substring(2), VoucherForm = type, VoucherType = type, FromWarehouseID = 1, OrderDate = date,
+                QuotationDate = date, PurchaseInvoiceDate = date, DeliveryDate = date, DueDate = date, DespatchDate = date,
+                TotalGross = qty * rate, GrandTotal = net, CreditAmt = net, CashOrCredit = "CREDIT",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            Assert.True(id > 1);
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = type, ProductBatchID = p.ProductBatchID, ProductID = p.ProductID, Quantity = qty,
+                UnitID = 1, UnitPrice = rate, RateWithTax = rate, GrossValue = qty * rate, NetValue = qty * rate, VatPercentage = vat,
+                TotalVatAmount = qty * rate * vat / 100, NetAmount = net, ProductDescription = "", WareHouseID = 1, SupplierLedgerID = party, TransDate = date
+            }.SaveDetails() > 0);
+        }
+
+        [Fact]
+        public void TheDailyClosingSetsTheDaysSalesAgainstItsTaxAndOtherCollections()
+        {
+            long customer = Ledger(Fresh("Customer"), 26);
+            DateTime day = FreshDay();
+            Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, day, Product(100), 2, 100, 15);   // 200 and 30 tax
+            Voucher("CB", 1, customer, day, 50);                                                     // a cash receipt
+            Voucher("CB", 1, customer, day.AddDays(1), 1000);                                        // the next day
+
+            string[][] rows = Reports.Run(r => r.DailyClosing(day, new[] { "DESCRIPTION", "AMOUNT" }));
+            Assert.Equal(new[] { "TOTAL CREDIT SALES & DIRECT SALES", "230.00" }, rows[1]);
+            Assert.Equal(new[] { "TOTAL SALES COLLECTION", "230.00" }, rows[4]);
+            Assert.Equal(new[] { "L.ESS GST OUTPUT TAX", "30.00" }, rows[5]);
+            Assert.Equal(new[] { "NET SALES (DAILY COLLECTION SUMMARY)", "200.00" }, rows[7]);
+            Assert.Equal(new[] { "OTHERS IN STATION COLLECTION", "50.00" }, rows[11]);
+            Assert.Equal(new[] { "NET CAPACITY REVENUE", "180.00" }, rows[12]);
+        }
+
+        [Fact]
+        public void TheCashSummaryRunsTheCashFromItsOpeningToItsClosing()
+        {
+            long customer = Ledger(Fresh("Customer"), 26);
+            DateTime day = FreshDay();
+            Voucher("CB", 1, customer, day, 250);
+            Voucher("CP", 1, customer, day, 100);
+
+            string[][] rows = Reports.Run(r => r.CashSummary(day, new[] { "Particulars", "AMOUNT" }));
+            Assert.Equal(new[] { "CASH IN HAND OPENING", "CASH CONTRA CREDIT", "CASH CONTRA DEBIT", "CASH IN HAND CLOSING" }, rows.Select(r => r[0]));
+            Assert.Equal(new[] { F(100), F(250) }, new[] { rows[1][1], rows[2][1] });
+            Assert.Equal(ZenbeVia.General.Val(rows[0][1]) + 150, ZenbeVia.General.Val(rows[3][1]), 2);
+        }
+
+        [Fact]
+        public void TheIncomeAndExpenseStatementNetsEachGroupsLedgersOfThePeriod()
+        {
+            string income = Fresh("Commission"), expense = Fresh("Rent");
+            long i = Ledger(income, 13), e = Ledger(expense, 15);   // Indirect Incomes, Indirect Expenses
+            DateTime day = ZenbeVia.General.FINANCIALPERIODFROM.AddDays(2);   // the dialog takes dates of the financial year
+            Voucher("CB", 1, i, day, 300);
+            Voucher("CP", 1, e, day, 120);
+            Voucher("CP", 1, e, day.AddDays(1), 1000);   // after the period
+
+            string[][] rows = Reports.Run(r => r.IncomeExpenseStatement(day, new[] { "Description", "Balance_Type", "op_balance_Dr", "op_balance_Cr" }));
+            Assert.Contains(new[] { income, "Cr", "", F(300) }, rows);
+            Assert.Contains(new[] { expense, "Dr", F(120), "" }, rows);
+        }
+
+        [Fact]
+        public void TheProfitReportSetsAPartysSalesAgainstTheirCost()
+        {
+            string name = Fresh("Customer");
+            long customer = Ledger(name, 26);
+            var tea = Product(10);   // bought at 8
+            Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, DateTime.Today, tea, 3, 10);
+            Sale(ZenbeVia.General.VOUCHER_SALES_RETURN, customer, DateTime.Today, tea, 1, 10);
+
+            string[][] rows = Reports.Run(r => r.Profit(customer, new[] { "Party Name", "Invoice No.", "Amount", "Fifo Rate", "Profit" }));
+            Assert.StartsWith("Story : " + name, rows[0][0]);
+            Assert.Equal(new[] { F(24), F(30), F(6) }, rows[1].Skip(2));     // the sale: its cost, amount and profit
+            Assert.Equal(new[] { F(-8), F(-10), F(-2) }, rows[2].Skip(2));   // the return
+            Assert.Equal(new[] { "", "Total", F(16), F(20), F(4) }, rows[3]);
+            Assert.Equal(new[] { "Grand Total", F(20), F(4) }, new[] { rows[4][1], rows[4][3], rows[4][4] });
+        }
+
+        [Fact]
+        public void TheCounterShiftReportTotalsAShiftsSalesAndCashOfItsCounter()
+        {
+            string till = Fresh("Till");
+            Assert.True(new JalroNia.General.Classes.Counter { CounterName = till, CashLedgerID = 1 }.Save() > 0);
+            long counter = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery_SP("sp_ProductCounter_Load", new object[,] { { "BranchID", 10001L } })
+                .Tables[0].Select("CounterName = '" + till + "'")[0]["CounterID"]);
+            long shift = new JalroNia.General.Classes.CounterShift { CounterID = counter, isOpenCounter = true, OpeningCash = 50 }.Save();
+            Assert.True(shift > 0);
+            long customer = Ledger(Fresh("Customer"), 26);
+            ZenbeVia.General.COUNTERSHIFTID = shift;   // as the counter login sets it: the vouchers of the shift
+            try
+            {
+                Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, DateTime.Today, Product(10), 12, 10);
+                Voucher("CB", 1, customer, DateTime.Today, 40);
+            }
+            finally { ZenbeVia.General.COUNTERSHIFTID = 0; }
+            Assert.Equal(shift, (long)new JalroNia.General.Classes.CounterShift { CounterShiftID = shift, CounterID = counter, ClosingCash = 70 }.Save());
+
+            string[][] rows = Reports.Run(r => r.CounterShift(counter, new[] { "GroupName", "OpeningBalance", "UserSalesAmount", "TotalReceipt", "ClosingDifference" }));
+            Assert.Equal(till, rows[1][0]);   // the counter's heading
+            Assert.Equal(new[] { F(50), F(120), F(40), F(70) }, rows[2].Skip(1));
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -578,5 +700,59 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmDayBookReport>, columns);
+        /// <summary>General > Reports > Dialy Closing: the window on a day, then Show.</summary>
+        public string[][] DailyClosing(DateTime day, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmDailyClosingReport();
+            f.Show();
+            Set<DateTimePicker>(f, "dtpTo", d => d.Value = day);
+            Click(f, "btnShow");
+            return f;
+        }, () => null, columns);
+
+        /// <summary>General > Reports > Cash Summary: the dialog on one day, then Show.</summary>
+        public string[][] CashSummary(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmCashSummaryDlg();
+            dlg.Show();
+            Set<DateTimePicker>(dlg, "dtpFrom", d => d.Value = day);
+            Set<DateTimePicker>(dlg, "dtpTo", d => d.Value = day);
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmCashSummaryReport>, columns);
+
+        /// <summary>General > Reports > Income And Expense: the dialog on one day, then Show.</summary>
+        public string[][] IncomeExpenseStatement(DateTime day, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmIncomeExpenseStatementDlg();
+            dlg.Show();
+            dlg.dtpFromDate.Value = dlg.dtpToDate.Value = day;
+            Click(dlg, "BtnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmIncomeExpenseStatementReport>, columns);
+
+        /// <summary>General > Reports > Profit Report: the dialog on today and one customer, then Show.</summary>
+        public string[][] Profit(long partyID, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmProfitReportDlg();
+            dlg.Show();
+            dlg.chkCustomers.Checked = true;
+            dlg.cbCustomers.SelectedValue = partyID;
+            Click(dlg, "btnShow");
+            Application.DoEvents();   // the report fills its grid once shown
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmProfitReport>, columns);
+
+        /// <summary>General > Reports > Cash Counter Shift Report: the dialog on today and one counter, then Show.</summary>
+        public string[][] CounterShift(long counterID, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmCounterShiftDialog();
+            dlg.Show();
+            dlg.dtpFrom.Value = DateTime.Today;
+            dlg.chkCounter.Checked = true;
+            dlg.cbCounter.SelectedValue = counterID;
+            Click(dlg, "showButton1");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmCounterShiftReport>, columns);
     }
 }

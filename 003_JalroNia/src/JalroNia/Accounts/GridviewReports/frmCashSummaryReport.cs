@@ -117,13 +117,13 @@ namespace JalroNia.Accounts.GridviewReports
             {
                 // Values are matched by the label text in column 0, so the labels must match the
                 // procedure's output exactly.
-                if (ds.Tables[0].Rows[i][0].ToString() == "~~ SERVICE INWARD")
+                if (ds.Tables[0].Rows[i][0].ToString() == "~~ CASH IN HAND OPENING")
                     Opening = ZenbeVia.General.Val(ds.Tables[0].Rows[i][1]);
-                else if (ds.Tables[0].Rows[i][0].ToString() == "~~ SERVICE DELIVERY")
+                else if (ds.Tables[0].Rows[i][0].ToString() == "~~ CASH IN HAND CLOSING")
                     ServiceCashReceive = ZenbeVia.General.Val(ds.Tables[0].Rows[i][1]);
                 else if (ds.Tables[0].Rows[i][0].ToString() == "~~ CASH CONTRA CREDIT")
                     ServiceInward = ZenbeVia.General.Val(ds.Tables[0].Rows[i][1]);
-                else if (ds.Tables[0].Rows[i][0].ToString() == "~~ CASH IN HAND OPENING")
+                else if (ds.Tables[0].Rows[i][0].ToString() == "~~ CASH CONTRA DEBIT")
                     ServiceDelivery = ZenbeVia.General.Val(ds.Tables[0].Rows[i][1]);
             }
             // The rows are added one at a time and addressed by index 0 to 3. This assumes the

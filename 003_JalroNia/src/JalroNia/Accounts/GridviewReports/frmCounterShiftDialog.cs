@@ -29,9 +29,7 @@ namespace JalroNia.Accounts.GridviewReports
             frm.ToDate = dtpFrom.Value.Date;
             if (chkCounter.Checked)
             {
-                // "10" is put in front of the value's text, so 5 becomes 105; with no selection
-                // the result is 10.
-                frm.CounterID = Convert.ToInt32("10" + cbCounter.SelectedValue);
+                frm.CounterID = Convert.ToInt32(cbCounter.SelectedValue);
                 frm.CounterName = cbCounter.Text;
             }
             if(chkUser.Checked)
