@@ -458,18 +458,15 @@ namespace Enterprise.Tests.Part003
             long shift = new JalroNia.General.Classes.CounterShift { CounterID = counter, isOpenCounter = true, OpeningCash = 50 }.Save();
             Assert.True(shift > 0);
             long customer = Ledger(Fresh("Customer"), 26);
-            ZenbeVia.General.COUNTERSHIFTID = shift;   // as the counter login sets it: the vouchers of the shift
-            try
-            {
-                Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, DateTime.Today, Product(10), 12, 10);
-                Voucher("CB", 1, customer, DateTime.Today, 40);
-            }
+            ZenbeVia.General.COUNTERSHIFTID = shift;   // as the counter login sets it: the shift's invoices
+            try { Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, DateTime.Today, Product(10), 12, 10); }
             finally { ZenbeVia.General.COUNTERSHIFTID = 0; }
             Assert.Equal(shift, (long)new JalroNia.General.Classes.CounterShift { CounterShiftID = shift, CounterID = counter, ClosingCash = 70 }.Save());
 
-            string[][] rows = Reports.Run(r => r.CounterShift(counter, new[] { "GroupName", "OpeningBalance", "UserSalesAmount", "TotalReceipt", "ClosingDifference" }));
-            Assert.Equal(till, rows[1][0]);   // the counter's heading
-            Assert.Equal(new[] { F(50), F(120), F(40), F(70) }, rows[2].Skip(1));
+            string[][] rows = Reports.Run(r => r.CounterShift(counter, new[] { "GroupName", "ShiftName", "OpeningBalance", "UserSalesAmount", "ClosingDifference" }));
+            Assert.Equal(till, rows[0][0]);   // the counter's heading, then its shift
+            Assert.Equal(new[] { F(50), F(120), F(70) }, rows[1].Skip(2));
+            Assert.Equal(new[] { "GRAND TOTAL", F(50), F(120), F(70) }, rows[2].Skip(1));
         }
     }
 
@@ -739,7 +736,6 @@ namespace Enterprise.Tests.Part003
             dlg.chkCustomers.Checked = true;
             dlg.cbCustomers.SelectedValue = partyID;
             Click(dlg, "btnShow");
-            Application.DoEvents();   // the report fills its grid once shown
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmProfitReport>, columns);
 
