@@ -74,10 +74,7 @@ namespace JalroNia.Accounts.GridviewReports
         {
             if (cbParty.Items.Count > 0)
             { 
-                // The ledger id is built by putting the digit 4 in front of the selected value, so
-                // a selected value of 125 gives 4125. The constructor that takes PartyLedID stores
-                // it without this prefix.
-                LedgerID = Convert.ToInt64("4"+cbParty.SelectedValue);
+                LedgerID = Convert.ToInt64(cbParty.SelectedValue);
                 // The info grid is cleared and the Basic Info tab is selected before reloading, so
                 // no other tab's handler runs against stale party data.
                 dgvPartyInfo.DataSource = null;
