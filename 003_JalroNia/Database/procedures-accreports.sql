@@ -690,4 +690,65 @@ BEGIN
   ORDER BY CounterName, s.OpenTime;
 END//
 
+-- ---------- Party summary (General > Reports > Party Summary Report: frmPartySummaryReport; its party list comes from
+-- sp_s_PartiesByLedgerID of the accounts) ----------
+
+-- RPT_PARTYSUMMARY: the party's receipts (VoucherType CR: the voucher lines crediting it, the amount in DrAmt) or payments (DR:
+-- the lines debiting it, in CrAmt) of the branch from FromDate to ToDate, each with the ledger on the other side.
+CREATE PROCEDURE RPT_PARTYSUMMARY([@FromDate] datetime, [@ToDate] datetime, [@Branch] bigint, [@CostCenter] bigint, [@PartyID] bigint,
+  [@VoucherType] varchar(10), [@FinancialYearID] bigint, [@VoucherTypeID] bigint)
+BEGIN
+  SELECT DATE(m.TransactionDate) AS voch_date, m.VoucherType AS voc_type, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS voch_no,
+         r.LedgerName AS Description, d.RelatedLedgerID AS cmp_ledgerid,
+         CAST(IF([@VoucherType] = 'CR', d.Credit, 0) AS double) AS DrAmt, CAST(IF([@VoucherType] = 'CR', 0, d.Debit) AS double) AS CrAmt
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+  WHERE d.BranchID = [@Branch] AND d.LedgerID = [@PartyID] AND IF([@VoucherType] = 'CR', d.Credit, d.Debit) > 0
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, d.AccTransactionDetailID;
+END//
+
+-- RPT_PARTYSUMMARY_ACCLEDGER: the party's ledger in the branch from FromDate to ToDate, as text (the window writes text into
+-- every column): a first row with its balance before FromDate (amt, BAL), then its voucher lines with their debit (dr), credit
+-- (cr), amount (amt, debit less credit) and the balance after them (BAL).
+CREATE PROCEDURE RPT_PARTYSUMMARY_ACCLEDGER([@PartyID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@BranchID] bigint,
+  [@CostCenter] bigint)
+BEGIN
+  DECLARE Opening double;
+  SELECT CAST(IFNULL(SUM(d.Debit - d.Credit), 0) AS double) INTO Opening
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.BranchID = [@BranchID] AND d.LedgerID = [@PartyID] AND m.TransactionDate < DATE([@FromDate]);
+  SELECT CAST(DATE([@FromDate]) AS char) AS voch_date, '' AS voc_type, '' AS voch_no, '' AS Description, '' AS dr, '' AS cr,
+         '' AS Closing, CAST(Opening AS char) AS amt, CAST(Opening AS char) AS BAL
+  UNION ALL
+  SELECT CAST(DATE(m.TransactionDate) AS char), m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+         IFNULL(r.LedgerName, ''), CAST(CAST(d.Debit AS double) AS char), CAST(CAST(d.Credit AS double) AS char), '',
+         CAST(CAST(d.Debit - d.Credit AS double) AS char),
+         CAST(Opening + CAST(SUM(d.Debit - d.Credit) OVER (ORDER BY m.TransactionDate, d.AccTransactionDetailID) AS double) AS char)
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
+  WHERE d.BranchID = [@BranchID] AND d.LedgerID = [@PartyID]
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY;
+END//
+
+-- RPT_PARTYSUMMARY_TRANSACTIONS: the party's inventory vouchers in the branch from FromDate to ToDate of a kind (PUR purchases,
+-- SALE sales, PRET purchase returns, SRET sales returns, PO purchase orders, SO sales orders), with their amounts; the year
+-- under the three names the window hides.
+CREATE PROCEDURE RPT_PARTYSUMMARY_TRANSACTIONS([@PartyID] bigint, [@BranchID] bigint, [@VoucherType] varchar(10),
+  [@FinancialYearID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT DATE(m.TransactionDate) AS voch_date, m.VoucherType AS voc_type, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS voch_no,
+         IFNULL(m.PurchaseInvoiceNumber, '') AS invno, IFNULL(m.Remarks, '') AS description, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party,
+         CAST(m.OrderNumber AS char) AS ref_no, '' AS cur, CAST(IFNULL(NULLIF(m.ExchangeRate, 0), 1) AS double) AS rate,
+         CAST(m.GrandTotal AS double) AS fc_amount, CAST(m.TotalGross AS double) AS gross_amount,
+         CAST(m.GrandTotal - m.TotalGross AS double) AS exp_amount, CAST(m.GrandTotal AS double) AS net_amount,
+         m.FinancialYearID AS financial_yearid, m.FinancialYearID AS financialyearid, m.FinancialYearID AS financial_year_id
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.LedgerID = [@PartyID]
+    AND m.VoucherType = CASE [@VoucherType] WHEN 'PUR' THEN 'PURCHASE' WHEN 'SALE' THEN 'SALES' WHEN 'PRET' THEN 'PURCHASE RETURN'
+      WHEN 'SRET' THEN 'SALES_RETURN' ELSE [@VoucherType] END
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
 DELIMITER ;
