@@ -54,6 +54,24 @@ BEGIN
   ORDER BY p.ProductName;
 END//
 
+-- GetProductsForManufacture by code (the production entry's lines): the batches of the products of the kind whose code, barcode or
+-- batch barcode is one of the two texts; the production window filters them by code, then by barcode.
+CREATE PROCEDURE _Inventory_GetProductsForManufactureList_By_Code([BRANCHID] bigint, [isRawMaterial] boolean, [isFinishedGood] boolean,
+  [ProductCode] varchar(100), [Barcode] varchar(100))
+BEGIN
+  SELECT p.ProductCode AS ptPrdCode, p.ProductName AS ptProdN, IFNULL(CAST(b.AutoBarcode AS char), '') AS pAutoBarNo,
+         IFNULL(b.Barcode, '') AS pBarCode, IFNULL(u.UnitName, '') AS pUnitnForm, p.ProductCode AS pRefProdCode,
+         p.ProductID AS pProdLnk, p.ProductID AS ptProdLnk, IFNULL(g.GroupName, '') AS pCatName, 1 AS pNoPacks,
+         b.SalesRate AS pLinkRPr, b.PurchaseRate AS pPrice, b.ProductBatchID AS pBatchID, IFNULL(p.UnitID, 0) AS pUnitID
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductID = p.ProductID AND b.BranchID = p.BranchID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+  WHERE p.BranchID = [BRANCHID] AND p.IsActive AND (NOT IFNULL([isRawMaterial], FALSE) OR p.isRawMaterial)
+    AND (NOT IFNULL([isFinishedGood], FALSE) OR p.IsFinishedGood)
+    AND (p.ProductCode IN ([ProductCode], [Barcode]) OR b.Barcode IN ([ProductCode], [Barcode])
+      OR CAST(b.AutoBarcode AS char) IN ([ProductCode], [Barcode]))
+  ORDER BY b.ProductBatchID;
+END//
+
 -- ---------- Bills of materials (BillofMaterials) ----------
 -- SaveMaster: a new bill (BomMasterID 0) or the bill's new values, whose lines the form then saves again; its ID.
 CREATE PROCEDURE InvBillOfMaterialsMasterINSERT([@BomMasterID] bigint, [@BomName] varchar(200), [@BranchID] bigint, [@ProductID] bigint,

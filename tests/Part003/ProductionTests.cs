@@ -90,6 +90,48 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(bom.LoadBillofMaster().Tables[0].Rows);
         }
 
+        static double Stock(Products p) =>
+            Convert.ToDouble(new Products().GetProductBatches(p.ProductID, 1).Tables[0].Rows[0]["Stock"]);
+
+        // Typed into a grid's floating editor and entered, as the user does.
+        static void Enter(object form, string grid, string column, int row, string editor, string text)
+        {
+            var dgv = C<DataGridView>(form, grid);
+            dgv.CurrentCell = dgv.Rows[row].Cells[column];
+            C<TextBox>(form, editor).Text = text;
+            form.GetType().GetMethod(editor + "_KeyDown", Any).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void AProductionEnteredInItsWindowRaisesTheFinishedStockAndLowersTheRawMaterials()
+        {
+            Products bread = NewProduct(true, false), flour = NewProduct(false, true);
+            string vrNo = "", empty = "";
+            bool saveOffered = false;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Production.frmProduction();
+                f.Show();
+                vrNo = C<TextBox>(f, "txtVrNumber").Text;
+                Enter(f, "dgvFGood", "FgItemName", 0, "txtData", bread.ProductCode);
+                Enter(f, "dgvFGood", "FgQty", 0, "txtData", "10");
+                Enter(f, "dgvRawMat", "RmItemName", 0, "txtRmData", flour.ProductCode);
+                Enter(f, "dgvRawMat", "RmQty", 0, "txtRmData", "25");
+                // An unknown code finds nothing and leaves the line empty.
+                Enter(f, "dgvRawMat", "RmItemName", 1, "txtRmData", "NO SUCH CODE");
+                empty = Convert.ToString(C<DataGridView>(f, "dgvRawMat").Rows[1].Cells["RmItemName"].Value);
+                saveOffered = ((ToolStripButton)f.GetType().GetField("btnSave", Any).GetValue(f)).Enabled;
+                Call(f, "btnSave_Click");
+                f.Close();
+            });
+            Assert.True(saveOffered);
+            Assert.Equal("", empty);
+            Assert.Equal(10, Stock(bread));
+            Assert.Equal(-25, Stock(flour));
+            var saved = new InventoryTransactionMaster { VoucherNumber = vrNo, VoucherPrefix = "", VoucherType = "Inv$Transaction", VoucherForm = "" };
+            Assert.NotEmpty(saved.LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows);
+        }
+
         [Fact]
         public void TheProductionReportTotalsWhatAProductionVoucherTookInAndGaveOut()
         {

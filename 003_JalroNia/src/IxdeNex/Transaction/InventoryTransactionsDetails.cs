@@ -534,6 +534,11 @@ namespace IxdeNex.Transaction
                     }
                     break;
 
+                // The production entry's voucher: its finished goods come IN, its raw materials go OUT.
+                case "Inv$Transaction":
+                    if (InvStatus == "IN") { dblInwards = Quantity + Free; lngQtyInNos = QtyInNumbers; }
+                    else if (InvStatus == "OUT") { dblOutwards = Quantity + Free; lngQtyOutNos = QtyInNumbers; }
+                    break;
             }
 
             try

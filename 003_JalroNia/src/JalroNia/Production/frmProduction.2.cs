@@ -51,7 +51,7 @@ namespace JalroNia.Production
                     // The column name decides how Enter is handled for the cell now being edited.
                     String ColName = (dgvRawMat.Columns[dgvRawMat.CurrentCell.ColumnIndex] as DataGridViewColumn).Name;
 
-                    if (ColName == "ptPrdCode")
+                    if (ColName == "RmItemName")
                     {
                         // The typed code is stored in the cell even when it is empty. An empty
                         // code skips the lookup and just moves on.
@@ -118,7 +118,7 @@ namespace JalroNia.Production
                                 }
                                 e.Handled = true;
                                 break;
-                            case "Qty":
+                            case "RmQty":
                                 // The quantity is stored as the numeric value of the text, so
                                 // non-numeric input is reduced to whatever Val reads from it.
                                 dgvRawMat.CurrentCell.Value = Val(txtRmData.Text).ToString();
@@ -128,7 +128,7 @@ namespace JalroNia.Production
                                 e.Handled = true;
                                 break;
 
-                            case "Rate":
+                            case "RmPURate":
                                 dgvRawMat.CurrentCell.Value = txtRmData.Text;
 
                                 dgvRawMat.FocusToNextColumn();
@@ -260,8 +260,8 @@ namespace JalroNia.Production
         private void LoadProductDetailsByAutoBarcode(Boolean UseProductCode = false)
         {
             DataView dv = new DataView();
-            String typed = dgvFGood.CurrentRow.Cells["pAutoBarNo"].FormattedValue.ToString();
-            String typedPrdCode = dgvFGood.CurrentRow.Cells["ptPrdCode"].FormattedValue.ToString();
+            String typed = dgvFGood.CurrentRow.Cells["FgItemName"].FormattedValue.ToString();
+            String typedPrdCode = dgvFGood.CurrentRow.Cells["FgItemCode"].FormattedValue.ToString();
             // When the product code cell is empty, the typed barcode text also serves as the code
             // for the query.
             if (typedPrdCode == "") typedPrdCode = typed;
@@ -275,14 +275,14 @@ namespace JalroNia.Production
             // exact product code with an auto barcode but no barcode, then the product code, then
             // a barcode on rows without a product code, then a barcode on rows with a product
             // code. Only the first matching row is used.
-            dv.RowFilter = "ptPrdCode='" + typed + "' and pAutoBarNo !='' and pBarCode=''";
+            dv.RowFilter = "ptPrdCode='" + typed + "' and pAutoBarNo <>'' and pBarCode=''";
             prod = dv.ToTable();
             try
             {
                 if (prod.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "ptPrdCode='" + typedPrdCode;
+                    dv.RowFilter = "ptPrdCode='" + typedPrdCode + "'";
                     prod = dv.ToTable();
                 }
             }
@@ -290,37 +290,28 @@ namespace JalroNia.Production
             if (prod.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode!='' and ptPrdCode=''";
+                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode<>'' and ptPrdCode=''";
                 prod = dv.ToTable();
             }
             if (prod.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode!='' and ptPrdCode!=''";
+                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode<>'' and ptPrdCode<>''";
                 prod = dv.ToTable();
             }
             if (prod.Rows.Count >= 1)
             {
-                dgvFGood.CurrentRow.Cells["xItmNric"].Value = prod.Rows[0]["pProdLnk"].ToString();
-                dgvFGood.CurrentRow.Cells["ptPrdCode"].Value = prod.Rows[0]["ptPrdCode"].ToString();
-                dgvFGood.CurrentRow.Cells["ptProdN"].Value = prod.Rows[0]["ptProdN"].ToString();
-                dgvFGood.CurrentRow.Cells["pAutoBarNo"].Value = prod.Rows[0]["pAutoBarNo"].ToString();
-                dgvFGood.CurrentRow.Cells["pBarCode"].Value = prod.Rows[0]["pBarCode"].ToString();
-                dgvFGood.CurrentRow.Cells["pUnitnForm"].Value = prod.Rows[0]["pUnitnForm"].ToString();
-                dgvFGood.CurrentRow.Cells["pRefProdCode"].Value = prod.Rows[0]["pRefProdCode"].ToString();
-                dgvFGood.CurrentRow.Cells["pProdLnk"].Value = prod.Rows[0]["pProdLnk"].ToString();
-                dgvFGood.CurrentRow.Cells["pCatLink"].Value = prod.Rows[0]["pProdLnk"].ToString();
-                dgvFGood.CurrentRow.Cells["pCatName"].Value = prod.Rows[0]["pCatName"].ToString();
-                dgvFGood.CurrentRow.Cells["pCatName2"].Value = prod.Rows[0]["pCatName"].ToString();
-                dgvFGood.CurrentRow.Cells["pNoPacks"].Value = prod.Rows[0]["pNoPacks"].ToString();
-                dgvFGood.CurrentRow.Cells["pLinkRPr"].Value = prod.Rows[0]["pLinkRPr"].ToString();
-                // A newly loaded finished good starts with a count of 1 and the operator "*".
-                dgvFGood.CurrentRow.Cells["pNoMPPrd"].Value = "1";
-                dgvFGood.CurrentRow.Cells["xOperator"].Value = "*";
-                dgvFGood.CurrentRow.Cells["xForProd"].Value = "no";
-                dgvFGood.CurrentRow.Cells["pCatName"].Value = prod.Rows[0]["pCatName"].ToString();
+                dgvFGood.CurrentRow.Cells["FgItemCode"].Value = prod.Rows[0]["ptPrdCode"].ToString();
+                dgvFGood.CurrentRow.Cells["FgItemName"].Value = prod.Rows[0]["ptProdN"].ToString();
+                dgvFGood.CurrentRow.Cells["FgBarCode"].Value = prod.Rows[0]["pAutoBarNo"].ToString();
+                dgvFGood.CurrentRow.Cells["FgUnit"].Value = prod.Rows[0]["pUnitnForm"].ToString();
+                dgvFGood.CurrentRow.Cells["FgProductID"].Value = prod.Rows[0]["pProdLnk"].ToString();
+                dgvFGood.CurrentRow.Cells["FgBatchID"].Value = prod.Rows[0]["pBatchID"].ToString();
+                dgvFGood.CurrentRow.Cells["FgUnitID"].Value = prod.Rows[0]["pUnitID"].ToString();
+                dgvFGood.CurrentRow.Cells["FgPURate"].Value = prod.Rows[0]["pPrice"].ToString();
+                dgvFGood.CurrentRow.Cells["SalesPrice"].Value = prod.Rows[0]["pLinkRPr"].ToString();
                 dgvFGood.CurrentRow.HeaderCell.Value = (dgvFGood.CurrentRow.Index + 1).ToString();
-                Int32 nextColumn = dgvFGood.GetNextVisibleColumn("ï¿½", dgvFGood.Columns["ptProdN"].Index);
+                Int32 nextColumn = dgvFGood.GetNextVisibleColumn("ï¿½", dgvFGood.Columns["FgItemName"].Index);
                 if (nextColumn != -1)
                 {
                     dgvFGood.CurrentCell = dgvFGood[nextColumn, dgvFGood.CurrentCell.RowIndex];
@@ -341,8 +332,8 @@ namespace JalroNia.Production
 
                 // When nothing matches, the name is cleared and the cursor is put back on the name
                 // cell for another try.
-                dgvFGood.CurrentRow.Cells["ptProdN"].Value = "";
-                dgvFGood.CurrentCell = dgvFGood["ptProdN", dgvFGood.CurrentCell.RowIndex];
+                dgvFGood.CurrentRow.Cells["FgItemName"].Value = "";
+                dgvFGood.CurrentCell = dgvFGood["FgItemName", dgvFGood.CurrentCell.RowIndex];
 
 
             }
@@ -353,8 +344,8 @@ namespace JalroNia.Production
         {
 
             DataView dv = new DataView();
-            String typed = dgvRawMat.CurrentRow.Cells["pAutoBarNo"].FormattedValue.ToString();
-            String typedPrc = dgvRawMat.CurrentRow.Cells["ROProdCo"].FormattedValue.ToString();
+            String typed = dgvRawMat.CurrentRow.Cells["RmItemName"].FormattedValue.ToString();
+            String typedPrc = dgvRawMat.CurrentRow.Cells["RmItemCode"].FormattedValue.ToString();
             // An empty product code cell falls back to the typed barcode text.
             if (typedPrc == "") typedPrc = typed;
             dv = new IxdeNex.Masters.Products().GetProductsForManufacture(true, false, typedPrc, typed).DefaultView;
@@ -364,14 +355,14 @@ namespace JalroNia.Production
 
             DataTable prod = new DataTable();
             // Same lookup order as for finished goods, but the query asks for raw materials.
-            dv.RowFilter = "ptPrdCode='" + typed + "' and pAutoBarNo !='' and pBarCode='' ";
+            dv.RowFilter = "ptPrdCode='" + typed + "' and pAutoBarNo <>'' and pBarCode='' ";
             prod = dv.ToTable();
             try
             {
                 if (prod.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "ptPrdCode='" + typedPrc;
+                    dv.RowFilter = "ptPrdCode='" + typedPrc + "'";
                     prod = dv.ToTable();
                 }
             }
@@ -379,34 +370,31 @@ namespace JalroNia.Production
             if (prod.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode!='' and ptPrdCode=''";
+                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode<>'' and ptPrdCode=''";
                 prod = dv.ToTable();
             }
             if (prod.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode!='' and ptPrdCode!=''";
+                dv.RowFilter = "pBarCode='" + typed + "' and pBarCode<>'' and ptPrdCode<>''";
                 prod = dv.ToTable();
             }
             if (prod.Rows.Count >= 1)
             {
-                dgvRawMat.CurrentRow.Cells["ptProdLnk"].Value = prod.Rows[0]["ptProdLnk"].ToString();
-                dgvRawMat.CurrentRow.Cells["ptPrdCode"].Value = prod.Rows[0]["ptPrdCode"].ToString();
-                dgvRawMat.CurrentRow.Cells["ROProdNa"].Value = prod.Rows[0]["ptProdN"].ToString();
-                dgvRawMat.CurrentRow.Cells["pAutoBarNo"].Value = prod.Rows[0]["pAutoBarNo"].ToString();
-                dgvRawMat.CurrentRow.Cells["pBarCode"].Value = prod.Rows[0]["pBarCode"].ToString();
-                dgvRawMat.CurrentRow.Cells["pUnitnForm"].Value = prod.Rows[0]["pUnitnForm"].ToString();
-                dgvRawMat.CurrentRow.Cells["pRefPrdCode"].Value = prod.Rows[0]["pRefProdCode"].ToString();
-                dgvRawMat.CurrentRow.Cells["pProdLnk"].Value = prod.Rows[0]["pProdLnk"].ToString();
-                dgvRawMat.CurrentRow.Cells["pCatLink"].Value = prod.Rows[0]["pProdLnk"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmItemCode"].Value = prod.Rows[0]["ptPrdCode"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmItemName"].Value = prod.Rows[0]["ptProdN"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmBarCode"].Value = prod.Rows[0]["pAutoBarNo"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmUnit"].Value = prod.Rows[0]["pUnitnForm"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmProductID"].Value = prod.Rows[0]["ptProdLnk"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmBatchID"].Value = prod.Rows[0]["pBatchID"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmUnitID"].Value = prod.Rows[0]["pUnitID"].ToString();
                 // The product price becomes the raw material cost price.
-                dgvRawMat.CurrentRow.Cells["CostPrice"].Value = prod.Rows[0]["pPrice"].ToString();
-                dgvRawMat.CurrentRow.Cells["pLinkRPr"].Value = prod.Rows[0]["pLinkRPr"].ToString();
+                dgvRawMat.CurrentRow.Cells["RmPURate"].Value = prod.Rows[0]["pPrice"].ToString();
                 dgvRawMat.CurrentRow.HeaderCell.Value = (dgvRawMat.CurrentRow.Index + 1).ToString();
                 // After a match the cursor jumps to the next visible column, starting from the
                 // name column. If there is none, it goes to the first writable column of the next
                 // row.
-                Int32 nextColumn = dgvRawMat.GetNextVisibleColumn("Qty", dgvRawMat.Columns["ROProdNa"].Index);
+                Int32 nextColumn = dgvRawMat.GetNextVisibleColumn("Qty", dgvRawMat.Columns["RmItemName"].Index);
                 if (nextColumn != -1)
                 {
                     dgvRawMat.CurrentCell = dgvRawMat[nextColumn, dgvRawMat.CurrentCell.RowIndex];
@@ -422,8 +410,8 @@ namespace JalroNia.Production
             {
                 // When nothing matches, the name is cleared and the cursor returns to the name
                 // cell so the user can search again.
-                dgvRawMat.CurrentRow.Cells["ROProdNa"].Value = "";
-                dgvRawMat.CurrentCell = dgvRawMat["ROProdNa", dgvRawMat.CurrentCell.RowIndex];
+                dgvRawMat.CurrentRow.Cells["RmItemName"].Value = "";
+                dgvRawMat.CurrentCell = dgvRawMat["RmItemName", dgvRawMat.CurrentCell.RowIndex];
 
             }
 

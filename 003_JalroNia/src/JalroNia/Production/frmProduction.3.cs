@@ -132,11 +132,11 @@ namespace JalroNia.Production
             {
                 // Rows with no barcode or no product name are skipped, so empty rows never get an
                 // amount.
-                if (dgvFGood.CurrentRow.Cells["Barcode"].Value == null || dgvFGood.CurrentRow.Cells["ProductName"].Value == (object)"") return;
-                double qty = ZenbeVia.General.Val(dgvFGood.CurrentRow.Cells["Quantity"].FormattedValue.ToString());
-                double Cost = ZenbeVia.General.Val(dgvFGood.CurrentRow.Cells["UnitCost"].FormattedValue.ToString());
+                if (dgvFGood.CurrentRow.Cells["FgBarCode"].Value == null || dgvFGood.CurrentRow.Cells["FgItemName"].Value == (object)"") return;
+                double qty = ZenbeVia.General.Val(dgvFGood.CurrentRow.Cells["FgQty"].FormattedValue.ToString());
+                double Cost = ZenbeVia.General.Val(dgvFGood.CurrentRow.Cells["FgPURate"].FormattedValue.ToString());
                 double Amount = qty * Cost;
-                dgvFGood.CurrentRow.Cells["PBillAmount"].Value = Amount.ToString(ZenbeVia.General.GetNumericFormat());
+                dgvFGood.CurrentRow.Cells["FgTotal"].Value = Amount.ToString(ZenbeVia.General.GetNumericFormat());
                 // Summary display is switched on only for the recalculation and then switched off
                 // again.
                 dgvFGood.ShowAutoSummary = true;
@@ -150,17 +150,17 @@ namespace JalroNia.Production
         }
 
         /// <summary>
-        /// Raw-material amount is quantity times the Mrp column, not a purchase cost.
+        /// Raw-material amount is quantity times the rate.
         /// </summary>
         void CalculateMaterialRowAmount()
         {
             try
             {
-                if (dgvRawMat.CurrentRow.Cells["Autobarcode"].Value == null || dgvRawMat.CurrentRow.Cells["ProductName"].Value == (object)"") return;
-                double qty = ZenbeVia.General.Val(dgvRawMat.CurrentRow.Cells["Quantity"].FormattedValue.ToString());
-                double Cost = ZenbeVia.General.Val(dgvRawMat.CurrentRow.Cells["Mrp"].FormattedValue.ToString());
+                if (dgvRawMat.CurrentRow.Cells["RmBarCode"].Value == null || dgvRawMat.CurrentRow.Cells["RmItemName"].Value == (object)"") return;
+                double qty = ZenbeVia.General.Val(dgvRawMat.CurrentRow.Cells["RmQty"].FormattedValue.ToString());
+                double Cost = ZenbeVia.General.Val(dgvRawMat.CurrentRow.Cells["RmPURate"].FormattedValue.ToString());
                 double Amount = qty * Cost;
-                dgvRawMat.CurrentRow.Cells["Amount"].Value = Amount.ToString(ZenbeVia.General.GetNumericFormat());
+                dgvRawMat.CurrentRow.Cells["RmTotal"].Value = Amount.ToString(ZenbeVia.General.GetNumericFormat());
                 dgvRawMat.ShowAutoSummary = true;
                 dgvRawMat.CalculateAutoSummary();
                 dgvRawMat.ShowAutoSummary = false;
@@ -180,14 +180,14 @@ namespace JalroNia.Production
             double QueryResult = 0, finishedUnitCost = 0;
             // When that quantity is zero or less, no division happens and the label shows the
             // undivided total.
-            if (Convert.ToDouble(dgvFGood.Rows[0].Cells["Quantity"].FormattedValue.ToString()) > 0)
+            if (Convert.ToDouble(dgvFGood.Rows[0].Cells["FgQty"].FormattedValue.ToString()) > 0)
             {
-                QueryResult = (dgvRawMat.CalculateColumnSum("Amount") + dgvDamage.CalculateColumnSum("BillAmount")) / Convert.ToDouble(dgvFGood.Rows[0].Cells["Quantity"].FormattedValue.ToString());
+                QueryResult = (dgvRawMat.CalculateColumnSum("RmTotal") + dgvDamage.CalculateColumnSum("DMGTotal")) / Convert.ToDouble(dgvFGood.Rows[0].Cells["FgQty"].FormattedValue.ToString());
                 lblFinishedUnitCost.Text = "Finished Unit Cost : " + QueryResult.ToString(ZenbeVia.General.GetNumericFormat());
             }
             else
             {
-                QueryResult = dgvRawMat.CalculateColumnSum("Amount") + dgvDamage.CalculateColumnSum("BillAmount");
+                QueryResult = dgvRawMat.CalculateColumnSum("RmTotal") + dgvDamage.CalculateColumnSum("DMGTotal");
                 lblFinishedUnitCost.Text = "Finished Unit Cost : " + QueryResult.ToString(ZenbeVia.General.GetNumericFormat());
             }
             finishedUnitCost = QueryResult;
@@ -195,7 +195,7 @@ namespace JalroNia.Production
             // cost is positive. With several products it is not clear which row should carry it.
             if (dgvFGood.FirstFreeRow == 1 && QueryResult > 0)
             {
-                dgvFGood.Rows[0].Cells["PSalesBillUnitCost"].Value = QueryResult.ToString();
+                dgvFGood.Rows[0].Cells["FgPURate"].Value = QueryResult.ToString();
             }
         }
 

@@ -36,8 +36,8 @@ namespace JalroNia.Production
                     // Concatenating with an empty string turns a null cell into a string before
                     // conversion. An empty ProductID cell still fails to convert and ends the
                     // whole load in the catch.
-                    long productId = Convert.ToInt64("" + dgvFGood.Rows[i].Cells["ProductID"].Value);
-                    double quantity = ZenbeVia.General.Val(dgvFGood.Rows[i].Cells["colFQTy"].Value);
+                    long productId = Convert.ToInt64("" + dgvFGood.Rows[i].Cells["FgProductID"].Value);
+                    double quantity = ZenbeVia.General.Val(dgvFGood.Rows[i].Cells["FgQty"].Value);
 
                     var obil = new IxdeNex.Transaction.BillofMaterials();
                     obil.ProductID = productId;
@@ -64,27 +64,25 @@ namespace JalroNia.Production
                         for (int j = 0; j < dtbom.Rows.Count; j++)
                         {
 
-                            dgvRawMat.Rows[row].Cells["colMat"].Value = dtbom.Rows[j]["HistoryProductID"].ToString();
-                            dgvRawMat.Rows[row].Cells["colParticular"].Value = dtbom.Rows[j]["Name"].ToString();
+                            dgvRawMat.Rows[row].Cells["RmBatchID"].Value = dtbom.Rows[j]["HistoryProductID"].ToString();
+                            dgvRawMat.Rows[row].Cells["RmItemName"].Value = dtbom.Rows[j]["Name"].ToString();
                             rmqty = ZenbeVia.General.Val(dtbom.Rows[j]["Quantity"].ToString());
-                            dgvRawMat.Rows[row].Cells["colrmQty"].Value =
+                            dgvRawMat.Rows[row].Cells["RmQty"].Value =
                                 (rmqty * productqty).ToString(ZenbeVia.General.GetCurrencyFormat());
-                            dgvRawMat.Rows[row].Cells["colUnit"].Value = dtbom.Rows[j]["Unit"].ToString();
-                            dgvRawMat.Rows[row].Cells["colRate"].Value = dtbom.Rows[j]["Rate"].ToString();
+                            dgvRawMat.Rows[row].Cells["RmUnit"].Value = dtbom.Rows[j]["Unit"].ToString();
+                            dgvRawMat.Rows[row].Cells["RmPURate"].Value = dtbom.Rows[j]["Rate"].ToString();
                             // The amount is computed from the quantity already written to the cell
                             // in currency format. It therefore uses the rounded figure shown to
                             // the user, not the unrounded product.
-                            dgvRawMat.Rows[row].Cells["colTotalAmt"].Value =
-                                (ZenbeVia.General.Val(dgvRawMat.Rows[row].Cells["colrmQty"].Value) *
+                            dgvRawMat.Rows[row].Cells["RmTotal"].Value =
+                                (ZenbeVia.General.Val(dgvRawMat.Rows[row].Cells["RmQty"].Value) *
                                  ZenbeVia.General.Val(dtbom.Rows[j]["Rate"].ToString())).ToString();
-                            dgvRawMat.Rows[row].Cells["colAccount"].Value = dtbom.Rows[j]["Account"].ToString();
-                            dgvRawMat.Rows[row].Cells["colHeadGrp"].Value = dtbom.Rows[j]["HeadGroup"].ToString();
-                            dgvRawMat.Rows[row].Cells["StockItem"].Value = dtbom.Rows[j]["StockItem"].ToString();
+                            dgvRawMat.Rows[row].Cells["RmProductID"].Value = dtbom.Rows[j]["ProductID"].ToString();
 
                             // The post-increment moves to the next free grid row only after the
                             // last cell of this row is written. Every cell above must use the same
                             // row before this line runs.
-                            dgvRawMat.Rows[row++].Cells["colFQty"].Value = dtbom.Rows[j]["Quantity"].ToString();
+                            dgvRawMat.Rows[row++].Cells["RmUnitID"].Value = dtbom.Rows[j]["UnitID"].ToString();
                         }
 
 
@@ -96,22 +94,20 @@ namespace JalroNia.Production
                             var rcnt = dgvByProducts.FirstFreeRow;
                             for (int j = 0; j < dtbypdt.Rows.Count; j++)
                             {
-                                dgvByProducts.Rows[rcnt].Cells["colBPP"].Value = dtbypdt.Rows[j]["HistoryProductID"].ToString();
-                                dgvByProducts.Rows[rcnt].Cells["colBPPart"].Value = dtbypdt.Rows[j]["Name"].ToString();
+                                dgvByProducts.Rows[rcnt].Cells["BPBatchID"].Value = dtbypdt.Rows[j]["HistoryProductID"].ToString();
+                                dgvByProducts.Rows[rcnt].Cells["BPItemName"].Value = dtbypdt.Rows[j]["Name"].ToString();
                                 bpqty = ZenbeVia.General.Val(dtbypdt.Rows[j]["Quantity"].ToString());
-                                dgvByProducts.Rows[rcnt].Cells["colBPPQty"].Value =
+                                dgvByProducts.Rows[rcnt].Cells["BPQty"].Value =
                                     (bpqty * productqty).ToString(ZenbeVia.General.GetCurrencyFormat());
-                                dgvByProducts.Rows[rcnt].Cells["colBPPUnit"].Value = dtbypdt.Rows[j]["Unit"].ToString();
-                                dgvByProducts.Rows[rcnt].Cells["colBPPRate"].Value = dtbypdt.Rows[j]["Rate"].ToString();
-                                dgvByProducts.Rows[rcnt].Cells["colBPPAmount"].Value =
-                                    (ZenbeVia.General.Val(dgvByProducts.Rows[rcnt].Cells["colBPPQty"].Value) *
+                                dgvByProducts.Rows[rcnt].Cells["BPUnit"].Value = dtbypdt.Rows[j]["Unit"].ToString();
+                                dgvByProducts.Rows[rcnt].Cells["BPPURate"].Value = dtbypdt.Rows[j]["Rate"].ToString();
+                                dgvByProducts.Rows[rcnt].Cells["BPTotal"].Value =
+                                    (ZenbeVia.General.Val(dgvByProducts.Rows[rcnt].Cells["BPQty"].Value) *
                                      ZenbeVia.General.Val(dtbypdt.Rows[j]["Rate"].ToString())).ToString();
-                                dgvByProducts.Rows[rcnt].Cells["colBPPAcc"].Value = dtbypdt.Rows[j]["Account"].ToString();
-                                dgvByProducts.Rows[rcnt].Cells["colBPPHeadGrp"].Value = dtbypdt.Rows[j]["HeadGroup"].ToString();
-                                dgvByProducts.Rows[rcnt].Cells["BpStockItem"].Value = dtbypdt.Rows[j]["StockItem"].ToString();
+                                dgvByProducts.Rows[rcnt].Cells["BPProductID"].Value = dtbypdt.Rows[j]["ProductID"].ToString();
                                 // As with raw materials, the row counter advances only on this
                                 // final cell of the row.
-                                dgvByProducts.Rows[rcnt++].Cells["colBPBomQty"].Value = dtbypdt.Rows[j]["Quantity"].ToString();
+                                dgvByProducts.Rows[rcnt++].Cells["BPUnitID"].Value = dtbypdt.Rows[j]["UnitID"].ToString();
                             }
 
                         }
@@ -314,7 +310,7 @@ namespace JalroNia.Production
                                     // The colBPP value is captured first and written back after
                                     // the batch grid loads, so choosing a product here does not
                                     // lose the row's existing colBPP entry.
-                                    bpValue = dgvByProducts.Rows[activeRowIndex].Cells["colBPP"].Value.ToString();
+                                    bpValue = dgvByProducts.Rows[activeRowIndex].Cells["BPBatchID"].Value.ToString();
                                     // The search-result row is taken at the same index as the
                                     // current by-product row, so the selection depends on both
                                     // grids having matching row positions.
@@ -322,7 +318,7 @@ namespace JalroNia.Production
                                     dgvByProducts.CurrentRow.Cells["colBPProduct"].Value = dgvBYProduct.Rows[activeRowIndex].Cells["HistoryProductID"].Value;
                                     productID = Convert.ToInt64(dgvBYProduct.Rows[activeRowIndex].Cells["ProductID"].Value);
                                     LoadProdBratchBYGrid(productID);
-                                    dgvByProducts.CurrentRow.Cells["colBPP"].Value = bpValue;
+                                    dgvByProducts.CurrentRow.Cells["BPBatchID"].Value = bpValue;
                                     if (dgvBYProductBatches.Rows.Count > 0)
                                     {
                                         txtBYData.Visible = true;

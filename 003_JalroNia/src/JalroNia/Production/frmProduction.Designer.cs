@@ -95,13 +95,13 @@ namespace JalroNia.Production
 
             for (int i = 0; i < dgvFGood.Rows.Count; i++)
             {
-                if (dgvFGood.Rows[i].Cells["Product Code"].FormattedValue.ToString() == "") { break; }
-                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvFGood.Rows[i].Cells["BatchID"].Value.ToString());
-                clsInvTransMast.ProductID = Convert.ToInt64(dgvFGood.Rows[i].Cells["ProductID"].Value.ToString());
-                clsInvTransMast.Quantity = General.Val(dgvFGood.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                clsInvTransMast.UnitPrice = General.Val(dgvFGood.Rows[i].Cells["Cost"].FormattedValue.ToString());
-                clsInvTransMast.StdSalesPrice = General.Val(dgvFGood.Rows[i].Cells["SP"].FormattedValue.ToString());
-                clsInvTransMast.UnitID = Convert.ToInt32(dgvFGood.Rows[i].Cells["Unit"].FormattedValue.ToString());
+                if (dgvFGood.Rows[i].Cells["FgItemName"].FormattedValue.ToString() == "") { break; }
+                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvFGood.Rows[i].Cells["FgBatchID"].Value.ToString());
+                clsInvTransMast.ProductID = Convert.ToInt64(dgvFGood.Rows[i].Cells["FgProductID"].Value.ToString());
+                clsInvTransMast.Quantity = General.Val(dgvFGood.Rows[i].Cells["FgQty"].FormattedValue.ToString());
+                clsInvTransMast.UnitPrice = General.Val(dgvFGood.Rows[i].Cells["FgPURate"].FormattedValue.ToString());
+                clsInvTransMast.StdSalesPrice = General.Val(dgvFGood.Rows[i].Cells["SalesPrice"].FormattedValue.ToString());
+                clsInvTransMast.UnitID = Convert.ToInt32(dgvFGood.Rows[i].Cells["FgUnitID"].FormattedValue.ToString());
                 clsInvTransMast.DiscountPer1 = 0;
                 clsInvTransMast.DiscountAmt1 = 0;
                 clsInvTransMast.CostPerItem = 0;
@@ -109,9 +109,9 @@ namespace JalroNia.Production
                 clsInvTransMast.TotalVatAmount = 0;
                 clsInvTransMast.GrossValue = 0;
                 clsInvTransMast.NetValue = 0;
-                clsInvTransMast.NetAmount = General.Val(dgvFGood.Rows[i].Cells["Cost Value"].FormattedValue.ToString());
+                clsInvTransMast.NetAmount = General.Val(dgvFGood.Rows[i].Cells["FgTotal"].FormattedValue.ToString());
                 clsInvTransMast.GrossValue = clsInvTransMast.NetValue = clsInvTransMast.NetAmount;
-                clsInvTransMast.ProductDescription = dgvFGood.Rows[i].Cells["Particulars"].Value.ToString();
+                clsInvTransMast.ProductDescription = dgvFGood.Rows[i].Cells["FgItemName"].Value.ToString();
                 clsInvTransMast.InvStatus = "IN";
                 clsInvTransMast.WareHouseID = Convert.ToInt64(cbWarehouse.SelectedValue);
                 clsInvTransMast.MarginPer = 0;
@@ -125,12 +125,12 @@ namespace JalroNia.Production
 
             for (int i = 0; i < dgvRawMat.Rows.Count; i++)
             {
-                if (dgvRawMat.Rows[i].Cells["Product Name"].FormattedValue.ToString() == "") { break; }
-                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvRawMat.Rows[i].Cells["BatchID"].Value.ToString());
-                clsInvTransMast.ProductID = Convert.ToInt64(dgvRawMat.Rows[i].Cells["ProductID"].Value.ToString());
-                clsInvTransMast.Quantity = General.Val(dgvRawMat.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                clsInvTransMast.UnitPrice = General.Val(dgvRawMat.Rows[i].Cells["Cost"].FormattedValue.ToString());
-                clsInvTransMast.UnitID = Convert.ToInt32(dgvRawMat.Rows[i].Cells["Unit"].FormattedValue.ToString());
+                if (dgvRawMat.Rows[i].Cells["RmItemName"].FormattedValue.ToString() == "") { break; }
+                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvRawMat.Rows[i].Cells["RmBatchID"].Value.ToString());
+                clsInvTransMast.ProductID = Convert.ToInt64(dgvRawMat.Rows[i].Cells["RmProductID"].Value.ToString());
+                clsInvTransMast.Quantity = General.Val(dgvRawMat.Rows[i].Cells["RmQty"].FormattedValue.ToString());
+                clsInvTransMast.UnitPrice = General.Val(dgvRawMat.Rows[i].Cells["RmPURate"].FormattedValue.ToString());
+                clsInvTransMast.UnitID = Convert.ToInt32(dgvRawMat.Rows[i].Cells["RmUnitID"].FormattedValue.ToString());
                 clsInvTransMast.DiscountPer1 = 0;
                 clsInvTransMast.DiscountAmt1 = 0;
                 clsInvTransMast.CostPerItem = 0;
@@ -138,9 +138,9 @@ namespace JalroNia.Production
                 clsInvTransMast.TotalVatAmount = 0;
                 clsInvTransMast.GrossValue = 0;
                 clsInvTransMast.NetValue = 0;
-                clsInvTransMast.NetAmount = General.Val(dgvRawMat.Rows[i].Cells["Cost Value"].FormattedValue.ToString());
+                clsInvTransMast.NetAmount = General.Val(dgvRawMat.Rows[i].Cells["RmTotal"].FormattedValue.ToString());
                 clsInvTransMast.GrossValue = clsInvTransMast.NetValue = clsInvTransMast.NetAmount;
-                clsInvTransMast.ProductDescription = dgvRawMat.Rows[i].Cells["ProductNameSinhala"].Value.ToString();
+                clsInvTransMast.ProductDescription = dgvRawMat.Rows[i].Cells["RmItemName"].Value.ToString();
                 clsInvTransMast.InvStatus = "OUT";
                 clsInvTransMast.WareHouseID = Convert.ToInt64(cbWarehouse.SelectedValue);
                 clsInvTransMast.MarginPer = 0;
@@ -154,23 +154,23 @@ namespace JalroNia.Production
             /////////////////Save the byproducts///////////////////////////////
             for (int i = 0; i < dgvByProducts.Rows.Count; i++)
             {
-                if (dgvByProducts.Rows[i].Cells["Product Name1"].FormattedValue.ToString() == "") { break; }
-                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvByProducts.Rows[i].Cells["BatchID1"].Value.ToString());
-                clsInvTransMast.ProductID = Convert.ToInt64(dgvByProducts.Rows[i].Cells["ProductID1"].Value.ToString());
-                clsInvTransMast.Quantity = General.Val(dgvByProducts.Rows[i].Cells["Quantity1"].FormattedValue.ToString());
-                clsInvTransMast.UnitPrice = General.Val(dgvByProducts.Rows[i].Cells["Cost1"].FormattedValue.ToString());
-                clsInvTransMast.UnitID = Convert.ToInt32(dgvByProducts.Rows[i].Cells["Unit1"].FormattedValue.ToString());
+                if (dgvByProducts.Rows[i].Cells["BPItemName"].FormattedValue.ToString() == "") { break; }
+                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvByProducts.Rows[i].Cells["BPBatchID"].Value.ToString());
+                clsInvTransMast.ProductID = Convert.ToInt64(dgvByProducts.Rows[i].Cells["BPProductID"].Value.ToString());
+                clsInvTransMast.Quantity = General.Val(dgvByProducts.Rows[i].Cells["BPQty"].FormattedValue.ToString());
+                clsInvTransMast.UnitPrice = General.Val(dgvByProducts.Rows[i].Cells["BPPURate"].FormattedValue.ToString());
+                clsInvTransMast.UnitID = Convert.ToInt32(dgvByProducts.Rows[i].Cells["BPUnitID"].FormattedValue.ToString());
                 clsInvTransMast.DiscountPer1 = 0;
                 clsInvTransMast.DiscountAmt1 = 0;
                 clsInvTransMast.CostPerItem = 0;
                 clsInvTransMast.TotalVatAmount = 0;
                 clsInvTransMast.GrossValue = 0;
                 clsInvTransMast.NetValue = 0;
-                clsInvTransMast.NetAmount = General.Val(dgvByProducts.Rows[i].Cells["Cost Value1"].FormattedValue.ToString());
+                clsInvTransMast.NetAmount = General.Val(dgvByProducts.Rows[i].Cells["BPTotal"].FormattedValue.ToString());
                 clsInvTransMast.GrossValue = clsInvTransMast.NetValue = clsInvTransMast.NetAmount;
-                clsInvTransMast.ProductDescription = dgvByProducts.Rows[i].Cells["ProductNameSinhala1"].Value.ToString();
+                clsInvTransMast.ProductDescription = dgvByProducts.Rows[i].Cells["BPItemName"].Value.ToString();
                 clsInvTransMast.InvStatus = "IN";
-                clsInvTransMast.VatPercentage = General.Val("0" + dgvByProducts.Rows[i].Cells["VAT1"].FormattedValue.ToString());
+                clsInvTransMast.VatPercentage = General.Val("0" + dgvByProducts.Rows[i].Cells["BPVatPerc"].FormattedValue.ToString());
                 clsInvTransMast.MarginPer = 0;
                 clsInvTransMast.StdSalesPrice = 0;
                 clsInvTransMast.Specification = "";
@@ -182,23 +182,23 @@ namespace JalroNia.Production
             //////////////////////////Save the damage products///////////////////
             for (int i = 0; i < dgvDamage.Rows.Count; i++)
             {
-                if (dgvDamage.Rows[i].Cells["Product Name2"].FormattedValue.ToString() == "") { break; }
-                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvDamage.Rows[i].Cells["BatchID2"].Value.ToString());
-                clsInvTransMast.ProductID = Convert.ToInt64(dgvDamage.Rows[i].Cells["ProductID2"].Value.ToString());
-                clsInvTransMast.Quantity = General.Val(dgvDamage.Rows[i].Cells["Quantity2"].FormattedValue.ToString());
-                clsInvTransMast.UnitPrice = General.Val(dgvDamage.Rows[i].Cells["Cost2"].FormattedValue.ToString());
-                clsInvTransMast.UnitID = Convert.ToInt32(dgvDamage.Rows[i].Cells["Unit2"].FormattedValue.ToString());
+                if (dgvDamage.Rows[i].Cells["DMGItemName"].FormattedValue.ToString() == "") { break; }
+                clsInvTransMast.ProductBatchID = Convert.ToInt64(dgvDamage.Rows[i].Cells["DMGBatchID"].Value.ToString());
+                clsInvTransMast.ProductID = Convert.ToInt64(dgvDamage.Rows[i].Cells["DMGProductID"].Value.ToString());
+                clsInvTransMast.Quantity = General.Val(dgvDamage.Rows[i].Cells["DMGQty"].FormattedValue.ToString());
+                clsInvTransMast.UnitPrice = General.Val(dgvDamage.Rows[i].Cells["DMGPURate"].FormattedValue.ToString());
+                clsInvTransMast.UnitID = Convert.ToInt32(dgvDamage.Rows[i].Cells["DMGUnitID"].FormattedValue.ToString());
                 clsInvTransMast.DiscountPer1 = 0;
                 clsInvTransMast.DiscountAmt1 = 0;
                 clsInvTransMast.CostPerItem = 0;
                 clsInvTransMast.TotalVatAmount = 0;
                 clsInvTransMast.GrossValue = 0;
                 clsInvTransMast.NetValue = 0;
-                clsInvTransMast.NetAmount = General.Val(dgvDamage.Rows[i].Cells["Cost Value2"].FormattedValue.ToString());
+                clsInvTransMast.NetAmount = General.Val(dgvDamage.Rows[i].Cells["DMGTotal"].FormattedValue.ToString());
                 clsInvTransMast.GrossValue = clsInvTransMast.NetValue = clsInvTransMast.NetAmount;
-                clsInvTransMast.ProductDescription = dgvDamage.Rows[i].Cells["ProductNameSinhala2"].Value.ToString();
+                clsInvTransMast.ProductDescription = dgvDamage.Rows[i].Cells["DMGItemName"].Value.ToString();
                 clsInvTransMast.InvStatus = "DAMAGED";
-                clsInvTransMast.VatPercentage = General.Val("0" + dgvDamage.Rows[i].Cells["VAT2"].FormattedValue.ToString());
+                clsInvTransMast.VatPercentage = General.Val("0" + dgvDamage.Rows[i].Cells["DMGVATPerc"].FormattedValue.ToString());
                 clsInvTransMast.MarginPer = 0;
                 clsInvTransMast.StdSalesPrice = 0;
                 clsInvTransMast.Specification = "";
