@@ -1672,6 +1672,15 @@ BEGIN
   WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode]);
 END//
 
+-- The free item of a quantity scheme, by its barcode (the window sends "spGetProductDetailByBarcode <number>" as raw text).
+CREATE PROCEDURE spGetProductDetailByBarcode([@Barcode] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName AS Productname, b.ProductID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.Barcode = CAST([@Barcode] AS char) OR b.AutoBarcode = [@Barcode]
+  ORDER BY b.ProductBatchID;
+END//
+
 -- The batches of a group (the window gives them all the group's price).
 CREATE PROCEDURE spGetAllProductBatchByProductGroupID([@ProductGroupID] bigint, [@BranchID] bigint)
 BEGIN

@@ -114,11 +114,28 @@ namespace SqlServerStandIn
             var w = new W();
             try
             {
-                using (var c = new MySqlCommand(Backup.Take(text, db, loginUser, loginPassword) ?? TranslateText(text), db, tx) { CommandTimeout = 0 })
+                using (var c = new MySqlCommand(Backup.Take(text, db, loginUser, loginPassword) ?? CallByName(text) ?? TranslateText(text), db, tx) { CommandTimeout = 0 })
                 using (var rd = c.ExecuteReader()) Stream(w, rd, false);
             }
             catch (Exception e) { w = new W(); MapError(w, e, ""); Tds.Done(w, 0xFD, Tds.DONE_ERROR, 0, 0); }
             io.WriteMessage(4, w.ToArray());
+        }
+
+        static readonly Regex ByName = new Regex(@"^\s*(?:exec(?:ute)?\s+)?((?:\[[^\]]+\]|\w+)(?:\s*\.\s*(?:\[[^\]]+\]|\w+))*)" +
+            @"(?:\s+((?:N?'(?:[^']|'')*'|-?\d+(?:\.\d+)?)(?:\s*,\s*(?:N?'(?:[^']|'')*'|-?\d+(?:\.\d+)?))*))?\s*;?\s*$", RegexOptions.IgnoreCase);
+
+        /// <summary>T-SQL runs a batch of a procedure's name and its arguments in order ("spX 12, 'a'") as that procedure:
+        /// CALL spX(12, 'a'), the parameters not given NULL. Null when the text is no such call.</summary>
+        string CallByName(string t)
+        {
+            var m = ByName.Match(t);
+            if (!m.Success) return null;
+            string name = ProcName(m.Groups[1].Value);
+            var order = ParamOrder(name);
+            if (order == null) return null;
+            var args = m.Groups[2].Success ? Regex.Matches(m.Groups[2].Value, @"N?'(?:[^']|'')*'|-?\d+(?:\.\d+)?").Cast<Match>().Select(a => a.Value).ToList() : new List<string>();
+            while (args.Count < order.Count) args.Add("NULL");
+            return $"CALL `{name.Replace("`", "``")}`(" + string.Join(",", args) + ")";
         }
 
         /// <summary>The T-SQL the program's raw text uses and MariaDB spells otherwise: dbo. prefixes, ISNULL(a,b), GETDATE().</summary>

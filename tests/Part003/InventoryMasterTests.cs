@@ -602,6 +602,35 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AQuantitySchemesFreeItemIsPickedByItsBarcode()
+        {
+            string code = Fresh("QF");
+            long scheme = new Schems { SchemeCode = code, SchemeName = "BUY 3 GET 1 " + code, SchemeType = "Free", SchemeStatus = "Active", QtyLimit = 3, FreeQty = 1,
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString() }.Save();
+            Products product = NewProduct(), free = NewProduct();
+            string shown = "", freeName = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<ComboBox>(f, "cbQtyScheme").SelectedValue = scheme;
+                C<TextBox>(f, "txtQtyBarcode").Text = product.AutoBarcode.ToString();
+                Call(f, "txtQtyBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                C<TextBox>(f, "txtFreeBarcode").Text = free.AutoBarcode.ToString();
+                Call(f, "txtFreeBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                shown = f.Controls.Find("lblFreeItem", true)[0].Text;
+                Call(f, "btnBuyOneGetFree_Click", null, EventArgs.Empty);
+                C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().ToList().ForEach(r => r.Cells["QPName"].Value = null);
+                Call(f, "LoadBuyOnetGetItemsBySchemeID");
+                freeName = C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["QPName"].Value) == product.ProductName)
+                    .Select(r => Convert.ToString(r.Cells["QFreeItemName"].Value)).Single();
+                f.Close();
+            });
+            Assert.Equal(free.ProductName, shown);
+            Assert.Equal(free.ProductName, freeName);
+        }
+
+        [Fact]
         public void AnEmployeeIsGivenAWarehouseOnce()
         {
             string name = Fresh("STORE ");
