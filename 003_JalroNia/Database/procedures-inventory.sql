@@ -940,6 +940,19 @@ BEGIN
   ORDER BY w.WarehouseID;
 END//
 
+-- The item master's Sold Items and Purchase Items tabs (ItemTransactionSummary): the product's sales (TYPE SA) or purchase
+-- lines of the branch and year, a line a row (the window writes the totals into the grid's last row, its new row).
+CREATE PROCEDURE SP_INV_PRD_SellPurSummary([@PRODUCT_ID] bigint, [@BRANCH_ID] bigint, [@TYPE] varchar(20), [@FINYEAR_ID] bigint)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS DATE, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VOUCHERNO,
+         COALESCE(l.LedgerName, m.PartyName, '') AS PARTY, d.Quantity AS QTY, d.UnitPrice AS RATE, d.NetAmount AS TOTALAMOUNT
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE d.ProductID = [@PRODUCT_ID] AND m.BranchID = [@BRANCH_ID] AND m.FinancialYearID = [@FINYEAR_ID]
+    AND IF([@TYPE] = 'SA', m.VoucherType IN ('SALES', 'SALE NOTE'), m.VoucherType IN ('PURCHASE', 'PI', 'PURCHASE INVOICE', 'GRN'))
+  ORDER BY m.TransactionDate, d.InvTransactionDetailID;
+END//
+
 -- ---------- A batch's prices by price category (the Prices tab: ProductPrices) ----------
 CREATE PROCEDURE ProductMultiPrice_Save([@ProductMultiPriceID] bigint, [@BranchID] bigint, [@ProductBatchID] bigint,
   [@PriceCategoryID] bigint, [@SalesPrice] double, [@PurchasePrice] double, [@DiscountPerc] double, [@UnitID] bigint)

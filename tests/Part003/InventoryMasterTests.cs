@@ -669,6 +669,55 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("4", stock);
         }
 
+        static void Voucher(string type, Products product, double qty, double rate, string number)
+        {
+            long id = new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                TransactionDate = DateTime.Today, ActiveStatus = true, Address1 = "", Address2 = "", Address3 = "", Address4 = "", AdjustMentType = "",
+                PartyName = "", DeliveryDate = DateTime.Today, DeliveryNoteNumber = "", DespatchDocumentNumber = "", GatePassNo = "", FromWarehouseID = 1,
+                PurchaseInvoiceNumber = "", Remarks = "", DueDate = DateTime.Today, OrderDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today,
+                QuotationDate = DateTime.Today, DespatchDate = DateTime.Today, VoucherNumber = number, VoucherPrefix = "", VoucherForm = "",
+                VoucherType = type, FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID)
+            }.SaveMaster();
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = type, ProductBatchID = product.ProductBatchID, ProductID = product.ProductID, Quantity = qty,
+                UnitPrice = rate, UnitID = 1, NetAmount = qty * rate, GrossValue = qty * rate, NetValue = qty * rate, ProductDescription = "", InvStatus = "",
+                WareHouseID = 1, Specification = ""
+            }.SaveDetails() > 0);
+        }
+
+        static string Plain(string line) => string.Join("|", line.Split('|').Select(v => double.TryParse(v, out double d) ? d.ToString() : v));
+
+        [Fact]
+        public void TheItemWindowsSoldAndPurchasedTabsListTheProductsVouchers()
+        {
+            Products product = NewProduct();
+            string number = new Random().Next(700000, 799999).ToString();
+            Voucher("SALES", product, 3, 5, number);
+            Voucher("SALES", product, 2, 5, number + "1");
+            Voucher("PURCHASE", product, 7, 4, number);
+            string[] sold = null, bought = null;
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<TextBox>(f, "txtCode").Text = product.ProductCode;
+                Call(f, "txtCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                var tabs = C<TabControl>(f, "tabItems");
+                string[] Lines(string grid) => C<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["DATE"].Value + "|" + r.Cells["QTY"].Value + "|" + r.Cells["TOTALAMOUNT"].Value).ToArray();
+                tabs.SelectedTab = C<TabPage>(f, "tabTotalSales");
+                sold = Lines("dgvSales");
+                tabs.SelectedTab = C<TabPage>(f, "tabTotalPurchase");
+                bought = Lines("dgvPurchase");
+                f.Close();
+            });
+            string today = DateTime.Today.ToString("dd/MM/yyyy");
+            Assert.Equal(new[] { today + "|3|15", today + "|2|10" }, sold.Take(2).Select(Plain));
+            Assert.Equal(today + "|7|28", Plain(bought[0]));
+        }
+
         [Fact]
         public void TheProductListsEditOpensTheItemWindowOnTheChosenProduct()
         {

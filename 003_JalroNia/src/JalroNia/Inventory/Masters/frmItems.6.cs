@@ -505,15 +505,15 @@ namespace JalroNia.Inventory.Masters
             // The transaction and stock summaries load only when an item is selected.
             if (cbItemName.SelectedIndex != -1)
             {
-                if (tabItems.SelectedTab.Name == "tbItemAnalysis")
+                if (tabItems.SelectedTab.Name == "tabTotalSales")
                 {
-                    ItemTransactionSummary("ANALYSIS");
+                    ItemTransactionSummary("SA");
                 }
-                else if (tabItems.SelectedTab.Name == "tbStock")
+                else if (tabItems.SelectedTab.Name == "tabTotalPurchase")
                 {
                     ItemTransactionSummary("STOCK");
                 }
-                else if (tabItems.SelectedTab.Name == "tbStockSummary")
+                else if (tabItems.SelectedTab.Name == "tabStock")
                 {
                     ItemStockSummary(-1);
                 }
