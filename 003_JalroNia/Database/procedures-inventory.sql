@@ -940,6 +940,19 @@ BEGIN
   ORDER BY w.WarehouseID;
 END//
 
+-- The item master's Sold Items and Purchase Items tabs (ItemTransactionSummary): the product's sales (TYPE SA) or purchase
+-- lines of the branch and year, a line a row (the window writes the totals into the grid's last row, its new row).
+CREATE PROCEDURE SP_INV_PRD_SellPurSummary([@PRODUCT_ID] bigint, [@BRANCH_ID] bigint, [@TYPE] varchar(20), [@FINYEAR_ID] bigint)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS DATE, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VOUCHERNO,
+         COALESCE(l.LedgerName, m.PartyName, '') AS PARTY, d.Quantity AS QTY, d.UnitPrice AS RATE, d.NetAmount AS TOTALAMOUNT
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE d.ProductID = [@PRODUCT_ID] AND m.BranchID = [@BRANCH_ID] AND m.FinancialYearID = [@FINYEAR_ID]
+    AND IF([@TYPE] = 'SA', m.VoucherType IN ('SALES', 'SALE NOTE'), m.VoucherType IN ('PURCHASE', 'PI', 'PURCHASE INVOICE', 'GRN'))
+  ORDER BY m.TransactionDate, d.InvTransactionDetailID;
+END//
+
 -- ---------- A batch's prices by price category (the Prices tab: ProductPrices) ----------
 CREATE PROCEDURE ProductMultiPrice_Save([@ProductMultiPriceID] bigint, [@BranchID] bigint, [@ProductBatchID] bigint,
   [@PriceCategoryID] bigint, [@SalesPrice] double, [@PurchasePrice] double, [@DiscountPerc] double, [@UnitID] bigint)
@@ -1670,6 +1683,15 @@ BEGIN
          0 AS AlternatePurchaseUnitID2, '' AS AlternatePurchaseUnitName2, 0 AS AlternateSalesPrice2
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
   WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode]);
+END//
+
+-- The free item of a quantity scheme, by its barcode (the window sends "spGetProductDetailByBarcode <number>" as raw text).
+CREATE PROCEDURE spGetProductDetailByBarcode([@Barcode] bigint)
+BEGIN
+  SELECT b.ProductBatchID, p.ProductName AS Productname, b.ProductID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.Barcode = CAST([@Barcode] AS char) OR b.AutoBarcode = [@Barcode]
+  ORDER BY b.ProductBatchID;
 END//
 
 -- The batches of a group (the window gives them all the group's price).
