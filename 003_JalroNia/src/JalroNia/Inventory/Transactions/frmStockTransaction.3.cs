@@ -440,7 +440,7 @@ namespace JalroNia.Inventory.Transactions
             // treated as missing.
             for (int i = 0, loopTo = NextFreeRow - 1; i <= loopTo; i++)  // Check whether the quantity is entered for all the rows
             {
-                if (General.Val(dgvInventory.Rows[i].Cells["clmnQuantity"].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0)
                 {
                     ZenbeVia.General.ShowMessageBox("Quantity is not entered in Row No. " + (i + 1).ToString() + ". \r\n Please Correct ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -451,11 +451,11 @@ namespace JalroNia.Inventory.Transactions
             // cursor to that row's product cell so it can be corrected. The default button is No.
             for (int i = 0, loopTo1 = NextFreeRow - 1; i <= loopTo1; i++)
             {
-                if (General.Val(dgvInventory.Rows[i].Cells["clmnRate"].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString()) == 0)
                 {
                     if (ZenbeVia.General.ShowMessageBox("This transaction has empty rate values in Row No. " + (i + 1).ToString() + ". \r\n Do you want to save ", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                     {
-                        dgvInventory.CurrentCell = dgvInventory["clmnParticular", i];
+                        dgvInventory.CurrentCell = dgvInventory["Product", i];
                         return false;
                     }
                 }
@@ -466,7 +466,7 @@ namespace JalroNia.Inventory.Transactions
             // message reports the first free row, not the row found.
             for (int i = NextFreeRow, loopTo2 = dgvInventory.Rows.Count - 1; i <= loopTo2; i++)
             {
-                if (dgvInventory.Rows[i].Cells["clmnProduct"].FormattedValue.ToString() != "")
+                if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() != "")
                 {
                     ZenbeVia.General.ShowMessageBox("Quantity is not specified for Row No. " + (NextFreeRow + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;

@@ -308,21 +308,21 @@ namespace JalroNia.Inventory.Transactions
 
                 ObjDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 ObjDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
-                ObjDetails.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["dgvtxtIQuantity"].FormattedValue.ToString());
+                ObjDetails.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
 
-                ObjDetails.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["dgvtxtIUnitPrice"].FormattedValue.ToString());
+                ObjDetails.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 ObjDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
                 // The "0" prefix turns an empty numbers cell into 0; a non-integer entry such as
                 // 2.5 throws here and fails the save.
-                ObjDetails.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["dgvtxtNumbers"].FormattedValue.ToString());
+                ObjDetails.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["NosQty"].FormattedValue.ToString());
 
                 ObjDetails.DiscountPer1 = ObjDetails.DiscountAmt1 = 0;
-                ObjDetails.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["dgvtxtCPI"].FormattedValue.ToString());
+                ObjDetails.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 ObjDetails.VatPercentage = ObjDetails.TotalVatAmount = 0;
                 ObjDetails.GrossValue = ObjDetails.NetAmount = ObjDetails.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
                 ObjDetails.InvStatus = "";
                 ObjDetails.MarginPer = ObjDetails.MarginAmt = 0;
-                ObjDetails.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["txtMRP"].FormattedValue.ToString());
+                ObjDetails.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["MRP"].FormattedValue.ToString());
                 ObjDetails.Specification = "";
                 ObjDetails.TotalProfit = 0;
                 ObjDetails.BarcodeQty = 0;
