@@ -123,6 +123,74 @@ namespace Enterprise.Tests.Part003
         internal static double Stock(IxdeNex.Masters.Products p) =>
             ZenbeVia.General.Val(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(p.ProductBatchID.ToString(), "1"));
 
+        // A voucher window as its menu item opens it, its "to" warehouse list on a new warehouse, a line of the product as the
+        // product look-up leaves it (quantity 2 at 10) and what fill adds, saved with its button: its number before and after.
+        static string[] SaveFromWindow(Func<Form> open, string toList, string grid, IxdeNex.Masters.Products p, Action<Form> fill)
+        {
+            string name = "W" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = name, ShortName = "W", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" }.Save() > 0);
+            string[] numbers = null;
+            Ui.Run(() =>
+            {
+                var f = open();
+                f.Show();
+                var to = Get<ComboBox>(f, toList);
+                to.SelectedIndex = to.FindStringExact(name);
+                var line = Get<DataGridView>(f, grid).Rows[0];
+                foreach (var cell in new (string, object)[] { ("PCode", p.ProductCode), ("Product", p.ProductName), ("ProductID", p.ProductID),
+                    ("ProductBatchID", p.ProductBatchID), ("UnitID", 1), ("Qty", 2), ("Cost", 10), ("SalesPrice", 12) })
+                    line.Cells[cell.Item1].Value = cell.Item2;
+                fill(f);
+                string before = Get<Control>(f, "txtVrNumber").Text;
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                numbers = new[] { before, Get<Control>(f, "txtVrNumber").Text };
+                f.Close();
+            });
+            return numbers;
+        }
+
+        // A voucher of a type and number, found again through the inventory voucher class.
+        static int Found(string type, string number) => new IxdeNex.Transaction.InventoryTransactionMaster
+            { VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }.LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows.Count;
+
+        [Fact]
+        public void AStockCountSavedFromItsWindowIsFoundAgainAndLeavesTheStockAsItWas()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
+            // Inventory > Transactions > Stock Journals > Stock Count (frmMain.mnuStockCountTransactions_Click).
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmStockTransaction("DT_SC", "", "Record", "Pending");
+
+            // From and to the same warehouse is refused: nothing saved.
+            var refused = SaveFromWindow(open, "cbToGoDown", "dgvInventory", p, f => Get<ComboBox>(f, "cbToGoDown").SelectedIndex = Get<ComboBox>(f, "cbFromGoDown").SelectedIndex);
+            Assert.Equal(refused[0], refused[1]);
+            Assert.Equal(0, Found("DT_SC", refused[0]));
+
+            var saved = SaveFromWindow(open, "cbToGoDown", "dgvInventory", p, f => { });
+            Assert.Equal((long.Parse(saved[0]) + 1).ToString(), saved[1]);
+            Assert.Equal(1, Found("DT_SC", saved[0]));
+            Assert.Equal(5, Stock(p));   // a count records, it moves no stock (InventoryTransactionsDetails.SaveDetails)
+        }
+
+        [Fact]
+        public void AVanLoadRequestSavedFromItsWindowIsFoundAgainAndLeavesTheStockAsItWas()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
+            // Inventory > Transactions > Item Load Request (frmMain.mnuItemLoadRequest_Click).
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmVANItemLoadRequest();
+
+            // Without remarks it is refused: nothing saved.
+            var refused = SaveFromWindow(open, "cbToWarehouse", "dgvProductList", p, f => { });
+            Assert.Equal(refused[0], refused[1]);
+            Assert.Equal(0, Found("PMI", refused[0]));
+
+            var saved = SaveFromWindow(open, "cbToWarehouse", "dgvProductList", p, f => Get<Control>(f, "txtRemarks").Text = "van 1");
+            Assert.Equal((long.Parse(saved[0]) + 1).ToString(), saved[1]);
+            Assert.Equal(1, Found("PMI", saved[0]));
+            Assert.Equal(5, Stock(p));   // a request moves no stock: its lines are saved with StockUpdate off
+        }
+
         [Fact]
         public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
         {
