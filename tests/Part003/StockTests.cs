@@ -32,6 +32,16 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>
+        /// Waits, as a user does, for the main window's start: a second after it loads, its own thread (frmMain.LoadMultiLangStrings)
+        /// reads the dictionary words over the one connection every window uses (ZenbeVia.DB), and a window opened meanwhile
+        /// may find its lists empty.
+        /// </summary>
+        static void Settle()
+        {
+            for (int i = 0; i < 100 && ZenbeVia.MultiLang.dtLangFromDB == null; i++) System.Threading.Thread.Sleep(50);
+        }
+
+        /// <summary>
         /// Clicks each of the main window's menu items in turn: for each, the window it opened and the warehouse its list starts
         /// on, or the error it raised.
         /// </summary>
@@ -47,6 +57,7 @@ namespace Enterprise.Tests.Part003
                 main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
                 main.Shown += (s, e) =>
                 {
+                    Settle();
                     foreach (string item in items)
                     {
                         try
