@@ -111,7 +111,7 @@ namespace JalroNia.Inventory.Transactions
                     int count = dgvInventory.FirstFreeRow;
                     for (int i = 0; i < count; i++)
                     {
-                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["cInvQty"].FormattedValue.ToString()) == 0)
+                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0)
                         {
                             ZenbeVia.General.ShowMessageBox(ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_NO_QTY_RATE") + (i + 1).ToString() + ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_Line_End"), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return false;
@@ -120,11 +120,11 @@ namespace JalroNia.Inventory.Transactions
 
                     for (int i = 0; i < count; i++)
                     {
-                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["cRate"].FormattedValue.ToString()) == 0)
+                        if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString()) == 0)
                         {
                             if (ZenbeVia.General.ShowMessageBox(ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_NO_QTY_RATE") + (i + 1).ToString() + ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_Line_zero"), ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("TitleConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                             {
-                                dgvInventory.CurrentCell = dgvInventory["cProduct", i];
+                                dgvInventory.CurrentCell = dgvInventory["Product", i];
                                 return false;
                             }
                         }
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
                     // which would be skipped by the saving loops, so the save is refused.
                     for (int i = count; i < dgvInventory.Rows.Count; i++)
                     {
-                        if (dgvInventory.Rows[i].Cells["cProduct"].FormattedValue.ToString() != "")
+                        if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() != "")
                         {
                             ZenbeVia.General.ShowMessageBox(ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("MSG_NO_PRODUCT_NAME") + (count + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return false;
