@@ -23,6 +23,7 @@ namespace Enterprise.Tests.Part003
                 main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
                 main.Shown += (s, e) =>
                 {
+                    Settle();
                     main.GetType().GetMethod("btnPendingBTO_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
                     listed = Get<DataGridView>(main, "dgvPendingBTO").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["BTO No"].Value)).ToArray();
                 };
