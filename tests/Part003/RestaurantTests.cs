@@ -94,6 +94,17 @@ namespace Enterprise.Tests.Part003
         }
     }
 
+    // The point of sale (the "PointOfSales" start's window).
+    public class PosTests
+    {
+        // A ledger listed before the cash ledger: the cash ledger chosen on opening selects the first price category.
+        [Fact]
+        public void ThePointOfSaleOpensWhenALedgerIsListedBeforeCash()
+        {
+            Assert.Equal("Cash|Retail", Restaurant003.Run(x => x.OpenPos("  A " + Guid.NewGuid().ToString("N").Substring(0, 8))));
+        }
+    }
+
     /// <summary>The restaurant's windows in JalroNia.exe's domain, logged in as the administrator.</summary>
     public sealed class Restaurant003 : InDomain
     {
@@ -238,6 +249,28 @@ namespace Enterprise.Tests.Part003
             };
             Assert.True(product.SaveProducts() > 0);
             return product.ProductBatchID;
+        }
+
+        /// <summary>A new item scanned in the point of sale and paid in cash; its stock, and the saved sale's voucher type.</summary>
+        /// <summary>The point of sale opened as its start opens it, with a customer ledger of this name; its party and price category.</summary>
+        public string OpenPos(string ledger)
+        {
+            LogIn();
+            var customer = new CydaVo.Masters.AccountLedgers { LedgerName = ledger, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            customer.LedgerID = customer.Save();
+            string shown = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
+                    shown = Field<ComboBox>(pos, "cbParty").Text + "|" + Field<ComboBox>(pos, "cbPriceCategory").Text;
+                    pos.Close();
+                });
+            }
+            finally { customer.Delete(); }
+            return shown;
         }
 
         /// <summary>The restaurant window as the KOT start opens it (its Shown handler run).</summary>

@@ -11,7 +11,13 @@ namespace PelneTo
 		{
             this.RightToLeft = System.Windows.Forms.RightToLeft.No;
             RightToLeftLayout = false;
+            // Under Mono a list bound before it has a parent shows no rows until the form is shown, and the form's binding
+            // context, made when a list first asks for it, binds the lists in the order they were added: the party
+            // list's handler (cbParty_SelectedIndexChanged) selected the first price category of an empty list. The
+            // context is made first and the price categories bound again on the form, as that handler expects.
+            BindingContext = new BindingContext();
 			InitializeComponent();
+            cbPriceCategory.RefreshPriceCategories();
 
             VOUCHERTYPE = VoucherType;
 			FormCode = VoucherType + FormType;
