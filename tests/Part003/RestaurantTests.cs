@@ -77,6 +77,15 @@ namespace Enterprise.Tests.Part003
                 Restaurant003.Run(r => r.OtherMenu()));
         }
 
+        // The Order button: the order is saved as a sales order without a bill, its ticket queued for the kitchen
+        // (PrintKOTOnOrder.data on, print after save), and the order look-up of its table finds it.
+        [Fact]
+        public void AnOrderGoesToTheKitchenQueueAndTheOrderLookUp()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("K"), false, 0, order: true));
+            Assert.Equal(new[] { "cash 0", "kitchen SO", "orders 1", "net 25", "seat 1" }, r.Skip(1).ToArray());
+        }
+
         // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
         [Fact]
         public void AnOrderWithoutAWaiterIsRefused()
@@ -305,9 +314,9 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>The day's orders at seat 1 of a table, as the order look-up finds them.</summary>
-        static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
+        static System.Data.DataTable Orders(string tableNo, string type = "SALES") => new IxdeNex.Transaction.InventoryTransactionMaster
         {
-            TableNumber = tableNo, SeatNumber = "1", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+            TableNumber = tableNo, SeatNumber = "1", VoucherType = type, VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
         }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
 
         /// <summary>
@@ -315,9 +324,10 @@ namespace Enterprise.Tests.Part003
         /// settled from the payment panel. The batch's stock, the cash ledger's change, the orders the table's
         /// look-up finds (and the first one's total and seat).
         /// </summary>
-        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false)
+        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false, bool order = false)
         {
             LogIn();
+            if (order) System.IO.File.WriteAllText("PrintKOTOnOrder.data", "True");
             int beforePayment = -1;
             long batch = NewDish(code);
             var table = new IxdeNex.Masters.SittingTables { TableNo = "T" + code, NoofSeats = 4 };
@@ -326,6 +336,12 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var kot = OpenKot();
+                System.IO.File.Delete("PrintKOTOnOrder.data");
+                if (order)
+                {
+                    Press(kot, "btnOrder_Click");
+                    Field<CheckBox>(kot, "chkPrintAfterSave").Checked = true;
+                }
                 var waiters = Field<ComboBox>(kot, "cbwaiter");
                 if (noWaiter) waiters.SelectedIndex = -1;
                 else waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
@@ -356,7 +372,10 @@ namespace Enterprise.Tests.Part003
                 "stock " + Convert.ToDouble(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), "1")),
                 "cash " + (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1) - cashBefore)
             };
-            var orders = Orders(table.TableNo);
+            var orders = Orders(table.TableNo, order ? "SO" : "SALES");
+            if (order)
+                r.Add("kitchen " + string.Join(",", ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblKitchenPrint WHERE InvTransactionMasterID = "
+                    + (orders.Rows.Count > 0 ? orders.Rows[0]["InvTransMasterID"] : 0)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(k => k[0])));
             if (cash > 0) r.Add("before payment " + beforePayment);
             r.Add("orders " + orders.Rows.Count);
             if (orders.Rows.Count > 0)
