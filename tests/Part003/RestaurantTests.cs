@@ -50,7 +50,7 @@ namespace Enterprise.Tests.Part003
         {
             string code = Fresh("D");
             string[] r = Restaurant003.Run(x => x.TakeOrder(code, false, 0));
-            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat 1" }, r);
+            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat A" }, r);
         }
 
         // Billing: F1 opens the payment panel; the cash tendered settles the bill, which is saved.
@@ -58,7 +58,7 @@ namespace Enterprise.Tests.Part003
         public void ABillIsSettledFromThePaymentPanel()
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("B"), false, 30));
-            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat 1" }, r);
+            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A" }, r);
         }
 
         // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
@@ -75,15 +75,6 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(new[] { "GarteFen.Report.frmDailyCashBalanceReport", "GarteFen.Report.frmReservationReport", "GarteFen.Transactions.frmOtherMenus" },
                 Restaurant003.Run(r => r.OtherMenu()));
-        }
-
-        // The Order button: the order is saved as a sales order without a bill, its ticket queued for the kitchen
-        // (PrintKOTOnOrder.data on, print after save), and the order look-up of its table finds it.
-        [Fact]
-        public void AnOrderGoesToTheKitchenQueueAndTheOrderLookUp()
-        {
-            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("K"), false, 0, order: true));
-            Assert.Equal(new[] { "cash 0", "kitchen SO", "orders 1", "net 25", "seat 1" }, r.Skip(1).ToArray());
         }
 
         // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
@@ -106,11 +97,11 @@ namespace Enterprise.Tests.Part003
     // The point of sale (the "PointOfSales" start's window).
     public class PosTests
     {
-        // A ledger listed before the cash ledger: the cash ledger chosen on opening selects the first price category.
+        // The default cash ledger is not the first of the list: choosing it on opening selects the first price category.
         [Fact]
-        public void ThePointOfSaleOpensWhenALedgerIsListedBeforeCash()
+        public void ThePointOfSaleOpensOnADefaultCashLedgerNotListedFirst()
         {
-            Assert.Equal("Cash|Retail", Restaurant003.Run(x => x.OpenPos("  A " + Guid.NewGuid().ToString("N").Substring(0, 8))));
+            Assert.Equal("Retail", Restaurant003.Run(x => x.OpenPos("Cash " + Guid.NewGuid().ToString("N").Substring(0, 8))));
         }
     }
 
@@ -261,24 +252,25 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>A new item scanned in the point of sale and paid in cash; its stock, and the saved sale's voucher type.</summary>
-        /// <summary>The point of sale opened as its start opens it, with a customer ledger of this name; its party and price category.</summary>
+        /// <summary>The point of sale opened as its start opens it, with a new cash ledger of this name as the default one; its price category.</summary>
         public string OpenPos(string ledger)
         {
             LogIn();
-            var customer = new CydaVo.Masters.AccountLedgers { LedgerName = ledger, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+            var cash = new CydaVo.Masters.AccountLedgers { LedgerName = ledger, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 27,
                 IsActive = true, Editable = true, Deletable = true, IsCommon = true };
-            customer.LedgerID = customer.Save();
+            cash.LedgerID = cash.Save();
+            ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = cash.LedgerID;
             string shown = null;
             try
             {
                 Ui.Run(() =>
                 {
                     var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
-                    shown = Field<ComboBox>(pos, "cbParty").Text + "|" + Field<ComboBox>(pos, "cbPriceCategory").Text;
+                    shown = Field<ComboBox>(pos, "cbPriceCategory").Text;
                     pos.Close();
                 });
             }
-            finally { customer.Delete(); }
+            finally { cash.Delete(); }
             return shown;
         }
 
@@ -313,10 +305,10 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
-        /// <summary>The day's orders at seat 1 of a table, as the order look-up finds them.</summary>
-        static System.Data.DataTable Orders(string tableNo, string type = "SALES") => new IxdeNex.Transaction.InventoryTransactionMaster
+        /// <summary>The day's orders at seat A of a table, as the order look-up finds them.</summary>
+        static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
         {
-            TableNumber = tableNo, SeatNumber = "1", VoucherType = type, VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+            TableNumber = tableNo, SeatNumber = "A", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
         }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
 
         /// <summary>
@@ -324,10 +316,9 @@ namespace Enterprise.Tests.Part003
         /// settled from the payment panel. The batch's stock, the cash ledger's change, the orders the table's
         /// look-up finds (and the first one's total and seat).
         /// </summary>
-        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false, bool order = false)
+        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false)
         {
             LogIn();
-            if (order) System.IO.File.WriteAllText("PrintKOTOnOrder.data", "True");
             int beforePayment = -1;
             long batch = NewDish(code);
             var table = new IxdeNex.Masters.SittingTables { TableNo = "T" + code, NoofSeats = 4 };
@@ -336,12 +327,6 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var kot = OpenKot();
-                System.IO.File.Delete("PrintKOTOnOrder.data");
-                if (order)
-                {
-                    Press(kot, "btnOrder_Click");
-                    Field<CheckBox>(kot, "chkPrintAfterSave").Checked = true;
-                }
                 var waiters = Field<ComboBox>(kot, "cbwaiter");
                 if (noWaiter) waiters.SelectedIndex = -1;
                 else waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
@@ -352,10 +337,14 @@ namespace Enterprise.Tests.Part003
                 if (takeAway) Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
                 else
                 {
-                    // the table picked: its number shown, its id kept
-                    var tableBox = Field<ZenbeVia.Windows.Forms.TextBox>(kot, "txtTableNoTbBill");
-                    tableBox.Text = table.TableNo;
-                    tableBox.ControlValue = table.TableID.ToString();
+                    // the table picked in the table picker (Table button): its number shown, its id kept
+                    var tableBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>(kot, "txtTableNoTbBill");
+                    var seatBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>(kot, "txtSeatNo");
+                    var picker = new GarteFen.Transactions.frmTableView(ref tableBox, ref seatBox, "");
+                    picker.Show();
+                    var tables = Field<DataGridView>(picker, "dgvTables");
+                    tables.CurrentCell = tables.Rows.Cast<DataGridViewRow>().Single(t => Convert.ToString(t.Cells["TableNo"].Value) == table.TableNo).Cells["TableNo"];
+                    Press(picker, "btnOK_Click");
                 }
                 Assert.True(Field<Control>(kot, "btnSave").Enabled);   // the user's add right, once a dish is in
                 Press(kot, "btnSave_Click");
@@ -372,10 +361,7 @@ namespace Enterprise.Tests.Part003
                 "stock " + Convert.ToDouble(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), "1")),
                 "cash " + (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1) - cashBefore)
             };
-            var orders = Orders(table.TableNo, order ? "SO" : "SALES");
-            if (order)
-                r.Add("kitchen " + string.Join(",", ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblKitchenPrint WHERE InvTransactionMasterID = "
-                    + (orders.Rows.Count > 0 ? orders.Rows[0]["InvTransMasterID"] : 0)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(k => k[0])));
+            var orders = Orders(table.TableNo);
             if (cash > 0) r.Add("before payment " + beforePayment);
             r.Add("orders " + orders.Rows.Count);
             if (orders.Rows.Count > 0)

@@ -6,7 +6,7 @@ namespace GarteFen.Transactions
 {
     /// <summary>
     /// Table and seat picker: the branch's sitting tables and the seats A to H. The chosen table
-    /// number and seat are written into the caller's two boxes.
+    /// number (its id as the box's value) and seat are written into the caller's two boxes.
     /// </summary>
     public partial class frmTableView : ZenbeVia.Windows.Forms.Form
     {
@@ -32,6 +32,8 @@ namespace GarteFen.Transactions
         {
             if (dgvTables.CurrentRow == null) return;
             txtTable.Text = dgvTables.CurrentRow.Cells["TableNo"].FormattedValue.ToString();
+            // The table's id, which the order's save reads (TableID).
+            txtTable.ControlValue = dgvTables.CurrentRow.Cells["TableID"].FormattedValue.ToString();
             txtSeat.Text = cbSeat.Text;
             Close();
         }

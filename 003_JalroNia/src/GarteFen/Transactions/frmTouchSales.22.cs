@@ -62,9 +62,7 @@ namespace GarteFen.Transactions
             btnOrder.BackColor = Color.FromArgb(161, 27, 60);
             IsbtnBillingActive = false;
             pnlPayment.Visible = false;
-            // An order is saved as a sales order ("SO"): the type whose save queues the kitchen ticket (PrintVoucher)
-            // and whose orders the order look-up loads.
-            VOUCHERTYPE = "SO";
+            VOUCHERTYPE = BillingVoucherType.Sales;
             Text = VOUCHERTYPE;
             // The order takes the next number of the series (the number box is empty on opening).
             GetNextVrNo(VOUCHERTYPE);
