@@ -251,7 +251,6 @@ namespace Enterprise.Tests.Part003
             return product.ProductBatchID;
         }
 
-        /// <summary>A new item scanned in the point of sale and paid in cash; its stock, and the saved sale's voucher type.</summary>
         /// <summary>The point of sale opened as its start opens it, with a new cash ledger of this name as the default one; its price category.</summary>
         public string OpenPos(string ledger)
         {
