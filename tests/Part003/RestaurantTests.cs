@@ -50,7 +50,7 @@ namespace Enterprise.Tests.Part003
         {
             string code = Fresh("D");
             string[] r = Restaurant003.Run(x => x.TakeOrder(code, false, 0));
-            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat 1" }, r);
+            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat A" }, r);
         }
 
         // Billing: F1 opens the payment panel; the cash tendered settles the bill, which is saved.
@@ -58,7 +58,7 @@ namespace Enterprise.Tests.Part003
         public void ABillIsSettledFromThePaymentPanel()
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("B"), false, 30));
-            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat 1" }, r);
+            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A" }, r);
         }
 
         // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
@@ -91,6 +91,17 @@ namespace Enterprise.Tests.Part003
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("P"), true, 0));
             Assert.Equal(new[] { "stock -2", "cash 25", "orders 0" }, r);
+        }
+    }
+
+    // The point of sale (the "PointOfSales" start's window).
+    public class PosTests
+    {
+        // The default cash ledger is not the first of the list: choosing it on opening selects the first price category.
+        [Fact]
+        public void ThePointOfSaleOpensOnADefaultCashLedgerNotListedFirst()
+        {
+            Assert.Equal("Retail", Restaurant003.Run(x => x.OpenPos("Cash " + Guid.NewGuid().ToString("N").Substring(0, 8))));
         }
     }
 
@@ -240,6 +251,28 @@ namespace Enterprise.Tests.Part003
             return product.ProductBatchID;
         }
 
+        /// <summary>The point of sale opened as its start opens it, with a new cash ledger of this name as the default one; its price category.</summary>
+        public string OpenPos(string ledger)
+        {
+            LogIn();
+            var cash = new CydaVo.Masters.AccountLedgers { LedgerName = ledger, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 27,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            cash.LedgerID = cash.Save();
+            ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = cash.LedgerID;
+            string shown = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
+                    shown = Field<ComboBox>(pos, "cbPriceCategory").Text;
+                    pos.Close();
+                });
+            }
+            finally { cash.Delete(); }
+            return shown;
+        }
+
         /// <summary>The restaurant window as the KOT start opens it (its Shown handler run).</summary>
         static GarteFen.Transactions.frmTouchSales OpenKot()
         {
@@ -271,10 +304,10 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
-        /// <summary>The day's orders at seat 1 of a table, as the order look-up finds them.</summary>
+        /// <summary>The day's orders at seat A of a table, as the order look-up finds them.</summary>
         static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
         {
-            TableNumber = tableNo, SeatNumber = "1", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+            TableNumber = tableNo, SeatNumber = "A", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
         }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
 
         /// <summary>
@@ -303,10 +336,14 @@ namespace Enterprise.Tests.Part003
                 if (takeAway) Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
                 else
                 {
-                    // the table picked: its number shown, its id kept
-                    var tableBox = Field<ZenbeVia.Windows.Forms.TextBox>(kot, "txtTableNoTbBill");
-                    tableBox.Text = table.TableNo;
-                    tableBox.ControlValue = table.TableID.ToString();
+                    // the table picked in the table picker (Table button): its number shown, its id kept
+                    var tableBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>(kot, "txtTableNoTbBill");
+                    var seatBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>(kot, "txtSeatNo");
+                    var picker = new GarteFen.Transactions.frmTableView(ref tableBox, ref seatBox, "");
+                    picker.Show();
+                    var tables = Field<DataGridView>(picker, "dgvTables");
+                    tables.CurrentCell = tables.Rows.Cast<DataGridViewRow>().Single(t => Convert.ToString(t.Cells["TableNo"].Value) == table.TableNo).Cells["TableNo"];
+                    Press(picker, "btnOK_Click");
                 }
                 Assert.True(Field<Control>(kot, "btnSave").Enabled);   // the user's add right, once a dish is in
                 Press(kot, "btnSave_Click");
