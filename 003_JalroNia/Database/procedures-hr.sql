@@ -89,6 +89,32 @@ CREATE TABLE IF NOT EXISTS tblEmployeeLoan (
   LogComment varchar(500) NOT NULL DEFAULT ''
 );
 
+-- Leave entry (HR > Transactions > Employee Leave Entry): a voucher (MVNo, the number the window shows) of a period, and
+-- a line per employee with the half days taken.
+CREATE TABLE IF NOT EXISTS tblEmpLeaveEntryMaster (
+  EmpLeaveEntryMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  FinancialYearID bigint NOT NULL DEFAULT 0,
+  MVNo bigint NOT NULL,
+  MVDate datetime NOT NULL,
+  LeaveFrom datetime NOT NULL,
+  LeaveTo datetime NOT NULL,
+  Description varchar(500) NOT NULL DEFAULT '',
+  NoDays double NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS tblEmpLeaveEntryDetails (
+  EmpLeaveEntryDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EmpLeaveEntryMasterID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  SlNo int NOT NULL DEFAULT 0,
+  EmployeeID bigint NOT NULL,
+  EmployeeName varchar(200) NOT NULL DEFAULT '',
+  Morning boolean NOT NULL DEFAULT FALSE,
+  AfterNoon boolean NOT NULL DEFAULT FALSE,
+  NoDays double NOT NULL DEFAULT 0,
+  Remarks varchar(500) NOT NULL DEFAULT ''
+);
+
 DELIMITER //
 
 -- ValraTo.Masters.Employees.Save: the new employee's id; 0 when the code is taken in the branch.
@@ -368,4 +394,69 @@ BEGIN
   SELECT 'Earnings' AS BenefitDeductType UNION ALL SELECT 'Deductions';
 END//
 
+
+-- ValraTo.Transactions.LeaveEntry.Save_Master: a new voucher (LeaveEntryMasterID 0), or the one of number VNo again (the
+-- window passes the number it loaded), its lines removed for the window to write them anew; the voucher's id.
+CREATE PROCEDURE spPPR_LeaveMaster_INSERT([@LeaveEntryMasterID] bigint, [@BranchID] bigint, [@VNo] bigint, [@TranceDate] datetime,
+  [@FromDate] datetime, [@ToDate] datetime, [@Descriptions] varchar(500), [@NoOfDays] double, [@FinancialYearID] bigint)
+BEGIN
+  SET @id = (SELECT MAX(EmpLeaveEntryMasterID) FROM tblEmpLeaveEntryMaster WHERE BranchID = [@BranchID] AND MVNo = [@VNo]
+             AND IFNULL([@LeaveEntryMasterID], 0) > 0);
+  IF @id IS NULL THEN
+    INSERT INTO tblEmpLeaveEntryMaster (BranchID, FinancialYearID, MVNo, MVDate, LeaveFrom, LeaveTo, Description, NoDays)
+    VALUES ([@BranchID], [@FinancialYearID], [@VNo], [@TranceDate], [@FromDate], [@ToDate], [@Descriptions], [@NoOfDays]);
+    SET @id = LAST_INSERT_ID();
+  ELSE
+    UPDATE tblEmpLeaveEntryMaster SET MVDate = [@TranceDate], LeaveFrom = [@FromDate], LeaveTo = [@ToDate], Description = [@Descriptions],
+      NoDays = [@NoOfDays] WHERE EmpLeaveEntryMasterID = @id;
+    DELETE FROM tblEmpLeaveEntryDetails WHERE EmpLeaveEntryMasterID = @id;
+  END IF;
+  SELECT @id;
+END//
+
+-- ValraTo.Transactions.LeaveEntry.Save_Details: an employee's line of the voucher; its id.
+CREATE PROCEDURE SpHR_EmployeeLeaveEntryDetails_INSERT([@EmployeeLeaveEntryMasterID] bigint, [@SlNo] int, [@EmployeeName] varchar(200),
+  [@EmployeeID] bigint, [@Morning] boolean, [@AfterNoon] boolean, [@NoDays] double, [@Remarks] varchar(500), [@BranchID] bigint)
+BEGIN
+  INSERT INTO tblEmpLeaveEntryDetails (EmpLeaveEntryMasterID, BranchID, SlNo, EmployeeID, EmployeeName, Morning, AfterNoon, NoDays, Remarks)
+  VALUES ([@EmployeeLeaveEntryMasterID], [@BranchID], [@SlNo], [@EmployeeID], [@EmployeeName], [@Morning], [@AfterNoon], [@NoDays], [@Remarks]);
+  SELECT LAST_INSERT_ID();
+END//
+
+-- The leave entry window's number box: the voucher of that number (the window then reads its lines by the number); the
+-- dates as its pickers take them as text.
+CREATE PROCEDURE spGetuniqueLeaveEntry([@MVNo] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT MVNo, DATE_FORMAT(MVDate, '%d/%m/%Y') AS MVDate, DATE_FORMAT(LeaveFrom, '%d/%m/%Y') AS LeaveFrom,
+         DATE_FORMAT(LeaveTo, '%d/%m/%Y') AS LeaveTo, NoDays, Description
+  FROM tblEmpLeaveEntryMaster WHERE BranchID = [@BranchID] AND MVNo = [@MVNo];
+END//
+
+CREATE PROCEDURE spGetEmployeeLeaveDetails([@MVNo] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT d.EmployeeName, d.EmployeeID, d.Morning, d.AfterNoon, d.NoDays, d.Remarks
+  FROM tblEmpLeaveEntryDetails d JOIN tblEmpLeaveEntryMaster m ON m.EmpLeaveEntryMasterID = d.EmpLeaveEntryMasterID
+  WHERE m.BranchID = [@BranchID] AND m.MVNo = [@MVNo] ORDER BY d.SlNo;
+END//
+
+-- ValraTo.Transactions.LeaveEntry.Delete: the voucher of that number and its lines; 1.
+CREATE PROCEDURE SpPPR_EmployeeLeaveSingleEntryMaster_DELETE([@EmployeeLeaveEntryMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE d FROM tblEmpLeaveEntryDetails d JOIN tblEmpLeaveEntryMaster m ON m.EmpLeaveEntryMasterID = d.EmpLeaveEntryMasterID
+  WHERE m.BranchID = [@BranchID] AND m.MVNo = [@EmployeeLeaveEntryMasterID];
+  DELETE FROM tblEmpLeaveEntryMaster WHERE BranchID = [@BranchID] AND MVNo = [@EmployeeLeaveEntryMasterID];
+  SELECT 1;
+END//
+
+-- The leave entry window's view tab: the leaves (lines with days) of the vouchers dated from FromDate to ToDate, of one
+-- employee (StaffID) or of all (0).
+CREATE PROCEDURE spGetEmployeeLeaveEntry([@StaffID] bigint, [@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT m.MVNo, d.EmployeeName, DATE_FORMAT(m.LeaveFrom, '%d/%m/%Y') AS LeaveFrom, DATE_FORMAT(m.MVDate, '%d/%m/%Y') AS MVDate,
+         d.Morning, d.AfterNoon, d.NoDays, d.Remarks
+  FROM tblEmpLeaveEntryMaster m JOIN tblEmpLeaveEntryDetails d ON d.EmpLeaveEntryMasterID = m.EmpLeaveEntryMasterID
+  WHERE m.BranchID = [@BranchID] AND d.NoDays > 0 AND (IFNULL([@StaffID], 0) = 0 OR d.EmployeeID = [@StaffID])
+    AND m.MVDate >= DATE([@FromDate]) AND m.MVDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.MVNo, d.SlNo;
+END//
 DELIMITER ;

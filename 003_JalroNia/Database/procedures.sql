@@ -263,7 +263,7 @@ BEGIN
 END//
 
 -- ZenbeVia.General.getLastVoucherNumber and others: the number a new voucher of the series takes (one above the last,
--- inventory or accounting), which the voucher windows show.
+-- inventory, accounting or, for the series EmpLeaveEntryMaster, leave entry), which the voucher windows show.
 CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
   [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
 BEGIN
@@ -273,7 +273,9 @@ BEGIN
        AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
     (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblAccTransactionMaster
      WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
-       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
+       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
+    (SELECT IFNULL(MAX(MVNo), 0) FROM tblEmpLeaveEntryMaster
+     WHERE BranchID = [@BRANCHID] AND [@VOUCHERTYPE] = 'EmpLeaveEntryMaster' AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
 END//
 
 -- ZenbeVia.General.IsSyncServerDatabase: the highest voucher id of the branch.

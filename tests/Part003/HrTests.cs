@@ -104,6 +104,44 @@ namespace Enterprise.Tests.Part003
             }).ToArray();
         }
 
+        /// <summary>
+        /// HR > Transactions > Employee Leave Entry: two days from today, the employee's morning and afternoon ticked (as a
+        /// click on each box does), Save; then the saved number typed back and the view tab's Load. The employee's line
+        /// as loaded back, the view's row of the employee, and the number the window showed next.
+        /// </summary>
+        public string[] LeaveEntry(string employee)
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmLeaveEntry();
+                form.Show();
+                ((DateTimePicker)Field(form, "dtpTo")).Value = DateTime.Today.AddDays(1);
+                var grid = (DataGridView)Field(form, "dgvEmployee");
+                var line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
+                foreach (int column in new[] { 2, 3 })
+                {
+                    grid.CurrentCell = line.Cells[column];
+                    form.GetType().GetMethod("dgvEmployee_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(column, line.Index) });
+                }
+                var number = (NumericUpDown)Field(form, "btnUpDown");
+                decimal saved = number.Value;
+                Click(form, "btnSave_Click");
+                string next = number.Value.ToString();
+                number.Value = saved;
+                line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
+                seen.Add(string.Join("|", new[] { "Morning", "AfterNoon", "NoDays" }.Select(c => Convert.ToString(line.Cells[c].Value))));
+                Click(form, "btnLoad_Click_1");
+                seen.AddRange(((DataGridView)Field(form, "dgvRptMaster")).Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["Employee"].Value) == employee)
+                    .Select(r => string.Join("|", new[] { "RptMorning", "RptEvening", "Days" }.Select(c => Convert.ToString(r.Cells[c].Value)))));
+                seen.Add(Convert.ToString(decimal.Parse(next) - saved));
+                form.Close();
+            });
+            return seen.ToArray();
+        }
+
         /// <summary>The benefit and deduction head window's Save of a head of this type.</summary>
         public void AddHead(string name, string type)
         {
@@ -239,6 +277,15 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Deductions", HrWindows.Run(w => w.Master("frmBenefitDeduction", "BenefitDeductionName", "BenefitDeductType")).Single(r => r[0] == head)[1]);
         }
     
+        // A leave entry saved from its window is loaded back by its number and listed in its view with the days taken.
+        [Fact]
+        public void ALeaveEntryIsSavedLoadedBackByItsNumberAndListed()
+        {
+            string code = Fresh("E"), name = Fresh("Nurse ");
+            string[] seen = HrWindows.Run(w => { w.AddEmployee(code, name, "900"); return w.LeaveEntry(name); });
+            Assert.Equal(new[] { "True|True|2", "Yes|Yes|2", "1" }, seen);
+        }
+
         [Fact]
         public void ALoanIsListedForItsEmployeeAndTheSameLoanAgainIsRefused()
         {
