@@ -478,7 +478,9 @@ BEGIN
   IF IFNULL([@intAccTransactionMasterID], 0) > 0 THEN
     UPDATE tblAccTransactionMaster SET TransactionDate = [@dtTransactionDate], ReferenceNumber = [@strReferenceNumber],
       Particulars = [@strParticulars], TotalDebit = [@decTotalDebit], TotalCredit = [@decTotalCredit],
-      CommonNarration = [@strCommonNarration], Remarks = [@strRemarks], IsPosted = [@blnIsPosted], UserID = [@intUserID]
+      CommonNarration = [@strCommonNarration], Remarks = [@strRemarks], IsPosted = [@blnIsPosted], UserID = [@intUserID],
+      InvTransactionID = IFNULL([@intInvTransactionID], 0), EmployeeID = IFNULL([@intEmployeeID], 0), CounterID = IFNULL([@intCounterID], 0),
+      DueDate = [@dtDueDate], CounterShiftID = IFNULL([@intContShiftID], 0)
     WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     SELECT [@intAccTransactionMasterID];
@@ -488,10 +490,12 @@ BEGIN
     SELECT -100;
   ELSE
     INSERT INTO tblAccTransactionMaster (BranchID, FinancialYearID, TransactionDate, VoucherType, FormType, VoucherPrefix, VoucherNumber,
-      ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted, UserID)
+      ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted, UserID, InvTransactionID, EmployeeID,
+      CounterID, DueDate, CounterShiftID)
     VALUES ([@intBranchID], [@intFinalcialyearID], [@dtTransactionDate], [@strVoucherType], [@strFormType], [@strVoucherPrefix],
       [@intVoucherNumber], [@strReferenceNumber], [@strParticulars], [@decTotalDebit], [@decTotalCredit], [@strCommonNarration],
-      [@strRemarks], [@blnIsPosted], [@intUserID]);
+      [@strRemarks], [@blnIsPosted], [@intUserID], IFNULL([@intInvTransactionID], 0), IFNULL([@intEmployeeID], 0),
+      IFNULL([@intCounterID], 0), [@dtDueDate], IFNULL([@intContShiftID], 0));
     SELECT LAST_INSERT_ID();
   END IF;
 END//
