@@ -263,7 +263,7 @@ BEGIN
 END//
 
 -- ZenbeVia.General.getLastVoucherNumber and others: the number a new voucher of the series takes (one above the last,
--- inventory or accounting), which the voucher windows show.
+-- inventory, accounting or, for the series EmpLeaveEntryMaster, leave entry), which the voucher windows show.
 CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
   [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
 BEGIN
@@ -273,7 +273,9 @@ BEGIN
        AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
     (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblAccTransactionMaster
      WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
-       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
+       AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
+    (SELECT IFNULL(MAX(MVNo), 0) FROM tblEmpLeaveEntryMaster
+     WHERE BranchID = [@BRANCHID] AND [@VOUCHERTYPE] = 'EmpLeaveEntryMaster' AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
 END//
 
 -- ZenbeVia.General.IsSyncServerDatabase: the highest voucher id of the branch.
@@ -476,7 +478,9 @@ BEGIN
   IF IFNULL([@intAccTransactionMasterID], 0) > 0 THEN
     UPDATE tblAccTransactionMaster SET TransactionDate = [@dtTransactionDate], ReferenceNumber = [@strReferenceNumber],
       Particulars = [@strParticulars], TotalDebit = [@decTotalDebit], TotalCredit = [@decTotalCredit],
-      CommonNarration = [@strCommonNarration], Remarks = [@strRemarks], IsPosted = [@blnIsPosted], UserID = [@intUserID]
+      CommonNarration = [@strCommonNarration], Remarks = [@strRemarks], IsPosted = [@blnIsPosted], UserID = [@intUserID],
+      InvTransactionID = IFNULL([@intInvTransactionID], 0), EmployeeID = IFNULL([@intEmployeeID], 0), CounterID = IFNULL([@intCounterID], 0),
+      DueDate = [@dtDueDate], CounterShiftID = IFNULL([@intContShiftID], 0)
     WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     SELECT [@intAccTransactionMasterID];
@@ -486,10 +490,12 @@ BEGIN
     SELECT -100;
   ELSE
     INSERT INTO tblAccTransactionMaster (BranchID, FinancialYearID, TransactionDate, VoucherType, FormType, VoucherPrefix, VoucherNumber,
-      ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted, UserID)
+      ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted, UserID, InvTransactionID, EmployeeID,
+      CounterID, DueDate, CounterShiftID)
     VALUES ([@intBranchID], [@intFinalcialyearID], [@dtTransactionDate], [@strVoucherType], [@strFormType], [@strVoucherPrefix],
       [@intVoucherNumber], [@strReferenceNumber], [@strParticulars], [@decTotalDebit], [@decTotalCredit], [@strCommonNarration],
-      [@strRemarks], [@blnIsPosted], [@intUserID]);
+      [@strRemarks], [@blnIsPosted], [@intUserID], IFNULL([@intInvTransactionID], 0), IFNULL([@intEmployeeID], 0),
+      IFNULL([@intCounterID], 0), [@dtDueDate], IFNULL([@intContShiftID], 0));
     SELECT LAST_INSERT_ID();
   END IF;
 END//
