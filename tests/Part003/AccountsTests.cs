@@ -471,17 +471,25 @@ namespace Enterprise.Tests.Part003
         /// itself), a line added for the party and saved; the voucher's id.
         /// </summary>
         static long VoucherWindow(string type, string drcr, long master, long party, double amount, List<string> said, string side = "")
+            => VoucherWindow(type, type, drcr, master, "", said, (party, amount, side));
+
+        /// <summary>The voucher window with the menu's type, title and side, the journal's reference side, and lines (ledger, amount, Debit/Credit).</summary>
+        static long VoucherWindow(string type, string title, string drcr, long master, string jvSide, List<string> said, params (long ledger, double amount, string side)[] lines)
         {
             long before = Scalar("SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster");
             said.AddRange(Run(() =>
             {
-                var form = new JalroNia.Accounts.Transactions.frmAccTransaction(type, "", "", type, type, drcr);
+                var form = new JalroNia.Accounts.Transactions.frmAccTransaction(type, "", "", type, title, drcr);
                 form.Show();
                 Get<ComboBox>(form, "cbMasterAccount").SelectedValue = master;
-                Get<ComboBox>(form, "cbLedger").SelectedValue = party;
-                Get<TextBox>(form, "txtAmount").Text = amount.ToString();
-                Get<ComboBox>(form, "cbDebitCredit").Text = side;
-                Click(form, "btnAdd_Click");
+                Get<ComboBox>(form, "cbJVDebitCredit").Text = jvSide;
+                foreach (var line in lines)
+                {
+                    Get<ComboBox>(form, "cbLedger").SelectedValue = line.ledger;
+                    Get<TextBox>(form, "txtAmount").Text = line.amount.ToString();
+                    Get<ComboBox>(form, "cbDebitCredit").Text = line.side;
+                    Click(form, "btnAdd_Click");
+                }
                 Click(form, "btnSave_Click");
             }));
             return Scalar("SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster") > before
@@ -530,6 +538,40 @@ namespace Enterprise.Tests.Part003
             Assert.True(VoucherWindow("PV", "", 1, bank, 500, said, "Credit") > 0);
             Assert.Equal(500, ledgers.GetLedgerBalance(bank));
             Assert.Equal(before - 500, ledgers.GetLedgerBalance(suspense));
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void AJournalFromTheVoucherWindowSavesEachLineOnItsSideAndIsFoundAgain()
+        {
+            var ledgers = new AccountLedgers();
+            long expense = Customer(Fresh("Rent")), party = Customer(Fresh("Landlord"));
+            var said = new List<string>();
+            // The menu's journal (JV); against the reference account each line posts its own ledger, a line marked
+            // Credit on the debit side (as the window's Add fills the Debit and Credit cells).
+            long id = VoucherWindow("JV", "fm_jrnl_ntry", "", 1, "Debit", said, (expense, 150, "Credit"), (party, 150, "Debit"));
+            Assert.Empty(said);
+            Assert.True(id > 0);
+            Assert.Equal(150, ledgers.GetLedgerBalance(expense));
+            Assert.Equal(-150, ledgers.GetLedgerBalance(party));
+            var found = new CydaVo.Transactions.AccTransactionDetails().LoadAccTransactionDetailsByMasterID(id).Tables[0].Rows;
+            Assert.Equal(new[] { 150.0, 150.0 }, found.Cast<DataRow>().Select(r => Convert.ToDouble(r["Amount"])));
+        }
+
+        [Fact]
+        public void ADebitNoteDebitsItsAccountAndACreditNoteCreditsIt()
+        {
+            var ledgers = new AccountLedgers();
+            long customer = Customer(Fresh("Customer")), other = Customer(Fresh("Returns"));
+            var said = new List<string>();
+            Assert.True(VoucherWindow("dbt_nt_t", "fm_dbt_nte", "DRN", customer, "", said, (other, 40, "")) > 0);
+            Assert.Equal(40, ledgers.GetLedgerBalance(customer));
+            Assert.Equal(-40, ledgers.GetLedgerBalance(other));
+            Assert.True(VoucherWindow("crt_nt_t", "fm_crdt_nt", "CRN", customer, "", said, (other, 25, "")) > 0);
+            Assert.Equal(15, ledgers.GetLedgerBalance(customer));
+            Assert.Equal(-15, ledgers.GetLedgerBalance(other));
+            Assert.Equal("dbt_nt_t", ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblAccTransactionMaster WHERE AccTransactionMasterID = "
+                + Scalar("SELECT MIN(AccTransactionMasterID) FROM tblAccTransactionDetails WHERE LedgerID = " + customer)).Tables[0].Rows[0][0]);
             Assert.Empty(said);
         }
 

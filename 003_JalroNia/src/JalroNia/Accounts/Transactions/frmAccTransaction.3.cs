@@ -16,7 +16,7 @@ namespace JalroNia.Accounts.Transactions
         {
             long Err = 0L;
             // A single details object is reused for every row. Fields assigned on each pass are
-            // overwritten. Fields such as Debit and Credit, which only the RV branch sets, keep
+            // overwritten. Fields such as Debit and Credit, which only the JV and RV branches set, keep
             // whatever an earlier row left in them.
             CydaVo.Transactions.AccTransactionDetails obj = new CydaVo.Transactions.AccTransactionDetails();
             obj.AccTransactionMasterID = MasterID;
@@ -49,15 +49,16 @@ namespace JalroNia.Accounts.Transactions
                 obj.BankName = dgvAccounts.Rows[j].Cells["BankName"].Value.ToString().Trim();
                 obj.NameOnCheque = dgvAccounts.Rows[j].Cells["dgvTxtNameOnCheque"].Value.ToString().Trim();
 
-                // The voucher type decides which side the row's account takes. Payments put the
-                // row account in LedgerID and the master account in RelatedLedgerID; receipts
-                // reverse this. Types not listed here keep the ledgers from the previous row.
+                // The voucher type decides which side the row's account takes. Payments (and credit notes) put the
+                // row account in LedgerID and the master account in RelatedLedgerID; receipts (and debit notes)
+                // reverse this, as the voucher's load reads their master account. Types not listed here keep the ledgers from the previous row.
                 switch (VOUCHERTYPE)
                 {
                     case "CP":
                     case "BP":
                     case "CPV":
                     case "BPV":
+                    case ZenbeVia.Variables.VoucherTypes.CreditNote:
                         {
                             obj.LedgerID = Convert.ToInt64(dgvAccounts.Rows[j].Cells["dgvCmbAccounts"].Value);
                             obj.RelatedLedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
@@ -67,6 +68,7 @@ namespace JalroNia.Accounts.Transactions
                     case "BR":
                     case "BRV":
                     case "SR":
+                    case ZenbeVia.Variables.VoucherTypes.DebitNote:
                         {
                             obj.RelatedLedgerID =  Convert.ToInt64(dgvAccounts.Rows[j].Cells["dgvCmbAccounts"].Value);
                             obj.LedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
@@ -74,6 +76,10 @@ namespace JalroNia.Accounts.Transactions
                         }
                     case "JV":
                         {
+                            // A journal line is saved with its Debit and Credit (AccTransactionDetails.Save, JV), as the
+                            // Add button put them in the row's Debit and Credit cells.
+                            obj.Debit = ZenbeVia.General.Val(dgvAccounts.Rows[j].Cells["Debit"].Value);
+                            obj.Credit = ZenbeVia.General.Val(dgvAccounts.Rows[j].Cells["Credit"].Value);
                             if (cbJVDebitCredit.Text == "Credit")
                             {
                                 obj.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[j].Cells["dgvCmbAccounts"].Value);
@@ -158,6 +164,7 @@ namespace JalroNia.Accounts.Transactions
                 }
 
                 // Err still holds the ID from the main line's Save, not from the discount save.
+                // (A journal line is one row, saved single-entry, so its ID stays as it is.)
                 // For the listed types it is lowered by one before it is written to the row: a
                 // Save result of 58 is stored as "57" in AccTransDetailID. SaveBillwiseDetails
                 // later reads this column.
@@ -175,12 +182,6 @@ namespace JalroNia.Accounts.Transactions
                                 break;
                             }
                         case "PV":
-                            {
-                                if (dgvAccounts.Rows[j].Cells["dgvTxtDr"].FormattedValue.ToString() == "Credit")
-                                    Err -= 1L;
-                                break;
-                            }
-                        case "JV":
                             {
                                 if (dgvAccounts.Rows[j].Cells["dgvTxtDr"].FormattedValue.ToString() == "Credit")
                                     Err -= 1L;
