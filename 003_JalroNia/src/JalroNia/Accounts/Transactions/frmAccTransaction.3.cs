@@ -177,6 +177,7 @@ namespace JalroNia.Accounts.Transactions
                         case "BRV":
                         case "SRV":
                         case "BPV":
+                        case ZenbeVia.Variables.VoucherTypes.CreditNote:
                             {
                                 Err -= 1L;
                                 break;
