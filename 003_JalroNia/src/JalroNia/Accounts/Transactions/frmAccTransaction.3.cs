@@ -16,8 +16,8 @@ namespace JalroNia.Accounts.Transactions
         {
             long Err = 0L;
             // A single details object is reused for every row. Fields assigned on each pass are
-            // overwritten. Fields such as Debit and Credit, which only the JV and RV branches set, keep
-            // whatever an earlier row left in them.
+            // overwritten. Fields such as Debit and Credit, which only the JV and RV branches
+            // set, keep whatever an earlier row left in them.
             CydaVo.Transactions.AccTransactionDetails obj = new CydaVo.Transactions.AccTransactionDetails();
             obj.AccTransactionMasterID = MasterID;
             for (int j = 0; j < dgvAccounts.Rows.Count; j++)
@@ -49,9 +49,10 @@ namespace JalroNia.Accounts.Transactions
                 obj.BankName = dgvAccounts.Rows[j].Cells["BankName"].Value.ToString().Trim();
                 obj.NameOnCheque = dgvAccounts.Rows[j].Cells["dgvTxtNameOnCheque"].Value.ToString().Trim();
 
-                // The voucher type decides which side the row's account takes. Payments (and credit notes) put the
-                // row account in LedgerID and the master account in RelatedLedgerID; receipts (and debit notes)
-                // reverse this, as the voucher's load reads their master account. Types not listed here keep the ledgers from the previous row.
+                // The voucher type decides which side the row's account takes. Payments and credit
+                // notes put the row account in LedgerID and the master account in RelatedLedgerID;
+                // receipts and debit notes reverse this (the voucher's load groups the notes so).
+                // Types not listed here keep the ledgers from the previous row.
                 switch (VOUCHERTYPE)
                 {
                     case "CP":
@@ -76,8 +77,8 @@ namespace JalroNia.Accounts.Transactions
                         }
                     case "JV":
                         {
-                            // A journal line is saved with its Debit and Credit (AccTransactionDetails.Save, JV), as the
-                            // Add button put them in the row's Debit and Credit cells.
+                            // A journal line is saved single-entry with its Debit and Credit
+                            // (AccTransactionDetails.Save, JV), as Add put them in the row's cells.
                             obj.Debit = ZenbeVia.General.Val(dgvAccounts.Rows[j].Cells["Debit"].Value);
                             obj.Credit = ZenbeVia.General.Val(dgvAccounts.Rows[j].Cells["Credit"].Value);
                             if (cbJVDebitCredit.Text == "Credit")
