@@ -580,11 +580,11 @@ BEGIN
   FROM tblParty p LEFT JOIN tblAccLedger l ON l.LedgerID = p.LedgerID WHERE p.PartyID = [@i_PartyID];
 END//
 
--- Parties.LoadPartiesByLedgerID
+-- Parties.LoadPartiesByLedgerID (the voucher windows; the party summary reads Id, code and Party)
 CREATE PROCEDURE sp_s_PartiesByLedgerID([@i_BranchID] bigint, [@i_LedgerID] bigint)
 BEGIN
   SELECT PartyID, PartyCode, PartyName, DisplayName, Address1, Address2, Address3, Address4, MobilePhone, Email, TaxNumber, CreditDays,
-         CreditAmount, PriceCategoryID, PartyCategoryID, StopCredit, PartyType, LedgerID
+         CreditAmount, PriceCategoryID, PartyCategoryID, StopCredit, PartyType, LedgerID, PartyID AS Id, PartyCode AS code, PartyName AS Party
   FROM tblParty WHERE LedgerID = [@i_LedgerID];
 END//
 
