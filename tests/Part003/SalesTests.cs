@@ -123,6 +123,48 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Please select a Customer", "Please enter the '1' row particulars" }, said.ToArray());
         }
 
+        // An invoice entered in the window as a user enters it (Inventory > Transactions > Sales Invoice-Normal): the
+        // customer, an item by its code in the code column (Enter), its quantity; saved; found again with its line, the
+        // item's stock down by the quantity and the customer owing the invoice's total.
+        [Fact]
+        public void AnInvoiceEnteredByItemCodeIsSavedAndMovesTheStockAndTheCustomersBalance()
+        {
+            var product = NewProduct(40);
+            string name = "Invoice party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+                Deletable = true, IsCommon = true
+            }.Save();
+            string stock = "SELECT fnInvBatchStock(" + ZenbeVia.General.BRANCHID + ", " + product.ProductBatchID + ", 1)";
+            double before = Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]);
+            string total = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                var grid = Field<DataGridView>(form, "dgvInventory");
+                var data = Field<TextBox>(form, "txtData");
+                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                data.Text = product.ProductCode;
+                Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+                grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                grid.CurrentCell.Value = "3";
+                Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                total = Field<Label>(form, "lblGrandTotal").Text;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal(120, ZenbeVia.General.Val(total));
+            var saved = ZenbeVia.DB.ExecuteQuery("SELECT d.ProductID, d.Quantity, d.UnitPrice, m.GrandTotal FROM tblInvTransactionMaster m " +
+                "JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID WHERE m.LedgerID = " + customer).Tables[0];
+            Assert.True(saved.Rows.Count == 1, string.Join(" | ", said));
+            Assert.Equal(new object[] { product.ProductID, 3.0, 40.0, 120.0 }, saved.Rows[0].ItemArray.Select(v => v is long ? v : (object)Convert.ToDouble(v)));
+            Assert.Equal(before - 3, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]));
+            Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
+        }
+
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
         // INVTX); its ID.
         static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1, string type = ZenbeVia.General.VOUCHER_SALES_INVOICE)

@@ -73,7 +73,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Quotes are doubled because the value goes inside a DataView filter string, where
                 // a single quote ends the literal.
-                dv.RowFilter = dgvInventory.Columns[psProductCode.Name].DataPropertyName + " = '" + dgvInventory.CurrentRow.Cells[psProductName.Name].Value.ToString().Replace("'", "''") + "'";
+                dv.RowFilter = dgvInventory.Columns[psProductCode.Name].DataPropertyName + " = '" + dgvInventory.CurrentRow.Cells[psProductCode.Name].Value.ToString().Replace("'", "''") + "'";
             }
             //Check Barcode and Fetch Details
             DataTable dt = dv.ToTable();
@@ -428,6 +428,9 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.Cells[psProductName.Name].Value = dt.Rows[0][dgvInventory.Columns[psProductName.Name].DataPropertyName].ToString();
                 dgvInventory.CurrentRow.Cells[psBatchName.Name].Value = dt.Rows[0]["SizeName"].ToString();
                 dgvInventory.CurrentRow.Cells["ProductID"].Value = dt.Rows[0]["ProductID"].ToString();
+                dgvInventory.CurrentRow.Cells[Product.Name].Value = dgvInventory.CurrentRow.Cells[psProductName.Name].Value;
+                dgvInventory.CurrentRow.Cells[ProductBatchID.Name].Value = dt.Rows[0]["ProductBatchID"].ToString();
+                dgvInventory.CurrentRow.Cells[UnitID.Name].Value = dt.Rows[0]["UnitID"].ToString();
                 dgvInventory.CurrentRow.Cells[psProductCode.Name].Value = dt.Rows[0][dgvInventory.Columns[psProductCode.Name].DataPropertyName].ToString();
                 dgvInventory.CurrentRow.Cells[psTitling.Name].Value = dt.Rows[0][dgvInventory.Columns[psTitling.Name].DataPropertyName].ToString();
                 dgvInventory.CurrentRow.Cells[psAction.Name].Value = dt.Rows[0][dgvInventory.Columns[psAction.Name].DataPropertyName].ToString();
@@ -877,6 +880,10 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells[pnRate.Name].Value = dgvInventory.CurrentRow.Cells[pnGrossPrice.Name].Value;
                 }
 
+                // The line is saved and totalled from its price and tax columns.
+                dgvInventory.CurrentRow.Cells[UnitPrice.Name].Value = dgvInventory.CurrentRow.Cells[pnRate.Name].Value;
+                dgvInventory.CurrentRow.Cells[VatPerc.Name].Value = dgvInventory.CurrentRow.Cells[pnVatPercent.Name].Value;
+                CalculateRowAmount(-1);
                 General.ShowPoleDisplay(dgvInventory.CurrentRow.Cells[psBatchName.Name].Value.ToString(), "Rate : " + dgvInventory.CurrentRow.Cells[pnStandardNetRate.Name].Value.ToString());
                 dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
 

@@ -224,6 +224,7 @@ namespace JalroNia.Inventory.Transactions
                     case "Tag":
                     case "Size":
                     case "ItemCodeSale":
+                    case "ProductCode":
                         if (dgvInventory.Columns[e.ColumnIndex].Name == "ItemCode")
                         {
                             if (!ZenbeVia.Settings.InventorySettings.AllowMannualProductSelectionInSales)

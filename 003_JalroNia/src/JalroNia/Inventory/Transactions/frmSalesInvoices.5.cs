@@ -40,10 +40,9 @@ namespace JalroNia.Inventory.Transactions
             TD.isDisplay = true;
             TD.isDr = true;
             TD.Narration = txtRemarks.Text;
-            // An empty selection becomes "" and Convert.ToInt32 throws on it, so a cost centre
-            // must be selected.
-            TD.CostCentreID = Convert.ToInt32("" + cbCostCentre.SelectedValue);
-            if (Convert.ToInt32("" + cbProject.SelectedValue) > 0)
+            // An empty selection becomes 0 (no cost centre, no project), as in the master's save.
+            TD.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
+            if (Convert.ToInt32("0" + cbProject.SelectedValue) > 0)
                 TD.ProjectID = Convert.ToInt32("" + cbProject.SelectedValue);
             else
                 TD.ProjectID = 0;

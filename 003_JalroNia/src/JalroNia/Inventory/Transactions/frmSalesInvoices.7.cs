@@ -283,6 +283,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (Current_Row == -1)
                     Current_Row = dgvInventory.CurrentRow.Index;
+                // The line's cells are written with the auto summary off (each write would recalculate it again).
+                dgvInventory.ShowAutoSummary = false;
 
                 if (dgvInventory.Rows[Current_Row].Cells["amount"].Value == null || dgvInventory.Rows[Current_Row].Cells["amount"].Value == "")
                 {
@@ -298,18 +300,18 @@ namespace JalroNia.Inventory.Transactions
                 double Original_Tax_Value = 0;
                 double Tax = 0;
 
-                DiscAmt = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["DisAmount"].FormattedValue.ToString());
-                Disc = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["Disc"].Value.ToString());
+                DiscAmt = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["Discount"].FormattedValue.ToString());
+                Disc = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["DiscPerc"].FormattedValue.ToString());
                 Amount = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["qty"].FormattedValue.ToString());
-                TaxAmt = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["SubTax"].FormattedValue.ToString());
-                Tax = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["Mrp"].FormattedValue.ToString());
+                TaxAmt = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["VatAmount"].FormattedValue.ToString());
+                Tax = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["VatPerc"].FormattedValue.ToString());
 
-                Original_Tax_Value = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["OriginalMRP"].FormattedValue.ToString());
+                Original_Tax_Value = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["VatPerc"].FormattedValue.ToString());
 
                 double Sell_Rate;
                 // The sell rate is used only while the tax column is visible. Otherwise it counts
                 // as 0, which turns off every sell-rate adjustment below.
-                if (dgvInventory.Rows[Current_Row].Cells["SubTax"].Visible == true)
+                if (dgvInventory.Rows[Current_Row].Cells["VatAmount"].Visible == true)
                 {
                     Sell_Rate = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["SellRate"].FormattedValue.ToString());
                 }
@@ -345,16 +347,16 @@ namespace JalroNia.Inventory.Transactions
                 }
                 if (Rate == 0)
                 {
-                    Rate = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["qty"].FormattedValue.ToString());
+                    Rate = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["UnitPrice"].FormattedValue.ToString());
                 }
 
                 double Sub_Total;
                 Sub_Total = ZenbeVia.General.Round(Amount * Rate, 4);
 
                 double Disc_Amount;
-                // The percentage drives the discount amount unless the user is editing DisAmount
+                // The percentage drives the discount amount unless the user is editing Discount
                 // itself. Setting ReverseDiscountClicked forces the percentage to win even then.
-                if (Disc > 0 && (ReverseDiscountClicked == true || dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "DisAmount"))
+                if (Disc > 0 && (ReverseDiscountClicked == true || dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "Discount"))
                 {
                     if (!(Disc * Sub_Total / 100 == DiscAmt))
                     {
@@ -363,10 +365,10 @@ namespace JalroNia.Inventory.Transactions
                 }
 
 
-                // Editing DisAmount makes the amount the source and the percentage is derived from
+                // Editing Discount makes the amount the source and the percentage is derived from
                 // it. Example: discount 10 on a sub total of 200 gives 5%. A zero sub total with a
                 // non-zero rate divides by zero here, and the outer catch ends the calculation.
-                if (Rate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "DisAmount")
+                if (Rate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Discount")
                 {
                     Disc = ZenbeVia.General.Round((100 * DiscAmt) / Sub_Total, 5);
                 }
@@ -390,9 +392,9 @@ namespace JalroNia.Inventory.Transactions
                 double taxableAmount;
                 taxableAmount = ZenbeVia.General.Round(Sub_Total - DiscAmt, 4);
 
-                dgvInventory.Rows[Current_Row].Cells["SubTotal"].Value = General.GetFormattedValue(taxableAmount);
-                dgvInventory.Rows[Current_Row].Cells["Disc"].Value = General.GetFormattedValue(Disc);
-                dgvInventory.Rows[Current_Row].Cells["DisAmount"].Value = ZenbeVia.General.GetFormattedValue(DiscAmt);
+                dgvInventory.Rows[Current_Row].Cells["NetValue"].Value = General.GetFormattedValue(taxableAmount);
+                dgvInventory.Rows[Current_Row].Cells["DiscPerc"].Value = General.GetFormattedValue(Disc);
+                dgvInventory.Rows[Current_Row].Cells["Discount"].Value = ZenbeVia.General.GetFormattedValue(DiscAmt);
                 // This flag lasts for one calculation only, so a later edit goes back to the
                 // normal choice between percentage and amount.
                 ReverseDiscountClicked = false;
@@ -402,7 +404,7 @@ namespace JalroNia.Inventory.Transactions
                 // 2, rate 50, discount 10 and tax 5 give 100 - 10 = 90 taxable and 4.5 tax.
                 Tax_Amount = ZenbeVia.General.Round(taxableAmount * Tax / 100, 4);
 
-                dgvInventory.Rows[Current_Row].Cells["SubTax"].Value = ZenbeVia.General.GetFormattedValue(Tax_Amount);
+                dgvInventory.Rows[Current_Row].Cells["VatAmount"].Value = ZenbeVia.General.GetFormattedValue(Tax_Amount);
 
                 double netAmount;
                 netAmount = taxableAmount + Tax_Amount;
@@ -417,10 +419,9 @@ namespace JalroNia.Inventory.Transactions
                     netAmount = ZenbeVia.General.Round(Amount * Sell_Rate, 4, MidpointRounding.AwayFromZero);
                 }
 
-                dgvInventory.Rows[Current_Row].Cells["Amount"].Value = ZenbeVia.General.GetFormattedValue(Sub_Total);
-                // SubTotal is written twice. This second write leaves the net amount (taxable plus
-                // tax) in the cell, and GetTotalTaxable sums this value.
-                dgvInventory.Rows[Current_Row].Cells["SubTotal"].Value = netAmount.ToString(General.GetNumericFormat());
+                dgvInventory.Rows[Current_Row].Cells["Gross"].Value = ZenbeVia.General.GetFormattedValue(Sub_Total);
+                // The line total is the net amount (taxable plus tax).
+                dgvInventory.Rows[Current_Row].Cells["Total"].Value = netAmount.ToString(General.GetNumericFormat());
 
                 if (Amount != 0)
                 {
@@ -433,7 +434,7 @@ namespace JalroNia.Inventory.Transactions
 
                 double dif;
                 dif = 0;
-                dif = taxableAmount - Amount * ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["qty"].FormattedValue.ToString());
+                dif = taxableAmount - Amount * ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["Cost"].FormattedValue.ToString());
                 dgvInventory.Rows[Current_Row].Cells["Profit"].Value = dif.ToString(General.GetNumericFormat());
                 
                 // Totals are recalculated on every edit only when auto calculation is on.

@@ -33,9 +33,9 @@ namespace JalroNia.Inventory.Transactions
             double Total = 0, SRAmt;
             try
             {
-                Total = General.Val(dgvInventory.GetSummaryValue("Amount"));
-                giTotTaxable = General.Val(dgvInventory.GetSummaryValue("GrossAmt"));
-                giTotTax = General.Val(dgvInventory.GetSummaryValue("TaxAmount"));
+                Total = General.Val(dgvInventory.GetSummaryValue("Total"));
+                giTotTaxable = General.Val(dgvInventory.GetSummaryValue("NetValue"));
+                giTotTax = General.Val(dgvInventory.GetSummaryValue("VatAmount"));
                 // Amount is recomputed as taxable plus tax when the summary disagrees, e.g. 100.00
                 // taxable + 15.00 tax with a summary of 114.99 gives 115.00.
                 if ((giTotTaxable + giTotTax) != Total)

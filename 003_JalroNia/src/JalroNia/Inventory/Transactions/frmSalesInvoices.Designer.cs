@@ -169,8 +169,8 @@ namespace JalroNia.Inventory.Transactions
         private void InitializeSummaryColumns()
         {
             // The column names were blank here (Columns[""] is null and threw); they are the grid's own
-            // columns, as the sales quotation and booking windows name theirs.
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["PCode"].Index;
+            // columns, as the sales quotation and booking windows name theirs; a line is one with its product (as the save reads it).
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["ProductID"].Index;
             dgvInventory.ShowAutoSummary = true;
             dgvInventory.AddSummaryColumns("Qty");
             dgvInventory.AddSummaryColumns("Free");
