@@ -333,10 +333,20 @@ BEGIN
          m.TransactionDate AS TransDate, m.TransactionDate AS Trans_Date, m.TransactionDate AS TransDateTime,
          m.LedgerID AS PartyLedgerID, m.Address1 AS Address, m.Address4 AS MobileNo, m.Address4 AS MobileNumber,
          IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(p.PriceCategory, '') AS PriceCategory,
-         IFNULL(w.WarehouseName, '') AS WarehouseName, IFNULL(t.WarehouseName, '') AS ToWarehouse
+         IFNULL(w.WarehouseName, '') AS WarehouseName, IFNULL(t.WarehouseName, '') AS ToWarehouse,
+         -- the KSA e-invoice's (EInvoice.GenerateEInvoice): 1200 simplified (B2C) else 1100 standard; the supplier's name and
+         -- VAT number, the invoice's number, payment mode (its Payment_Mode names), e-invoice GUID, customer and totals
+         IF(m.CUSTOMER_TYPE = 'B2C', '1200', '1100') AS E_IN_InvoiceType, m.CreatedOn AS E_IN_SubmitDateTime,
+         IFNULL(cp.RegisteredName, '') AS SupplierLocalNameOfIdentification, IFNULL(cp.TaxRegNo, '') AS VAT_No,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherCode,
+         IF(m.CashOrCredit = 'CREDIT', 'Credit', 'In_Cash') AS Payment_Mode, IFNULL(m.PurchaseInvoiceNumber, '') AS PurchasedInvoiceID,
+         IFNULL(e.GUID, '') AS ClientID, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS B2CCustomerName,
+         m.GrandTotal - m.VatAmount AS TransNetTotal, m.GrandTotal AS TransGrandTotal
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
+    LEFT JOIN tblCompanyProfile cp ON cp.BranchID = m.BranchID
+    LEFT JOIN tblInvTransactionMasterEInvoice e ON e.InvTransactionMasterID = m.InvTransactionMasterID AND e.BranchID = m.BranchID
   WHERE m.InvTransactionMasterID = pID AND m.BranchID = pBranchID;
 END//
 
@@ -385,7 +395,12 @@ BEGIN
          d.NetAmount AS Amount, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductCode, '') AS ItemCode,
          IFNULL(p.ProductName, '') AS ProductName, IFNULL(p.ProductName, '') AS ItemDescription, IFNULL(p.HSNCode, '') AS HSNCode,
          IFNULL(b.Barcode, '') AS Barcode, b.ExpiryDate, b.ExpiryDate AS ExpDate, IFNULL(u.UnitName, '') AS UnitName,
-         IFNULL(u.UnitName, '') AS Unit, IFNULL(w.WarehouseName, '') AS WarehouseName
+         IFNULL(u.UnitName, '') AS Unit, IFNULL(w.WarehouseName, '') AS WarehouseName,
+         -- the KSA e-invoice's lines (EInvoice.GenerateEInvoice), with the customer's name
+         d.TotalVatAmount AS PartTax, d.VatPercentage AS TaxPerc, d.Quantity AS NetQty, IFNULL(u.UnitName, '') AS Basic_UnitName,
+         d.NetValue AS PartNetAmt, d.UnitPrice AS PartNetRate,
+         (SELECT IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) FROM tblInvTransactionMaster m
+            LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID WHERE m.InvTransactionMasterID = pID) AS B2CCustomerName
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID

@@ -165,6 +165,33 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // The KSA e-invoice of a saved invoice (the invoice window's Show EInvoice: frmShowEInvoice through EInvoice.KSA and
+        // the UblSharp stand-in): the UBL XML with the invoice's number, its line (item, quantity, amount, tax) and totals,
+        // and the QR (the TLV: seller, timestamp ...) embedded.
+        [Fact]
+        public void ASavedInvoicesEInvoiceCarriesItsNumberLineTotalsAndQR()
+        {
+            var product = NewProduct(50);
+            long id = SaveSale(product, 2, 50, 15);
+            string number = ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(VoucherPrefix, VoucherNumber) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0].ToString();
+            string xml = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.General.frmShowEInvoice(id);
+                xml = Field<TextBox>(form, "txtEInvoice").Text;
+                form.Dispose();
+            });
+            Assert.Empty(said);
+            var doc = System.Xml.Linq.XDocument.Parse(xml.Trim());
+            string V(string name) => doc.Descendants().First(e => e.Name.LocalName == name).Value;
+            Assert.Equal(number, V("ID"));
+            Assert.Equal(product.ProductName, V("Name"));
+            Assert.Equal(new[] { 2m, 100m, 115m }, new[] { "InvoicedQuantity", "LineExtensionAmount", "TaxInclusiveAmount" }.Select(n => Convert.ToDecimal(V(n))));
+            string qr = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(doc.Descendants().Last(e => e.Name.LocalName == "EmbeddedDocumentBinaryObject").Value));
+            Assert.Contains("My Company", qr);
+            Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd") + "T", qr);
+        }
+
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
         // INVTX); its ID.
         static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1, string type = ZenbeVia.General.VOUCHER_SALES_INVOICE)
