@@ -123,6 +123,75 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Please select a Customer", "Please enter the '1' row particulars" }, said.ToArray());
         }
 
+        // An invoice entered in the window as a user enters it (Inventory > Transactions > Sales Invoice-Normal): the
+        // customer, an item by its code in the code column (Enter), its quantity; saved; found again with its line, the
+        // item's stock down by the quantity and the customer owing the invoice's total.
+        [Fact]
+        public void AnInvoiceEnteredByItemCodeIsSavedAndMovesTheStockAndTheCustomersBalance()
+        {
+            var product = NewProduct(40);
+            string name = "Invoice party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+                Deletable = true, IsCommon = true
+            }.Save();
+            string stock = "SELECT fnInvBatchStock(" + ZenbeVia.General.BRANCHID + ", " + product.ProductBatchID + ", 1)";
+            double before = Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]);
+            string total = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                var grid = Field<DataGridView>(form, "dgvInventory");
+                var data = Field<TextBox>(form, "txtData");
+                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                data.Text = product.ProductCode;
+                Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+                grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                grid.CurrentCell.Value = "3";
+                Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                total = Field<Label>(form, "lblGrandTotal").Text;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal(120, ZenbeVia.General.Val(total));
+            var saved = ZenbeVia.DB.ExecuteQuery("SELECT d.ProductID, d.Quantity, d.UnitPrice, m.GrandTotal FROM tblInvTransactionMaster m " +
+                "JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID WHERE m.LedgerID = " + customer).Tables[0];
+            Assert.True(saved.Rows.Count == 1, string.Join(" | ", said));
+            Assert.Equal(new object[] { product.ProductID, 3.0, 40.0, 120.0 }, saved.Rows[0].ItemArray.Select(v => v is long ? v : (object)Convert.ToDouble(v)));
+            Assert.Equal(before - 3, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]));
+            Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
+        }
+
+        // The KSA e-invoice of a saved invoice (the invoice window's Show EInvoice: frmShowEInvoice through EInvoice.KSA and
+        // the UblSharp stand-in): the UBL XML with the invoice's number, its line (item, quantity, amount, tax) and totals,
+        // and the QR (the TLV: seller, timestamp ...) embedded.
+        [Fact]
+        public void ASavedInvoicesEInvoiceCarriesItsNumberLineTotalsAndQR()
+        {
+            var product = NewProduct(50);
+            long id = SaveSale(product, 2, 50, 15);
+            string number = ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(VoucherPrefix, VoucherNumber) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0].ToString();
+            string xml = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.General.frmShowEInvoice(id);
+                xml = Field<TextBox>(form, "txtEInvoice").Text;
+                form.Dispose();
+            });
+            Assert.Empty(said);
+            var doc = System.Xml.Linq.XDocument.Parse(xml.Trim());
+            string V(string name) => doc.Descendants().First(e => e.Name.LocalName == name).Value;
+            Assert.Equal(number, V("ID"));
+            Assert.Equal(product.ProductName, V("Name"));
+            Assert.Equal(new[] { 2m, 100m, 115m }, new[] { "InvoicedQuantity", "LineExtensionAmount", "TaxInclusiveAmount" }.Select(n => Convert.ToDecimal(V(n))));
+            string qr = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(doc.Descendants().Last(e => e.Name.LocalName == "EmbeddedDocumentBinaryObject").Value));
+            Assert.Contains("My Company", qr);
+            Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd") + "T", qr);
+        }
+
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:
         // INVTX); its ID.
         static long SaveSale(IxdeNex.Masters.Products product, double qty, double price, double vat, long number = 1, string type = ZenbeVia.General.VOUCHER_SALES_INVOICE)
