@@ -423,4 +423,69 @@ BEGIN
   ORDER BY Branch, Book, FormType;
 END//
 
+-- ADVANCED REPORTS > FAST MOVING PRODUCTS (frmFastMovingProducts): the products sold in the period, the most sold
+-- first, with the quantity sold (SalesQty), the days they sold on (DaysSold) and their stock in the branch now (QTY).
+CREATE PROCEDURE sp_Report_FastMovingProducts([BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT p.ProductCode, p.ProductName, IFNULL(st.Qty, 0) AS QTY, SUM(d.Quantity) AS SalesQty, COUNT(DISTINCT DATE(m.TransactionDate)) AS DaysSold
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN (SELECT b2.ProductID, SUM(s.Qty) AS Qty
+               FROM (SELECT ProductBatchID, OpeningStock AS Qty FROM tblProductBatches WHERE BranchID = [BranchID]
+                     UNION ALL
+                     SELECT ProductBatchID, InwardsQty - OutwardsQty FROM tblInvTransactionDetails WHERE BranchID = [BranchID]) s
+                 JOIN tblProductBatches b2 ON b2.ProductBatchID = s.ProductBatchID
+               GROUP BY b2.ProductID) st ON st.ProductID = p.ProductID
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID
+  ORDER BY SalesQty DESC, p.ProductName;
+END//
+
+-- STOCK FLOW (frmStockFlowDialoge's Show, frmStockFlowReport's Refresh): per product, grouped by product group, the
+-- stock before the period (OPQty, valued at the purchase rate), the period's purchases, purchase returns, sales and
+-- sales returns (quantity and net amount), the other vouchers' stock in and out (TransIn / TransOut) and the closing
+-- stock. The dialog passes @Datefrom / @DateTo (inclusive) and @ProductgpID, @fWarehouseID, @Brand, @ProductCode; the
+-- report's Refresh passes @FromDate / @ToDate (the day after) and @WarehouseID, @BrandID. Filters of -1, 0 or '' are off.
+CREATE PROCEDURE StockFlowReport([@BranchID] bigint, [@Datefrom] datetime, [@DateTo] datetime, [@ProductID] bigint,
+  [@ProductgpID] bigint, [@fWarehouseID] bigint, [@Brand] bigint, [@ProductCode] varchar(50), [@FromDate] datetime,
+  [@ToDate] datetime, [@WarehouseID] bigint, [@BrandID] bigint)
+BEGIN
+  DECLARE dFrom date DEFAULT DATE(IFNULL([@Datefrom], [@FromDate]));
+  DECLARE dTo date DEFAULT IFNULL(DATE([@DateTo]) + INTERVAL 1 DAY, DATE([@ToDate]));
+  DECLARE wh bigint DEFAULT IFNULL([@fWarehouseID], [@WarehouseID]);
+  DECLARE brand bigint DEFAULT IFNULL([@Brand], [@BrandID]);
+  SELECT IFNULL(g.GroupName, '') AS ProductGpName, p.ProductID AS ItemCode, p.ProductName, p.ProductCode,
+    SUM(f.Op) AS OPQty, SUM(f.Op) * MAX(b.PurchaseRate) AS OpNetQty,
+    SUM(f.PrQ) AS PrQty, SUM(f.PrV) AS PrNetQty, SUM(f.PrRQ) AS PrRetQty, SUM(f.PrRV) AS PrRetNetQty,
+    SUM(f.SaQ) AS SaQty, SUM(f.SaV) AS SaNetQty, SUM(f.SaRQ) AS SaRetQty, SUM(f.SaRV) AS SaRetNetQty,
+    SUM(f.TrIn) AS TransIn, SUM(f.TrIn) * MAX(b.PurchaseRate) AS TransInVal, SUM(f.TrOut) AS TransOut, SUM(f.TrOut) * MAX(b.PurchaseRate) AS TransOutVal,
+    SUM(f.Op + f.PrQ - f.PrRQ - f.SaQ + f.SaRQ + f.TrIn - f.TrOut) AS CLQty,
+    SUM(f.Op + f.PrQ - f.PrRQ - f.SaQ + f.SaRQ + f.TrIn - f.TrOut) * MAX(b.PurchaseRate) AS BalQtyIn
+  FROM (SELECT ProductBatchID, OpeningStock AS Op, 0 AS PrQ, 0 AS PrV, 0 AS PrRQ, 0 AS PrRV, 0 AS SaQ, 0 AS SaV, 0 AS SaRQ, 0 AS SaRV,
+          0 AS TrIn, 0 AS TrOut
+        FROM tblProductBatches WHERE BranchID = [@BranchID] AND (IFNULL(wh, -1) <= 0 OR wh = 1)
+        UNION ALL
+        SELECT x.ProductBatchID, IF(x.k = 'OP', x.InwardsQty - x.OutwardsQty, 0),
+          IF(x.k = 'PI', x.InwardsQty, 0), IF(x.k = 'PI', x.NetAmount, 0), IF(x.k = 'PR', x.OutwardsQty, 0), IF(x.k = 'PR', x.NetAmount, 0),
+          IF(x.k = 'SI', x.OutwardsQty, 0), IF(x.k = 'SI', x.NetAmount, 0), IF(x.k = 'SR', x.InwardsQty, 0), IF(x.k = 'SR', x.NetAmount, 0),
+          IF(x.k = '', x.InwardsQty, 0), IF(x.k = '', x.OutwardsQty, 0)
+        FROM (SELECT d.ProductBatchID, d.InwardsQty, d.OutwardsQty, d.NetAmount,
+                CASE WHEN m.TransactionDate < dFrom THEN 'OP' WHEN m.VoucherType = 'PURCHASE' THEN 'PI' WHEN m.VoucherType = 'PURCHASE RETURN' THEN 'PR'
+                  WHEN m.VoucherType = 'SALES' THEN 'SI' WHEN m.VoucherType = 'SALES_RETURN' THEN 'SR' ELSE '' END AS k
+              FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+              WHERE d.BranchID = [@BranchID] AND m.TransactionDate < dTo AND (IFNULL(wh, -1) <= 0 OR d.WarehouseID = wh)) x) f
+    JOIN tblProductBatches b ON b.ProductBatchID = f.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+  WHERE (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@ProductgpID], -1) <= 0 OR p.ProductGroupID = [@ProductgpID])
+    AND (IFNULL(brand, -1) <= 0 OR b.BrandID = brand)
+    AND (IFNULL([@ProductCode], '') = '' OR p.ProductCode = [@ProductCode])
+  GROUP BY p.ProductID
+  ORDER BY ProductGpName, p.ProductName;
+END//
+
 DELIMITER ;

@@ -405,5 +405,57 @@ namespace Enterprise.Tests.Part003
                 .Select(r => r.Cells["Book"].Value + "|" + r.Cells["OpenDate"].Value).ToArray());
             Assert.Equal(new[] { "SALES|" + DateTime.Today.ToString("dd-MM-yyyy") }, rows);
         }
+
+        // ADVANCED REPORTS > FAST MOVING PRODUCTS: a product's quantity sold in the period, the days it sold on and its
+        // stock now.
+        [Fact]
+        public void TheFastMovingReportTotalsAProductsSalesAndDays()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 20, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 4, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmUnsoldProductsDialog { Type = "Fast" };
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmFastMovingProducts>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["ProductName"].Value) == tea.ProductName)
+                    .Select(r => Dec(r.Cells["SalesQty"].Value).ToString("0.##") + "|" + Dec(r.Cells["DaysSold"].Value) + "|" + Dec(r.Cells["QTY"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "7|1|13" }, rows);
+        }
+
+        // STOCK FLOW: a product's purchases, returns and sales of the period with their amounts, and the closing stock.
+        [Fact]
+        public void TheStockFlowRunsAProductsStockFromItsVouchers()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 10, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+            Save(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "PURCHASE RETURN", party, false, (tea, 2, 8));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmStockFlowDialoge();
+                dialog.Show();
+                Get<CheckBox>(dialog, "chkPCode").Checked = true;
+                Get<Control>(dialog, "txtProductCode").Text = tea.ProductCode;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmStockFlowReport>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["ProductName"].Value) == tea.ProductName)
+                    .Select(r => string.Join("|", new[] { "PurQty", "PurVal", "PRetQty", "PRetVal", "SaleQty", "SaleVal", "ClQty" }
+                        .Select(c => Dec(r.Cells[c].Value).ToString("0.##")))).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "10|80|2|16|3|30|5" }, rows);
+        }
     }
 }

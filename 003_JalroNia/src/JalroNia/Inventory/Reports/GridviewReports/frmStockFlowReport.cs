@@ -165,62 +165,62 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // Column 15, "ProductID", is hidden. The double-click handler reads the ledger's
             // product ID from it.
             dgvReport.ColumnCount = 23;
-            dgvReport.Columns[0].Name = "Group Name";
+            dgvReport.Columns[0].Name = "ProductGpName"; dgvReport.Columns[0].HeaderText = "Group Name";
             dgvReport.Columns[0].Width = 130;
 
             dgvReport.Columns[1].Name = "ID";
             dgvReport.Columns[1].Width = 75;
 
-            dgvReport.Columns[2].Name = "Product Name";
+            dgvReport.Columns[2].Name = "ProductName"; dgvReport.Columns[2].HeaderText = "Product Name";
             dgvReport.Columns[2].Width = 130;
 
-            dgvReport.Columns[3].Name = "OP Qty";
+            dgvReport.Columns[3].Name = "OpStk"; dgvReport.Columns[3].HeaderText = "OP Qty";
             dgvReport.Columns[3].Width = 60;
 
-            dgvReport.Columns[4].Name = "OP Val";
+            dgvReport.Columns[4].Name = "OpVal"; dgvReport.Columns[4].HeaderText = "OP Val";
             dgvReport.Columns[4].Width = 70;
 
-            dgvReport.Columns[5].Name = "Pur Qty";
+            dgvReport.Columns[5].Name = "PurQty"; dgvReport.Columns[5].HeaderText = "Pur Qty";
             dgvReport.Columns[5].Width = 60;
 
-            dgvReport.Columns[6].Name = "Pur Val";
+            dgvReport.Columns[6].Name = "PurVal"; dgvReport.Columns[6].HeaderText = "Pur Val";
             dgvReport.Columns[6].Width = 70;
 
-            dgvReport.Columns[7].Name = "PRet Qty";
+            dgvReport.Columns[7].Name = "PRetQty"; dgvReport.Columns[7].HeaderText = "PRet Qty";
             dgvReport.Columns[7].Width = 60;
 
-            dgvReport.Columns[8].Name = "PRet Val";
+            dgvReport.Columns[8].Name = "PRetVal"; dgvReport.Columns[8].HeaderText = "PRet Val";
             dgvReport.Columns[8].Width = 70;
 
-            dgvReport.Columns[9].Name = "Sales Qty";
+            dgvReport.Columns[9].Name = "SaleQty"; dgvReport.Columns[9].HeaderText = "Sales Qty";
             dgvReport.Columns[9].Width = 60;
 
-            dgvReport.Columns[10].Name = "Sales Val";
+            dgvReport.Columns[10].Name = "SaleVal"; dgvReport.Columns[10].HeaderText = "Sales Val";
             dgvReport.Columns[10].Width = 70;
 
-            dgvReport.Columns[11].Name = "SRet Qty";
+            dgvReport.Columns[11].Name = "SRetQty"; dgvReport.Columns[11].HeaderText = "SRet Qty";
             dgvReport.Columns[11].Width = 60;
 
-            dgvReport.Columns[12].Name = "SRet Val";
+            dgvReport.Columns[12].Name = "SRetVal"; dgvReport.Columns[12].HeaderText = "SRet Val";
             dgvReport.Columns[12].Width = 70;
 
-            dgvReport.Columns[13].Name = "CL Qty";
+            dgvReport.Columns[13].Name = "ClQty"; dgvReport.Columns[13].HeaderText = "CL Qty";
             dgvReport.Columns[13].Width = 60;
 
-            dgvReport.Columns[14].Name = "CL Val";
+            dgvReport.Columns[14].Name = "ClVal"; dgvReport.Columns[14].HeaderText = "CL Val";
             dgvReport.Columns[14].Width = 70;
 
             dgvReport.Columns[15].Name = "ProductID";
             dgvReport.Columns[15].Visible=false;
 
-            dgvReport.Columns[16].Name = "Trans In Qty";
+            dgvReport.Columns[16].Name = "TrInQty"; dgvReport.Columns[16].HeaderText = "Trans In Qty";
 
-            dgvReport.Columns[17].Name = "Trans In Val";
+            dgvReport.Columns[17].Name = "TrInVal"; dgvReport.Columns[17].HeaderText = "Trans In Val";
 
-            dgvReport.Columns[18].Name = "Trans Out Qty";
+            dgvReport.Columns[18].Name = "TrOutQty"; dgvReport.Columns[18].HeaderText = "Trans Out Qty";
             dgvReport.Columns[18].Width = 70;
 
-            dgvReport.Columns[19].Name = "Trans Out Val";
+            dgvReport.Columns[19].Name = "TrOutVal"; dgvReport.Columns[19].HeaderText = "Trans Out Val";
             dgvReport.Columns[19].Width = 70;
 
             dgvReport.Columns[20].Name = "Adj Inc Qty";
@@ -230,7 +230,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             dgvReport.Columns[21].Width = 70;
 
 
-            dgvReport.Columns[22].Name = "Product Code";
+            dgvReport.Columns[22].Name = "ProductCode"; dgvReport.Columns[22].HeaderText = "Product Code";
             dgvReport.Columns[22].Width = 100;
         }
 
