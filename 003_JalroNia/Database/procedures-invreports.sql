@@ -488,4 +488,28 @@ BEGIN
   ORDER BY ProductGpName, p.ProductName;
 END//
 
+-- Sales-Reports > Brandwise Sales Report (the pivot frmGroupingSalesSummaryReportValueBased): the period's sales lines per
+-- product, year, quarter and month, with the branch, the product's category and group to filter by, the quantity and
+-- the amount (net of tax); the weights and other currencies are not kept (0).
+CREATE PROCEDURE Briterel_SP_GetItemGrouping_Base_Sales_Summary([BRANCHID] bigint, [FROMDATE] datetime, [TODATE] datetime)
+BEGIN
+  SELECT MAX(br.BranchCode) AS BRANCHCODE, MAX(IFNULL(c.ProductCategoryName, '')) AS CATEGORYDISPLAYNAME,
+    MAX(IFNULL(g.GroupName, '')) AS ITEMGROUPDISPLAYNAME, p.ProductCode AS ITEMCODE, p.ProductName AS ITEMNAME,
+    YEAR(m.TransactionDate) AS SALESYEAR, SUM(d.Quantity) AS SALESQUANTITY, CAST(0 AS decimal(18,4)) AS SALESWEIGHT,
+    CAST(0 AS decimal(18,4)) AS SALESINKGS, CAST(0 AS decimal(18,4)) AS SALESINDOLLARS, CAST(0 AS decimal(18,4)) AS SALESINPOUNDS,
+    SUM(d.NetAmount - d.TotalVatAmount) AS SALESAMOUNT, CONCAT('Q', QUARTER(m.TransactionDate)) AS QUARTER,
+    MONTHNAME(m.TransactionDate) AS MONTH
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [BRANCHID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([FROMDATE]) AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID, YEAR(m.TransactionDate), QUARTER(m.TransactionDate), MONTHNAME(m.TransactionDate)
+  ORDER BY p.ProductCode;
+END//
+
 DELIMITER ;

@@ -457,5 +457,28 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { "10|80|2|16|3|30|5" }, rows);
         }
+
+        // Sales-Reports > Brandwise Sales Report (the pivot by product and month): a product's sales amount of the period.
+        [Fact]
+        public void TheBrandwiseSalesPivotTotalsAProductsSales()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, false, (tea, 3, 10));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 9, 8));
+
+            string[] totals = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmGroupingSalesSummaryReportValueBased();
+                report.Show();
+                var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                totals = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == tea.ProductCode)
+                    .Select(r => Dec(r.Cells["Grand Total|SALESAMOUNT"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "50" }, totals);
+        }
     }
 }
