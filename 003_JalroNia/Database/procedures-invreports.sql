@@ -512,4 +512,31 @@ BEGIN
   ORDER BY p.ProductCode;
 END//
 
+-- Sales-Reports > Salesman Wise Sales (frmSalesManWiseSalesAndCollectionReport): per salesman of the branch's sales, the
+-- credit left on their invoices before the period (Opening), the period's sales and returns (Diff: sales less returns),
+-- what was paid on them in cash or by card (Collection), what went on credit (OnAccount; DiffCollection: the difference
+-- less the collection) and the credit at the end (Closing). The vouchers keep no route (RouteCode and Route 0).
+CREATE PROCEDURE SP_GetSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  SELECT e.EmployeeCode AS SalesManCode, 0 AS RouteCode, e.EmployeeName AS SalesMan, e.EmpType AS SalesManType,
+    SUM(IF(v.Early, v.Credit, 0)) AS Opening, SUM(IF(v.Early, 0, v.Credit)) AS OnAccount,
+    SUM(IF(v.Early OR v.Sign < 0, 0, v.Total)) AS Sales, SUM(IF(v.Early OR v.Sign > 0, 0, v.Total)) AS [Return],
+    SUM(IF(v.Early, 0, v.Sign * v.Total)) AS Diff, SUM(IF(v.Early, 0, v.Sign * v.Paid)) AS Collection, CAST(0 AS decimal(18,4)) AS Route,
+    SUM(IF(v.Early, 0, v.Sign * (v.Total - v.Paid))) AS DiffCollection, SUM(v.Credit) AS Closing
+  FROM (SELECT m.SalesManID, m.TransactionDate < DATE([@DateFrom]) AS Early, IF(m.VoucherType = 'SALES', 1, -1) AS Sign, m.GrandTotal AS Total,
+          m.CashAmt + m.BankAmt AS Paid, IF(m.VoucherType = 'SALES', 1, -1) * m.CreditAmt AS Credit
+        FROM tblInvTransactionMaster m
+        WHERE m.BranchID = [@BranchCode] AND m.SalesManID > 0 AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+          AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY) v
+    JOIN tblEmployee e ON e.EmployeeID = v.SalesManID
+  GROUP BY e.EmployeeID
+  ORDER BY e.EmployeeName;
+END//
+
+-- The same report route-wise (the window's default).
+CREATE PROCEDURE SP_GetRouteWiseSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  CALL SP_GetSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode], [@DateFrom], [@DateTo]);
+END//
+
 DELIMITER ;

@@ -51,6 +51,10 @@ namespace Enterprise.Tests.Part003
 
         // vat: the lines' VAT % on top of their amount (the line's NetAmount includes it).
         static long Save(string type, string form, long party, bool cash, double vat, params (Products p, double qty, double rate)[] lines)
+            => Save(type, form, party, cash, vat, 0, lines);
+
+        // salesman: the voucher's salesman (an employee's ID), 0 for none.
+        static long Save(string type, string form, long party, bool cash, double vat, long salesman, params (Products p, double qty, double rate)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.rate);
             string prefix = "V" + Fresh(), shownPrefix = prefix;
@@ -63,7 +67,7 @@ namespace Enterprise.Tests.Part003
                 VoucherNumber = number.ToString(), VoucherPrefix = prefix, VoucherForm = form, VoucherType = type, FromWarehouseID = 1,
                 OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
                 TotalGross = total, GrandTotal = total, CashAmt = cash ? total : 0, CreditAmt = cash ? 0 : total, CashOrCredit = cash ? "CASH" : "CREDIT",
-                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1, SalesManID = salesman
             }.SaveMaster();
             Assert.True(id > 1);
             var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
@@ -479,6 +483,25 @@ namespace Enterprise.Tests.Part003
                 report.Close();
             });
             Assert.Equal(new[] { "50" }, totals);
+        }
+
+        // Sales-Reports > Salesman Wise Sales: a salesman's sales of the period, what was collected on them and what stays
+        // on credit (the closing balance).
+        [Fact]
+        public void TheSalesmanReportTotalsASalesmansSalesAndCollection()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Customer");
+            string code = "S" + Fresh();
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName, EmpType) VALUES (" + ZenbeVia.General.BRANCHID + ", '" + code + "', 'SALESMAN " + code + "', '3')");
+            long salesman = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0]);
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, false, 0, salesman, (tea, 5, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, 0, salesman, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 1, 10));   // no salesman
+
+            var rows = Report(new frmSalesManWiseSalesAndCollectionReport(), f => Rows(f).Where(r => Convert.ToString(r.Cells["SalesManCode"].Value) == code)
+                .Select(r => string.Join("|", new[] { "Opening", "Sales", "Collection", "Closing" }.Select(c => Dec(r.Cells[c].Value).ToString("0.##")))).ToArray());
+            Assert.Equal(new[] { "0|70|20|50" }, rows);
         }
     }
 }
