@@ -539,4 +539,20 @@ BEGIN
   CALL SP_GetSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode], [@DateFrom], [@DateTo]);
 END//
 
+-- Sales-Reports > Job Tracking Report > Only Jobtarck (frmJobTrackingReports): the branch's sales invoices given to an
+-- employee in job tracking (frmJobTracking), those not yet delivered (table 0, Assigned) and those delivered (table 1).
+CREATE PROCEDURE PaJobTracker([@BranchId] bigint)
+BEGIN
+  SELECT j.ID, e.EmployeeName AS Employee, j.InvoiceNumber, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party,
+    j.InvoiceAmount AS Amount, j.AssignedOn
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = j.EmployeeID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE j.BranchID = [@BranchId] AND NOT j.IsDelivered ORDER BY j.AssignedOn, j.ID;
+  SELECT j.ID, e.EmployeeName AS Employee, j.InvoiceNumber, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party,
+    j.InvoiceAmount AS Amount, j.AssignedOn, j.DeliveredOn
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = j.EmployeeID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE j.BranchID = [@BranchId] AND j.IsDelivered ORDER BY j.DeliveredOn, j.ID;
+END//
+
 DELIMITER ;

@@ -503,5 +503,39 @@ namespace Enterprise.Tests.Part003
                 .Select(r => string.Join("|", new[] { "Opening", "Sales", "Collection", "Closing" }.Select(c => Dec(r.Cells[c].Value).ToString("0.##")))).ToArray());
             Assert.Equal(new[] { "0|70|20|50" }, rows);
         }
+
+        // Sales-Reports > Job Tracking Report > Only Jobtarck: the invoices given to an employee in job tracking, those not
+        // delivered under Assigned, those of a finished job under Finished.
+        [Fact]
+        public void TheJobTrackReportListsAssignedAndFinishedInvoices()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Customer");
+            string code = "J" + Fresh();
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (" + ZenbeVia.General.BRANCHID + ", '" + code + "', 'DRIVER " + code + "')");
+            string employee = ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0].ToString();
+            Func<bool, string[]> listed = assigned => Report(new frmJobTrackingReports(assigned), f => Rows(f)
+                .Where(r => Convert.ToString(r.Cells["Employee"].Value) == "DRIVER " + code)
+                .Select(r => Dec(r.Cells["Amount"].Value).ToString("0.##")).ToArray());
+            // Job Track: an invoice given to the employee by its number and his job finished, then another given.
+            foreach (var (qty, finish) in new[] { (1, true), (2, false) })
+            {
+                long id = Save(ZenbeVia.General.SALES_INVOICE, "", party, true, (tea, qty, 10));
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmJobTracking();
+                    form.Show();
+                    Get<TextBox>(form, "txtInvoiceNumber").Text = ZenbeVia.DB.ExecuteQuery("SELECT VoucherNumber FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0].ToString();
+                    Get<TextBox>(form, "txtAmount").Text = (qty * 10).ToString();
+                    Get<TextBox>(form, "txtEmployeeID").Text = employee;
+                    form.GetType().GetMethod("btnSave_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    if (finish) Get<TextBox>(form, "txtEmployeeIDFinish").Text = employee;
+                    if (finish) form.GetType().GetMethod("btnFinishJob_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.Close();
+                });
+            }
+            Assert.Equal(new[] { "20" }, listed(true));
+            Assert.Equal(new[] { "10" }, listed(false));
+        }
     }
 }
