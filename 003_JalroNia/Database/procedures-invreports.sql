@@ -555,4 +555,27 @@ BEGIN
   WHERE j.BranchID = [@BranchId] AND j.IsDelivered ORDER BY j.DeliveredOn, j.ID;
 END//
 
+-- Hotel Reports > Daily Summary Report (DSR2: the pivot frmDailySummaryReports, report of "Sih", the sales): the period's
+-- sales lines per product and day, with the week of the month (WeekDays) and the day's name (WeekDay), the quantity and
+-- the amount, and the branch, product group (CategoryGroupName), category, month and year to filter by.
+CREATE PROCEDURE USP_DailySummaryReport([@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  SELECT MONTHNAME(m.TransactionDate) AS Month, YEAR(m.TransactionDate) AS Year, MAX(br.BranchName) AS BranchName,
+    MAX(IFNULL(g.GroupName, '')) AS CategoryGroupName, MAX(IFNULL(c.ProductCategoryName, '')) AS CategoryName, 'S' AS RS_P,
+    m.VoucherType AS TrnType, DATE(m.TransactionDate) AS TrnDate, CONCAT('Week ', FLOOR((DAY(m.TransactionDate) - 1) / 7) + 1) AS WeekDays,
+    DATE_FORMAT(m.TransactionDate, '%d-%m-%Y') AS DistinctTrnDate, SUM(d.Quantity) AS Qty, SUM(d.NetAmount) AS Amount,
+    p.ProductName, MONTHNAME(m.TransactionDate) AS MONTH1, YEAR(m.TransactionDate) AS Year1, DAYNAME(m.TransactionDate) AS WeekDay
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@DateFrom]) AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID, DATE(m.TransactionDate), m.VoucherType
+  ORDER BY TrnDate, p.ProductName;
+END//
+
 DELIMITER ;

@@ -529,13 +529,39 @@ namespace Enterprise.Tests.Part003
                     Get<TextBox>(form, "txtAmount").Text = (qty * 10).ToString();
                     Get<TextBox>(form, "txtEmployeeID").Text = employee;
                     form.GetType().GetMethod("btnSave_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
-                    if (finish) Get<TextBox>(form, "txtEmployeeIDFinish").Text = employee;
-                    if (finish) form.GetType().GetMethod("btnFinishJob_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    if (finish)
+                    {
+                        Get<TextBox>(form, "txtEmployeeIDFinish").Text = employee;
+                        form.GetType().GetMethod("btnFinishJob_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    }
                     form.Close();
                 });
             }
             Assert.Equal(new[] { "20" }, listed(true));
             Assert.Equal(new[] { "10" }, listed(false));
+        }
+
+        // Hotel Reports > Daily Summary Report (DSR2, the pivot of the day's sales): today's amount grows by a new invoice's.
+        [Fact]
+        public void TheDailySummaryPivotTotalsTheDaysSales()
+        {
+            Func<decimal> today = () =>
+            {
+                decimal amount = 0;
+                Ui.Run(() =>
+                {
+                    var report = new JalroNia.Inventory.Reports.DevExpressReports.frmDailySummaryReports();
+                    report.Show();
+                    var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                    amount = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == DateTime.Today.ToString("dd-MM-yyyy"))
+                        .Select(r => Dec(r.Cells["Grand Total|Amount"].Value)).SingleOrDefault();
+                    report.Close();
+                });
+                return amount;
+            };
+            decimal before = today();
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (Product(10), 3, 10));
+            Assert.Equal(before + 30, today());
         }
     }
 }
