@@ -578,4 +578,10 @@ BEGIN
   ORDER BY TrnDate, p.ProductName;
 END//
 
+-- ITEMS USED FOR SERVICES (frmItemsUsedForServiceDialog): its service list, the active products of item type Service.
+CREATE PROCEDURE INV_GETSERVICEPRODUCT([@BRANCHID] bigint)
+BEGIN
+  SELECT ProductID, ProductName FROM tblProducts WHERE ItemType = 'Service' AND IsActive ORDER BY ProductName;
+END//
+
 DELIMITER ;

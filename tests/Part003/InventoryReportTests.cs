@@ -563,5 +563,31 @@ namespace Enterprise.Tests.Part003
             Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (Product(10), 3, 10));
             Assert.Equal(before + 30, today());
         }
+
+        // ITEMS USED FOR SERVICES: its dialog opens with the service products to choose from, not the other items.
+        [Fact]
+        public void TheItemsUsedForServiceDialogListsTheServices()
+        {
+            Products tea = Product(10);
+            string code = "SV" + Fresh();
+            var service = new Products
+            {
+                ProductCode = code, ProductName = "SERVICE " + code, ItemType = "Service", BatchCriteria = "None", CanSale = true,
+                StdSalesPrice = 25, MannualBarcode = "B" + code, BasicUnitID = 1, IsActive = true, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(service.SaveProducts() > 0);
+
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmItemsUsedForServiceDialog();
+                dialog.Show();
+                listed = Get<ComboBox>(dialog, "cbService").Items.Cast<System.Data.DataRowView>().Select(r => Convert.ToString(r["ProductName"])).ToArray();
+                dialog.Close();
+            });
+            Assert.Contains(service.ProductName, listed);
+            Assert.DoesNotContain(tea.ProductName, listed);
+        }
     }
 }
