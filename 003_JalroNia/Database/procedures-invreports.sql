@@ -584,4 +584,19 @@ BEGIN
   SELECT ProductID, ProductName FROM tblProducts WHERE ItemType = 'Service' AND IsActive ORDER BY ProductName;
 END//
 
+-- Hotel Reports > Daily Summary Report (DSR) > Product Wise Sales Summary (IxdeNex.Reports.HotelReports): each product
+-- sold in the period (dates inclusive) with its quantity and amount.
+CREATE PROCEDURE uspHOTGetProductwiseSalesSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT p.ProductCode AS Code, p.ProductName AS Item, SUM(d.Quantity) AS Qty, SUM(d.NetAmount) AS Amount
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE m.BranchID = [@Branchid] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID
+  ORDER BY p.ProductName;
+END//
+
 DELIMITER ;

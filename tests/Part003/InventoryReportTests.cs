@@ -589,5 +589,29 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(service.ProductName, listed);
             Assert.DoesNotContain(tea.ProductName, listed);
         }
+
+        // Hotel Reports > Daily Summary Report (DSR), report type Product Wise Sales Summary: a product's quantity and
+        // amount over the day's invoices.
+        [Fact]
+        public void TheRestaurantDailySummaryTotalsEachProductsSales()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 1, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmRestaurantDailySummaryReport();
+                report.Show();
+                Get<ComboBox>(report, "cbReportType").Text = "Product Wise Sales Summary";
+                Get<Button>(report, "btnShow").PerformClick();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["Item"].Value) == tea.ProductName)
+                    .Select(r => Dec(r.Cells["Qty"].Value).ToString("0.##") + "|" + Dec(r.Cells["Amount"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "3|30" }, rows);
+        }
     }
 }
