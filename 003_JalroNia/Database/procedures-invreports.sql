@@ -423,4 +423,180 @@ BEGIN
   ORDER BY Branch, Book, FormType;
 END//
 
+-- ADVANCED REPORTS > FAST MOVING PRODUCTS (frmFastMovingProducts): the products sold in the period, the most sold
+-- first, with the quantity sold (SalesQty), the days they sold on (DaysSold) and their stock in the branch now (QTY).
+CREATE PROCEDURE sp_Report_FastMovingProducts([BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT p.ProductCode, p.ProductName, IFNULL(st.Qty, 0) AS QTY, SUM(d.Quantity) AS SalesQty, COUNT(DISTINCT DATE(m.TransactionDate)) AS DaysSold
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN (SELECT b2.ProductID, SUM(s.Qty) AS Qty
+               FROM (SELECT ProductBatchID, OpeningStock AS Qty FROM tblProductBatches WHERE BranchID = [BranchID]
+                     UNION ALL
+                     SELECT ProductBatchID, InwardsQty - OutwardsQty FROM tblInvTransactionDetails WHERE BranchID = [BranchID]) s
+                 JOIN tblProductBatches b2 ON b2.ProductBatchID = s.ProductBatchID
+               GROUP BY b2.ProductID) st ON st.ProductID = p.ProductID
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID
+  ORDER BY SalesQty DESC, p.ProductName;
+END//
+
+-- STOCK FLOW (frmStockFlowDialoge's Show, frmStockFlowReport's Refresh): per product, grouped by product group, the
+-- stock before the period (OPQty, valued at the purchase rate), the period's purchases, purchase returns, sales and
+-- sales returns (quantity and net amount), the other vouchers' stock in and out (TransIn / TransOut) and the closing
+-- stock. The dialog passes @Datefrom / @DateTo (inclusive) and @ProductgpID, @fWarehouseID, @Brand, @ProductCode; the
+-- report's Refresh passes @FromDate / @ToDate (the day after) and @WarehouseID, @BrandID. Filters of -1, 0 or '' are off.
+CREATE PROCEDURE StockFlowReport([@BranchID] bigint, [@Datefrom] datetime, [@DateTo] datetime, [@ProductID] bigint,
+  [@ProductgpID] bigint, [@fWarehouseID] bigint, [@Brand] bigint, [@ProductCode] varchar(50), [@FromDate] datetime,
+  [@ToDate] datetime, [@WarehouseID] bigint, [@BrandID] bigint)
+BEGIN
+  DECLARE dFrom date DEFAULT DATE(IFNULL([@Datefrom], [@FromDate]));
+  DECLARE dTo date DEFAULT IFNULL(DATE([@DateTo]) + INTERVAL 1 DAY, DATE([@ToDate]));
+  DECLARE wh bigint DEFAULT IFNULL([@fWarehouseID], [@WarehouseID]);
+  DECLARE brand bigint DEFAULT IFNULL([@Brand], [@BrandID]);
+  SELECT IFNULL(g.GroupName, '') AS ProductGpName, p.ProductID AS ItemCode, p.ProductName, p.ProductCode,
+    SUM(f.Op) AS OPQty, SUM(f.Op) * MAX(b.PurchaseRate) AS OpNetQty,
+    SUM(f.PrQ) AS PrQty, SUM(f.PrV) AS PrNetQty, SUM(f.PrRQ) AS PrRetQty, SUM(f.PrRV) AS PrRetNetQty,
+    SUM(f.SaQ) AS SaQty, SUM(f.SaV) AS SaNetQty, SUM(f.SaRQ) AS SaRetQty, SUM(f.SaRV) AS SaRetNetQty,
+    SUM(f.TrIn) AS TransIn, SUM(f.TrIn) * MAX(b.PurchaseRate) AS TransInVal, SUM(f.TrOut) AS TransOut, SUM(f.TrOut) * MAX(b.PurchaseRate) AS TransOutVal,
+    SUM(f.Op + f.PrQ - f.PrRQ - f.SaQ + f.SaRQ + f.TrIn - f.TrOut) AS CLQty,
+    SUM(f.Op + f.PrQ - f.PrRQ - f.SaQ + f.SaRQ + f.TrIn - f.TrOut) * MAX(b.PurchaseRate) AS BalQtyIn
+  FROM (SELECT ProductBatchID, OpeningStock AS Op, 0 AS PrQ, 0 AS PrV, 0 AS PrRQ, 0 AS PrRV, 0 AS SaQ, 0 AS SaV, 0 AS SaRQ, 0 AS SaRV,
+          0 AS TrIn, 0 AS TrOut
+        FROM tblProductBatches WHERE BranchID = [@BranchID] AND (IFNULL(wh, -1) <= 0 OR wh = 1)
+        UNION ALL
+        SELECT x.ProductBatchID, IF(x.k = 'OP', x.InwardsQty - x.OutwardsQty, 0),
+          IF(x.k = 'PI', x.InwardsQty, 0), IF(x.k = 'PI', x.NetAmount, 0), IF(x.k = 'PR', x.OutwardsQty, 0), IF(x.k = 'PR', x.NetAmount, 0),
+          IF(x.k = 'SI', x.OutwardsQty, 0), IF(x.k = 'SI', x.NetAmount, 0), IF(x.k = 'SR', x.InwardsQty, 0), IF(x.k = 'SR', x.NetAmount, 0),
+          IF(x.k = '', x.InwardsQty, 0), IF(x.k = '', x.OutwardsQty, 0)
+        FROM (SELECT d.ProductBatchID, d.InwardsQty, d.OutwardsQty, d.NetAmount,
+                CASE WHEN m.TransactionDate < dFrom THEN 'OP' WHEN m.VoucherType = 'PURCHASE' THEN 'PI' WHEN m.VoucherType = 'PURCHASE RETURN' THEN 'PR'
+                  WHEN m.VoucherType = 'SALES' THEN 'SI' WHEN m.VoucherType = 'SALES_RETURN' THEN 'SR' ELSE '' END AS k
+              FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+              WHERE d.BranchID = [@BranchID] AND m.TransactionDate < dTo AND (IFNULL(wh, -1) <= 0 OR d.WarehouseID = wh)) x) f
+    JOIN tblProductBatches b ON b.ProductBatchID = f.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+  WHERE (IFNULL([@ProductID], -1) <= 0 OR p.ProductID = [@ProductID])
+    AND (IFNULL([@ProductgpID], -1) <= 0 OR p.ProductGroupID = [@ProductgpID])
+    AND (IFNULL(brand, -1) <= 0 OR b.BrandID = brand)
+    AND (IFNULL([@ProductCode], '') = '' OR p.ProductCode = [@ProductCode])
+  GROUP BY p.ProductID
+  ORDER BY ProductGpName, p.ProductName;
+END//
+
+-- Sales-Reports > Brandwise Sales Report (the pivot frmGroupingSalesSummaryReportValueBased): the period's sales lines per
+-- product, year, quarter and month, with the branch, the product's category and group to filter by, the quantity and
+-- the amount (net of tax); the weights and other currencies are not kept (0).
+CREATE PROCEDURE Briterel_SP_GetItemGrouping_Base_Sales_Summary([BRANCHID] bigint, [FROMDATE] datetime, [TODATE] datetime)
+BEGIN
+  SELECT MAX(br.BranchCode) AS BRANCHCODE, MAX(IFNULL(c.ProductCategoryName, '')) AS CATEGORYDISPLAYNAME,
+    MAX(IFNULL(g.GroupName, '')) AS ITEMGROUPDISPLAYNAME, p.ProductCode AS ITEMCODE, p.ProductName AS ITEMNAME,
+    YEAR(m.TransactionDate) AS SALESYEAR, SUM(d.Quantity) AS SALESQUANTITY, CAST(0 AS decimal(18,4)) AS SALESWEIGHT,
+    CAST(0 AS decimal(18,4)) AS SALESINKGS, CAST(0 AS decimal(18,4)) AS SALESINDOLLARS, CAST(0 AS decimal(18,4)) AS SALESINPOUNDS,
+    SUM(d.NetAmount - d.TotalVatAmount) AS SALESAMOUNT, CONCAT('Q', QUARTER(m.TransactionDate)) AS QUARTER,
+    MONTHNAME(m.TransactionDate) AS MONTH
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [BRANCHID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([FROMDATE]) AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID, YEAR(m.TransactionDate), QUARTER(m.TransactionDate), MONTHNAME(m.TransactionDate)
+  ORDER BY p.ProductCode;
+END//
+
+-- Sales-Reports > Salesman Wise Sales (frmSalesManWiseSalesAndCollectionReport): per salesman of the branch's sales, the
+-- credit left on their invoices before the period (Opening), the period's sales and returns (Diff: sales less returns),
+-- what was paid on them in cash or by card (Collection), what went on credit (OnAccount; DiffCollection: the difference
+-- less the collection) and the credit at the end (Closing). The vouchers keep no route (RouteCode and Route 0).
+CREATE PROCEDURE SP_GetSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  SELECT e.EmployeeCode AS SalesManCode, 0 AS RouteCode, e.EmployeeName AS SalesMan, e.EmpType AS SalesManType,
+    SUM(IF(v.Early, v.Credit, 0)) AS Opening, SUM(IF(v.Early, 0, v.Credit)) AS OnAccount,
+    SUM(IF(v.Early OR v.Sign < 0, 0, v.Total)) AS Sales, SUM(IF(v.Early OR v.Sign > 0, 0, v.Total)) AS [Return],
+    SUM(IF(v.Early, 0, v.Sign * v.Total)) AS Diff, SUM(IF(v.Early, 0, v.Sign * v.Paid)) AS Collection, CAST(0 AS decimal(18,4)) AS Route,
+    SUM(IF(v.Early, 0, v.Sign * (v.Total - v.Paid))) AS DiffCollection, SUM(v.Credit) AS Closing
+  FROM (SELECT m.SalesManID, m.TransactionDate < DATE([@DateFrom]) AS Early, IF(m.VoucherType = 'SALES', 1, -1) AS Sign, m.GrandTotal AS Total,
+          m.CashAmt + m.BankAmt AS Paid, IF(m.VoucherType = 'SALES', 1, -1) * m.CreditAmt AS Credit
+        FROM tblInvTransactionMaster m
+        WHERE m.BranchID = [@BranchCode] AND m.SalesManID > 0 AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+          AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY) v
+    JOIN tblEmployee e ON e.EmployeeID = v.SalesManID
+  GROUP BY e.EmployeeID
+  ORDER BY e.EmployeeName;
+END//
+
+-- The same report route-wise (the window's default).
+CREATE PROCEDURE SP_GetRouteWiseSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  CALL SP_GetSalesmanWiseSalesAndCollectionAnalysisReport([@BranchCode], [@DateFrom], [@DateTo]);
+END//
+
+-- Sales-Reports > Job Tracking Report > Only Jobtarck (frmJobTrackingReports): the branch's sales invoices given to an
+-- employee in job tracking (frmJobTracking), those not yet delivered (table 0, Assigned) and those delivered (table 1).
+CREATE PROCEDURE PaJobTracker([@BranchId] bigint)
+BEGIN
+  SELECT j.ID, e.EmployeeName AS Employee, j.InvoiceNumber, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party,
+    j.InvoiceAmount AS Amount, j.AssignedOn
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = j.EmployeeID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE j.BranchID = [@BranchId] AND NOT j.IsDelivered ORDER BY j.AssignedOn, j.ID;
+  SELECT j.ID, e.EmployeeName AS Employee, j.InvoiceNumber, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party,
+    j.InvoiceAmount AS Amount, j.AssignedOn, j.DeliveredOn
+  FROM tblJobTracking j JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = j.InvTransactionMasterID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = j.EmployeeID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE j.BranchID = [@BranchId] AND j.IsDelivered ORDER BY j.DeliveredOn, j.ID;
+END//
+
+-- Hotel Reports > Daily Summary Report (DSR2: the pivot frmDailySummaryReports, report of "Sih", the sales): the period's
+-- sales lines per product and day, with the week of the month (WeekDays) and the day's name (WeekDay), the quantity and
+-- the amount, and the branch, product group (CategoryGroupName), category, month and year to filter by.
+CREATE PROCEDURE USP_DailySummaryReport([@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime)
+BEGIN
+  SELECT MONTHNAME(m.TransactionDate) AS Month, YEAR(m.TransactionDate) AS Year, MAX(br.BranchName) AS BranchName,
+    MAX(IFNULL(g.GroupName, '')) AS CategoryGroupName, MAX(IFNULL(c.ProductCategoryName, '')) AS CategoryName, 'S' AS RS_P,
+    m.VoucherType AS TrnType, DATE(m.TransactionDate) AS TrnDate, CONCAT('Week ', FLOOR((DAY(m.TransactionDate) - 1) / 7) + 1) AS WeekDays,
+    DATE_FORMAT(m.TransactionDate, '%d-%m-%Y') AS DistinctTrnDate, SUM(d.Quantity) AS Qty, SUM(d.NetAmount) AS Amount,
+    p.ProductName, MONTHNAME(m.TransactionDate) AS MONTH1, YEAR(m.TransactionDate) AS Year1, DAYNAME(m.TransactionDate) AS WeekDay
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@DateFrom]) AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID, DATE(m.TransactionDate), m.VoucherType
+  ORDER BY TrnDate, p.ProductName;
+END//
+
+-- ITEMS USED FOR SERVICES (frmItemsUsedForServiceDialog): its service list, the active products of item type Service.
+CREATE PROCEDURE INV_GETSERVICEPRODUCT([@BRANCHID] bigint)
+BEGIN
+  SELECT ProductID, ProductName FROM tblProducts WHERE ItemType = 'Service' AND IsActive ORDER BY ProductName;
+END//
+
+-- Hotel Reports > Daily Summary Report (DSR) > Product Wise Sales Summary (IxdeNex.Reports.HotelReports): each product
+-- sold in the period (dates inclusive) with its quantity and amount.
+CREATE PROCEDURE uspHOTGetProductwiseSalesSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT p.ProductCode AS Code, p.ProductName AS Item, SUM(d.Quantity) AS Qty, SUM(d.NetAmount) AS Amount
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE m.BranchID = [@Branchid] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY p.ProductID
+  ORDER BY p.ProductName;
+END//
+
 DELIMITER ;

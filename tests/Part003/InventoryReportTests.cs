@@ -51,6 +51,10 @@ namespace Enterprise.Tests.Part003
 
         // vat: the lines' VAT % on top of their amount (the line's NetAmount includes it).
         static long Save(string type, string form, long party, bool cash, double vat, params (Products p, double qty, double rate)[] lines)
+            => Save(type, form, party, cash, vat, 0, lines);
+
+        // salesman: the voucher's salesman (an employee's ID), 0 for none.
+        static long Save(string type, string form, long party, bool cash, double vat, long salesman, params (Products p, double qty, double rate)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.rate);
             string prefix = "V" + Fresh(), shownPrefix = prefix;
@@ -63,7 +67,7 @@ namespace Enterprise.Tests.Part003
                 VoucherNumber = number.ToString(), VoucherPrefix = prefix, VoucherForm = form, VoucherType = type, FromWarehouseID = 1,
                 OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
                 TotalGross = total, GrandTotal = total, CashAmt = cash ? total : 0, CreditAmt = cash ? 0 : total, CashOrCredit = cash ? "CASH" : "CREDIT",
-                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1, SalesManID = salesman
             }.SaveMaster();
             Assert.True(id > 1);
             var line = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type };
@@ -404,6 +408,210 @@ namespace Enterprise.Tests.Part003
             var rows = Report(new frmInventorySummaryReport(), f => Rows(f).Where(r => Convert.ToString(r.Cells["FormType"].Value) == form)
                 .Select(r => r.Cells["Book"].Value + "|" + r.Cells["OpenDate"].Value).ToArray());
             Assert.Equal(new[] { "SALES|" + DateTime.Today.ToString("dd-MM-yyyy") }, rows);
+        }
+
+        // ADVANCED REPORTS > FAST MOVING PRODUCTS: a product's quantity sold in the period, the days it sold on and its
+        // stock now.
+        [Fact]
+        public void TheFastMovingReportTotalsAProductsSalesAndDays()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 20, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 4, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmUnsoldProductsDialog { Type = "Fast" };
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmFastMovingProducts>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["ProductName"].Value) == tea.ProductName)
+                    .Select(r => Dec(r.Cells["SalesQty"].Value).ToString("0.##") + "|" + Dec(r.Cells["DaysSold"].Value) + "|" + Dec(r.Cells["QTY"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "7|1|13" }, rows);
+        }
+
+        // STOCK FLOW: a product's purchases, returns and sales of the period with their amounts, and the closing stock.
+        [Fact]
+        public void TheStockFlowRunsAProductsStockFromItsVouchers()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 10, 8));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+            Save(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "PURCHASE RETURN", party, false, (tea, 2, 8));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmStockFlowDialoge();
+                dialog.Show();
+                Get<CheckBox>(dialog, "chkPCode").Checked = true;
+                Get<Control>(dialog, "txtProductCode").Text = tea.ProductCode;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmStockFlowReport>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["ProductName"].Value) == tea.ProductName)
+                    .Select(r => string.Join("|", new[] { "PurQty", "PurVal", "PRetQty", "PRetVal", "SaleQty", "SaleVal", "ClQty" }
+                        .Select(c => Dec(r.Cells[c].Value).ToString("0.##")))).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "10|80|2|16|3|30|5" }, rows);
+        }
+
+        // Sales-Reports > Brandwise Sales Report (the pivot by product and month): a product's sales amount of the period.
+        [Fact]
+        public void TheBrandwiseSalesPivotTotalsAProductsSales()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, false, (tea, 3, 10));
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, (tea, 9, 8));
+
+            string[] totals = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmGroupingSalesSummaryReportValueBased();
+                report.Show();
+                var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                totals = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == tea.ProductCode)
+                    .Select(r => Dec(r.Cells["Grand Total|SALESAMOUNT"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "50" }, totals);
+        }
+
+        // Sales-Reports > Salesman Wise Sales: a salesman's sales of the period, what was collected on them and what stays
+        // on credit (the closing balance).
+        [Fact]
+        public void TheSalesmanReportTotalsASalesmansSalesAndCollection()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Customer");
+            string code = "S" + Fresh();
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName, EmpType) VALUES (" + ZenbeVia.General.BRANCHID + ", '" + code + "', 'SALESMAN " + code + "', '3')");
+            long salesman = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0]);
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, false, 0, salesman, (tea, 5, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, 0, salesman, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 1, 10));   // no salesman
+
+            var rows = Report(new frmSalesManWiseSalesAndCollectionReport(), f => Rows(f).Where(r => Convert.ToString(r.Cells["SalesManCode"].Value) == code)
+                .Select(r => string.Join("|", new[] { "Opening", "Sales", "Collection", "Closing" }.Select(c => Dec(r.Cells[c].Value).ToString("0.##")))).ToArray());
+            Assert.Equal(new[] { "0|70|20|50" }, rows);
+        }
+
+        // Sales-Reports > Job Tracking Report > Only Jobtarck: the invoices given to an employee in job tracking, those not
+        // delivered under Assigned, those of a finished job under Finished.
+        [Fact]
+        public void TheJobTrackReportListsAssignedAndFinishedInvoices()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Customer");
+            string code = "J" + Fresh();
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (" + ZenbeVia.General.BRANCHID + ", '" + code + "', 'DRIVER " + code + "')");
+            string employee = ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0].ToString();
+            Func<bool, string[]> listed = assigned => Report(new frmJobTrackingReports(assigned), f => Rows(f)
+                .Where(r => Convert.ToString(r.Cells["Employee"].Value) == "DRIVER " + code)
+                .Select(r => Dec(r.Cells["Amount"].Value).ToString("0.##")).ToArray());
+            // Job Track: an invoice given to the employee by its number and his job finished, then another given.
+            foreach (var (qty, finish) in new[] { (1, true), (2, false) })
+            {
+                long id = Save(ZenbeVia.General.SALES_INVOICE, "", party, true, (tea, qty, 10));
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmJobTracking();
+                    form.Show();
+                    Get<TextBox>(form, "txtInvoiceNumber").Text = ZenbeVia.DB.ExecuteQuery("SELECT VoucherNumber FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0].ToString();
+                    Get<TextBox>(form, "txtAmount").Text = (qty * 10).ToString();
+                    Get<TextBox>(form, "txtEmployeeID").Text = employee;
+                    form.GetType().GetMethod("btnSave_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    if (finish)
+                    {
+                        Get<TextBox>(form, "txtEmployeeIDFinish").Text = employee;
+                        form.GetType().GetMethod("btnFinishJob_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    }
+                    form.Close();
+                });
+            }
+            Assert.Equal(new[] { "20" }, listed(true));
+            Assert.Equal(new[] { "10" }, listed(false));
+        }
+
+        // Hotel Reports > Daily Summary Report (DSR2, the pivot of the day's sales): today's amount grows by a new invoice's.
+        [Fact]
+        public void TheDailySummaryPivotTotalsTheDaysSales()
+        {
+            Func<decimal> today = () =>
+            {
+                decimal amount = 0;
+                Ui.Run(() =>
+                {
+                    var report = new JalroNia.Inventory.Reports.DevExpressReports.frmDailySummaryReports();
+                    report.Show();
+                    var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                    amount = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == DateTime.Today.ToString("dd-MM-yyyy"))
+                        .Select(r => Dec(r.Cells["Grand Total|Amount"].Value)).SingleOrDefault();
+                    report.Close();
+                });
+                return amount;
+            };
+            decimal before = today();
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (Product(10), 3, 10));
+            Assert.Equal(before + 30, today());
+        }
+
+        // ITEMS USED FOR SERVICES: its dialog opens with the service products to choose from, not the other items.
+        [Fact]
+        public void TheItemsUsedForServiceDialogListsTheServices()
+        {
+            Products tea = Product(10);
+            string code = "SV" + Fresh();
+            var service = new Products
+            {
+                ProductCode = code, ProductName = "SERVICE " + code, ItemType = "Service", BatchCriteria = "None", CanSale = true,
+                StdSalesPrice = 25, MannualBarcode = "B" + code, BasicUnitID = 1, IsActive = true, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(service.SaveProducts() > 0);
+
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmItemsUsedForServiceDialog();
+                dialog.Show();
+                listed = Get<ComboBox>(dialog, "cbService").Items.Cast<System.Data.DataRowView>().Select(r => Convert.ToString(r["ProductName"])).ToArray();
+                dialog.Close();
+            });
+            Assert.Contains(service.ProductName, listed);
+            Assert.DoesNotContain(tea.ProductName, listed);
+        }
+
+        // Hotel Reports > Daily Summary Report (DSR), report type Product Wise Sales Summary: a product's quantity and
+        // amount over the day's invoices.
+        [Fact]
+        public void TheRestaurantDailySummaryTotalsEachProductsSales()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 1, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmRestaurantDailySummaryReport();
+                report.Show();
+                Get<ComboBox>(report, "cbReportType").Text = "Product Wise Sales Summary";
+                Get<Button>(report, "btnShow").PerformClick();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["Item"].Value) == tea.ProductName)
+                    .Select(r => Dec(r.Cells["Qty"].Value).ToString("0.##") + "|" + Dec(r.Cells["Amount"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "3|30" }, rows);
         }
     }
 }
