@@ -427,8 +427,10 @@ namespace Enterprise.Tests.Part003
             Voucher("CP", 1, e, day.AddDays(1), 1000);   // after the period
 
             string[][] rows = Reports.Run(r => r.IncomeExpenseStatement(day, new[] { "Description", "Balance_Type", "op_balance_Dr", "op_balance_Cr" }));
-            Assert.Contains(new[] { income, "Cr", "", F(300) }, rows);
-            Assert.Contains(new[] { expense, "Dr", F(120), "" }, rows);
+            // Each ledger's balance on its side (the window writes its groups' nets into other cells, which other ledgers
+            // of the day change).
+            Assert.Contains(rows, r => r[0] == income && r[1] == "Cr" && r[3] == F(300));
+            Assert.Contains(rows, r => r[0] == expense && r[1] == "Dr" && r[2] == F(120));
         }
 
         [Fact]
