@@ -64,13 +64,15 @@ INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (1
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
 VALUES (0, 'SMSURL', 'http://127.0.0.1:8735/send?to=$MOBILENUMBER$&text=$MESSAGE$');
 -- Inventory masters (issue 29): master entry on (the master forms' Save), the root product group that groups are made
--- under, a base unit, the main warehouse (1, where opening stock lies) and a tax category.
+-- under, a base unit, the main warehouse (1, where opening stock lies), its shelf (1, where the item window and the
+-- product import put every batch) and a tax category.
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainMasterEntry', 'True');
 INSERT INTO tblProductGroup (ProductGroupID, BranchID, GroupName, ShortName, ParentGroupID, IsEditable, IsDeletable, GStatus)
 VALUES (1, 0, 'PRIMARY', 'PRIMARY', 1, FALSE, FALSE, 'E');
 INSERT INTO tblUnit (UnitID, BranchID, UnitCode, UnitName, UnitType, DecimalPoints) VALUES (1, 0, 'NOS', 'NOS', 'Primary Unit', 0);
 INSERT INTO tblWarehouse (WarehouseID, BranchID, WarehouseName, ShortName, WarehouseType, IsStockWarehouse)
 VALUES (1, 10001, 'MAIN STORE', 'MAIN', 'Store', TRUE);
+INSERT INTO tblShelf (ShelfID, BranchID, ShelfName, ShortName, WarehouseID) VALUES (1, 10001, 'MAIN SHELF', 'MAIN', 1);
 INSERT INTO tblTaxCategory (TaxCategoryID, BranchID, TaxCategoryName) VALUES (1, 0, 'NO TAX');
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'BatchCriteria', 'None');
 -- ---------- Accounts (issue 27): the standard account groups, under the fixed ids the program and its tests use ----------

@@ -79,7 +79,8 @@ namespace Enterprise.Tests.Part003
                 Assert.Equal(new[] { 1L, box }, productUnits.Select(r => Convert.ToInt64(r["UnitID"])).ToArray());
                 Assert.Equal(12, Convert.ToDouble(productUnits[1]["UnitQty"]));
                 Assert.Equal("B" + code, productUnits[1]["Barcode"].ToString());
-                DataRow price = Rows(new ProductPrices { ProductBatchID = batchId }.LoadProductPrices()).Single(r => Convert.ToInt64(r["UnitID"]) == 1);
+                DataRow price = Rows(new ProductPrices { ProductBatchID = batchId }.LoadProductPrices())
+                    .Single(r => Convert.ToInt64(r["UnitID"]) == 1 && Convert.ToInt64(r["PriceCategoryID"]) == 1);
                 Assert.Equal(11.5, Convert.ToDouble(price["SalesRate"]));
 
                 // The code typed and Enter load the product; Edit, a new name and price, Save.
