@@ -37,6 +37,7 @@ INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES
   (0, 'EnableSelectorAtStartup', 'True'),
   (0, 'AllowPostdatedTransactions', 'True'),
   (0, 'AllowPredatedTransactions', 'True'),
+  (0, 'NumberOfPostDatedTransactionsAllowed', '1'),
   (0, 'EnableSynchronization', 'False'),
   (0, 'SyncIntervals', '0'),
   (0, 'showReminders', 'False'),
