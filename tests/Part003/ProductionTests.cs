@@ -102,6 +102,9 @@ namespace Enterprise.Tests.Part003
             form.GetType().GetMethod(editor + "_KeyDown", Any).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
         }
 
+        // The date check (General.ValiddateTransactionDate) counts a day from 05:00, so before then today is "post-dated".
+        static void BusinessDay(object form) => C<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
+
         [Fact]
         public void AProductionEnteredInItsWindowRaisesTheFinishedStockAndLowersTheRawMaterials()
         {
@@ -112,6 +115,7 @@ namespace Enterprise.Tests.Part003
             {
                 var f = new JalroNia.Production.frmProduction();
                 f.Show();
+                BusinessDay(f);
                 vrNo = C<TextBox>(f, "txtVrNumber").Text;
                 Enter(f, "dgvFGood", "FgItemName", 0, "txtData", bread.ProductCode);
                 Enter(f, "dgvFGood", "FgQty", 0, "txtData", "10");
@@ -130,6 +134,39 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(-25, Stock(flour));
             var saved = new InventoryTransactionMaster { VoucherNumber = vrNo, VoucherPrefix = "", VoucherType = "Inv$Transaction", VoucherForm = "" };
             Assert.NotEmpty(saved.LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows);
+        }
+
+        [Fact]
+        public void ASavedProductionIsOpenedAgainByItsNumber()
+        {
+            Products bread = NewProduct(true, false), flour = NewProduct(false, true);
+            string[] fg = null, rm = null;
+            bool editOffered = false;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Production.frmProduction();
+                f.Show();
+                BusinessDay(f);
+                string vrNo = C<TextBox>(f, "txtVrNumber").Text;
+                Enter(f, "dgvFGood", "FgItemName", 0, "txtData", bread.ProductCode);
+                Enter(f, "dgvFGood", "FgQty", 0, "txtData", "4");
+                Enter(f, "dgvRawMat", "RmItemName", 0, "txtRmData", flour.ProductCode);
+                Enter(f, "dgvRawMat", "RmQty", 0, "txtRmData", "6");
+                Call(f, "btnSave_Click");
+
+                C<TextBox>(f, "txtVrNumber").Text = vrNo;
+                f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                DataGridViewCellCollection a = C<DataGridView>(f, "dgvFGood").Rows[0].Cells, b = C<DataGridView>(f, "dgvRawMat").Rows[0].Cells;
+                fg = new[] { a["FgItemName"].Value, a["FgQty"].Value, a["FgBatchID"].Value, C<DataGridView>(f, "dgvFGood").Rows[1].Cells["FgItemName"].Value }.Select(Convert.ToString).ToArray();
+                rm = new[] { b["RmItemName"].Value, b["RmQty"].Value, b["RmBatchID"].Value }.Select(Convert.ToString).ToArray();
+                editOffered = ((ToolStripButton)f.GetType().GetField("btnEdit", Any).GetValue(f)).Enabled;
+                f.Close();
+            });
+            Assert.Equal(new[] { bread.ProductName, bread.ProductBatchID.ToString(), "" }, new[] { fg[0], fg[2], fg[3] });
+            Assert.Equal(4, ZenbeVia.General.Val(fg[1]));
+            Assert.Equal(new[] { flour.ProductName, flour.ProductBatchID.ToString() }, new[] { rm[0], rm[2] });
+            Assert.Equal(6, ZenbeVia.General.Val(rm[1]));
+            Assert.True(editOffered);
         }
 
         [Fact]

@@ -7,10 +7,11 @@ namespace ZenbeVia
     /// </summary>
     public static class InventoryConst
     {
-        // Kinds of line of a production voucher (InvTransactionDetailType).
-        public const string RAWMAT = "RAWMAT";
-        public const string FINISHEDGOODS = "FINISHEDGOODS";
-        public const string DAMAGE = "DAMAGE";
+        // Kinds of line of a production voucher: the InvStatus its save gives each line (by-products are
+        // saved IN as the finished goods are, so they load with them).
+        public const string RAWMAT = "OUT";
+        public const string FINISHEDGOODS = "IN";
+        public const string DAMAGE = "DAMAGED";
         public const string BYPRODUCT = "BYPRODUCT";
         public const string ACTUV_INVENTORY_SUMMARY_POSTING = "INVENTORY_SUMMARY_POSTING";
         public const string ACTUV_STOCK_AGING = "STOCK_AGING";

@@ -53,95 +53,25 @@ namespace JalroNia.Production
 
                 for (int r = 0; r < dsAmtDetails.Tables[0].Rows.Count; r++)
                 {
-                    // Each detail line is routed to a grid by its type; a line whose type matches
-                    // none of the four cases is not shown in any grid.
-                    switch (dsAmtDetails.Tables[0].Rows[r]["InvTransactionDetailType"].ToString())
+                    // Each detail line is routed to a grid by the InvStatus its save gave it; a line
+                    // whose status matches none of the cases is not shown in any grid.
+                    switch (dsAmtDetails.Tables[0].Rows[r]["InvStatus"].ToString())
                     {
                         case ZenbeVia.InventoryConst.RAWMAT:
-
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_ItemCode"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemCode"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_Description"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemDescription"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_Quantity"].Value = dsAmtDetails.Tables[0].Rows[r]["Qty"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_Rate"].Value = dsAmtDetails.Tables[0].Rows[r]["BRate"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_Amount"].Value = dsAmtDetails.Tables[0].Rows[r]["Amt"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_Batch"].Value = dsAmtDetails.Tables[0].Rows[r]["Batch"].ToString();
-                            // The batch is stored both as the displayed value and in Tag, so the
-                            // loaded batch stays available even if the cell value is later
-                            // changed.
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_Batch"].Tag = dsAmtDetails.Tables[0].Rows[r]["Batch"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_InvStockTracking"].Value = dsAmtDetails.Tables[0].Rows[r]["InvStockTracking"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_SI_ID"].Value = dsAmtDetails.Tables[0].Rows[r]["SI_ID"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_ExpiryDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ExpiryDate"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_ManufacturingDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ManufacturingDate"].ToString();
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_BatchOrDepartmentOrHeight"].Value = dsAmtDetails.Tables[0].Rows[r]["BatchOrDepartmentOrHeight"].ToString();
-                            // The detail id is kept in a grid column so each row can be matched
-                            // back to its saved detail record.
-                            dgvRawMat.Rows[rmRow].Cells["colRawMat_InvTransactionDetailsID"].Value = dsAmtDetails.Tables[0].Rows[r]["InvTransactionDetailsID"].ToString();
-                            rmRow++;
-
+                            LoadLine(dgvRawMat, rmRow++, "Rm", "RmItemCode", "RmBarCode", dsAmtDetails.Tables[0].Rows[r]);
                             break;
 
                         case ZenbeVia.InventoryConst.FINISHEDGOODS:
-
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_ItemCode"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemCode"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_Description"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemDescription"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_Quantity"].Value = dsAmtDetails.Tables[0].Rows[r]["Qty"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_Rate"].Value = dsAmtDetails.Tables[0].Rows[r]["BRate"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_Amount"].Value = dsAmtDetails.Tables[0].Rows[r]["Amt"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_Batch"].Value = dsAmtDetails.Tables[0].Rows[r]["Batch"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_ExpiryDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ExpiryDate"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_ManufacturingDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ManufacturingDate"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_BatchOrDepartmentOrHeight"].Value = dsAmtDetails.Tables[0].Rows[r]["BatchOrDepartmentOrHeight"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_dgvFGoodID"].Value = dsAmtDetails.Tables[0].Rows[r]["InvTransactionDetailsID"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_SI_ID"].Value = dsAmtDetails.Tables[0].Rows[r]["SI_ID"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_GRate"].Value = dsAmtDetails.Tables[0].Rows[r]["GRate"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_CRate"].Value = dsAmtDetails.Tables[0].Rows[r]["CRate"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_IsBatch"].Value = dsAmtDetails.Tables[0].Rows[r]["IsBatch"].ToString();
-                            dgvFGood.Rows[fgRow].Cells["colFinishedGood_Duration"].Value = dsAmtDetails.Tables[0].Rows[r]["Duration"].ToString();
-
-                            // Loaded finished-good lines carry no bill-of-materials link, so both
-                            // BOM ids are set to "0" rather than left empty.
-                            dgvFGood.Rows[fgRow].Cells["colBomMasterID"].Value = "0";
-                            dgvFGood.Rows[fgRow].Cells["colBomDetailsID"].Value = "0";
-
-                            fgRow++;
-
+                            LoadLine(dgvFGood, fgRow, "Fg", "FgItemCode", "FgBarCode", dsAmtDetails.Tables[0].Rows[r]);
+                            dgvFGood.Rows[fgRow++].Cells["SalesPrice"].Value = dsAmtDetails.Tables[0].Rows[r]["StdSalesPrice"].ToString();
                             break;
 
                         case ZenbeVia.InventoryConst.DAMAGE:
-
-                            dgvDamage.Rows[damageRow].Cells["colDamage_ItemCode"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemCode"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_Description"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemDescription"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_Quantity"].Value = dsAmtDetails.Tables[0].Rows[r]["Qty"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_Rate"].Value = dsAmtDetails.Tables[0].Rows[r]["BRate"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_Amount"].Value = dsAmtDetails.Tables[0].Rows[r]["Amt"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_Batch"].Value = dsAmtDetails.Tables[0].Rows[r]["Batch"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_ExpiryDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ExpiryDate"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_ManufacturingDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ManufacturingDate"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_BatchOrDepartmentOrHeight"].Value = dsAmtDetails.Tables[0].Rows[r]["BatchOrDepartmentOrHeight"].ToString();
-                            dgvDamage.Rows[damageRow].Cells["colDamage_dgvDamageID"].Value = dsAmtDetails.Tables[0].Rows[r]["InvTransactionDetailsID"].ToString();
-
-                            dgvDamage.Rows[damageRow].Cells["colDamage_SI_ID"].Value = dsAmtDetails.Tables[0].Rows[r]["SI_ID"].ToString();
-
-                            damageRow++;
-                            
+                            LoadLine(dgvDamage, damageRow++, "DMG", "DMGCode", "DMGBarcode", dsAmtDetails.Tables[0].Rows[r]);
                             break;
+
                         case ZenbeVia.InventoryConst.BYPRODUCT:
-
-                            dgvByProducts.Rows[biRow].Cells["colBY_ItemCode"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemCode"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_Description"].Value = dsAmtDetails.Tables[0].Rows[r]["ItemDescription"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_Qty"].Value = dsAmtDetails.Tables[0].Rows[r]["Qty"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_BRate"].Value = dsAmtDetails.Tables[0].Rows[r]["BRate"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_TotalValue"].Value = dsAmtDetails.Tables[0].Rows[r]["Amt"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_Batch"].Value = dsAmtDetails.Tables[0].Rows[r]["Batch"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_ExpiryDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ExpiryDate"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_ManufacturingDate"].Value = dsAmtDetails.Tables[0].Rows[r]["ManufacturingDate"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_BOMProduction"].Value = dsAmtDetails.Tables[0].Rows[r]["IsBOMProduction"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_InvTransactionDetailID"].Value = dsAmtDetails.Tables[0].Rows[r]["InvTransactionDetailsID"].ToString();
-                            dgvByProducts.Rows[biRow].Cells["colBY_SI_ID"].Value = dsAmtDetails.Tables[0].Rows[r]["SI_ID"].ToString();
-
-                            biRow++;
-
+                            LoadLine(dgvByProducts, biRow++, "BP", "BPCode", "BPBarcode", dsAmtDetails.Tables[0].Rows[r]);
                             break;
                     }
                 }
@@ -162,6 +92,25 @@ namespace JalroNia.Production
             catch (Exception ex)
             {
             }
+        }
+
+        /// <summary>
+        /// Writes a saved line into a grid's row under the grid's own column names (its prefix
+        /// followed by ItemName, Qty, Unit, PURate, Total, ProductID, BatchID, UnitID).
+        /// </summary>
+        private static void LoadLine(System.Windows.Forms.DataGridView dgv, int row, string prefix, string codeColumn, string barcodeColumn, DataRow line)
+        {
+            DataGridViewCellCollection cells = dgv.Rows[row].Cells;
+            cells[codeColumn].Value = line["ItemCode"].ToString();
+            cells[barcodeColumn].Value = line["Barcode"].ToString();
+            cells[prefix + "ItemName"].Value = line["ItemDescription"].ToString();
+            cells[prefix + "Qty"].Value = line["Qty"].ToString();
+            cells[prefix + "Unit"].Value = line["Unit"].ToString();
+            cells[prefix + "PURate"].Value = line["Rate"].ToString();
+            cells[prefix + "Total"].Value = line["Amount"].ToString();
+            cells[prefix + "ProductID"].Value = line["ProductID"].ToString();
+            cells[prefix + "BatchID"].Value = line["ProductBatchID"].ToString();
+            cells[prefix + "UnitID"].Value = line["UnitID"].ToString();
         }
 
         /// <summary>
