@@ -137,7 +137,7 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
-        public void ASavedProductionIsOpenedAgainByItsNumber()
+        public void ASavedProductionIsOpenedAgainByItsNumberAndEdited()
         {
             Products bread = NewProduct(true, false), flour = NewProduct(false, true);
             string[] fg = null, rm = null;
@@ -160,6 +160,11 @@ namespace Enterprise.Tests.Part003
                 fg = new[] { a["FgItemName"].Value, a["FgQty"].Value, a["FgBatchID"].Value, C<DataGridView>(f, "dgvFGood").Rows[1].Cells["FgItemName"].Value }.Select(Convert.ToString).ToArray();
                 rm = new[] { b["RmItemName"].Value, b["RmQty"].Value, b["RmBatchID"].Value }.Select(Convert.ToString).ToArray();
                 editOffered = ((ToolStripButton)f.GetType().GetField("btnEdit", Any).GetValue(f)).Enabled;
+
+                // Edited and saved again, the voucher's stock is what it now says.
+                Call(f, "btnEdit_Click");
+                Enter(f, "dgvFGood", "FgQty", 0, "txtData", "5");
+                Call(f, "btnSave_Click");
                 f.Close();
             });
             Assert.Equal(new[] { bread.ProductName, bread.ProductBatchID.ToString(), "" }, new[] { fg[0], fg[2], fg[3] });
@@ -167,6 +172,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { flour.ProductName, flour.ProductBatchID.ToString() }, new[] { rm[0], rm[2] });
             Assert.Equal(6, ZenbeVia.General.Val(rm[1]));
             Assert.True(editOffered);
+            Assert.Equal(5, Stock(bread));
+            Assert.Equal(-6, Stock(flour));
         }
 
         [Fact]
