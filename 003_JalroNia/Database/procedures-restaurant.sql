@@ -215,4 +215,52 @@ BEGIN
   ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo, m.InvTransactionMasterID;
 END//
 
+-- ---------- Pending orders: the KOT window's orders (SO) not billed yet (its Pending Order panel) ----------
+
+-- InventoryTransactionMaster.LoadTablesToMerge (the panel's tables): the branch's tables with a pending order.
+CREATE PROCEDURE POSInvTrans_SelectTablesForMerge([@BranchID] bigint)
+BEGIN
+  SELECT DISTINCT t.TableID AS TABLEID, t.TableNo AS TABLENO, t.Location
+  FROM tblInvTransactionMaster m JOIN tblSittingTables t ON t.TableID = m.TableID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SO' AND m.IsActive AND NOT m.IsKOTInvoiced
+  ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo;
+END//
+
+-- InventoryTransactionMaster.SelectSeatsForSplitMerge: the seats of a table with a pending order.
+CREATE PROCEDURE POSInvTrans_SelectSeatsForSplitMerge([@BranchID] bigint, [@TableID] int)
+BEGIN
+  SELECT DISTINCT SeatNumber, SeatNumber AS HELPTEXT FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND TableID = [@TableID] AND VoucherType = 'SO' AND IsActive AND NOT IsKOTInvoiced
+  ORDER BY SeatNumber;
+END//
+
+-- frmTouchSales.LoadPendingOrderItemsByTableAndSeat: the pending orders of a table and seat (or of a token).
+CREATE PROCEDURE sp_PendingOrdersByMasterIDs([@BranchID] bigint, [@TableID] int, [@SeatNo] varchar(50), [@TokenNo] varchar(50),
+  [@CounterID] varchar(20))
+BEGIN
+  SELECT InvTransactionMasterID FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND VoucherType = 'SO' AND IsActive AND NOT IsKOTInvoiced
+    AND (IFNULL([@TokenNo], '') <> '' AND TokenNumber = [@TokenNo]
+         OR IFNULL([@TokenNo], '') = '' AND TableID = [@TableID] AND SeatNumber = [@SeatNo])
+    AND (IFNULL([@CounterID], '') = '' OR CAST(CounterID AS char) = [@CounterID])
+  ORDER BY InvTransactionMasterID;
+END//
+
+-- The same orders' dishes.
+CREATE PROCEDURE sp_PendingOrdersByTableAndSeat([@BranchID] bigint, [@TableID] int, [@SeatNo] varchar(50), [@TokenNo] varchar(50),
+  [@CounterID] varchar(20))
+BEGIN
+  SELECT d.ProductID AS PARTICULARID, IFNULL(NULLIF(d.ProductDescription, ''), p.ProductName) AS PARTICULARS, d.UnitPrice AS RATE,
+         d.Quantity AS QUANTITY, d.NetAmount AS TOTALAMOUNT, d.VatPercentage AS TAXTYPE, d.TotalVatAmount AS TAXAMT,
+         m.InvTransactionMasterID AS INVTRANSMASTERID
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+  LEFT JOIN tblProducts p ON p.ProductID = d.ProductID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SO' AND m.IsActive AND NOT m.IsKOTInvoiced
+    AND (IFNULL([@TokenNo], '') <> '' AND m.TokenNumber = [@TokenNo]
+         OR IFNULL([@TokenNo], '') = '' AND m.TableID = [@TableID] AND m.SeatNumber = [@SeatNo])
+    AND (IFNULL([@CounterID], '') = '' OR CAST(m.CounterID AS char) = [@CounterID])
+  ORDER BY m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+
 DELIMITER ;

@@ -43,14 +43,22 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "LS|less spicy", "NO|no onion" }, Restaurant003.Run(r => r.SaveDescriptions(Fresh("Group "))));
         }
 
-        // F1 at a table: the order is saved with its table and seat, found again by the order look-up
-        // of the table, its dishes leave the stock and the cash ledger takes the bill.
+        // F1 at a table: the order (SO) is saved with its table and seat, found again by the order look-up
+        // of the table, its kitchen ticket is queued for the print server; an order moves neither stock nor cash.
         [Fact]
-        public void ADineInOrderIsSavedAtItsTableAndTakenFromTheStock()
+        public void ADineInOrderIsSavedAtItsTableAndQueuedForTheKitchen()
         {
             string code = Fresh("D");
             string[] r = Restaurant003.Run(x => x.TakeOrder(code, false, 0));
-            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat A" }, r);
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 1", "net 25", "seat A", "kitchen SO" }, r);
+        }
+
+        // Pending Order: the table of an order not billed yet is listed, and its seat's dishes.
+        [Fact]
+        public void ThePendingOrdersPanelShowsATablesOrder()
+        {
+            string code = Fresh("Q");
+            Assert.Equal(new[] { "T" + code, "DISH " + code + "|2|12.5|25" }, Restaurant003.Run(x => x.OrderAndPendingOrders(code)));
         }
 
         // Billing: F1 opens the payment panel; the cash tendered settles the bill, which is saved.
@@ -58,7 +66,7 @@ namespace Enterprise.Tests.Part003
         public void ABillIsSettledFromThePaymentPanel()
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("B"), false, 30));
-            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A" }, r);
+            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A", "kitchen none" }, r);
         }
 
         // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
@@ -90,7 +98,7 @@ namespace Enterprise.Tests.Part003
         public void ATakeAwayOrderKeepsNoTable()
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("P"), true, 0));
-            Assert.Equal(new[] { "stock -2", "cash 25", "orders 0" }, r);
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 0", "SO at table 0" }, r);
         }
     }
 
@@ -304,11 +312,35 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
-        /// <summary>The day's orders at seat A of a table, as the order look-up finds them.</summary>
-        static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
+        /// <summary>The day's orders (SO) or bills (SALES) at seat A of a table, as the order look-up finds them.</summary>
+        static System.Data.DataTable Orders(string tableNo, string type) => new IxdeNex.Transaction.InventoryTransactionMaster
         {
-            TableNumber = tableNo, SeatNumber = "A", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+            TableNumber = tableNo, SeatNumber = "A", VoucherType = type, VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
         }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
+
+        /// <summary>A dine-in order, then the restaurant's Pending Order panel: its tables, and the dishes of the order's table and seat.</summary>
+        public string[] OrderAndPendingOrders(string code)
+        {
+            TakeOrder(code, false, 0);
+            var shown = new List<string>();
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                Field<Form>(kot, "frmPendingOrder").Shown += (o, e) => ((Form)o).Hide();   // the dialog answered: its lists stay filled
+                Press(kot, "btnPendingOrder_Click");
+                var tables = Field<DataGridView>(kot, "dgvPendingOrderTables");
+                var row = tables.Rows.Cast<DataGridViewRow>().Single(t => Convert.ToString(t.Cells["TABLENO"].Value) == "T" + code);
+                shown.Add(Convert.ToString(row.Cells["TABLENO"].Value));
+                tables.CurrentCell = row.Cells["TABLENO"];
+                typeof(GarteFen.Transactions.frmTouchSales).GetMethod("dgvPendingOrderTables_CellClick", Any).Invoke(kot, new object[] { tables, null });
+                foreach (DataGridViewRow item in Field<DataGridView>(kot, "dgvPendingOrderItems").Rows)
+                    if (Convert.ToString(item.Cells["DGVPENITEMPARTICULAR"].Value) != "")
+                        shown.Add(string.Join("|", new[] { "DGVPENITEMPARTICULAR", "DGVPENITEMQTY", "DGVPENITEMPRICE", "DGVPENITEMTOTAL" }
+                            .Select(c => c == "DGVPENITEMPARTICULAR" ? item.Cells[c].Value : (object)Convert.ToDouble(item.Cells[c].Value))));
+                kot.Close();
+            });
+            return shown.ToArray();
+        }
 
         /// <summary>
         /// Two of a new dish ordered at a new table (eat type given) with F1; with cash &gt; 0 billed instead and
@@ -326,6 +358,7 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var kot = OpenKot();
+                kot.PrintKOTFromOrder = true;   // the setting PrintKOTOnOrder.data
                 var waiters = Field<ComboBox>(kot, "cbwaiter");
                 if (noWaiter) waiters.SelectedIndex = -1;
                 else waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
@@ -349,7 +382,7 @@ namespace Enterprise.Tests.Part003
                 Press(kot, "btnSave_Click");
                 if (cash > 0)
                 {
-                    beforePayment = Orders(table.TableNo).Rows.Count;
+                    beforePayment = Orders(table.TableNo, "SALES").Rows.Count;
                     Field<Control>(kot, "txtPaymentCashRcvd").Text = cash.ToString();
                     Press(kot, "btnApplyPayments_Click");
                 }
@@ -360,14 +393,19 @@ namespace Enterprise.Tests.Part003
                 "stock " + Convert.ToDouble(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), "1")),
                 "cash " + (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1) - cashBefore)
             };
-            var orders = Orders(table.TableNo);
+            var orders = Orders(table.TableNo, cash > 0 ? "SALES" : "SO");
             if (cash > 0) r.Add("before payment " + beforePayment);
             r.Add("orders " + orders.Rows.Count);
             if (orders.Rows.Count > 0)
             {
                 r.Add("net " + Convert.ToDouble(orders.Rows[0]["NetAmount"]));
                 r.Add("seat " + orders.Rows[0]["SeatFrom"]);
+                var kitchen = ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblKitchenPrint WHERE InvTransactionMasterID = " + orders.Rows[0]["InvTransMasterID"]).Tables[0];
+                r.Add("kitchen " + (kitchen.Rows.Count > 0 ? kitchen.Rows[0][0] : "none"));
             }
+            if (takeAway)
+                foreach (System.Data.DataRow m in ZenbeVia.DB.ExecuteQuery("SELECT DISTINCT m.VoucherType, m.TableID FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID WHERE d.ProductBatchID = " + batch).Tables[0].Rows)
+                    r.Add(m[0] + " at table " + m[1]);
             return r.ToArray();
         }
     }

@@ -54,7 +54,8 @@ namespace GarteFen.Transactions
         }
 
         /// <summary>
-        /// Order mode: a sales voucher taken as an order (KOT) rather than billed at once.
+        /// Order mode: a sales order (SO, the type whose save queues the kitchen ticket in PrintVoucher),
+        /// billed later from the pending orders.
         /// </summary>
         private void btnOrder_Click(object sender, EventArgs e)
         {
@@ -62,7 +63,7 @@ namespace GarteFen.Transactions
             btnOrder.BackColor = Color.FromArgb(161, 27, 60);
             IsbtnBillingActive = false;
             pnlPayment.Visible = false;
-            VOUCHERTYPE = BillingVoucherType.Sales;
+            VOUCHERTYPE = General.VOUCHER_SALES_ORDER;
             Text = VOUCHERTYPE;
             // The order takes the next number of the series (the number box is empty on opening).
             GetNextVrNo(VOUCHERTYPE);

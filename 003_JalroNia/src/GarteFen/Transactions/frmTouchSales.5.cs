@@ -47,6 +47,10 @@ namespace GarteFen.Transactions
             }
             Text = VOUCHERTYPE;
             SetForNewTransaction(VOUCHERTYPE, false);
+            // The clear goes back to order mode (btnOrder_Click): billing and its number are taken again.
+            VOUCHERTYPE = Text = BillingVoucherType.Sales;
+            IsbtnBillingActive = true;
+            GetNextVrNo(VOUCHERTYPE);
             calculate();
             btnSave.Enabled = true;
             SetButtonColorAsActive(ref btnBilling);
