@@ -262,5 +262,12 @@ BEGIN
   ORDER BY m.InvTransactionMasterID, d.InvTransactionDetailID;
 END//
 
+-- KOTPrintServer.frmPrintingService of 003's "KOTPrinting" start (DoKitchenPrint): the branch's kitchen tickets not printed
+-- yet (tblKitchenPrint, which the KOT window's save queues); KitchenPrint marks each printed.
+CREATE PROCEDURE _ERP_GetKitchenMsgs_V2([@BranchID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS BillID, VoucherType AS KOTOrBill, IFNULL(FormType, '') AS KOTPrintFormat FROM tblKitchenPrint
+  WHERE BranchID = [@BranchID] AND NOT IsPrinted ORDER BY KitchenPrintID;
+END//
 
 DELIMITER ;

@@ -53,6 +53,19 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "stock 0", "cash 0", "orders 1", "net 25", "seat A", "kitchen SO" }, r);
         }
 
+        // The "KOTPrinting" start's print service polls its branch's kitchen tickets: an order's ticket is printed (marked so).
+        [Fact]
+        public void TheKotPrintingServicePrintsAnOrdersTicket()
+        {
+            long order = Restaurant003.Run(x => x.OrderId(Fresh("K")));
+            Func<bool> queued = () => ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblKitchenPrint WHERE NOT IsPrinted AND InvTransactionMasterID = " + order)
+                .Tables[0].Rows[0][0].ToString() != "0";
+            Assert.True(queued());
+            Restaurant003.Run(x => x.StartKotPrinting(10001));
+            for (int i = 0; i < 40 && queued(); i++) System.Threading.Thread.Sleep(500);
+            Assert.False(queued());
+        }
+
         // Pending Order: the table of an order not billed yet is listed, and its seat's dishes.
         [Fact]
         public void ThePendingOrdersPanelShowsATablesOrder()
@@ -317,6 +330,26 @@ namespace Enterprise.Tests.Part003
         {
             TableNumber = tableNo, SeatNumber = "A", VoucherType = type, VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
         }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
+
+        /// <summary>A dine-in order's id.</summary>
+        public long OrderId(string code)
+        {
+            TakeOrder(code, false, 0);
+            return Convert.ToInt64(Orders("T" + code, "SO").Rows[0]["InvTransMasterID"]);
+        }
+
+        /// <summary>003's "KOTPrinting" start: its print service for a branch (PrintServerBranchID.txt), left polling.</summary>
+        public bool StartKotPrinting(long branch)
+        {
+            System.IO.File.WriteAllText("PrintServerBranchID.txt", branch + "\n");
+            Ui.Run(() =>
+            {
+                var service = new KOTPrintServer.frmPrintingService();
+                System.IO.File.Delete("PrintServerBranchID.txt");
+                service.Show();   // its Load hides it and starts polling
+            });
+            return true;
+        }
 
         /// <summary>A dine-in order, then the restaurant's Pending Order panel: its tables, and the dishes of the order's table and seat.</summary>
         public string[] OrderAndPendingOrders(string code)
