@@ -270,4 +270,23 @@ BEGIN
   WHERE BranchID = [@BranchID] AND NOT IsPrinted ORDER BY KitchenPrintID;
 END//
 
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.SelectNonInvoiceTransactionForEdit (the order look-up's View,
+-- frmEditVoucher): the day's orders not billed yet of a table and seat (or of a token and eat type), a dish's name given or not.
+CREATE PROCEDURE POSInvTrans_SelectProductDetailsForMerge([@BranchID] bigint, [@TableID] int, [@SeatNumber] varchar(50),
+  [@TokenNumber] varchar(50), [@InOut] varchar(20), [@Date] datetime, [@ProductName] varchar(200))
+BEGIN
+  SELECT m.InvTransactionMasterID, m.OrderNumber, m.VoucherType AS VType, m.VoucherNumber, IFNULL(m.TokenNumber, '') AS Token,
+         IFNULL(m.SeatNumber, '') AS Seat, IFNULL(t.TableNo, '') AS TableNo, m.TableID, m.GrandTotal AS Total,
+         IFNULL(m.PartyName, '') AS PartyName, IFNULL(e.EmployeeName, '') AS Waiter, IFNULL(m.[InOut], '') AS [Inout],
+         IFNULL(m.Address1, '') AS Address1, IFNULL(m.Address2, '') AS Address2, IFNULL(m.Address3, '') AS Address3,
+         IFNULL(m.Address4, '') AS ContactPerson
+  FROM tblInvTransactionMaster m LEFT JOIN tblSittingTables t ON t.TableID = m.TableID LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND NOT m.IsInvoiced AND NOT m.IsKOTInvoiced AND DATE(m.TransactionDate) = DATE([@Date])
+    AND (IFNULL([@TableID], 0) > 0 AND m.TableID = [@TableID] AND (IFNULL([@SeatNumber], '') = '' OR m.SeatNumber = [@SeatNumber])
+         OR IFNULL([@TableID], 0) = 0 AND m.TokenNumber = [@TokenNumber] AND (IFNULL([@InOut], '') = '' OR m.[InOut] = [@InOut]))
+    AND (IFNULL([@ProductName], '') = '' OR EXISTS (SELECT 1 FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+         WHERE d.InvTransactionMasterID = m.InvTransactionMasterID AND p.ProductName LIKE CONCAT('%', [@ProductName], '%')))
+  ORDER BY m.InvTransactionMasterID;
+END//
+
 DELIMITER ;

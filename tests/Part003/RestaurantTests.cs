@@ -66,6 +66,15 @@ namespace Enterprise.Tests.Part003
             Assert.False(queued());
         }
 
+        // The order look-up's View (frmEditVoucher) lists a table's order; Delete (answered Yes) cancels it: it is no longer pending.
+        [Fact]
+        public void AnOrderIsCancelledFromItsEditWindow()
+        {
+            string code = Fresh("C");
+            long order = Restaurant003.Run(x => x.OrderId(code));
+            Assert.Equal(new[] { order.ToString(), "", "0" }, Restaurant003.Run(x => x.CancelOrder(code)));
+        }
+
         // Pending Order: the table of an order not billed yet is listed, and its seat's dishes.
         [Fact]
         public void ThePendingOrdersPanelShowsATablesOrder()
@@ -336,6 +345,50 @@ namespace Enterprise.Tests.Part003
         {
             TakeOrder(code, false, 0);
             return Convert.ToInt64(Orders("T" + code, "SO").Rows[0]["InvTransMasterID"]);
+        }
+
+        /// <summary>
+        /// The order look-up's View of the table's seat A (frmEditVoucher), its Delete answered Yes: the first order listed
+        /// before and after, and the table's orders left.
+        /// </summary>
+        public string[] CancelOrder(string code)
+        {
+            LogIn();
+            ZenbeVia.Settings.AccountsSettings.SupervisorPassword = "sup";   // a delete asks the supervisor's password
+            var table = new GarteFen.Transactions.TouchSittingTables
+            {
+                TableID = Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT TableID FROM tblSittingTables WHERE TableNo = 'T" + code + "'").Tables[0].Rows[0][0]),
+                TableNumber = "T" + code, TokenNumber = "", EatType = ""
+            };
+            string before = null, after = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                // the delete's confirmation answered Yes, the supervisor's dialog given the password and a reason
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        if (f is GarteFen.Transactions.frmModificationDetails) { Set(f, "txtPassword", "sup"); Set(f, "txtReason", "guest left"); Click(f, "btnOK"); }
+                        else { f.DialogResult = DialogResult.Yes; f.Close(); }
+                };
+                answer.Start();
+                try
+                {
+                    var edit = new GarteFen.Transactions.frmEditVoucher(table, "A");
+                    edit.Show();
+                    var masters = Field<DataGridView>(edit, "dgvMasters");
+                    before = Convert.ToString(masters.Rows[0].Cells["InvTransactionMasterID"].Value);
+                    Press(edit, "btnDelete_Click");
+                    after = string.Join(",", masters.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["InvTransactionMasterID"].Value)).Where(v => v != ""));
+                    edit.Close();
+                }
+                catch (Exception ex) { after = ex.ToString(); }
+                answer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
         }
 
         /// <summary>003's "KOTPrinting" start: its print service for a branch (PrintServerBranchID.txt), left polling.</summary>
