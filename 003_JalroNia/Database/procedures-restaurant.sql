@@ -24,6 +24,23 @@ CREATE TABLE IF NOT EXISTS tblTableLocations (
   Location varchar(100) NOT NULL
 );
 
+-- The messages the order look-up sends to the kitchen about an order (IxdeNex.Masters.KitchenMessage, frmKitchenMessage),
+-- with the columns the kitchen's message print reads (PrintTrans.PrintKitchenMsg).
+CREATE TABLE IF NOT EXISTS tblKitchenMessages (
+  KitchenMessageID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  KitchenID int NOT NULL DEFAULT 0,
+  KitchenRemarks varchar(500) NOT NULL,
+  WaiterName varchar(200) NULL,
+  TableNo varchar(50) NULL,
+  SeatNo varchar(50) NULL,
+  TokenNumber varchar(50) NULL,
+  ServeType varchar(50) NULL,
+  OrderID varchar(200) NULL,
+  IsPrinted boolean NOT NULL DEFAULT FALSE,
+  MessageTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 DELIMITER //
 
 -- ---------- Kitchens (frmMasterViewAdvanced "Kitchen", frmKitchens, ZenleTo.KitchenCombo) ----------
@@ -287,6 +304,15 @@ BEGIN
     AND (IFNULL([@ProductName], '') = '' OR EXISTS (SELECT 1 FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
          WHERE d.InvTransactionMasterID = m.InvTransactionMasterID AND p.ProductName LIKE CONCAT('%', [@ProductName], '%')))
   ORDER BY m.InvTransactionMasterID;
+END//
+
+-- KitchenMessage.Save (frmKitchenMessage's Send): a message about an order for the kitchen; its id.
+CREATE PROCEDURE spKitchenMessages_Save([@BranchID] bigint, [@KitchenID] int, [@KitchenRemarks] varchar(500), [@Waiter] varchar(200),
+  [@TableNo] varchar(50), [@SeatNo] varchar(50), [@TokenNumber] varchar(50), [@ServeType] varchar(50), [@OrderNumber] varchar(200))
+BEGIN
+  INSERT INTO tblKitchenMessages (BranchID, KitchenID, KitchenRemarks, WaiterName, TableNo, SeatNo, TokenNumber, ServeType, OrderID)
+  VALUES ([@BranchID], IFNULL([@KitchenID], 0), [@KitchenRemarks], [@Waiter], [@TableNo], [@SeatNo], [@TokenNumber], [@ServeType], [@OrderNumber]);
+  SELECT LAST_INSERT_ID();
 END//
 
 DELIMITER ;

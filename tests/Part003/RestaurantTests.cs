@@ -75,6 +75,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { order.ToString(), "", "0" }, Restaurant003.Run(x => x.CancelOrder(code)));
         }
 
+        // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
+        [Fact]
+        public void AKitchenMessageIsSentWithTheOrdersDetails()
+        {
+            string table = Fresh("M");
+            Assert.Equal(new[] { "", "no salt|A|Waiter X" }, Restaurant003.Run(x => x.SendKitchenMessage(table)));
+        }
+
         // Pending Order: the table of an order not billed yet is listed, and its seat's dishes.
         [Fact]
         public void ThePendingOrdersPanelShowsATablesOrder()
@@ -389,6 +397,28 @@ namespace Enterprise.Tests.Part003
             thread.Start();
             Assert.True(thread.Join(60000));
             return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
+        }
+
+        /// <summary>The kitchen message window as the order look-up fills it, sent empty and then with a text; the table's messages after each.</summary>
+        public string[] SendKitchenMessage(string table)
+        {
+            LogIn();
+            var r = new List<string>();
+            Func<string> saved = () => string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT KitchenRemarks, SeatNo, WaiterName FROM tblKitchenMessages WHERE TableNo = '" + table + "'")
+                .Tables[0].Rows.Cast<System.Data.DataRow>().Select(m => m[0] + "|" + m[1] + "|" + m[2]));
+            Ui.Run(() =>
+            {
+                var message = new GarteFen.Transactions.frmKitchenMessage();
+                message.lblOrderNo.Text = "7"; message.lblTableNo.Text = table; message.lblSeatNo.Text = "A";
+                message.lblToken.Text = "0"; message.lblWaiter.Text = "Waiter X"; message.lblType.Text = "Dine In";
+                message.Show();
+                Click(message, "btnSend");   // refused: "Enter the message"
+                r.Add(saved());
+                Set(message, "txtMessage", "no salt");
+                Click(message, "btnSend");
+                r.Add(saved());
+            });
+            return r.ToArray();
         }
 
         /// <summary>003's "KOTPrinting" start: its print service for a branch (PrintServerBranchID.txt), left polling.</summary>
