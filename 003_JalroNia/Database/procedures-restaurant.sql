@@ -234,7 +234,7 @@ END//
 
 -- ---------- Pending orders: the KOT window's orders (SO) not billed yet (its Pending Order panel) ----------
 
--- InventoryTransactionMaster.LoadTablesToMerge (the panel's tables): the branch's tables with a pending order.
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.LoadTablesToMerge (the panel's tables): the branch's tables with a pending order.
 CREATE PROCEDURE POSInvTrans_SelectTablesForMerge([@BranchID] bigint)
 BEGIN
   SELECT DISTINCT t.TableID AS TABLEID, t.TableNo AS TABLENO, t.Location
@@ -243,7 +243,7 @@ BEGIN
   ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo;
 END//
 
--- InventoryTransactionMaster.SelectSeatsForSplitMerge: the seats of a table with a pending order.
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.SelectSeatsForSplitMerge: the seats of a table with a pending order.
 CREATE PROCEDURE POSInvTrans_SelectSeatsForSplitMerge([@BranchID] bigint, [@TableID] int)
 BEGIN
   SELECT DISTINCT SeatNumber, SeatNumber AS HELPTEXT FROM tblInvTransactionMaster

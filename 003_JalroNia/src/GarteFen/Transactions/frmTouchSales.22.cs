@@ -54,8 +54,8 @@ namespace GarteFen.Transactions
         }
 
         /// <summary>
-        /// Order mode: a sales order (SO, the type whose save queues the kitchen ticket in PrintVoucher),
-        /// billed later from the pending orders.
+        /// Order mode: a sales order (SO, the type whose save queues its kitchen ticket in PrintVoucher); it
+        /// moves no stock and no cash until it is billed.
         /// </summary>
         private void btnOrder_Click(object sender, EventArgs e)
         {
