@@ -24,6 +24,23 @@ CREATE TABLE IF NOT EXISTS tblTableLocations (
   Location varchar(100) NOT NULL
 );
 
+-- The messages the order look-up sends to the kitchen about an order (IxdeNex.Masters.KitchenMessage, frmKitchenMessage),
+-- with the columns the kitchen's message print reads (PrintTrans.PrintKitchenMsg).
+CREATE TABLE IF NOT EXISTS tblKitchenMessages (
+  KitchenMessageID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  KitchenID int NOT NULL DEFAULT 0,
+  KitchenRemarks varchar(500) NOT NULL,
+  WaiterName varchar(200) NULL,
+  TableNo varchar(50) NULL,
+  SeatNo varchar(50) NULL,
+  TokenNumber varchar(50) NULL,
+  ServeType varchar(50) NULL,
+  OrderID varchar(200) NULL,
+  IsPrinted boolean NOT NULL DEFAULT FALSE,
+  MessageTime datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 DELIMITER //
 
 -- ---------- Kitchens (frmMasterViewAdvanced "Kitchen", frmKitchens, ZenleTo.KitchenCombo) ----------
@@ -213,6 +230,89 @@ BEGIN
   WHERE m.BranchID = [@BranchID] AND m.IsActive AND DATE(m.TransactionDate) = DATE([@Date])
     AND (IFNULL([@InOut], '') = '' OR m.[InOut] = [@InOut])
   ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo, m.InvTransactionMasterID;
+END//
+
+-- ---------- Pending orders: the KOT window's orders (SO) not billed yet (its Pending Order panel) ----------
+
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.LoadTablesToMerge (the panel's tables): the branch's tables with a pending order.
+CREATE PROCEDURE POSInvTrans_SelectTablesForMerge([@BranchID] bigint)
+BEGIN
+  SELECT DISTINCT t.TableID AS TABLEID, t.TableNo AS TABLENO, t.Location
+  FROM tblInvTransactionMaster m JOIN tblSittingTables t ON t.TableID = m.TableID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SO' AND m.IsActive AND NOT m.IsKOTInvoiced
+  ORDER BY t.Location, LENGTH(t.TableNo), t.TableNo;
+END//
+
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.SelectSeatsForSplitMerge: the seats of a table with a pending order.
+CREATE PROCEDURE POSInvTrans_SelectSeatsForSplitMerge([@BranchID] bigint, [@TableID] int)
+BEGIN
+  SELECT DISTINCT SeatNumber, SeatNumber AS HELPTEXT FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND TableID = [@TableID] AND VoucherType = 'SO' AND IsActive AND NOT IsKOTInvoiced
+  ORDER BY SeatNumber;
+END//
+
+-- frmTouchSales.LoadPendingOrderItemsByTableAndSeat: the pending orders of a table and seat (or of a token).
+CREATE PROCEDURE sp_PendingOrdersByMasterIDs([@BranchID] bigint, [@TableID] int, [@SeatNo] varchar(50), [@TokenNo] varchar(50),
+  [@CounterID] varchar(20))
+BEGIN
+  SELECT InvTransactionMasterID FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND VoucherType = 'SO' AND IsActive AND NOT IsKOTInvoiced
+    AND (IFNULL([@TokenNo], '') <> '' AND TokenNumber = [@TokenNo]
+         OR IFNULL([@TokenNo], '') = '' AND TableID = [@TableID] AND SeatNumber = [@SeatNo])
+    AND (IFNULL([@CounterID], '') = '' OR CAST(CounterID AS char) = [@CounterID])
+  ORDER BY InvTransactionMasterID;
+END//
+
+-- The same orders' dishes.
+CREATE PROCEDURE sp_PendingOrdersByTableAndSeat([@BranchID] bigint, [@TableID] int, [@SeatNo] varchar(50), [@TokenNo] varchar(50),
+  [@CounterID] varchar(20))
+BEGIN
+  SELECT d.ProductID AS PARTICULARID, IFNULL(NULLIF(d.ProductDescription, ''), p.ProductName) AS PARTICULARS, d.UnitPrice AS RATE,
+         d.Quantity AS QUANTITY, d.NetAmount AS TOTALAMOUNT, d.VatPercentage AS TAXTYPE, d.TotalVatAmount AS TAXAMT,
+         m.InvTransactionMasterID AS INVTRANSMASTERID
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+  LEFT JOIN tblProducts p ON p.ProductID = d.ProductID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SO' AND m.IsActive AND NOT m.IsKOTInvoiced
+    AND (IFNULL([@TokenNo], '') <> '' AND m.TokenNumber = [@TokenNo]
+         OR IFNULL([@TokenNo], '') = '' AND m.TableID = [@TableID] AND m.SeatNumber = [@SeatNo])
+    AND (IFNULL([@CounterID], '') = '' OR CAST(m.CounterID AS char) = [@CounterID])
+  ORDER BY m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- KOTPrintServer.frmPrintingService of 003's "KOTPrinting" start (DoKitchenPrint): the branch's kitchen tickets not printed
+-- yet (tblKitchenPrint, which the KOT window's save queues); KitchenPrint marks each printed.
+CREATE PROCEDURE _ERP_GetKitchenMsgs_V2([@BranchID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS BillID, VoucherType AS KOTOrBill, IFNULL(FormType, '') AS KOTPrintFormat FROM tblKitchenPrint
+  WHERE BranchID = [@BranchID] AND NOT IsPrinted ORDER BY KitchenPrintID;
+END//
+
+-- shared: INVTX (the KOT ones). InventoryTransactionMaster.SelectNonInvoiceTransactionForEdit (the order look-up's View,
+-- frmEditVoucher): the day's orders not billed yet of a table and seat (or of a token and eat type), a dish's name given or not.
+CREATE PROCEDURE POSInvTrans_SelectProductDetailsForMerge([@BranchID] bigint, [@TableID] int, [@SeatNumber] varchar(50),
+  [@TokenNumber] varchar(50), [@InOut] varchar(20), [@Date] datetime, [@ProductName] varchar(200))
+BEGIN
+  SELECT m.InvTransactionMasterID, m.OrderNumber, m.VoucherType AS VType, m.VoucherNumber, IFNULL(m.TokenNumber, '') AS Token,
+         IFNULL(m.SeatNumber, '') AS Seat, IFNULL(t.TableNo, '') AS TableNo, m.TableID, m.GrandTotal AS Total,
+         IFNULL(m.PartyName, '') AS PartyName, IFNULL(e.EmployeeName, '') AS Waiter, IFNULL(m.[InOut], '') AS [Inout],
+         IFNULL(m.Address1, '') AS Address1, IFNULL(m.Address2, '') AS Address2, IFNULL(m.Address3, '') AS Address3,
+         IFNULL(m.Address4, '') AS ContactPerson
+  FROM tblInvTransactionMaster m LEFT JOIN tblSittingTables t ON t.TableID = m.TableID LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND NOT m.IsInvoiced AND NOT m.IsKOTInvoiced AND DATE(m.TransactionDate) = DATE([@Date])
+    AND (IFNULL([@TableID], 0) > 0 AND m.TableID = [@TableID] AND (IFNULL([@SeatNumber], '') = '' OR m.SeatNumber = [@SeatNumber])
+         OR IFNULL([@TableID], 0) = 0 AND m.TokenNumber = [@TokenNumber] AND (IFNULL([@InOut], '') = '' OR m.[InOut] = [@InOut]))
+    AND (IFNULL([@ProductName], '') = '' OR EXISTS (SELECT 1 FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+         WHERE d.InvTransactionMasterID = m.InvTransactionMasterID AND p.ProductName LIKE CONCAT('%', [@ProductName], '%')))
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- KitchenMessage.Save (frmKitchenMessage's Send): a message about an order for the kitchen; its id.
+CREATE PROCEDURE spKitchenMessages_Save([@BranchID] bigint, [@KitchenID] int, [@KitchenRemarks] varchar(500), [@Waiter] varchar(200),
+  [@TableNo] varchar(50), [@SeatNo] varchar(50), [@TokenNumber] varchar(50), [@ServeType] varchar(50), [@OrderNumber] varchar(200))
+BEGIN
+  INSERT INTO tblKitchenMessages (BranchID, KitchenID, KitchenRemarks, WaiterName, TableNo, SeatNo, TokenNumber, ServeType, OrderID)
+  VALUES ([@BranchID], IFNULL([@KitchenID], 0), [@KitchenRemarks], [@Waiter], [@TableNo], [@SeatNo], [@TokenNumber], [@ServeType], [@OrderNumber]);
+  SELECT LAST_INSERT_ID();
 END//
 
 DELIMITER ;

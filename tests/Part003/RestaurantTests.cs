@@ -43,14 +43,52 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "LS|less spicy", "NO|no onion" }, Restaurant003.Run(r => r.SaveDescriptions(Fresh("Group "))));
         }
 
-        // F1 at a table: the order is saved with its table and seat, found again by the order look-up
-        // of the table, its dishes leave the stock and the cash ledger takes the bill.
+        // F1 at a table: the order (SO) is saved with its table and seat, found again by the order look-up
+        // of the table, its kitchen ticket is queued for the print server; an order moves neither stock nor cash.
         [Fact]
-        public void ADineInOrderIsSavedAtItsTableAndTakenFromTheStock()
+        public void ADineInOrderIsSavedAtItsTableAndQueuedForTheKitchen()
         {
             string code = Fresh("D");
             string[] r = Restaurant003.Run(x => x.TakeOrder(code, false, 0));
-            Assert.Equal(new[] { "stock -2", "cash 25", "orders 1", "net 25", "seat A" }, r);
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 1", "net 25", "seat A", "kitchen SO" }, r);
+        }
+
+        // The "KOTPrinting" start's print service polls its branch's kitchen tickets: an order's ticket is printed (marked so).
+        [Fact]
+        public void TheKotPrintingServicePrintsAnOrdersTicket()
+        {
+            long order = Restaurant003.Run(x => x.OrderId(Fresh("K")));
+            Func<bool> queued = () => ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblKitchenPrint WHERE NOT IsPrinted AND InvTransactionMasterID = " + order)
+                .Tables[0].Rows[0][0].ToString() != "0";
+            Assert.True(queued());
+            Restaurant003.Run(x => x.StartKotPrinting(10001));
+            for (int i = 0; i < 40 && queued(); i++) System.Threading.Thread.Sleep(500);
+            Assert.False(queued());
+        }
+
+        // The order look-up's View (frmEditVoucher) lists a table's order; Delete (answered Yes) cancels it: it is no longer pending.
+        [Fact]
+        public void AnOrderIsCancelledFromItsEditWindow()
+        {
+            string code = Fresh("C");
+            long order = Restaurant003.Run(x => x.OrderId(code));
+            Assert.Equal(new[] { order.ToString(), "", "0" }, Restaurant003.Run(x => x.CancelOrder(code)));
+        }
+
+        // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
+        [Fact]
+        public void AKitchenMessageIsSentWithTheOrdersDetails()
+        {
+            string table = Fresh("M");
+            Assert.Equal(new[] { "", "no salt|A|Waiter X" }, Restaurant003.Run(x => x.SendKitchenMessage(table)));
+        }
+
+        // Pending Order: the table of an order not billed yet is listed, and its seat's dishes.
+        [Fact]
+        public void ThePendingOrdersPanelShowsATablesOrder()
+        {
+            string code = Fresh("Q");
+            Assert.Equal(new[] { "T" + code, "DISH " + code + "|2|12.5|25" }, Restaurant003.Run(x => x.OrderAndPendingOrders(code)));
         }
 
         // Billing: F1 opens the payment panel; the cash tendered settles the bill, which is saved.
@@ -58,7 +96,7 @@ namespace Enterprise.Tests.Part003
         public void ABillIsSettledFromThePaymentPanel()
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("B"), false, 30));
-            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A" }, r);
+            Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A", "kitchen none" }, r);
         }
 
         // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
@@ -90,7 +128,7 @@ namespace Enterprise.Tests.Part003
         public void ATakeAwayOrderKeepsNoTable()
         {
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("P"), true, 0));
-            Assert.Equal(new[] { "stock -2", "cash 25", "orders 0" }, r);
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 0", "SO at table 0" }, r);
         }
     }
 
@@ -304,11 +342,121 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
-        /// <summary>The day's orders at seat A of a table, as the order look-up finds them.</summary>
-        static System.Data.DataTable Orders(string tableNo) => new IxdeNex.Transaction.InventoryTransactionMaster
+        /// <summary>The day's orders (SO) or bills (SALES) at seat A of a table, as the order look-up finds them.</summary>
+        static System.Data.DataTable Orders(string tableNo, string type) => new IxdeNex.Transaction.InventoryTransactionMaster
         {
-            TableNumber = tableNo, SeatNumber = "A", VoucherType = "SALES", VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
+            TableNumber = tableNo, SeatNumber = "A", VoucherType = type, VoucherForm = "", TransactionDate = ZenbeVia.General.SoftwareDate
         }.LoadInvTransactionMasterByTableAndSeat().Tables[0];
+
+        /// <summary>A dine-in order's id.</summary>
+        public long OrderId(string code)
+        {
+            TakeOrder(code, false, 0);
+            return Convert.ToInt64(Orders("T" + code, "SO").Rows[0]["InvTransMasterID"]);
+        }
+
+        /// <summary>
+        /// The order look-up's View of the table's seat A (frmEditVoucher), its Delete answered Yes: the first order listed
+        /// before and after, and the table's orders left.
+        /// </summary>
+        public string[] CancelOrder(string code)
+        {
+            LogIn();
+            ZenbeVia.Settings.AccountsSettings.SupervisorPassword = "sup";   // a delete asks the supervisor's password
+            var table = new GarteFen.Transactions.TouchSittingTables
+            {
+                TableID = Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT TableID FROM tblSittingTables WHERE TableNo = 'T" + code + "'").Tables[0].Rows[0][0]),
+                TableNumber = "T" + code, TokenNumber = "", EatType = ""
+            };
+            string before = null, after = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                // the delete's confirmation answered Yes, the supervisor's dialog given the password and a reason
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        if (f is GarteFen.Transactions.frmModificationDetails) { Set(f, "txtPassword", "sup"); Set(f, "txtReason", "guest left"); Click(f, "btnOK"); }
+                        else { f.DialogResult = DialogResult.Yes; f.Close(); }
+                };
+                answer.Start();
+                try
+                {
+                    var edit = new GarteFen.Transactions.frmEditVoucher(table, "A");
+                    edit.Show();
+                    var masters = Field<DataGridView>(edit, "dgvMasters");
+                    before = Convert.ToString(masters.Rows[0].Cells["InvTransactionMasterID"].Value);
+                    Press(edit, "btnDelete_Click");
+                    after = string.Join(",", masters.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["InvTransactionMasterID"].Value)).Where(v => v != ""));
+                    edit.Close();
+                }
+                catch (Exception ex) { after = ex.ToString(); }
+                answer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
+        }
+
+        /// <summary>The kitchen message window as the order look-up fills it, sent empty and then with a text; the table's messages after each.</summary>
+        public string[] SendKitchenMessage(string table)
+        {
+            LogIn();
+            var r = new List<string>();
+            Func<string> saved = () => string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT KitchenRemarks, SeatNo, WaiterName FROM tblKitchenMessages WHERE TableNo = '" + table + "'")
+                .Tables[0].Rows.Cast<System.Data.DataRow>().Select(m => m[0] + "|" + m[1] + "|" + m[2]));
+            Ui.Run(() =>
+            {
+                var message = new GarteFen.Transactions.frmKitchenMessage();
+                message.lblOrderNo.Text = "7"; message.lblTableNo.Text = table; message.lblSeatNo.Text = "A";
+                message.lblToken.Text = "0"; message.lblWaiter.Text = "Waiter X"; message.lblType.Text = "Dine In";
+                message.Show();
+                Click(message, "btnSend");   // refused: "Enter the message"
+                r.Add(saved());
+                Set(message, "txtMessage", "no salt");
+                Click(message, "btnSend");
+                r.Add(saved());
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>003's "KOTPrinting" start: its print service for a branch (PrintServerBranchID.txt), left polling.</summary>
+        public bool StartKotPrinting(long branch)
+        {
+            System.IO.File.WriteAllText("PrintServerBranchID.txt", branch + "\n");
+            Ui.Run(() =>
+            {
+                var service = new KOTPrintServer.frmPrintingService();
+                System.IO.File.Delete("PrintServerBranchID.txt");
+                service.Show();   // its Load hides it and starts polling
+            });
+            return true;
+        }
+
+        /// <summary>A dine-in order, then the restaurant's Pending Order panel: its tables, and the dishes of the order's table and seat.</summary>
+        public string[] OrderAndPendingOrders(string code)
+        {
+            TakeOrder(code, false, 0);
+            var shown = new List<string>();
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                Field<Form>(kot, "frmPendingOrder").Shown += (o, e) => ((Form)o).Hide();   // the dialog answered: its lists stay filled
+                Press(kot, "btnPendingOrder_Click");
+                var tables = Field<DataGridView>(kot, "dgvPendingOrderTables");
+                var row = tables.Rows.Cast<DataGridViewRow>().Single(t => Convert.ToString(t.Cells["TABLENO"].Value) == "T" + code);
+                shown.Add(Convert.ToString(row.Cells["TABLENO"].Value));
+                tables.CurrentCell = row.Cells["TABLENO"];
+                typeof(GarteFen.Transactions.frmTouchSales).GetMethod("dgvPendingOrderTables_CellClick", Any).Invoke(kot, new object[] { tables, null });
+                foreach (DataGridViewRow item in Field<DataGridView>(kot, "dgvPendingOrderItems").Rows)
+                    if (Convert.ToString(item.Cells["DGVPENITEMPARTICULAR"].Value) != "")
+                        shown.Add(string.Join("|", new[] { "DGVPENITEMPARTICULAR", "DGVPENITEMQTY", "DGVPENITEMPRICE", "DGVPENITEMTOTAL" }
+                            .Select(c => c == "DGVPENITEMPARTICULAR" ? item.Cells[c].Value : (object)Convert.ToDouble(item.Cells[c].Value))));
+                kot.Close();
+            });
+            return shown.ToArray();
+        }
 
         /// <summary>
         /// Two of a new dish ordered at a new table (eat type given) with F1; with cash &gt; 0 billed instead and
@@ -326,6 +474,7 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var kot = OpenKot();
+                kot.PrintKOTFromOrder = true;   // the setting PrintKOTOnOrder.data
                 var waiters = Field<ComboBox>(kot, "cbwaiter");
                 if (noWaiter) waiters.SelectedIndex = -1;
                 else waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
@@ -349,7 +498,7 @@ namespace Enterprise.Tests.Part003
                 Press(kot, "btnSave_Click");
                 if (cash > 0)
                 {
-                    beforePayment = Orders(table.TableNo).Rows.Count;
+                    beforePayment = Orders(table.TableNo, "SALES").Rows.Count;
                     Field<Control>(kot, "txtPaymentCashRcvd").Text = cash.ToString();
                     Press(kot, "btnApplyPayments_Click");
                 }
@@ -360,14 +509,19 @@ namespace Enterprise.Tests.Part003
                 "stock " + Convert.ToDouble(new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(batch.ToString(), "1")),
                 "cash " + (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1) - cashBefore)
             };
-            var orders = Orders(table.TableNo);
+            var orders = Orders(table.TableNo, cash > 0 ? "SALES" : "SO");
             if (cash > 0) r.Add("before payment " + beforePayment);
             r.Add("orders " + orders.Rows.Count);
             if (orders.Rows.Count > 0)
             {
                 r.Add("net " + Convert.ToDouble(orders.Rows[0]["NetAmount"]));
                 r.Add("seat " + orders.Rows[0]["SeatFrom"]);
+                var kitchen = ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblKitchenPrint WHERE InvTransactionMasterID = " + orders.Rows[0]["InvTransMasterID"]).Tables[0];
+                r.Add("kitchen " + (kitchen.Rows.Count > 0 ? kitchen.Rows[0][0] : "none"));
             }
+            if (takeAway)
+                foreach (System.Data.DataRow m in ZenbeVia.DB.ExecuteQuery("SELECT DISTINCT m.VoucherType, m.TableID FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID WHERE d.ProductBatchID = " + batch).Tables[0].Rows)
+                    r.Add(m[0] + " at table " + m[1]);
             return r.ToArray();
         }
     }
