@@ -29,6 +29,17 @@ namespace Enterprise.Tests.Part003
 
         internal static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
 
+        // The day a voucher window takes as today (General.ValiddateTransactionDate: the day starts at 05:00; a later date is
+        // refused as post-dated when no post-dated days are set, as in the first data).
+        internal static DateTime WorkDay => DateTime.Now.AddHours(-5).Date;
+
+        // A voucher window shown and dated on the work day, as a user dates it.
+        internal static void ShowDated(Form f)
+        {
+            f.Show();
+            Get<DateTimePicker>(f, "dtpTransDate").Value = WorkDay;
+        }
+
         // A voucher of a type saved through the inventory voucher class; its ID.
         internal static long SaveVoucher(string type, string prefix, string number, int refBranch = 0, long refMaster = 0)
         {
@@ -88,7 +99,7 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var f = new JalroNia.Inventory.Transactions.frmPurchaseReturn(ZenbeVia.General.VOUCHER_PURCHASE_RETURN, "", "");
-                f.Show();
+                ShowDated(f);
                 f.GetType().GetMethod("frmPurchaseInvoice_Shown", Any).Invoke(f, new object[] { f, EventArgs.Empty });
                 before = Get<Control>(f, "txtVrNumber").Text;
                 var line = Get<DataGridView>(f, "dgvInventory").Rows[0];
@@ -121,6 +132,54 @@ namespace Enterprise.Tests.Part003
             var found = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_RETURN, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
                 .LoadInvTransactionMasterByVouchNo(false).Tables[0];
             Assert.Equal(1, found.Rows.Count);
+        }
+
+        // The purchase order window as its menu item opens it (Purchase Order: frmMain.purchaseOrderToolStripMenuItem_Click; Purchase
+        // Quotation: MnuPurchaseQuotation_Click), a line of the product as the look-up leaves it with its quantity and price typed
+        // (the grid validates the cell left), saved with its button: its number before and after, and the grand total shown.
+        static string[] SaveOrder(Func<Form> open, IxdeNex.Masters.Products p, double qty)
+        {
+            string[] shown = null;
+            Ui.Run(() =>
+            {
+                var f = open();
+                ShowDated(f);
+                var grid = Get<DataGridView>(f, "dgvInventory");
+                var line = grid.Rows[0];
+                foreach (var cell in new (string, object)[] { ("PCode", p.ProductCode), ("Product", p.ProductName), ("ProductID", p.ProductID),
+                    ("ProductBatchID", p.ProductBatchID), ("UnitID", 1), ("Qty", qty), ("UnitPrice", 10) })
+                    line.Cells[cell.Item1].Value = cell.Item2;
+                grid.CurrentCell = line.Cells["UnitPrice"];
+                f.GetType().GetMethod("dgvInventory_CellValidated_1", Any).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+                string before = Get<Control>(f, "txtVrNumber").Text, total = Get<Control>(f, "lblGrandTotal").Text;
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                shown = new[] { before, Get<Control>(f, "txtVrNumber").Text, total };
+                f.Close();
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void APurchaseOrderAndAQuotationSavedFromTheirWindowAreFoundAgainWithTheirTotals()
+        {
+            var p = StockTests.NewProduct();
+            Func<Form> order = () => new JalroNia.Inventory.Transactions.frmPurchaseOrders(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "", "");
+
+            // A line without a quantity is refused (the window's message): nothing saved.
+            var refused = SaveOrder(order, p, 0);
+            Assert.Equal(refused[0], refused[1]);
+
+            var saved = SaveOrder(order, p, 2);
+            Assert.Equal(new[] { (long.Parse(saved[0]) + 1).ToString(), "20" }, new[] { saved[1], ((int)ZenbeVia.General.Val(saved[2])).ToString() });
+            var found = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_ORDER, VoucherForm = "", VoucherPrefix = "", VoucherNumber = saved[0] }
+                .LoadInvTransactionMasterByVouchNo(false);
+            Assert.Equal(new object[] { 20.0, 1L }, new object[] { Convert.ToDouble(found.Tables[0].Rows[0]["GrandTotal"]), Convert.ToInt64(found.Tables[0].Rows[0]["FromWarehouseID"]) });
+            Assert.Equal(0, StockTests.Stock(p));   // an order moves no stock
+
+            var quoted = SaveOrder(() => new JalroNia.Inventory.Transactions.frmPurchaseOrders("DT_INQ", "", "", "Record", "Pending"), p, 3);
+            Assert.Equal((long.Parse(quoted[0]) + 1).ToString(), quoted[1]);
+            Assert.Equal(1, new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = "DT_INQ", VoucherForm = "", VoucherPrefix = "", VoucherNumber = quoted[0] }
+                .LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows.Count);
         }
 
         [Fact]

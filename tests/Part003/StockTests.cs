@@ -145,7 +145,7 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var f = open();
-                f.Show();
+                ShowDated(f);
                 var to = Get<ComboBox>(f, toList);
                 to.SelectedIndex = to.FindStringExact(name);
                 var line = Get<DataGridView>(f, grid).Rows[0];

@@ -61,9 +61,8 @@ namespace JalroNia.Inventory.Transactions
                 objInvMaster.RoundAmount = General.Val(txtRoundAmt.Text);
                 objInvMaster.SalesManID = objInvMaster.EmployeeID;
                 objInvMaster.EmployeeIncentive = 0;
-                // FromWarehouseID is built by putting "1" in front of the selected warehouse
-                // value. With no selection this gives 1.
-                objInvMaster.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                // FromWarehouseID is the selected warehouse; with no selection "0" in front gives 0.
+                objInvMaster.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 objInvMaster.DueDate = dtpTransDate.Value;
                 objInvMaster.OrderDate = dtpTransDate.Value;
                 objInvMaster.PurchaseInvoiceDate = dtpRefDate.Value;
@@ -74,7 +73,7 @@ namespace JalroNia.Inventory.Transactions
                 objInvMaster.VoucherPrefix = txtVrPrefix.Text;
                 objInvMaster.VoucherForm = FORMTYPE;
                 objInvMaster.VoucherType = VOUCHERTYPE;
-                objInvMaster.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
+                objInvMaster.TotalGross = dgvInventory.CalculateColumnSum("Gross");
                 objInvMaster.TotalDiscount = dgvInventory.CalculateColumnSum("Discount");
                 objInvMaster.VatAmount = General.Val(lblTotTax.Text);
                 objInvMaster.TotalGross = dgvInventory.CalculateColumnSum("NetValue");
@@ -124,31 +123,31 @@ namespace JalroNia.Inventory.Transactions
                 // CreateBatch fills ProductBatchID for new items and has to run before this.
                 objInvDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 objInvDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
-                objInvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                objInvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
                 objInvDetails.Free = General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString());
                 objInvDetails.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 objInvDetails.UnitID = 1;
-                objInvDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
-                objInvDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["DiscountAmount"].FormattedValue.ToString());
-                objInvDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPrice"].FormattedValue.ToString());
+                objInvDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
+                objInvDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
+                objInvDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 objInvDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
-                objInvDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["VatPercent"].FormattedValue.ToString());
+                objInvDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
                 objInvDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
-                objInvDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["GrossValue"].FormattedValue.ToString());
+                objInvDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
                 objInvDetails.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
-                objInvDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
-                objInvDetails.Color = dgvInventory.Rows[i].Cells["Color"].FormattedValue.ToString();
+                objInvDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
+                objInvDetails.Color = dgvInventory.Rows[i].Cells["Colour"].FormattedValue.ToString();
                 objInvDetails.InvStatus = "";
                 objInvDetails.MarginPer = General.Val(dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
-                objInvDetails.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["StdSalesPrice"].FormattedValue.ToString());
-                objInvDetails.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
-                objInvDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPrice"].FormattedValue.ToString());
-                objInvDetails.TotalProfit = General.Val(dgvInventory.Rows[i].Cells["TotalProfit"].FormattedValue.ToString());
+                objInvDetails.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["SalesPrice"].FormattedValue.ToString());
+                objInvDetails.Specification = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
+                objInvDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
+                objInvDetails.TotalProfit = General.Val(dgvInventory.Rows[i].Cells["Profit"].FormattedValue.ToString());
                 objInvDetails.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["Barcode"].FormattedValue.ToString());
                 objInvDetails.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
                 if (Settings.InventorySettings.MaintainWarehouse)
                 {
-                    objInvDetails.WareHouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                    objInvDetails.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 }
                 else
                     objInvDetails.WareHouseID = 1;
@@ -156,7 +155,7 @@ namespace JalroNia.Inventory.Transactions
                 // RefBranchID is built by putting "1" in front of the cell text before converting,
                 // so an empty cell gives 1.
                 objInvDetails.RefBranchID = Convert.ToInt32("1" + dgvInventory.Rows[i].Cells["RefBranchID"].FormattedValue.ToString());
-                objInvDetails.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["TransDetailIDs"].FormattedValue.ToString();
+                objInvDetails.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["POTransDetailsID"].FormattedValue.ToString();
                 try
                 {
                     // Tag may be unset. The empty catch then leaves PO_PITransDetailQtys holding

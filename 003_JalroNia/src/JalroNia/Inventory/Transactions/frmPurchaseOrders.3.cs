@@ -32,11 +32,11 @@ namespace JalroNia.Inventory.Transactions
 
 
 
-                SalesAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["AMOUNT"].FormattedValue.ToString());
-                Rate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Rate"].FormattedValue.ToString());
+                SalesAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
+                Rate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString());
                 TotalAmount = ZenbeVia.General.Round(SalesAmount * Rate, 5);
                 Discount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Discount"].FormattedValue.ToString());
-                DiscountPercent = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["DiscountPercent"].FormattedValue.ToString());
+                DiscountPercent = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["DiscPerc"].FormattedValue.ToString());
 
                 // When the user did not type into Discount, a positive percent wins and the amount
                 // is recomputed from it. Example: 10% of 250 gives 25.
@@ -56,11 +56,11 @@ namespace JalroNia.Inventory.Transactions
 
 
 
-                dgvInventory.CurrentRow.Cells["DiscountAmount"].Value = ZenbeVia.General.GetFormattedValue(TaxableAmount);
-                dgvInventory.CurrentRow.Cells["DiscountPercent"].Value = ZenbeVia.General.GetFormattedValue(DiscountPercent);
+                dgvInventory.CurrentRow.Cells["NetValue"].Value = ZenbeVia.General.GetFormattedValue(TaxableAmount);
+                dgvInventory.CurrentRow.Cells["DiscPerc"].Value = ZenbeVia.General.GetFormattedValue(DiscountPercent);
                 dgvInventory.CurrentRow.Cells["Discount"].Value = ZenbeVia.General.GetFormattedValue(Discount);
 
-                TaxAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["TaxPercent"].FormattedValue.ToString());
+                TaxAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["VatPerc"].FormattedValue.ToString());
                 // Line tax is charged on the amount after discount. Example: 225 at 5% gives
                 // 11.25.
                 IGSTRate = ZenbeVia.General.Round(TaxableAmount * TaxAmount / 100, 4);
@@ -68,26 +68,26 @@ namespace JalroNia.Inventory.Transactions
                 // taken on the undiscounted rate. Example: rate 100, 10% off, 5% tax gives 95.
                 NetAmount = ZenbeVia.General.Round(Rate - ((Rate * DiscountPercent) / 100) + (Rate * TaxAmount) / 100);
 
-                dgvInventory.CurrentRow.Cells["NetRate"].Value = ZenbeVia.General.GetFormattedValue(NetAmount);
-                dgvInventory.CurrentRow.Cells["IGSTAmount"].Value = ZenbeVia.General.GetFormattedValue(IGSTRate);
+                dgvInventory.CurrentRow.Cells["Cost"].Value = ZenbeVia.General.GetFormattedValue(NetAmount);
+                dgvInventory.CurrentRow.Cells["VatAmount"].Value = ZenbeVia.General.GetFormattedValue(IGSTRate);
                 // From here TaxableAmount holds the discounted amount plus tax, and that is the
-                // value written to the TaxableAmount cell.
+                // value written to the Total cell.
                 TaxableAmount = ZenbeVia.General.Round(TaxableAmount + IGSTRate);
 
 
-                dgvInventory.CurrentRow.Cells["TotalAmount"].Value = ZenbeVia.General.GetFormattedValue(TotalAmount);
-                dgvInventory.CurrentRow.Cells["TaxableAmount"].Value = ZenbeVia.General.GetFormattedValue(TaxableAmount);
+                dgvInventory.CurrentRow.Cells["Gross"].Value = ZenbeVia.General.GetFormattedValue(TotalAmount);
+                dgvInventory.CurrentRow.Cells["Total"].Value = ZenbeVia.General.GetFormattedValue(TaxableAmount);
 
                 #region "--- Calculate Margin % ---"
                 CalculateMarginPerRow();
                 double MRP = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MRP"].FormattedValue.ToString());
                 if (MRP > 0)
                 {
-                    dgvInventory.CurrentRow.Cells["Margin_Per"].Value = (SalesAmount * (MRP - NetAmount)).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvInventory.CurrentRow.Cells["Profit"].Value = (SalesAmount * (MRP - NetAmount)).ToString(ZenbeVia.General.GetNumericFormat());
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells["Margin_Per"].Value = "0";
+                    dgvInventory.CurrentRow.Cells["Profit"].Value = "0";
                 }
 
                 #endregion
@@ -111,7 +111,7 @@ namespace JalroNia.Inventory.Transactions
 
             decimal billDiscount = 0;
             decimal IGSTAmount = 0;
-            IGSTAmount = ZenbeVia.General.ValDecimal(dgvInventory.GetSummaryValue("IGSTAmount"));
+            IGSTAmount = ZenbeVia.General.ValDecimal(dgvInventory.GetSummaryValue("VatAmount"));
 
             billDiscount = Convert.ToDecimal("0" + txtBillDiscount.Text);
             // A blank discount box reads as "0", which returns 0 here before the rows are scanned.
@@ -122,9 +122,9 @@ namespace JalroNia.Inventory.Transactions
                 // never scanned for a tax rate.
                 for (int i = 0; i < dgvInventory.FirstFreeRow; i++)
                 {
-                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells["TaxPercent"].Value) > maxVatPerc)
+                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells["VatPerc"].Value) > maxVatPerc)
                     {
-                        maxVatPerc = Convert.ToDecimal(dgvInventory.Rows[i].Cells["TaxPercent"].Value);
+                        maxVatPerc = Convert.ToDecimal(dgvInventory.Rows[i].Cells["VatPerc"].Value);
                     }
                 }
             }
@@ -145,9 +145,9 @@ namespace JalroNia.Inventory.Transactions
         }
         private void CalculateTotal()
         {
-            double BillAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("TaxableAmount"));
-            double TaxableTotal = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("DiscountAmount"));
-            double IGSTTotalAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("IGSTAmount"));
+            double BillAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("Total"));
+            double TaxableTotal = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("NetValue"));
+            double IGSTTotalAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("VatAmount"));
             double TotalTax = IGSTTotalAmount;
             // The bill amount is rebuilt from the discounted total plus tax whenever the summed
             // row values do not match, so rounding in single rows does not change the bill.

@@ -150,13 +150,13 @@ namespace JalroNia.Inventory.Transactions
         {
 
             double dbRate = 0;
-            // Rate holds the line amount, so dividing by Qty below gives the unit rate that the
+            // Gross holds the line amount, so dividing by Qty below gives the unit rate that the
             // margin is applied to.
-            double dbOldRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Rate"].Value);
-            double dbMargin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MarginPerc"].Value);
+            double dbOldRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Gross"].Value);
+            double dbMargin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Margin"].Value);
             double dbQty = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Qty"].Value);
-            // This Cost value is always overwritten below; USP depends only on Rate, Qty and
-            // MarginPerc.
+            // This Cost value is always overwritten below; SalesPrice depends only on Gross, Qty and
+            // Margin.
             dbRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Cost"].Value);
 
 
@@ -169,7 +169,7 @@ namespace JalroNia.Inventory.Transactions
 
             if (dbOldRate != 0)
             {
-                // For example, Rate 500, Qty 5 and MarginPerc 20 give a unit rate of 100, and USP
+                // For example, Gross 500, Qty 5 and Margin 20 give a unit rate of 100, and SalesPrice
                 // = 100 + 100 * 20 / 100 = 120.
                 dbRate = dbOldRate + dbOldRate * dbMargin / 100;
             }
@@ -177,10 +177,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 dbRate = 0;
             }
-            // The price is rounded to a whole number before it is formatted, so USP always ends in
+            // The price is rounded to a whole number before it is formatted, so SalesPrice always ends in
             // ".00". For example, 123.456 is stored as "123.00".
             dbRate = Math.Round(dbRate);
-            dgvInventory.CurrentRow.Cells["USP"].Value = dbRate.ToString("0.00");
+            dgvInventory.CurrentRow.Cells["SalesPrice"].Value = dbRate.ToString("0.00");
 
 
         }
