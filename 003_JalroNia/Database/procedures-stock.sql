@@ -103,4 +103,13 @@ BEGIN
     [@Location]);
 END//
 
+-- The stock adjuster's save (frmStockAdjusters.Save): the warehouse its excess voucher (EXC) comes from, then the one its
+-- shortage voucher (SHT) goes to, each as param. The branch keeps no adjustment or loss store of its own: its first
+-- warehouse stands for both.
+CREATE PROCEDURE Sp_GetShrtAndExcessLedger([@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(MIN(WarehouseID), 1) AS param FROM tblWarehouse WHERE BranchID = [@BranchID];
+  SELECT IFNULL(MIN(WarehouseID), 1) AS param FROM tblWarehouse WHERE BranchID = [@BranchID];
+END//
+
 DELIMITER ;

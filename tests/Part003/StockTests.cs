@@ -203,6 +203,45 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(5, Stock(p));   // a request moves no stock: its lines are saved with StockUpdate off
         }
 
+        // The stock adjuster as Inventory > Transactions > Stock Journals > Stock Adjuster opens it (frmMain.MnuStockAdjuster_Click),
+        // a line per product as the look-up leaves it (stock 5 at cost 10) with its count typed (the window splits it into excess or
+        // shortage), saved with its button under fresh remarks: the excess and shortage vouchers saved under them (grand totals).
+        static string[] Adjust(params (IxdeNex.Masters.Products p, double count)[] lines)
+        {
+            string remarks = "ADJ " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmStockAdjusters();
+                ShowDated(f);
+                Get<Control>(f, "txtRemarks").Text = remarks;
+                var grid = Get<DataGridView>(f, "dgvInventory");
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    var line = grid.Rows[i];
+                    foreach (var cell in new (string, object)[] { ("PCode", lines[i].p.ProductCode), ("Product", lines[i].p.ProductName), ("ProductID", lines[i].p.ProductID),
+                        ("ProductBatchID", lines[i].p.ProductBatchID), ("UnitID", 1), ("Rate", 10), ("Stock", 5), ("Qty", lines[i].count) })
+                        line.Cells[cell.Item1].Value = cell.Item2;
+                    grid.CurrentCell = line.Cells["Qty"];
+                    Get<Control>(f, "txtData").Text = lines[i].count.ToString();
+                }
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Close();
+            });
+            return new[] { "EXC", "SHT" }.SelectMany(type => new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = "" }
+                .LoadInvTransactionMaster().Tables[0].Select("Remarks = '" + remarks + "'").Select(r => type + ":" + Convert.ToDouble(r["GrandTotal"]))).ToArray();
+        }
+
+        [Fact]
+        public void AStockAdjusterSavesTheExcessAndTheShortageOfItsCountsAsTwoVouchers()
+        {
+            var more = NewProduct();
+            var less = NewProduct();
+            // A line counted as nothing is refused (the window's message): nothing saved.
+            Assert.Empty(Adjust((more, 0)));
+
+            Assert.Equal(new[] { "EXC:20", "SHT:30" }, Adjust((more, 7), (less, 2)));
+        }
+
         [Fact]
         public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
         {

@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions
 			{
 				// The displayed text is parsed, so a blank or non-numeric Quantity cell counts as
 				// zero and stops the save.
-				if (General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString()) == 0.00)
+				if (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0.00)
 				{
 					General.ShowMessageBox("Qty cannot be zero at Row No. " + (i + 1), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 					return false;
@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Transactions
 			ShortageWarehouseID = Convert.ToInt32(Ledgerids.Tables[1].Rows[0]["param"].ToString());
             long InvtransId = 0;
             //Excess
-            if (General.Val(dgvInventory.GetSummaryValue("Total Incoming Quantity")) > 0.00)
+            if (General.Val(dgvInventory.GetSummaryValue("Excess")) > 0.00)
 			{
 				// VOUCHERTYPE must be set before the calls below, because both the master and the
 				// detail methods branch on it.
@@ -146,7 +146,7 @@ namespace JalroNia.Inventory.Transactions
 				}
 			}
 			//Shortage
-			if (General.Val(dgvInventory.GetSummaryValue("Total Outgoing Quantity")) > 0.00)
+			if (General.Val(dgvInventory.GetSummaryValue("Shortage")) > 0.00)
 			{				
 				// This runs after the excess block, so when both vouchers save, the returned ID is
 				// the shortage voucher's.
@@ -177,22 +177,22 @@ namespace JalroNia.Inventory.Transactions
 				double Rate = 0.00;
 				for (int i = 0; i < dgvInventory.Rows.Count; i++)
 				{
-                    // The first row with an empty Rack ends the scan, so rows below a blank Rack
+                    // The first row with an empty Product ends the scan, so rows below a blank Product
                     // are left out of the total.
-                    if (dgvInventory.Rows[i].Cells["Rack"].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
                     {
                         break;
                     }
                     if (Vtype == "SHT")
                     {
-                        Qty = General.Val(dgvInventory.Rows[i].Cells["Total Outgoing Quantity"].FormattedValue.ToString());
+                        Qty = General.Val(dgvInventory.Rows[i].Cells["Shortage"].FormattedValue.ToString());
                     }
                     else
                     {
-                        Qty = General.Val(dgvInventory.Rows[i].Cells["Total Incoming Quantity"].FormattedValue.ToString());
+                        Qty = General.Val(dgvInventory.Rows[i].Cells["Excess"].FormattedValue.ToString());
                     }
 					
-					Rate = General.Val(dgvInventory.Rows[i].Cells["Unit Cost"].FormattedValue.ToString());					
+					Rate = General.Val(dgvInventory.Rows[i].Cells["Rate"].FormattedValue.ToString());					
 					GrandTotal += Qty * Rate;					
 				}
 			}
@@ -308,9 +308,9 @@ namespace JalroNia.Inventory.Transactions
 			InvDetails.VoucherType = VOUCHERTYPE;
 			for (int i = 0; i < dgvInventory.Rows.Count; i++)
 			{
-				// Same stop rule as the total: the first blank Rack ends the rows, so lines and
+				// Same stop rule as the total: the first blank Product ends the rows, so lines and
 				// header total cover the same rows.
-				if (dgvInventory.Rows[i].Cells["Rack"].FormattedValue.ToString() == "")
+				if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
 				{
 					break;
 				}
@@ -318,23 +318,18 @@ namespace JalroNia.Inventory.Transactions
 				InvDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
 				if (VOUCHERTYPE == "SHT")
 				{
-                    InvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Total Outgoing Quantity"].FormattedValue.ToString());
-					if((General.Val(dgvInventory.Rows[i].Cells["Max Qty"].FormattedValue.ToString() + "")) > 0)
-                    InvDetails.ProductDescription = "Qty="+ dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() +",Mxqty" +  dgvInventory.Rows[i].Cells["Max Qty"].FormattedValue.ToString();
-                    if ((General.Val(dgvInventory.Rows[i].Cells["Lost Damage Qty"].FormattedValue.ToString() + "")) > 0)
-                        InvDetails.ProductDescription = " Loss=" + dgvInventory.Rows[i].Cells["Lost Qty"].FormattedValue.ToString() + ",Damage" + dgvInventory.Rows[i].Cells["Lost Damage Qty"].FormattedValue.ToString();
+                    InvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Shortage"].FormattedValue.ToString());
                 }
 				else if (VOUCHERTYPE == "EXC")
 				{
-                    InvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Total Incoming Quantity"].FormattedValue.ToString());
-                    InvDetails.ProductDescription = "Found=" + dgvInventory.Rows[i].Cells["Found Qty"].FormattedValue.ToString() + ",Min" + dgvInventory.Rows[i].Cells["Min Qty "].FormattedValue.ToString();
+                    InvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Excess"].FormattedValue.ToString());
                 }
                 else
                 {
 					InvDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
 					InvDetails.ProductDescription = "CTNs=" + dgvInventory.Rows[i].Cells["Box Ctn"].FormattedValue.ToString() + ",QtyinCtn" + dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString();
                 }
-                InvDetails.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["Unit Cost"].FormattedValue.ToString());
+                InvDetails.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["Rate"].FormattedValue.ToString());
 				InvDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
 				InvDetails.DiscountPer1 = InvDetails.DiscountAmt1 = InvDetails.CostPerItem = InvDetails.VatPercentage = InvDetails.TotalVatAmount = 0.00;
 				// The line value is quantity times unit price, for example 4 × 2.50 = 10.00. It is
