@@ -112,4 +112,62 @@ BEGIN
   SELECT IFNULL(MIN(WarehouseID), 1) AS param FROM tblWarehouse WHERE BranchID = [@BranchID];
 END//
 
+-- Generate LPO (Inventory > Transactions > Generate LPO: frmGenerateLPO.GetLPO): each active product at or below its
+-- reorder level (one set) in stock over all warehouses, on its first batch, with the supplier of its last purchase, its sales
+-- of the last 30 and 90 days up to @SummaryMonths and its last sale; Qty is what to order: its reorder quantity (else up to
+-- its maximum stock) by the DEFAULT method, its sales from @FromDate to @ToDate by CUSTOM (SUMMARY leaves it to the user).
+-- Conditions 1-4 are supplier, product, group and category (-1 off); products keep no group category or section.
+CREATE PROCEDURE cspInventoryReordering([@BranchID] bigint, [@Condition1] int, [@Condition2] int, [@Condition3] int,
+  [@Condition4] int, [@Condition5] int, [@Condition6] int, [@Method] varchar(20), [@FromDate] datetime, [@ToDate] datetime,
+  [@IsPaid] int, [@SummaryMonths] datetime)
+BEGIN
+  SELECT r.*, IF([@Method] = 'CUSTOM', r.SoldInPeriod, IF(r.ReOrderQty > 0, r.ReOrderQty, GREATEST(r.StockMax - r.Stock, 0))) AS Qty
+  FROM (SELECT p.ProductCode AS PCode, p.ProductID, p.ProductName AS Product, IFNULL(b.Barcode, '') AS BarCode, b.ProductBatchID,
+          IFNULL(u.UnitName, '') AS UnitName, IFNULL(p.UnitID, 0) AS UnitID, b.MRP, b.PurchaseRate AS StandardUnitPurchasePrice, b.SalesRate AS StdSalesPrice,
+          p.TaxPerc AS InputTaxRate, IFNULL(p.ItemNameinSecondLanguage, '') AS ArabicName, '' AS SupplierRefCode,
+          p.ReOrderQty, p.StockMax,
+          IFNULL((SELECT SUM(s.Quantity) FROM tblStock s JOIN tblProductBatches sb ON sb.ProductBatchID = s.ProductBatchID
+                  WHERE s.BranchID = [@BranchID] AND sb.ProductID = p.ProductID), 0)
+            + IFNULL((SELECT SUM(ob.OpeningStock) FROM tblProductBatches ob WHERE ob.ProductID = p.ProductID), 0) AS Stock,
+          IFNULL(lp.LedgerID, 0) AS SupplierID, IFNULL(l.LedgerName, '') AS Supplier,
+          IFNULL((SELECT SUM(d.OutwardsQty) FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  WHERE d.ProductID = p.ProductID AND m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.IsActive
+                    AND m.TransactionDate >= DATE([@SummaryMonths]) - INTERVAL 29 DAY AND m.TransactionDate < DATE([@SummaryMonths]) + INTERVAL 1 DAY), 0) AS SalesLast30Days,
+          IFNULL((SELECT SUM(d.OutwardsQty) FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  WHERE d.ProductID = p.ProductID AND m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.IsActive
+                    AND m.TransactionDate >= DATE([@SummaryMonths]) - INTERVAL 89 DAY AND m.TransactionDate < DATE([@SummaryMonths]) + INTERVAL 1 DAY), 0) AS SalesLast90Days,
+          0 AS AvgSales,
+          IFNULL((SELECT SUM(d.OutwardsQty) FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  WHERE d.ProductID = p.ProductID AND m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.IsActive
+                    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY), 0) AS SoldInPeriod,
+          IFNULL((SELECT DATE_FORMAT(MAX(m.TransactionDate), '%d/%m/%Y') FROM tblInvTransactionDetails d
+                  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  WHERE d.ProductID = p.ProductID AND m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.IsActive), '') AS LastSoldDate,
+          p.ReOrderLevel, p.ProductGroupID, p.ProductCategoryID
+        FROM tblProducts p
+          JOIN tblProductBatches b ON b.ProductBatchID = (SELECT MIN(fb.ProductBatchID) FROM tblProductBatches fb WHERE fb.ProductID = p.ProductID)
+          LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+          LEFT JOIN tblInvTransactionMaster lp ON lp.InvTransactionMasterID = (SELECT MAX(m.InvTransactionMasterID) FROM tblInvTransactionMaster m
+            JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+            WHERE d.ProductID = p.ProductID AND m.BranchID = [@BranchID] AND m.VoucherType IN ('PURCHASE', 'PI') AND m.IsActive)
+          LEFT JOIN tblAccLedger l ON l.LedgerID = lp.LedgerID
+        WHERE p.IsActive AND p.CanPurchase AND p.ReOrderLevel > 0) r
+  WHERE r.Stock <= r.ReOrderLevel
+    AND (IFNULL([@Condition1], -1) = -1 OR r.SupplierID = [@Condition1])
+    AND (IFNULL([@Condition2], -1) = -1 OR r.ProductID = [@Condition2])
+    AND (IFNULL([@Condition3], -1) = -1 OR r.ProductGroupID = [@Condition3])
+    AND (IFNULL([@Condition4], -1) = -1 OR r.ProductCategoryID = [@Condition4])
+  ORDER BY r.Supplier, r.Product;
+END//
+
+-- Generate LPO, after an order's lines (frmGenerateLPO.SaveInvTransDetails): the order's totals from its lines.
+CREATE PROCEDURE cspUpdateDefaultInvoiceAmounts([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  UPDATE tblInvTransactionMaster m
+    JOIN (SELECT SUM(GrossValue) AS Gross, SUM(TotalVatAmount) AS Vat, SUM(NetAmount) AS Net FROM tblInvTransactionDetails
+          WHERE InvTransactionMasterID = [@InvTransactionMasterID]) t
+  SET m.TotalGross = IFNULL(t.Gross, 0), m.VatAmount = IFNULL(t.Vat, 0), m.GrandTotal = IFNULL(t.Net, 0)
+  WHERE m.InvTransactionMasterID = [@InvTransactionMasterID] AND m.BranchID = [@BranchID];
+END//
+
 DELIMITER ;

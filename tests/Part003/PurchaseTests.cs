@@ -182,6 +182,43 @@ namespace Enterprise.Tests.Part003
                 .LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows.Count);
         }
 
+        // Generate LPO as its menu item opens it (frmMain.mnuGenerateLPO_Click): the product picked, the reorder list shown by a
+        // method and the order generated with its button: the last local purchase order saved (its grand total), or the refusal.
+        static string GenerateLpo(IxdeNex.Masters.Products p, string method)
+        {
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmGenerateLPO();
+                f.Show();
+                Get<CheckBox>(f, "ckbProducts").Checked = true;
+                Get<ComboBox>(f, "cbProduct").SelectedValue = p.ProductID;
+                Get<ComboBox>(f, "cbMethod").Text = method;
+                f.GetType().GetMethod("btnShow_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.GetType().GetMethod("btnGenerateLPO_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Close();
+            });
+            return LastLpo();
+        }
+
+        static string LastLpo()
+        {
+            var orders = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = "LP", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "" }
+                .LoadInvTransactionMaster().Tables[0].Select("", "InvTransactionMasterID DESC");
+            return orders.Length == 0 ? "none" : orders[0]["InvTransactionMasterID"] + ":" + Convert.ToDouble(orders[0]["GrandTotal"]);
+        }
+
+        [Fact]
+        public void GenerateLpoOrdersTheReorderQuantityOfAProductAtItsReorderLevel()
+        {
+            var p = StockTests.NewProduct(reorderLevel: 5, reorderQty: 12);
+            StockTests.Purchase(p, 2);
+            string before = LastLpo();
+            Assert.Equal(before, GenerateLpo(p, "SUMMARY"));   // the summary leaves the quantities at 0: refused, nothing saved
+            string after = GenerateLpo(p, "DEFAULT");
+            Assert.NotEqual(before, after);
+            Assert.EndsWith(":120", after);   // 12 at the purchase price 10
+        }
+
         [Fact]
         public void ThePurchaseInvoiceProposesTheNumberAfterTheLastOfItsSeries()
         {

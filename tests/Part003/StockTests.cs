@@ -84,14 +84,15 @@ namespace Enterprise.Tests.Part003
         public StockTests() { LogIn(); }
 
         // A new product with its batch (the product window's save).
-        internal static IxdeNex.Masters.Products NewProduct()
+        internal static IxdeNex.Masters.Products NewProduct(double reorderLevel = 0, double reorderQty = 0)
         {
             string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var product = new IxdeNex.Masters.Products
             {
                 ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
                 CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today,
-                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today,
+                ReOrderLevel = reorderLevel, ReOrderQty = reorderQty
             };
             Assert.True(product.SaveProducts() > 0);
             return product;
