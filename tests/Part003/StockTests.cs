@@ -244,6 +244,25 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AStockTransferInTransitSavedFromItsWindowIsFoundAgainAndLeavesTheStockAsItWas()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
+            // Inventory > Masters > More > Sent Intransit (frmMain.mnuStckTransferTransit_Click).
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmTempStockTransfer("STT", "", "0", "995");
+
+            // From and to the same warehouse is refused: nothing saved.
+            var refused = SaveFromWindow(open, "cbToGoDown", "dgvInventory", p, f => Get<ComboBox>(f, "cbToGoDown").SelectedIndex = Get<ComboBox>(f, "cbFromGoDown").SelectedIndex);
+            Assert.Equal(refused[0], refused[1]);
+            Assert.Equal(0, Found("STT", refused[0]));
+
+            var saved = SaveFromWindow(open, "cbToGoDown", "dgvInventory", p, f => { });
+            Assert.Equal((long.Parse(saved[0]) + 1).ToString(), saved[1]);
+            Assert.Equal(1, Found("STT", saved[0]));
+            Assert.Equal(5, Stock(p));   // in transit until received: its lines move no stock
+        }
+
+        [Fact]
         public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
         {
             var p = NewProduct();

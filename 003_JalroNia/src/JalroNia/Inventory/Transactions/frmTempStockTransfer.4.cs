@@ -102,7 +102,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // A quantity that is zero, or that General.Val reads as zero, stops the save.
                     // Negative values pass this check.
-                    if (General.Val(dgvInventory.Rows[icount].Cells["Quantity"].FormattedValue.ToString()) == 0)
+                    if (General.Val(dgvInventory.Rows[icount].Cells["Qty"].FormattedValue.ToString()) == 0)
                     {
                         General.ShowMessageBox("Enter positive vaule for quantity in row" + (icount + 1) + "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
@@ -128,16 +128,16 @@ namespace JalroNia.Inventory.Transactions
                 {
                     for (int icount = 0; icount < fr; icount++)
                     {
-                        double availableStock = General.Val(dgvInventory.Rows[icount].Cells["Quantity"].FormattedValue);
+                        double availableStock = General.Val(dgvInventory.Rows[icount].Cells["Qty"].FormattedValue);
                         // GetProductUnitQty gives how many base units one of the row's chosen unit
                         // holds. ProductID and UnitID must already be filled in, because a null
                         // Value throws here.
                         double productQty = new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[icount].Cells["ProductID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[icount].Cells["UnitID"].Value.ToString()));
                         availableStock = availableStock * productQty;
-                        double entryQty = General.Val(dgvInventory.Rows[icount].Cells["QtyInNumbers"].FormattedValue);
-                        // The check compares the entered Quantity, converted to base units,
-                        // against the QtyInNumbers cell. For example, 3 of a unit worth 12 base
-                        // units gives 36, which is rejected when QtyInNumbers holds less than 36.
+                        double entryQty = General.Val(dgvInventory.Rows[icount].Cells["NosQty"].FormattedValue);
+                        // The check compares the entered Qty, converted to base units,
+                        // against the NosQty cell. For example, 3 of a unit worth 12 base
+                        // units gives 36, which is rejected when NosQty holds less than 36.
                         if (availableStock > entryQty)
                         {
                             General.ShowMessageBox("Entered quantity is greater than stock availability of the batch in row " + (icount + 1) + ".", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
@@ -351,12 +351,12 @@ namespace JalroNia.Inventory.Transactions
                 }
                 objInvTransDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[icount].Cells["ProductBatchID"].Value.ToString());
                 objInvTransDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[icount].Cells["ProductID"].Value.ToString());
-                objInvTransDetails.Quantity = General.Val(dgvInventory.Rows[icount].Cells["Quantity"].FormattedValue.ToString());
+                objInvTransDetails.Quantity = General.Val(dgvInventory.Rows[icount].Cells["Qty"].FormattedValue.ToString());
                 objInvTransDetails.UnitPrice = General.Val(dgvInventory.Rows[icount].Cells["UnitPrice"].FormattedValue.ToString());
                 objInvTransDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[icount].Cells["UnitID"].Value.ToString());
-                objInvTransDetails.QtyInNumbers = Convert.ToInt64("" + dgvInventory.Rows[icount].Cells["QtyInNumbers"].FormattedValue.ToString());
+                objInvTransDetails.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[icount].Cells["NosQty"].FormattedValue.ToString());
                 objInvTransDetails.DiscountPer1 = objInvTransDetails.DiscountAmt1 = 0;
-                objInvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[icount].Cells["CostPerItem"].FormattedValue.ToString());
+                objInvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[icount].Cells["Cost"].FormattedValue.ToString());
                 objInvTransDetails.VatPercentage = objInvTransDetails.TotalVatAmount = 0;
                 objInvTransDetails.GrossValue = objInvTransDetails.NetAmount = objInvTransDetails.NetValue = General.Val(dgvInventory.Rows[icount].Cells["NetValue"].FormattedValue.ToString());
                 objInvTransDetails.InvStatus = "";
@@ -380,7 +380,7 @@ namespace JalroNia.Inventory.Transactions
                 else if (cbToGoDown.Enabled) objInvTransDetails.WareHouseID = Convert.ToInt64("" + cbToGoDown.SelectedValue);
                 else objInvTransDetails.WareHouseID = Convert.ToInt64("" + cbFromGoDown.SelectedValue);
                 objInvTransDetails.ProductDescription = dgvInventory.Rows[icount].Cells["ProductDescription"].FormattedValue.ToString();
-                objInvTransDetails.ModelNo = dgvInventory.Rows[icount].Cells["ModelNo"].FormattedValue.ToString();
+                objInvTransDetails.ModelNo = dgvInventory.Rows[icount].Cells["PartNumber"].FormattedValue.ToString();
                 // The same details object is reused for every row, and each row's fields are
                 // overwritten before its save. returnvalue keeps only the last row's result, so
                 // Save succeeds or fails on that value alone.
