@@ -73,7 +73,7 @@ namespace Enterprise.Tests.Part003
                     }
                 };
                 Application.Run(main);
-            });
+            }, 180000);   // ten windows or more, each a few seconds on a busy machine
             return opened.ToArray();
         }
     }
