@@ -73,7 +73,7 @@ namespace Enterprise.Tests.Part003
                     }
                 };
                 Application.Run(main);
-            });
+            }, 180000);   // ten windows or more, each a few seconds on a busy machine
             return opened.ToArray();
         }
     }
@@ -84,14 +84,15 @@ namespace Enterprise.Tests.Part003
         public StockTests() { LogIn(); }
 
         // A new product with its batch (the product window's save).
-        internal static IxdeNex.Masters.Products NewProduct()
+        internal static IxdeNex.Masters.Products NewProduct(double reorderLevel = 0, double reorderQty = 0)
         {
             string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var product = new IxdeNex.Masters.Products
             {
                 ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
                 CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today,
-                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today,
+                ReOrderLevel = reorderLevel, ReOrderQty = reorderQty
             };
             Assert.True(product.SaveProducts() > 0);
             return product;
@@ -145,7 +146,7 @@ namespace Enterprise.Tests.Part003
             Ui.Run(() =>
             {
                 var f = open();
-                f.Show();
+                ShowDated(f);
                 var to = Get<ComboBox>(f, toList);
                 to.SelectedIndex = to.FindStringExact(name);
                 var line = Get<DataGridView>(f, grid).Rows[0];
@@ -201,6 +202,64 @@ namespace Enterprise.Tests.Part003
             Assert.Equal((long.Parse(saved[0]) + 1).ToString(), saved[1]);
             Assert.Equal(1, Found("PMI", saved[0]));
             Assert.Equal(5, Stock(p));   // a request moves no stock: its lines are saved with StockUpdate off
+        }
+
+        // The stock adjuster as Inventory > Transactions > Stock Journals > Stock Adjuster opens it (frmMain.MnuStockAdjuster_Click),
+        // a line per product as the look-up leaves it (stock 5 at cost 10) with its count typed (the window splits it into excess or
+        // shortage), saved with its button under fresh remarks: the excess and shortage vouchers saved under them (grand totals).
+        static string[] Adjust(params (IxdeNex.Masters.Products p, double count)[] lines)
+        {
+            string remarks = "ADJ " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmStockAdjusters();
+                ShowDated(f);
+                Get<Control>(f, "txtRemarks").Text = remarks;
+                var grid = Get<DataGridView>(f, "dgvInventory");
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    var line = grid.Rows[i];
+                    foreach (var cell in new (string, object)[] { ("PCode", lines[i].p.ProductCode), ("Product", lines[i].p.ProductName), ("ProductID", lines[i].p.ProductID),
+                        ("ProductBatchID", lines[i].p.ProductBatchID), ("UnitID", 1), ("Rate", 10), ("Stock", 5), ("Qty", lines[i].count) })
+                        line.Cells[cell.Item1].Value = cell.Item2;
+                    grid.CurrentCell = line.Cells["Qty"];
+                    Get<Control>(f, "txtData").Text = lines[i].count.ToString();
+                }
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Close();
+            });
+            return new[] { "EXC", "SHT" }.SelectMany(type => new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = "" }
+                .LoadInvTransactionMaster().Tables[0].Select("Remarks = '" + remarks + "'").Select(r => type + ":" + Convert.ToDouble(r["GrandTotal"]))).ToArray();
+        }
+
+        [Fact]
+        public void AStockAdjusterSavesTheExcessAndTheShortageOfItsCountsAsTwoVouchers()
+        {
+            var more = NewProduct();
+            var less = NewProduct();
+            // A line counted as nothing is refused (the window's message): nothing saved.
+            Assert.Empty(Adjust((more, 0)));
+
+            Assert.Equal(new[] { "EXC:20", "SHT:30" }, Adjust((more, 7), (less, 2)));
+        }
+
+        [Fact]
+        public void AStockTransferInTransitSavedFromItsWindowIsFoundAgainAndLeavesTheStockAsItWas()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
+            // Inventory > Masters > More > Sent Intransit (frmMain.mnuStckTransferTransit_Click).
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmTempStockTransfer("STT", "", "0", "995");
+
+            // From and to the same warehouse is refused: nothing saved.
+            var refused = SaveFromWindow(open, "cbToGoDown", "dgvInventory", p, f => Get<ComboBox>(f, "cbToGoDown").SelectedIndex = Get<ComboBox>(f, "cbFromGoDown").SelectedIndex);
+            Assert.Equal(refused[0], refused[1]);
+            Assert.Equal(0, Found("STT", refused[0]));
+
+            var saved = SaveFromWindow(open, "cbToGoDown", "dgvInventory", p, f => { });
+            Assert.Equal((long.Parse(saved[0]) + 1).ToString(), saved[1]);
+            Assert.Equal(1, Found("STT", saved[0]));
+            Assert.Equal(5, Stock(p));   // in transit until received: its lines move no stock
         }
 
         [Fact]
