@@ -694,13 +694,15 @@ END//
 -- sp_s_PartiesByLedgerID of the accounts) ----------
 
 -- RPT_PARTYSUMMARY: the party's receipts (VoucherType CR: the voucher lines crediting it, the amount in DrAmt) or payments (DR:
--- the lines debiting it, in CrAmt) of the branch from FromDate to ToDate, each with the ledger on the other side.
+-- the lines debiting it, in CrAmt) of the branch from FromDate to ToDate, each with the ledger on the other side; the amounts
+-- as text (the window writes its summary's currency text under them).
 CREATE PROCEDURE RPT_PARTYSUMMARY([@FromDate] datetime, [@ToDate] datetime, [@Branch] bigint, [@CostCenter] bigint, [@PartyID] bigint,
   [@VoucherType] varchar(10), [@FinancialYearID] bigint, [@VoucherTypeID] bigint)
 BEGIN
   SELECT DATE(m.TransactionDate) AS voch_date, m.VoucherType AS voc_type, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS voch_no,
          r.LedgerName AS Description, d.RelatedLedgerID AS cmp_ledgerid,
-         CAST(IF([@VoucherType] = 'CR', d.Credit, 0) AS double) AS DrAmt, CAST(IF([@VoucherType] = 'CR', 0, d.Debit) AS double) AS CrAmt
+         CAST(CAST(IF([@VoucherType] = 'CR', d.Credit, 0) AS double) AS char) AS DrAmt,
+         CAST(CAST(IF([@VoucherType] = 'CR', 0, d.Debit) AS double) AS char) AS CrAmt
   FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
     LEFT JOIN tblAccLedger r ON r.LedgerID = d.RelatedLedgerID
   WHERE d.BranchID = [@Branch] AND d.LedgerID = [@PartyID] AND IF([@VoucherType] = 'CR', d.Credit, d.Debit) > 0
@@ -709,8 +711,9 @@ BEGIN
 END//
 
 -- RPT_PARTYSUMMARY_ACCLEDGER: the party's ledger in the branch from FromDate to ToDate, as text (the window writes text into
--- every column): a first row with its balance before FromDate (amt, BAL), then its voucher lines with their debit (dr), credit
--- (cr), amount (amt, debit less credit) and the balance after them (BAL).
+-- every column): a first row with its balance before FromDate (amt, BAL), then its voucher lines with their debit (Dr), credit
+-- (Cr), amount (amt, debit less credit) and the balance after them (BAL). Dr and Cr named as the grid reads them (Mono's
+-- grid finds a column by its name's exact case).
 CREATE PROCEDURE RPT_PARTYSUMMARY_ACCLEDGER([@PartyID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@BranchID] bigint,
   [@CostCenter] bigint)
 BEGIN
@@ -718,7 +721,7 @@ BEGIN
   SELECT CAST(IFNULL(SUM(d.Debit - d.Credit), 0) AS double) INTO Opening
   FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
   WHERE d.BranchID = [@BranchID] AND d.LedgerID = [@PartyID] AND m.TransactionDate < DATE([@FromDate]);
-  SELECT CAST(DATE([@FromDate]) AS char) AS voch_date, '' AS voc_type, '' AS voch_no, '' AS Description, '' AS dr, '' AS cr,
+  SELECT CAST(DATE([@FromDate]) AS char) AS voch_date, '' AS voc_type, '' AS voch_no, '' AS Description, '' AS Dr, '' AS Cr,
          '' AS Closing, CAST(Opening AS char) AS amt, CAST(Opening AS char) AS BAL
   UNION ALL
   SELECT CAST(DATE(m.TransactionDate) AS char), m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),

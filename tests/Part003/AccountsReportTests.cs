@@ -470,6 +470,28 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { F(50), F(120), F(70) }, rows[1].Skip(2));
             Assert.Equal(new[] { "GRAND TOTAL", F(50), F(120), F(70) }, rows[2].Skip(1));
         }
+
+        [Fact]
+        public void ThePartySummaryShowsThePartyAndRunsItsLedgerAndCollections()
+        {
+            string name = Fresh("Customer");
+            long customer = Ledger(name, 26);
+            Assert.Equal(1, new Parties { PartyName = name, PartyCode = Fresh("P").Replace(" ", ""), DisplayName = name, LedgerID = customer,
+                PartyType = "Customers", IsActive = true, IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1) }.Save());
+            DateTime day = FreshDay();
+            Voucher("CB", 1, customer, day.AddDays(-1), 100);   // before the period: the balance as on
+            Voucher("CB", 1, customer, day, 250);
+            Voucher("CP", 1, customer, day, 40);
+
+            string[][][] grids = Reports.Run(r => r.PartySummary(customer, day));
+            Assert.Equal(name, grids[0][0][0]);
+            Assert.Equal(new[] { "Balance as on", "100", "", "100.00 Cr" }, grids[1][0]);
+            Assert.Equal(new[] { "Cash", "", "250", "350.00 Cr" }, grids[1][1]);
+            Assert.Equal(new[] { "Cash", "40", "", "310.00 Cr" }, grids[1][2]);
+            Assert.Equal(new[] { "Closing Balance", "140.00", "250.00", "-310.00" }, grids[1][3]);
+            Assert.Equal(new[] { "Cash", "250" }, grids[2][0]);   // the collections: the receipt, then its summary
+            Assert.Equal("Summary of CR", grids[2].Last()[0]);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -740,6 +762,34 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmProfitReport>, columns);
+
+        /// <summary>General > Reports > Party Summary Report: the window on one party and day, then Show; the party's row, then
+        /// the Acc Ledger tab's rows (Description, Dr, Cr, amt) and the Collections tab's rows (Description, DrAmt).</summary>
+        public string[][][] PartySummary(long ledgerID, DateTime day)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string[][][] grids = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Accounts.GridviewReports.frmPartySummaryReport();
+                f.Show();
+                Set<DateTimePicker>(f, "dtpFromDate", d => d.Value = day);
+                Set<DateTimePicker>(f, "dtpToDate", d => d.Value = day);
+                Set<ComboBox>(f, "cbParty", c => c.SelectedValue = ledgerID);
+                Click(f, "btnShow");
+                Func<string, string[], string[][]> rows = (grid, columns) => ((DataGridView)f.Controls.Find(grid, true)[0]).Rows
+                    .Cast<DataGridViewRow>().Select(r => columns.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
+                var tabs = (TabControl)f.Controls.Find("tabParty", true)[0];
+                tabs.SelectedTab = (TabPage)f.Controls.Find("tbAccLedger", true)[0];
+                string[][] ledger = rows("dgvAccledger", new[] { "Description", "Dr", "Cr", "amt" });
+                tabs.SelectedTab = (TabPage)f.Controls.Find("tbCollection", true)[0];
+                grids = new[] { rows("dgvPartyInfo", new[] { "Party" }), ledger, rows("dgvCollections", new[] { "Description", "DrAmt" }) };
+                f.Close();
+            });
+            return grids;
+        }
 
         /// <summary>General > Reports > Cash Counter Shift Report: the dialog on today and one counter, then Show.</summary>
         public string[][] CounterShift(long counterID, string[] columns) => Show(() =>

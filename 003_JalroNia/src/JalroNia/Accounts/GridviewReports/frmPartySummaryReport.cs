@@ -246,7 +246,6 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 
                 ds.Tables[0].Rows[0]["Closing"] = "";
-                ds.Tables[0].Rows[0]["BAL"] = "";
                 ds.Tables[0].Rows[0]["Description"] = "Balance as on";
 
                 for (int i = 1; i < ds.Tables[0].Rows.Count; i++)
