@@ -151,3 +151,7 @@ SELECT 10001, 'DefaultSalesAccID', LedgerID FROM tblAccLedger WHERE BranchID = 1
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
 SELECT 10001, 'DefaultWareHouseID', MIN(WarehouseID) FROM tblWarehouse WHERE BranchID = 10001;
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainInventoryTransactionsEntry', 'True');
+
+-- ---------- HR and fixed assets (issue 34): fixed-asset ledgers are of the kind FIXASSETS, the list the depreciation
+-- window's asset ledger box asks for (AccLedgerCombo, LedgerType.Fixed_Assets) ----------
+UPDATE AccGroups SET LedgerType = 'FIXASSETS' WHERE AccGroupID = 4;

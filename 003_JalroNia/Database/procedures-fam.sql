@@ -261,4 +261,107 @@ BEGIN
   WHERE a.BranchID = [@BranchID] ORDER BY a.AssetCode;
 END//
 
+-- ---------- Depreciation processing (Fixed Assets > Transactions > Depreciation Processing: frmDepreciationProcessing) ----------
+
+-- FixedAssets.LoadFixedAssetRegisterForDepricationProcessing (the window's Load): the branch's active assets that keep
+-- depreciation, with their value (quantity times cost), the depreciation on them so far (the asset window's total and every
+-- saved depreciation line) and the month's charge: the monthly depreciation, no more than the value left. The window takes
+-- AssetValue while something is left, DepreciationAmount once the depreciation reaches the value (the charge left: 0).
+CREATE PROCEDURE spFAM_FixedAssetDepreciationProcess_pulldata([@BranchID] bigint)
+BEGIN
+  SELECT a.AssetID, a.Barcode, a.AssetCode, a.AssetName, IFNULL(d.AssetDepartmentName, '') AS Department,
+    CAST(a.EstimatedValue AS double) AS AssetPurchaseAmount, CAST(a.TotalDepreciationAmount + IFNULL(t.Done, 0) AS double) AS AccumulatedDepreciationAmount,
+    CAST(GREATEST(0, LEAST(a.MonthlyDepreciationAmount, a.EstimatedValue - a.TotalDepreciationAmount - IFNULL(t.Done, 0))) AS double) AS DepreciationAmount,
+    CAST(GREATEST(0, LEAST(a.MonthlyDepreciationAmount, a.EstimatedValue - a.TotalDepreciationAmount - IFNULL(t.Done, 0))) AS double) AS AssetValue
+  FROM tblFAMFixedAssets a LEFT JOIN tblFAMAssetDepartment d ON d.AssetDepartmentID = a.AssetDepartmentID
+    LEFT JOIN (SELECT AssetID, SUM(AssetDepreciationAmount) AS Done FROM tblFAMDepreciationTransDetails GROUP BY AssetID) t ON t.AssetID = a.AssetID
+  WHERE a.BranchID = [@BranchID] AND a.IsActive AND a.MaintainDepreciation
+  ORDER BY a.AssetCode;
+END//
+
+-- FAMDepreciationTransactionMaster.Save: a new voucher (DepreciationTransMasterID 0) or the voucher edited, whose asset lines
+-- the window then saves again; its id.
+CREATE PROCEDURE spFAMSaveDepreciationTransactionMaster([@DepreciationTransMasterID] bigint, [@BranchID] bigint, [@VoucherPrefix] varchar(20),
+  [@VoucherNumber] varchar(20), [@TransactionDate] datetime, [@DepreciationMonth] int, [@DepreciationYear] int,
+  [@DepreciationAssetLedgerID] bigint, [@DepreciationExpenseLedgerID] bigint, [@NoOfAssets] int, [@TotalDepreciationAmount] decimal(18,4),
+  [@Remarks] varchar(500), [@EmployeeID] bigint, [@UserID] bigint, [@AccTransactionMasterID] bigint)
+BEGIN
+  IF IFNULL([@DepreciationTransMasterID], 0) = 0 THEN
+    INSERT INTO tblFAMDepreciationTransMaster (BranchID, VoucherPrefix, VoucherNumber, TransactionDate, DepreciationMonth, DepreciationYear,
+      DepreciationAssetLedgerID, DepreciationExpenseLedgerID, NoOfAssets, TotalDepreciationAmount, Remarks, EmployeeID, UserID, AccTransactionMasterID)
+    VALUES ([@BranchID], IFNULL([@VoucherPrefix], ''), [@VoucherNumber], [@TransactionDate], [@DepreciationMonth], [@DepreciationYear],
+      [@DepreciationAssetLedgerID], [@DepreciationExpenseLedgerID], [@NoOfAssets], [@TotalDepreciationAmount], IFNULL([@Remarks], ''),
+      IFNULL([@EmployeeID], 0), [@UserID], [@AccTransactionMasterID]);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblFAMDepreciationTransMaster m SET m.TransactionDate = [@TransactionDate], m.DepreciationMonth = [@DepreciationMonth],
+      m.DepreciationYear = [@DepreciationYear], m.DepreciationAssetLedgerID = [@DepreciationAssetLedgerID],
+      m.DepreciationExpenseLedgerID = [@DepreciationExpenseLedgerID], m.NoOfAssets = [@NoOfAssets],
+      m.TotalDepreciationAmount = [@TotalDepreciationAmount], m.Remarks = IFNULL([@Remarks], ''), m.EmployeeID = IFNULL([@EmployeeID], 0),
+      m.UserID = [@UserID], m.AccTransactionMasterID = [@AccTransactionMasterID]
+    WHERE m.DepreciationTransMasterID = [@DepreciationTransMasterID] AND m.BranchID = [@BranchID];
+    DELETE FROM tblFAMDepreciationTransDetails WHERE DepreciationTransMasterID = [@DepreciationTransMasterID];
+    SELECT [@DepreciationTransMasterID];
+  END IF;
+END//
+
+-- FAMDepreciationTransactionDetails.Save: an asset's line; its id.
+CREATE PROCEDURE spFAMSaveDepreciationTransactionDetails([@DepreciationTransMasterID] bigint, [@BranchID] bigint, [@AssetID] bigint,
+  [@AssetDepreciationAmount] decimal(18,4), [@AssetRemarks] varchar(500))
+BEGIN
+  INSERT INTO tblFAMDepreciationTransDetails (DepreciationTransMasterID, BranchID, AssetID, AssetDepreciationAmount, AssetRemarks)
+  VALUES ([@DepreciationTransMasterID], [@BranchID], [@AssetID], IFNULL([@AssetDepreciationAmount], 0), IFNULL([@AssetRemarks], ''));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- FAMDepreciationTransactionMaster.LoadDepreciationTransactions: the voucher by its id, else by its number and prefix, then its
+-- asset lines.
+CREATE PROCEDURE spFAMLoadDepreciationTransaction([@BranchID] bigint, [@DepreciationTransMasterID] bigint, [@VoucherNumber] varchar(20),
+  [@VoucherPrefix] varchar(20))
+BEGIN
+  DECLARE Id bigint;
+  SELECT MAX(DepreciationTransMasterID) INTO Id FROM tblFAMDepreciationTransMaster
+  WHERE BranchID = [@BranchID] AND (DepreciationTransMasterID = [@DepreciationTransMasterID]
+    OR (IFNULL([@DepreciationTransMasterID], 0) = 0 AND VoucherNumber = [@VoucherNumber] AND VoucherPrefix = IFNULL([@VoucherPrefix], '')));
+  SELECT * FROM tblFAMDepreciationTransMaster WHERE DepreciationTransMasterID = Id;
+  SELECT l.AssetID, a.AssetCode, a.AssetName, IFNULL(d.AssetDepartmentName, '') AS DepartmentName,
+    CAST(l.AssetDepreciationAmount AS double) AS AssetDepreciationAmount, a.Barcode, l.AssetRemarks
+  FROM tblFAMDepreciationTransDetails l JOIN tblFAMFixedAssets a ON a.AssetID = l.AssetID
+    LEFT JOIN tblFAMAssetDepartment d ON d.AssetDepartmentID = a.AssetDepartmentID
+  WHERE l.DepreciationTransMasterID = Id ORDER BY l.DepreciationTransDetailID;
+END//
+
+-- FAMDepreciationTransactionMaster.Delete: the voucher, its asset lines and its posting; 1.
+CREATE PROCEDURE spFAMDeleteDepreciationTransactionMaster([@BranchID] bigint, [@DepreciationTransMasterID] bigint,
+  [@AccTransactionMasterID] bigint, [@UserID] bigint)
+BEGIN
+  DELETE FROM tblFAMDepreciationTransDetails WHERE DepreciationTransMasterID = [@DepreciationTransMasterID];
+  DELETE FROM tblFAMDepreciationTransMaster WHERE DepreciationTransMasterID = [@DepreciationTransMasterID] AND BranchID = [@BranchID];
+  DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@AccTransactionMasterID] AND BranchID = [@BranchID];
+  DELETE FROM tblAccTransactionMaster WHERE AccTransactionMasterID = [@AccTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT 1;
+END//
+
+-- Fixed Assets > Reports > Depreciation Report (frmDepreciationReport's pivot): a row per asset line of the depreciation
+-- vouchers dated in the period, with its charge, the month and year it is for, and the asset's value written down after it
+-- (Closing WDV: the value less the asset window's depreciation and every line up to this one).
+CREATE PROCEDURE Sp_Fam_Depreciation_ReportDevexpress([@pBranchId] bigint, [@pFrom] datetime, [@pTo] datetime)
+BEGIN
+  SELECT IFNULL(t.AssetTypesName, '') AS [Asset Class], a.AssetCode AS Code, a.AssetName AS Item, IFNULL(d.AssetDepartmentName, '') AS Location,
+    a.Life AS [Usefull Life], CAST(a.EstimatedValue AS double) AS Cost, CAST(0 AS double) AS [Revalued Amount],
+    a.PurchaseDate AS [Purchase Date], a.DepreciationStartsDate AS [Commissioned Date], a.Barcode AS UniqueID,
+    CAST(a.EstimatedValue - a.TotalDepreciationAmount - (SELECT SUM(p.AssetDepreciationAmount) FROM tblFAMDepreciationTransDetails p
+      WHERE p.AssetID = l.AssetID AND p.DepreciationTransDetailID <= l.DepreciationTransDetailID) AS double) AS [Closing WDV],
+    IFNULL(CONCAT(DATE_FORMAT(y.DateFrom, '%Y'), '-', DATE_FORMAT(y.DateTo, '%Y')), '') AS [Financial Year],
+    '' AS [Field 13], '' AS [Field 14], '' AS [Field 15], '' AS [Field 16],
+    CAST(l.AssetDepreciationAmount AS double) AS Charge, m.DepreciationYear AS [Year],
+    DATE_FORMAT(MAKEDATE(m.DepreciationYear, 1) + INTERVAL (m.DepreciationMonth - 1) MONTH, '%b') AS [Month]
+  FROM tblFAMDepreciationTransDetails l JOIN tblFAMDepreciationTransMaster m ON m.DepreciationTransMasterID = l.DepreciationTransMasterID
+    JOIN tblFAMFixedAssets a ON a.AssetID = l.AssetID
+    LEFT JOIN tblFAMAssetTypes t ON t.AssetTypesID = a.AssetTypeID LEFT JOIN tblFAMAssetDepartment d ON d.AssetDepartmentID = a.AssetDepartmentID
+    LEFT JOIN tblFinancialYear y ON y.BranchID = m.BranchID AND m.TransactionDate >= y.DateFrom AND m.TransactionDate < y.DateTo + INTERVAL 1 DAY
+  WHERE m.BranchID = [@pBranchId] AND m.TransactionDate >= DATE([@pFrom]) AND m.TransactionDate < DATE([@pTo]) + INTERVAL 1 DAY
+  ORDER BY a.AssetCode, m.DepreciationYear, m.DepreciationMonth;
+END//
+
 DELIMITER ;

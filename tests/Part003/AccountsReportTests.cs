@@ -562,7 +562,11 @@ namespace Enterprise.Tests.Part003
         /// then Show: the table its pivot shows.</summary>
         public System.Data.DataTable Pivot<T>(DateTime day) where T : ZenbeVia.Windows.Forms.ReportFormDevExp, new() => Pivot(() => new T(), day);
 
-        public System.Data.DataTable Pivot(Func<ZenbeVia.Windows.Forms.ReportFormDevExp> open, DateTime day)
+        public System.Data.DataTable Pivot(Func<ZenbeVia.Windows.Forms.ReportFormDevExp> open, DateTime day) => Pivot(open, day, day);
+
+        public System.Data.DataTable Pivot<T>(DateTime from, DateTime to) where T : ZenbeVia.Windows.Forms.ReportFormDevExp, new() => Pivot(() => new T(), from, to);
+
+        public System.Data.DataTable Pivot(Func<ZenbeVia.Windows.Forms.ReportFormDevExp> open, DateTime from, DateTime to)
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
@@ -572,7 +576,8 @@ namespace Enterprise.Tests.Part003
             {
                 var f = open();
                 f.Show();
-                f.dtpDateFrom.Value = f.dtpTo.Value = day;
+                f.dtpDateFrom.Value = from;
+                f.dtpTo.Value = to;
                 f.btnShow.PerformClick();
                 table = (System.Data.DataTable)f.dGrid.GetType().GetProperty("DataSource").GetValue(f.dGrid);
                 f.Close();

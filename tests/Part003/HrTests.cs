@@ -194,7 +194,7 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>The asset window's Save of an asset of the type and department with these names.</summary>
-        public void AddAsset(string code, string name, string type, string department, string cost)
+        public void AddAsset(string code, string name, string type, string department, string cost, string monthlyDepreciation = null)
         {
             Ui.Run(() =>
             {
@@ -208,9 +208,41 @@ namespace Enterprise.Tests.Part003
                 ((ComboBox)Field(form, "cbDepartment")).Text = department;
                 ((ComboBox)Field(form, "cbAssetType")).SelectedIndex = ((ComboBox)Field(form, "cbAssetType")).FindStringExact(type);
                 ((ComboBox)Field(form, "cbDepartment")).SelectedIndex = ((ComboBox)Field(form, "cbDepartment")).FindStringExact(department);
+                if (monthlyDepreciation != null)
+                {
+                    ((CheckBox)Field(form, "chkMaintainDepreciation")).Checked = true;
+                    Set(form, "txtMonthlyDepreciation", monthlyDepreciation);
+                }
                 Click(form, "btnSave_Click");
                 form.Close();
             });
+        }
+
+        /// <summary>Fixed Assets > Transactions > Depreciation Processing: the month's assets loaded (Load) and saved against the
+        /// two ledgers on a day for a month, then the voucher loaded back by its number; the windows shown, the voucher's asset lines
+        /// (code, amount) and its total. With no expense ledger the save is refused.</summary>
+        public string[][] Depreciate(long expenseLedger, long assetLedger, DateTime day, DateTime month, out string[] shown)
+        {
+            string[][] rows = null;
+            shown = Ui.Run(() =>
+            {
+                var form = new JalroNia.FAM.Transactions.frmDepreciationProcessing();
+                form.Show();
+                ((DateTimePicker)Field(form, "dtpDate")).Value = day;
+                ((DateTimePicker)Field(form, "dtpMonthYear")).Value = month;
+                ((ComboBox)Field(form, "cbAssetLedgers")).SelectedValue = assetLedger;
+                if (expenseLedger > 0) ((ComboBox)Field(form, "cbDepreciationExpeseLedgers")).SelectedValue = expenseLedger;
+                Click(form, "BtnLoad_Click");
+                string number = Field(form, "txtVrNumber").Text;
+                Click(form, "BtnSave_Click");
+                Set(form, "txtVrNumber", number);
+                form.GetType().GetMethod("TxtVrNumber_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                rows = ((DataGridView)Field(form, "dgvAssetList")).Rows.Cast<DataGridViewRow>()
+                    .Select(r => new[] { Convert.ToString(r.Cells["AssetCode"].Value), Convert.ToString(r.Cells["DepreciationAmount"].Value) })
+                    .Concat(new[] { new[] { "Total", Field(form, "txtTotalAmt").Text } }).ToArray();
+                form.Close();
+            }).ToArray();
+            return rows;
         }
 
         /// <summary>A fixed-asset master view as the Fixed Assets > Masters menu opens it; its list.</summary>
@@ -310,6 +342,44 @@ namespace Enterprise.Tests.Part003
             string[] row = HrWindows.Run(w => w.AssetMaster("FAM_FA", "AssetCode", "AssetName", "AssetType", "AssetDepartment", "PurchaseCost")).Single(r => r[0] == asset);
             Assert.Equal(new[] { "Forklift", type, dept }, row.Skip(1).Take(3));
             Assert.Equal(25000, double.Parse(row[4]));
+        }
+
+        [Fact]
+        public void DepreciationChargesEachMonthUpToTheAssetsValueAndTheReportShowsIt()
+        {
+            string type = Fresh("Type "), dept = Fresh("Dept "), asset = Fresh("A");
+            HrWindows.Run(w => { w.AddAssetMaster("type", type.Substring(5), type); w.AddAssetMaster("department", dept.Substring(5), dept); return 0; });
+            HrWindows.Run(w => { w.AddAsset(asset, "Van", type, dept, "1000", "600"); return 0; });
+            long expense = Ledger(Fresh("Depreciation "), 15), fixedAssets = Ledger(Fresh("Vehicles "), 4);
+            DateTime day = DateTime.Now.AddHours(-5).Date;   // the one day the window takes with no pre- or post-dated days set
+            string[] shown = null;
+
+            string[][] first = HrWindows.Run(w => w.Depreciate(expense, fixedAssets, day, day.AddMonths(-2), out shown));
+            Assert.Equal(600, ZenbeVia.General.Val(first.Single(r => r[0] == asset)[1]));
+            string[][] second = HrWindows.Run(w => w.Depreciate(expense, fixedAssets, day, day.AddMonths(-1), out shown));
+            Assert.Equal(400, ZenbeVia.General.Val(second.Single(r => r[0] == asset)[1]));   // only the value left
+            Assert.Equal(second.Where(r => r[0] != "Total").Sum(r => ZenbeVia.General.Val(r[1])), ZenbeVia.General.Val(second.Last()[1]), 2);
+            string[][] refused = HrWindows.Run(w => w.Depreciate(0, fixedAssets, day, day, out shown));
+            Assert.Contains(shown, f => f.Contains("MessageBox"));   // "Depreciation Ledger cannot be empty."
+            Assert.DoesNotContain(refused, r => r[0] == asset);
+
+            System.Data.DataTable report = Reports.Run(r => r.Pivot<JalroNia.FAM.Reports.frmDepreciationReport>(day, day));
+            var lines = report.Rows.Cast<DataRow>().Where(r => (string)r["Code"] == asset).ToArray();
+            Assert.Equal(new[] { 600.0, 400.0 }, lines.Select(r => Convert.ToDouble(r["Charge"])));
+            Assert.Equal(new[] { 400.0, 0.0 }, lines.Select(r => Convert.ToDouble(r["Closing WDV"])));
+            Assert.All(lines, r => Assert.Equal(dept, r["Location"]));
+        }
+
+        static long Ledger(string name, long group)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            return new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+                IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+            }.Save();
         }
     }
 }
