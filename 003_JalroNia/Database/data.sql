@@ -155,3 +155,7 @@ INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (1
 -- ---------- HR and fixed assets (issue 34): fixed-asset ledgers are of the kind FIXASSETS, the list the depreciation
 -- window's asset ledger box asks for (AccLedgerCombo, LedgerType.Fixed_Assets) ----------
 UPDATE AccGroups SET LedgerType = 'FIXASSETS' WHERE AccGroupID = 4;
+-- The job-work accounts (kind JOBWRKS, the list the job-work entry's account box asks for: LedgerType.Job_Works), a group
+-- under Direct Expenses.
+INSERT INTO AccGroups (BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType, Editable, Deletable,
+  IsProtected, DisplayOrder) VALUES (10001, 'Job Works', 'JW', 'JOBWORKS', 14, 'E', 'JOBWRKS', TRUE, FALSE, FALSE, 145);

@@ -115,6 +115,36 @@ CREATE TABLE IF NOT EXISTS tblEmpLeaveEntryDetails (
   Remarks varchar(500) NOT NULL DEFAULT ''
 );
 
+-- Job-work entry (HR > Transactions > Job Work Entry): a voucher (Vno) against the job-work account, and a line per
+-- employee and job with its quantity, rate and amount.
+CREATE TABLE IF NOT EXISTS tblJobWorkTransMaster (
+  JobWarkMasterID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  Vprefix varchar(20) NOT NULL DEFAULT '',
+  Vno bigint NOT NULL,
+  AccLedgerID bigint NOT NULL DEFAULT 0,
+  TransDate datetime NOT NULL,
+  GrandTotal decimal(18,4) NOT NULL DEFAULT 0,
+  FinancialYearID bigint NOT NULL DEFAULT 0,
+  AccTransactionMasterID bigint NOT NULL DEFAULT 0,
+  Narration varchar(500) NOT NULL DEFAULT '',
+  CreatedUserID bigint NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS tblJobWorkTransDetails (
+  JobWarkDetailID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  JobWarkMasterID bigint NOT NULL,
+  JobWarkSLNo bigint NOT NULL DEFAULT 0,
+  EmployeeID bigint NOT NULL DEFAULT 0,
+  EmployeeName varchar(200) NOT NULL DEFAULT '',
+  JobID bigint NOT NULL DEFAULT 0,
+  JobCode varchar(50) NOT NULL DEFAULT '',
+  JobName varchar(200) NOT NULL DEFAULT '',
+  Qty decimal(18,4) NOT NULL DEFAULT 0,
+  Rate decimal(18,4) NOT NULL DEFAULT 0,
+  Amount decimal(18,4) NOT NULL DEFAULT 0,
+  Remarks varchar(500) NOT NULL DEFAULT ''
+);
+
 DELIMITER //
 
 -- ValraTo.Masters.Employees.Save: the new employee's id; 0 when the code is taken in the branch.
@@ -339,9 +369,10 @@ BEGIN
   END IF;
 END//
 
+-- The job works of the branch; the job-work entry reads the rate as Rate.
 CREATE PROCEDURE spJobWorks_SelectAll([@BranchID] bigint)
 BEGIN
-  SELECT JobID, JobCode, JobName, UnitRate, Remarks FROM tblJobWorks WHERE BranchID = [@BranchID] ORDER BY JobCode;
+  SELECT JobID, JobCode, JobName, UnitRate, Remarks, CAST(UnitRate AS double) AS Rate FROM tblJobWorks WHERE BranchID = [@BranchID] ORDER BY JobCode;
 END//
 
 CREATE PROCEDURE spJobWorks_Delete([@JobID] bigint, [@BranchID] bigint)
@@ -459,4 +490,71 @@ BEGIN
     AND m.MVDate >= DATE([@FromDate]) AND m.MVDate < DATE([@ToDate]) + INTERVAL 1 DAY
   ORDER BY m.MVNo, d.SlNo;
 END//
+
+-- ---------- Job-work entry (frmJobWorkEntry, ValraTo.Transactions.JobWorkTransactions) ----------
+
+-- The employees the entry's look-up lists.
+CREATE PROCEDURE GetEmployeeList([@BranchID] bigint)
+BEGIN
+  SELECT EmployeeID, EmployeeCode, EmployeeName FROM tblEmployee WHERE BranchID = [@BranchID] AND IsActive ORDER BY EmployeeName;
+END//
+
+-- JobWorkTransactions.Save_Master: a new voucher, or the loaded one edited (its lines are then saved again); its id.
+CREATE PROCEDURE JobworkTransMaster_Save([@JobWarkMasterID] bigint, [@Vprefix] varchar(20), [@Vno] bigint, [@BranchID] bigint,
+  [@AccledgerID] bigint, [@TransDate] datetime, [@GrandTotal] decimal(18,4), [@FinancialYearID] bigint, [@AccTransMasterID] bigint,
+  [@Descriptions] varchar(500), [@CreatedUserID] bigint)
+BEGIN
+  IF IFNULL([@JobWarkMasterID], 0) = 0 THEN
+    INSERT INTO tblJobWorkTransMaster (BranchID, Vprefix, Vno, AccLedgerID, TransDate, GrandTotal, FinancialYearID, AccTransactionMasterID,
+      Narration, CreatedUserID)
+    VALUES ([@BranchID], IFNULL([@Vprefix], ''), [@Vno], [@AccledgerID], [@TransDate], IFNULL([@GrandTotal], 0), [@FinancialYearID],
+      IFNULL([@AccTransMasterID], 0), IFNULL([@Descriptions], ''), [@CreatedUserID]);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE tblJobWorkTransMaster SET AccLedgerID = [@AccledgerID], TransDate = [@TransDate], GrandTotal = IFNULL([@GrandTotal], 0),
+      AccTransactionMasterID = IFNULL([@AccTransMasterID], 0), Narration = IFNULL([@Descriptions], '')
+    WHERE JobWarkMasterID = [@JobWarkMasterID] AND BranchID = [@BranchID];
+    DELETE FROM tblJobWorkTransDetails WHERE JobWarkMasterID = [@JobWarkMasterID];
+    SELECT [@JobWarkMasterID];
+  END IF;
+END//
+
+-- JobWorkTransactions.Save_Details: a line; its id.
+CREATE PROCEDURE JobworkTransDetails_Save([@JobWarkMasterID] bigint, [@JobWarkSLNo] bigint, [@EmployeeID] bigint,
+  [@EmployeeName] varchar(200), [@JobID] bigint, [@JobCode] varchar(50), [@JobName] varchar(200), [@Qty] decimal(18,4),
+  [@Rate] decimal(18,4), [@Amount] decimal(18,4), [@Remarks] varchar(500))
+BEGIN
+  INSERT INTO tblJobWorkTransDetails (JobWarkMasterID, JobWarkSLNo, EmployeeID, EmployeeName, JobID, JobCode, JobName, Qty, Rate, Amount, Remarks)
+  VALUES ([@JobWarkMasterID], [@JobWarkSLNo], [@EmployeeID], IFNULL([@EmployeeName], ''), IFNULL([@JobID], 0), IFNULL([@JobCode], ''),
+    IFNULL([@JobName], ''), IFNULL([@Qty], 0), IFNULL([@Rate], 0), IFNULL([@Amount], 0), IFNULL([@Remarks], ''));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- JobWorkTransactions.LoadJobTransMaster: the voucher of that number and prefix (the last saved, where the number came again).
+CREATE PROCEDURE JobWorkTransMaster_SerachByVno([@Vno] bigint, [@Vprefix] varchar(20))
+BEGIN
+  SELECT JobWarkMasterID, TransDate, AccLedgerID, Narration, AccTransactionMasterID, Vno, Vprefix, GrandTotal
+  FROM tblJobWorkTransMaster WHERE Vno = [@Vno] AND Vprefix = IFNULL([@Vprefix], '') ORDER BY JobWarkMasterID DESC LIMIT 1;
+END//
+
+-- JobWorkTransactions.LoadJobTransDetails: the voucher's lines.
+CREATE PROCEDURE JobWarkTransDetails_GetAllByMasterID([@JobWarkMasterID] bigint)
+BEGIN
+  SELECT EmployeeID, EmployeeName, JobID, JobCode, JobName, CAST(Qty AS double) AS Qty, CAST(Rate AS double) AS Rate,
+    CAST(Amount AS double) AS Amount, Remarks
+  FROM tblJobWorkTransDetails WHERE JobWarkMasterID = [@JobWarkMasterID] ORDER BY JobWarkSLNo;
+END//
+
+-- JobWorkTransactions.DeleteJobEntry: the voucher, its lines and its posting; 1.
+CREATE PROCEDURE JobworkTransMaster_DeleteAllRelatedTables([@JobWarkMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  DECLARE AccID bigint;
+  SELECT AccTransactionMasterID INTO AccID FROM tblJobWorkTransMaster WHERE JobWarkMasterID = [@JobWarkMasterID] AND BranchID = [@BranchID];
+  DELETE FROM tblJobWorkTransDetails WHERE JobWarkMasterID = [@JobWarkMasterID];
+  DELETE FROM tblJobWorkTransMaster WHERE JobWarkMasterID = [@JobWarkMasterID] AND BranchID = [@BranchID];
+  DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = AccID AND BranchID = [@BranchID];
+  DELETE FROM tblAccTransactionMaster WHERE AccTransactionMasterID = AccID AND BranchID = [@BranchID];
+  SELECT 1;
+END//
+
 DELIMITER ;

@@ -245,6 +245,38 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
+        /// <summary>HR > Transactions > Job Work Entry: a line per employee and job code, each taken from the window's own lists
+        /// (the job's rate with it), and a quantity; the lines (employee, job, qty, rate, amount) and the total. (Its save stops
+        /// at the employee's ledger, which Employees.getEmployLedgerIDByID asks for with query text sent as a procedure name.)</summary>
+        public string[][] JobWorkLines(object[][] lines)
+        {
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmJobWorkEntry();
+                form.Show();
+                var grid = (DataGridView)Field(form, "dgvJobWorks");
+                Func<string, DataTable> list = name => (DataTable)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    DataGridViewRow row = grid.Rows[i];
+                    DataRow employee = list("dtEmployee").Select("EmployeeName = '" + lines[i][0] + "'")[0], job = list("dtJobWroks").Select("JobCode = '" + lines[i][1] + "'")[0];
+                    row.Cells["EmployeeID"].Value = employee["EmployeeID"];
+                    row.Cells["Employee"].Value = employee["EmployeeName"];
+                    foreach (string c in new[] { "JobID", "JobCode", "JobName", "Rate" }) row.Cells[c].Value = Convert.ToString(job[c]);
+                    row.Cells["Qty"].Value = lines[i][2];
+                    grid.CurrentCell = row.Cells["Qty"];
+                    form.GetType().GetMethod("dgvJobWorks_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(row.Cells["Qty"].ColumnIndex, i) });
+                }
+                rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) != "")
+                    .Select(r => new[] { "Employee", "JobName", "Qty", "Rate", "Amount" }.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray())
+                    .Concat(new[] { new[] { "Total", Field(form, "txtTotal").Text } }).ToArray();
+                form.Close();
+            });
+            return rows;
+        }
+
         /// <summary>A fixed-asset master view as the Fixed Assets > Masters menu opens it; its list.</summary>
         public string[][] AssetMaster(string menuCode, params string[] columns)
         {
@@ -368,6 +400,21 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { 600.0, 400.0 }, lines.Select(r => Convert.ToDouble(r["Charge"])));
             Assert.Equal(new[] { 400.0, 0.0 }, lines.Select(r => Convert.ToDouble(r["Closing WDV"])));
             Assert.All(lines, r => Assert.Equal(dept, r["Location"]));
+        }
+
+        [Fact]
+        public void AJobWorkEntryTakesItsEmployeesAndJobsRatesFromItsListsAndTotalsTheLines()
+        {
+            string a = Fresh("Emp "), b = Fresh("Emp "), stitch = Fresh("J"), iron = Fresh("J");
+            HrWindows.Run(w => w.AddEmployee(null, a, "1000"));
+            HrWindows.Run(w => w.AddEmployee(null, b, "1000"));
+            HrWindows.Run(w => w.AddJobWork(stitch, "Stitching", "12.5"));
+            HrWindows.Run(w => w.AddJobWork(iron, "Ironing", "2"));
+
+            string[][] rows = HrWindows.Run(w => w.JobWorkLines(new[] { new object[] { a, stitch, "3" }, new object[] { b, iron, "10" } }));
+            Assert.Equal(new[] { a, "Stitching", b, "Ironing" }, rows.Take(2).SelectMany(r => r.Take(2)));
+            Assert.Equal(new[] { 3, 12.5, 37.5, 10, 2, 20 }, rows.Take(2).SelectMany(r => r.Skip(2).Select(v => ZenbeVia.General.Val(v))));   // qty, rate, amount
+            Assert.Equal(57.5, ZenbeVia.General.Val(rows[2][1]));
         }
 
         static long Ledger(string name, long group)
