@@ -116,6 +116,8 @@ namespace Enterprise.Tests.Part003
             {
                 var form = new JalroNia.HR.Transactions.frmLeaveEntry();
                 form.Show();
+                // The one day the save takes with no pre- or post-dated days set (today less five hours: yesterday before 05:00).
+                ((DateTimePicker)Field(form, "dtpDate")).Value = DateTime.Now.AddHours(-5).Date;
                 ((DateTimePicker)Field(form, "dtpTo")).Value = DateTime.Today.AddDays(1);
                 var grid = (DataGridView)Field(form, "dgvEmployee");
                 var line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
@@ -132,6 +134,7 @@ namespace Enterprise.Tests.Part003
                 number.Value = saved;
                 line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
                 seen.Add(string.Join("|", new[] { "Morning", "AfterNoon", "NoDays" }.Select(c => Convert.ToString(line.Cells[c].Value))));
+                ((DateTimePicker)Field(form, "dtpRptFrom")).Value = DateTime.Now.AddHours(-5).Date;
                 Click(form, "btnLoad_Click_1");
                 seen.AddRange(((DataGridView)Field(form, "dgvRptMaster")).Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToString(r.Cells["Employee"].Value) == employee)
