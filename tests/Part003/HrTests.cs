@@ -116,6 +116,8 @@ namespace Enterprise.Tests.Part003
             {
                 var form = new JalroNia.HR.Transactions.frmLeaveEntry();
                 form.Show();
+                // The one day the save takes with no pre- or post-dated days set (today less five hours: yesterday before 05:00).
+                ((DateTimePicker)Field(form, "dtpDate")).Value = DateTime.Now.AddHours(-5).Date;
                 ((DateTimePicker)Field(form, "dtpTo")).Value = DateTime.Today.AddDays(1);
                 var grid = (DataGridView)Field(form, "dgvEmployee");
                 var line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
@@ -132,6 +134,7 @@ namespace Enterprise.Tests.Part003
                 number.Value = saved;
                 line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
                 seen.Add(string.Join("|", new[] { "Morning", "AfterNoon", "NoDays" }.Select(c => Convert.ToString(line.Cells[c].Value))));
+                ((DateTimePicker)Field(form, "dtpRptFrom")).Value = DateTime.Now.AddHours(-5).Date;
                 Click(form, "btnLoad_Click_1");
                 seen.AddRange(((DataGridView)Field(form, "dgvRptMaster")).Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToString(r.Cells["Employee"].Value) == employee)
@@ -194,7 +197,7 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>The asset window's Save of an asset of the type and department with these names.</summary>
-        public void AddAsset(string code, string name, string type, string department, string cost)
+        public void AddAsset(string code, string name, string type, string department, string cost, string monthlyDepreciation = null)
         {
             Ui.Run(() =>
             {
@@ -208,9 +211,73 @@ namespace Enterprise.Tests.Part003
                 ((ComboBox)Field(form, "cbDepartment")).Text = department;
                 ((ComboBox)Field(form, "cbAssetType")).SelectedIndex = ((ComboBox)Field(form, "cbAssetType")).FindStringExact(type);
                 ((ComboBox)Field(form, "cbDepartment")).SelectedIndex = ((ComboBox)Field(form, "cbDepartment")).FindStringExact(department);
+                if (monthlyDepreciation != null)
+                {
+                    ((CheckBox)Field(form, "chkMaintainDepreciation")).Checked = true;
+                    Set(form, "txtMonthlyDepreciation", monthlyDepreciation);
+                }
                 Click(form, "btnSave_Click");
                 form.Close();
             });
+        }
+
+        /// <summary>Fixed Assets > Transactions > Depreciation Processing: the month's assets loaded (Load) and saved against the
+        /// two ledgers on a day for a month, then the voucher loaded back by its number; the windows shown, the voucher's asset lines
+        /// (code, amount) and its total. With no expense ledger the save is refused.</summary>
+        public string[][] Depreciate(long expenseLedger, long assetLedger, DateTime day, DateTime month, out string[] shown)
+        {
+            string[][] rows = null;
+            shown = Ui.Run(() =>
+            {
+                var form = new JalroNia.FAM.Transactions.frmDepreciationProcessing();
+                form.Show();
+                ((DateTimePicker)Field(form, "dtpDate")).Value = day;
+                ((DateTimePicker)Field(form, "dtpMonthYear")).Value = month;
+                ((ComboBox)Field(form, "cbAssetLedgers")).SelectedValue = assetLedger;
+                if (expenseLedger > 0) ((ComboBox)Field(form, "cbDepreciationExpeseLedgers")).SelectedValue = expenseLedger;
+                Click(form, "BtnLoad_Click");
+                string number = Field(form, "txtVrNumber").Text;
+                Click(form, "BtnSave_Click");
+                Set(form, "txtVrNumber", number);
+                form.GetType().GetMethod("TxtVrNumber_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                rows = ((DataGridView)Field(form, "dgvAssetList")).Rows.Cast<DataGridViewRow>()
+                    .Select(r => new[] { Convert.ToString(r.Cells["AssetCode"].Value), Convert.ToString(r.Cells["DepreciationAmount"].Value) })
+                    .Concat(new[] { new[] { "Total", Field(form, "txtTotalAmt").Text } }).ToArray();
+                form.Close();
+            }).ToArray();
+            return rows;
+        }
+
+        /// <summary>HR > Transactions > Job Work Entry: a line per employee and job code, each taken from the window's own lists
+        /// (the job's rate with it), and a quantity; the lines (employee, job, qty, rate, amount) and the total. (Its save stops
+        /// at the employee's ledger, which Employees.getEmployLedgerIDByID asks for with query text sent as a procedure name.)</summary>
+        public string[][] JobWorkLines(object[][] lines)
+        {
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmJobWorkEntry();
+                form.Show();
+                var grid = (DataGridView)Field(form, "dgvJobWorks");
+                Func<string, DataTable> list = name => (DataTable)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    DataGridViewRow row = grid.Rows[i];
+                    DataRow employee = list("dtEmployee").Select("EmployeeName = '" + lines[i][0] + "'")[0], job = list("dtJobWroks").Select("JobCode = '" + lines[i][1] + "'")[0];
+                    row.Cells["EmployeeID"].Value = employee["EmployeeID"];
+                    row.Cells["Employee"].Value = employee["EmployeeName"];
+                    foreach (string c in new[] { "JobID", "JobCode", "JobName", "Rate" }) row.Cells[c].Value = Convert.ToString(job[c]);
+                    row.Cells["Qty"].Value = lines[i][2];
+                    grid.CurrentCell = row.Cells["Qty"];
+                    form.GetType().GetMethod("dgvJobWorks_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(row.Cells["Qty"].ColumnIndex, i) });
+                }
+                rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) != "")
+                    .Select(r => new[] { "Employee", "JobName", "Qty", "Rate", "Amount" }.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray())
+                    .Concat(new[] { new[] { "Total", Field(form, "txtTotal").Text } }).ToArray();
+                form.Close();
+            });
+            return rows;
         }
 
         /// <summary>A fixed-asset master view as the Fixed Assets > Masters menu opens it; its list.</summary>
@@ -310,6 +377,59 @@ namespace Enterprise.Tests.Part003
             string[] row = HrWindows.Run(w => w.AssetMaster("FAM_FA", "AssetCode", "AssetName", "AssetType", "AssetDepartment", "PurchaseCost")).Single(r => r[0] == asset);
             Assert.Equal(new[] { "Forklift", type, dept }, row.Skip(1).Take(3));
             Assert.Equal(25000, double.Parse(row[4]));
+        }
+
+        [Fact]
+        public void DepreciationChargesEachMonthUpToTheAssetsValueAndTheReportShowsIt()
+        {
+            string type = Fresh("Type "), dept = Fresh("Dept "), asset = Fresh("A");
+            HrWindows.Run(w => { w.AddAssetMaster("type", type.Substring(5), type); w.AddAssetMaster("department", dept.Substring(5), dept); return 0; });
+            HrWindows.Run(w => { w.AddAsset(asset, "Van", type, dept, "1000", "600"); return 0; });
+            long expense = Ledger(Fresh("Depreciation "), 15), fixedAssets = Ledger(Fresh("Vehicles "), 4);
+            DateTime day = DateTime.Now.AddHours(-5).Date;   // the one day the window takes with no pre- or post-dated days set
+            string[] shown = null;
+
+            string[][] first = HrWindows.Run(w => w.Depreciate(expense, fixedAssets, day, day.AddMonths(-2), out shown));
+            Assert.Equal(600, ZenbeVia.General.Val(first.Single(r => r[0] == asset)[1]));
+            string[][] second = HrWindows.Run(w => w.Depreciate(expense, fixedAssets, day, day.AddMonths(-1), out shown));
+            Assert.Equal(400, ZenbeVia.General.Val(second.Single(r => r[0] == asset)[1]));   // only the value left
+            Assert.Equal(second.Where(r => r[0] != "Total").Sum(r => ZenbeVia.General.Val(r[1])), ZenbeVia.General.Val(second.Last()[1]), 2);
+            string[][] refused = HrWindows.Run(w => w.Depreciate(0, fixedAssets, day, day, out shown));
+            Assert.Contains(shown, f => f.Contains("MessageBox"));   // "Depreciation Ledger cannot be empty."
+            Assert.DoesNotContain(refused, r => r[0] == asset);
+
+            System.Data.DataTable report = Reports.Run(r => r.Pivot<JalroNia.FAM.Reports.frmDepreciationReport>(day, day));
+            var lines = report.Rows.Cast<DataRow>().Where(r => (string)r["Code"] == asset).ToArray();
+            Assert.Equal(new[] { 600.0, 400.0 }, lines.Select(r => Convert.ToDouble(r["Charge"])));
+            Assert.Equal(new[] { 400.0, 0.0 }, lines.Select(r => Convert.ToDouble(r["Closing WDV"])));
+            Assert.All(lines, r => Assert.Equal(dept, r["Location"]));
+        }
+
+        [Fact]
+        public void AJobWorkEntryTakesItsEmployeesAndJobsRatesFromItsListsAndTotalsTheLines()
+        {
+            string a = Fresh("Emp "), b = Fresh("Emp "), stitch = Fresh("J"), iron = Fresh("J");
+            HrWindows.Run(w => w.AddEmployee(null, a, "1000"));
+            HrWindows.Run(w => w.AddEmployee(null, b, "1000"));
+            HrWindows.Run(w => w.AddJobWork(stitch, "Stitching", "12.5"));
+            HrWindows.Run(w => w.AddJobWork(iron, "Ironing", "2"));
+
+            string[][] rows = HrWindows.Run(w => w.JobWorkLines(new[] { new object[] { a, stitch, "3" }, new object[] { b, iron, "10" } }));
+            Assert.Equal(new[] { a, "Stitching", b, "Ironing" }, rows.Take(2).SelectMany(r => r.Take(2)));
+            Assert.Equal(new[] { 3, 12.5, 37.5, 10, 2, 20 }, rows.Take(2).SelectMany(r => r.Skip(2).Select(v => ZenbeVia.General.Val(v))));   // qty, rate, amount
+            Assert.Equal(57.5, ZenbeVia.General.Val(rows[2][1]));
+        }
+
+        static long Ledger(string name, long group)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            return new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+                IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+            }.Save();
         }
     }
 }
