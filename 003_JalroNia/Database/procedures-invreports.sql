@@ -599,4 +599,41 @@ BEGIN
   ORDER BY p.ProductName;
 END//
 
+-- ADVANCED REPORTS > UNSOLD PRODUCTS (frmUnsoldProducts): the products brought in (purchases and other inward lines)
+-- between FromDate and ToDate that sold nothing between FromDateSales and ToDateSales, with their stock in the branch
+-- now (Qty), their last sale ever (Last Sales), their last supplier and their category.
+CREATE PROCEDURE Rpt_UnSoldProducts([BranchID] bigint, [FromDate] datetime, [ToDate] datetime, [FromDateSales] datetime,
+  [ToDateSales] datetime)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY p.ProductName) AS "#", p.ProductName AS [Product], IFNULL(u.UnitName, '') AS [Unit],
+    (SELECT IFNULL(SUM(b.OpeningStock), 0) FROM tblProductBatches b WHERE b.ProductID = p.ProductID AND b.BranchID = [BranchID])
+      + (SELECT IFNULL(SUM(d.InwardsQty - d.OutwardsQty), 0) FROM tblInvTransactionDetails d
+         JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID WHERE b.ProductID = p.ProductID AND d.BranchID = [BranchID]) AS [Qty],
+    IFNULL((SELECT DATE_FORMAT(MAX(m.TransactionDate), '%d/%m/%Y') FROM tblInvTransactionDetails d
+            JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+            JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+            WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND m.VoucherType = 'SALES'), '') AS [Last Sales],
+    IFNULL((SELECT l.LedgerName FROM tblInvTransactionDetails d
+            JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+            JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+            JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+            WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND m.VoucherType = 'PURCHASE'
+            ORDER BY m.TransactionDate DESC, m.InvTransactionMasterID DESC LIMIT 1), '') AS [Supplier],
+    IFNULL(c.ProductCategoryName, '') AS [Category]
+  FROM tblProducts p
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+  WHERE EXISTS (SELECT 1 FROM tblInvTransactionDetails d
+                  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+                WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND d.InwardsQty > 0
+                  AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY)
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionDetails d
+                  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+                WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND m.VoucherType = 'SALES'
+                  AND m.TransactionDate >= DATE([FromDateSales]) AND m.TransactionDate < DATE([ToDateSales]) + INTERVAL 1 DAY)
+  ORDER BY p.ProductName;
+END//
+
 DELIMITER ;

@@ -613,5 +613,47 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { "3|30" }, rows);
         }
+        // ADVANCED REPORTS > UNSOLD PRODUCTS from the main window's menu: a product bought today and not sold is listed with
+        // its stock and supplier; one bought and sold today is not.
+        [Fact]
+        public void TheUnsoldReportListsABoughtProductThatDidNotSell()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long supplier = Ledger("Supplier");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", supplier, false, (tea, 6, 8), (juice, 5, 3));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (juice, 1, 4));
+
+            string[] rows = ReportMenus.Run(m => m.Unsold(tea.ProductName, juice.ProductName));
+            Assert.Equal(new[] { tea.ProductName + "|6|" + Convert.ToString(ZenbeVia.DB.ExecuteQuery(
+                "SELECT LedgerName FROM tblAccLedger WHERE LedgerID = " + supplier).Tables[0].Rows[0][0]) }, rows);
+        }
+
+        // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a report by its menu.
+        public sealed class ReportMenus : InDomain
+        {
+            public static T Run<T>(Func<ReportMenus, T> call) => Run("JalroNia", call);
+
+            // The Unsold Products menu's dialog, Show; the report's rows of the products named: product|qty|supplier.
+            public string[] Unsold(params string[] products)
+            {
+                new InventoryReportTests();
+                string[] rows = null;
+                Ui.Run(() =>
+                {
+                    var main = new JalroNia.frmMain("admin");
+                    ZenbeVia.General.IsForce_Close = true;
+                    main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                    main.Show();
+                    main.GetType().GetMethod("unsoldProductsToolStripMenuItem_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Get<Button>(Application.OpenForms.OfType<frmUnsoldProductsDialog>().Last(), "btnShow").PerformClick();
+                    Form report = Application.OpenForms.OfType<frmUnsoldProducts>().Last();
+                    rows = Rows(report).Where(r => products.Contains(Convert.ToString(r.Cells["Product"].Value)))
+                        .Select(r => r.Cells["Product"].Value + "|" + Dec(r.Cells["Qty"].Value).ToString("0.##") + "|" + r.Cells["Supplier"].Value).ToArray();
+                    report.Close();
+                    main.Hide();   // (closing the main window ends the program)
+                });
+                return rows;
+            }
+        }
     }
 }

@@ -80,7 +80,7 @@ namespace JalroNia
 
 
         /// <summary>
-        /// The fast-moving and unsold reports share one dialog. Type "Fast" or "Un" picks which
+        /// The fast-moving and unsold reports share one dialog. Type "Fast" or "UnsoldProducts" picks which
         /// report it builds.
         /// </summary>
         private void fastMovingProductsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -95,7 +95,7 @@ namespace JalroNia
         {
             Inventory.Reports.GridviewReports.frmUnsoldProductsDialog frm = new Inventory.Reports.GridviewReports.frmUnsoldProductsDialog();
             frm.MdiParent = this;
-            frm.Type = "Un";
+            frm.Type = "UnsoldProducts";
             frm.Show();
         }
 
