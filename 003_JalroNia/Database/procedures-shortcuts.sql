@@ -15,6 +15,21 @@ CREATE TABLE IF NOT EXISTS tblPhysicianVision (
   UNIQUE KEY (BranchID, PartyID, Ctype)
 );
 
+-- A sales invoice's goods handed out from a warehouse (frmWarehouseDeliveryConfirmation, code SHORTUSAGE_TOOLTIP): who
+-- confirmed it (the authorising user), when and from which machine.
+CREATE TABLE IF NOT EXISTS tblWarehouseDelivery (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  InvTransactionMasterID bigint NOT NULL,
+  WarehouseID bigint NOT NULL,
+  EmployeeID bigint NOT NULL DEFAULT 0,
+  UserID bigint NOT NULL DEFAULT 0,
+  TransDate datetime NULL,
+  MachineName varchar(100) NULL,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UNIQUE KEY (InvTransactionMasterID, WarehouseID)
+);
+
 DELIMITER //
 
 -- Optics_Details.Upsert: the party's row of the kind, new or replaced (the window passes no stored ID); its ID.
@@ -232,6 +247,66 @@ BEGIN
     ORDER BY m.TransactionDate, m.InvTransactionMasterID;
     SET vType = vType + 1;
   END WHILE;
+END//
+
+-- ValraTo.Masters.Users.SelectAuthorizationUserByPassword (the warehouse delivery confirmation's password): the branch's
+-- active user with that (encrypted) password, its ID.
+CREATE PROCEDURE upUserMasterSelectAuthorizationUser([BranchID] bigint, [Password] varchar(200))
+BEGIN
+  SELECT UserID AS ID, UserName FROM tblUsers
+  WHERE BranchID = [BranchID] AND Passwd = [Password] COLLATE utf8mb4_bin AND IsActive;
+END//
+
+-- Warehouse delivery confirmation (code SHORTUSAGE_TOOLTIP): the branch's sales invoices with goods in the warehouse (of
+-- the day when Datewise), each with its quantity there and whether it was delivered (IsDelivered 1) or not (0).
+CREATE PROCEDURE Briterel_proc_WarehouseDeliveryNonDeliveryInvoiceList([BranchID] bigint, [TransDate] datetime,
+  [WarehouseID] varchar(20), [Datewise] boolean)
+BEGIN
+  SELECT m.InvTransactionMasterID AS ID, m.InvTransactionMasterID AS MasterID, IFNULL(m.VoucherPrefix, '') AS Prefix,
+    CAST(m.VoucherNumber AS char) AS InvoiceNo, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS InvoiceDate,
+    IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Customer, SUM(d.Quantity) AS Qty,
+    CASE WHEN w.ID IS NULL THEN 0 ELSE 1 END AS IsDelivered
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID AND d.WarehouseID = [WarehouseID]
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouseDelivery w ON w.InvTransactionMasterID = m.InvTransactionMasterID AND w.WarehouseID = [WarehouseID]
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = 'SALES'
+    AND (NOT IFNULL([Datewise], FALSE) OR DATE(m.TransactionDate) = DATE([TransDate]))
+  GROUP BY m.InvTransactionMasterID, w.ID
+  ORDER BY m.InvTransactionMasterID DESC;
+END//
+
+-- InventoryTransactionMaster.SaveWarehouseWiseDeliveryList: the invoice's goods in the warehouse delivered (once); the
+-- delivery's ID.
+CREATE PROCEDURE InvTrans_SaveWarehouseWiseDeliveryList([@BranchID] bigint, [@InvTransactionMasterID] bigint,
+  [@WarehouseID] bigint, [@UserID] bigint, [@EmployeeID] bigint, [@TransDate] datetime, [@MachineName] varchar(100))
+BEGIN
+  INSERT IGNORE INTO tblWarehouseDelivery (BranchID, InvTransactionMasterID, WarehouseID, EmployeeID, UserID, TransDate, MachineName)
+  VALUES ([@BranchID], [@InvTransactionMasterID], [@WarehouseID], IFNULL([@EmployeeID], 0), IFNULL([@UserID], 0), [@TransDate], [@MachineName]);
+  SELECT ID FROM tblWarehouseDelivery WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND WarehouseID = [@WarehouseID];
+END//
+
+-- The warehouse delivery report (code SHORTAGECH_REPORT): the branch's sales invoices of the period (@param2 is the
+-- from-date the window passes) per warehouse, their quantity, what was delivered and what is pending, the days from
+-- the invoice to its delivery (or to today), and who confirmed it.
+CREATE PROCEDURE spInvReport_WarehouseDelivery([@BranchId] bigint, [@param2] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS InvoiceNo,
+    DATE(m.TransactionDate) AS InvoiceDate, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Customer,
+    d.WarehouseID, IFNULL(wh.WarehouseName, '') AS Warehouse, SUM(d.Quantity) AS Qty,
+    IF(w.ID IS NULL, 0, SUM(d.Quantity)) AS DeliveredQty, IF(w.ID IS NULL, SUM(d.Quantity), 0) AS PendingQty,
+    DATEDIFF(IFNULL(w.TransDate, CURDATE()), DATE(m.TransactionDate)) AS ElapsedDays,
+    IFNULL(w.EmployeeID, 0) AS EmployeeID, IFNULL(u.UserName, '') AS DeliveredBy, DATE(w.TransDate) AS DeliveredOn
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse wh ON wh.WarehouseID = d.WarehouseID
+    LEFT JOIN tblWarehouseDelivery w ON w.InvTransactionMasterID = m.InvTransactionMasterID AND w.WarehouseID = d.WarehouseID
+    LEFT JOIN tblUsers u ON u.UserID = w.EmployeeID
+  WHERE m.BranchID = [@BranchId] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@param2]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY m.InvTransactionMasterID, d.WarehouseID, w.ID
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
 END//
 
 DELIMITER ;

@@ -322,6 +322,56 @@ namespace Enterprise.Tests.Part003
             return seen.ToArray();
         }
 
+        /// <summary>The warehouse delivery confirmation (code SHORTUSAGE_TOOLTIP) and report (SHORTAGECH_REPORT) of a sale of 4 from
+        /// warehouse 1: the invoice's row among the not delivered, after a wrong password (still there), after the administrator's
+        /// password (among the delivered: its quantity), and the report's row (quantity, delivered, pending, by whom).</summary>
+        public string[] WarehouseDelivery()
+        {
+            LogIn();
+            string code = "WD" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var p = Stocked(code, ZenbeVia.General.PURCHASE, 10, 2);
+            string number = new Random().Next(100000000, 999999999).ToString();
+            DateTime today = DateTime.Today;
+            long id = new InventoryTransactionMaster
+            {
+                TransactionDate = today, Address1 = "", PartyName = code, LedgerID = 1, VoucherNumber = number, VoucherPrefix = "",
+                VoucherForm = "SALES INVOICE", VoucherType = ZenbeVia.General.SALES_INVOICE, FromWarehouseID = 1, OrderDate = today,
+                QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                TotalGross = 8, GrandTotal = 8, CashAmt = 8, CashOrCredit = "CASH", FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            Assert.True(new InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = ZenbeVia.General.SALES_INVOICE, ProductBatchID = p.ProductBatchID, ProductID = p.ProductID,
+                Quantity = 4, UnitPrice = 2, RateWithTax = 2, GrossValue = 8, NetValue = 8, NetAmount = 8, ProductDescription = "", WareHouseID = 1, TransDate = today
+            }.SaveDetails() > 0);
+            var seen = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmWarehouseDeliveryConfirmation();
+                form.Show();
+                Func<string, string> row = grid => Rows(Field<DataGridView>(form, grid)).Where(r => r.Contains("|" + number + "|"))
+                    .Select(r => grid + ":" + Convert.ToDouble(Field<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>()
+                        .First(g => Convert.ToString(g.Cells["InvoiceNo"].Value) == number).Cells["Qty"].Value)).SingleOrDefault();
+                foreach (string password in new[] { "wrong", "admin" })
+                {
+                    Call(form, "ShowDeliveryAndNonDeliveryList");
+                    seen.Add(row("dgvNonDelivered"));
+                    Field<Control>(form, "txtInvoiceNumber").Text = number;
+                    Field<Control>(form, "txtAuthorizationCode").Text = password;
+                    Call(form, "btnUpdate_Click");
+                }
+                seen.Add(row("dgvDelivered"));
+                form.Close();
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmWarehouseDeliveryReport();
+                object grid = Field<object>(report, "gdMaster");
+                var table = (System.Data.DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid);
+                seen.AddRange(table.Rows.Cast<System.Data.DataRow>().Where(r => Convert.ToInt64(r["InvTransactionMasterID"]) == id)
+                    .Select(r => Convert.ToDouble(r["Qty"]) + "|" + Convert.ToDouble(r["DeliveredQty"]) + "|" + Convert.ToDouble(r["PendingQty"]) + "|" + r["DeliveredBy"]));
+                report.Close();
+            });
+            return seen.ToArray();
+        }
+
         /// <summary>The group SMS window (code GROUP_SMS): numbers, a message, Send.</summary>
         public void GroupSms(string numbers, string message)
         {
@@ -438,6 +488,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, found.Length);
             Assert.Matches("^ITEM DS\\w+\\|6\\|6$", found[0]);
             Assert.Matches("^ITEM DR\\w+\\|20\\|20$", found[1]);
+        }
+        // A sale's goods in a warehouse are confirmed delivered with an authorising user's password (a wrong one is refused and
+        // the invoice stays not delivered); the warehouse delivery report then shows its quantity delivered, none pending.
+        [Fact]
+        public void AWarehouseDeliveryIsConfirmedByPasswordAndReported()
+        {
+            Assert.Equal(new[] { "dgvNonDelivered:4", "dgvNonDelivered:4", "dgvDelivered:4", "4|4|0|admin" },
+                ShortcutWindows.Run(w => w.WarehouseDelivery()));
         }
     }
 }
