@@ -636,4 +636,27 @@ BEGIN
   ORDER BY p.ProductName;
 END//
 
+-- Sales-Reports > Pending Order Report (frmPendingSOReport): the branch's orders of the type (SO) in the period, of the
+-- party unless -1, that no sales invoice names as its order number (txtOrderNo of the invoice window); a row per line
+-- with its quantity, amount and profit (amount less the batch's purchase rate).
+CREATE PROCEDURE spPendingStockReport([@intBranchID] bigint, [@intPartyID] bigint, [@strVoucherType] varchar(50),
+  [@dtFrom] datetime, [@dtTo] datetime)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID) AS SNo,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS OrderNo, DATE(m.TransactionDate) AS OrderDate,
+    IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party, p.ProductCode AS Code, p.ProductName AS Product,
+    d.Quantity AS QTY, d.NetAmount AS Amount, d.NetValue - d.Quantity * b.PurchaseRate AS Profit
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@intBranchID] AND m.VoucherType = [@strVoucherType]
+    AND (IFNULL([@intPartyID], -1) <= 0 OR m.LedgerID = [@intPartyID])
+    AND m.TransactionDate >= DATE([@dtFrom]) AND m.TransactionDate < DATE([@dtTo]) + INTERVAL 1 DAY
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster i WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES'
+                    AND i.OrderNumber = m.VoucherNumber)
+  ORDER BY SNo;
+END//
+
 DELIMITER ;

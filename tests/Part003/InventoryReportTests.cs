@@ -628,6 +628,29 @@ namespace Enterprise.Tests.Part003
                 "SELECT LedgerName FROM tblAccLedger WHERE LedgerID = " + supplier).Tables[0].Rows[0][0]) }, rows);
         }
 
+        // Sales-Reports > Pending Order Report: the dialog's type Sales Order; a sales order's lines with their quantity, amount
+        // and profit (over the purchase rate), and the totals row.
+        [Fact]
+        public void ThePendingOrderReportListsASalesOrdersLines()
+        {
+            Products tea = Product(10), juice = Product(5);
+            Save(ZenbeVia.General.SALES_ORDER, "SALES ORDER", Ledger("Customer"), false, (tea, 3, 10), (juice, 2, 5));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmPendingSalesOrderReportDialog();
+                dialog.Show();
+                dialog.cbVoucherType.SelectedIndex = 0;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmPendingSOReport>().Last();
+                rows = Rows(report).Where(r => new[] { tea.ProductName, juice.ProductName }.Contains(Convert.ToString(r.Cells["Product"].Value)))
+                    .Select(r => Dec(r.Cells["QTY"].Value).ToString("0.##") + "|" + Dec(r.Cells["Amount"].Value).ToString("0.##") + "|" + Dec(r.Cells["Profit"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "3|30|6", "2|10|2" }, rows);
+        }
+
         // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a report by its menu.
         public sealed class ReportMenus : InDomain
         {

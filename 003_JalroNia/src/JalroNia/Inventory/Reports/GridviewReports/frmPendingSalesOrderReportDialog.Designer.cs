@@ -44,6 +44,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.cbVoucherType.ControlValue = null;
             this.cbVoucherType.FormattingEnabled = true;
             this.cbVoucherType.HasControlKeyPressed = false;
+            this.cbVoucherType.Items.AddRange(new object[] {
+            "SO:Sales Order"});
             this.cbVoucherType.Location = new System.Drawing.Point(106, 89);
             this.cbVoucherType.Name = "cbVoucherType";
             this.cbVoucherType.Size = new System.Drawing.Size(103, 21);
