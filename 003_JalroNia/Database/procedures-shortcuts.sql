@@ -309,4 +309,45 @@ BEGIN
   ORDER BY m.TransactionDate, m.InvTransactionMasterID;
 END//
 
+-- shared: INVTX. InventoryTransactionMaster.SelectPendingTransDeatils (the pending order list, code PENDING_ORDERS, type
+-- "S_O": the sales orders, saved as SO): the branch's orders of the period, of the party when one is given; an order is
+-- done (PendingOrdListStatus 1) once a sales invoice names it as its order number (the invoice window's txtOrderNo).
+CREATE PROCEDURE InvTransMaster_SelectPendingDeatils([@BranchID] bigint, [@VoucherType] varchar(50), [@LedgerID] bigint,
+  [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS TransMasterId, m.BranchID AS BranchId, m.VoucherNumber,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumberDisplay, DATE(m.TransactionDate) AS OrderDate,
+    m.LedgerID AS PartyLedgerId, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party, m.GrandTotal AS Amount,
+    IFNULL(m.Remarks, '') AS ReferenceNo,
+    CASE WHEN EXISTS (SELECT 1 FROM tblInvTransactionMaster i WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES'
+                      AND i.OrderNumber = m.VoucherNumber) THEN 1 ELSE 0 END AS PendingOrdListStatus
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = IF([@VoucherType] = 'S_O', 'SO', [@VoucherType])
+    AND (IFNULL([@LedgerID], 0) <= 0 OR m.LedgerID = [@LedgerID])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- shared: INVTX. InventoryTransactionMaster.SelectPendingTransProductDeatils (the pending order list's lines): each line
+-- of the order, its batch (barcode, number, dates, the product's batch count in the branch), the quantity ordered
+-- (PENDINGORDLISTQTY) and what is left (BALANCEQTY: less the product on the sales invoices naming the order).
+CREATE PROCEDURE InvTrans_LoadPendingProductsTransaction([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT (SELECT COUNT(*) FROM tblProductBatches x WHERE x.ProductID = b.ProductID AND x.BranchID = m.BranchID) AS NoOfBatches,
+    IFNULL(b.Barcode, '') AS BarCode, p.ProductName AS Product, d.Quantity AS PENDINGORDLISTQTY, IFNULL(u.UnitName, '') AS UOMField,
+    d.Quantity - IFNULL((SELECT SUM(id.Quantity) FROM tblInvTransactionMaster i
+                         JOIN tblInvTransactionDetails id ON id.InvTransactionMasterID = i.InvTransactionMasterID
+                         JOIN tblProductBatches ib ON ib.ProductBatchID = id.ProductBatchID
+                         WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES' AND i.OrderNumber = m.VoucherNumber
+                           AND ib.ProductID = b.ProductID), 0) AS BALANCEQTY,
+    IFNULL(b.BatchNo, '') AS BatchNumber, b.MfgDate, b.ExpiryDate AS ExpDate
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE m.InvTransactionMasterID = [@InvTransactionMasterID] AND m.BranchID = [@BranchID]
+  ORDER BY d.InvTransactionDetailID;
+END//
+
 DELIMITER ;

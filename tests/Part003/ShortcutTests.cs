@@ -372,6 +372,53 @@ namespace Enterprise.Tests.Part003
             return seen.ToArray();
         }
 
+        /// <summary>The pending order list (code PENDING_ORDERS) of a sales order of 3, before and after a sales invoice of 1 names
+        /// it as its order: the order's status and its line's barcode, quantity ordered and quantity left, each time.</summary>
+        public string[] PendingOrders()
+        {
+            LogIn();
+            string code = "PO" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var p = Stocked(code, ZenbeVia.General.PURCHASE, 10, 2);
+            long number = new Random().Next(100000000, 999999999);
+            DateTime today = DateTime.Today;
+            Func<string, long, double, long> save = (type, order, qty) =>
+            {
+                long id = new InventoryTransactionMaster
+                {
+                    TransactionDate = today, Address1 = "", PartyName = code, LedgerID = 1, VoucherNumber = type == "SO" ? number.ToString() : "1",
+                    VoucherPrefix = type == "SO" ? "" : code, VoucherForm = type, VoucherType = type, OrderNumber = order, FromWarehouseID = 1,
+                    OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                    TotalGross = qty * 2, GrandTotal = qty * 2, CreditAmt = qty * 2, CashOrCredit = "CREDIT",
+                    FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+                }.SaveMaster();
+                Assert.True(new InventoryTransactionsDetails
+                {
+                    InvTransactionMasterID = id, VoucherType = type, ProductBatchID = p.ProductBatchID, ProductID = p.ProductID, Quantity = qty,
+                    UnitID = 1, UnitPrice = 2, RateWithTax = 2, GrossValue = qty * 2, NetValue = qty * 2, NetAmount = qty * 2, ProductDescription = "",
+                    WareHouseID = 1, TransDate = today
+                }.SaveDetails() > 0);
+                return id;
+            };
+            long so = save(ZenbeVia.General.SALES_ORDER, 0, 3);
+            var seen = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < 2; i++)
+            {
+                if (i == 1) save(ZenbeVia.General.SALES_INVOICE, number, 1);
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmPendingOrderList();
+                    form.Show();
+                    var list = Field<DataGridView>(form, "dgvPendingOrderList");
+                    DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["TransMasterId"].Value) == so);
+                    list.CurrentCell = row.Cells["VoucherNumberDisplay"];
+                    seen.Add(row.Cells["PendingOrdListStatus"].Value + ":" + string.Join(",", Field<DataGridView>(form, "dgvOrderLstDet").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["BarCode"].Value + "|" + Convert.ToDouble(r.Cells["PENDINGORDLISTQTY"].Value) + "|" + Convert.ToDouble(r.Cells["BALANCEQTY"].Value))));
+                    form.Close();
+                });
+            }
+            return seen.ToArray();
+        }
+
         /// <summary>The group SMS window (code GROUP_SMS): numbers, a message, Send.</summary>
         public void GroupSms(string numbers, string message)
         {
@@ -496,6 +543,16 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(new[] { "dgvNonDelivered:4", "dgvNonDelivered:4", "dgvDelivered:4", "4|4|0|admin" },
                 ShortcutWindows.Run(w => w.WarehouseDelivery()));
+        }
+        // The pending order list shows a sales order with its line's quantity; once an invoice names the order, the order is
+        // marked done and its line shows what is left.
+        [Fact]
+        public void ThePendingOrderListShowsWhatIsLeftOfASalesOrder()
+        {
+            string[] seen = ShortcutWindows.Run(w => w.PendingOrders());
+            Assert.Equal(2, seen.Length);
+            Assert.Matches("^0:BPO\\w+\\|3\\|3$", seen[0]);
+            Assert.Matches("^1:BPO\\w+\\|3\\|2$", seen[1]);
         }
     }
 }
