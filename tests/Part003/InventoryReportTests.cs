@@ -539,6 +539,10 @@ namespace Enterprise.Tests.Part003
             }
             Assert.Equal(new[] { "20" }, listed(true));
             Assert.Equal(new[] { "10" }, listed(false));
+            // The job-track display (shortcut code JOB_TRACKING_REPORT) shows the same in its two grids.
+            Assert.Equal(new[] { "Assigned:20", "Finished:10" }, Report(new JobTrackDisplayReport(), f => new[] { "Assigned", "Finished" }
+                .SelectMany(g => Get<DataGridView>(f, "dgv" + g).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) == "DRIVER " + code)
+                    .Select(r => g + ":" + Dec(r.Cells["Amount"].Value).ToString("0.##"))).ToArray()));
         }
 
         // Hotel Reports > Daily Summary Report (DSR2, the pivot of the day's sales): today's amount grows by a new invoice's.
