@@ -659,4 +659,29 @@ BEGIN
   ORDER BY SNo;
 END//
 
+-- Sales-Reports > Itemwise Summary > BRANDWISE MODELWISE SALES (the pivot frmGroupingSalesSummaryReportQtyBased): the
+-- period's sales lines per customer (rows), unit price and month (columns), with the year, month number, VAT rate,
+-- product category (Category), group (SubCategory), code (SKUCode) and expiry (BestBefore) to filter by. The window's
+-- two data fields are formatted as numbers: ItemCode carries the quantity sold (TotalQuantity too) and Description the
+-- amount net of tax. No area, region, packing or rounding is kept (empty, 1 and 0).
+CREATE PROCEDURE P21003_CustomerWiseSales_GroSalesSummaryRprtQtyBased([BRANCHID] bigint, [DateFrom] datetime, [DateTo] datetime)
+BEGIN
+  SELECT YEAR(m.TransactionDate) AS Yearrv, MONTH(m.TransactionDate) AS MonthNoRv, MONTHNAME(m.TransactionDate) AS MonthName,
+    m.LedgerID AS CusttomerId, IFNULL(NULLIF(MAX(m.PartyName), ''), MAX(l.LedgerName)) AS CustomerName, '' AS AreaNameEn, '' AS Region,
+    d.VatPercentage AS VatRate, IFNULL(MAX(c.ProductCategoryName), '') AS Category, IFNULL(MAX(g.GroupName), '') AS SubCategory,
+    p.ProductCode AS SKUCode, MAX(b.ExpiryDate) AS BestBefore, d.UnitPrice, SUM(d.Quantity) AS TotalQuantity,
+    SUM(d.Quantity) AS ItemCode, SUM(d.NetAmount - d.TotalVatAmount) AS Description, 1 AS PackingQty, 0 AS MUnit, 0 AS RoundID
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BRANCHID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([DateFrom]) AND m.TransactionDate < DATE([DateTo]) + INTERVAL 1 DAY
+  GROUP BY m.LedgerID, p.ProductID, d.UnitPrice, d.VatPercentage, YEAR(m.TransactionDate), MONTH(m.TransactionDate), MONTHNAME(m.TransactionDate)
+  ORDER BY CustomerName, p.ProductCode;
+END//
+
 DELIMITER ;

@@ -655,6 +655,29 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "3|30|6", "2|10|2" }, rows);
         }
 
+        // Itemwise Summary > BRANDWISE MODELWISE SALES (the quantity pivot by customer and month): a customer's quantity and
+        // amount of the period.
+        [Fact]
+        public void TheBrandwiseModelwisePivotTotalsACustomersQuantity()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long customer = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10), (juice, 1, 4));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, (tea, 3, 10));
+
+            string[] totals = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmGroupingSalesSummaryReportQtyBased();
+                report.Show();
+                var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                totals = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == customer.ToString())
+                    .Select(r => Dec(r.Cells["Grand Total|ItemCode"].Value).ToString("0.##") + "|" + Dec(r.Cells["Grand Total|Description"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "6|54" }, totals);
+        }
+
         // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a report by its menu.
         public sealed class ReportMenus : InDomain
         {

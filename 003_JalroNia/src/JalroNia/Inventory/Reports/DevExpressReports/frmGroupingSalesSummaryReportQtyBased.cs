@@ -108,7 +108,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                                 {"",null },
                                 {"",null } };
             // .Date drops the time part, so both bounds are sent at midnight.
-            param[1, 1] = dtpDateFrom.Value.Date; param[2, 0] = "DateTo"; param[2, 1] = dtpTo.Value.Date;
+            param[1, 0] = "DateFrom"; param[1, 1] = dtpDateFrom.Value.Date; param[2, 0] = "DateTo"; param[2, 1] = dtpTo.Value.Date;
             
             ds = ZenbeVia.DB.ExecuteQuery_SP("P21003_CustomerWiseSales_GroSalesSummaryRprtQtyBased", param);
             // Only the first result set returned by the procedure is shown.
