@@ -350,4 +350,11 @@ BEGIN
   ORDER BY d.InvTransactionDetailID;
 END//
 
+-- The period closing's check (frmPeriodClosing.Validate, code OPENING_DATE): 1 when the password (encrypted) is the
+-- logged-in user's, else 0.
+CREATE PROCEDURE spValUserLogin([UserID] bigint, [BranchID] bigint, [Password] varchar(200))
+BEGIN
+  SELECT COUNT(*) FROM tblUsers WHERE UserID = [UserID] AND BranchID = [BranchID] AND Passwd = [Password] COLLATE utf8mb4_bin AND IsActive;
+END//
+
 DELIMITER ;

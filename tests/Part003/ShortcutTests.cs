@@ -419,6 +419,27 @@ namespace Enterprise.Tests.Part003
             return seen.ToArray();
         }
 
+        /// <summary>The period closing window's check (code OPENING_DATE) with the backup box ticked and a password typed twice:
+        /// whether it passes, for each password.</summary>
+        public bool[] PeriodClosingCheck(params string[] passwords)
+        {
+            LogIn();
+            var passed = new System.Collections.Generic.List<bool>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.General.frmPeriodClosing();
+                form.Show();
+                Field<CheckBox>(form, "ckbBackUp").Checked = true;
+                foreach (string password in passwords)
+                {
+                    Field<Control>(form, "txtPassword").Text = Field<Control>(form, "txtReTypePassword").Text = password;
+                    passed.Add((bool)form.GetType().GetMethod("Validate", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).Invoke(form, null));
+                }
+                form.Close();
+            });
+            return passed.ToArray();
+        }
+
         /// <summary>The group SMS window (code GROUP_SMS): numbers, a message, Send.</summary>
         public void GroupSms(string numbers, string message)
         {
@@ -553,6 +574,12 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, seen.Length);
             Assert.Matches("^0:BPO\\w+\\|3\\|3$", seen[0]);
             Assert.Matches("^1:BPO\\w+\\|3\\|2$", seen[1]);
+        }
+        // The period closing starts only for the logged-in user's own password (another is refused with "Invalid User.").
+        [Fact]
+        public void ThePeriodClosingStartsOnlyForTheUsersOwnPassword()
+        {
+            Assert.Equal(new[] { false, true }, ShortcutWindows.Run(w => w.PeriodClosingCheck("not-" + Guid.NewGuid().ToString("N"), "admin")));
         }
     }
 }
