@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             frm.dtpToSales.Value = ToDateSales;
             // The dialog receives the current dates so it opens showing the range this report was
             // built from.
-            frm.Type = "0";
+            frm.Type = "UnsoldProducts";
             frm.ShowDialog();
         }
 
