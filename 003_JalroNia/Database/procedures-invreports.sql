@@ -599,4 +599,89 @@ BEGIN
   ORDER BY p.ProductName;
 END//
 
+-- ADVANCED REPORTS > UNSOLD PRODUCTS (frmUnsoldProducts): the products brought in (purchases and other inward lines)
+-- between FromDate and ToDate that sold nothing between FromDateSales and ToDateSales, with their stock in the branch
+-- now (Qty), their last sale ever (Last Sales), their last supplier and their category.
+CREATE PROCEDURE Rpt_UnSoldProducts([BranchID] bigint, [FromDate] datetime, [ToDate] datetime, [FromDateSales] datetime,
+  [ToDateSales] datetime)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY p.ProductName) AS "#", p.ProductName AS [Product], IFNULL(u.UnitName, '') AS [Unit],
+    (SELECT IFNULL(SUM(b.OpeningStock), 0) FROM tblProductBatches b WHERE b.ProductID = p.ProductID AND b.BranchID = [BranchID])
+      + (SELECT IFNULL(SUM(d.InwardsQty - d.OutwardsQty), 0) FROM tblInvTransactionDetails d
+         JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID WHERE b.ProductID = p.ProductID AND d.BranchID = [BranchID]) AS [Qty],
+    IFNULL((SELECT DATE_FORMAT(MAX(m.TransactionDate), '%d/%m/%Y') FROM tblInvTransactionDetails d
+            JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+            JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+            WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND m.VoucherType = 'SALES'), '') AS [Last Sales],
+    IFNULL((SELECT l.LedgerName FROM tblInvTransactionDetails d
+            JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+            JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+            JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+            WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND m.VoucherType = 'PURCHASE'
+            ORDER BY m.TransactionDate DESC, m.InvTransactionMasterID DESC LIMIT 1), '') AS [Supplier],
+    IFNULL(c.ProductCategoryName, '') AS [Category]
+  FROM tblProducts p
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+  WHERE EXISTS (SELECT 1 FROM tblInvTransactionDetails d
+                  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+                WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND d.InwardsQty > 0
+                  AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY)
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionDetails d
+                  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+                WHERE b.ProductID = p.ProductID AND m.BranchID = [BranchID] AND m.VoucherType = 'SALES'
+                  AND m.TransactionDate >= DATE([FromDateSales]) AND m.TransactionDate < DATE([ToDateSales]) + INTERVAL 1 DAY)
+  ORDER BY p.ProductName;
+END//
+
+-- Sales-Reports > Pending Order Report (frmPendingSOReport): the branch's orders of the type (SO) in the period, of the
+-- party unless -1, that no sales invoice names as its order number (txtOrderNo of the invoice window); a row per line
+-- with its quantity, amount and profit (amount less the batch's purchase rate).
+CREATE PROCEDURE spPendingStockReport([@intBranchID] bigint, [@intPartyID] bigint, [@strVoucherType] varchar(50),
+  [@dtFrom] datetime, [@dtTo] datetime)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID) AS SNo,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS OrderNo, DATE(m.TransactionDate) AS OrderDate,
+    IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party, p.ProductCode AS Code, p.ProductName AS Product,
+    d.Quantity AS QTY, d.NetAmount AS Amount, d.NetValue - d.Quantity * b.PurchaseRate AS Profit
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@intBranchID] AND m.VoucherType = [@strVoucherType]
+    AND (IFNULL([@intPartyID], -1) <= 0 OR m.LedgerID = [@intPartyID])
+    AND m.TransactionDate >= DATE([@dtFrom]) AND m.TransactionDate < DATE([@dtTo]) + INTERVAL 1 DAY
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster i WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES'
+                    AND i.OrderNumber = m.VoucherNumber)
+  ORDER BY SNo;
+END//
+
+-- Sales-Reports > Itemwise Summary > BRANDWISE MODELWISE SALES (the pivot frmGroupingSalesSummaryReportQtyBased): the
+-- period's sales lines per customer (rows), unit price and month (columns), with the year, month number, VAT rate,
+-- product category (Category), group (SubCategory), code (SKUCode) and expiry (BestBefore) to filter by. The window's
+-- two data fields are formatted as numbers: ItemCode carries the quantity sold (TotalQuantity too) and Description the
+-- amount net of tax. No area, region, packing or rounding is kept (empty, 1 and 0).
+CREATE PROCEDURE P21003_CustomerWiseSales_GroSalesSummaryRprtQtyBased([BRANCHID] bigint, [DateFrom] datetime, [DateTo] datetime)
+BEGIN
+  SELECT YEAR(m.TransactionDate) AS Yearrv, MONTH(m.TransactionDate) AS MonthNoRv, MONTHNAME(m.TransactionDate) AS MonthName,
+    m.LedgerID AS CusttomerId, IFNULL(NULLIF(MAX(m.PartyName), ''), MAX(l.LedgerName)) AS CustomerName, '' AS AreaNameEn, '' AS Region,
+    d.VatPercentage AS VatRate, IFNULL(MAX(c.ProductCategoryName), '') AS Category, IFNULL(MAX(g.GroupName), '') AS SubCategory,
+    p.ProductCode AS SKUCode, MAX(b.ExpiryDate) AS BestBefore, d.UnitPrice, SUM(d.Quantity) AS TotalQuantity,
+    SUM(d.Quantity) AS ItemCode, SUM(d.NetAmount - d.TotalVatAmount) AS Description, 1 AS PackingQty, 0 AS MUnit, 0 AS RoundID
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BRANCHID] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([DateFrom]) AND m.TransactionDate < DATE([DateTo]) + INTERVAL 1 DAY
+  GROUP BY m.LedgerID, p.ProductID, d.UnitPrice, d.VatPercentage, YEAR(m.TransactionDate), MONTH(m.TransactionDate), MONTHNAME(m.TransactionDate)
+  ORDER BY CustomerName, p.ProductCode;
+END//
+
 DELIMITER ;

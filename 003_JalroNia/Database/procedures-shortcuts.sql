@@ -15,6 +15,21 @@ CREATE TABLE IF NOT EXISTS tblPhysicianVision (
   UNIQUE KEY (BranchID, PartyID, Ctype)
 );
 
+-- A sales invoice's goods handed out from a warehouse (frmWarehouseDeliveryConfirmation, code SHORTUSAGE_TOOLTIP): who
+-- confirmed it (the authorising user), when and from which machine.
+CREATE TABLE IF NOT EXISTS tblWarehouseDelivery (
+  ID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  InvTransactionMasterID bigint NOT NULL,
+  WarehouseID bigint NOT NULL,
+  EmployeeID bigint NOT NULL DEFAULT 0,
+  UserID bigint NOT NULL DEFAULT 0,
+  TransDate datetime NULL,
+  MachineName varchar(100) NULL,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UNIQUE KEY (InvTransactionMasterID, WarehouseID)
+);
+
 DELIMITER //
 
 -- Optics_Details.Upsert: the party's row of the kind, new or replaced (the window passes no stored ID); its ID.
@@ -232,6 +247,114 @@ BEGIN
     ORDER BY m.TransactionDate, m.InvTransactionMasterID;
     SET vType = vType + 1;
   END WHILE;
+END//
+
+-- ValraTo.Masters.Users.SelectAuthorizationUserByPassword (the warehouse delivery confirmation's password): the branch's
+-- active user with that (encrypted) password, its ID.
+CREATE PROCEDURE upUserMasterSelectAuthorizationUser([BranchID] bigint, [Password] varchar(200))
+BEGIN
+  SELECT UserID AS ID, UserName FROM tblUsers
+  WHERE BranchID = [BranchID] AND Passwd = [Password] COLLATE utf8mb4_bin AND IsActive;
+END//
+
+-- Warehouse delivery confirmation (code SHORTUSAGE_TOOLTIP): the branch's sales invoices with goods in the warehouse (of
+-- the day when Datewise), each with its quantity there and whether it was delivered (IsDelivered 1) or not (0).
+CREATE PROCEDURE Briterel_proc_WarehouseDeliveryNonDeliveryInvoiceList([BranchID] bigint, [TransDate] datetime,
+  [WarehouseID] varchar(20), [Datewise] boolean)
+BEGIN
+  SELECT m.InvTransactionMasterID AS ID, m.InvTransactionMasterID AS MasterID, IFNULL(m.VoucherPrefix, '') AS Prefix,
+    CAST(m.VoucherNumber AS char) AS InvoiceNo, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS InvoiceDate,
+    IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Customer, SUM(d.Quantity) AS Qty,
+    CASE WHEN w.ID IS NULL THEN 0 ELSE 1 END AS IsDelivered
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID AND d.WarehouseID = [WarehouseID]
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouseDelivery w ON w.InvTransactionMasterID = m.InvTransactionMasterID AND w.WarehouseID = [WarehouseID]
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = 'SALES'
+    AND (NOT IFNULL([Datewise], FALSE) OR DATE(m.TransactionDate) = DATE([TransDate]))
+  GROUP BY m.InvTransactionMasterID, w.ID
+  ORDER BY m.InvTransactionMasterID DESC;
+END//
+
+-- InventoryTransactionMaster.SaveWarehouseWiseDeliveryList: the invoice's goods in the warehouse delivered (once); the
+-- delivery's ID.
+CREATE PROCEDURE InvTrans_SaveWarehouseWiseDeliveryList([@BranchID] bigint, [@InvTransactionMasterID] bigint,
+  [@WarehouseID] bigint, [@UserID] bigint, [@EmployeeID] bigint, [@TransDate] datetime, [@MachineName] varchar(100))
+BEGIN
+  INSERT IGNORE INTO tblWarehouseDelivery (BranchID, InvTransactionMasterID, WarehouseID, EmployeeID, UserID, TransDate, MachineName)
+  VALUES ([@BranchID], [@InvTransactionMasterID], [@WarehouseID], IFNULL([@EmployeeID], 0), IFNULL([@UserID], 0), [@TransDate], [@MachineName]);
+  SELECT ID FROM tblWarehouseDelivery WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND WarehouseID = [@WarehouseID];
+END//
+
+-- The warehouse delivery report (code SHORTAGECH_REPORT): the branch's sales invoices of the period (@param2 is the
+-- from-date the window passes) per warehouse, their quantity, what was delivered and what is pending, the days from
+-- the invoice to its delivery (or to today), and who confirmed it.
+CREATE PROCEDURE spInvReport_WarehouseDelivery([@BranchId] bigint, [@param2] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS InvoiceNo,
+    DATE(m.TransactionDate) AS InvoiceDate, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Customer,
+    d.WarehouseID, IFNULL(wh.WarehouseName, '') AS Warehouse, SUM(d.Quantity) AS Qty,
+    IF(w.ID IS NULL, 0, SUM(d.Quantity)) AS DeliveredQty, IF(w.ID IS NULL, SUM(d.Quantity), 0) AS PendingQty,
+    DATEDIFF(IFNULL(w.TransDate, CURDATE()), DATE(m.TransactionDate)) AS ElapsedDays,
+    IFNULL(w.EmployeeID, 0) AS EmployeeID, IFNULL(u.UserName, '') AS DeliveredBy, DATE(w.TransDate) AS DeliveredOn
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse wh ON wh.WarehouseID = d.WarehouseID
+    LEFT JOIN tblWarehouseDelivery w ON w.InvTransactionMasterID = m.InvTransactionMasterID AND w.WarehouseID = d.WarehouseID
+    LEFT JOIN tblUsers u ON u.UserID = w.EmployeeID
+  WHERE m.BranchID = [@BranchId] AND m.VoucherType = 'SALES'
+    AND m.TransactionDate >= DATE([@param2]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY m.InvTransactionMasterID, d.WarehouseID, w.ID
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- shared: INVTX. InventoryTransactionMaster.SelectPendingTransDeatils (the pending order list, code PENDING_ORDERS, type
+-- "S_O": the sales orders, saved as SO): the branch's orders of the period, of the party when one is given; an order is
+-- done (PendingOrdListStatus 1) once a sales invoice names it as its order number (the invoice window's txtOrderNo).
+CREATE PROCEDURE InvTransMaster_SelectPendingDeatils([@BranchID] bigint, [@VoucherType] varchar(50), [@LedgerID] bigint,
+  [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS TransMasterId, m.BranchID AS BranchId, m.VoucherNumber,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumberDisplay, DATE(m.TransactionDate) AS OrderDate,
+    m.LedgerID AS PartyLedgerId, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Party, m.GrandTotal AS Amount,
+    IFNULL(m.Remarks, '') AS ReferenceNo,
+    CASE WHEN EXISTS (SELECT 1 FROM tblInvTransactionMaster i WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES'
+                      AND i.OrderNumber = m.VoucherNumber) THEN 1 ELSE 0 END AS PendingOrdListStatus
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = IF([@VoucherType] = 'S_O', 'SO', [@VoucherType])
+    AND (IFNULL([@LedgerID], 0) <= 0 OR m.LedgerID = [@LedgerID])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- shared: INVTX. InventoryTransactionMaster.SelectPendingTransProductDeatils (the pending order list's lines): each line
+-- of the order, its batch (barcode, number, dates, the product's batch count in the branch), the quantity ordered
+-- (PENDINGORDLISTQTY) and what is left (BALANCEQTY: less the product on the sales invoices naming the order).
+CREATE PROCEDURE InvTrans_LoadPendingProductsTransaction([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT (SELECT COUNT(*) FROM tblProductBatches x WHERE x.ProductID = b.ProductID AND x.BranchID = m.BranchID) AS NoOfBatches,
+    IFNULL(b.Barcode, '') AS BarCode, p.ProductName AS Product, d.Quantity AS PENDINGORDLISTQTY, IFNULL(u.UnitName, '') AS UOMField,
+    d.Quantity - IFNULL((SELECT SUM(id.Quantity) FROM tblInvTransactionMaster i
+                         JOIN tblInvTransactionDetails id ON id.InvTransactionMasterID = i.InvTransactionMasterID
+                         JOIN tblProductBatches ib ON ib.ProductBatchID = id.ProductBatchID
+                         WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES' AND i.OrderNumber = m.VoucherNumber
+                           AND ib.ProductID = b.ProductID), 0) AS BALANCEQTY,
+    IFNULL(b.BatchNo, '') AS BatchNumber, b.MfgDate, b.ExpiryDate AS ExpDate
+  FROM tblInvTransactionMaster m
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+  WHERE m.InvTransactionMasterID = [@InvTransactionMasterID] AND m.BranchID = [@BranchID]
+  ORDER BY d.InvTransactionDetailID;
+END//
+
+-- The period closing's check (frmPeriodClosing.Validate, code OPENING_DATE): 1 when the password (encrypted) is the
+-- logged-in user's, else 0.
+CREATE PROCEDURE spValUserLogin([UserID] bigint, [BranchID] bigint, [Password] varchar(200))
+BEGIN
+  SELECT COUNT(*) FROM tblUsers WHERE UserID = [UserID] AND BranchID = [BranchID] AND Passwd = [Password] COLLATE utf8mb4_bin AND IsActive;
 END//
 
 DELIMITER ;

@@ -539,6 +539,10 @@ namespace Enterprise.Tests.Part003
             }
             Assert.Equal(new[] { "20" }, listed(true));
             Assert.Equal(new[] { "10" }, listed(false));
+            // The job-track display (shortcut code JOB_TRACKING_REPORT) shows the same in its two grids.
+            Assert.Equal(new[] { "Assigned:20", "Finished:10" }, Report(new JobTrackDisplayReport(), f => new[] { "Assigned", "Finished" }
+                .SelectMany(g => Get<DataGridView>(f, "dgv" + g).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) == "DRIVER " + code)
+                    .Select(r => g + ":" + Dec(r.Cells["Amount"].Value).ToString("0.##"))).ToArray()));
         }
 
         // Hotel Reports > Daily Summary Report (DSR2, the pivot of the day's sales): today's amount grows by a new invoice's.
@@ -612,6 +616,94 @@ namespace Enterprise.Tests.Part003
                 report.Close();
             });
             Assert.Equal(new[] { "3|30" }, rows);
+        }
+        // ADVANCED REPORTS > UNSOLD PRODUCTS from the main window's menu: a product bought today and not sold is listed with
+        // its stock and supplier; one bought and sold today is not.
+        [Fact]
+        public void TheUnsoldReportListsABoughtProductThatDidNotSell()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long supplier = Ledger("Supplier");
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", supplier, false, (tea, 6, 8), (juice, 5, 3));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (juice, 1, 4));
+
+            string[] rows = ReportMenus.Run(m => m.Unsold(tea.ProductName, juice.ProductName));
+            Assert.Equal(new[] { tea.ProductName + "|6|" + Convert.ToString(ZenbeVia.DB.ExecuteQuery(
+                "SELECT LedgerName FROM tblAccLedger WHERE LedgerID = " + supplier).Tables[0].Rows[0][0]) }, rows);
+        }
+
+        // Sales-Reports > Pending Order Report: the dialog's type Sales Order; a sales order's lines with their quantity, amount
+        // and profit (over the purchase rate), and the totals row.
+        [Fact]
+        public void ThePendingOrderReportListsASalesOrdersLines()
+        {
+            Products tea = Product(10), juice = Product(5);
+            Save(ZenbeVia.General.SALES_ORDER, "SALES ORDER", Ledger("Customer"), false, (tea, 3, 10), (juice, 2, 5));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmPendingSalesOrderReportDialog();
+                dialog.Show();
+                dialog.cbVoucherType.SelectedIndex = 0;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmPendingSOReport>().Last();
+                rows = Rows(report).Where(r => new[] { tea.ProductName, juice.ProductName }.Contains(Convert.ToString(r.Cells["Product"].Value)))
+                    .Select(r => Dec(r.Cells["QTY"].Value).ToString("0.##") + "|" + Dec(r.Cells["Amount"].Value).ToString("0.##") + "|" + Dec(r.Cells["Profit"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "3|30|6", "2|10|2" }, rows);
+        }
+
+        // Itemwise Summary > BRANDWISE MODELWISE SALES (the quantity pivot by customer and month): a customer's quantity and
+        // amount of the period.
+        [Fact]
+        public void TheBrandwiseModelwisePivotTotalsACustomersQuantity()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long customer = Ledger("Customer");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10), (juice, 1, 4));
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, (tea, 3, 10));
+
+            string[] totals = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.Inventory.Reports.DevExpressReports.frmGroupingSalesSummaryReportQtyBased();
+                report.Show();
+                var pivot = (DataGridView)report.dGrid.GetType().GetField("table", Any).GetValue(report.dGrid);
+                totals = pivot.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == customer.ToString())
+                    .Select(r => Dec(r.Cells["Grand Total|ItemCode"].Value).ToString("0.##") + "|" + Dec(r.Cells["Grand Total|Description"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "6|54" }, totals);
+        }
+
+        // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a report by its menu.
+        public sealed class ReportMenus : InDomain
+        {
+            public static T Run<T>(Func<ReportMenus, T> call) => Run("JalroNia", call);
+
+            // The Unsold Products menu's dialog, Show; the report's rows of the products named: product|qty|supplier.
+            public string[] Unsold(params string[] products)
+            {
+                new InventoryReportTests();
+                string[] rows = null;
+                Ui.Run(() =>
+                {
+                    var main = new JalroNia.frmMain("admin");
+                    ZenbeVia.General.IsForce_Close = true;
+                    main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                    main.Show();
+                    main.GetType().GetMethod("unsoldProductsToolStripMenuItem_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Get<Button>(Application.OpenForms.OfType<frmUnsoldProductsDialog>().Last(), "btnShow").PerformClick();
+                    Form report = Application.OpenForms.OfType<frmUnsoldProducts>().Last();
+                    rows = Rows(report).Where(r => products.Contains(Convert.ToString(r.Cells["Product"].Value)))
+                        .Select(r => r.Cells["Product"].Value + "|" + Dec(r.Cells["Qty"].Value).ToString("0.##") + "|" + r.Cells["Supplier"].Value).ToArray();
+                    report.Close();
+                    main.Hide();   // (closing the main window ends the program)
+                });
+                return rows;
+            }
         }
     }
 }
