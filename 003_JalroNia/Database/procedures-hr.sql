@@ -44,6 +44,9 @@ ALTER TABLE tblEmployee
   ADD COLUMN IF NOT EXISTS ModifiedUserID bigint NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS ModifiedDate datetime NULL;
 
+-- The employee's ledger query (Employees.getEmployLedgerIDByID) names the table Mas_Employee.
+CREATE OR REPLACE VIEW Mas_Employee AS SELECT * FROM tblEmployee;
+
 CREATE TABLE IF NOT EXISTS tblLeaveType (
   LeaveTypeID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
   BranchID bigint NOT NULL,

@@ -263,7 +263,7 @@ BEGIN
 END//
 
 -- ZenbeVia.General.getLastVoucherNumber and others: the number a new voucher of the series takes (one above the last,
--- inventory, accounting or, for the series EmpLeaveEntryMaster, leave entry), which the voucher windows show.
+-- inventory, accounting or, for the series EmpLeaveEntryMaster and JOBW, leave entry and job work), which the voucher windows show.
 CREATE PROCEDURE sp_GetLastVrNo([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@VOUCHERPREFIX] varchar(20),
   [@ISVOUCHERPREFIX] boolean, [@FINANCIALYEARID] bigint)
 BEGIN
@@ -275,7 +275,9 @@ BEGIN
      WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
        AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
     (SELECT IFNULL(MAX(MVNo), 0) FROM tblEmpLeaveEntryMaster
-     WHERE BranchID = [@BRANCHID] AND [@VOUCHERTYPE] = 'EmpLeaveEntryMaster' AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
+     WHERE BranchID = [@BRANCHID] AND [@VOUCHERTYPE] = 'EmpLeaveEntryMaster' AND FinancialYearID = [@FINANCIALYEARID]),
+    (SELECT IFNULL(MAX(Vno), 0) FROM tblJobWorkTransMaster
+     WHERE BranchID = [@BRANCHID] AND [@VOUCHERTYPE] = 'JOBW' AND FinancialYearID = [@FINANCIALYEARID])) + 1 AS LASTVRNO;
 END//
 
 -- ZenbeVia.General.IsSyncServerDatabase: the highest voucher id of the branch.

@@ -166,6 +166,17 @@ namespace SqlServerStandIn
             string name = ProcName(proc);
             try
             {
+                if (proc == "sp_procid_10" || string.Equals(name, "sp_executesql", StringComparison.OrdinalIgnoreCase))
+                {   // a query text with parameters (SqlCommand of CommandType.Text): its values by name, as MariaDB's connector takes them
+                    using (var c = new MySqlCommand(TranslateText(Convert.ToString(ps[0].Value)), db, tx) { CommandTimeout = 0 })
+                    {
+                        foreach (var x in ps.Skip(2)) c.Parameters.AddWithValue(x.Name, x.IsDefault ? DBNull.Value : x.Value);
+                        using (var rd = c.ExecuteReader()) Stream(w, rd, true);
+                    }
+                    Tds.Done(w, 0xFE, 0, 0xE0, 0);
+                    io.WriteMessage(4, w.ToArray());
+                    return;
+                }
                 var order = ParamOrder(name);
                 if (order == null) throw new RpcError(2812, 16, $"Could not find stored procedure '{proc}'.");
                 var unknown = ps.FirstOrDefault(x => !order.Contains(Bare(x.Name), StringComparer.OrdinalIgnoreCase));

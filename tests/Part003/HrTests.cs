@@ -249,10 +249,11 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>HR > Transactions > Job Work Entry: a line per employee and job code, each taken from the window's own lists
-        /// (the job's rate with it), and a quantity; the lines (employee, job, qty, rate, amount) and the total. (Its save stops
-        /// at the employee's ledger, which Employees.getEmployLedgerIDByID asks for with query text sent as a procedure name.)</summary>
-        public string[][] JobWorkLines(object[][] lines)
+        /// (the job's rate with it), and a quantity; the lines (employee, job, qty, rate, amount) and the total; then saved against
+        /// the job-work ledger and opened again by its number: the lines loaded (employee, job, amount).</summary>
+        public string[][] JobWorkLines(object[][] lines, long ledger, out string[][] loaded)
         {
+            string[][] again = null;
             string[][] rows = null;
             Ui.Run(() =>
             {
@@ -275,8 +276,16 @@ namespace Enterprise.Tests.Part003
                 rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) != "")
                     .Select(r => new[] { "Employee", "JobName", "Qty", "Rate", "Amount" }.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray())
                     .Concat(new[] { new[] { "Total", Field(form, "txtTotal").Text } }).ToArray();
+                ((ComboBox)Field(form, "cbLedgers")).SelectedValue = ledger;
+                var number = (NumericUpDown)Field(form, "btnUpDowm");
+                decimal saved = number.Value;
+                form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                number.Value = saved;
+                again = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) != "")
+                    .Select(r => new[] { "Employee", "JobName", "Amount" }.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
                 form.Close();
             });
+            loaded = again;
             return rows;
         }
 
@@ -414,10 +423,13 @@ namespace Enterprise.Tests.Part003
             HrWindows.Run(w => w.AddJobWork(stitch, "Stitching", "12.5"));
             HrWindows.Run(w => w.AddJobWork(iron, "Ironing", "2"));
 
-            string[][] rows = HrWindows.Run(w => w.JobWorkLines(new[] { new object[] { a, stitch, "3" }, new object[] { b, iron, "10" } }));
+            long ledger = Ledger(Fresh("Job works "), Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT AccGroupID FROM AccGroups WHERE LedgerType = 'JOBWRKS'").Tables[0].Rows[0][0]));
+            string[][] loaded = null;
+            string[][] rows = HrWindows.Run(w => w.JobWorkLines(new[] { new object[] { a, stitch, "3" }, new object[] { b, iron, "10" } }, ledger, out loaded));
             Assert.Equal(new[] { a, "Stitching", b, "Ironing" }, rows.Take(2).SelectMany(r => r.Take(2)));
             Assert.Equal(new[] { 3, 12.5, 37.5, 10, 2, 20 }, rows.Take(2).SelectMany(r => r.Skip(2).Select(v => ZenbeVia.General.Val(v))));   // qty, rate, amount
             Assert.Equal(57.5, ZenbeVia.General.Val(rows[2][1]));
+            Assert.Equal(new[] { a, "Stitching", "37.5", b, "Ironing", "20" }, loaded.SelectMany(r => r.Take(2).Concat(new[] { ZenbeVia.General.Val(r[2]).ToString() })));
         }
 
         static long Ledger(string name, long group)

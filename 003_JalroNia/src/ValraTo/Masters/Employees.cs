@@ -883,7 +883,7 @@ namespace ValraTo.Masters
                         General.BRANCHID
                     }
                 };
-                return Convert.ToInt64(DB.ExecuteScalar_SP("SELECT IsNull(AccLedgerID,0) AccLedgerID FROM Mas_Employee WHERE EmployeeID = @EmployeeID AND BranchID = @BranchID", param));
+                return Convert.ToInt64(DB.ExecuteQuery("SELECT IsNull(AccLedgerID,0) AccLedgerID FROM Mas_Employee WHERE EmployeeID = @EmployeeID AND BranchID = @BranchID", param).Tables[0].Rows[0][0]);
             }
             catch (Exception)
             {
