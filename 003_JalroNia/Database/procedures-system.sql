@@ -841,4 +841,38 @@ BEGIN
   DROP TEMPORARY TABLE tmpRearrange;
 END//
 
+-- System > Barcode Printing (frmBarcodePrint), Search by codes: the branch's batches whose product code lies in the
+-- range (isFormTo) or whose barcode is in the comma-separated list, a label row each.
+CREATE PROCEDURE Print_GET_Products([@FormPCode] varchar(50), [@ToPcode] varchar(50), [@BarCodes] varchar(4000), [@isFormTo] boolean,
+  [@BRANCHID] bigint)
+BEGIN
+  SELECT IFNULL(p.ItemType, '') AS Type, p.ProductID, p.ProductCode AS Code, p.ProductName AS Name, IFNULL(b.Specification, '') AS Size,
+         b.ProductBatchID, '' AS Weight, IFNULL(NULLIF(b.Barcode, ''), b.AutoBarcode) AS BCodeName, IFNULL(b.BatchNo, '') AS LotNo,
+         b.MRP, b.SalesRate AS Retailer, b.MinSalePrice AS Wholesaler
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BRANCHID] AND b.IsActive
+    AND (([@isFormTo] AND p.ProductCode BETWEEN [@FormPCode] AND [@ToPcode])
+      OR (NOT [@isFormTo] AND (FIND_IN_SET(b.Barcode, REPLACE([@BarCodes], ' ', '')) > 0
+                            OR FIND_IN_SET(CAST(b.AutoBarcode AS char), REPLACE([@BarCodes], ' ', '')) > 0)))
+  ORDER BY p.ProductCode, b.ProductBatchID;
+END//
+
+-- System > Barcode Printing, Search by voucher: the lines of the year's vouchers of the type (PI purchase, SI sales, or the
+-- type itself), form and prefix numbered from FromVno to ToVno, a label row each.
+CREATE PROCEDURE Print_GET_BarcodeInvoice([@VPrefix] varchar(20), [@FormType] varchar(50), [@VType] varchar(50), [@FromVno] bigint,
+  [@ToVno] bigint, [@BRANCHID] bigint, [@FINANCIALYEARID] bigint)
+BEGIN
+  SELECT IFNULL(p.ItemType, '') AS Type, p.ProductID, p.ProductCode AS Code, '' AS ColourStyle, IFNULL(b.Specification, '') AS Size,
+         b.ProductBatchID, '' AS Weight, IFNULL(NULLIF(b.Barcode, ''), b.AutoBarcode) AS BCodeName, IFNULL(b.BatchNo, '') AS LotNo,
+         p.ProductName AS Name, b.MRP, b.SalesRate AS Retailer, b.MinSalePrice AS Wholesaler, '' AS GData1,
+         '' AS GData2, m.TransactionDate AS Date, IFNULL(b.ExpiryDate, m.TransactionDate) AS DTEXP, b.SalesRate AS SalesPrice
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE m.BranchID = [@BRANCHID] AND m.FinancialYearID = [@FINANCIALYEARID]
+    AND m.VoucherType IN ([@VType], CASE [@VType] WHEN 'PI' THEN 'PURCHASE' WHEN 'SI' THEN 'SALES' ELSE [@VType] END)
+    AND (IFNULL([@FormType], '') = '' OR m.Form = [@FormType]) AND IFNULL(m.VoucherPrefix, '') = IFNULL([@VPrefix], '')
+    AND m.VoucherNumber BETWEEN [@FromVno] AND [@ToVno]
+  ORDER BY m.VoucherNumber, d.RowNumber, d.InvTransactionDetailID;
+END//
+
 DELIMITER ;

@@ -366,6 +366,38 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, number(second));
         }
 
+        // System > Barcode Printing: a batch is found by its barcode in the comma-separated list, and a purchase voucher's
+        // lines by the voucher's form and number, each a row of the label grid.
+        [Fact]
+        public void BarcodePrintingLoadsItemsByBarcodeAndByVoucher()
+        {
+            string code = "BC" + Fresh(), barcode = "89" + new Random().Next(10000000, 99999999), form = "P" + Fresh(6);
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "PURCHASE" }.Save() > 0);
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblProducts (ProductCode, ProductName, UnitID) VALUES ('" + code + "', 'Label " + code + "', 1); " +
+                "SET @p = LAST_INSERT_ID(); INSERT INTO tblProductBatches (ProductID, BranchID, Barcode, SalesRate, MRP) VALUES (@p, 10001, '" + barcode + "', 12.5, 13); " +
+                "SET @b = LAST_INSERT_ID(); INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, VoucherPrefix, VoucherNumber, FinancialYearID, " +
+                "TransactionDate) VALUES (10001, 'PURCHASE', '" + form + "', '', 7, " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE()); " +
+                "INSERT INTO tblInvTransactionDetails (InvTransactionMasterID, BranchID, ProductID, ProductBatchID, Quantity) VALUES (LAST_INSERT_ID(), 10001, @p, @b, 3); SELECT 1");
+            string byBarcode = null, byVoucher = null;
+            YesRun(() =>
+            {
+                var print = new JalroNia.General.frmBarcodePrint();
+                print.Show();
+                var grid = Field<DataGridView>(print, "dgvInventory");
+                Func<string> row = () => string.Join("|", new[] { "PCode", "BarCode", "Product", "SalesPrice" }.Select(c => grid.Rows[0].Cells[c].Value));
+                Field<Control>(print, "txtBarcodeCommaSep").Text = barcode;
+                Click(print, "btnProductShow_Click");
+                byBarcode = row();
+                Field<ComboBox>(print, "cbFormType").SelectedIndex = Field<ComboBox>(print, "cbFormType").FindStringExact(form);
+                Field<Control>(print, "txtFormVno").Text = "7";
+                Click(print, "btnInvShow_Click");
+                byVoucher = row();
+                print.Close();
+            });
+            Assert.Equal(code + "|" + barcode + "||", byBarcode);
+            Assert.Equal(code + "|" + barcode + "|Label " + code + "|12.5000", byVoucher);
+        }
+
         // Runs window code on an STA thread answering each message box with its first button (Yes, OK); their texts.
         internal static System.Collections.Generic.List<string> YesRun(Action action)
         {

@@ -72,6 +72,13 @@ namespace JalroNia.General
             this.ExpDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MfdDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ExpDays = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColourStyle = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Weight = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Retailer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Wholesaler = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GData1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GData2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.UnitID2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Unit2Qty = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -304,7 +311,14 @@ namespace JalroNia.General
             this.Unit3,
             this.UnitRemarks,
             this.Unit2Remarks,
-            this.Unit3Remarks});
+            this.Unit3Remarks,
+            this.Type,
+            this.ColourStyle,
+            this.Weight,
+            this.Retailer,
+            this.Wholesaler,
+            this.GData1,
+            this.GData2});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -499,6 +513,48 @@ namespace JalroNia.General
             this.ExpDays.HeaderText = "expDays";
             this.ExpDays.Name = "ExpDays";
             this.ExpDays.Visible = false;
+            // 
+            // Type
+            // 
+            this.Type.HeaderText = "Type";
+            this.Type.Name = "Type";
+            this.Type.Visible = false;
+            // 
+            // ColourStyle
+            // 
+            this.ColourStyle.HeaderText = "Colour/Style";
+            this.ColourStyle.Name = "ColourStyle";
+            this.ColourStyle.Visible = false;
+            // 
+            // Weight
+            // 
+            this.Weight.HeaderText = "Weight";
+            this.Weight.Name = "Weight";
+            this.Weight.Visible = false;
+            // 
+            // Retailer
+            // 
+            this.Retailer.HeaderText = "Retailer";
+            this.Retailer.Name = "Retailer";
+            this.Retailer.Visible = false;
+            // 
+            // Wholesaler
+            // 
+            this.Wholesaler.HeaderText = "Wholesaler";
+            this.Wholesaler.Name = "Wholesaler";
+            this.Wholesaler.Visible = false;
+            // 
+            // GData1
+            // 
+            this.GData1.HeaderText = "GData1";
+            this.GData1.Name = "GData1";
+            this.GData1.Visible = false;
+            // 
+            // GData2
+            // 
+            this.GData2.HeaderText = "GData2";
+            this.GData2.Name = "GData2";
+            this.GData2.Visible = false;
             // 
             // MBarcode
             // 
@@ -1595,6 +1651,13 @@ namespace JalroNia.General
         private System.Windows.Forms.DataGridViewTextBoxColumn ExpDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn MfdDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn ExpDays;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Type;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColourStyle;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Weight;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Retailer;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Wholesaler;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GData1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GData2;
         private System.Windows.Forms.DataGridViewTextBoxColumn MBarcode;
         private System.Windows.Forms.DataGridViewTextBoxColumn UnitID2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Unit2Qty;
