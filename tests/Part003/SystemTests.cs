@@ -398,6 +398,40 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(code + "|" + barcode + "|Label " + code + "|12.5000", byVoucher);
         }
 
+        // Windows > General Settings: this PC's barcode and voucher printer files and ports, saved, are shown again when
+        // the window opens next.
+        [Fact]
+        public void LocalSettingsSavedAndShownAgain()
+        {
+            string file = "lbl" + Fresh(), port = "LPT" + new Random().Next(2, 9), dir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            string shown = null;
+            try
+            {
+                var said = YesRun(() =>
+                {
+                    var local = new JalroNia.General.frmLocalSettings();
+                    local.Show();
+                    Field<Control>(local, "txtBarcodeFileName").Text = file;
+                    Field<Control>(local, "txtBarcodePrinter").Text = port;
+                    Click(local, "btnSaveBarcodePrint_Click");
+                    Field<Control>(local, "txtVoucherFileName").Text = file + "v";
+                    Field<Control>(local, "txtVoucherPrinter").Text = port;
+                    Click(local, "btnSaveVoucher_Click");
+                    local.Close();
+                    var again = new JalroNia.General.frmLocalSettings();
+                    shown = string.Join("|", new[] { "txtBarcodeFileName", "txtBarcodePrinter", "txtVoucherFileName", "txtVoucherPrinter" }.Select(c => Field<Control>(again, c).Text));
+                    again.Dispose();
+                });
+                Assert.Contains("Barcode Printer Details Saved to Local System Only.", said);
+            }
+            finally
+            {
+                System.IO.File.Delete(dir + @"\BarCode.PRN");
+                System.IO.File.Delete(dir + @"\Voucher.PRN");
+            }
+            Assert.Equal(file + "|" + port + "|" + file + "v|" + port, shown);
+        }
+
         // Runs window code on an STA thread answering each message box with its first button (Yes, OK); their texts.
         internal static System.Collections.Generic.List<string> YesRun(Action action)
         {
