@@ -398,6 +398,30 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(code + "|" + barcode + "|Label " + code + "|12.5000", byVoucher);
         }
 
+        // System > Advance Options: a voucher left in edit mode is listed; a double click releases it and it leaves the list.
+        [Fact]
+        public void AdvanceOptionsReleaseAVoucherLeftInEditMode()
+        {
+            long id = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, VoucherPrefix, VoucherNumber, " +
+                "FinancialYearID, TransactionDate) VALUES (10001, 'SALES', 'E" + Fresh(6) + "', '', 1, " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE()); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
+            new IxdeNex.Transaction.InventoryTransactionMaster { TType = "SALES", InvTransactionMasterID = id, EditRemarks = "sysadmin editing" }.UpdateTransactionEditMode();
+            bool before = false, after = true;
+            YesRun(() =>
+            {
+                var options = new JalroNia.General.frmAdvanceOptions();
+                options.Show();
+                var grid = Field<DataGridView>(options, "dgvUndoEditMode");
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["ID"].Value) == id.ToString());
+                before = row() != null;
+                if (before)
+                    options.GetType().GetMethod("dgvUndoEditMode_CellContentDoubleClick", Any).Invoke(options, new object[] { null, new DataGridViewCellEventArgs(0, row().Index) });
+                after = row() != null;
+                options.Close();
+            });
+            Assert.True(before);
+            Assert.False(after);
+        }
+
         // Windows > General Settings: this PC's barcode and voucher printer files and ports, saved, are shown again when
         // the window opens next.
         [Fact]
