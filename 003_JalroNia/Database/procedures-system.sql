@@ -875,4 +875,40 @@ BEGIN
   ORDER BY m.VoucherNumber, d.RowNumber, d.InvTransactionDetailID;
 END//
 
+-- Counter Shift, closing a shift (frmCounterShiftClosingReport): 0 the shift (branch, counter, opening time, the user, its
+-- opening cash as DRAWINGS and the cash counted at the close as COLLECTION); 1 its totals: the receipts and payments of its
+-- accounting vouchers (not of invoices) on the counter's cash ledger, the net sales of its invoices (COLLECTION), all its
+-- debits and credits on that ledger (ACTUALDR/CR), no adjustments or cash-in entries kept; 2 cheques (none kept); 3 its
+-- purchases; 4 and 5 the counter's receipts and payments; 6 to 9 (read for banks) the denominations (none kept).
+CREATE PROCEDURE radsp_GET_GetCounterClosingReport_DailyTransaction([@BRANCHID] bigint, [@COUNTERSHIFTID] bigint)
+BEGIN
+  DECLARE cash bigint;
+  DECLARE rcpt, pymt, dr, cr, sales, purchase decimal(18,4);
+  SELECT IFNULL(MAX(c.CashLedgerID), 0) INTO cash FROM tblCounterShift s JOIN tblCounter c ON c.CounterID = s.CounterID
+  WHERE s.CounterShiftID = [@COUNTERSHIFTID];
+  SELECT IFNULL(SUM(IF(m.InvTransactionID = 0, d.Debit, 0)), 0), IFNULL(SUM(IF(m.InvTransactionID = 0, d.Credit, 0)), 0),
+         IFNULL(SUM(d.Debit), 0), IFNULL(SUM(d.Credit), 0) INTO rcpt, pymt, dr, cr
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE m.BranchID = [@BRANCHID] AND m.CounterShiftID = [@COUNTERSHIFTID] AND d.LedgerID = cash;
+  SELECT IFNULL(SUM(CASE VoucherType WHEN 'SALES' THEN GrandTotal WHEN 'SALES_RETURN' THEN -GrandTotal ELSE 0 END), 0),
+         IFNULL(SUM(IF(VoucherType = 'PURCHASE', GrandTotal, 0)), 0) INTO sales, purchase
+  FROM tblInvTransactionMaster WHERE BranchID = [@BRANCHID] AND CounterShiftID = [@COUNTERSHIFTID];
+  SELECT IFNULL(s.CloseTime, NOW()) AS RECORDDATETIME, b.BranchCode AS BRANCHCODE, IFNULL(c.CounterName, '') AS COUNTERNAME,
+         IFNULL(c.CounterCode, '') AS COUNTERCODE, s.OpenTime AS STARTTIME, u.UserID AS AUSERCODE, u.UserName AS AUSERNAME,
+         s.OpeningCash AS DRAWINGS, s.ClosingCash AS COLLECTION
+  FROM tblCounterShift s JOIN tblBranch b ON b.BranchID = s.BranchID LEFT JOIN tblCounter c ON c.CounterID = s.CounterID
+    LEFT JOIN tblUsers u ON u.UserID = s.UserID
+  WHERE s.CounterShiftID = [@COUNTERSHIFTID] AND s.BranchID = [@BRANCHID];
+  SELECT rcpt AS RECEIPT, pymt AS PAYMENT, sales AS COLLECTION, dr AS ACTUALDR, cr AS ACTUALCR, 0 AS ADJUSTMENTDR, 0 AS ADJUSTMENTCR,
+         0 AS CASHINWORD, pymt AS PAYMVOUCHERDR;
+  SELECT '' AS LOAN, '' AS PAYMENTTYPE, 0 AS CASH FROM DUAL WHERE FALSE;
+  SELECT purchase AS PURCHASE;
+  SELECT rcpt AS COUNTERRECEIPT;
+  SELECT pymt AS COUNTERPAYMENT;
+  SELECT '' AS Denomination, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+  SELECT '' AS Denomination, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+  SELECT '' AS Particulars, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+  SELECT '' AS Particulars, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+END//
+
 DELIMITER ;

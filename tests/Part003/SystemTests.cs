@@ -398,6 +398,47 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(code + "|" + barcode + "|Label " + code + "|12.5000", byVoucher);
         }
 
+        // Left toolbar > Counter Shift: the window opens a shift of this PC's counter with its opening cash, then closes it
+        // with the cash counted, and the closing report adds the shift's sales to the opening cash against that count.
+        [Fact]
+        public void CounterShiftWindowOpensAndClosesAShiftWithItsReport()
+        {
+            string name = "Till " + Fresh();
+            Assert.True(new JalroNia.General.Classes.Counter { CounterName = name }.Save() > 0);
+            long id = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + name + "'")[0]["CounterID"]);
+            long was = ZenbeVia.General.COUNTERID, shift = 0;
+            string[] report = null;
+            ZenbeVia.General.COUNTERID = id;
+            try
+            {
+                YesRun(() =>
+                {
+                    var open = new JalroNia.General.frmCounterShift();
+                    open.Show();
+                    Field<Control>(open, "txtOpeningCash").Text = "100";
+                    Click(open, "btnOpen_Click");
+                    shift = ZenbeVia.General.COUNTERSHIFTID;
+                    ZenbeVia.DB.ExecuteQuery("INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, VoucherPrefix, VoucherNumber, FinancialYearID, " +
+                        "TransactionDate, GrandTotal, CounterShiftID) VALUES (10001, 'SALES', 'C" + Fresh(6) + "', '', 1, " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE(), 40, " + shift + "); SELECT 1");
+                    var close = new JalroNia.General.frmCounterShift();
+                    close.Show();
+                    Field<Control>(close, "txtClosingCash").Text = "150";
+                    Click(close, "btnCloseCounter_Click");
+                    var shown = Application.OpenForms.OfType<JalroNia.General.frmCounterShiftClosingReport>().Last();
+                    report = Field<DataGridView>(shown, "dgvReport").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray();
+                    shown.Close();
+                });
+            }
+            finally { ZenbeVia.General.COUNTERID = was; ZenbeVia.General.COUNTERSHIFTID = 0; }
+            Assert.True(shift > 0);
+            Assert.Contains("Counter Name." + name, report);
+            Assert.Contains("Total Drawings. 100", report);
+            Assert.Contains("Total Collection.150", report);
+            Assert.Contains("Total Cash.     140", report);
+            Assert.Contains("E. Overage10", report);
+            Assert.Empty(new JalroNia.General.Classes.CounterShift().LoadCounterShift(id).Rows);
+        }
+
         // System > Advance Options: a voucher left in edit mode is listed; a double click releases it and it leaves the list.
         [Fact]
         public void AdvanceOptionsReleaseAVoucherLeftInEditMode()
