@@ -398,6 +398,44 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(code + "|" + barcode + "|Label " + code + "|12.5000", byVoucher);
         }
 
+        // Company / Branches > Branch Info: the logged-in branch's details are shown, edited and shown again; an empty
+        // name is refused.
+        [Fact]
+        public void BranchInfoEditsTheBranchLoggedInTo()
+        {
+            string code = "I" + Fresh(6);
+            long id = new JalroNia.General.Classes.Branch
+            {
+                CompanyID = 1, BranchCode = code, BranchName = "Branch " + code, City = "Town", UserName = "adm" + Fresh(), Password = "pw",
+                FinancialYearFrom = new DateTime(DateTime.Today.Year, 1, 1), FinancialYearTo = new DateTime(DateTime.Today.Year, 12, 31)
+            }.Save();
+            Assert.True(id > 10001);
+            long was = ZenbeVia.General.BRANCHID;
+            string shown = null;
+            ZenbeVia.General.BRANCHID = id;
+            try
+            {
+                var said = YesRun(() =>
+                {
+                    var info = new JalroNia.General.frmBranchInfo();
+                    info.Show();
+                    shown = Field<Control>(info, "txtCode").Text + "|" + Field<Control>(info, "txtCity").Text;
+                    Field<Control>(info, "txtManager").Text = "Manager " + code;
+                    Field<Control>(info, "txtCity").Text = "City " + code;
+                    Click(info, "btnSave_Click");
+                    Field<Control>(info, "txtName").Text = " ";
+                    Click(info, "btnSave_Click");
+                    info.Close();
+                    var again = new JalroNia.General.frmBranchInfo();
+                    shown += "|" + string.Join("|", new[] { "txtName", "txtManager", "txtCity" }.Select(c => Field<Control>(again, c).Text));
+                    again.Dispose();
+                });
+                Assert.Contains("Error", said);
+            }
+            finally { ZenbeVia.General.BRANCHID = was; }
+            Assert.Equal(code + "|Town|Branch " + code + "|Manager " + code + "|City " + code, shown);
+        }
+
         // Left toolbar > Counter Shift: the window opens a shift of this PC's counter with its opening cash, then closes it
         // with the cash counted, and the closing report adds the shift's sales to the opening cash against that count.
         [Fact]
