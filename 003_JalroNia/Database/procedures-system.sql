@@ -841,4 +841,74 @@ BEGIN
   DROP TEMPORARY TABLE tmpRearrange;
 END//
 
+-- System > Barcode Printing (frmBarcodePrint), Search by codes: the branch's batches whose product code lies in the
+-- range (isFormTo) or whose barcode is in the comma-separated list, a label row each.
+CREATE PROCEDURE Print_GET_Products([@FormPCode] varchar(50), [@ToPcode] varchar(50), [@BarCodes] varchar(4000), [@isFormTo] boolean,
+  [@BRANCHID] bigint)
+BEGIN
+  SELECT IFNULL(p.ItemType, '') AS Type, p.ProductID, p.ProductCode AS Code, p.ProductName AS Name, IFNULL(b.Specification, '') AS Size,
+         b.ProductBatchID, '' AS Weight, IFNULL(NULLIF(b.Barcode, ''), b.AutoBarcode) AS BCodeName, IFNULL(b.BatchNo, '') AS LotNo,
+         b.MRP, b.SalesRate AS Retailer, b.MinSalePrice AS Wholesaler
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE b.BranchID = [@BRANCHID] AND b.IsActive
+    AND (([@isFormTo] AND p.ProductCode BETWEEN [@FormPCode] AND [@ToPcode])
+      OR (NOT [@isFormTo] AND (FIND_IN_SET(b.Barcode, REPLACE([@BarCodes], ' ', '')) > 0
+                            OR FIND_IN_SET(CAST(b.AutoBarcode AS char), REPLACE([@BarCodes], ' ', '')) > 0)))
+  ORDER BY p.ProductCode, b.ProductBatchID;
+END//
+
+-- System > Barcode Printing, Search by voucher: the lines of the year's vouchers of the type (PI purchase, SI sales, or the
+-- type itself), form and prefix numbered from FromVno to ToVno, a label row each.
+CREATE PROCEDURE Print_GET_BarcodeInvoice([@VPrefix] varchar(20), [@FormType] varchar(50), [@VType] varchar(50), [@FromVno] bigint,
+  [@ToVno] bigint, [@BRANCHID] bigint, [@FINANCIALYEARID] bigint)
+BEGIN
+  SELECT IFNULL(p.ItemType, '') AS Type, p.ProductID, p.ProductCode AS Code, '' AS ColourStyle, IFNULL(b.Specification, '') AS Size,
+         b.ProductBatchID, '' AS Weight, IFNULL(NULLIF(b.Barcode, ''), b.AutoBarcode) AS BCodeName, IFNULL(b.BatchNo, '') AS LotNo,
+         p.ProductName AS Name, b.MRP, b.SalesRate AS Retailer, b.MinSalePrice AS Wholesaler, '' AS GData1,
+         '' AS GData2, m.TransactionDate AS Date, IFNULL(b.ExpiryDate, m.TransactionDate) AS DTEXP, b.SalesRate AS SalesPrice
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE m.BranchID = [@BRANCHID] AND m.FinancialYearID = [@FINANCIALYEARID]
+    AND m.VoucherType IN ([@VType], CASE [@VType] WHEN 'PI' THEN 'PURCHASE' WHEN 'SI' THEN 'SALES' ELSE [@VType] END)
+    AND (IFNULL([@FormType], '') = '' OR m.Form = [@FormType]) AND IFNULL(m.VoucherPrefix, '') = IFNULL([@VPrefix], '')
+    AND m.VoucherNumber BETWEEN [@FromVno] AND [@ToVno]
+  ORDER BY m.VoucherNumber, d.RowNumber, d.InvTransactionDetailID;
+END//
+
+-- Counter Shift, closing a shift (frmCounterShiftClosingReport): 0 the shift (branch, counter, opening time, the user, its
+-- opening cash as DRAWINGS and the cash counted at the close as COLLECTION); 1 its totals: the receipts and payments of its
+-- accounting vouchers (not of invoices) on the counter's cash ledger, the net sales of its invoices (COLLECTION), all its
+-- debits and credits on that ledger (ACTUALDR/CR), no adjustments or cash-in entries kept; 2 cheques (none kept); 3 its
+-- purchases; 4 and 5 the counter's receipts and payments; 6 to 9 (read for banks) the denominations (none kept).
+CREATE PROCEDURE radsp_GET_GetCounterClosingReport_DailyTransaction([@BRANCHID] bigint, [@COUNTERSHIFTID] bigint)
+BEGIN
+  DECLARE cash bigint;
+  DECLARE rcpt, pymt, dr, cr, sales, purchase decimal(18,4);
+  SELECT IFNULL(MAX(c.CashLedgerID), 0) INTO cash FROM tblCounterShift s JOIN tblCounter c ON c.CounterID = s.CounterID
+  WHERE s.CounterShiftID = [@COUNTERSHIFTID];
+  SELECT IFNULL(SUM(IF(m.InvTransactionID = 0, d.Debit, 0)), 0), IFNULL(SUM(IF(m.InvTransactionID = 0, d.Credit, 0)), 0),
+         IFNULL(SUM(d.Debit), 0), IFNULL(SUM(d.Credit), 0) INTO rcpt, pymt, dr, cr
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE m.BranchID = [@BRANCHID] AND m.CounterShiftID = [@COUNTERSHIFTID] AND d.LedgerID = cash;
+  SELECT IFNULL(SUM(CASE VoucherType WHEN 'SALES' THEN GrandTotal WHEN 'SALES_RETURN' THEN -GrandTotal ELSE 0 END), 0),
+         IFNULL(SUM(IF(VoucherType = 'PURCHASE', GrandTotal, 0)), 0) INTO sales, purchase
+  FROM tblInvTransactionMaster WHERE BranchID = [@BRANCHID] AND CounterShiftID = [@COUNTERSHIFTID];
+  SELECT IFNULL(s.CloseTime, NOW()) AS RECORDDATETIME, b.BranchCode AS BRANCHCODE, IFNULL(c.CounterName, '') AS COUNTERNAME,
+         IFNULL(c.CounterCode, '') AS COUNTERCODE, s.OpenTime AS STARTTIME, u.UserID AS AUSERCODE, u.UserName AS AUSERNAME,
+         s.OpeningCash AS DRAWINGS, s.ClosingCash AS COLLECTION
+  FROM tblCounterShift s JOIN tblBranch b ON b.BranchID = s.BranchID LEFT JOIN tblCounter c ON c.CounterID = s.CounterID
+    LEFT JOIN tblUsers u ON u.UserID = s.UserID
+  WHERE s.CounterShiftID = [@COUNTERSHIFTID] AND s.BranchID = [@BRANCHID];
+  SELECT rcpt AS RECEIPT, pymt AS PAYMENT, sales AS COLLECTION, dr AS ACTUALDR, cr AS ACTUALCR, 0 AS ADJUSTMENTDR, 0 AS ADJUSTMENTCR,
+         0 AS CASHINWORD, pymt AS PAYMVOUCHERDR;
+  SELECT '' AS LOAN, '' AS PAYMENTTYPE, 0 AS CASH FROM DUAL WHERE FALSE;
+  SELECT purchase AS PURCHASE;
+  SELECT rcpt AS COUNTERRECEIPT;
+  SELECT pymt AS COUNTERPAYMENT;
+  SELECT '' AS Denomination, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+  SELECT '' AS Denomination, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+  SELECT '' AS Particulars, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+  SELECT '' AS Particulars, 0 AS TotalAmount FROM DUAL WHERE FALSE;
+END//
+
 DELIMITER ;

@@ -366,6 +366,175 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, number(second));
         }
 
+        // System > Barcode Printing: a batch is found by its barcode in the comma-separated list, and a purchase voucher's
+        // lines by the voucher's form and number, each a row of the label grid.
+        [Fact]
+        public void BarcodePrintingLoadsItemsByBarcodeAndByVoucher()
+        {
+            string code = "BC" + Fresh(), barcode = "89" + new Random().Next(10000000, 99999999), form = "P" + Fresh(6);
+            Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "PURCHASE" }.Save() > 0);
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblProducts (ProductCode, ProductName, UnitID) VALUES ('" + code + "', 'Label " + code + "', 1); " +
+                "SET @p = LAST_INSERT_ID(); INSERT INTO tblProductBatches (ProductID, BranchID, Barcode, SalesRate, MRP) VALUES (@p, 10001, '" + barcode + "', 12.5, 13); " +
+                "SET @b = LAST_INSERT_ID(); INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, VoucherPrefix, VoucherNumber, FinancialYearID, " +
+                "TransactionDate) VALUES (10001, 'PURCHASE', '" + form + "', '', 7, " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE()); " +
+                "INSERT INTO tblInvTransactionDetails (InvTransactionMasterID, BranchID, ProductID, ProductBatchID, Quantity) VALUES (LAST_INSERT_ID(), 10001, @p, @b, 3); SELECT 1");
+            string byBarcode = null, byVoucher = null;
+            YesRun(() =>
+            {
+                var print = new JalroNia.General.frmBarcodePrint();
+                print.Show();
+                var grid = Field<DataGridView>(print, "dgvInventory");
+                Func<string> row = () => string.Join("|", new[] { "PCode", "BarCode", "Product", "SalesPrice" }.Select(c => grid.Rows[0].Cells[c].Value));
+                Field<Control>(print, "txtBarcodeCommaSep").Text = barcode;
+                Click(print, "btnProductShow_Click");
+                byBarcode = row();
+                Field<ComboBox>(print, "cbFormType").SelectedIndex = Field<ComboBox>(print, "cbFormType").FindStringExact(form);
+                Field<Control>(print, "txtFormVno").Text = "7";
+                Click(print, "btnInvShow_Click");
+                byVoucher = row();
+                print.Close();
+            });
+            Assert.Equal(code + "|" + barcode + "||", byBarcode);
+            Assert.Equal(code + "|" + barcode + "|Label " + code + "|12.5000", byVoucher);
+        }
+
+        // Company / Branches > Branch Info: the logged-in branch's details are shown, edited and shown again; an empty
+        // name is refused.
+        [Fact]
+        public void BranchInfoEditsTheBranchLoggedInTo()
+        {
+            string code = "I" + Fresh(6);
+            long id = new JalroNia.General.Classes.Branch
+            {
+                CompanyID = 1, BranchCode = code, BranchName = "Branch " + code, City = "Town", UserName = "adm" + Fresh(), Password = "pw",
+                FinancialYearFrom = new DateTime(DateTime.Today.Year, 1, 1), FinancialYearTo = new DateTime(DateTime.Today.Year, 12, 31)
+            }.Save();
+            Assert.True(id > 10001);
+            long was = ZenbeVia.General.BRANCHID;
+            string shown = null;
+            ZenbeVia.General.BRANCHID = id;
+            try
+            {
+                var said = YesRun(() =>
+                {
+                    var info = new JalroNia.General.frmBranchInfo();
+                    info.Show();
+                    shown = Field<Control>(info, "txtCode").Text + "|" + Field<Control>(info, "txtCity").Text;
+                    Field<Control>(info, "txtManager").Text = "Manager " + code;
+                    Field<Control>(info, "txtCity").Text = "City " + code;
+                    Click(info, "btnSave_Click");
+                    Field<Control>(info, "txtName").Text = " ";
+                    Click(info, "btnSave_Click");
+                    info.Close();
+                    var again = new JalroNia.General.frmBranchInfo();
+                    shown += "|" + string.Join("|", new[] { "txtName", "txtManager", "txtCity" }.Select(c => Field<Control>(again, c).Text));
+                    again.Dispose();
+                });
+                Assert.Contains("Error", said);
+            }
+            finally { ZenbeVia.General.BRANCHID = was; }
+            Assert.Equal(code + "|Town|Branch " + code + "|Manager " + code + "|City " + code, shown);
+        }
+
+        // Left toolbar > Counter Shift: the window opens a shift of this PC's counter with its opening cash, then closes it
+        // with the cash counted, and the closing report adds the shift's sales to the opening cash against that count.
+        [Fact]
+        public void CounterShiftWindowOpensAndClosesAShiftWithItsReport()
+        {
+            string name = "Till " + Fresh();
+            Assert.True(new JalroNia.General.Classes.Counter { CounterName = name }.Save() > 0);
+            long id = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + name + "'")[0]["CounterID"]);
+            long was = ZenbeVia.General.COUNTERID, shift = 0;
+            string[] report = null;
+            ZenbeVia.General.COUNTERID = id;
+            try
+            {
+                YesRun(() =>
+                {
+                    var open = new JalroNia.General.frmCounterShift();
+                    open.Show();
+                    Field<Control>(open, "txtOpeningCash").Text = "100";
+                    Click(open, "btnOpen_Click");
+                    shift = ZenbeVia.General.COUNTERSHIFTID;
+                    ZenbeVia.DB.ExecuteQuery("INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, VoucherPrefix, VoucherNumber, FinancialYearID, " +
+                        "TransactionDate, GrandTotal, CounterShiftID) VALUES (10001, 'SALES', 'C" + Fresh(6) + "', '', 1, " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE(), 40, " + shift + "); SELECT 1");
+                    var close = new JalroNia.General.frmCounterShift();
+                    close.Show();
+                    Field<Control>(close, "txtClosingCash").Text = "150";
+                    Click(close, "btnCloseCounter_Click");
+                    var shown = Application.OpenForms.OfType<JalroNia.General.frmCounterShiftClosingReport>().Last();
+                    report = Field<DataGridView>(shown, "dgvReport").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray();
+                    shown.Close();
+                });
+            }
+            finally { ZenbeVia.General.COUNTERID = was; ZenbeVia.General.COUNTERSHIFTID = 0; }
+            Assert.True(shift > 0);
+            Assert.Contains("Counter Name." + name, report);
+            Assert.Contains("Total Drawings. 100", report);
+            Assert.Contains("Total Collection.150", report);
+            Assert.Contains("Total Cash.     140", report);
+            Assert.Contains("E. Overage10", report);
+            Assert.Empty(new JalroNia.General.Classes.CounterShift().LoadCounterShift(id).Rows);
+        }
+
+        // System > Advance Options: a voucher left in edit mode is listed; a double click releases it and it leaves the list.
+        [Fact]
+        public void AdvanceOptionsReleaseAVoucherLeftInEditMode()
+        {
+            long id = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, VoucherPrefix, VoucherNumber, " +
+                "FinancialYearID, TransactionDate) VALUES (10001, 'SALES', 'E" + Fresh(6) + "', '', 1, " + ZenbeVia.General.FINANCIALYEARID + ", CURDATE()); SELECT LAST_INSERT_ID()").Tables[0].Rows[0][0]);
+            new IxdeNex.Transaction.InventoryTransactionMaster { TType = "SALES", InvTransactionMasterID = id, EditRemarks = "sysadmin editing" }.UpdateTransactionEditMode();
+            bool before = false, after = true;
+            YesRun(() =>
+            {
+                var options = new JalroNia.General.frmAdvanceOptions();
+                options.Show();
+                var grid = Field<DataGridView>(options, "dgvUndoEditMode");
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["ID"].Value) == id.ToString());
+                before = row() != null;
+                if (before)
+                    options.GetType().GetMethod("dgvUndoEditMode_CellContentDoubleClick", Any).Invoke(options, new object[] { null, new DataGridViewCellEventArgs(0, row().Index) });
+                after = row() != null;
+                options.Close();
+            });
+            Assert.True(before);
+            Assert.False(after);
+        }
+
+        // Windows > General Settings: this PC's barcode and voucher printer files and ports, saved, are shown again when
+        // the window opens next.
+        [Fact]
+        public void LocalSettingsSavedAndShownAgain()
+        {
+            string file = "lbl" + Fresh(), port = "LPT" + new Random().Next(2, 9), dir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            string shown = null;
+            try
+            {
+                var said = YesRun(() =>
+                {
+                    var local = new JalroNia.General.frmLocalSettings();
+                    local.Show();
+                    Field<Control>(local, "txtBarcodeFileName").Text = file;
+                    Field<Control>(local, "txtBarcodePrinter").Text = port;
+                    Click(local, "btnSaveBarcodePrint_Click");
+                    Field<Control>(local, "txtVoucherFileName").Text = file + "v";
+                    Field<Control>(local, "txtVoucherPrinter").Text = port;
+                    Click(local, "btnSaveVoucher_Click");
+                    local.Close();
+                    var again = new JalroNia.General.frmLocalSettings();
+                    shown = string.Join("|", new[] { "txtBarcodeFileName", "txtBarcodePrinter", "txtVoucherFileName", "txtVoucherPrinter" }.Select(c => Field<Control>(again, c).Text));
+                    again.Dispose();
+                });
+                Assert.Contains("Barcode Printer Details Saved to Local System Only.", said);
+            }
+            finally
+            {
+                System.IO.File.Delete(dir + @"\BarCode.PRN");
+                System.IO.File.Delete(dir + @"\Voucher.PRN");
+            }
+            Assert.Equal(file + "|" + port + "|" + file + "v|" + port, shown);
+        }
+
         // Runs window code on an STA thread answering each message box with its first button (Yes, OK); their texts.
         internal static System.Collections.Generic.List<string> YesRun(Action action)
         {
