@@ -481,6 +481,8 @@ namespace Enterprise.Tests.Part003
             {
                 var form = new JalroNia.Accounts.Transactions.frmAccTransaction(type, "", "", type, title, drcr);
                 form.Show();
+                // The business day: the post-date check counts it from five hours back (General.ValiddateTransactionDate).
+                Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
                 Get<ComboBox>(form, "cbMasterAccount").SelectedValue = master;
                 Get<ComboBox>(form, "cbJVDebitCredit").Text = jvSide;
                 foreach (var line in lines)
@@ -582,6 +584,7 @@ namespace Enterprise.Tests.Part003
             {
                 var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "Receipt", "Dr");
                 form.Show();
+                Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
                 Click(form, "btnSave_Click");
             });
             Assert.Equal(new[] { "Nothing to Save. Please enter atleast one transaction before adding." }, said);
