@@ -517,6 +517,25 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void ABankPaymentAndABankReceiptFromTheirMenusMoveTheBankAccountAndAreFoundAgain()
+        {
+            var ledgers = new AccountLedgers();
+            long bank = new AccountLedgers { LedgerName = Fresh("Current Account"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long supplier = Customer(Fresh("Supplier")), customer = Customer(Fresh("Customer"));
+            var said = new List<string>();
+            // As General > Transactions > Bank Payment and Bank Receipt open the window (frmVoucherSelector: BP/BPC, BR/BRC).
+            long payment = VoucherWindow("BP", "fm_bt_pmnt_c", "BPC", bank, "", said, (supplier, 200, ""));
+            long receipt = VoucherWindow("BR", "fm_bnk_rcpt_c", "BRC", bank, "", said, (customer, 500, ""));
+            Assert.Empty(said);
+            Assert.Equal(300, ledgers.GetLedgerBalance(bank));
+            Assert.Equal(200, ledgers.GetLedgerBalance(supplier));
+            Assert.Equal(-500, ledgers.GetLedgerBalance(customer));
+            Assert.Equal("BP", ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + payment).Tables[0].Rows[0][0]);
+            Assert.Equal(500, Convert.ToDouble(new CydaVo.Transactions.AccTransactionDetails().LoadAccTransactionDetailsByMasterID(receipt).Tables[0].Rows[0]["Amount"]));
+        }
+
+        [Fact]
         public void TheNextReceiptFromTheWindowTakesTheNextNumber()
         {
             long customer = Customer(Fresh("Customer"));
