@@ -867,4 +867,56 @@ BEGIN
   ORDER BY d.AccTransactionDetailID LIMIT 1;
 END//
 
+-- ---------- Bill-wise settlement (the voucher window's Bill-wise button: frmBillwise; the voucher's save) ----------
+
+-- AccountLedgers.IsLedgerBillwiseApplicable: 'True' or 'False' as the code converts it.
+CREATE PROCEDURE IFS_CheckLedgerIsBillwiseApplicable([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT IF(IFNULL((SELECT IsBillwiseApplicable FROM tblAccLedger WHERE LedgerID = [@pLedgerID]), FALSE), 'True', 'False');
+END//
+
+-- frmBillwise: the ledger's lines in the branch still open, in date order: each line's amount, what was settled of it or
+-- by it (tblBillwiseDetails, as the bill-wise outstanding counts it) apart from by the line being entered
+-- (@AccTransactionDetailID, 0 for a new one), the balance, what that line settles of it (AmountToSet), and its side.
+CREATE PROCEDURE _USP_getLedgerBillwiseTransactions([@LedgerID] bigint, [@BranchID] bigint, [@DRCR] varchar(10),
+  [@AccTransactionDetailID] bigint)
+BEGIN
+  SELECT AccTransDetailID, VrType, VrNumber, Amount, AdjustAmt, Amount - AdjustAmt AS Balance, AmountToSet, RefNo, PartyName,
+         FormType, DRCRCol, TDate, FinancialYearID, VoucherPrefix, RefDate
+  FROM (
+    SELECT d.AccTransactionDetailID AS AccTransDetailID, m.VoucherType AS VrType, m.VoucherNumber AS VrNumber,
+           CAST(d.Debit + d.Credit AS double) AS Amount,
+           CAST(IFNULL((SELECT SUM(b.Amount) FROM tblBillwiseDetails b
+                        WHERE (b.AdjustedAccTransactionDetailID = d.AccTransactionDetailID OR b.AccTransactionDetailID = d.AccTransactionDetailID)
+                          AND b.AccTransactionDetailID <> IFNULL([@AccTransactionDetailID], 0)), 0) AS double) AS AdjustAmt,
+           CAST(IFNULL((SELECT SUM(b.Amount) FROM tblBillwiseDetails b WHERE b.AdjustedAccTransactionDetailID = d.AccTransactionDetailID
+                          AND b.AccTransactionDetailID = IFNULL([@AccTransactionDetailID], 0)), 0) AS double) AS AmountToSet,
+           IFNULL(m.ReferenceNumber, '') AS RefNo, l.LedgerName AS PartyName, IFNULL(m.FormType, '') AS FormType,
+           IF(d.Debit > 0, 'Dr', 'Cr') AS DRCRCol, m.TransactionDate AS TDate, m.FinancialYearID,
+           IFNULL(m.VoucherPrefix, '') AS VoucherPrefix, IFNULL(m.ReferenceDate, m.TransactionDate) AS RefDate
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    WHERE d.LedgerID = [@LedgerID] AND d.BranchID = [@BranchID] AND d.AccTransactionDetailID <> IFNULL([@AccTransactionDetailID], 0)
+  ) x
+  WHERE Amount - AdjustAmt > 0
+  ORDER BY TDate, AccTransDetailID;
+END//
+
+-- AccTransactionMaster.SaveBillwiseDetails (the voucher's save, each entry of a line's bill-wise string): the line
+-- @intAccTransactionDetailID settles @decAmount of the line @intAdjustedAccTransactionDetailID; -15 when that is more than
+-- the bill has left (the window then names the row's ledger), else the new id.
+CREATE PROCEDURE AccTransactionMaster_SaveBillwiseByAccTransDetailID([@intAccTransactionDetailID] bigint, [@intBranchID] bigint,
+  [@decAmount] double, [@intAdjustedAccTransactionDetailID] bigint)
+BEGIN
+  IF [@decAmount] > IFNULL((SELECT d.Debit + d.Credit - IFNULL((SELECT SUM(b.Amount) FROM tblBillwiseDetails b
+                              WHERE b.AdjustedAccTransactionDetailID = d.AccTransactionDetailID OR b.AccTransactionDetailID = d.AccTransactionDetailID), 0)
+                            FROM tblAccTransactionDetails d WHERE d.AccTransactionDetailID = [@intAdjustedAccTransactionDetailID]), 0) + 0.00005 THEN
+    SELECT -15;
+  ELSE
+    INSERT INTO tblBillwiseDetails (BranchID, AccTransactionDetailID, AdjustedAccTransactionDetailID, Amount)
+    VALUES ([@intBranchID], [@intAccTransactionDetailID], [@intAdjustedAccTransactionDetailID], [@decAmount]);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
 DELIMITER ;

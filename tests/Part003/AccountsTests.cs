@@ -536,6 +536,53 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AReceiptSettlesABillFromTheBillwiseWindowWhichRefusesMoreThanTheBillHasLeft()
+        {
+            long customer = Customer(Fresh("Customer"));
+            var said = new List<string>();
+            Assert.True(VoucherWindow("dbt_nt_t", "fm_dbt_nte", "DRN", customer, "", said, (Customer(Fresh("Returns")), 300, "")) > 0);
+            long bill = Scalar("SELECT AccTransactionDetailID FROM tblAccTransactionDetails WHERE Debit > 0 AND LedgerID = " + customer);
+            bool billwise = ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount;
+            ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount = true;
+            try
+            {
+                said.AddRange(Run(() =>
+                {
+                    // The cash receipt as its menu opens it; the Bill-wise button opens frmBillwise on the customer's open lines.
+                    var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "fm_cmR_nt", "RN");
+                    form.Show();
+                    Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
+                    Get<ComboBox>(form, "cbMasterAccount").SelectedValue = 1L;
+                    Get<ComboBox>(form, "cbLedger").SelectedValue = customer;
+                    Get<TextBox>(form, "txtAmount").Text = "100";
+                    int step = 0;
+                    var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<JalroNia.Accounts.Transactions.frmBillwise>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null || step > 1) return;
+                        DataGridViewRow row = Get<DataGridView>(dialog, "dgvBillwise").Rows.Cast<DataGridViewRow>()
+                            .Single(r => Convert.ToString(r.Cells["AccTransDetailID"].Value) == bill.ToString());
+                        row.Cells["AmountToSet"].Value = step++ == 0 ? "400" : "100";
+                        Click(dialog, "saveButton1_Click");
+                    };
+                    timer.Start();
+                    Click(form, "btnBillWise_Click");
+                    timer.Dispose();
+                    Click(form, "btnSave_Click");
+                }));
+            }
+            finally { ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount = billwise; }
+            Assert.Equal(new[] { "Amount to set cannot be greater than balance at Row 1" }, said);
+            long line = Scalar("SELECT AccTransactionDetailID FROM tblAccTransactionDetails WHERE Credit > 0 AND LedgerID = " + customer);
+            Assert.Equal(100, Scalar("SELECT Amount FROM tblBillwiseDetails WHERE AdjustedAccTransactionDetailID = " + bill + " AND AccTransactionDetailID = " + line));
+            // Found again: the bill is left with 200.
+            DataRow open = ZenbeVia.DB.ExecuteQuery_SP("_USP_getLedgerBillwiseTransactions", new object[,] { { "@LedgerID", customer },
+                { "@BranchID", ZenbeVia.General.BRANCHID }, { "@DRCR", "" }, { "@AccTransactionDetailID", 0 } }).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(200, Convert.ToDouble(open["Balance"]));
+        }
+
+        [Fact]
         public void TheNextReceiptFromTheWindowTakesTheNextNumber()
         {
             long customer = Customer(Fresh("Customer"));
