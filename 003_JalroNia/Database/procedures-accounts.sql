@@ -919,4 +919,49 @@ BEGIN
   END IF;
 END//
 
+-- ---------- Posting (Inventory > Transactions > Post Dated Cheques: frmPostTransactions) ----------
+-- A voucher is saved unposted unless the setting AutoPostingTransaction is on; the window lists a type's unposted
+-- vouchers of the branch and year (inventory vouchers with their postings, and accounting vouchers) and posts the ticked.
+
+-- The series (form types) of the type's unposted vouchers.
+CREATE PROCEDURE USP_GetDistinctFormType([@In_BranchID] bigint, [@In_FinancialYearID] bigint, [@In_VoucherTypeID] varchar(50))
+BEGIN
+  SELECT IFNULL(Form, '') AS FormType FROM tblInvTransactionMaster
+  WHERE BranchID = [@In_BranchID] AND FinancialYearID = [@In_FinancialYearID] AND VoucherType = [@In_VoucherTypeID] AND NOT IsPosted
+  UNION
+  SELECT IFNULL(FormType, '') FROM tblAccTransactionMaster
+  WHERE BranchID = [@In_BranchID] AND FinancialYearID = [@In_FinancialYearID] AND VoucherType = [@In_VoucherTypeID] AND NOT IsPosted
+    AND InvTransactionID = 0
+  ORDER BY FormType;
+END//
+
+-- The type's unposted vouchers of the series, in number order.
+CREATE PROCEDURE USP_GetTransactions([@In_BranchID] bigint, [@In_FinancialYearID] bigint, [@In_VoucherTypeID] varchar(50),
+  [@In_FormType] varchar(50))
+BEGIN
+  SELECT IFNULL(i.VoucherPrefix, '') AS VPrefix, i.VoucherNumber AS VoucherNo, i.VoucherType, IFNULL(i.Form, '') AS FormType,
+         IFNULL(NULLIF(i.PartyName, ''), IFNULL(l.LedgerName, '')) AS Party, '' AS Address1, CAST(i.GrandTotal AS double) AS Amount,
+         i.InvTransactionMasterID AS InvTransMasterID,
+         IFNULL((SELECT MIN(a.AccTransactionMasterID) FROM tblAccTransactionMaster a WHERE a.InvTransactionID = i.InvTransactionMasterID), 0) AS AccTransMasterID
+  FROM tblInvTransactionMaster i LEFT JOIN tblAccLedger l ON l.LedgerID = i.LedgerID
+  WHERE i.BranchID = [@In_BranchID] AND i.FinancialYearID = [@In_FinancialYearID] AND i.VoucherType = [@In_VoucherTypeID]
+    AND IFNULL(i.Form, '') = IFNULL([@In_FormType], '') AND NOT i.IsPosted
+  UNION ALL
+  SELECT IFNULL(m.VoucherPrefix, ''), m.VoucherNumber, m.VoucherType, IFNULL(m.FormType, ''), IFNULL(m.Particulars, ''), '',
+         CAST(GREATEST(m.TotalDebit, m.TotalCredit) AS double), 0, m.AccTransactionMasterID
+  FROM tblAccTransactionMaster m
+  WHERE m.BranchID = [@In_BranchID] AND m.FinancialYearID = [@In_FinancialYearID] AND m.VoucherType = [@In_VoucherTypeID]
+    AND IFNULL(m.FormType, '') = IFNULL([@In_FormType], '') AND NOT m.IsPosted AND m.InvTransactionID = 0
+  ORDER BY VoucherNo;
+END//
+
+-- Posts a voucher: the accounting voucher and the inventory voucher (either id 0 for none) of the branch; 1.
+CREATE PROCEDURE USP_PostTransactions([@In_AccTransMasterID] bigint, [@In_BranchID] bigint, [@In_InvTransMasterID] bigint)
+BEGIN
+  UPDATE tblAccTransactionMaster SET IsPosted = TRUE WHERE BranchID = [@In_BranchID]
+    AND (AccTransactionMasterID = [@In_AccTransMasterID] OR (InvTransactionID = [@In_InvTransMasterID] AND [@In_InvTransMasterID] > 0));
+  UPDATE tblInvTransactionMaster SET IsPosted = TRUE WHERE BranchID = [@In_BranchID] AND InvTransactionMasterID = [@In_InvTransMasterID];
+  SELECT 1;
+END//
+
 DELIMITER ;

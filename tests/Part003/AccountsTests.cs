@@ -583,6 +583,32 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void ThePostingWindowListsAnUnpostedPaymentAndPostsIt()
+        {
+            var said = new List<string>();
+            long payment = VoucherWindow("CP", "Payment", "Cr", 1, "", said, (Customer(Fresh("Supplier")), 75, ""));
+            Assert.Equal(0, Scalar("SELECT IsPosted FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + payment));
+            string amount = null;
+            said.AddRange(Run(() =>
+            {
+                // Inventory > Transactions > Post Dated Cheques.
+                var form = new JalroNia.Inventory.Transactions.frmPostTransactions();
+                form.Show();
+                Get<ComboBox>(form, "cbVoucherType").SelectedValue = "CP";
+                Get<ComboBox>(form, "cbFormType").Text = "";
+                Click(form, "btnShow_Click");
+                DataGridViewRow row = Get<DataGridView>(form, "dgvTransaction").Rows.Cast<DataGridViewRow>()
+                    .Single(r => Convert.ToString(r.Cells["AccTransMasterID"].Value) == payment.ToString());
+                amount = Convert.ToString(row.Cells["Amount"].Value);
+                row.Cells["IsPost"].Value = true;
+                Click(form, "btnPost_Click");
+            }));
+            Assert.Empty(said);
+            Assert.Equal("75", amount);
+            Assert.Equal(1, Scalar("SELECT IsPosted FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + payment));
+        }
+
+        [Fact]
         public void TheNextReceiptFromTheWindowTakesTheNextNumber()
         {
             long customer = Customer(Fresh("Customer"));
