@@ -481,6 +481,8 @@ namespace Enterprise.Tests.Part003
             {
                 var form = new JalroNia.Accounts.Transactions.frmAccTransaction(type, "", "", type, title, drcr);
                 form.Show();
+                // The business day: the post-date check counts it from five hours back (General.ValiddateTransactionDate).
+                Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
                 Get<ComboBox>(form, "cbMasterAccount").SelectedValue = master;
                 Get<ComboBox>(form, "cbJVDebitCredit").Text = jvSide;
                 foreach (var line in lines)
@@ -512,6 +514,98 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(cash + 180, ledgers.GetLedgerBalance(1));
             Assert.Equal(-180, ledgers.GetLedgerBalance(customer));
             Assert.Empty(said);
+        }
+
+        [Fact]
+        public void ABankPaymentAndABankReceiptFromTheirMenusMoveTheBankAccountAndAreFoundAgain()
+        {
+            var ledgers = new AccountLedgers();
+            long bank = new AccountLedgers { LedgerName = Fresh("Current Account"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long supplier = Customer(Fresh("Supplier")), customer = Customer(Fresh("Customer"));
+            var said = new List<string>();
+            // As General > Transactions > Bank Payment and Bank Receipt open the window (frmVoucherSelector: BP/BPC, BR/BRC).
+            long payment = VoucherWindow("BP", "fm_bt_pmnt_c", "BPC", bank, "", said, (supplier, 200, ""));
+            long receipt = VoucherWindow("BR", "fm_bnk_rcpt_c", "BRC", bank, "", said, (customer, 500, ""));
+            Assert.Empty(said);
+            Assert.Equal(300, ledgers.GetLedgerBalance(bank));
+            Assert.Equal(200, ledgers.GetLedgerBalance(supplier));
+            Assert.Equal(-500, ledgers.GetLedgerBalance(customer));
+            Assert.Equal("BP", ZenbeVia.DB.ExecuteQuery("SELECT VoucherType FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + payment).Tables[0].Rows[0][0]);
+            Assert.Equal(500, Convert.ToDouble(new CydaVo.Transactions.AccTransactionDetails().LoadAccTransactionDetailsByMasterID(receipt).Tables[0].Rows[0]["Amount"]));
+        }
+
+        [Fact]
+        public void AReceiptSettlesABillFromTheBillwiseWindowWhichRefusesMoreThanTheBillHasLeft()
+        {
+            long customer = Customer(Fresh("Customer"));
+            var said = new List<string>();
+            Assert.True(VoucherWindow("dbt_nt_t", "fm_dbt_nte", "DRN", customer, "", said, (Customer(Fresh("Returns")), 300, "")) > 0);
+            long bill = Scalar("SELECT AccTransactionDetailID FROM tblAccTransactionDetails WHERE Debit > 0 AND LedgerID = " + customer);
+            bool billwise = ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount;
+            ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount = true;
+            try
+            {
+                said.AddRange(Run(() =>
+                {
+                    // The cash receipt as its menu opens it; the Bill-wise button opens frmBillwise on the customer's open lines.
+                    var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "fm_cmR_nt", "RN");
+                    form.Show();
+                    Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
+                    Get<ComboBox>(form, "cbMasterAccount").SelectedValue = 1L;
+                    Get<ComboBox>(form, "cbLedger").SelectedValue = customer;
+                    Get<TextBox>(form, "txtAmount").Text = "100";
+                    int step = 0;
+                    var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<JalroNia.Accounts.Transactions.frmBillwise>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null || step > 1) return;
+                        DataGridViewRow row = Get<DataGridView>(dialog, "dgvBillwise").Rows.Cast<DataGridViewRow>()
+                            .Single(r => Convert.ToString(r.Cells["AccTransDetailID"].Value) == bill.ToString());
+                        row.Cells["AmountToSet"].Value = step++ == 0 ? "400" : "100";
+                        Click(dialog, "saveButton1_Click");
+                    };
+                    timer.Start();
+                    Click(form, "btnBillWise_Click");
+                    timer.Dispose();
+                    Click(form, "btnSave_Click");
+                }));
+            }
+            finally { ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount = billwise; }
+            Assert.Equal(new[] { "Amount to set cannot be greater than balance at Row 1" }, said);
+            long line = Scalar("SELECT AccTransactionDetailID FROM tblAccTransactionDetails WHERE Credit > 0 AND LedgerID = " + customer);
+            Assert.Equal(100, Scalar("SELECT Amount FROM tblBillwiseDetails WHERE AdjustedAccTransactionDetailID = " + bill + " AND AccTransactionDetailID = " + line));
+            // Found again: the bill is left with 200.
+            DataRow open = ZenbeVia.DB.ExecuteQuery_SP("_USP_getLedgerBillwiseTransactions", new object[,] { { "@LedgerID", customer },
+                { "@BranchID", ZenbeVia.General.BRANCHID }, { "@DRCR", "" }, { "@AccTransactionDetailID", 0 } }).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(200, Convert.ToDouble(open["Balance"]));
+        }
+
+        [Fact]
+        public void ThePostingWindowListsAnUnpostedPaymentAndPostsIt()
+        {
+            var said = new List<string>();
+            long payment = VoucherWindow("CP", "Payment", "Cr", 1, "", said, (Customer(Fresh("Supplier")), 75, ""));
+            Assert.Equal(0, Scalar("SELECT IsPosted FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + payment));
+            string amount = null;
+            said.AddRange(Run(() =>
+            {
+                // Inventory > Transactions > Post Dated Cheques.
+                var form = new JalroNia.Inventory.Transactions.frmPostTransactions();
+                form.Show();
+                Get<ComboBox>(form, "cbVoucherType").SelectedValue = "CP";
+                Get<ComboBox>(form, "cbFormType").Text = "";
+                Click(form, "btnShow_Click");
+                DataGridViewRow row = Get<DataGridView>(form, "dgvTransaction").Rows.Cast<DataGridViewRow>()
+                    .Single(r => Convert.ToString(r.Cells["AccTransMasterID"].Value) == payment.ToString());
+                amount = Convert.ToString(row.Cells["Amount"].Value);
+                row.Cells["IsPost"].Value = true;
+                Click(form, "btnPost_Click");
+            }));
+            Assert.Empty(said);
+            Assert.Equal("75", amount);
+            Assert.Equal(1, Scalar("SELECT IsPosted FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + payment));
         }
 
         [Fact]
@@ -582,6 +676,7 @@ namespace Enterprise.Tests.Part003
             {
                 var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "Receipt", "Dr");
                 form.Show();
+                Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
                 Click(form, "btnSave_Click");
             });
             Assert.Equal(new[] { "Nothing to Save. Please enter atleast one transaction before adding." }, said);
