@@ -10,7 +10,7 @@ CREATE PROCEDURE Save_InvTransactionMaster([@InvTransactionMasterID] bigint, [@B
   [@CounterID] bigint, [@EmployeeID] bigint, [@UserID] bigint, [@InventoryLedgerID] bigint, [@LedgerID] bigint,
   [@PartyName] varchar(200), [@ReferalAgentID] bigint, [@TableID] int, [@SeatNumber] varchar(50), [@TokenNumber] varchar(50),
   [@KOTMasterID] bigint, [@NoofGuest] int, [@DeviceCode] varchar(100), [@Address1] varchar(500), [@Address2] varchar(500),
-  [@Address3] varchar(500), [@Address4] varchar(500), [@VoucherPrefix] varchar(20), [@VoucherNumber] bigint,
+  [@Address3] varchar(500), [@Address4] varchar(500), [@VoucherPrefix] varchar(20), [@VoucherNumber] varchar(50),
   [@TransactionDate] datetime, [@Remarks] varchar(1000), [@FromWarehouseID] bigint, [@ToWarehouseID] bigint,
   [@VoucherType] varchar(50), [@VoucherForm] varchar(50), [@OrderNumber] bigint, [@OrderDate] datetime,
   [@QuotationNumber] bigint, [@QuotationDate] datetime, [@DueDate] datetime, [@DelivetyNoteNumber] varchar(100),
@@ -28,6 +28,12 @@ CREATE PROCEDURE Save_InvTransactionMaster([@InvTransactionMasterID] bigint, [@B
   [@CUSTOMER_TYPE] varchar(50))
 BEGIN
   DECLARE vID bigint DEFAULT IFNULL([@InvTransactionMasterID], 0);
+  -- A number that is no number ("Auto" of the stock adjuster, "" of Generate LPO) takes the next of the voucher type.
+  DECLARE vNo bigint DEFAULT IF(IFNULL([@VoucherNumber], '0') REGEXP '^-?[0-9]+$', CAST(IFNULL([@VoucherNumber], '0') AS SIGNED), NULL);
+  IF vNo IS NULL AND vID = 0 THEN
+    SELECT IFNULL(MAX(VoucherNumber), 0) + 1 INTO vNo FROM tblInvTransactionMaster
+    WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND FinancialYearID = [@FinancialYearID];
+  END IF;
   IF vID > 0 THEN
     CALL InvTrans_ClearVoucher(vID, [@BranchID]);
     UPDATE tblInvTransactionMaster SET FinancialYearID = [@FinancialYearID], CounterID = IFNULL([@CounterID], 0),
@@ -35,7 +41,7 @@ BEGIN
       LedgerID = IFNULL([@LedgerID], 0), PartyName = [@PartyName], ReferalAgentID = IFNULL([@ReferalAgentID], 0),
       TableID = IFNULL([@TableID], 0), SeatNumber = [@SeatNumber], TokenNumber = [@TokenNumber], KOTMasterID = IFNULL([@KOTMasterID], 0),
       NoofGuest = IFNULL([@NoofGuest], 0), DeviceCode = [@DeviceCode], Address1 = [@Address1], Address2 = [@Address2],
-      Address3 = [@Address3], Address4 = [@Address4], VoucherPrefix = [@VoucherPrefix], VoucherNumber = [@VoucherNumber],
+      Address3 = [@Address3], Address4 = [@Address4], VoucherPrefix = [@VoucherPrefix], VoucherNumber = IFNULL(vNo, VoucherNumber),
       TransactionDate = [@TransactionDate], Remarks = [@Remarks], FromWarehouseID = IFNULL([@FromWarehouseID], 0),
       ToWarehouseID = IFNULL([@ToWarehouseID], 0), VoucherType = [@VoucherType], Form = [@VoucherForm],
       OrderNumber = IFNULL([@OrderNumber], 0), OrderDate = [@OrderDate], QuotationNumber = IFNULL([@QuotationNumber], 0),
@@ -74,7 +80,7 @@ BEGIN
     VALUES ([@BranchID], [@FinancialYearID], IFNULL([@CounterID], 0), IFNULL([@EmployeeID], 0), IFNULL([@UserID], 0),
       IFNULL([@InventoryLedgerID], 0), IFNULL([@LedgerID], 0), [@PartyName], IFNULL([@ReferalAgentID], 0), IFNULL([@TableID], 0),
       [@SeatNumber], [@TokenNumber], IFNULL([@KOTMasterID], 0), IFNULL([@NoofGuest], 0), [@DeviceCode], [@Address1], [@Address2],
-      [@Address3], [@Address4], [@VoucherPrefix], IFNULL([@VoucherNumber], 0), IFNULL([@TransactionDate], NOW()), [@Remarks],
+      [@Address3], [@Address4], [@VoucherPrefix], vNo, IFNULL([@TransactionDate], NOW()), [@Remarks],
       IFNULL([@FromWarehouseID], 0), IFNULL([@ToWarehouseID], 0), [@VoucherType], [@VoucherForm], IFNULL([@OrderNumber], 0),
       [@OrderDate], IFNULL([@QuotationNumber], 0), [@QuotationDate], [@DueDate], [@DelivetyNoteNumber], [@DeliveryDate],
       [@PurchaseInvoiceNumber], [@PurchaseInvoiceDate], [@DesPatchDocNumber], [@DesPatchDate], IFNULL([@VehicleID], 0),
