@@ -25,6 +25,36 @@ CREATE TABLE IF NOT EXISTS tblJobTracking (
 -- The employees by the ID the job tracking window's employee box takes (its SQL reads TempEmployee).
 CREATE OR REPLACE VIEW TempEmployee AS SELECT EmployeeID AS ID, BranchID, EmployeeCode, EmployeeName FROM tblEmployee;
 
+-- Service jobs (frmServiceTransaction, Inventory > Transactions > Service): a job card booked for a customer's item
+-- (ServiceTransaction.Save/Update), by branch and job number; the service is a product of item type Service (its batch).
+CREATE TABLE IF NOT EXISTS tblServiceMaster (
+  ServiceTransID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  FinancialYearID bigint NOT NULL DEFAULT 0,
+  JobNo bigint NOT NULL,
+  OrderDate datetime NOT NULL,
+  LedgerID bigint NOT NULL DEFAULT 0,
+  CustomerName varchar(200) NOT NULL DEFAULT '',
+  Address1 varchar(500) NOT NULL DEFAULT '',
+  Address2 varchar(500) NOT NULL DEFAULT '',
+  Phone varchar(50) NOT NULL DEFAULT '',
+  Mobile varchar(50) NOT NULL DEFAULT '',
+  ServiceID bigint NOT NULL DEFAULT 0,
+  ProductRemarks varchar(1000) NOT NULL DEFAULT '',
+  SerialNo varchar(100) NOT NULL DEFAULT '',
+  RecievedItems varchar(1000) NOT NULL DEFAULT '',
+  Complaints varchar(1000) NOT NULL DEFAULT '',
+  Status varchar(50) NOT NULL DEFAULT '',
+  ExpectedDeliveryDate datetime NULL,
+  EntryUserID bigint NOT NULL DEFAULT 0,
+  UnitRate decimal(18,4) NOT NULL DEFAULT 0,
+  AdvAmt decimal(18,4) NOT NULL DEFAULT 0,
+  IsServicePendingAUREmailSend boolean NOT NULL DEFAULT FALSE,
+  IsWarranty varchar(5) NOT NULL DEFAULT '0',
+  Locked boolean NOT NULL DEFAULT FALSE,
+  UNIQUE (BranchID, JobNo)
+);
+
 DELIMITER //
 
 -- frmJobTracking.AssignNewInvoice: the sales invoice of that number (and form) of the year given to the employee; the
@@ -154,6 +184,85 @@ BEGIN
   WHERE IsActive AND (CASE WHEN IFNULL([@VoucherForm], '') <> '' THEN InvTransactionMasterID = [@VoucherForm]
     ELSE BranchID = [@BranchID] AND VoucherType = 'SALES_RETURN' AND DATE(TransactionDate) = DATE([@TransactionDate]) END)
   ORDER BY InvTransactionMasterID;
+END//
+
+-- ServiceTransaction.LoadServiceCombo: the services (the batches of the active products of item type Service).
+CREATE PROCEDURE ServiceMaster_SelectAllEnabled([@BranchID] bigint)
+BEGIN
+  SELECT b.ProductBatchID AS ServiceID, p.ProductName AS Name
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductID = p.ProductID
+  WHERE p.ItemType = 'Service' AND p.IsActive
+  ORDER BY p.ProductName;
+END//
+
+-- ServiceTransaction.SelectStdSalesPrice: a service's sales rate.
+CREATE PROCEDURE sp_ProductMaster_SelectServiceIdentificationFromSalesPrice([@ProductBatchID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT SalesRate FROM tblProductBatches WHERE ProductBatchID = [@ProductBatchID];
+END//
+
+-- ServiceTransaction.NextJobNo: the branch's next job number.
+CREATE PROCEDURE ServiceMaster_SelectMaxNo([@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(JobNo), 0) + 1 FROM tblServiceMaster WHERE BranchID = [@BranchID];
+END//
+
+-- ServiceTransaction.Save: a new job card; its ID, 0 when the branch has the job number already.
+CREATE PROCEDURE ServiceMaster_Insert([@BranchID] bigint, [@FinancialYearID] bigint, [@JobNo] bigint, [@OrderDate] datetime,
+  [@LedgerID] bigint, [@CustomerName] varchar(200), [@Address1] varchar(500), [@Address2] varchar(500), [@Phone] varchar(50),
+  [@Mobile] varchar(50), [@ServiceID] bigint, [@ProductRemarks] varchar(1000), [@SerialNo] varchar(100),
+  [@RecievedItems] varchar(1000), [@Complaints] varchar(1000), [@Status] varchar(50), [@ExpectedDeliveryDate] datetime,
+  [@EntryUserID] bigint, [@UnitRate] decimal(18,4), [@AdvAmt] decimal(18,4), [@IsServicePendingAUREmailSend] boolean,
+  [@IsWarranty] varchar(5))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblServiceMaster WHERE BranchID = [@BranchID] AND JobNo = [@JobNo]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblServiceMaster (BranchID, FinancialYearID, JobNo, OrderDate, LedgerID, CustomerName, Address1, Address2, Phone,
+      Mobile, ServiceID, ProductRemarks, SerialNo, RecievedItems, Complaints, Status, ExpectedDeliveryDate, EntryUserID, UnitRate,
+      AdvAmt, IsServicePendingAUREmailSend, IsWarranty)
+    VALUES ([@BranchID], [@FinancialYearID], [@JobNo], [@OrderDate], [@LedgerID], IFNULL([@CustomerName], ''), IFNULL([@Address1], ''),
+      IFNULL([@Address2], ''), IFNULL([@Phone], ''), IFNULL([@Mobile], ''), [@ServiceID], IFNULL([@ProductRemarks], ''),
+      IFNULL([@SerialNo], ''), IFNULL([@RecievedItems], ''), IFNULL([@Complaints], ''), IFNULL([@Status], ''),
+      [@ExpectedDeliveryDate], [@EntryUserID], [@UnitRate], [@AdvAmt], IFNULL([@IsServicePendingAUREmailSend], FALSE),
+      IFNULL([@IsWarranty], '0'));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- ServiceTransaction.Update: the job card of that ID changed (not a locked one); its ID, else 0.
+CREATE PROCEDURE ServiceMaster_Update([@ServiceTransID] bigint, [@BranchID] bigint, [@FinancialYearID] bigint, [@JobNo] bigint,
+  [@OrderDate] datetime, [@LedgerID] bigint, [@CustomerName] varchar(200), [@Address1] varchar(500), [@Address2] varchar(500),
+  [@Phone] varchar(50), [@Mobile] varchar(50), [@ServiceID] bigint, [@ProductRemarks] varchar(1000), [@SerialNo] varchar(100),
+  [@RecievedItems] varchar(1000), [@Complaints] varchar(1000), [@Status] varchar(50), [@ExpectedDeliveryDate] datetime,
+  [@EntryUserID] bigint, [@UnitRate] decimal(18,4), [@AdvAmt] decimal(18,4), [@IsWarranty] varchar(5))
+BEGIN
+  UPDATE tblServiceMaster SET OrderDate = [@OrderDate], LedgerID = [@LedgerID], CustomerName = IFNULL([@CustomerName], ''),
+    Address1 = IFNULL([@Address1], ''), Address2 = IFNULL([@Address2], ''), Phone = IFNULL([@Phone], ''),
+    Mobile = IFNULL([@Mobile], ''), ServiceID = [@ServiceID], ProductRemarks = IFNULL([@ProductRemarks], ''),
+    SerialNo = IFNULL([@SerialNo], ''), RecievedItems = IFNULL([@RecievedItems], ''), Complaints = IFNULL([@Complaints], ''),
+    Status = IFNULL([@Status], ''), ExpectedDeliveryDate = [@ExpectedDeliveryDate], EntryUserID = [@EntryUserID],
+    UnitRate = [@UnitRate], AdvAmt = [@AdvAmt], IsWarranty = IFNULL([@IsWarranty], '0')
+  WHERE ServiceTransID = [@ServiceTransID] AND BranchID = [@BranchID] AND NOT Locked;
+  SELECT CASE WHEN ROW_COUNT() > 0 THEN [@ServiceTransID] ELSE 0 END;
+END//
+
+-- ServiceTransaction.SelectServiceTransByJobNo: the branch's job card of that number (frmServiceTransaction.LoadDetails).
+CREATE PROCEDURE ServiceMaster_SelectByJobNo([@JobNo] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT ServiceTransID AS SERVICETRANSID, JobNo, LedgerID AS LEDGERID, OrderDate AS TRANSDATE, CustomerName AS CLIENTNAME,
+         Address1 AS ADDRESS1, Address2 AS ADDRESS2, Mobile AS MOBILEPHONE, Phone AS LANDPHONE, ServiceID AS SERVICEID,
+         ProductRemarks AS PRODUCTREMARKS, SerialNo AS SERIALNO, RecievedItems AS ITEMSRECIEVED, Complaints AS COMPLAINTS,
+         ExpectedDeliveryDate AS EXPECTEDDELIVERYDATE, AdvAmt AS ADVAMT, UnitRate AS PRICE,
+         CASE WHEN IsWarranty = '1' THEN 'WS' ELSE 'NS' END AS SERVICETYPE, Status, Locked AS locked
+  FROM tblServiceMaster WHERE BranchID = [@BranchID] AND JobNo = [@JobNo];
+END//
+
+-- frmServiceTransaction.btnOrderDelete_Click: the job card of that ID deleted (not a locked one).
+CREATE PROCEDURE spServiceJob_Delete([@BranchID] bigint, [@ServiceTransID] bigint)
+BEGIN
+  DELETE FROM tblServiceMaster WHERE ServiceTransID = [@ServiceTransID] AND BranchID = [@BranchID] AND NOT Locked;
+  SELECT ROW_COUNT();
 END//
 
 DELIMITER ;

@@ -58,12 +58,12 @@ namespace Enterprise.Tests.Part003
             return said;
         }
 
-        static IxdeNex.Masters.Products NewProduct(double price)
+        static IxdeNex.Masters.Products NewProduct(double price, string itemType = "Inventory")
         {
             string code = "S" + DateTime.Now.Ticks;
             var product = new IxdeNex.Masters.Products
             {
-                ProductCode = code, ProductName = "SALE ITEM " + code, ItemType = "Inventory", BatchCriteria = "None",
+                ProductCode = code, ProductName = "SALE ITEM " + code, ItemType = itemType, BatchCriteria = "None",
                 IsActive = true, CanSale = true, CanPurchase = true, StdPurchasePrice = price / 2, StdSalesPrice = price,
                 MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
             };
@@ -464,6 +464,55 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(buttons[1]));
             Assert.Equal(id.ToString(), picked);
             Assert.Equal(69, ZenbeVia.General.Val(net));
+        }
+
+        // A service job (Inventory > Transactions > Service) booked from its window: the service (an item of type Service,
+        // its rate), the customer's mobile, the item's serial number and complaints; one without a mobile is refused with
+        // the window's message. Found again by its job number, edited, found with the change, deleted, then not found.
+        [Fact]
+        public void AServiceJobIsBookedFoundByItsNumberEditedAndDeleted()
+        {
+            var service = NewProduct(40, "Service");
+            string serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] found = null, edited = null;
+            string refused = null, afterDelete = null;
+            var shown = Run(() =>
+            {
+                var form = new frmServiceTransaction();
+                form.Show();
+                Func<string, TextBox> box = name => Field<TextBox>(form, name);
+                string[] Find(string number)
+                {
+                    box("txtJobNo").Text = number;
+                    Call(form, "LoadDetails");
+                    return new[] { box("txtSerialNo").Text, box("txtComplaints").Text, box("txtUnitRate").Text, box("txtMobile").Text };
+                }
+                Field<ComboBox>(form, "cbService").SelectedValue = service.ProductBatchID;
+                // The date check takes the day of five hours ago as today (no post-dated vouchers).
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = DateTime.Now.AddHours(-5).Date;
+                box("txtSerialNo").Text = serial;
+                box("txtComplaints").Text = "No power";
+                box("txtRecievedItems").Text = "Adapter";
+                string number = box("txtJobNo").Text;
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);     // no mobile
+                refused = said.LastOrDefault();
+                box("txtMobile").Text = "0501234567";
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
+                found = Find(number);
+                Field<CheckBox>(form, "ckbIsEdit").Checked = true;
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = DateTime.Now.AddHours(-5).Date;
+                box("txtComplaints").Text = "No power, fan noise";
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
+                edited = Find(number);
+                Call(form, "btnOrderDelete_Click", null, EventArgs.Empty);
+                afterDelete = Find(number)[0];
+                form.Close();
+            });
+            Assert.False(shown.Any(s => s.StartsWith("EXCEPTION") || s.Contains("Failed")), string.Join("\n", shown));
+            Assert.StartsWith("Please fil in the required", refused);
+            Assert.Equal(new[] { serial, "No power", "40", "0501234567" }, found);
+            Assert.Equal(new[] { serial, "No power, fan noise", "40", "0501234567" }, edited);
+            Assert.Equal("", afterDelete);
         }
     }
 }
