@@ -265,4 +265,38 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
+-- Cash tender (left toolbar > Cash Tender, frmSalesReceiptsGarrirel.RefreshVouchers): a button per voucher of the day
+-- (@COMPANYID is the date) to take cash for: the sales orders not yet invoiced, cash (C), credit (Y and bill-to-bill A)
+-- or given to a delivery man (O); the sales invoices, edited (ED) or all for a reprint (RP); @EmployeeID -1 for every
+-- salesman.
+CREATE PROCEDURE sp_AccGetPartyBalanceApplicable([@COMPANYID] datetime, [@BRANCHID] bigint, [@iscredit] varchar(5),
+  [@EmployeeID] bigint)
+BEGIN
+  SELECT m.InvTransactionMasterID AS TProcessMasterID, m.VoucherType AS csProcessMasterID, m.VoucherNumber AS TransNumber,
+         m.GrandTotal, m.CashReceived + m.BankAmt AS PaidAmount, m.GrandTotal AS Balance,
+         IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BRANCHID] AND m.IsActive AND DATE(m.TransactionDate) = DATE([@COMPANYID])
+    AND (IFNULL([@EmployeeID], -1) = -1 OR m.SalesManID = [@EmployeeID])
+    AND CASE [@iscredit]
+      WHEN 'ED' THEN m.VoucherType = 'SALES' AND IFNULL(m.EditMode, '') <> ''
+      WHEN 'RP' THEN m.VoucherType = 'SALES'
+      ELSE m.VoucherType = 'SO' AND NOT m.IsInvoiced AND CASE [@iscredit] WHEN 'O' THEN m.DeliveryManID > 0
+        WHEN 'C' THEN IFNULL(m.CashOrCredit, '') <> 'Credit' ELSE m.CashOrCredit = 'Credit' END END
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- Cash tender (frmSalesReceiptsGarrirel.loadVoucherToGridView): the voucher of a button picked (its ID and type) as
+-- the tender's row: party, amounts (net of the round-off, which comes apart), the party's ledger (AccountId).
+CREATE PROCEDURE SP_LoadSelectedVouchersOrBillNo([@Voucher_No] bigint, [@Voucher_Type] varchar(50))
+BEGIN
+  SELECT IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS Displayname, IFNULL(l.LedgerName, '') AS Name,
+         m.GrandTotal - m.CashReceived - m.BankAmt AS Balamt, m.GrandTotal - m.RoundAmount AS NetTotal, m.GrandTotal AS BillAmt,
+         IFNULL(m.Remarks, '') AS Narration, m.BillDiscount AS BillDisc, m.BankAmt AS CARD_AMT, m.VoucherType = 'SO' AS FromSo,
+         m.TransactionDate AS BillDate, m.TableID AS TableNo, m.VatAmount AS TotalTax, m.GrandTotal AS Total,
+         IFNULL(m.Remarks, '') AS Remarks, 0 AS Outstanding, 'NO' AS isVoucher, m.RoundAmount AS RoundOff, m.LedgerID AS AccountId
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.InvTransactionMasterID = [@Voucher_No] AND m.VoucherType = [@Voucher_Type];
+END//
+
 DELIMITER ;

@@ -466,6 +466,35 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(net));
         }
 
+        // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
+        // amount, party); a button picks its order into the tender, whose grand total and cash received are the order's.
+        [Fact]
+        public void TheCashTenderShowsTheDaysOpenOrdersAndPicksOne()
+        {
+            long id = SaveSale(NewProduct(20), 3, 20, 9, 7, ZenbeVia.General.VOUCHER_SALES_ORDER);   // 69
+            new InventoryTransactionMaster().UpdateInvTransactionMasterInvoiced(id, false);         // as the order windows save it
+            string[] button = null;
+            string party = null, grand = null, cash = null;
+            var shown = Run(() =>
+            {
+                var form = new frmSalesReceiptsGarrirel();
+                form.Show();
+                var mine = Field<Panel>(form, "pnlVouchers").Controls.OfType<Button>().Single(b => Convert.ToString(b.Tag) == id.ToString());
+                button = mine.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Call(form, "ActiveButton_Click", mine, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSelectedVouchers");
+                party = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ClmnDisplayName"].Value)));
+                grand = Field<TextBox>(form, "txtGrandTotal").Text;
+                cash = Field<TextBox>(form, "txtCashRcvd").Text;
+                form.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "7", "69.00", "Cash" }, button);
+            Assert.Equal("Cash", party);
+            Assert.Equal(69, ZenbeVia.General.Val(grand));
+            Assert.Equal(69, ZenbeVia.General.Val(cash));
+        }
+
         // A service job (Inventory > Transactions > Service) booked from its window: the service (an item of type Service,
         // its rate), the customer's mobile, the item's serial number and complaints; one without a mobile is refused with
         // the window's message. Found again by its job number, edited, found with the change, deleted, then not found.

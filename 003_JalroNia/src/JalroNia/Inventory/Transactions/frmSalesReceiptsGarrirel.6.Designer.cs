@@ -63,8 +63,28 @@ namespace JalroNia.Inventory.Transactions
             this.SuspendLayout();
             this.ClmnDisplayName.HeaderText = "Clmn Display Name";
             this.ClmnDisplayName.Name = "ClmnDisplayName";
+            // The columns that loadVoucherToGridView fills and updateControls totals, by their names; the grid gets its
+            // rows only from there.
+            this.dgvSelectedVouchers.AllowUserToAddRows = false;
             this.dgvSelectedVouchers.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ClmnDisplayName});
+            this.ClmnDisplayName,
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnName", HeaderText = "Name" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnBalAmt", HeaderText = "Bal Amt" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnNetTotal", HeaderText = "Net Total" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnNetExchgRate", HeaderText = "Bill Amt" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnNarration", HeaderText = "Narration" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnBillDisc", HeaderText = "Bill Disc" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnCARD_AMT", HeaderText = "Card Amt" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnFromSo", HeaderText = "From SO" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnBillDate", HeaderText = "Bill Date" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnTableNo", HeaderText = "Table No" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnTotalTax", HeaderText = "Total Tax" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnTotal", HeaderText = "Total" },
+            new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "ClmnSelect", HeaderText = "Select" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnRemarks", HeaderText = "Remarks" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnOutstanding", HeaderText = "Outstanding" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnIsVoucher", HeaderText = "Is Voucher" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ClmnRoundOff", HeaderText = "Round Off" }});
             this.btnDiscMinus.Name = "btnDiscMinus";
             this.btnDiscMinus.Text = "Disc Minus";
             this.btnDiscMinus.Location = new System.Drawing.Point(8, 8);
@@ -218,6 +238,7 @@ namespace JalroNia.Inventory.Transactions
             this.rbCash.Text = "Cash";
             this.rbCash.Location = new System.Drawing.Point(8, 460);
             this.rbCash.Size = new System.Drawing.Size(130, 24);
+            this.rbCash.Checked = true;   // cash is the mode the window starts in (RefreshVouchers' "C")
             this.Controls.Add(this.rbCash);
             this.txtInvoiceNumber.Name = "txtInvoiceNumber";
             this.txtInvoiceNumber.Location = new System.Drawing.Point(144, 460);
