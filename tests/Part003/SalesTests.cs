@@ -75,8 +75,13 @@ namespace Enterprise.Tests.Part003
         {
             var form = new frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
             form.Show();
+            Field<DateTimePicker>(form, "dtpTransDate").Value = Today;
             return form;
         }
+
+        // The day the windows' date check takes as today (ValiddateTransactionDate: no post-dated vouchers, and the day
+        // starts at 05:00).
+        static DateTime Today => DateTime.Now.AddHours(-5).Date;
 
         static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
 
@@ -516,9 +521,9 @@ namespace Enterprise.Tests.Part003
                     Call(form, "LoadDetails");
                     return new[] { box("txtSerialNo").Text, box("txtComplaints").Text, box("txtUnitRate").Text, box("txtMobile").Text };
                 }
+                Field<ComboBox>(form, "cbService").SelectedIndex = -1;      // picked from the list, which fills its rate
                 Field<ComboBox>(form, "cbService").SelectedValue = service.ProductBatchID;
-                // The date check takes the day of five hours ago as today (no post-dated vouchers).
-                Field<DateTimePicker>(form, "dtpOrderDate").Value = DateTime.Now.AddHours(-5).Date;
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = Today;
                 box("txtSerialNo").Text = serial;
                 box("txtComplaints").Text = "No power";
                 box("txtRecievedItems").Text = "Adapter";
@@ -529,7 +534,7 @@ namespace Enterprise.Tests.Part003
                 Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
                 found = Find(number);
                 Field<CheckBox>(form, "ckbIsEdit").Checked = true;
-                Field<DateTimePicker>(form, "dtpOrderDate").Value = DateTime.Now.AddHours(-5).Date;
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = Today;
                 box("txtComplaints").Text = "No power, fan noise";
                 Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
                 edited = Find(number);

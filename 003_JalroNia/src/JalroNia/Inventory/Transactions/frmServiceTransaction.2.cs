@@ -206,7 +206,8 @@ namespace JalroNia.Inventory.Transactions
                     txtSerialNo.Text = dsOrder.Tables[0].Rows[0]["SERIALNO"].ToString();
                     txtRecievedItems.Text = dsOrder.Tables[0].Rows[0]["ITEMSRECIEVED"].ToString();
                     txtComplaints.Text = dsOrder.Tables[0].Rows[0]["COMPLAINTS"].ToString();
-                    dtpExpectedDeliveryDate.Text = (Convert.ToDateTime(dsOrder.Tables[0].Rows[0]["EXPECTEDDELIVERYDATE"].ToString())).ToString();
+                    // Set as the date itself: Mono's picker takes a text only in its own display format (a date and time threw).
+                    dtpExpectedDeliveryDate.Value = Convert.ToDateTime(dsOrder.Tables[0].Rows[0]["EXPECTEDDELIVERYDATE"].ToString());
                     // The "0" prefix turns a null advance or price into 0 instead of failing the
                     // conversion.
                     txtAdvAmt.Text = (System.Convert.ToDouble("0" + dsOrder.Tables[0].Rows[0]["ADVAMT"].ToString())).ToString();

@@ -855,13 +855,6 @@ namespace ZenbeVia.Windows.Forms
             get { return autoFocusToNextControl; }
             set { autoFocusToNextControl = value; }
         }
-        // A date text set here is parsed as .NET's picker parses it (any date in the current culture); Mono's takes only
-        // the picker's own display format, so a form setting a full date and time text threw.
-        public override string Text
-        {
-            get { return base.Text; }
-            set { if (string.IsNullOrEmpty(value)) base.Text = value; else Value = DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); }
-        }
         #region Events
         private void DateTimePicker_KeyPress(object sender, KeyPressEventArgs e)
         {
