@@ -58,12 +58,12 @@ namespace Enterprise.Tests.Part003
             return said;
         }
 
-        static IxdeNex.Masters.Products NewProduct(double price)
+        static IxdeNex.Masters.Products NewProduct(double price, string itemType = "Inventory")
         {
             string code = "S" + DateTime.Now.Ticks;
             var product = new IxdeNex.Masters.Products
             {
-                ProductCode = code, ProductName = "SALE ITEM " + code, ItemType = "Inventory", BatchCriteria = "None",
+                ProductCode = code, ProductName = "SALE ITEM " + code, ItemType = itemType, BatchCriteria = "None",
                 IsActive = true, CanSale = true, CanPurchase = true, StdPurchasePrice = price / 2, StdSalesPrice = price,
                 MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
             };
@@ -75,8 +75,13 @@ namespace Enterprise.Tests.Part003
         {
             var form = new frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
             form.Show();
+            Field<DateTimePicker>(form, "dtpTransDate").Value = Today;
             return form;
         }
+
+        // The day the windows' date check takes as today (ValiddateTransactionDate: no post-dated vouchers, and the day
+        // starts at 05:00).
+        static DateTime Today => DateTime.Now.AddHours(-5).Date;
 
         static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
 
@@ -464,6 +469,84 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(buttons[1]));
             Assert.Equal(id.ToString(), picked);
             Assert.Equal(69, ZenbeVia.General.Val(net));
+        }
+
+        // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
+        // amount, party); a button picks its order into the tender, whose grand total and cash received are the order's.
+        [Fact]
+        public void TheCashTenderShowsTheDaysOpenOrdersAndPicksOne()
+        {
+            long id = SaveSale(NewProduct(20), 3, 20, 9, 7, ZenbeVia.General.VOUCHER_SALES_ORDER);   // 69
+            new InventoryTransactionMaster().UpdateInvTransactionMasterInvoiced(id, false);         // as the order windows save it
+            string[] button = null;
+            string party = null, grand = null, cash = null;
+            var shown = Run(() =>
+            {
+                var form = new frmSalesReceiptsGarrirel();
+                form.Show();
+                var mine = Field<Panel>(form, "pnlVouchers").Controls.OfType<Button>().Single(b => Convert.ToString(b.Tag) == id.ToString());
+                button = mine.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Call(form, "ActiveButton_Click", mine, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSelectedVouchers");
+                party = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ClmnDisplayName"].Value)));
+                grand = Field<TextBox>(form, "txtGrandTotal").Text;
+                cash = Field<TextBox>(form, "txtCashRcvd").Text;
+                form.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "7", "69.00", "Cash" }, button);
+            Assert.Equal("Cash", party);
+            Assert.Equal(69, ZenbeVia.General.Val(grand));
+            Assert.Equal(69, ZenbeVia.General.Val(cash));
+        }
+
+        // A service job (Inventory > Transactions > Service) booked from its window: the service (an item of type Service,
+        // its rate), the customer's mobile, the item's serial number and complaints; one without a mobile is refused with
+        // the window's message. Found again by its job number, edited, found with the change, deleted, then not found.
+        [Fact]
+        public void AServiceJobIsBookedFoundByItsNumberEditedAndDeleted()
+        {
+            var service = NewProduct(40, "Service");
+            string serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] found = null, edited = null;
+            string refused = null, afterDelete = null;
+            var shown = Run(() =>
+            {
+                var form = new frmServiceTransaction();
+                form.Show();
+                Func<string, TextBox> box = name => Field<TextBox>(form, name);
+                string[] Find(string number)
+                {
+                    box("txtJobNo").Text = number;
+                    Call(form, "LoadDetails");
+                    return new[] { box("txtSerialNo").Text, box("txtComplaints").Text, box("txtUnitRate").Text, box("txtMobile").Text };
+                }
+                Field<ComboBox>(form, "cbService").SelectedIndex = -1;      // picked from the list, which fills its rate
+                Field<ComboBox>(form, "cbService").SelectedValue = service.ProductBatchID;
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = Today;
+                box("txtSerialNo").Text = serial;
+                box("txtComplaints").Text = "No power";
+                box("txtRecievedItems").Text = "Adapter";
+                string number = box("txtJobNo").Text;
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);     // no mobile
+                refused = said.LastOrDefault();
+                box("txtMobile").Text = "0501234567";
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
+                found = Find(number);
+                Field<CheckBox>(form, "ckbIsEdit").Checked = true;
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = Today;
+                box("txtComplaints").Text = "No power, fan noise";
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
+                edited = Find(number);
+                Call(form, "btnOrderDelete_Click", null, EventArgs.Empty);
+                afterDelete = Find(number)[0];
+                form.Close();
+            });
+            Assert.False(shown.Any(s => s.StartsWith("EXCEPTION") || s.Contains("Failed")), string.Join("\n", shown));
+            Assert.StartsWith("Please fil in the required", refused);
+            Assert.Equal(new[] { serial, "No power", "40", "0501234567" }, found);
+            Assert.Equal(new[] { serial, "No power, fan noise", "40", "0501234567" }, edited);
+            Assert.Equal("", afterDelete);
         }
     }
 }
