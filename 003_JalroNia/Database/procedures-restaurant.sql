@@ -315,4 +315,30 @@ BEGIN
   SELECT LAST_INSERT_ID();
 END//
 
+-- SelectTakeAwayOrderList (frmTakeAwaySettlement, F11): the day's orders not eaten in and not billed; first those with no
+-- delivery man, then all with theirs (the window keeps the chosen delivery man's unbilled ones).
+CREATE PROCEDURE InvTrans_SelectTakeAwayOrderList([@BranchID] bigint, [@TransactionDate] datetime)
+BEGIN
+  SELECT m.InvTransactionMasterID AS INVTRANSACTIONMASTERID, IFNULL(m.TokenNumber, '') AS Token, m.VoucherType AS VTYPE,
+         IFNULL(m.PartyName, '') AS Party, m.GrandTotal AS BillValue
+  FROM tblInvTransactionMaster m
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND NOT m.IsInvoiced AND NOT m.IsKOTInvoiced AND m.DeliveryManID = 0
+    AND IFNULL(m.[InOut], '') <> 'Dine In' AND DATE(m.TransactionDate) = DATE([@TransactionDate])
+  ORDER BY m.InvTransactionMasterID;
+  SELECT m.InvTransactionMasterID AS INVTRANSACTIONMASTERID, m.DeliveryManID AS DELIVERYMANID, IFNULL(m.TokenNumber, '') AS Token,
+         m.VoucherType AS VTYPE, IFNULL(m.PartyName, '') AS Party, m.GrandTotal AS BillValue,
+         IF(m.IsInvoiced OR m.IsKOTInvoiced, 1, 0) AS ISINVOICED
+  FROM tblInvTransactionMaster m
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND m.DeliveryManID <> 0 AND m.VoucherType = 'SO'
+    AND IFNULL(m.[InOut], '') <> 'Dine In' AND DATE(m.TransactionDate) = DATE([@TransactionDate])
+  ORDER BY m.InvTransactionMasterID;
+END//
+
+-- UpdateDeliveryManofOrder (the take-away settlement's Assign and Reset, 0 taking the order off its delivery man).
+CREATE PROCEDURE InvTrans_UpdateDeliveryMan([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@DeliveryManID] int)
+BEGIN
+  UPDATE tblInvTransactionMaster SET DeliveryManID = IFNULL([@DeliveryManID], 0)
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+END//
+
 DELIMITER ;

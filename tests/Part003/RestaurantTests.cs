@@ -130,6 +130,14 @@ namespace Enterprise.Tests.Part003
             string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("P"), true, 0));
             Assert.Equal(new[] { "stock 0", "cash 0", "orders 0", "SO at table 0" }, r);
         }
+
+        // F11 Take-away list: a take-away order is listed under its waiter as delivery man; Reset takes it off him
+        // (listed unassigned), Assign gives it back.
+        [Fact]
+        public void ATakeAwayOrderIsListedAndItsDeliveryManSet()
+        {
+            Assert.Equal(new[] { "assigned", "unassigned", "assigned" }, Restaurant003.Run(x => x.TakeAwayDeliveryMan(Fresh("Y"))));
+        }
     }
 
     // The point of sale (the "PointOfSales" start's window).
@@ -432,6 +440,36 @@ namespace Enterprise.Tests.Part003
                 service.Show();   // its Load hides it and starts polling
             });
             return true;
+        }
+
+        /// <summary>
+        /// A take-away order, then the take-away settlement (F11) with its waiter chosen as delivery man: where the order is
+        /// listed, after Reset of its tick in the assigned list, and after Assign of its tick in the unassigned one.
+        /// </summary>
+        public string[] TakeAwayDeliveryMan(string code)
+        {
+            TakeOrder(code, true, 0);
+            string id = ZenbeVia.DB.ExecuteQuery("SELECT d.InvTransactionMasterID FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID WHERE p.ProductCode = '" + code + "'").Tables[0].Rows[0][0].ToString();
+            object waiter = ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0];
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var list = new GarteFen.Transactions.frmTakeAwaySettlement();
+                list.Show();
+                Field<ComboBox>(list, "cbDeliveryMan").SelectedValue = waiter;
+                Func<string, DataGridViewRow> row = grid => Field<DataGridView>(list, grid).Rows.Cast<DataGridViewRow>()
+                    .FirstOrDefault(g => Convert.ToString(g.Cells["INVTRANSACTIONMASTERID"].Value) == id);
+                Func<string> where = () => (row("dgvAssigned") != null ? "assigned" : "") + (row("dgvNonAssigned") != null ? "unassigned" : "");
+                r.Add(where());
+                row("dgvAssigned").Cells["Select1"].Value = true;
+                Press(list, "btnResetAssigned_Click");
+                r.Add(where());
+                row("dgvNonAssigned").Cells["Select"].Value = true;
+                Press(list, "btnSetAssigned_Click");
+                r.Add(where());
+                list.Close();
+            });
+            return r.ToArray();
         }
 
         /// <summary>A dine-in order, then the restaurant's Pending Order panel: its tables, and the dishes of the order's table and seat.</summary>
