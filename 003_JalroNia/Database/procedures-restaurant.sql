@@ -341,4 +341,20 @@ BEGIN
   WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
 END//
 
+-- shared: INVTX. UpdateKOTInvoiced (the take-away settlement, the billing of pending orders): the order is billed.
+CREATE PROCEDURE InvTransMaster_UpdateKOTInvoiced([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsKOTInvoiced = TRUE
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID];
+  SELECT ROW_COUNT();
+END//
+
+-- shared: INVTX. GetIsInvTransactionIsActiveOrInvoiced (the take-away settlement's check before a bill): 1 while the
+-- order is active and not billed yet, else 0 ("Malformed Transaction!").
+CREATE PROCEDURE POSInvTrans_SelectINVIsInvoiced([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT COUNT(*) FROM tblInvTransactionMaster
+  WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID] AND IsActive AND NOT IsKOTInvoiced;
+END//
+
 DELIMITER ;
