@@ -347,7 +347,11 @@ BEGIN
          CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherCode,
          IF(m.CashOrCredit = 'CREDIT', 'Credit', 'In_Cash') AS Payment_Mode, IFNULL(m.PurchaseInvoiceNumber, '') AS PurchasedInvoiceID,
          IFNULL(e.GUID, '') AS ClientID, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS B2CCustomerName,
-         m.GrandTotal - m.VatAmount AS TransNetTotal, m.GrandTotal AS TransGrandTotal
+         m.GrandTotal - m.VatAmount AS TransNetTotal, m.GrandTotal AS TransGrandTotal,
+         -- the take-away settlement's (frmTakeAwaySettlement.SaveInvTranMaster): the order (the KOT) it bills, no captain kept
+         m.SeatNumber AS SEATNO, m.TokenNumber AS TOKEN, m.Address1 AS ADD1, m.Address2 AS ADD2, m.Address3 AS ADD3,
+         m.Address4 AS ADD4, m.GrandTotal AS BillValue, m.PartyName AS PARTY, m.EmployeeID AS WAITERID,
+         m.InvTransactionMasterID AS KOTTRANSID, 0 AS CAPTAINID, m.TotalGross AS GROSS, m.VatAmount AS TAXAMOUNT
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
@@ -406,7 +410,10 @@ BEGIN
          d.TotalVatAmount AS PartTax, d.VatPercentage AS TaxPerc, d.Quantity AS NetQty, IFNULL(u.UnitName, '') AS Basic_UnitName,
          d.NetValue AS PartNetAmt, d.UnitPrice AS PartNetRate,
          (SELECT IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) FROM tblInvTransactionMaster m
-            LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID WHERE m.InvTransactionMasterID = pID) AS B2CCustomerName
+            LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID WHERE m.InvTransactionMasterID = pID) AS B2CCustomerName,
+         -- the take-away settlement's
+         d.RateWithTax AS RATETAX, d.VatPercentage AS TAX, d.TotalVatAmount AS TAXAMT, d.GrossValue AS GROSS,
+         d.NetValue AS NET, d.NetAmount AS TAXINCLUDED
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID

@@ -132,11 +132,11 @@ namespace Enterprise.Tests.Part003
         }
 
         // F11 Take-away list: a take-away order is listed under its waiter as delivery man; Reset takes it off him
-        // (listed unassigned), Assign gives it back.
+        // (listed unassigned), Assign gives it back; settled, it leaves the list as a bill (WSO) of its total.
         [Fact]
-        public void ATakeAwayOrderIsListedAndItsDeliveryManSet()
+        public void ATakeAwayOrderIsListedItsDeliveryManSetAndSettled()
         {
-            Assert.Equal(new[] { "assigned", "unassigned", "assigned" }, Restaurant003.Run(x => x.TakeAwayDeliveryMan(Fresh("Y"))));
+            Assert.Equal(new[] { "assigned", "unassigned", "assigned", "", "WSO 25" }, Restaurant003.Run(x => x.TakeAwayDeliveryMan(Fresh("Y"))));
         }
     }
 
@@ -444,7 +444,8 @@ namespace Enterprise.Tests.Part003
 
         /// <summary>
         /// A take-away order, then the take-away settlement (F11) with its waiter chosen as delivery man: where the order is
-        /// listed, after Reset of its tick in the assigned list, and after Assign of its tick in the unassigned one.
+        /// listed, after Reset of its tick in the assigned list, after Assign of its tick in the unassigned one, and after
+        /// settling it; the bill it gave (type and total).
         /// </summary>
         public string[] TakeAwayDeliveryMan(string code)
         {
@@ -467,8 +468,17 @@ namespace Enterprise.Tests.Part003
                 row("dgvNonAssigned").Cells["Select"].Value = true;
                 Press(list, "btnSetAssigned_Click");
                 r.Add(where());
+                row("dgvAssigned").Cells["Select1"].Value = true;
+                var answer = new Timer { Interval = 200 };   // the settle's question answered Yes, its message closed
+                answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { f.DialogResult = DialogResult.Yes; f.Close(); } };
+                answer.Start();
+                Press(list, "btnSettleSelectedBills_Click");
+                answer.Stop();
+                r.Add(where());
                 list.Close();
             });
+            DataRow bill = ZenbeVia.DB.ExecuteQuery("SELECT VoucherType, GrandTotal FROM tblInvTransactionMaster WHERE Remarks LIKE 'KOT  :  " + id + " %'").Tables[0].Rows[0];
+            r.Add(bill["VoucherType"] + " " + Convert.ToDouble(bill["GrandTotal"]));
             return r.ToArray();
         }
 
