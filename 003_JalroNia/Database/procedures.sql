@@ -467,7 +467,8 @@ END//
 -- ---------- Accounting vouchers (frmAccTransaction's save through CydaVo.Transactions, the ledger balance) ----------
 
 -- AccTransactionMaster.Save: a new voucher (or the voucher being edited, whose lines are then saved afresh); its ID.
--- A new voucher whose number its series already has gives -100, and the form tries the next number.
+-- A new voucher whose number its series already has gives -100, and the form tries the next number (not the posting of an
+-- inventory voucher, which is numbered by its voucher: the take-away settlement posts each bill as WSO number 0).
 CREATE PROCEDURE AccTransactionMaster_Save([@intAccTransactionMasterID] bigint, [@intBranchID] bigint, [@intFinalcialyearID] bigint,
   [@intEmployeeID] bigint, [@intCounterID] bigint, [@intInvTransactionID] bigint, [@dtTransactionDate] datetime, [@dtBankDate] datetime,
   [@strVoucherPrefix] varchar(20), [@intVoucherNumber] bigint, [@strReferenceNumber] varchar(100), [@dtReferenceDate] datetime,
@@ -486,7 +487,7 @@ BEGIN
     WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     SELECT [@intAccTransactionMasterID];
-  ELSEIF EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@intBranchID] AND FinancialYearID = [@intFinalcialyearID]
+  ELSEIF IFNULL([@intInvTransactionID], 0) = 0 AND EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@intBranchID] AND FinancialYearID = [@intFinalcialyearID]
       AND VoucherType = [@strVoucherType] AND IFNULL(FormType, '') = IFNULL([@strFormType], '')
       AND IFNULL(VoucherPrefix, '') = IFNULL([@strVoucherPrefix], '') AND VoucherNumber = [@intVoucherNumber]) THEN
     SELECT -100;

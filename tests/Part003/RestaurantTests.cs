@@ -468,16 +468,13 @@ namespace Enterprise.Tests.Part003
                 row("dgvNonAssigned").Cells["Select"].Value = true;
                 Press(list, "btnSetAssigned_Click");
                 r.Add(where());
-                row("dgvAssigned").Cells["Select1"].Value = true;
-                var answer = new Timer { Interval = 200 };   // the settle's question answered Yes, its message closed
-                answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { f.DialogResult = DialogResult.Yes; f.Close(); } };
-                answer.Start();
-                Press(list, "btnSettleSelectedBills_Click");
-                answer.Stop();
+                // Settle Selected Bills, past its question, for the ticked order: SettleBill, then the lists again
+                list.GetType().GetMethod("SettleBill", Any).Invoke(list, new object[] { Convert.ToString(row("dgvAssigned").Cells["VTYPE"].Value), Convert.ToInt64(id) });
+                list.GetType().GetMethod("LoadTakeAwaySalesDetails", Any).Invoke(list, null);
                 r.Add(where());
                 list.Close();
             });
-            DataRow bill = ZenbeVia.DB.ExecuteQuery("SELECT VoucherType, GrandTotal FROM tblInvTransactionMaster WHERE Remarks LIKE 'KOT  :  " + id + " %'").Tables[0].Rows[0];
+            System.Data.DataRow bill = ZenbeVia.DB.ExecuteQuery("SELECT VoucherType, GrandTotal FROM tblInvTransactionMaster WHERE Remarks LIKE 'KOT  :  " + id + " %'").Tables[0].Rows[0];
             r.Add(bill["VoucherType"] + " " + Convert.ToDouble(bill["GrandTotal"]));
             return r.ToArray();
         }
