@@ -341,7 +341,11 @@ BEGIN
          CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherCode,
          IF(m.CashOrCredit = 'CREDIT', 'Credit', 'In_Cash') AS Payment_Mode, IFNULL(m.PurchaseInvoiceNumber, '') AS PurchasedInvoiceID,
          IFNULL(e.GUID, '') AS ClientID, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS B2CCustomerName,
-         m.GrandTotal - m.VatAmount AS TransNetTotal, m.GrandTotal AS TransGrandTotal
+         m.GrandTotal - m.VatAmount AS TransNetTotal, m.GrandTotal AS TransGrandTotal,
+         -- the purchase order's load (frmPurchaseOrders.LoadInvTransMaster): its combos' ids, reference, extra amount, approval, round-off
+         m.PriceCategoryID AS PriceCategoryCode, m.EmployeeID AS EmployeeCode, m.LedgerID AS LedgerCode, m.PurchaseInvoiceNumber AS RefNo,
+         m.PurchaseInvoiceDate AS RefDate, m.AdjustmentAmount AS AdditionalAmount, IF(m.IsVerified, '1', '0') AS Contraentries,
+         IF(m.RoundAmount <> 0, 1, 0) AS EnableRoundOff
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID

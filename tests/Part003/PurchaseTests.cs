@@ -159,6 +159,47 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
+        // A saved order opened again in its window by its number (Enter in the number box): its line's quantity, its grand total and
+        // whether Edit is offered; then edited (the quantity typed anew, saved) or deleted (the question answered Yes).
+        static string[] Reopen(string number, double newQty = 0, bool delete = false)
+        {
+            string[] shown = null;
+            Exception error = null;
+            // Its own STA thread: Ui.Run's timer would close the window while the delete's question is open.
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmPurchaseOrders(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "", "");
+                    f.Show();
+                    Get<Control>(f, "txtVrNumber").Text = number;
+                    f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                    var grid = Get<DataGridView>(f, "dgvInventory");
+                    shown = new[] { grid.Rows[0].Cells["Qty"].FormattedValue.ToString(), Get<Control>(f, "lblGrandTotal").Text, Get<ToolStripItem>(f, "btnEdit").Enabled.ToString() };
+                    var yes = new Timer { Interval = 50 };
+                    yes.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Visible && m.Modal) { m.DialogResult = DialogResult.Yes; break; } };
+                    yes.Start();
+                    if (delete) f.GetType().GetMethod("btnDelete_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    else if (newQty > 0)
+                    {
+                        f.GetType().GetMethod("btnEdit_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                        grid.Rows[0].Cells["Qty"].Value = newQty;
+                        grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                        f.GetType().GetMethod("dgvInventory_CellValidated_1", Any).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+                        f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    }
+                    yes.Dispose();
+                    f.Close();
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Null(error);
+            return shown;
+        }
+
         [Fact]
         public void APurchaseOrderAndAQuotationSavedFromTheirWindowAreFoundAgainWithTheirTotals()
         {
@@ -175,6 +216,13 @@ namespace Enterprise.Tests.Part003
                 .LoadInvTransactionMasterByVouchNo(false);
             Assert.Equal(new object[] { 20.0, 1L }, new object[] { Convert.ToDouble(found.Tables[0].Rows[0]["GrandTotal"]), Convert.ToInt64(found.Tables[0].Rows[0]["FromWarehouseID"]) });
             Assert.Equal(0, StockTests.Stock(p));   // an order moves no stock
+
+            // Opened again by its number, edited to 5 and saved: found with the new total; then deleted from the window.
+            Func<string[], string> sums = r => ZenbeVia.General.Val(r[0]) + ":" + ZenbeVia.General.Val(r[1]) + ":" + r[2];
+            Assert.Equal("2:20:True", sums(Reopen(saved[0], 5)));
+            Assert.Equal("5:50:True", sums(Reopen(saved[0], delete: true)));
+            Assert.Equal(0, new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_ORDER, VoucherForm = "", VoucherPrefix = "", VoucherNumber = saved[0] }
+                .LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows.Count);
 
             var quoted = SaveOrder(() => new JalroNia.Inventory.Transactions.frmPurchaseOrders("DT_INQ", "", "", "Record", "Pending"), p, 3);
             Assert.Equal((long.Parse(quoted[0]) + 1).ToString(), quoted[1]);

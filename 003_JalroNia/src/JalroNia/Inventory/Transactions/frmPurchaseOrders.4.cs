@@ -46,56 +46,16 @@ namespace JalroNia.Inventory.Transactions
                 for (int Count = 0; Count < ds.Tables[0].Rows.Count; Count++)
                 {
                     dgvInventory.Rows[Count].HeaderCell.Value = (Count + 1).ToString();
-                    dgvInventory.Rows[Count].Cells["AutoBarcode"].Value = ds.Tables[0].Rows[Count]["AutoBarcodeID"].ToString();
-                    dgvInventory.Rows[Count].Cells["ProductID"].Value = ds.Tables[0].Rows[Count]["ProductID"].ToString();
-                    dgvInventory.Rows[Count].Cells["Barcode"].Value = ds.Tables[0].Rows[Count]["Barcode"].ToString();
-                    dgvInventory.Rows[Count].Cells["Item_Name"].Value = ds.Tables[0].Rows[Count]["Item_Name"].ToString();
-                    dgvInventory.Rows[Count].Cells["Item_Description"].Value = ds.Tables[0].Rows[Count]["Item_Description"].ToString();
-                    dgvInventory.Rows[Count].Cells["MainUnitID"].Value = ds.Tables[0].Rows[Count]["ProductUnitID"].ToString();
-                    // Conversion and InvoiceQty are rounded to 4 places, so 2.123456 shows as
-                    // 2.1235. An empty or non-numeric value throws here and ends the fill at this
-                    // row.
-                    dgvInventory.Rows[Count].Cells["Conversion"].Value = General.Round(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["UnitConversion"].ToString()), 4).ToString();
-                    dgvInventory.Rows[Count].Cells["InvoiceQty"].Value = General.Round(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["InvoiceQty"].ToString()), 4).ToString();
-                    dgvInventory.Rows[Count].Cells["QtyInMainUnit"].Value = ds.Tables[0].Rows[Count]["Qty"].ToString();
-                    dgvInventory.Rows[Count].Cells["UnitID"].Value = ds.Tables[0].Rows[Count]["UnitID"].ToString();
-                    dgvInventory.Rows[Count].Cells["UnitPrice"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["UnitPrice"].ToString()));
-                    dgvInventory.Rows[Count].Cells["ReferenceID"].Value = ds.Tables[0].Rows[Count]["ReferenceID"].ToString();
-                    dgvInventory.Rows[Count].Cells["ReferenceDetailsID"].Value = ds.Tables[0].Rows[Count]["ReferenceDetailsID"].ToString();
-                    dgvInventory.Rows[Count].Cells["DiscountPerc"].Value = ds.Tables[0].Rows[Count]["DiscountPerc"].ToString();
-                    dgvInventory.Rows[Count].Cells["AfterBillDiscPerc"].Value = ds.Tables[0].Rows[Count]["AfterBillDiscPerc"].ToString();
-                    dgvInventory.Rows[Count].Cells["VATPerc"].Value = ds.Tables[0].Rows[Count]["VATPerc"].ToString();
-                    dgvInventory.Rows[Count].Cells["CessPerc"].Value = ds.Tables[0].Rows[Count]["CessPerc"].ToString();
-                    dgvInventory.Rows[Count].Cells["Gross"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["Gross"].ToString()));
-                    dgvInventory.Rows[Count].Cells["DiscountAmount"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["DiscountAmount"].ToString()));
-                    dgvInventory.Rows[Count].Cells["AfterBillDisc"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["AfterBillDisc"].ToString()));
-                    dgvInventory.Rows[Count].Cells["InvTransactionDetailsID"].Value = ds.Tables[0].Rows[Count]["InvTransactionDetailsID"].ToString();
-                    dgvInventory.Rows[Count].Cells["VATAmt"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["VATAmt"].ToString()));
-                    dgvInventory.Rows[Count].Cells["Total"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["Total"].ToString()));
-                    dgvInventory.Rows[Count].Cells["CESSAmount"].Value = General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[Count]["CESSAmount"].ToString()));
-                    dgvInventory.Rows[Count].Cells["ReminantQuantity"].Value = ds.Tables[0].Rows[Count]["ReminantQuantity"].ToString();
-                    dgvInventory.Rows[Count].Cells["TotalAmount"].Value = ds.Tables[0].Rows[Count]["TotalAmount"].ToString();
-                    dgvInventory.Rows[Count].Cells["RackID"].Value = ds.Tables[0].Rows[Count]["RackID"].ToString();
-                    dgvInventory.Rows[Count].Cells["Settings"].Value = ds.Tables[0].Rows[Count]["Settings"].ToString();
-                    // When the Barcode column is visible, the barcode just copied from the saved
-                    // line is replaced by the product's stock details for the selected warehouse.
-                    // This needs ProductID to be set first and a warehouse to be selected.
-                    if (dgvInventory.Columns["Barcode"].Visible)
-                    {
-                        dgvInventory.Rows[Count].Cells["Barcode"].Value = new Products().GetProductWarehouseStockdetails(dgvInventory.Rows[Count].Cells["ProductID"].Value.ToString(), cbWarehouse.SelectedValue.ToString());
-                    }
-                    // The stored discount amounts and batch are replaced after loading. Anything
-                    // reading these cells later sees zero and DBNULL_VALUE, not the saved values.
-                    dgvInventory.Rows[Count].Cells["DiscountAmount"].Value = "0";
-                    dgvInventory.Rows[Count].Cells["AfterBillDisc"].Value = "0";
-                    dgvInventory.Rows[Count].Cells["ProductBatchID"].Value = General.DBNULL_VALUE;
-                    // SupplierProductCode has its own try so that, if the result has no such
-                    // column, the row still loads with everything else set.
-                    try
-                    {
-                        dgvInventory.Rows[Count].Cells["SupplierProductCode"].Value = ds.Tables[0].Rows[Count]["SupplierProductCode"].ToString();
-                    }
-                    catch (Exception ex) { }
+                    // The saved line goes back into the grid's own columns (the ones its save reads).
+                    DataRow line = ds.Tables[0].Rows[Count];
+                    foreach (string[] cell in new string[][] { new[] { "PCode", "ProductCode" }, new[] { "Product", "ProductName" },
+                        new[] { "ProductID", "ProductID" }, new[] { "ProductBatchID", "ProductBatchID" }, new[] { "Qty", "Quantity" },
+                        new[] { "Free", "Free" }, new[] { "UnitID", "UnitID" }, new[] { "Unit", "UnitName" }, new[] { "UnitPrice", "UnitPrice" },
+                        new[] { "Gross", "GrossValue" }, new[] { "DiscPerc", "DiscountPer1" }, new[] { "Discount", "DiscountAmt1" },
+                        new[] { "NetValue", "NetValue" }, new[] { "VatPerc", "VatPercentage" }, new[] { "VatAmount", "TotalVatAmount" },
+                        new[] { "Total", "NetAmount" }, new[] { "Cost", "CostPerItem" }, new[] { "Margin", "MarginPer" },
+                        new[] { "SalesPrice", "StdSalesPrice" }, new[] { "Profit", "TotalProfit" }, new[] { "ProductDescription", "ProductDescription" } })
+                        dgvInventory.Rows[Count].Cells[cell[0]].Value = line[cell[1]].ToString();
                 }
                 // Re-enabling before CalculateAutoSummary makes the summary reflect every loaded
                 // row. CalculateTotal then works from the filled grid.

@@ -117,6 +117,8 @@ namespace JalroNia.Inventory.Transactions
                         {
 
                             ZenbeVia.General.SaveUserActions("Updated Voucher " + this.VOUCHERTYPE + " "  + this.FORMTYPE + " " + this.txtVrPrefix.Text + this.txtVrNumber.Text,"Inventory",this.FormCode, this.txtVrPrefix.Text + this.txtVrNumber.Text);
+                            // The edit ends: the voucher's edit mark (set by btnEdit_Click) is cleared, so it can be edited or deleted again.
+                            new InventoryTransactionMaster { TType = this.VOUCHERTYPE, InvTransactionMasterID = InvTransMasterID, EditRemarks = "" }.UpdateTransactionEditMode();
 
                             if (chkPrintAfterSave.Checked) PrintVoucher(UpdatedTxnMastID);
                             ClearControls();
