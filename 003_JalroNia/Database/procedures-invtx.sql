@@ -351,7 +351,11 @@ BEGIN
          -- the take-away settlement's (frmTakeAwaySettlement.SaveInvTranMaster): the order (the KOT) it bills, no captain kept
          m.SeatNumber AS SEATNO, m.TokenNumber AS TOKEN, m.Address1 AS ADD1, m.Address2 AS ADD2, m.Address3 AS ADD3,
          m.Address4 AS ADD4, m.GrandTotal AS BillValue, m.PartyName AS PARTY, m.EmployeeID AS WAITERID,
-         m.InvTransactionMasterID AS KOTTRANSID, 0 AS CAPTAINID, m.TotalGross AS GROSS, m.VatAmount AS TAXAMOUNT
+         m.InvTransactionMasterID AS KOTTRANSID, 0 AS CAPTAINID, m.TotalGross AS GROSS, m.VatAmount AS TAXAMOUNT,
+         -- the purchase order's load (frmPurchaseOrders.LoadInvTransMaster): its combos' ids, reference, extra amount, approval, round-off
+         m.PriceCategoryID AS PriceCategoryCode, m.EmployeeID AS EmployeeCode, m.LedgerID AS LedgerCode, m.PurchaseInvoiceNumber AS RefNo,
+         m.PurchaseInvoiceDate AS RefDate, m.AdjustmentAmount AS AdditionalAmount, IF(m.IsVerified, '1', '0') AS Contraentries,
+         IF(m.RoundAmount <> 0, 1, 0) AS EnableRoundOff
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
