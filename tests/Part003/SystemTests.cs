@@ -22,8 +22,8 @@ namespace Enterprise.Tests.Part003
         }
 
         static string Fresh(int n = 8) => Guid.NewGuid().ToString("N").Substring(0, n);
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static void Click(object form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+        internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        internal static void Click(object form, string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
         static DataTable Rows(string proc, params object[] nameValues)
         {
             var p = new object[nameValues.Length / 2, 2];
@@ -410,29 +410,9 @@ namespace Enterprise.Tests.Part003
                 FinancialYearFrom = new DateTime(DateTime.Today.Year, 1, 1), FinancialYearTo = new DateTime(DateTime.Today.Year, 12, 31)
             }.Save();
             Assert.True(id > 10001);
-            long was = ZenbeVia.General.BRANCHID;
-            string shown = null;
-            ZenbeVia.General.BRANCHID = id;
-            try
-            {
-                var said = YesRun(() =>
-                {
-                    var info = new JalroNia.General.frmBranchInfo();
-                    info.Show();
-                    shown = Field<Control>(info, "txtCode").Text + "|" + Field<Control>(info, "txtCity").Text;
-                    Field<Control>(info, "txtManager").Text = "Manager " + code;
-                    Field<Control>(info, "txtCity").Text = "City " + code;
-                    Click(info, "btnSave_Click");
-                    Field<Control>(info, "txtName").Text = " ";
-                    Click(info, "btnSave_Click");
-                    info.Close();
-                    var again = new JalroNia.General.frmBranchInfo();
-                    shown += "|" + string.Join("|", new[] { "txtName", "txtManager", "txtCity" }.Select(c => Field<Control>(again, c).Text));
-                    again.Dispose();
-                });
-                Assert.Contains("Error", said);
-            }
-            finally { ZenbeVia.General.BRANCHID = was; }
+            string[] said = null;
+            string shown = InDomain.Run<SystemRunner, string>("JalroNia", r => r.BranchInfo(id, code, out said));
+            Assert.Contains("Error", said);
             Assert.Equal(code + "|Town|Branch " + code + "|Manager " + code + "|City " + code, shown);
         }
 
@@ -567,6 +547,33 @@ namespace Enterprise.Tests.Part003
     public sealed class SystemRunner : InDomain
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        // Company / Branches > Branch Info logged in to the branch (in this domain, whose statics no other test shares): what
+        // it shows, edited and shown again; the messages.
+        public string BranchInfo(long branch, string code, out string[] said)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.General.BRANCHID = branch;
+            string shown = null;
+            said = SystemTests.YesRun(() =>
+            {
+                var info = new JalroNia.General.frmBranchInfo();
+                info.Show();
+                shown = SystemTests.Field<Control>(info, "txtCode").Text + "|" + SystemTests.Field<Control>(info, "txtCity").Text;
+                SystemTests.Field<Control>(info, "txtManager").Text = "Manager " + code;
+                SystemTests.Field<Control>(info, "txtCity").Text = "City " + code;
+                SystemTests.Click(info, "btnSave_Click");
+                SystemTests.Field<Control>(info, "txtName").Text = " ";
+                SystemTests.Click(info, "btnSave_Click");
+                info.Close();
+                var again = new JalroNia.General.frmBranchInfo();
+                shown += "|" + string.Join("|", new[] { "txtName", "txtManager", "txtCity" }.Select(c => SystemTests.Field<Control>(again, c).Text));
+                again.Dispose();
+            }).ToArray();
+            return shown;
+        }
 
         // The user's type, whether the System menu is available, and whether the menus and the left toolbar came up enabled;
         // with a recipient, the first message the user-message panel lists once it sent the text to the recipient.
