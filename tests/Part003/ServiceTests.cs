@@ -7,7 +7,13 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
+    // The tests that switch the test domain's shared General.BRANCHID to other branches run alone: a test running beside
+    // them would save and find its records under the other branch.
+    [CollectionDefinition("Branch switch", DisableParallelization = true)]
+    public class BranchSwitch { }
+
     // 003's sync client against the sync server's stand-in, started here on a free port.
+    [Collection("Branch switch")]
     public class ServiceTests
     {
         public ServiceTests()

@@ -10,6 +10,7 @@ namespace Enterprise.Tests.Part003
 {
     // Branch synchronisation (ZenbeVia.SyncFramework, as the main window's sync starts it) against the sync server's
     // stand-in: one branch uploads its vouchers, another downloads them into its database.
+    [Collection("Branch switch")]
     public class SyncTests
     {
         public SyncTests()
