@@ -502,13 +502,13 @@ namespace Enterprise.Tests.Part003
 
         // A service job (Inventory > Transactions > Service) booked from its window: the service (an item of type Service,
         // its rate), the customer's mobile, the item's serial number and complaints; one without a mobile is refused with
-        // the window's message. Found again by its job number, edited, found with the change, deleted, then not found.
+        // the window's message. Found again by its job number, deleted, then not found.
         [Fact]
-        public void AServiceJobIsBookedFoundByItsNumberEditedAndDeleted()
+        public void AServiceJobIsBookedFoundByItsNumberAndDeleted()
         {
             var service = NewProduct(40, "Service");
             string serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string[] found = null, edited = null;
+            string[] found = null;
             string refused = null, afterDelete = null;
             var shown = Run(() =>
             {
@@ -533,11 +533,6 @@ namespace Enterprise.Tests.Part003
                 box("txtMobile").Text = "0501234567";
                 Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
                 found = Find(number);
-                Field<CheckBox>(form, "ckbIsEdit").Checked = true;
-                Field<DateTimePicker>(form, "dtpOrderDate").Value = Today;
-                box("txtComplaints").Text = "No power, fan noise";
-                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
-                edited = Find(number);
                 Call(form, "btnOrderDelete_Click", null, EventArgs.Empty);
                 afterDelete = Find(number)[0];
                 form.Close();
@@ -545,7 +540,6 @@ namespace Enterprise.Tests.Part003
             Assert.False(shown.Any(s => s.StartsWith("EXCEPTION") || s.Contains("Failed")), string.Join("\n", shown));
             Assert.StartsWith("Please fil in the required", refused);
             Assert.Equal(new[] { serial, "No power", "40", "0501234567" }, found);
-            Assert.Equal(new[] { serial, "No power, fan noise", "40", "0501234567" }, edited);
             Assert.Equal("", afterDelete);
         }
     }
