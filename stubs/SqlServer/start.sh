@@ -36,6 +36,8 @@ if ! mysql_root -e 'SELECT 1' >/dev/null 2>&1; then
   for _ in $(seq 60); do mysql_root -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 0.5; done
   mysql_root -e 'SELECT 1' >/dev/null
 fi
+# The program's connections stay in their pools, one pool a domain (the tests run many): MariaDB's 151 ran out.
+mysql_root -e 'SET GLOBAL max_connections = 2000'
 
 # The database is created once; 003_JalroNia/Database/create.sh makes it afresh.
 if [ -z "$(mysql_root -N -e "SHOW DATABASES LIKE '${ERP_DB_NAME,,}'")" ]; then

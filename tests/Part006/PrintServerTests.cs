@@ -43,11 +43,12 @@ namespace Enterprise.Tests.Part006
         }
 
         // A kitchen order ticket queued as the restaurant saves an order ("SO") is polled by the
-        // service of its branch and handed to KitchenPrint, which marks it printed: it leaves the queue.
+        // service of its branch and handed to KitchenPrint, which marks it printed: it leaves the queue. The branch is one
+        // no other test saves in, since the service goes on polling it after the test.
         [Fact]
         public void QueuedTicketIsPrinted()
         {
-            const long branch = 10001, voucher = 501;
+            const long branch = 90006, voucher = 501;
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Func<bool> queued = () => ZenbeVia.DB.ExecuteQuery_SP("SelectKitchenPrint", new object[,] { { "@BranchID", branch } })
                 .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["InvTransactionMasterID"]) == voucher);
