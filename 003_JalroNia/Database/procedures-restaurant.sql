@@ -315,6 +315,23 @@ BEGIN
   SELECT LAST_INSERT_ID();
 END//
 
+-- 006's KOTPrintServer (DoKitchenPrint's PrintKitchenMsges): the branch's kitchen messages not printed yet, with the columns
+-- PrintTrans.PrintKitchenMsg prints and its kitchen's printer (none: the default one).
+CREATE PROCEDURE SelectKitchenMessageForPrint([@BranchID] bigint)
+BEGIN
+  SELECT m.KitchenMessageID, m.KitchenRemarks, IFNULL(m.TableNo, '') AS TableNo, IFNULL(m.SeatNo, '') AS SeatNo,
+         IFNULL(m.OrderID, '') AS OrderID, IFNULL(m.TokenNumber, '') AS TokenNumber, IFNULL(m.WaiterName, '') AS WaiterName,
+         IFNULL(m.ServeType, '') AS ServeType, IFNULL(k.PrinterName, '') AS PrinterName
+  FROM tblKitchenMessages m LEFT JOIN tblKitchens k ON k.KitchenID = m.KitchenID
+  WHERE m.BranchID = [@BranchID] AND NOT m.IsPrinted ORDER BY m.KitchenMessageID;
+END//
+
+-- The same, after a message is printed.
+CREATE PROCEDURE UpdateKitchenMessageAsPrinted([@BranchID] bigint, [@KitchenMessageID] bigint)
+BEGIN
+  UPDATE tblKitchenMessages SET IsPrinted = TRUE WHERE BranchID = [@BranchID] AND KitchenMessageID = [@KitchenMessageID];
+END//
+
 -- SelectTakeAwayOrderList (frmTakeAwaySettlement, F11): the day's orders not eaten in and not billed; first those with no
 -- delivery man, then all with theirs (the window keeps the chosen delivery man's unbilled ones).
 CREATE PROCEDURE InvTrans_SelectTakeAwayOrderList([@BranchID] bigint, [@TransactionDate] datetime)

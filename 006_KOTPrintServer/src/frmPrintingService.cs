@@ -97,6 +97,7 @@ namespace KOTPrintServer
                             }
                             
                         }
+                        PrintKitchenMsges();
                         Thread.Sleep(3000);
                     }
                     catch (Exception ant)

@@ -32,6 +32,14 @@ namespace Enterprise.Tests.Part006
                     Application.Run(form);
                 });
             }
+
+            /// <summary>A kitchen message of a branch saved as the order look-up's message window saves it (KitchenMessage.Save); its id.</summary>
+            public long SaveMessage(long branch)
+            {
+                ZenbeVia.General.BRANCHID = branch;
+                return new IxdeNex.Masters.KitchenMessage { KitchenRemarks = "no salt", OrderNumber = "7", TableNo = "1", SeatNo = "A",
+                    TokenNumber = "0", Waiter = "Waiter X", ServeType = "Dine In" }.Save();
+            }
         }
 
         // KOTPrintServer.exe's start opens its own print service window.
@@ -57,6 +65,20 @@ namespace Enterprise.Tests.Part006
             InDomain.Run<PrintServer, bool>("KOTPrintServer", p => { p.Serve(branch); return true; });
             for (int i = 0; i < 40 && queued(); i++) Thread.Sleep(500);
             Assert.False(queued());
+        }
+
+        // A kitchen message saved for the kitchen is polled by the service of its branch, handed to
+        // PrintTrans.PrintKitchenMsg and marked printed: it leaves the service's query.
+        [Fact]
+        public void KitchenMessageIsPrinted()
+        {
+            const long branch = 10001;
+            long message = InDomain.Run<PrintServer, long>("KOTPrintServer", p => { long id = p.SaveMessage(branch); p.Serve(branch); return id; });
+            Func<bool> pending = () => ZenbeVia.DB.ExecuteQuery_SP("SelectKitchenMessageForPrint", new object[,] { { "@BranchID", branch } })
+                .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["KitchenMessageID"]) == message);
+            Assert.True(message > 0);
+            for (int i = 0; i < 40 && pending(); i++) Thread.Sleep(500);
+            Assert.False(pending());
         }
     }
 }
