@@ -354,6 +354,11 @@ namespace JalroNia.Accounts.Transactions
 
         public PrintTrans()
         {
+            // The print document and its dialogs, as the other constructors create them (PrintKitchenMsg and
+            // PrintCheque use them).
+            PD = new System.Drawing.Printing.PrintDocument();
+            printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
+            printDialog1 = new PrintDialog();
         }
 
     }
