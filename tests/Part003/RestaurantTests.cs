@@ -138,6 +138,13 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(new[] { "assigned", "unassigned", "assigned", "", "WSO 25" }, Restaurant003.Run(x => x.TakeAwayDeliveryMan(Fresh("Y"))));
         }
+
+        // The other menu's Settings: "Disable Card Payment" ticked there is taken by the restaurant window (its card payment off).
+        [Fact]
+        public void ASettingSavedInTheSettingsWindowIsTakenByTheKot()
+        {
+            Assert.Equal(new[] { true, false }, Restaurant003.Run(x => x.CardPaymentAfterSettings()));
+        }
     }
 
     // The point of sale (the "PointOfSales" start's window).
@@ -426,6 +433,28 @@ namespace Enterprise.Tests.Part003
                 Click(message, "btnSend");
                 r.Add(saved());
             });
+            return r.ToArray();
+        }
+
+        /// <summary>The restaurant window's card payment enabled, before and after "Disable Card Payment" is ticked in its settings window.</summary>
+        public bool[] CardPaymentAfterSettings()
+        {
+            LogIn();
+            var r = new List<bool>();
+            Func<bool> card = () => { var kot = OpenKot(); bool on = kot.Controls.Find("btnPaymentCard", true)[0].Enabled; kot.Close(); return on; };
+            try
+            {
+                Ui.Run(() =>
+                {
+                    r.Add(card());
+                    var settings = new GarteFen.Transactions.frmOtherSettings();
+                    settings.Show();
+                    ((CheckBox)settings.Controls.Find("chkDisableCardPayment", true)[0]).Checked = true;
+                    settings.Close();
+                    r.Add(card());
+                });
+            }
+            finally { System.IO.File.Delete("onlydefaultpayment.dat"); }
             return r.ToArray();
         }
 

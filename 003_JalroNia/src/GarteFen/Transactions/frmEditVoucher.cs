@@ -90,7 +90,7 @@ namespace GarteFen.Transactions
         }
 
         /// <summary>
-        /// Reads a single true/false line from a file under the Reports folder. A missing or
+        /// Reads a single true/false line from the file the KOT settings window writes. A missing or
         /// unreadable file, or text that is not a boolean, is swallowed and leaves the flag at
         /// false.
         /// </summary>
@@ -99,7 +99,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                StreamReader sr = new StreamReader(Application.StartupPath + "\\..\\..\\..\\..\\Reports\\EnableKitchenWiseOnOrder");
+                StreamReader sr = new StreamReader("printKitchenWiseWhenOrder.dat");
                 strValue = sr.ReadLine();
                 sr.Close();
                 PrintKitchenWiseFromOrder = Convert.ToBoolean(strValue);
@@ -114,7 +114,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                StreamReader sr = new StreamReader(Application.StartupPath + "\\..\\..\\..\\..\\Reports\\EnableKOTOnBilling");
+                StreamReader sr = new StreamReader("printKOTWhileBilling.dat");
                 strValue = sr.ReadLine();
                 sr.Close();
                 PrintKOTFromBilling = Convert.ToBoolean(strValue);
@@ -130,7 +130,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                StreamReader sr = new StreamReader(Application.StartupPath + "\\..\\..\\..\\..\\Reports\\EnableKOTOnOrder");
+                StreamReader sr = new StreamReader("printKOTWhileOrder.dat");
                 strValue = sr.ReadLine();
                 sr.Close();
                 PrintKOTFromOrder = Convert.ToBoolean(strValue);

@@ -566,7 +566,7 @@ namespace GarteFen.Transactions
             try
             {
                 string Line = "";
-                StreamReader StrReadHeaderPath = new StreamReader(GeneralPath.Path + "\\ShowDeliveryInKOT.txt");
+                StreamReader StrReadHeaderPath = new StreamReader("showdeliveryinkotpc.dat");
                 Line = StrReadHeaderPath.ReadLine();
                 StrReadHeaderPath.Close();
                 // Convert.ToBoolean accepts "True" or "False" in any letter case. Any other text
@@ -583,7 +583,7 @@ namespace GarteFen.Transactions
             try
             {
                 string Line = "";
-                StreamReader StrReadHeaderPath = new StreamReader(GeneralPath.Path + "\\ShowTakeAwayInKOT.txt");
+                StreamReader StrReadHeaderPath = new StreamReader("showtakeawayinkotpc.dat");
                 Line = StrReadHeaderPath.ReadLine();
                 StrReadHeaderPath.Close();
                 // This follows the same rule as the delivery flag: a missing file or text other

@@ -388,7 +388,7 @@ namespace GarteFen.Transactions
             try
             {
                 string value = "";
-                System.IO.StreamReader objStream = new System.IO.StreamReader(@"c:\b12\printkitchenonorder.txt");
+                System.IO.StreamReader objStream = new System.IO.StreamReader("printKitchenWiseWhenOrder.dat");
                 value = objStream.ReadLine();
                 objStream.Close();
                 PrintKitchenWiseFromOrder = Convert.ToBoolean(value);
@@ -402,7 +402,7 @@ namespace GarteFen.Transactions
             try
             {
                 string value = "";
-                System.IO.StreamReader objStream = new System.IO.StreamReader(@"c:\b12\printkotonbilling.txt");
+                System.IO.StreamReader objStream = new System.IO.StreamReader("printKOTWhileBilling.dat");
                 value = objStream.ReadLine();
                 objStream.Close();
                 PrintKOTFromBilling = Convert.ToBoolean(value);
@@ -416,7 +416,7 @@ namespace GarteFen.Transactions
             try
             {
                 string value = "";
-                System.IO.StreamReader objStream = new System.IO.StreamReader(@"c:\b12\printkotonorder.txt");
+                System.IO.StreamReader objStream = new System.IO.StreamReader("printKOTWhileOrder.dat");
                 value = objStream.ReadLine();
                 objStream.Close();
                 PrintKOTFromOrder = Convert.ToBoolean(value);

@@ -163,7 +163,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("DisableAutoQtyIncrement.data");
+                StreamReader objReader = new StreamReader("disableAutoIncrementQty.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 blnDisableAutoIncrementQty = Convert.ToBoolean(line);
@@ -182,7 +182,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("WaiterDetailsForceInput.data");
+                StreamReader objReader = new StreamReader("showwaitersaftersave.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 blnShowWaiterAfterSave = Convert.ToBoolean(line);
@@ -200,7 +200,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("HideBillingOption.data");
+                StreamReader objReader = new StreamReader("hideBillValue.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 blnHideBillingOption = Convert.ToBoolean(line);
@@ -299,7 +299,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("CodeSearchFiltering.data");
+                StreamReader objReader = new StreamReader("showcodesearchfilter.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 EnableCodesearchFiltering = Convert.ToBoolean(line);
@@ -367,7 +367,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("ShowProductComboSearch.data");
+                StreamReader objReader = new StreamReader("showproductselectioncombomodel.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 ComboModelProductSearch = Convert.ToBoolean(line);
@@ -409,7 +409,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("PrintKitchenWiseOnBilling.data");
+                StreamReader objReader = new StreamReader("printKitchenWiseWhenBill.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 PrintKitchenWiseFromBilling = Convert.ToBoolean(line);
@@ -428,7 +428,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("DonotPopuPaymentWindowInBilling.data");
+                StreamReader objReader = new StreamReader("donotshowpaymentpopupinbilling.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 DoNotPopuPaymentWindowInBilling = Convert.ToBoolean(line);
@@ -447,7 +447,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("PrintKitchenWiseOnOrder.data");
+                StreamReader objReader = new StreamReader("printKitchenWiseWhenOrder.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 PrintKitchenWiseFromOrder = Convert.ToBoolean(line);
@@ -467,7 +467,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("PrintKOTOnBilling.data");
+                StreamReader objReader = new StreamReader("printKOTWhileBilling.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 PrintKOTFromBilling = Convert.ToBoolean(line);
@@ -488,7 +488,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("PrintKOTOnOrder.data");
+                StreamReader objReader = new StreamReader("printKOTWhileOrder.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 PrintKOTFromOrder = Convert.ToBoolean(line);
@@ -508,7 +508,7 @@ namespace GarteFen.Transactions
             try
             {
                 string line = "";
-                StreamReader objReader = new StreamReader("DirectBillingOnly.data");
+                StreamReader objReader = new StreamReader("directbilling.dat");
                 line = objReader.ReadLine();
                 objReader.Close();
                 OnlyDirectBilling = Convert.ToBoolean(line);

@@ -140,7 +140,7 @@ namespace GarteFen.Transactions
                 string strValue = "";
                 // Settings files are opened by relative name, so they are looked up in the
                 // process's current working directory.
-                System.IO.StreamReader objSR = new System.IO.StreamReader("DisablePaymentPopupForCreditParties.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("disableSettlePopupCreditParty.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -159,7 +159,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                System.IO.StreamReader objSR = new System.IO.StreamReader("DeliveryCharge.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("defaultDeliveryCharge.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -177,7 +177,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                System.IO.StreamReader objSR = new System.IO.StreamReader("DisableCardPayment.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("onlydefaultpayment.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -196,7 +196,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                System.IO.StreamReader objSR = new System.IO.StreamReader("ImageLocation.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("imagelocation.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -262,7 +262,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                System.IO.StreamReader objSR = new System.IO.StreamReader("EnableCounterShift.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("enableCounterShift.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -278,7 +278,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                System.IO.StreamReader objSR = new System.IO.StreamReader("EnablePaylaterOption.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("paylateroption.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -294,7 +294,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                System.IO.StreamReader objSR = new System.IO.StreamReader("SettleSalesWithEmp.txt");
+                System.IO.StreamReader objSR = new System.IO.StreamReader("settlesalesorderwithlasteemp.dat");
                 strValue = (objSR.ReadLine());
                 objSR.Close();
 
@@ -340,7 +340,7 @@ namespace GarteFen.Transactions
                 try
                 {
                     string strValue = "";
-                    System.IO.StreamReader objSR = new System.IO.StreamReader("ShowRateBeforeTax.txt");
+                    System.IO.StreamReader objSR = new System.IO.StreamReader("showratebeforetax.dat");
                     strValue = (objSR.ReadLine());
                     // On a parse failure the exception skips Close, so the reader is left for the
                     // garbage collector.
