@@ -68,11 +68,12 @@ namespace Enterprise.Tests.Part006
         }
 
         // A kitchen message saved for the kitchen is polled by the service of its branch, handed to
-        // PrintTrans.PrintKitchenMsg and marked printed: it leaves the service's query.
+        // PrintTrans.PrintKitchenMsg and marked printed: it leaves the service's query. (A branch of
+        // its own, so that this service, left polling, takes no other test's kitchen tickets.)
         [Fact]
         public void KitchenMessageIsPrinted()
         {
-            const long branch = 10001;
+            const long branch = 10032;
             long message = InDomain.Run<PrintServer, long>("KOTPrintServer", p => { long id = p.SaveMessage(branch); p.Serve(branch); return id; });
             Func<bool> pending = () => ZenbeVia.DB.ExecuteQuery_SP("SelectKitchenMessageForPrint", new object[,] { { "@BranchID", branch } })
                 .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["KitchenMessageID"]) == message);
