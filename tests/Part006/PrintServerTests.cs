@@ -74,7 +74,7 @@ namespace Enterprise.Tests.Part006
         [Fact]
         public void KitchenMessageIsPrinted()
         {
-            const long branch = 10032;
+            const long branch = 90032;
             long message = InDomain.Run<PrintServer, long>("KOTPrintServer", p => { long id = p.SaveMessage(branch); p.Serve(branch); return id; });
             Func<bool> pending = () => ZenbeVia.DB.ExecuteQuery_SP("SelectKitchenMessageForPrint", new object[,] { { "@BranchID", branch } })
                 .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["KitchenMessageID"]) == message);
