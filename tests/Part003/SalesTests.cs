@@ -502,14 +502,15 @@ namespace Enterprise.Tests.Part003
 
         // A service job (Inventory > Transactions > Service) booked from its window: the service (an item of type Service,
         // its rate), the customer's mobile, the item's serial number and complaints; one without a mobile is refused with
-        // the window's message. Found again by its job number, deleted, then not found.
+        // the window's message. Found again by its job number (its service and customer selected), edited, found with the
+        // change, deleted, then not found.
         [Fact]
-        public void AServiceJobIsBookedFoundByItsNumberAndDeleted()
+        public void AServiceJobIsBookedFoundByItsNumberEditedAndDeleted()
         {
             var service = NewProduct(40, "Service");
             string serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string[] found = null;
-            string refused = null, afterDelete = null;
+            string[] found = null, edited = null;
+            string refused = null, afterDelete = null, customer = null;
             var shown = Run(() =>
             {
                 var form = new frmServiceTransaction();
@@ -519,7 +520,8 @@ namespace Enterprise.Tests.Part003
                 {
                     box("txtJobNo").Text = number;
                     Call(form, "LoadDetails");
-                    return new[] { box("txtSerialNo").Text, box("txtComplaints").Text, box("txtUnitRate").Text, box("txtMobile").Text };
+                    return new[] { box("txtSerialNo").Text, box("txtComplaints").Text, box("txtUnitRate").Text, box("txtMobile").Text,
+                        Convert.ToString(Field<ComboBox>(form, "cbService").SelectedValue), Convert.ToString(Field<ComboBox>(form, "cbCustomers").SelectedValue) };
                 }
                 Field<ComboBox>(form, "cbService").SelectedIndex = -1;      // picked from the list, which fills its rate
                 Field<ComboBox>(form, "cbService").SelectedValue = service.ProductBatchID;
@@ -528,18 +530,26 @@ namespace Enterprise.Tests.Part003
                 box("txtComplaints").Text = "No power";
                 box("txtRecievedItems").Text = "Adapter";
                 string number = box("txtJobNo").Text;
+                customer = Convert.ToString(Field<ComboBox>(form, "cbCustomers").SelectedValue);
                 Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);     // no mobile
                 refused = said.LastOrDefault();
                 box("txtMobile").Text = "0501234567";
                 Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
                 found = Find(number);
+                Field<CheckBox>(form, "ckbIsEdit").Checked = true;
+                Field<DateTimePicker>(form, "dtpOrderDate").Value = Today;
+                box("txtComplaints").Text = "No power, fan noise";
+                Call(form, "btnSaveOrder_Click", null, EventArgs.Empty);
+                edited = Find(number);
                 Call(form, "btnOrderDelete_Click", null, EventArgs.Empty);
                 afterDelete = Find(number)[0];
                 form.Close();
             });
             Assert.False(shown.Any(s => s.StartsWith("EXCEPTION") || s.Contains("Failed")), string.Join("\n", shown));
             Assert.StartsWith("Please fil in the required", refused);
-            Assert.Equal(new[] { serial, "No power", "40", "0501234567" }, found);
+            Assert.NotEqual("", customer);
+            Assert.Equal(new[] { serial, "No power", "40", "0501234567", service.ProductBatchID.ToString(), customer }, found);
+            Assert.Equal(new[] { serial, "No power, fan noise", "40", "0501234567", service.ProductBatchID.ToString(), customer }, edited);
             Assert.Equal("", afterDelete);
         }
     }

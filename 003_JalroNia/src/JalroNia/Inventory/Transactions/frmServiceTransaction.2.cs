@@ -192,7 +192,9 @@ namespace JalroNia.Inventory.Transactions
                 if (dsOrder.Tables[0].Rows.Count > 0)
                 {
                     txtJobNo.Enabled = false;
-                    cbCustomers.SelectedValue = System.Convert.ToInt32(dsOrder.Tables[0].Rows[0]["LEDGERID"].ToString());
+                    // The customer and the service are selected by their ids as the combos hold them (Int64): under Mono an Int32
+                    // matched no item, so an edit saved another service (or none) and ledger 0.
+                    cbCustomers.SelectedValue = dsOrder.Tables[0].Rows[0]["LEDGERID"];
                     // The original date is kept so later checks can compare against it.
                     dtpOrderDate.Value = (System.Convert.ToDateTime(dsOrder.Tables[0].Rows[0]["TRANSDATE"].ToString()));
                     PrevTransDate = dtpOrderDate.Value.Date;
@@ -201,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
                     txtAddress2.Text = dsOrder.Tables[0].Rows[0]["ADDRESS2"].ToString();
                     txtMobile.Text = dsOrder.Tables[0].Rows[0]["MOBILEPHONE"].ToString();
                     txtPhone.Text = dsOrder.Tables[0].Rows[0]["LANDPHONE"].ToString();
-                    cbService.SelectedValue = System.Convert.ToInt32(dsOrder.Tables[0].Rows[0]["SERVICEID"].ToString());
+                    cbService.SelectedValue = dsOrder.Tables[0].Rows[0]["SERVICEID"];
                     txtProductRemarks.Text = dsOrder.Tables[0].Rows[0]["PRODUCTREMARKS"].ToString();
                     txtSerialNo.Text = dsOrder.Tables[0].Rows[0]["SERIALNO"].ToString();
                     txtRecievedItems.Text = dsOrder.Tables[0].Rows[0]["ITEMSRECIEVED"].ToString();
