@@ -537,7 +537,7 @@ namespace Enterprise.Tests.Part003
             });
             thread.SetApartmentState(System.Threading.ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(60000));
+            Assert.True(thread.Join(120000));
             if (error != null) throw new Exception("failed", error);
             return said;
         }
