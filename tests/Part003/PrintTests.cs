@@ -1,4 +1,12 @@
+using System;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using CydaVo.Masters;
+using CydaVo.Transactions;
 using Xunit;
 
 namespace Enterprise.Tests.Part003
@@ -20,5 +28,57 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("Green tea", text);
             Assert.Contains("12", text);
         }
+    
+        // The printer (stubs/Printer: a print queue that appends each job to a file). The ledger report's Ledger
+        // Statement shows the statement in its document viewer and prints it with the viewer's PrintDirect; the job
+        // lands in the printer's file. The template designer (System > Template Design) opens on the same printer
+        // without "No printers are installed".
+        [Fact]
+        public void TheLedgerStatementPrintsOnThePrinterAndTheTemplateDesignerOpensWithoutAMessage()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "customer", AccGroupID = 26,
+                IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+            }.Save();
+            long master = new AccTransactionMaster
+            {
+                VoucherType = "CB", FormType = "CB", VoucherPrefix = "P" + name.Substring(9), VoucherNumber = 1, TransactionDate = DateTime.Now,
+                TotalDebit = 250, TotalCredit = 250, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
+                ReferenceNumber = "", Remarks = "", CommonNarration = "received"
+            }.Save();
+            Assert.True(new AccTransactionDetails
+            {
+                AccTransactionMasterID = master, LedgerID = 1, RelatedLedgerID = customer, ParticularsLedgerID = customer,
+                Amount = 250, Narration = "", isDisplay = true, voucherType = "CB"
+            }.Save() > 0);
+
+            string file = Environment.GetEnvironmentVariable("ERP_PRINT_FILE") ?? "/tmp/erp-print/printed.ps";
+            int Jobs() => File.Exists(file) ? Regex.Matches(File.ReadAllText(file), @"^%!PS-Adobe", RegexOptions.Multiline).Count : 0;
+            int before = Jobs();
+            var seen = Ui.Run(() =>
+            {
+                var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView { LedgerID = customer, LedgerName = name, FromDate = DateTime.Today, ToDate = DateTime.Today };
+                view.Show();
+                var more = (ToolStripDropDownItem)Items(view).First(i => i.Name == "tsBtnMore");
+                more.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Ledger Statement").PerformClick();
+                var statement = Application.OpenForms.OfType<JalroNia.Accounts.DevExpressReports.frmLedgerStatement>().Last();
+                Items(statement).First(i => i.Text == "PrintDirect").PerformClick();
+                new JalroNia.Accounts.DevExpressReports.frmCustomeReport { Text = "Report Designer" }.Show();
+                Application.DoEvents();
+            });
+            Assert.Contains("JalroNia.Accounts.DevExpressReports.frmCustomeReport", seen);
+            Assert.DoesNotContain(seen, f => f.Contains("MessageBox"));
+            for (int i = 0; i < 60 && Jobs() == before; i++) Thread.Sleep(500);
+            Assert.True(Jobs() > before, "no print job reached " + file);
+        }
+
+        static System.Collections.Generic.IEnumerable<ToolStripItem> Items(Control c) =>
+            c.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Concat(c.Controls.Cast<Control>().SelectMany(Items));
     }
 }
