@@ -15,3 +15,4 @@ GRANT ALL ON \`$DB\`.* TO '$U'@'localhost';
 GRANT ALL ON \`$DB\`.* TO '$U'@'127.0.0.1';
 SQL
 cat tables.sql procedures.sql $(ls procedures-*.sql 2>/dev/null) data.sql | $MARIADB --database="$DB"
+{ echo "SET @user = '$U';"; cat ../../stubs/PunchDevice/PunchDevice.sql; } | $MARIADB   # the attendance device's database (stand-in)

@@ -561,3 +561,157 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Attendance punches (HR > Transactions > Punch Details, frmPunchReportDialog; HR > Transactions > Import Punch Details,
+-- frmImportEmployeePunches). The attendance device keeps its own database (stubs/PunchDevice), whose name the window's
+-- Config saves for the branch; the import reads that database's tbLogs for the device users mapped to employees and
+-- saves each user's day as its in and out times (up to four pairs) and the minutes between them.
+
+-- The device database's name of each branch (frmPunchDBConfigure).
+CREATE TABLE IF NOT EXISTS tblPunchDBConfig (
+  BranchID bigint NOT NULL PRIMARY KEY,
+  DBName varchar(128) NOT NULL DEFAULT ''
+);
+
+-- The device's users (EMPID, its user id) and those of them mapped to an employee (BIOID, the same user id): no window
+-- fills them, the installation does; the import's query joins the two.
+CREATE TABLE IF NOT EXISTS ML_HR_EMPLOYEE (
+  EMPID varchar(50) NOT NULL PRIMARY KEY,
+  EMPNAME varchar(200) NOT NULL DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS HR_PF_BIO_MAPPING (
+  BIOID varchar(50) NOT NULL PRIMARY KEY,
+  EmployeeID bigint NOT NULL
+);
+
+-- A device user's day as the import paired its logs: in and out times, the minutes between them (DURATION).
+CREATE TABLE IF NOT EXISTS ML_HR_TRANSATTLOG (
+  TransAttLogID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  USERID varchar(50) NOT NULL,
+  AttDate date NOT NULL,
+  IN1 datetime NULL, OUT1 datetime NULL, IN2 datetime NULL, OUT2 datetime NULL,
+  IN3 datetime NULL, OUT3 datetime NULL, IN4 datetime NULL, OUT4 datetime NULL,
+  DURATION double NOT NULL DEFAULT 0,
+  RECID bigint NOT NULL DEFAULT 0,
+  KEY (BranchID, AttDate)
+);
+
+-- Punches imported from a sheet (frmImportEmployeePunches): a day of an employee (by code) with its four pairs of times.
+CREATE TABLE IF NOT EXISTS tblEmployeePunches (
+  EmployeePunchesID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  EmployeeID bigint NOT NULL,
+  EmpNo varchar(50) NOT NULL,
+  EntryDate datetime NOT NULL,
+  PunchIn datetime NULL, PunchOut datetime NULL, Lunch_Start datetime NULL, Lunch_End datetime NULL,
+  Monday_PunchOut datetime NULL, Monday_PunchIn datetime NULL, Tuesday_PunchOut datetime NULL, Tuesday_PunchIn datetime NULL,
+  TotalMinutes double NOT NULL DEFAULT 0,
+  TotalHours double NOT NULL DEFAULT 0,
+  Approved boolean NOT NULL DEFAULT FALSE
+);
+
+DELIMITER //
+
+-- frmPunchDBConfigure: the branch's device database name, shown and saved.
+CREATE PROCEDURE sp_PunchDBView([@BranchID] bigint)
+BEGIN
+  SELECT DBName FROM tblPunchDBConfig WHERE BranchID = [@BranchID];
+END//
+
+CREATE PROCEDURE sp_PunchDBUpdate([@BranchID] bigint, [@DBname] varchar(128))
+BEGIN
+  INSERT INTO tblPunchDBConfig (BranchID, DBName) VALUES ([@BranchID], IFNULL([@DBname], ''))
+    ON DUPLICATE KEY UPDATE DBName = IFNULL([@DBname], '');
+END//
+
+-- The import's device database name (none: no row).
+CREATE PROCEDURE ML_HR_UP_GETPUNCHDBCONFIG([@BranchID] bigint)
+BEGIN
+  SELECT DBName AS PUNCHDBNAME FROM tblPunchDBConfig WHERE BranchID = [@BranchID];
+END//
+
+-- The import clears the branch's month before it saves the month again.
+CREATE PROCEDURE ML_HR_UP_DELETEPUNCHDETAILSSUMMARY([@BranchID] bigint, [@MONTH] int, [@YEAR] int)
+BEGIN
+  DELETE FROM ML_HR_TRANSATTLOG WHERE BranchID = [@BranchID] AND MONTH(AttDate) = [@MONTH] AND YEAR(AttDate) = [@YEAR];
+END//
+
+-- A user's day as the import paired it: the pairs it has (the others are not passed) and their minutes.
+CREATE PROCEDURE ML_HR_IN_TRANSATTLOG([@BranchID] bigint, [@USERID] varchar(50), [@DATETIME] datetime,
+  [@IN1] datetime, [@OUT1] datetime, [@IN2] datetime, [@OUT2] datetime, [@IN3] datetime, [@OUT3] datetime,
+  [@IN4] datetime, [@OUT4] datetime, [@DURATION] double, [@RECID] bigint)
+BEGIN
+  INSERT INTO ML_HR_TRANSATTLOG (BranchID, USERID, AttDate, IN1, OUT1, IN2, OUT2, IN3, OUT3, IN4, OUT4, DURATION, RECID)
+  VALUES ([@BranchID], [@USERID], DATE([@DATETIME]), [@IN1], [@OUT1], [@IN2], [@OUT2], [@IN3], [@OUT3], [@IN4], [@OUT4],
+    IFNULL([@DURATION], 0), IFNULL([@RECID], 0));
+END//
+
+-- frmPunchDetailsSummary: each employee with imported days from FromDate to ToDate: the days present and the hours
+-- between the in and out times of those days (Score). No rules are kept (SpellRule, OTRule).
+CREATE PROCEDURE GET_PUNCH_SUMMARY_EMP([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT e.EmployeeID AS EmpID, e.EmployeeName AS EmpName, t.BranchID, '' AS SpellRule, '' AS OTRule,
+    COUNT(DISTINCT t.AttDate) AS TotalPresent, ROUND(SUM(t.DURATION) / 60, 2) AS Score
+  FROM ML_HR_TRANSATTLOG t
+    JOIN HR_PF_BIO_MAPPING m ON m.BIOID = t.USERID
+    JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE t.BranchID = [@BranchID] AND t.AttDate BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
+  GROUP BY e.EmployeeID, e.EmployeeName, t.BranchID
+  ORDER BY e.EmployeeName;
+END//
+
+-- frmImportEmployeePunches' save of a sheet's row: its id; -1 when the code is no employee's of the branch, -2 when the
+-- employee is not active (not on the attendance list, Mas_EmployeeLoad_PD).
+CREATE PROCEDURE FW_InsertEmployeePunches([@BranchID] bigint, [@EmpNo] varchar(50), [@EntryDate] datetime,
+  [@PunchIn] datetime, [@PunchOut] datetime, [@Lunch_Start] datetime, [@Lunch_End] datetime,
+  [@Monday_PunchOut] datetime, [@Monday_PunchIn] datetime, [@Tuesday_PunchOut] datetime, [@Tuesday_PunchIn] datetime,
+  [@TotalMinutes] double, [@TotalHours] double, [@Approved] boolean)
+BEGIN
+  DECLARE Emp bigint;
+  DECLARE Active boolean;
+  SELECT EmployeeID, IsActive INTO Emp, Active FROM tblEmployee WHERE BranchID = [@BranchID] AND EmployeeCode = [@EmpNo] LIMIT 1;
+  IF Emp IS NULL THEN
+    SELECT -1;
+  ELSEIF NOT Active THEN
+    SELECT -2;
+  ELSE
+    INSERT INTO tblEmployeePunches (BranchID, EmployeeID, EmpNo, EntryDate, PunchIn, PunchOut, Lunch_Start, Lunch_End,
+      Monday_PunchOut, Monday_PunchIn, Tuesday_PunchOut, Tuesday_PunchIn, TotalMinutes, TotalHours, Approved)
+    VALUES ([@BranchID], Emp, [@EmpNo], [@EntryDate], [@PunchIn], [@PunchOut], [@Lunch_Start], [@Lunch_End],
+      [@Monday_PunchOut], [@Monday_PunchIn], [@Tuesday_PunchOut], [@Tuesday_PunchIn], IFNULL([@TotalMinutes], 0),
+      IFNULL([@TotalHours], 0), IFNULL([@Approved], FALSE));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- The window's edit list: the branch's saved rows dated dtFrom to dtTO under the sheet's column names, the dates and
+-- times as text that its save parses back in any culture (the day as yyyy-mm-dd, times as hh:mm).
+CREATE PROCEDURE FW_GetEmployeePunchesForEdit_NullSort([@dtFrom] datetime, [@dtTO] datetime, [@BranchID] bigint)
+BEGIN
+  SELECT p.EmployeePunchesID, p.EmpNo AS [Emp No.], e.EmployeeName AS Name, DATE_FORMAT(p.EntryDate, '%Y-%m-%d') AS Date,
+    DATE_FORMAT(IFNULL(p.PunchIn, p.EntryDate), '%Y-%m-%d') AS [Attend Time],
+    DATE_FORMAT(p.PunchIn, '%H:%i') AS [Punch IN], DATE_FORMAT(p.PunchOut, '%H:%i') AS [Punch OUT],
+    DATE_FORMAT(p.Lunch_Start, '%H:%i') AS [Lunch Start], DATE_FORMAT(p.Lunch_End, '%H:%i') AS [Lunch End],
+    DATE_FORMAT(p.Monday_PunchOut, '%H:%i') AS Monday, DATE_FORMAT(p.Monday_PunchIn, '%H:%i') AS Tuesday,
+    DATE_FORMAT(p.Tuesday_PunchOut, '%H:%i') AS Wednesday, DATE_FORMAT(p.Tuesday_PunchIn, '%H:%i') AS Thursday,
+    p.TotalMinutes, p.TotalHours
+  FROM tblEmployeePunches p LEFT JOIN tblEmployee e ON e.EmployeeID = p.EmployeeID
+  WHERE p.BranchID = [@BranchID] AND DATE(p.EntryDate) BETWEEN DATE([@dtFrom]) AND DATE([@dtTO])
+  ORDER BY p.EntryDate, p.EmpNo, p.EmployeePunchesID;
+END//
+
+-- The edit's save of a row: its times and totals (the employee and branch stay).
+CREATE PROCEDURE FW_UpdateEmployeePunches([@EntryDate] datetime, [@PunchIn] datetime, [@PunchOut] datetime,
+  [@Lunch_Start] datetime, [@Lunch_End] datetime, [@Monday_PunchOut] datetime, [@Monday_PunchIn] datetime,
+  [@Tuesday_PunchOut] datetime, [@Tuesday_PunchIn] datetime, [@TotalMinutes] double, [@TotalHours] double,
+  [@EmployeePunchesID] bigint)
+BEGIN
+  UPDATE tblEmployeePunches SET EntryDate = [@EntryDate], PunchIn = [@PunchIn], PunchOut = [@PunchOut],
+    Lunch_Start = [@Lunch_Start], Lunch_End = [@Lunch_End], Monday_PunchOut = [@Monday_PunchOut],
+    Monday_PunchIn = [@Monday_PunchIn], Tuesday_PunchOut = [@Tuesday_PunchOut], Tuesday_PunchIn = [@Tuesday_PunchIn],
+    TotalMinutes = IFNULL([@TotalMinutes], 0), TotalHours = IFNULL([@TotalHours], 0)
+  WHERE EmployeePunchesID = [@EmployeePunchesID];
+END//
+
+DELIMITER ;

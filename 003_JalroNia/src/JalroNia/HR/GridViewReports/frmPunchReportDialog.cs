@@ -148,8 +148,11 @@ namespace JalroNia.HR.GridViewReports
                     progressBar1.Maximum = dsInTimes.Tables[0].Rows.Count;
                     progressBar1.Value = 1;
                     progressBar1.Step = 1;
+                    // The rows taken as a user's out-punch (and that user's rows before it) start no pair.
+                    var paired = new System.Collections.Generic.HashSet<int>();
                     for (int i = 0; i < dsInTimes.Tables[0].Rows.Count; i++)
                     {
+                        if (paired.Contains(i)) continue;
                         progressBar1.PerformStep();
                         lblCount.Text = Convert.ToString(i + 1);
                         // The value goes through ToString and back to DateTime. Both conversions
@@ -301,10 +304,11 @@ namespace JalroNia.HR.GridViewReports
                                             // for the day. For example, 09:00–13:00 plus
                                             // 14:00–18:00 gives 240 + 240 = 480.
                                             timeGap = timeGap + ts.TotalMinutes;
-                                            // Setting i to j and then breaking means the outer
-                                            // loop's i++ starts after the out-punch, so that row
-                                            // is never used as an in-punch.
-                                            i = j;
+                                            // The out-punch and this user's rows before it are
+                                            // never used as an in-punch; other users' rows in
+                                            // between still are.
+                                            for (int k = i + 1; k <= j; k++)
+                                                if (dsInTimes.Tables[0].Rows[k]["UserID"].ToString() == cUserId) paired.Add(k);
                                             break;
                                         }
                                     }
