@@ -686,15 +686,19 @@ BEGIN
 END//
 
 -- The window's edit list: the branch's saved rows dated dtFrom to dtTO under the sheet's column names, the dates and
--- times as text that its save parses back in any culture (the day as yyyy-mm-dd, times as hh:mm).
+-- times as text that its save parses back in any culture (the day as yyyy-mm-dd, times as hh:mm; a time at midnight,
+-- which the window counts as none, as an empty cell).
+CREATE FUNCTION PunchTimeText(t datetime) RETURNS varchar(5) DETERMINISTIC
+  RETURN IF(TIME(t) = '00:00:00', '', DATE_FORMAT(t, '%H:%i'))//
+
 CREATE PROCEDURE FW_GetEmployeePunchesForEdit_NullSort([@dtFrom] datetime, [@dtTO] datetime, [@BranchID] bigint)
 BEGIN
   SELECT p.EmployeePunchesID, p.EmpNo AS [Emp No.], e.EmployeeName AS Name, DATE_FORMAT(p.EntryDate, '%Y-%m-%d') AS Date,
     DATE_FORMAT(IFNULL(p.PunchIn, p.EntryDate), '%Y-%m-%d') AS [Attend Time],
-    DATE_FORMAT(p.PunchIn, '%H:%i') AS [Punch IN], DATE_FORMAT(p.PunchOut, '%H:%i') AS [Punch OUT],
-    DATE_FORMAT(p.Lunch_Start, '%H:%i') AS [Lunch Start], DATE_FORMAT(p.Lunch_End, '%H:%i') AS [Lunch End],
-    DATE_FORMAT(p.Monday_PunchOut, '%H:%i') AS Monday, DATE_FORMAT(p.Monday_PunchIn, '%H:%i') AS Tuesday,
-    DATE_FORMAT(p.Tuesday_PunchOut, '%H:%i') AS Wednesday, DATE_FORMAT(p.Tuesday_PunchIn, '%H:%i') AS Thursday,
+    PunchTimeText(p.PunchIn) AS [Punch IN], PunchTimeText(p.PunchOut) AS [Punch OUT],
+    PunchTimeText(p.Lunch_Start) AS [Lunch Start], PunchTimeText(p.Lunch_End) AS [Lunch End],
+    PunchTimeText(p.Monday_PunchOut) AS Monday, PunchTimeText(p.Monday_PunchIn) AS Tuesday,
+    PunchTimeText(p.Tuesday_PunchOut) AS Wednesday, PunchTimeText(p.Tuesday_PunchIn) AS Thursday,
     p.TotalMinutes, p.TotalHours
   FROM tblEmployeePunches p LEFT JOIN tblEmployee e ON e.EmployeeID = p.EmployeeID
   WHERE p.BranchID = [@BranchID] AND DATE(p.EntryDate) BETWEEN DATE([@dtFrom]) AND DATE([@dtTO])

@@ -105,6 +105,37 @@ namespace Enterprise.Tests.Part003
             });
             return rows;
         }
+
+        /// <summary>
+        /// HR > Transactions > Import Punch Details: the sheet in this file imported and saved; the rows of the day loaded for
+        /// edit, this employee's Punch OUT changed and updated, and loaded again. The employee's row (in, out, minutes) as first
+        /// loaded and after the update.
+        /// </summary>
+        public string[][] SheetPunches(string file, DateTime day, string employee, string newOut)
+        {
+            var seen = new System.Collections.Generic.List<string[]>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmImportEmployeePunches();
+                form.Show();
+                Field<Control>(form, "txtFilePath").Text = file;
+                Click(form, "btnImport_Click");
+                Click(form, "btnSave_Click");
+                Field<DateTimePicker>(form, "dtpFrom").Value = day;
+                Field<DateTimePicker>(form, "dtpTo").Value = day;
+                var grid = Field<DataGridView>(form, "dgvEmployeePunches");
+                Func<DataGridViewRow> line = () => grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Emp No."].Value) == employee);
+                Action read = () => seen.Add(new[] { "Punch IN", "Punch OUT", "TotalMinutes" }.Select(c => Convert.ToString(line().Cells[c].Value)).ToArray());
+                Click(form, "btnLoad_Click");
+                read();
+                line().Cells["Punch OUT"].Value = newOut;
+                Click(form, "btnSave_Click");
+                Click(form, "btnLoad_Click");
+                read();
+                form.Close();
+            });
+            return seen.ToArray();
+        }
     }
 
     public class PunchTests
@@ -160,6 +191,29 @@ namespace Enterprise.Tests.Part003
             string[][] rows = PunchWindows.Run(w => w.Summary(new DateTime(2020, 11, 1), new DateTime(2020, 11, 30)));
             Assert.Equal(new[] { 2, 17.5 }, rows.Single(r => r[0] == nameA).Skip(1).Select(v => ZenbeVia.General.Val(v)));   // 8.5 + 9
             Assert.Equal(new[] { 1, 8.0 }, rows.Single(r => r[0] == nameB).Skip(1).Select(v => ZenbeVia.General.Val(v)));    // 4 + 4
+        }
+
+        // A sheet's punches are saved for the employee of their code with the minutes of their pairs; the edit list shows them
+        // again, and a changed time is updated with its minutes.
+        [Fact]
+        public void ASheetsPunchesAreSavedAndEditedWithTheirMinutes()
+        {
+            string code = Fresh("P"), name = Fresh("Porter "), file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "punches-" + code + ".xlsx");
+            HrWindows.Run(w => w.AddEmployee(code, name, "1000"));
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = book.AddWorksheet("Sheet1");
+                string[][] cells =
+                {
+                    new[] { "Emp No.", "Name", "Date", "Attend Time", "Punch IN", "Punch OUT", "Lunch Start", "Lunch End" },
+                    new[] { code, name, "2019-06-10", "2019-06-10", "09:00", "13:00", "14:00", "18:00" },
+                };
+                for (int r = 0; r < cells.Length; r++)
+                    for (int c = 0; c < cells[r].Length; c++) ws.Cell(r + 1, c + 1).Value = cells[r][c];
+                book.SaveAs(file);
+            }
+            string[][] rows = PunchWindows.Run(w => w.SheetPunches(file, new DateTime(2019, 6, 10), code, "12:00"));
+            Assert.Equal(new[] { new[] { "09:00", "13:00", "480" }, new[] { "09:00", "12:00", "420" } }, rows);   // 240 + 240, then 180 + 240
         }
     }
 }
