@@ -755,3 +755,109 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- ---------- Ageing by bills (the main window's Aging Report item, hidden: frmAgingReportDialog, then
+-- RdlcReport.RdlcForms.OutStandingBillWise, which spreads Days_Amount over five age columns by Days) ----------
+DELIMITER //
+
+-- spAnyAccount_OutstandingBillWiseage: the open lines of the branch's customers and suppliers (of one party, LedgerID above 0,
+-- and of one sales route, SalesRouteID above 0: the parties of that route), dated FromDate to ToDate, party by party in date
+-- order: the bills (OSOP OS: a customer's debits, a supplier's credits) less what later lines settled of them
+-- (tblBillwiseDetails), and the payments not set against a bill (OP, as a negative Days_Amount), each with its age in days
+-- on ToDate (Days) and what is left of it (BalAmount, Days_Amount).
+CREATE PROCEDURE spAnyAccount_OutstandingBillWiseage([@BranchID] bigint, [@SalesRouteID] bigint, [@FromDate] datetime,
+  [@ToDate] datetime, [@LedgerID] bigint)
+BEGIN
+  SELECT LedgerID, LedgerName, PartyType, BillDate, VoucherType, VoucherPrefix, VoucherNo, BillNo, BillAmount, AdjustedAmount,
+         BillAmount - AdjustedAmount AS BalAmount, OSOP, DATEDIFF(DATE([@ToDate]), DATE(BillDate)) AS Days,
+         IF(OSOP = 'OS', 1, -1) * (BillAmount - AdjustedAmount) AS Days_Amount
+  FROM (
+    SELECT l.LedgerID, l.LedgerName, IF(l.AccType = 'SUPLDGRS', 'Supplier', 'Customer') AS PartyType, m.TransactionDate AS BillDate,
+           m.VoucherType, IFNULL(m.VoucherPrefix, '') AS VoucherPrefix, m.VoucherNumber AS VoucherNo, IFNULL(m.ReferenceNumber, '') AS BillNo,
+           CAST(d.Debit + d.Credit AS double) AS BillAmount,
+           CAST(IFNULL((SELECT SUM(b.Amount) FROM tblBillwiseDetails b
+                        WHERE (b.AdjustedAccTransactionDetailID = d.AccTransactionDetailID AND (d.Debit > 0) = (l.AccType = 'CUSTLGRS'))
+                           OR (b.AccTransactionDetailID = d.AccTransactionDetailID AND (d.Debit > 0) = (l.AccType = 'SUPLDGRS'))), 0) AS double) AS AdjustedAmount,
+           IF((d.Debit > 0) = (l.AccType = 'CUSTLGRS'), 'OS', 'OP') AS OSOP, d.AccTransactionDetailID
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    WHERE d.BranchID = [@BranchID] AND l.AccType IN ('CUSTLGRS', 'SUPLDGRS')
+      AND (IFNULL([@LedgerID], 0) <= 0 OR l.LedgerID = [@LedgerID])
+      AND (IFNULL([@SalesRouteID], 0) <= 0 OR EXISTS (SELECT 1 FROM tblParty p WHERE p.LedgerID = l.LedgerID AND p.SalesRouteID = [@SalesRouteID]))
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ) x
+  WHERE BillAmount - AdjustedAmount <> 0
+  ORDER BY LedgerName, LedgerID, BillDate, AccTransactionDetailID;
+END//
+
+-- ---------- Account balances (General > Reports > Projectwise Account Receivable Rep: DevExpressReports.frmOutstandingReport,
+-- a pivot of the ledgers' closing balances by group) ----------
+
+-- RPT_AccountBalanceReport: each ledger of the branch with a balance as on Date_To (DateFilter BalReport, the only one the
+-- window passes): its branch, code, name, group and head (its name), its opening balance (debits less credits before the
+-- start of the branch's financial year that holds Date_To), its closing balance as on Date_To (Closing, the amount; without the
+-- opening balance when IgnoreOP) and the side of it (ClosingBalance: Dr or Cr).
+CREATE PROCEDURE RPT_AccountBalanceReport([@Branch_Id] bigint, [@Date_To] datetime, [@DateFilter] varchar(50), [@IgnoreOP] boolean)
+BEGIN
+  DECLARE YearFrom date;
+  SELECT MAX(DateFrom) INTO YearFrom FROM tblFinancialYear WHERE BranchID = [@Branch_Id] AND DateFrom <= DATE([@Date_To]);
+  SET YearFrom = IFNULL(YearFrom, MAKEDATE(YEAR([@Date_To]), 1));
+  SELECT Branch_Name, code, name, OpeningBalance, AccountGroup, AccountHead, ABS(Balance) AS Closing,
+         IF(Balance >= 0, 'Dr', 'Cr') AS ClosingBalance
+  FROM (
+    SELECT b.BranchName AS Branch_Name, l.LedgerCode AS code, l.LedgerName AS name, IFNULL(g.AccountGroupName, '') AS AccountGroup,
+           l.LedgerName AS AccountHead,
+           CAST(SUM(IF(m.TransactionDate < YearFrom, d.Debit - d.Credit, 0)) AS double) AS OpeningBalance,
+           CAST(SUM(IF(IFNULL([@IgnoreOP], FALSE) AND m.TransactionDate < YearFrom, 0, d.Debit - d.Credit)) AS double) AS Balance
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN tblBranch b ON b.BranchID = d.BranchID
+      LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+    WHERE d.BranchID = [@Branch_Id] AND m.TransactionDate < DATE([@Date_To]) + INTERVAL 1 DAY
+    GROUP BY b.BranchName, l.LedgerID, l.LedgerCode, l.LedgerName, g.AccountGroupName
+  ) x
+  WHERE Balance <> 0
+  ORDER BY AccountGroup, name;
+END//
+
+-- ---------- Privilege cards (Inventory > Reports & Analysis > PRIVILEGE CARD: frmPrivilageCardReport, which runs the balance
+-- down the rows) ----------
+
+-- pPrivilageCardReport: the branch's inventory vouchers dated dTransFrmDate to dTransToDate that carry a privilege card (of the
+-- card numbered sCardNo, or every card for ''), in date order: the date as text (Date), the voucher's date and time (TransId,
+-- which the window shows as a date), its number, the card's number, what it added to the card (Cash) and redeemed (Credit).
+CREATE PROCEDURE pPrivilageCardReport([@iBranchId] bigint, [@sCardNo] varchar(50), [@dTransFrmDate] datetime, [@dTransToDate] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS Date, m.TransactionDate AS TransId,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS Voucher, c.CardNumber AS [Card No],
+         CAST(m.PrivilageAddAmount AS double) AS Cash, CAST(m.PrivilageRedeem AS double) AS Credit
+  FROM tblInvTransactionMaster m JOIN tblPrivilageCard c ON c.CardsID = m.PrivilageCardId
+  WHERE m.BranchID = [@iBranchId] AND m.PrivilageCardId > 0 AND (IFNULL([@sCardNo], '') = '' OR c.CardNumber = [@sCardNo])
+    AND m.TransactionDate >= DATE([@dTransFrmDate]) AND m.TransactionDate < DATE([@dTransToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- ---------- Counters (Inventory > Reports & Analysis > Counter Report: frmCounterReport, "COUNTER MASTER REPORT"; a counter
+-- here is a customer's shop, as its columns say: group, name, id, creation date, cash or credit, customer since,
+-- proprietor) ----------
+
+-- SP_COUNTER_ADV: the branch's customers (parties of type Customers) started by dtAsonDate, by category and name: the party
+-- category (GROUP_NAME), name, code (CUST_ID), start date (CUST_CREATION_DATE), CASH or CREDIT (credit days or a credit limit
+-- and credit not stopped), the date of its ledger's first voucher by then (CUST_DATE, '' for none), the name it is known by
+-- (PROPRIETOR_NAME) and whether it is active (SYS_IS_UPDATE, which the window hides).
+CREATE PROCEDURE SP_COUNTER_ADV([@intBranchId] bigint, [@dtAsonDate] datetime)
+BEGIN
+  SELECT IFNULL(c.PartyCatName, '') AS GROUP_NAME, p.PartyName AS CUST_NAME, p.PartyCode AS CUST_ID,
+         IFNULL(DATE_FORMAT(p.StartDate, '%d/%m/%Y'), '') AS CUST_CREATION_DATE,
+         IF((p.CreditDays > 0 OR p.CreditAmount > 0) AND NOT p.StopCredit, 'CREDIT', 'CASH') AS CASH_CREDIT,
+         IFNULL((SELECT DATE_FORMAT(MIN(m.TransactionDate), '%d/%m/%Y')
+                 FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+                 WHERE d.LedgerID = p.LedgerID AND d.BranchID = [@intBranchId]
+                   AND m.TransactionDate < DATE([@dtAsonDate]) + INTERVAL 1 DAY), '') AS CUST_DATE,
+         IFNULL(p.DisplayName, '') AS PROPRIETOR_NAME, IF(p.IsActive, 1, 0) AS SYS_IS_UPDATE
+  FROM tblParty p LEFT JOIN tblPartyCategory c ON c.PartyCategoryID = p.PartyCategoryID
+  WHERE (p.BranchID = [@intBranchId] OR p.IsCommon) AND p.PartyType = 'Customers'
+    AND (p.StartDate IS NULL OR p.StartDate < DATE([@dtAsonDate]) + INTERVAL 1 DAY)
+  ORDER BY GROUP_NAME, CUST_NAME;
+END//
+
+DELIMITER ;

@@ -561,3 +561,55 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- HR reports
+-- (HR > Reports > Salary Slip and Loan Report.) A loan's recovery is an LR voucher (frmLoanTransaction): each line debits the
+-- employee's ledger (tblEmployee.AccLedgerID) against the loan account with the month's instalment.
+DELIMITER //
+
+-- VWS_HR_SALARY_SLIP (frmSalarySlip, which lays out the first row): the branch's active employees (one, EmpID above 0) by name,
+-- with the company, the wage as the basic salary, the PF deduction, the loan instalments recovered from FromDate to ToDate
+-- (AdvAdj) and what is left to pay (NetSalary). The employee master keeps no tiffin, house rent or medical allowance, union
+-- deduction or gratuity: those are 0.
+CREATE PROCEDURE VWS_HR_SALARY_SLIP([@BranchId] bigint, [@FromDate] datetime, [@ToDate] datetime, [@EmpID] bigint)
+BEGIN
+  SELECT c.CompanyName, e.EmployeeCode, e.EmployeeName, '' AS DeptTitle, CAST(e.WageAmt AS double) AS BasicSalary,
+         CAST(0 AS double) AS TiffinAllowance, CAST(0 AS double) AS HouseRentAllowance, CAST(0 AS double) AS MedicalAllowance,
+         CAST(e.PF AS double) AS PfDed, CAST(IFNULL(r.Recovered, 0) AS double) AS AdvAdj, CAST(0 AS double) AS UnionDed,
+         CAST(0 AS double) AS Gratuity, CAST(e.WageAmt - e.PF - IFNULL(r.Recovered, 0) AS double) AS NetSalary
+  FROM tblEmployee e JOIN tblBranch b ON b.BranchID = e.BranchID JOIN tblCompany c ON c.CompanyID = b.CompanyID
+    LEFT JOIN (SELECT d.LedgerID, SUM(d.Debit + d.Credit) AS Recovered
+               FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+               WHERE m.BranchID = [@BranchId] AND m.VoucherType = 'LR'
+                 AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+               GROUP BY d.LedgerID) r ON r.LedgerID = e.AccLedgerID AND e.AccLedgerID > 0
+  WHERE e.BranchID = [@BranchId] AND e.IsActive AND (IFNULL([@EmpID], -1) <= 0 OR e.EmployeeID = [@EmpID])
+  ORDER BY e.EmployeeName;
+END//
+
+-- PR_BANKEMP_LOANPROCESSED (frmLoanReport, "Processed Loan List", which totals AMOUNT, PRINTAMT and PENDINGAMT): the loan
+-- recoveries processed from FROMDATE to TODATE (of one employee, EMPLOYEEID above 0), in date order: the voucher (TRANSID its
+-- type and form, LOANID its prefix and number, as the window opens it), the employee, the loans lent to the employee by then
+-- (AMOUNT, tblEmployeeLoan), the instalment recovered (PRINTAMT) and what is left of the loans after it (PENDINGAMT).
+CREATE PROCEDURE PR_BANKEMP_LOANPROCESSED([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@EMPLOYEEID] bigint)
+BEGIN
+  SELECT TRANSID, LOANID, EMPLOYEECODE, EMPLOYEENAME, TRANSDATE, AMOUNT, PRINTAMT, AMOUNT - Recovered AS PENDINGAMT
+  FROM (
+    SELECT CONCAT(m.VoucherType, ' ', IFNULL(m.FormType, '')) AS TRANSID, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS LOANID,
+           e.EmployeeID, e.EmployeeCode AS EMPLOYEECODE, e.EmployeeName AS EMPLOYEENAME, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS TRANSDATE,
+           m.TransactionDate,
+           CAST(IFNULL((SELECT SUM(l.Amount) FROM tblEmployeeLoan l WHERE l.BranchID = [@BRANCHID] AND l.EmployeeID = e.EmployeeID
+                          AND (l.TransDate IS NULL OR l.TransDate < DATE(m.TransactionDate) + INTERVAL 1 DAY)), 0) AS double) AS AMOUNT,
+           CAST(d.Debit + d.Credit AS double) AS PRINTAMT,
+           CAST(SUM(d.Debit + d.Credit) OVER (PARTITION BY e.EmployeeID ORDER BY m.TransactionDate, d.AccTransactionDetailID) AS double) AS Recovered,
+           d.AccTransactionDetailID
+    FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tblEmployee e ON e.AccLedgerID = d.LedgerID AND e.AccLedgerID > 0
+    WHERE m.BranchID = [@BRANCHID] AND m.VoucherType = 'LR' AND e.BranchID = [@BRANCHID]
+      AND m.TransactionDate < DATE([@TODATE]) + INTERVAL 1 DAY
+  ) x
+  WHERE TransactionDate >= DATE([@FROMDATE]) AND (IFNULL([@EMPLOYEEID], -1) <= 0 OR EmployeeID = [@EMPLOYEEID])
+  ORDER BY TransactionDate, AccTransactionDetailID;
+END//
+
+DELIMITER ;
