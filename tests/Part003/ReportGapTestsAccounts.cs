@@ -148,7 +148,7 @@ namespace Enterprise.Tests.Part003
         {
             string name = Fresh("Employee");
             long[] employee = GapReports.Run(r => r.AddEmployee(name, "3000", "200"));
-            long loans = Ledger(Fresh("Staff loans"), 26);
+            long loans = Ledger(Fresh("Staff loans"), 25);   // Loans & Advances (Asset)
             DateTime day = FreshDay();
             Voucher("LR", employee[1], loans, day, 250);              // the month's loan recovery
             Voucher("LR", employee[1], loans, day.AddMonths(-2), 250); // an earlier month's
@@ -170,7 +170,7 @@ namespace Enterprise.Tests.Part003
             long[] employee = GapReports.Run(r => r.AddEmployee(name, "2000", "0"));
             string[] shown;
             HrWindows.Run(w => w.AddLoan(name, "1200", "6", out shown));   // lent today
-            long loans = Ledger(Fresh("Staff loans"), 26);
+            long loans = Ledger(Fresh("Staff loans"), 25);   // Loans & Advances (Asset)
             Voucher("LR", employee[1], loans, DateTime.Today, 200);
             Voucher("LR", employee[1], loans, DateTime.Today, 300);
 
