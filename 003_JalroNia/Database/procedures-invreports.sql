@@ -685,3 +685,331 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: party, branch transfer, product summary, VAT reports
+DELIMITER //
+
+-- Sales-Reports > Party Wise Sales Report and Purchase-Reports > Party Wise Purchase (frmPartyWiseSummaryReportDialog's
+-- Show: frmGroupingPartySalesSummaryReportValueBased, "S" for sales, "P" for purchases): a row per party with invoices of
+-- the period, its code and name, the invoices' total (lgPartyType, which the window totals), quantity, VAT, bill
+-- discounts (lcCashDiscount), the lines' extra expenses (lcFreightCharges), the total less VAT (netamount), the returns
+-- of the period (lcReturnAmount) and the invoices less the returns (lcNetSales). The vouchers keep no service tax,
+-- transport, overhead or other charges (0).
+CREATE PROCEDURE GroupingValuePartyWiseSummaryInfo([@CompCode] bigint, [@FromDate] datetime, [@ToDate] datetime, [@VoucherType] varchar(100))
+BEGIN
+  DECLARE vInvoice varchar(50) DEFAULT IF(UPPER(IFNULL([@VoucherType], '')) IN ('P', 'PURCHASE', 'PURCHASEINVOICE', 'PI'), 'PURCHASE', 'SALES');
+  DECLARE vReturn varchar(50) DEFAULT IF(vInvoice = 'PURCHASE', 'PURCHASE RETURN', 'SALES_RETURN');
+  SELECT IFNULL(MAX(l.LedgerCode), '') AS lgPartyCode, IFNULL(MAX(l.LedgerName), MAX(m.PartyName)) AS lgPartyName,
+    SUM(IF(m.VoucherType = vInvoice, m.GrandTotal, 0)) AS lgPartyType, SUM(IF(m.VoucherType = vInvoice, IFNULL(q.Qty, 0), 0)) AS tqty,
+    SUM(IF(m.VoucherType = vInvoice, m.VatAmount, 0)) AS lcVATAmount, CAST(0 AS decimal(18,4)) AS lcServTaxAmount,
+    CAST(0 AS decimal(18,4)) AS lcField4Amount, CAST(0 AS decimal(18,4)) AS lcField5Amount, CAST(0 AS decimal(18,4)) AS lcTransportCharges,
+    CAST(0 AS decimal(18,4)) AS lcOverheadAmount, SUM(IF(m.VoucherType = vInvoice, m.BillDiscount, 0)) AS lcCashDiscount,
+    CAST(0 AS decimal(18,4)) AS lcTax1ChargesAmount, CAST(0 AS decimal(18,4)) AS lcTax2ChargesAmount,
+    SUM(IF(m.VoucherType = vInvoice, IFNULL(q.Expense, 0), 0)) AS lcFreightCharges,
+    SUM(IF(m.VoucherType = vInvoice, m.GrandTotal - m.VatAmount, 0)) AS netamount,
+    SUM(IF(m.VoucherType = vReturn, m.GrandTotal, 0)) AS lcReturnAmount,
+    SUM(IF(m.VoucherType = vInvoice, m.GrandTotal, -m.GrandTotal)) AS lcNetSales
+  FROM tblInvTransactionMaster m
+    LEFT JOIN (SELECT d.InvTransactionMasterID, SUM(d.Quantity) AS Qty, SUM(d.AdditionalExpense) AS Expense
+               FROM tblInvTransactionDetails d GROUP BY d.InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@CompCode] AND m.VoucherType IN (vInvoice, vReturn)
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY m.LedgerID
+  HAVING SUM(IF(m.VoucherType = vInvoice, 1, 0)) > 0
+  ORDER BY lgPartyName;
+END//
+
+-- Sales-Reports > Party Month Wise Summary ("S") and Purchase-Reports > MONTHWISE PARTY SUMMARY ("P") (the pivot
+-- DevExpressReports.frmGroupingPartySalesSummaryReportValueBased): a row per party and day of the period's invoices
+-- ("S" or "SLS" sales, else purchases) with the party (GroupID, GroupName, its account group in GroupType), the branch,
+-- the number of bills, their cash and credit amounts (a bill is on credit when saved as CREDIT or with a credit amount)
+-- and total, and the year, month number (Month) and month name (StringDate) the pivot's columns take.
+CREATE PROCEDURE spINV_Report_GroupingPartySalesSummaryData([@BranchId] bigint, [@param2] datetime, [@param3] datetime, [@param4] varchar(100))
+BEGIN
+  DECLARE vInvoice varchar(50) DEFAULT IF(UPPER(IFNULL([@param4], '')) IN ('S', 'SLS'), 'SALES', 'PURCHASE');
+  SELECT DATE(m.TransactionDate) AS Date, m.LedgerID AS GroupID, IFNULL(MAX(l.LedgerName), MAX(m.PartyName)) AS GroupName,
+    m.BranchID AS BranchID, MAX(br.BranchName) AS BranchName, IFNULL(MAX(g.AccountGroupName), '') AS GroupType,
+    SUM(IF(UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0, m.GrandTotal, 0)) AS [Credit Amt.],
+    SUM(IF(UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0, 0, m.GrandTotal)) AS [Cash Amt.],
+    COUNT(*) AS [Bill Qty.], SUM(m.GrandTotal) AS [Total Amt.],
+    YEAR(m.TransactionDate) AS Year, MONTH(m.TransactionDate) AS Month, MONTHNAME(m.TransactionDate) AS StringDate
+  FROM tblInvTransactionMaster m
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [@BranchId] AND m.VoucherType = vInvoice
+    AND m.TransactionDate >= DATE([@param2]) AND m.TransactionDate < DATE([@param3]) + INTERVAL 1 DAY
+  GROUP BY DATE(m.TransactionDate), m.LedgerID, m.BranchID
+  ORDER BY Date, GroupName;
+END//
+
+-- The other branch of a branch transfer: a transfer out (BTO) names the branch it goes to in RefBranchID; a transfer in
+-- (BTI) comes from the branch of the transfer out it names (RefInvTransactionMasterID), else from its RefBranchID.
+CREATE FUNCTION fnInvRptTransferBranch(pType varchar(50), pRefBranch bigint, pRefMaster bigint) RETURNS bigint READS SQL DATA
+BEGIN
+  RETURN IF(pType = 'BTI', IFNULL((SELECT o.BranchID FROM tblInvTransactionMaster o WHERE o.InvTransactionMasterID = pRefMaster), pRefBranch), pRefBranch);
+END//
+
+-- STOCK JOURNALS > BRANCH TRANSFER OUT / IN (frmBranchTransferDlg's Show: frmBranchTransferReport, VType BTO or BTI): the
+-- lines of the branch's transfers of the type in the period, by the other branch (ToBranch: where a transfer out went,
+-- where a transfer in came from; @ToBranchID of -1 takes all), with the voucher (VNo), the other side's voucher number
+-- (InvNo: the transfer in that received a transfer out, the transfer out a transfer in received), the product, its unit
+-- (Size), quantity, purchase rate (PRate), the line's amount, its barcodes (BarCode: the automatic one, EAN the product's
+-- own) and code (ShortCode). The window groups by ToBranch, so the rows come sorted by it.
+CREATE PROCEDURE sp_rep_Branch_Transfer([@DateFrom] datetime, [@DateTo] datetime, [@BranchID] bigint, [@VType] varchar(20), [@ToBranchID] bigint)
+BEGIN
+  SELECT IFNULL(ob.BranchName, CONCAT('BRANCH ', t.OtherBranch)) AS ToBranch, DATE(t.TransactionDate) AS InvDate,
+    CONCAT(IFNULL(t.VoucherPrefix, ''), t.VoucherNumber) AS VNo,
+    IFNULL((SELECT CONCAT(IFNULL(r.VoucherPrefix, ''), r.VoucherNumber) FROM tblInvTransactionMaster r
+            WHERE (t.VoucherType = 'BTO' AND r.RefInvTransactionMasterID = t.InvTransactionMasterID)
+               OR (t.VoucherType = 'BTI' AND r.InvTransactionMasterID = t.RefInvTransactionMasterID) LIMIT 1), '') AS InvNo,
+    IFNULL(NULLIF(d.ProductDescription, ''), p.ProductName) AS ItemDescription, IFNULL(u.UnitName, '') AS Size, d.Quantity AS Qty,
+    b.PurchaseRate AS PRate, d.NetAmount AS Amount, IFNULL(b.AutoBarcode, '') AS BarCode, p.ProductCode AS ShortCode, IFNULL(b.Barcode, '') AS EAN,
+    t.InvTransactionMasterID AS InvoiceID
+  FROM (SELECT m.*, fnInvRptTransferBranch(m.VoucherType, m.RefBranchID, m.RefInvTransactionMasterID) AS OtherBranch
+        FROM tblInvTransactionMaster m
+        WHERE m.BranchID = [@BranchID] AND m.VoucherType = [@VType]
+          AND m.TransactionDate >= DATE([@DateFrom]) AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY) t
+    JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = t.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
+    LEFT JOIN tblBranch ob ON ob.BranchID = t.OtherBranch
+  WHERE IFNULL([@ToBranchID], -1) <= 0 OR t.OtherBranch = [@ToBranchID]
+  ORDER BY ToBranch, t.TransactionDate, t.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- STOCK JOURNALS > BRANCH TRANSFER TRANSIT ("T": the branch's transfers out not yet received) and BRANCH TRANSFER IN
+-- PENDING ("I": the other branches' transfers out to this branch not yet received) (frmBranchTransferSummaryReport): each
+-- transfer out of the period that no voucher of the receiving side names (RefInvTransactionMasterID), with the other
+-- branch (Branch; @ToBranchId of -1 takes all), its number, date and amount.
+CREATE PROCEDURE cb_BranchTransferSummaryReport([@BranchId] bigint, [@DateFrom] datetime, [@DateTo] datetime, [@VoucherType] varchar(20),
+  [@ToBranchId] bigint)
+BEGIN
+  SELECT IFNULL(ob.BranchName, '') AS Branch, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNo,
+    DATE(m.TransactionDate) AS Date, m.GrandTotal AS Amount
+  FROM tblInvTransactionMaster m
+    LEFT JOIN tblBranch ob ON ob.BranchID = IF([@VoucherType] = 'I', m.BranchID, m.RefBranchID)
+  WHERE m.VoucherType = 'BTO'
+    AND IF([@VoucherType] = 'I', m.RefBranchID, m.BranchID) = [@BranchId]
+    AND (IFNULL([@ToBranchId], -1) <= 0 OR IF([@VoucherType] = 'I', m.BranchID, m.RefBranchID) = [@ToBranchId])
+    AND m.TransactionDate >= DATE([@DateFrom]) AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY
+    AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster r WHERE r.RefInvTransactionMasterID = m.InvTransactionMasterID)
+  ORDER BY Branch, m.TransactionDate, m.VoucherNumber;
+END//
+
+-- PRODUCT SUMMARY (frmProductSummaryRpt's Show, Products.LoadProductInfoByProductID): the product's details (table 0) and
+-- its batches of the branch (table 1; only @ProductBatchID when above 0) with their rates and stock (the opening stock
+-- and tblStock, in @WarehouseID unless -1).
+CREATE PROCEDURE BriterelERP_Products_Select_ProductList_SearchByID([@ProductID] bigint, [@BranchID] bigint, [@WarehouseID] bigint,
+  [@ProductBatchID] bigint)
+BEGIN
+  SELECT p.ProductID, p.ProductCode AS Code, p.ProductName AS Name, IFNULL(g.GroupName, '') AS [Group],
+    IFNULL(c.ProductCategoryName, '') AS Category, IFNULL(u.UnitName, '') AS Unit, IFNULL(tc.TaxCategoryName, '') AS TaxCategory,
+    p.TaxPerc AS [Tax %], IFNULL(p.ItemType, '') AS ItemType, p.ReOrderLevel, p.IsActive
+  FROM tblProducts p
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+    LEFT JOIN tblTaxCategory tc ON tc.TaxCategoryID = p.TaxCategoryID
+  WHERE p.ProductID = [@ProductID];
+  SELECT b.ProductBatchID, IFNULL(b.Barcode, '') AS Barcode, IFNULL(b.BatchNo, '') AS BatchNo, b.PurchaseRate, b.SalesRate, b.MRP,
+    b.ExpiryDate,
+    IF(IFNULL([@WarehouseID], -1) <= 0 OR [@WarehouseID] = 1, b.OpeningStock, 0)
+      + IFNULL((SELECT SUM(s.Quantity) FROM tblStock s WHERE s.ProductBatchID = b.ProductBatchID AND s.BranchID = [@BranchID]
+                  AND (IFNULL([@WarehouseID], -1) <= 0 OR s.WarehouseID = [@WarehouseID])), 0) AS Stock
+  FROM tblProductBatches b
+  WHERE b.ProductID = [@ProductID] AND b.BranchID = [@BranchID] AND (IFNULL([@ProductBatchID], 0) <= 0 OR b.ProductBatchID = [@ProductBatchID])
+  ORDER BY b.ProductBatchID;
+END//
+
+-- PRODUCT SUMMARY's voucher tabs (SP_RPT_InventoryTranDetails): the lines of the product (or, batch-wise, of the batch)
+-- of the branch, year and period of the tab's type (PURCHASE, PE, SALES, SALES_RETURN, PURCHASE RETURN, PO, SO, DAMAGE,
+-- EXC, SHT; OPENING STOCK adds the batches' opening stock; JOURNAL takes the lines of every other voucher type), in
+-- @WarehouseID unless -1: the voucher, party, reference (the supplier's invoice or the order number), the line's cost
+-- (its cost per item times the quantity), rate, quantity and free, what later vouchers took from it (ReturnQty) and,
+-- for orders and estimates, what is left to take (PendingQty).
+CREATE PROCEDURE SP_RPT_InventoryTranDetails([@ProductID] bigint, [@ProductBatchID] bigint, [@BranchID] bigint, [@VoucherType] varchar(50),
+  [@FinancialYearID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@WarehouseID] bigint)
+BEGIN
+  SELECT r.Date, r.[Invoice No], r.PartyName, r.[Ref No], r.LedgerName, r.ProdName, r.BatchCode, r.Cost, r.Rate, r.Qty, r.FreeQty,
+    r.ReturnQty, r.PendingQty
+  FROM (
+    SELECT 0 AS SortKey, DATE(m.TransactionDate) AS Date, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS [Invoice No],
+      IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS PartyName,
+      IFNULL(NULLIF(m.PurchaseInvoiceNumber, ''), IF(m.OrderNumber > 0, CAST(m.OrderNumber AS char), '')) AS [Ref No],
+      IFNULL(l.LedgerName, '') AS LedgerName, p.ProductName AS ProdName, IFNULL(NULLIF(b.BatchNo, ''), IFNULL(b.Barcode, '')) AS BatchCode,
+      d.CostPerItem * d.Quantity AS Cost, d.UnitPrice AS Rate, d.Quantity AS Qty, d.Free AS FreeQty,
+      IF(m.VoucherType IN ('PO', 'SO', 'PE'), 0, d.AdjQty) AS ReturnQty,
+      IF(m.VoucherType IN ('PO', 'SO', 'PE'), d.Quantity - d.AdjQty, 0) AS PendingQty, m.TransactionDate AS SortDate, d.InvTransactionDetailID AS LineID
+    FROM tblInvTransactionDetails d
+      JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+      JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+      JOIN tblProducts p ON p.ProductID = b.ProductID
+      LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    WHERE m.BranchID = [@BranchID]
+      AND (IF(IFNULL([@ProductBatchID], 0) > 0, d.ProductBatchID = [@ProductBatchID], b.ProductID = [@ProductID]))
+      AND (IFNULL([@FinancialYearID], 0) <= 0 OR m.FinancialYearID = [@FinancialYearID])
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+      AND (IFNULL([@WarehouseID], -1) <= 0 OR d.WarehouseID = [@WarehouseID])
+      AND IF([@VoucherType] = 'JOURNAL',
+             m.VoucherType NOT IN ('PURCHASE', 'PE', 'SALES', 'SALES_RETURN', 'PURCHASE RETURN', 'PO', 'SO', 'DAMAGE', 'EXC', 'SHT', 'OPENING STOCK'),
+             m.VoucherType = [@VoucherType])
+    UNION ALL
+    SELECT -1, NULL, 'OPENING STOCK', '', '', '', p.ProductName, IFNULL(NULLIF(b.BatchNo, ''), IFNULL(b.Barcode, '')),
+      b.PurchaseRate * b.OpeningStock, b.PurchaseRate, b.OpeningStock, 0, 0, 0, NULL, b.ProductBatchID
+    FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+    WHERE [@VoucherType] = 'OPENING STOCK' AND b.OpeningStock <> 0 AND b.BranchID = [@BranchID]
+      AND (IF(IFNULL([@ProductBatchID], 0) > 0, b.ProductBatchID = [@ProductBatchID], b.ProductID = [@ProductID]))
+      AND IFNULL([@WarehouseID], -1) IN (-1, 0, 1)) r
+  ORDER BY r.SortKey, r.SortDate, r.LineID;
+END//
+
+-- PRODUCT SUMMARY's Stock Ledger tab (SP_RPT_InventoryStockLedgerReport): the batch's stock before the period (its opening
+-- stock and the earlier lines), then each line of the period in @WarehouseID unless -1, its quantity in the column of its
+-- kind (purchases, purchase returns, sales, sales returns, damage, excess, shortage, other in and out) and the running
+-- balance.
+CREATE PROCEDURE SP_RPT_InventoryStockLedgerReport([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@ProductBatchID] bigint,
+  [@WarehouseID] bigint)
+BEGIN
+  SELECT r.TranType, r.TranNo, r.Date, r.BatchCode, r.[Ref No], r.ProdName, r.Opening, r.[Pur.Qty], r.[Pur.Ret.Qty], r.[Sales Qty],
+    r.[Sls.Ret.Qty], r.Damage, r.Excess, r.Shortage, r.[Other In], r.[Other Out],
+    SUM(r.Opening + r.[Pur.Qty] - r.[Pur.Ret.Qty] - r.[Sales Qty] + r.[Sls.Ret.Qty] - r.Damage + r.Excess - r.Shortage + r.[Other In] - r.[Other Out])
+      OVER (ORDER BY r.SortKey, r.Date, r.LineID) AS Balance
+  FROM (
+    SELECT 0 AS SortKey, 0 AS LineID, 'OPENING' AS TranType, '' AS TranNo, DATE([@FromDate]) AS Date,
+      IFNULL(NULLIF(MAX(b.BatchNo), ''), IFNULL(MAX(b.Barcode), '')) AS BatchCode, '' AS [Ref No], IFNULL(MAX(p.ProductName), '') AS ProdName,
+      IF(IFNULL([@WarehouseID], -1) IN (-1, 0, 1), IFNULL(MAX(b.OpeningStock), 0), 0)
+        + IFNULL((SELECT SUM(d.InwardsQty - d.OutwardsQty) FROM tblInvTransactionDetails d
+                    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                  WHERE d.ProductBatchID = [@ProductBatchID] AND d.BranchID = [@BranchID] AND m.TransactionDate < DATE([@FromDate])
+                    AND (IFNULL([@WarehouseID], -1) <= 0 OR d.WarehouseID = [@WarehouseID])), 0) AS Opening,
+      0 AS [Pur.Qty], 0 AS [Pur.Ret.Qty], 0 AS [Sales Qty], 0 AS [Sls.Ret.Qty], 0 AS Damage, 0 AS Excess, 0 AS Shortage,
+      0 AS [Other In], 0 AS [Other Out]
+    FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+    WHERE b.ProductBatchID = [@ProductBatchID]
+    UNION ALL
+    SELECT 1, d.InvTransactionDetailID, m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber), DATE(m.TransactionDate),
+      IFNULL(NULLIF(b.BatchNo, ''), IFNULL(b.Barcode, '')), IFNULL(NULLIF(m.PurchaseInvoiceNumber, ''), ''), p.ProductName, 0,
+      IF(m.VoucherType = 'PURCHASE', d.InwardsQty - d.OutwardsQty, 0),
+      IF(m.VoucherType = 'PURCHASE RETURN', d.OutwardsQty - d.InwardsQty, 0),
+      IF(m.VoucherType = 'SALES', d.OutwardsQty - d.InwardsQty, 0),
+      IF(m.VoucherType = 'SALES_RETURN', d.InwardsQty - d.OutwardsQty, 0),
+      IF(m.VoucherType = 'DAMAGE', d.OutwardsQty - d.InwardsQty, 0),
+      IF(m.VoucherType = 'EXC', d.InwardsQty - d.OutwardsQty, 0),
+      IF(m.VoucherType = 'SHT', d.OutwardsQty - d.InwardsQty, 0),
+      IF(m.VoucherType IN ('PURCHASE', 'PURCHASE RETURN', 'SALES', 'SALES_RETURN', 'DAMAGE', 'EXC', 'SHT'), 0, d.InwardsQty),
+      IF(m.VoucherType IN ('PURCHASE', 'PURCHASE RETURN', 'SALES', 'SALES_RETURN', 'DAMAGE', 'EXC', 'SHT'), 0, d.OutwardsQty)
+    FROM tblInvTransactionDetails d
+      JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+      JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+      JOIN tblProducts p ON p.ProductID = b.ProductID
+    WHERE d.ProductBatchID = [@ProductBatchID] AND d.BranchID = [@BranchID] AND (d.InwardsQty <> 0 OR d.OutwardsQty <> 0)
+      AND (IFNULL([@WarehouseID], -1) <= 0 OR d.WarehouseID = [@WarehouseID])
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY) r
+  ORDER BY r.SortKey, r.Date, r.LineID;
+END//
+
+-- TAX REPORTS > PURCHASE VAT TRANSACTION SUMMARY REPORT (frmVATTransactionSummaryReportDialog's Show:
+-- frmVATTransactionSummaryReport): a row per voucher and tax category of the period, purchases for input tax (@IsInput)
+-- else sales, with their returns too when @Return (their amounts negative); filters of -1 (@VATPercentage, the line's
+-- rate; @TaxcategoryID, the product's) or '' (@Type, the voucher form) are off. Invoice No is "type form" and Voucher No
+-- "prefix number", which a double click opens the voucher by; CashCustomerName is the name on a cash bill; Local/Non
+-- Local tells inter-state (IGST) lines; Invoice
+-- Amount and VAT are the lines' amount with tax and their tax. Num is text: the window writes "Grand Total :" there.
+CREATE PROCEDURE rptVATTransactionSummaryReport([@FromDate] datetime, [@ToDate] datetime, [@VATPercentage] decimal(9,4), [@BranchID] bigint,
+  [@IsInput] boolean, [@Type] varchar(100), [@TaxcategoryID] bigint, [@Return] boolean)
+BEGIN
+  DECLARE vInvoice varchar(50) DEFAULT IF([@IsInput], 'PURCHASE', 'SALES');
+  DECLARE vReturn varchar(50) DEFAULT IF([@IsInput], 'PURCHASE RETURN', 'SALES_RETURN');
+  SELECT CAST(ROW_NUMBER() OVER (ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID, MIN(IFNULL(tc.TaxCategoryName, ''))) AS char) AS Num,
+    DATE(MIN(m.TransactionDate)) AS Date, IFNULL(MIN(tc.TaxCategoryName), '') AS [VAT Category], IFNULL(MIN(pt.TaxNumber), '') AS [Tax No],
+    IF(UPPER(IFNULL(MIN(m.CashOrCredit), '')) = 'CREDIT' OR MIN(m.CreditAmt) > 0, '', IFNULL(MIN(m.PartyName), '')) AS CashCustomerName,
+    IF(SUM(d.IGST) <> 0, 'Non Local', 'Local') AS [Local/Non Local],
+    IFNULL(MIN(l.LedgerName), IFNULL(MIN(m.PartyName), '')) AS Party,
+    CONCAT(MIN(m.VoucherType), ' ', IFNULL(MIN(m.Form), '')) AS [Invoice No], IFNULL(MIN(m.Remarks), '') AS Particulars,
+    IFNULL(MIN(m.Form), '') AS FormCode, CONCAT(IFNULL(MIN(m.VoucherPrefix), ''), ' ', MIN(m.VoucherNumber)) AS [Voucher No],
+    IFNULL(MIN(us.UserName), '') AS [Posted By], IFNULL(MIN(br.BranchCode), '') AS LocationCode,
+    SUM(IF(m.VoucherType = vReturn, -1, 1) * d.NetAmount) AS [Invoice Amount],
+    SUM(IF(m.VoucherType = vReturn, -1, 1) * d.TotalVatAmount) AS VAT
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblTaxCategory tc ON tc.TaxCategoryID = p.TaxCategoryID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblParty pt ON pt.LedgerID = m.LedgerID AND m.LedgerID > 0
+    LEFT JOIN tblUsers us ON us.UserID = m.UserID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [@BranchID]
+    AND (m.VoucherType = vInvoice OR (IFNULL([@Return], FALSE) AND m.VoucherType = vReturn))
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@VATPercentage], -1) < 0 OR d.VatPercentage = [@VATPercentage])
+    AND (IFNULL([@TaxcategoryID], -1) <= 0 OR p.TaxCategoryID = [@TaxcategoryID])
+    AND (IFNULL([@Type], '') = '' OR m.Form = [@Type])
+  GROUP BY m.InvTransactionMasterID, p.TaxCategoryID
+  ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID, MIN(IFNULL(tc.TaxCategoryName, ''));
+END//
+
+-- TAX REPORTS > VAT RETURN REPORT (FTA) (VATReturnForm's Show): the period's sales less sales returns and purchases less
+-- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position: 0 the
+-- sales with VAT, 1-3 those at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases (none is kept as reverse charge),
+-- 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
+-- reverse-charge purchases (0).
+CREATE PROCEDURE spRptEMEATaxVATReturn([@Branch] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpVatReturnLines;
+  CREATE TEMPORARY TABLE tmpVatReturnLines AS
+    SELECT IF(m.VoucherType IN ('SALES', 'SALES_RETURN'), 'S', 'P') AS Side, d.VatPercentage AS Rate,
+      IF(m.VoucherType LIKE '%RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount) AS Amount,
+      IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.TotalVatAmount AS Vat
+    FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    WHERE m.BranchID = [@Branch] AND m.VoucherType IN ('SALES', 'SALES_RETURN', 'PURCHASE', 'PURCHASE RETURN')
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY;
+  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'S' AND Rate > 0;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 5;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 12;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 15;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 0;
+  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate = 0;
+  SELECT CAST(0 AS decimal(18,4)) AS Total;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate > 0;
+  SELECT CAST(0 AS decimal(18,4)) AS Total;
+  DROP TEMPORARY TABLE tmpVatReturnLines;
+END//
+
+-- Purchase-Reports > CREDIT PURCHASE SUMMARY (frmCrediPurchaseSummDialouge's Show: frmCrediPurchaseSummary): a row per
+-- purchase of the period on credit (saved as CREDIT or with a credit amount), with its warehouse (clmLocType), form
+-- (clmRefType), date, party, number ("prefix number"), remarks, its lines' smallest and largest quantity, quantity and
+-- quantity with free (of the product when one is chosen), average rate, amount before tax (clmAmt), tax and total;
+-- filters of -1 or 0 (counter, staff, product, party, warehouse) or '' (form) are off; the vouchers keep no route.
+CREATE PROCEDURE stroc_CreditPurchaseSummaryReport([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@RouteID] bigint,
+  [@CounterID] bigint, [@StaffID] bigint, [@ProductID] bigint, [@LedgerID] bigint, [@VchForm] varchar(100), [@Warehouse] bigint)
+BEGIN
+  SELECT IFNULL(w.WarehouseName, '') AS clmLocType, IFNULL(m.Form, '') AS clmRefType, DATE(m.TransactionDate) AS clmVchDate,
+    IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS clmLedName, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS clmVchNo,
+    IFNULL(m.Remarks, '') AS clmRemarks, q.MinQty AS clmMinQty, q.MaxQty AS clmMaxQty, m.LedgerID AS clmLedgerID,
+    m.InvTransactionMasterID AS clmTranMasterID, q.Qty AS clmQty, q.Qty + q.Free AS clmTotQty,
+    IF(q.Qty = 0, 0, q.Gross / q.Qty) AS clmRate, m.GrandTotal - m.VatAmount AS clmAmt, m.VatAmount AS clmTexAmt, m.GrandTotal AS clmTotAmt,
+    m.VoucherType AS clmVoucherType, m.FinancialYearID AS clmFiYear
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, MIN(d.Quantity) AS MinQty, MAX(d.Quantity) AS MaxQty, SUM(d.Quantity) AS Qty, SUM(d.Free) AS Free,
+            SUM(d.GrossValue) AS Gross
+          FROM tblInvTransactionDetails d
+          WHERE IFNULL([@ProductID], -1) <= 0 OR d.ProductBatchID IN (SELECT pb.ProductBatchID FROM tblProductBatches pb WHERE pb.ProductID = [@ProductID])
+          GROUP BY d.InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'PURCHASE' AND (UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0)
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@CounterID], -1) <= 0 OR m.CounterID = [@CounterID])
+    AND (IFNULL([@StaffID], -1) <= 0 OR m.SalesManID = [@StaffID])
+    AND (IFNULL([@LedgerID], -1) <= 0 OR m.LedgerID = [@LedgerID])
+    AND (IFNULL([@VchForm], '') = '' OR m.Form = [@VchForm])
+    AND (IFNULL([@Warehouse], -1) <= 0 OR m.FromWarehouseID = [@Warehouse])
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+DELIMITER ;
