@@ -787,7 +787,8 @@ END//
 CREATE PROCEDURE cb_BranchTransferSummaryReport([@BranchId] bigint, [@DateFrom] datetime, [@DateTo] datetime, [@VoucherType] varchar(20),
   [@ToBranchId] bigint)
 BEGIN
-  SELECT IFNULL(ob.BranchName, '') AS Branch, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNo,
+  SELECT IFNULL(ob.BranchName, CONCAT('BRANCH ', IF([@VoucherType] = 'I', m.BranchID, m.RefBranchID))) AS Branch,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNo,
     DATE(m.TransactionDate) AS Date, m.GrandTotal AS Amount
   FROM tblInvTransactionMaster m
     LEFT JOIN tblBranch ob ON ob.BranchID = IF([@VoucherType] = 'I', m.BranchID, m.RefBranchID)
@@ -992,7 +993,7 @@ BEGIN
     IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS clmLedName, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS clmVchNo,
     IFNULL(m.Remarks, '') AS clmRemarks, q.MinQty AS clmMinQty, q.MaxQty AS clmMaxQty, m.LedgerID AS clmLedgerID,
     m.InvTransactionMasterID AS clmTranMasterID, q.Qty AS clmQty, q.Qty + q.Free AS clmTotQty,
-    IF(q.Qty = 0, 0, q.Gross / q.Qty) AS clmRate, m.GrandTotal - m.VatAmount AS clmAmt, m.VatAmount AS clmTexAmt, m.GrandTotal AS clmTotAmt,
+    CAST(IF(q.Qty = 0, 0, q.Gross / q.Qty) AS decimal(18,4)) AS clmRate, m.GrandTotal - m.VatAmount AS clmAmt, m.VatAmount AS clmTexAmt, m.GrandTotal AS clmTotAmt,
     m.VoucherType AS clmVoucherType, m.FinancialYearID AS clmFiYear
   FROM tblInvTransactionMaster m
     JOIN (SELECT d.InvTransactionMasterID, MIN(d.Quantity) AS MinQty, MAX(d.Quantity) AS MaxQty, SUM(d.Quantity) AS Qty, SUM(d.Free) AS Free,
