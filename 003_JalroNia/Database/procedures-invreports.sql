@@ -685,3 +685,313 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: collection, day-wise, salesman, visits, daily balance, stock journal reports
+DELIMITER //
+
+-- The route of a voucher's or a ledger's party: the route its party (tblParty) is on, 0 when none.
+CREATE FUNCTION fnInvRptPartyRoute(LedgerID bigint) RETURNS bigint READS SQL DATA
+BEGIN
+  RETURN IFNULL((SELECT MAX(SalesRouteID) FROM tblParty WHERE tblParty.LedgerID = LedgerID), 0);
+END//
+
+-- DISCOUNT REPORT > COLLECTION (frmCollectionDiscountDialog, frmCollectionDiscountReport): the branch's sales bills of the
+-- period that gave a discount (the lines' and the bill's), with the taxable, tax and non-taxable parts of their lines, the
+-- bill's total and discount and its remarks (Narration). The dialog's only visible filter, the sales route, comes as
+-- SalemanID (-1 off: the party's route). Date is text (the window writes "Total" in it); VoucherType is "type form" and
+-- BillNo "prefix number", which a double click opens the bill by.
+CREATE PROCEDURE USP_Sales_rpt_CollectionDiscountReport([CompanyId] bigint, [FromDate] datetime, [ToDate] datetime, [SalemanID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID) AS SNo,
+    CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS BillNo, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS [Date],
+    CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherType, IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName,
+    IFNULL(c.CounterName, '') AS CounterName, d.Taxable AS TaxableAmount, d.Tax AS TaxAmount, d.NonTaxable AS NonTaxableAmount,
+    m.GrandTotal AS GrandAmount, m.TotalDiscount + m.BillDiscount AS TotalDiscount, IFNULL(m.Remarks, '') AS Narration
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT InvTransactionMasterID, SUM(IF(TotalVatAmount <> 0, NetAmount - TotalVatAmount, 0)) AS Taxable,
+            SUM(TotalVatAmount) AS Tax, SUM(IF(TotalVatAmount <> 0, 0, NetAmount)) AS NonTaxable
+          FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblCounter c ON c.CounterID = m.CounterID
+  WHERE m.BranchID = [CompanyId] AND m.VoucherType = 'SALES' AND m.TotalDiscount + m.BillDiscount <> 0
+    AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([SalemanID], -1) <= 0 OR fnInvRptPartyRoute(m.LedgerID) = [SalemanID])
+  ORDER BY SNo;
+END//
+
+-- DAYWISE SUMMARY WITH PROFIT (frmDaywiseSummaryProfitDialog, frmDaywiseSalesSummary): a row per day of the period with the
+-- day's sales less sales returns: quantity, MRP value, amount with tax (Sales Amount), tax, amount without tax (After
+-- Profit), its cost (Before Profit: the lines' cost when saved with TransactionTime, else the batches' purchase rate now),
+-- Profit (the two's difference) and Profit % of the amount without tax; Other Charges: the bills' round-off less their
+-- bill discount. A route of -1 takes every party.
+CREATE PROCEDURE S_DaywiseSalesSummaryDetail([FROMDATE] datetime, [TODATE] datetime, [BRANCH] bigint, [ROUTEID] bigint, [TransactionTime] boolean)
+BEGIN
+  SELECT x.Day AS [Date], SUM(x.Qty) AS Qty, SUM(x.MRP) AS MRP, SUM(x.Sales) AS [Sales Amount], SUM(x.Net - x.Cost) AS Profit,
+    SUM(x.Cost) AS [Before Profit], SUM(x.Net) AS [After Profit], SUM(x.Tax) AS [Sales Tax], SUM(x.Other) AS [Other Charges],
+    CAST(IF(SUM(x.Net) = 0, 0, SUM(x.Net - x.Cost) / SUM(x.Net) * 100) AS decimal(18,2)) AS [Profit %]
+  FROM (SELECT DATE(m.TransactionDate) AS Day, IF(m.VoucherType = 'SALES', 1, -1) AS Sign, 0 AS Other,
+          IF(m.VoucherType = 'SALES', 1, -1) * d.Quantity AS Qty, IF(m.VoucherType = 'SALES', 1, -1) * d.MRP * d.Quantity AS MRP,
+          IF(m.VoucherType = 'SALES', 1, -1) * d.NetAmount AS Sales, IF(m.VoucherType = 'SALES', 1, -1) * d.TotalVatAmount AS Tax,
+          IF(m.VoucherType = 'SALES', 1, -1) * (d.NetAmount - d.TotalVatAmount) AS Net,
+          IF(m.VoucherType = 'SALES', 1, -1) * d.Quantity * IF([TransactionTime], d.CostPerItem, IFNULL(b.PurchaseRate, 0)) AS Cost
+        FROM tblInvTransactionDetails d
+          JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+          LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+        WHERE m.BranchID = [BRANCH] AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+          AND m.TransactionDate >= DATE([FROMDATE]) AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY
+          AND (IFNULL([ROUTEID], -1) <= 0 OR fnInvRptPartyRoute(m.LedgerID) = [ROUTEID])
+        UNION ALL
+        SELECT DATE(m.TransactionDate), 0, IF(m.VoucherType = 'SALES', 1, -1) * (m.RoundAmount - m.BillDiscount), 0, 0, 0, 0, 0, 0
+        FROM tblInvTransactionMaster m
+        WHERE m.BranchID = [BRANCH] AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+          AND m.TransactionDate >= DATE([FROMDATE]) AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY
+          AND (IFNULL([ROUTEID], -1) <= 0 OR fnInvRptPartyRoute(m.LedgerID) = [ROUTEID])) x
+  GROUP BY x.Day
+  ORDER BY x.Day;
+END//
+
+-- The day's bills behind a row of the day-wise summary (its double click: frmDayWiseSummarywithProfit): each sales bill
+-- and return of the day with its gross, discounts, tax, total (NetTotal1), cost (PurchaseCost, as the summary takes it),
+-- expenses, profit (the amount without tax less the cost) and its % of that amount, and the profit it was saved with
+-- (GrossProfitPermanent). VoucherNumberHelper is "type form" and SorcePrefix "prefix number", which a double click opens
+-- the bill by.
+CREATE PROCEDURE GetDaywisesalesProfit([Date] datetime, [BranchID] bigint, [TransactionTimeProfit] boolean)
+BEGIN
+  SELECT CONCAT(m.VoucherType, ' ', IFNULL(m.Form, '')) AS VoucherNumberHelper, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS SorcePrefix,
+    IFNULL(m.VoucherPrefix, '') AS CurrentPrefix, m.VoucherType AS TransactionType, IFNULL(m.Form, '') AS VoucherForm,
+    IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, x.Sign * m.TotalGross AS TotalAmount,
+    x.Sign * (m.TotalDiscount + m.BillDiscount) AS TotalDiscount, x.Sign * x.Tax AS TotalVAT, x.Sign * m.GrandTotal AS NetTotal1,
+    x.Sign * x.Cost AS PurchaseCost, x.Sign * x.Expense AS Expense, x.Sign * (x.Net - x.Cost) AS Profit,
+    CAST(IF(x.Net = 0, 0, (x.Net - x.Cost) / x.Net * 100) AS decimal(18,2)) AS [Profit%], x.Sign * m.TotalProfit AS GrossProfitPermanent
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, IF(MIN(mm.VoucherType) = 'SALES', 1, -1) AS Sign, SUM(d.TotalVatAmount) AS Tax,
+            SUM(d.NetAmount - d.TotalVatAmount) AS Net, SUM(d.AdditionalExpense) AS Expense,
+            SUM(d.Quantity * IF([TransactionTimeProfit], d.CostPerItem, IFNULL(b.PurchaseRate, 0))) AS Cost
+          FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster mm ON mm.InvTransactionMasterID = d.InvTransactionMasterID
+            LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+          WHERE mm.BranchID = [BranchID] AND mm.TransactionDate >= DATE([Date]) AND mm.TransactionDate < DATE([Date]) + INTERVAL 1 DAY
+          GROUP BY d.InvTransactionMasterID) x ON x.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.VoucherType IN ('SALES', 'SALES_RETURN')
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- SALESMAN INCENTIVE (frmSalesmanIncentiveReport, whose columns go by position: the salesman, then three numbers, the
+-- last totalled): per salesman of the branch's sales bills of the period, the bills, their total and the incentive the
+-- bills were saved with (the invoice's salesman incentive). An employee of -1 takes every salesman.
+CREATE PROCEDURE spRep_GetSalesmanIncentiveReport([pBranchID] bigint, [nEmployeeId] bigint, [nFromDate] datetime, [nEndDate] datetime)
+BEGIN
+  SELECT e.EmployeeName AS Salesman, COUNT(*) AS Bills, SUM(m.GrandTotal) AS [Sales Amount], SUM(m.SalesManIncentive) AS Incentive
+  FROM tblInvTransactionMaster m JOIN tblEmployee e ON e.EmployeeID = m.SalesManID
+  WHERE m.BranchID = [pBranchID] AND m.VoucherType = 'SALES' AND m.SalesManID > 0
+    AND (IFNULL([nEmployeeId], -1) <= 0 OR m.SalesManID = [nEmployeeId])
+    AND m.TransactionDate >= DATE([nFromDate]) AND m.TransactionDate < DATE([nEndDate]) + INTERVAL 1 DAY
+  GROUP BY e.EmployeeID, e.EmployeeName
+  ORDER BY e.EmployeeName;
+END//
+
+-- ROUTEWISE SALES AND COLLECTIONS (the pivot frmRoutewiseSalesAndCollectionsReport: MonthYr and the month's name StringDate
+-- in rows, Date in columns, Qty. and Sls.Amt. totalled): the period's sales bills (SALES), sales returns (SALES RETURN,
+-- negative) and collections (COLLECTION: what receipts credited to a customer's ledger, not an invoice's posting), each
+-- with its voucher (V.No) and its party's route.
+CREATE PROCEDURE spInvReport_DayBook([BranchId] bigint, [param2] datetime, [param3] datetime)
+BEGIN
+  SELECT v.Particular, v.VNo AS [V.No], DATE_FORMAT(v.Day, '%b-%Y') AS MonthYr, MONTHNAME(v.Day) AS StringDate,
+    IFNULL(r.RouteName, '') AS Route, v.Qty AS [Qty.], v.Amount AS [Sls.Amt.], v.Day AS [Date]
+  FROM (SELECT IF(m.VoucherType = 'SALES', 'SALES', 'SALES RETURN') AS Particular, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VNo,
+          DATE(m.TransactionDate) AS Day, m.LedgerID, IF(m.VoucherType = 'SALES', 1, -1) * d.Qty AS Qty,
+          IF(m.VoucherType = 'SALES', 1, -1) * m.GrandTotal AS Amount, m.InvTransactionMasterID AS ID
+        FROM tblInvTransactionMaster m
+          JOIN (SELECT InvTransactionMasterID, SUM(Quantity) AS Qty FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) d
+            ON d.InvTransactionMasterID = m.InvTransactionMasterID
+        WHERE m.BranchID = [BranchId] AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+          AND m.TransactionDate >= DATE([param2]) AND m.TransactionDate < DATE([param3]) + INTERVAL 1 DAY
+        UNION ALL
+        SELECT 'COLLECTION', CONCAT(IFNULL(a.VoucherPrefix, ''), a.VoucherNumber), DATE(a.TransactionDate), t.LedgerID, 0, t.Credit,
+          a.AccTransactionMasterID
+        FROM tblAccTransactionDetails t
+          JOIN tblAccTransactionMaster a ON a.AccTransactionMasterID = t.AccTransactionMasterID
+          JOIN tblAccLedger l ON l.LedgerID = t.LedgerID
+        WHERE a.BranchID = [BranchId] AND a.InvTransactionID = 0 AND l.AccType = 'CUSTLGRS' AND t.Credit > 0
+          AND a.TransactionDate >= DATE([param2]) AND a.TransactionDate < DATE([param3]) + INTERVAL 1 DAY) v
+    LEFT JOIN tblSalesRoute r ON r.SalesRouteID = fnInvRptPartyRoute(v.LedgerID)
+  ORDER BY v.Day, v.Particular, v.ID;
+END//
+
+-- The customers of a branch (the ledgers of the customers' kind, CUSTLGRS) with their party's details and route, into the
+-- temporary table tmpInvRptCustomers; a route of -1 or 0 takes all, else the customers on the route or on a route under it.
+CREATE PROCEDURE InvRptCustomers([BranchID] bigint, [SalesRouteID] bigint)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpInvRptCustomers AS
+  SELECT l.LedgerID, IFNULL(NULLIF(p.PartyCode, ''), l.LedgerCode) AS Code, IFNULL(NULLIF(p.PartyName, ''), l.LedgerName) AS Name,
+    IFNULL(g.AccountGroupName, '') AS GroupName, IFNULL(r.RouteName, '') AS RouteName,
+    TRIM(CONCAT_WS(' ', NULLIF(p.Address1, ''), NULLIF(p.Address2, ''))) AS Address, IFNULL(NULLIF(p.MobilePhone, ''), IFNULL(p.OfficePhone, '')) AS Phone
+  FROM tblAccLedger l
+    LEFT JOIN tblParty p ON p.PartyID = (SELECT MAX(PartyID) FROM tblParty q WHERE q.LedgerID = l.LedgerID)
+    LEFT JOIN accgroups g ON g.AccGroupID = l.AccGroupID
+    LEFT JOIN tblSalesRoute r ON r.SalesRouteID = p.SalesRouteID
+  WHERE l.AccType = 'CUSTLGRS' AND l.IsActive AND (l.BranchID = [BranchID] OR l.IsCommon)
+    AND (IFNULL([SalesRouteID], -1) <= 0 OR r.SalesRouteID = [SalesRouteID] OR r.ParentRouteID = [SalesRouteID]);
+END//
+
+-- CUSTOMER VISIT > DAYS FROM LAST TRANSACTION (frmNoOfDaysFromLastTrans, which puts a heading row before each Group): each
+-- customer of the branch (on the route unless -1) by account group, with the branch's name, address and phone (DISTI_NAME,
+-- S_ADDRESS, S_PHONE), its route (TERRITORY_NAME), name, address and phone (CAST_NAME, C_ADDRESS, C_PHONE), its last
+-- inventory voucher's date (lastBillDate) and type (IS_ORDER_PURCHASE), and the days since (NoOfDays); the longest first.
+CREATE PROCEDURE Sp_NoOfDaysFromLastTrans([BRANCHID] bigint, [SalesRouteID] bigint)
+BEGIN
+  CALL InvRptCustomers([BRANCHID], [SalesRouteID]);
+  SELECT c.GroupName AS [Group], b.BranchName AS DISTI_NAME, TRIM(CONCAT_WS(' ', NULLIF(b.City, ''), NULLIF(b.District, ''))) AS S_ADDRESS,
+    c.RouteName AS TERRITORY_NAME, c.Name AS CAST_NAME, c.Address AS C_ADDRESS, IFNULL(NULLIF(b.Phone, ''), IFNULL(b.Mobile, '')) AS S_PHONE,
+    IFNULL(t.VoucherType, '') AS IS_ORDER_PURCHASE, c.Phone AS C_PHONE, IFNULL(DATE_FORMAT(t.LastDate, '%d/%m/%Y'), '') AS lastBillDate,
+    DATEDIFF(CURDATE(), t.LastDate) AS NoOfDays
+  FROM tmpInvRptCustomers c
+    JOIN tblBranch b ON b.BranchID = [BRANCHID]
+    LEFT JOIN (SELECT m.LedgerID, m.TransactionDate AS LastDate, m.VoucherType,
+                 ROW_NUMBER() OVER (PARTITION BY m.LedgerID ORDER BY m.TransactionDate DESC, m.InvTransactionMasterID DESC) AS n
+               FROM tblInvTransactionMaster m WHERE m.BranchID = [BRANCHID] AND m.LedgerID > 0) t ON t.LedgerID = c.LedgerID AND t.n = 1
+  ORDER BY c.GroupName, t.LastDate IS NOT NULL, t.LastDate, c.Name;
+  DROP TEMPORARY TABLE tmpInvRptCustomers;
+END//
+
+-- CUSTOMER VISIT > TOTAL VISITS (frmNoOfCustomerVisits, frmCustomerVisitsReport, which puts a heading row before each
+-- UserCode): a visit is a day on which a customer of the branch (on the route, or a route under it, unless -1) had
+-- inventory vouchers, by whoever made them: the voucher's salesman (his code and name) or else the user who saved it. Each
+-- visit shows its first time and its vouchers (Remark); no brand or position is kept (Brand, GPS empty). With ZeroVisit
+-- the customers that had no visit in the period follow, under NOT VISITED.
+CREATE PROCEDURE sp_CustomerVisits([A01] bigint, [A02] datetime, [A03] datetime, [A04] bigint, [A05] boolean)
+BEGIN
+  CALL InvRptCustomers([A01], [A04]);
+  SELECT v.UserCode, '' AS Brand, MIN(v.UserName) AS Username, c.Code AS CustCode, c.Name AS CustName,
+    CONCAT(DATE_FORMAT(v.Day, '%d/%m/%Y'), ' ', DATE_FORMAT(MIN(v.SavedOn), '%H:%i')) AS VisitedTime, '' AS GPS,
+    GROUP_CONCAT(v.Voucher ORDER BY v.ID SEPARATOR ', ') AS Remark, 0 AS NotVisited
+  FROM (SELECT m.InvTransactionMasterID AS ID, m.LedgerID, DATE(m.TransactionDate) AS Day, m.CreatedOn AS SavedOn,
+          IF(e.EmployeeID IS NULL, IFNULL(u.UserName, ''), e.EmployeeCode) AS UserCode,
+          IF(e.EmployeeID IS NULL, IFNULL(u.UserName, ''), e.EmployeeName) AS UserName,
+          CONCAT(m.VoucherType, ' ', IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS Voucher
+        FROM tblInvTransactionMaster m
+          LEFT JOIN tblEmployee e ON e.EmployeeID = m.SalesManID AND m.SalesManID > 0
+          LEFT JOIN tblUsers u ON u.UserID = m.UserID
+        WHERE m.BranchID = [A01] AND m.TransactionDate >= DATE([A02]) AND m.TransactionDate < DATE([A03]) + INTERVAL 1 DAY) v
+    JOIN tmpInvRptCustomers c ON c.LedgerID = v.LedgerID
+  GROUP BY v.UserCode, c.LedgerID, c.Code, c.Name, v.Day
+  UNION ALL
+  SELECT 'NOT VISITED', '', '', c.Code, c.Name, '', '', '', 1
+  FROM tmpInvRptCustomers c
+  WHERE [A05] AND NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster m WHERE m.BranchID = [A01] AND m.LedgerID = c.LedgerID
+                                AND m.TransactionDate >= DATE([A02]) AND m.TransactionDate < DATE([A03]) + INTERVAL 1 DAY)
+  ORDER BY NotVisited, UserCode, VisitedTime, CustName;
+  DROP TEMPORARY TABLE tmpInvRptCustomers;
+END//
+
+-- BRANCH INVENTORY REQUEST PENDING REPORT (frmBranchInventoryPendingOrderRequest, ...Report): per customer (a branch that
+-- orders is one), the sales orders (SO) of the period of the product and product group (ProductCategoryID) unless 0
+-- (SalesOrderAmount), the part of them no sales invoice names as its order (Pending, and PendingPercent of the orders), and
+-- what the customer has not paid: its ledger's balance up to the end of the period (NOTPAIDAMOUNT). Customers with no
+-- order but an unpaid balance are listed too (the window's pending-only view keeps those over 499).
+CREATE PROCEDURE BranchInventory_SalesOrder([BranchID] bigint, [ProductCategoryID] bigint, [ProductID] bigint, [FromDate] datetime, [ToDate] datetime)
+BEGIN
+  SELECT l.LedgerCode AS Code, IFNULL(NULLIF(MAX(o.PartyName), ''), l.LedgerName) AS PartyName, COUNT(DISTINCT o.InvTransactionMasterID) AS Orders,
+    IFNULL(SUM(o.Amount), 0) AS SalesOrderAmount, IFNULL(SUM(IF(o.Pending, o.Amount, 0)), 0) AS Pending,
+    CAST(IF(IFNULL(SUM(o.Amount), 0) = 0, 0, SUM(IF(o.Pending, o.Amount, 0)) / SUM(o.Amount) * 100) AS decimal(18,2)) AS PendingPercent,
+    IFNULL(MAX(bal.Balance), 0) AS NOTPAIDAMOUNT
+  FROM tblAccLedger l
+    LEFT JOIN (SELECT m.InvTransactionMasterID, m.LedgerID, m.PartyName, d.NetAmount AS Amount,
+                 NOT EXISTS (SELECT 1 FROM tblInvTransactionMaster i WHERE i.BranchID = m.BranchID AND i.VoucherType = 'SALES'
+                               AND i.OrderNumber = m.VoucherNumber) AS Pending
+               FROM tblInvTransactionMaster m
+                 JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+                 JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+                 JOIN tblProducts p ON p.ProductID = b.ProductID
+               WHERE m.BranchID = [BranchID] AND m.VoucherType = 'SO'
+                 AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+                 AND (IFNULL([ProductID], 0) <= 0 OR p.ProductID = [ProductID])
+                 AND (IFNULL([ProductCategoryID], 0) <= 0 OR p.ProductGroupID = [ProductCategoryID])) o ON o.LedgerID = l.LedgerID
+    LEFT JOIN (SELECT t.LedgerID, SUM(t.Debit - t.Credit) AS Balance
+               FROM tblAccTransactionDetails t JOIN tblAccTransactionMaster a ON a.AccTransactionMasterID = t.AccTransactionMasterID
+               WHERE t.BranchID = [BranchID] AND a.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+               GROUP BY t.LedgerID) bal ON bal.LedgerID = l.LedgerID
+  WHERE l.AccType = 'CUSTLGRS' AND (o.LedgerID IS NOT NULL OR bal.Balance > 0)
+  GROUP BY l.LedgerID, l.LedgerCode, l.LedgerName
+  ORDER BY PartyName;
+END//
+
+-- DAILY BALANCE (frmDailyBalanceDialog): the accounting vouchers of the branch from A02 up to (not on) A03; the dialog
+-- opens the report when there is one.
+CREATE PROCEDURE sp_RptDailyBalanceDialog([A01] bigint, [A02] datetime, [A03] datetime)
+BEGIN
+  SELECT a.AccTransactionMasterID, a.VoucherType, a.VoucherNumber, a.TransactionDate
+  FROM tblAccTransactionMaster a
+  WHERE a.BranchID = [A01] AND a.TransactionDate >= DATE([A02]) AND a.TransactionDate < DATE([A03])
+  ORDER BY a.TransactionDate, a.AccTransactionMasterID;
+END//
+
+-- The daily balance report (frmDailyBalanceReport): each ledger with postings from DateFrom up to (not on) DateTo, with
+-- their debits, credits and their difference (ClBalance; the window adds an opening balance above zero to it); then
+-- those ledgers' balances before DateFrom (OpBalance).
+CREATE PROCEDURE SProc_fillBalanceReport_Inventory([BranchID] bigint, [DateFrom] datetime, [DateTo] datetime)
+BEGIN
+  SELECT l.LedgerID, l.LedgerName, SUM(t.Debit) AS Debit, SUM(t.Credit) AS Credit, SUM(t.Debit - t.Credit) AS ClBalance
+  FROM tblAccTransactionDetails t
+    JOIN tblAccTransactionMaster a ON a.AccTransactionMasterID = t.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = t.LedgerID
+  WHERE t.BranchID = [BranchID] AND a.TransactionDate >= DATE([DateFrom]) AND a.TransactionDate < DATE([DateTo])
+  GROUP BY l.LedgerID, l.LedgerName
+  ORDER BY l.LedgerName;
+  SELECT t.LedgerID, SUM(t.Debit - t.Credit) AS OpBalance
+  FROM tblAccTransactionDetails t JOIN tblAccTransactionMaster a ON a.AccTransactionMasterID = t.AccTransactionMasterID
+  WHERE t.BranchID = [BranchID] AND a.TransactionDate < DATE([DateFrom])
+    AND t.LedgerID IN (SELECT t2.LedgerID FROM tblAccTransactionDetails t2 JOIN tblAccTransactionMaster a2 ON a2.AccTransactionMasterID = t2.AccTransactionMasterID
+                       WHERE t2.BranchID = [BranchID] AND a2.TransactionDate >= DATE([DateFrom]) AND a2.TransactionDate < DATE([DateTo]))
+  GROUP BY t.LedgerID;
+END//
+
+-- The stock journal reports (STOCK JOURNALS > OPENING STOCK, STOCK TRANSFER TRANSIT: frmStockJournalDialog,
+-- frmStockJournalReport): the voucher lines of the type the menu names (OpeningStock: the opening stock vouchers, DT_ST:
+-- the transfers in transit, STT; another name is taken as the saved type) from FromDate up to (not on) ToDate, of the
+-- product, group, brand and stores unless -1, with what each line took out of and brought into stock (a line that moves
+-- no stock: an opening stock line brings its quantity in, any other takes it out, as a transfer in transit has left its
+-- store), its cost and its voucher.
+CREATE PROCEDURE InvRptStockJournalLines([BranchID] bigint, [FromDate] datetime, [ToDate] datetime, [FromWH] bigint, [ToWH] bigint,
+  [VType] varchar(100), [ProductID] bigint, [ProductGpID] bigint, [BrandID] bigint)
+BEGIN
+  DECLARE vt varchar(100) DEFAULT CASE IFNULL([VType], '') WHEN 'OpeningStock' THEN 'OPENING STOCK' WHEN 'DT_ST' THEN 'STT' ELSE IFNULL([VType], '') END;
+  SELECT CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS REF_VOUCHER_NO, m.VoucherType AS V_TYPE, DATE(m.TransactionDate) AS V_DATE,
+    p.ProductCode AS PRODUCT_CODE, p.ProductName AS PRODUCT_NAME,
+    IF(d.InwardsQty <> 0 OR d.OutwardsQty <> 0, d.OutwardsQty, IF(m.VoucherType = 'OPENING STOCK', 0, d.Quantity)) AS QTY_OUT,
+    IF(d.InwardsQty <> 0 OR d.OutwardsQty <> 0, d.InwardsQty, IF(m.VoucherType = 'OPENING STOCK', d.Quantity, 0)) AS QTY_IN,
+    IF(d.CostPerItem <> 0, d.CostPerItem, d.UnitPrice) AS COST_PRICE, d.Quantity * IF(d.CostPerItem <> 0, d.CostPerItem, d.UnitPrice) AS COST,
+    CAST(0 AS decimal(18,4)) AS Total, IFNULL(fw.WarehouseName, '') AS FROM_WAREHOUSE_NAME, IFNULL(tw.WarehouseName, '') AS TO_WAREHOUSE_NAME,
+    IFNULL(m.PurchaseInvoiceNumber, '') AS INVOICE_NUMBER, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS BILL_NUMBER,
+    IFNULL(m.Remarks, '') AS REMARKS
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblWarehouse fw ON fw.WarehouseID = IF(m.FromWarehouseID > 0, m.FromWarehouseID, d.WarehouseID)
+    LEFT JOIN tblWarehouse tw ON tw.WarehouseID = m.ToWarehouseID
+  WHERE m.BranchID = [BranchID] AND m.VoucherType = vt
+    AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate])
+    AND (IFNULL([FromWH], -1) <= 0 OR IF(m.FromWarehouseID > 0, m.FromWarehouseID, d.WarehouseID) = [FromWH])
+    AND (IFNULL([ToWH], -1) <= 0 OR m.ToWarehouseID = [ToWH])
+    AND (IFNULL([ProductID], -1) <= 0 OR p.ProductID = [ProductID])
+    AND (IFNULL([ProductGpID], -1) <= 0 OR p.ProductGroupID = [ProductGpID])
+    AND (IFNULL([BrandID], -1) <= 0 OR b.BrandID = [BrandID])
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- The stock journal dialog's check (its ToDate is the day after the last).
+CREATE PROCEDURE Live_Rpt_Stock_Journal_SP([BRANCH_ID] bigint, [FromDate] datetime, [ToDate] datetime, [FromWarehouseID] bigint,
+  [ToWarehouseID] bigint, [VOUCHERTYPE] varchar(100), [ProductID] bigint, [ProductGpID] bigint, [BrandID] bigint)
+BEGIN
+  CALL InvRptStockJournalLines([BRANCH_ID], [FromDate], [ToDate], [FromWarehouseID], [ToWarehouseID], [VOUCHERTYPE], [ProductID], [ProductGpID], [BrandID]);
+END//
+
+-- The stock journal report (its TO_DATE is the last day).
+CREATE PROCEDURE SP_R_STOCK_JOURNAL([BRANCH_ID] bigint, [FROM_DATE] datetime, [TO_DATE] datetime, [FROM_WH] bigint, [TO_WH] bigint,
+  [V_TYPE] varchar(100), [PRODUCT_ID] bigint, [PRODUCT_GP_ID] bigint, [BRAND_ID] bigint)
+BEGIN
+  CALL InvRptStockJournalLines([BRANCH_ID], [FROM_DATE], DATE([TO_DATE]) + INTERVAL 1 DAY, [FROM_WH], [TO_WH], [V_TYPE], [PRODUCT_ID], [PRODUCT_GP_ID], [BRAND_ID]);
+END//
+
+DELIMITER ;

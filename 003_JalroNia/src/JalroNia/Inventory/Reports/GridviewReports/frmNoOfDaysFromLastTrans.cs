@@ -53,9 +53,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             if (ds.Tables[0].Rows.Count > 0)
             {
                 this.FormatCollectionReport(ds.Tables[0]);
+                // NoOfDays stays in the bound table but is hidden from view.
+                dgvReport.Columns["NoOfDays"].Visible = false;
             }
-            // NoOfDays stays in the bound table but is hidden from view.
-            dgvReport.Columns["NoOfDays"].Visible = false;
         }
         private void FormatCollectionReport(DataTable dt)
         {
