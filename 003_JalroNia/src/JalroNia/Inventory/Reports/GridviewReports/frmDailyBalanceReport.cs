@@ -125,10 +125,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvReport.Rows[gridRow].Cells[1].Value = OpeningBalance.ToString(General.GetNumericFormat());
                 dgvReport.Rows[gridRow].Cells[0].Value = ds.Tables[0].Rows[i]["LedgerName"].ToString();
                 // A "0" is prefixed so that an empty or null value parses as zero. For example, ""
-                // becomes "0" and "125.5" becomes "0125.5".
+                // becomes "0" and "125.5" becomes "0125.5". The balances below can be negative (a
+                // credit), so they are read through General.Val instead.
                 dgvReport.Rows[gridRow].Cells[2].Value = Convert.ToDouble("0" + ds.Tables[0].Rows[i]["Debit"].ToString()).ToString(General.GetNumericFormat());
                 dgvReport.Rows[gridRow].Cells[3].Value = Convert.ToDouble("0" + ds.Tables[0].Rows[i]["Credit"].ToString()).ToString(General.GetNumericFormat());
-                closingBal = Convert.ToDouble("0" + ds.Tables[0].Rows[i]["ClBalance"].ToString());
+                closingBal = General.Val(ds.Tables[0].Rows[i]["ClBalance"]);
                 // The opening balance is added only when it is positive. A zero or negative
                 // opening balance leaves the closing balance at the query's figure.
                 if (OpeningBalance > 0)
@@ -163,7 +164,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                         l_dtTemp = l_dvTemp.ToTable();
                         // Only the first matching row is used, even if the ledger appears more
                         // than once.
-                        l_dblBalance = Convert.ToDouble("0" + l_dtTemp.Rows[0]["OpBalance"]);
+                        l_dblBalance = General.Val(l_dtTemp.Rows[0]["OpBalance"]);
                     }
                     return (l_dblBalance);
                 }
