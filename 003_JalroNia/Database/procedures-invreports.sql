@@ -684,4 +684,26 @@ BEGIN
   ORDER BY CustomerName, p.ProductCode;
 END//
 
+-- Issue 43: charts
+
+-- The monthly income/expense chart (GRAPHICAL REPORT > INCOME/EXPENSE: frmChartView.loadIEChart): per month of the
+-- period with postings, the income (TotalAmount: credits less debits of the ledgers of income groups, nature I) and the
+-- expenses (TotalAmountOut: debits less credits of the ledgers of expense groups, nature E), from the saved accounting
+-- vouchers' lines; each row names the window's code for this chart (Charts.CheckBox.JournalVoucherCC) in VoucherType,
+-- which it labels the months by. A branch of -1 takes every branch.
+CREATE PROCEDURE spChartViewIE([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT 'JOURNAL' AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth,
+    CAST(SUM(IF(g.Nature = 'I', d.Credit - d.Debit, 0)) AS decimal(18,4)) AS TotalAmount,
+    CAST(SUM(IF(g.Nature = 'E', d.Debit - d.Credit, 0)) AS decimal(18,4)) AS TotalAmountOut
+  FROM tblAccTransactionDetails d
+    JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE (IFNULL([@BranchID], -1) = -1 OR d.BranchID = [@BranchID]) AND g.Nature IN ('I', 'E')
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
 DELIMITER ;

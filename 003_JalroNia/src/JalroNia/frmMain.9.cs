@@ -124,8 +124,8 @@ namespace JalroNia
             try
             {
                 JalroNia.Inventory.Reports.Charts.frmChartViewDialog box = new Inventory.Reports.Charts.frmChartViewDialog();
-                // This chart uses the same voucher code as the sales daily statement.
-                box.VoucherType = "V16406";
+                // The chart window's code for the monthly sales chart.
+                box.VoucherType = Inventory.Reports.Charts.CheckBox.SalesVoucherCC;
                 box.MdiParent = this;
                 box.Show();
             }
@@ -139,8 +139,8 @@ namespace JalroNia
             try
             {
                 JalroNia.Inventory.Reports.Charts.frmChartViewDialog box = new Inventory.Reports.Charts.frmChartViewDialog();
-                // This chart uses a different voucher code on the same chart dialog.
-                box.VoucherType = "V33359";
+                // The chart window's code for the monthly income/expense chart.
+                box.VoucherType = Inventory.Reports.Charts.CheckBox.JournalVoucherCC;
                 box.MdiParent = this;
                 box.Show();
             }

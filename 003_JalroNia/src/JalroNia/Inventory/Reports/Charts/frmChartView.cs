@@ -358,7 +358,8 @@ namespace JalroNia.Inventory.Reports.Charts
         {
             this.MdiParent = General.objFrmMain;
             string strHeaderText = "";
-            this.Dock = DockStyle.Fill;
+            // The designer opens the window maximized in the main window, which fills it; under Mono a maximized
+            // child docked as well is never painted, so it is not docked.
             switch (VoucherType)
             {
                 case CheckBox.PurchaseVoucherCC:
