@@ -78,16 +78,16 @@ namespace SqlServerStandIn
 
         static string PathOf(string literal) => Path.GetFullPath(literal.Replace("''", "'").Replace('\\', '/'));
 
-        static string Quote(string arg) => "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+        internal static string Quote(string arg) => "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
 
-        static string Args(MySqlConnection db, string user, string password)
+        internal static string Args(MySqlConnection db, string user, string password)
         {
             var cs = new MySqlConnectionStringBuilder(Program.Backend);
             return "--no-defaults --protocol=tcp -h " + Quote(cs.Server) + " -P " + cs.Port + " -u " + Quote(user);
         }
 
         /// <summary>Runs a MariaDB client with the password in its environment, its input from a file and its output to one.</summary>
-        static void Run(string exe, string args, string password, string input, string output)
+        internal static void Run(string exe, string args, string password, string input, string output)
         {
             var psi = new ProcessStartInfo(exe, args)
             {

@@ -114,7 +114,7 @@ namespace SqlServerStandIn
             var w = new W();
             try
             {
-                using (var c = new MySqlCommand(Backup.Take(text, db, loginUser, loginPassword) ?? CallByName(text) ?? TranslateText(text), db, tx) { CommandTimeout = 0 })
+                using (var c = new MySqlCommand(Backup.Take(text, db, loginUser, loginPassword) ?? Databases.Take(text, db, loginUser, loginPassword) ?? CallByName(text) ?? TranslateText(Databases.Catalog(text)), db, tx) { CommandTimeout = 0 })
                 using (var rd = c.ExecuteReader()) Stream(w, rd, false);
             }
             catch (Exception e) { w = new W(); MapError(w, e, ""); Tds.Done(w, 0xFD, Tds.DONE_ERROR, 0, 0); }
@@ -238,6 +238,7 @@ namespace SqlServerStandIn
             int n = 50000;
             if (e is MySqlException me)
                 n = me.Number == 1062 ? 2627 : me.Number == 1146 ? 208 : me.Number == 1305 ? 2812 : me.Number == 1213 ? 1205 : me.Number == 1064 ? 102 : me.Number == 1054 ? 207 : 50000;
+            else if (e is StandInError se) n = se.Number;
             else Log.W("error: " + e);
             Tds.Error(w, n, 1, 16, e.Message, proc);
         }

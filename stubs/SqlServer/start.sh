@@ -12,7 +12,7 @@ ROOT="$(cd "$HERE/../.." && pwd)"
 DATA="${ERP_DB_DIR:-/tmp/erp-mariadb}"
 MYPORT="${ERP_MARIADB_PORT:-3307}"
 TDSPORT="${ERP_SQLSERVER_PORT:-1433}"
-export ERP_DB_NAME="${ERP_DB_NAME:-ERPDB}" ERP_DB_USER="${ERP_DB_USER:-erp}" ERP_DB_PASSWORD="${ERP_DB_PASSWORD:-erp}"
+export ERP_DB_NAME="${ERP_DB_NAME:-Enterprise_ERPDB}" ERP_DB_USER="${ERP_DB_USER:-erp}" ERP_DB_PASSWORD="${ERP_DB_PASSWORD:-erp}"
 SOCK="$DATA/mariadb.sock"
 mysql_root() { mariadb --no-defaults --socket="$SOCK" -uroot "$@"; }
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
@@ -43,6 +43,16 @@ mysql_root -e 'SET GLOBAL max_connections = 2000'
 if [ -z "$(mysql_root -N -e "SHOW DATABASES LIKE '${ERP_DB_NAME,,}'")" ]; then
   MARIADB="mariadb --no-defaults --socket=$SOCK -uroot" "$ROOT/003_JalroNia/Database/create.sh"
 fi
+# As the program's SQL Server installation is set up: the login sa with the password that the login screen's database
+# window (SylaTia.frmSqlConfig) connects with, with the server's every right (it lists, backs up, restores, creates,
+# checks and detaches databases), and the program's login on the databases that window lists and opens (*_ERPDB,
+# *_ERPCentral; in a grant, as in the window's LIKE, "_" stands for any one character).
+for host in localhost 127.0.0.1; do
+  mysql_root -e "CREATE USER IF NOT EXISTS 'sa'@'$host'; ALTER USER 'sa'@'$host' IDENTIFIED BY '<sa-password>';
+    GRANT ALL PRIVILEGES ON *.* TO 'sa'@'$host' WITH GRANT OPTION;
+    CREATE USER IF NOT EXISTS '$ERP_DB_USER'@'$host' IDENTIFIED BY '$ERP_DB_PASSWORD';
+    GRANT ALL ON \`%_erpdb\`.* TO '$ERP_DB_USER'@'$host'; GRANT ALL ON \`%_erpcentral\`.* TO '$ERP_DB_USER'@'$host';"
+done
 
 if ! listening "$TDSPORT"; then
   EXE="$HERE/bin/Release/SqlServer.exe"
@@ -60,5 +70,7 @@ for dir in "$@"; do
     printf '127.0.0.1,%s\n%s\n' "$TDSPORT" "$ERP_DB_NAME" >"${f}DatabaseDetails.txt"
     printf '%s\n%s\n' "$ERP_DB_USER" "$ERP_DB_PASSWORD" >"${f}Access.txt"
   done
+  # The installation's empty database, which the database window's Create restores into a new one: create.sh writes it.
+  mkdir -p "$dir/DATA/Backup" && ln -sfn "$DATA/ERPDB.bak" "$dir/DATA/Backup/ERPDB.bak"
 done
 echo "MariaDB 127.0.0.1:$MYPORT, SQL Server stand-in 127.0.0.1:$TDSPORT, database $ERP_DB_NAME"
