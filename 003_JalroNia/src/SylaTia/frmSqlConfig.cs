@@ -653,7 +653,7 @@ namespace SylaTia
                     sw.WriteLine(cbDBOpen.Text);
                     sw.Close();
                     ZenbeVia.DB.CloseDBConection();
-                    ZenbeVia.DB.Dbname = cbDBOpen.Text;
+                    ZenbeVia.DB.SWITCHDB = cbDBOpen.Text;
                     ZenbeVia.DB.OPenDBConnection();
                     ZenbeVia.General.ShowMessageBox("Database has been opened successfully", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     this.Close();

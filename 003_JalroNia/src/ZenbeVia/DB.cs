@@ -196,17 +196,14 @@ namespace ZenbeVia
                 // DB_Connectionstring always shows the newest values.
                 DB_Connectionstring = ConStr;
 
-                // SQLCON's string is set only while it is empty, so later switches do not reach
-                // the live connection.
-                if (SQLCON.ConnectionString == "")
-                    SQLCON.ConnectionString = ConStr;
-
                 #endregion
 
                 if (SQLCON.State != System.Data.ConnectionState.Open)
                 {
                     // Close first clears a Broken or half-open state so Open can run.
                     SQLCON.Close();
+                    // A closed connection takes the newest values, so a switch of database reaches it.
+                    SQLCON.ConnectionString = ConStr;
                     SQLCON.Open();
                     // Any open after the first one counts as a reconnect. The transaction from
                     // before the drop cannot continue, so it is rolled back. While the count is

@@ -39,9 +39,9 @@ namespace JalroNia.General
             textFileWriter.WriteLine(btn.Tag.ToString());
             textFileWriter.WriteLine(btn.Text);
             textFileWriter.Close();
-            // The old connection is closed before Dbname changes so the reopen uses the new name.
+            // The old connection is closed before the switch so the reopen uses the new name.
             ZenbeVia.DB.CloseDBConection();
-            ZenbeVia.DB.Dbname = btn.Text;
+            ZenbeVia.DB.SWITCHDB = btn.Text;
             ZenbeVia.DB.OPenDBConnection();
             this.Close();
         }
@@ -50,9 +50,8 @@ namespace JalroNia.General
         {
             try
             {
-                // The relative path resolves against the current working directory, not the
-                // executable folder as DbPath.txt does.
-                XmlReader objXMlReader = XmlReader.Create(@"RecentDb.XML", new XmlReaderSettings());
+                // The list that the database window (SylaTia.frmSqlConfig) keeps beside the program.
+                XmlReader objXMlReader = XmlReader.Create(Application.StartupPath + @"\Briterelerpdb.xml", new XmlReaderSettings());
                 DataSet dsRecentDB = new DataSet();
                 dsRecentDB.ReadXml(objXMlReader);
                 if (dsRecentDB.Tables[0].Rows.Count > 0)
@@ -67,8 +66,8 @@ namespace JalroNia.General
                         btnDbs[i].Height = 25;
                         // Button text holds the database name and Tag holds the server, which the
                         // click handler writes back in that order.
-                        btnDbs[i].Text = dsRecentDB.Tables[0].Rows[i]["DB_NAME"].ToString();
-                        btnDbs[i].Tag = dsRecentDB.Tables[0].Rows[i]["DB_SERVER"].ToString();
+                        btnDbs[i].Text = dsRecentDB.Tables[0].Rows[i]["dbName"].ToString();
+                        btnDbs[i].Tag = dsRecentDB.Tables[0].Rows[i]["serverName"].ToString();
                         btnDbs[i].Left = left;
                         btnDbs[i].Top = top;
                         pnlRecentDB.Controls.Add(btnDbs[i]);
