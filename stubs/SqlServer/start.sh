@@ -71,6 +71,6 @@ for dir in "$@"; do
     printf '%s\n%s\n' "$ERP_DB_USER" "$ERP_DB_PASSWORD" >"${f}Access.txt"
   done
   # The installation's empty database, which the database window's Create restores into a new one: create.sh writes it.
-  mkdir -p "$dir/DATA/Backup" && ln -sfn "$DATA/ERPDB.bak" "$dir/DATA/Backup/ERPDB.bak"
+  mkdir -p "$dir/DATA/Backup" && ln -sfn "$(cd "$DATA" && pwd)/ERPDB.bak" "$dir/DATA/Backup/ERPDB.bak"
 done
 echo "MariaDB 127.0.0.1:$MYPORT, SQL Server stand-in 127.0.0.1:$TDSPORT, database $ERP_DB_NAME"
