@@ -716,6 +716,10 @@ BEGIN
     Monday_PunchIn = [@Monday_PunchIn], Tuesday_PunchOut = [@Tuesday_PunchOut], Tuesday_PunchIn = [@Tuesday_PunchIn],
     TotalMinutes = IFNULL([@TotalMinutes], 0), TotalHours = IFNULL([@TotalHours], 0)
   WHERE EmployeePunchesID = [@EmployeePunchesID];
+END//
+
+DELIMITER ;
+
 -- HR reports
 -- (HR > Reports > Salary Slip and Loan Report.) A loan's recovery is an LR voucher (frmLoanTransaction): each line debits the
 -- employee's ledger (tblEmployee.AccLedgerID) against the loan account with the month's instalment.

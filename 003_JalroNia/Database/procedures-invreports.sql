@@ -956,6 +956,87 @@ BEGIN
     IFNULL(MIN(us.UserName), '') AS [Posted By], IFNULL(MIN(br.BranchCode), '') AS LocationCode,
     SUM(IF(m.VoucherType = vReturn, -1, 1) * d.NetAmount) AS [Invoice Amount],
     SUM(IF(m.VoucherType = vReturn, -1, 1) * d.TotalVatAmount) AS VAT
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblTaxCategory tc ON tc.TaxCategoryID = p.TaxCategoryID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblParty pt ON pt.LedgerID = m.LedgerID AND m.LedgerID > 0
+    LEFT JOIN tblUsers us ON us.UserID = m.UserID
+    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
+  WHERE m.BranchID = [@BranchID]
+    AND (m.VoucherType = vInvoice OR (IFNULL([@Return], FALSE) AND m.VoucherType = vReturn))
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@VATPercentage], -1) < 0 OR d.VatPercentage = [@VATPercentage])
+    AND (IFNULL([@TaxcategoryID], -1) <= 0 OR p.TaxCategoryID = [@TaxcategoryID])
+    AND (IFNULL([@Type], '') = '' OR m.Form = [@Type])
+  GROUP BY m.InvTransactionMasterID, p.TaxCategoryID
+  ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID, MIN(IFNULL(tc.TaxCategoryName, ''));
+END//
+
+-- TAX REPORTS > VAT RETURN REPORT (FTA) (VATReturnForm's Show): the period's sales less sales returns and purchases less
+-- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position: 0 the
+-- sales with VAT, 1-3 those at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases (none is kept as reverse charge),
+-- 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
+-- reverse-charge purchases (0).
+CREATE PROCEDURE spRptEMEATaxVATReturn([@Branch] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpVatReturnLines;
+  CREATE TEMPORARY TABLE tmpVatReturnLines AS
+    SELECT IF(m.VoucherType IN ('SALES', 'SALES_RETURN'), 'S', 'P') AS Side, d.VatPercentage AS Rate,
+      IF(m.VoucherType LIKE '%RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount) AS Amount,
+      IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.TotalVatAmount AS Vat
+    FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    WHERE m.BranchID = [@Branch] AND m.VoucherType IN ('SALES', 'SALES_RETURN', 'PURCHASE', 'PURCHASE RETURN')
+      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY;
+  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'S' AND Rate > 0;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 5;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 12;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 15;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 0;
+  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate = 0;
+  SELECT CAST(0 AS decimal(18,4)) AS Total;
+  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate > 0;
+  SELECT CAST(0 AS decimal(18,4)) AS Total;
+  DROP TEMPORARY TABLE tmpVatReturnLines;
+END//
+
+-- Purchase-Reports > CREDIT PURCHASE SUMMARY (frmCrediPurchaseSummDialouge's Show: frmCrediPurchaseSummary): a row per
+-- purchase of the period on credit (saved as CREDIT or with a credit amount), with its warehouse (clmLocType), form
+-- (clmRefType), date, party, number ("prefix number"), remarks, its lines' smallest and largest quantity, quantity and
+-- quantity with free (of the product when one is chosen), average rate, amount before tax (clmAmt), tax and total;
+-- filters of -1 or 0 (counter, staff, product, party, warehouse) or '' (form) are off; the vouchers keep no route.
+CREATE PROCEDURE stroc_CreditPurchaseSummaryReport([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@RouteID] bigint,
+  [@CounterID] bigint, [@StaffID] bigint, [@ProductID] bigint, [@LedgerID] bigint, [@VchForm] varchar(100), [@Warehouse] bigint)
+BEGIN
+  SELECT IFNULL(w.WarehouseName, '') AS clmLocType, IFNULL(m.Form, '') AS clmRefType, DATE(m.TransactionDate) AS clmVchDate,
+    IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS clmLedName, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS clmVchNo,
+    IFNULL(m.Remarks, '') AS clmRemarks, q.MinQty AS clmMinQty, q.MaxQty AS clmMaxQty, m.LedgerID AS clmLedgerID,
+    m.InvTransactionMasterID AS clmTranMasterID, q.Qty AS clmQty, q.Qty + q.Free AS clmTotQty,
+    CAST(IF(q.Qty = 0, 0, q.Gross / q.Qty) AS decimal(18,4)) AS clmRate, m.GrandTotal - m.VatAmount AS clmAmt, m.VatAmount AS clmTexAmt, m.GrandTotal AS clmTotAmt,
+    m.VoucherType AS clmVoucherType, m.FinancialYearID AS clmFiYear
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, MIN(d.Quantity) AS MinQty, MAX(d.Quantity) AS MaxQty, SUM(d.Quantity) AS Qty, SUM(d.Free) AS Free,
+            SUM(d.GrossValue) AS Gross
+          FROM tblInvTransactionDetails d
+          WHERE IFNULL([@ProductID], -1) <= 0 OR d.ProductBatchID IN (SELECT pb.ProductBatchID FROM tblProductBatches pb WHERE pb.ProductID = [@ProductID])
+          GROUP BY d.InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
+  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'PURCHASE' AND (UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0)
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@CounterID], -1) <= 0 OR m.CounterID = [@CounterID])
+    AND (IFNULL([@StaffID], -1) <= 0 OR m.SalesManID = [@StaffID])
+    AND (IFNULL([@LedgerID], -1) <= 0 OR m.LedgerID = [@LedgerID])
+    AND (IFNULL([@VchForm], '') = '' OR m.Form = [@VchForm])
+    AND (IFNULL([@Warehouse], -1) <= 0 OR m.FromWarehouseID = [@Warehouse])
+  ORDER BY m.TransactionDate, m.VoucherNumber;
+END//
+
+DELIMITER ;
+
 -- Issue 41: collection, day-wise, salesman, visits, daily balance, stock journal reports
 DELIMITER //
 
@@ -1238,79 +1319,6 @@ BEGIN
     JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
     JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     JOIN tblProducts p ON p.ProductID = b.ProductID
-    LEFT JOIN tblTaxCategory tc ON tc.TaxCategoryID = p.TaxCategoryID
-    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
-    LEFT JOIN tblParty pt ON pt.LedgerID = m.LedgerID AND m.LedgerID > 0
-    LEFT JOIN tblUsers us ON us.UserID = m.UserID
-    LEFT JOIN tblBranch br ON br.BranchID = m.BranchID
-  WHERE m.BranchID = [@BranchID]
-    AND (m.VoucherType = vInvoice OR (IFNULL([@Return], FALSE) AND m.VoucherType = vReturn))
-    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
-    AND (IFNULL([@VATPercentage], -1) < 0 OR d.VatPercentage = [@VATPercentage])
-    AND (IFNULL([@TaxcategoryID], -1) <= 0 OR p.TaxCategoryID = [@TaxcategoryID])
-    AND (IFNULL([@Type], '') = '' OR m.Form = [@Type])
-  GROUP BY m.InvTransactionMasterID, p.TaxCategoryID
-  ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID, MIN(IFNULL(tc.TaxCategoryName, ''));
-END//
-
--- TAX REPORTS > VAT RETURN REPORT (FTA) (VATReturnForm's Show): the period's sales less sales returns and purchases less
--- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position: 0 the
--- sales with VAT, 1-3 those at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases (none is kept as reverse charge),
--- 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
--- reverse-charge purchases (0).
-CREATE PROCEDURE spRptEMEATaxVATReturn([@Branch] bigint, [@FromDate] datetime, [@ToDate] datetime)
-BEGIN
-  DROP TEMPORARY TABLE IF EXISTS tmpVatReturnLines;
-  CREATE TEMPORARY TABLE tmpVatReturnLines AS
-    SELECT IF(m.VoucherType IN ('SALES', 'SALES_RETURN'), 'S', 'P') AS Side, d.VatPercentage AS Rate,
-      IF(m.VoucherType LIKE '%RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount) AS Amount,
-      IF(m.VoucherType LIKE '%RETURN', -1, 1) * d.TotalVatAmount AS Vat
-    FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
-    WHERE m.BranchID = [@Branch] AND m.VoucherType IN ('SALES', 'SALES_RETURN', 'PURCHASE', 'PURCHASE RETURN')
-      AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY;
-  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'S' AND Rate > 0;
-  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 5;
-  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 12;
-  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 15;
-  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 0;
-  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
-  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate = 0;
-  SELECT CAST(0 AS decimal(18,4)) AS Total;
-  SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate > 0;
-  SELECT CAST(0 AS decimal(18,4)) AS Total;
-  DROP TEMPORARY TABLE tmpVatReturnLines;
-END//
-
--- Purchase-Reports > CREDIT PURCHASE SUMMARY (frmCrediPurchaseSummDialouge's Show: frmCrediPurchaseSummary): a row per
--- purchase of the period on credit (saved as CREDIT or with a credit amount), with its warehouse (clmLocType), form
--- (clmRefType), date, party, number ("prefix number"), remarks, its lines' smallest and largest quantity, quantity and
--- quantity with free (of the product when one is chosen), average rate, amount before tax (clmAmt), tax and total;
--- filters of -1 or 0 (counter, staff, product, party, warehouse) or '' (form) are off; the vouchers keep no route.
-CREATE PROCEDURE stroc_CreditPurchaseSummaryReport([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime, [@RouteID] bigint,
-  [@CounterID] bigint, [@StaffID] bigint, [@ProductID] bigint, [@LedgerID] bigint, [@VchForm] varchar(100), [@Warehouse] bigint)
-BEGIN
-  SELECT IFNULL(w.WarehouseName, '') AS clmLocType, IFNULL(m.Form, '') AS clmRefType, DATE(m.TransactionDate) AS clmVchDate,
-    IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS clmLedName, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS clmVchNo,
-    IFNULL(m.Remarks, '') AS clmRemarks, q.MinQty AS clmMinQty, q.MaxQty AS clmMaxQty, m.LedgerID AS clmLedgerID,
-    m.InvTransactionMasterID AS clmTranMasterID, q.Qty AS clmQty, q.Qty + q.Free AS clmTotQty,
-    CAST(IF(q.Qty = 0, 0, q.Gross / q.Qty) AS decimal(18,4)) AS clmRate, m.GrandTotal - m.VatAmount AS clmAmt, m.VatAmount AS clmTexAmt, m.GrandTotal AS clmTotAmt,
-    m.VoucherType AS clmVoucherType, m.FinancialYearID AS clmFiYear
-  FROM tblInvTransactionMaster m
-    JOIN (SELECT d.InvTransactionMasterID, MIN(d.Quantity) AS MinQty, MAX(d.Quantity) AS MaxQty, SUM(d.Quantity) AS Qty, SUM(d.Free) AS Free,
-            SUM(d.GrossValue) AS Gross
-          FROM tblInvTransactionDetails d
-          WHERE IFNULL([@ProductID], -1) <= 0 OR d.ProductBatchID IN (SELECT pb.ProductBatchID FROM tblProductBatches pb WHERE pb.ProductID = [@ProductID])
-          GROUP BY d.InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
-    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
-    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
-  WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'PURCHASE' AND (UPPER(IFNULL(m.CashOrCredit, '')) = 'CREDIT' OR m.CreditAmt > 0)
-    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
-    AND (IFNULL([@CounterID], -1) <= 0 OR m.CounterID = [@CounterID])
-    AND (IFNULL([@StaffID], -1) <= 0 OR m.SalesManID = [@StaffID])
-    AND (IFNULL([@LedgerID], -1) <= 0 OR m.LedgerID = [@LedgerID])
-    AND (IFNULL([@VchForm], '') = '' OR m.Form = [@VchForm])
-    AND (IFNULL([@Warehouse], -1) <= 0 OR m.FromWarehouseID = [@Warehouse])
-  ORDER BY m.TransactionDate, m.VoucherNumber;
     LEFT JOIN tblWarehouse fw ON fw.WarehouseID = IF(m.FromWarehouseID > 0, m.FromWarehouseID, d.WarehouseID)
     LEFT JOIN tblWarehouse tw ON tw.WarehouseID = m.ToWarehouseID
   WHERE m.BranchID = [BranchID] AND m.VoucherType = vt
