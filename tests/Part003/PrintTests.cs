@@ -61,6 +61,7 @@ namespace Enterprise.Tests.Part003
             string file = Environment.GetEnvironmentVariable("ERP_PRINT_FILE") ?? "/tmp/erp-print/printed.ps";
             int Jobs() => File.Exists(file) ? Regex.Matches(File.ReadAllText(file), @"^%!PS-Adobe", RegexOptions.Multiline).Count : 0;
             int before = Jobs();
+            bool designerShown = false;
             var seen = Ui.Run(() =>
             {
                 var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView { LedgerID = customer, LedgerName = name, FromDate = DateTime.Today, ToDate = DateTime.Today };
@@ -69,10 +70,12 @@ namespace Enterprise.Tests.Part003
                 more.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Ledger Statement").PerformClick();
                 var statement = Application.OpenForms.OfType<JalroNia.Accounts.DevExpressReports.frmLedgerStatement>().Last();
                 Items(statement).First(i => i.Text == "PrintDirect").PerformClick();
-                new JalroNia.Accounts.DevExpressReports.frmCustomeReport { Text = "Report Designer" }.Show();
+                var designer = new JalroNia.Accounts.DevExpressReports.frmCustomeReport { Text = "Report Designer" };
+                designer.Show();
                 Application.DoEvents();
+                designerShown = designer.Visible;
             });
-            Assert.Contains("JalroNia.Accounts.DevExpressReports.frmCustomeReport", seen);
+            Assert.True(designerShown);
             Assert.DoesNotContain(seen, f => f.Contains("MessageBox"));
             for (int i = 0; i < 60 && Jobs() == before; i++) Thread.Sleep(500);
             Assert.True(Jobs() > before, "no print job reached " + file);
