@@ -72,8 +72,8 @@ namespace Enterprise.Tests.Part003
                 Items(statement).First(i => i.Text == "PrintDirect").PerformClick();
                 var designer = new JalroNia.Accounts.DevExpressReports.frmCustomeReport { Text = "Report Designer" };
                 designer.Show();
-                Application.DoEvents();
                 designerShown = designer.Visible;
+                Application.DoEvents();
             });
             Assert.True(designerShown);
             Assert.DoesNotContain(seen, f => f.Contains("MessageBox"));
