@@ -965,3 +965,21 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+DELIMITER //
+
+-- AccountLedgers.LoadDutiesAndTaxes (ZenleTo.DutiesTaxCombo: the settings windows' sales and purchase tax ledgers; Type
+-- 7 sales, 5 purchase, 11 discount, 12 service, 13 all): the ledgers under the Duties & Taxes groups (ledger type
+-- DUTIES, with their sub-groups). A ledger keeps no mark of which tax it is, so every type lists them all.
+CREATE PROCEDURE ACC_LoadDutiesAndTaxOnAccheads([@Type] varchar(20), [@pBranchID] bigint)
+BEGIN
+  WITH RECURSIVE g (AccGroupID) AS (
+    SELECT AccGroupID FROM AccGroups WHERE LedgerType = 'DUTIES'
+    UNION SELECT c.AccGroupID FROM AccGroups c JOIN g ON c.ParentGroupID = g.AccGroupID)
+  SELECT l.LedgerID, l.LedgerName, l.LedgerCode FROM tblAccLedger l
+  WHERE l.AccGroupID IN (SELECT AccGroupID FROM g) AND l.IsActive AND (l.BranchID = [@pBranchID] OR l.IsCommon)
+  ORDER BY l.LedgerName;
+END//
+
+DELIMITER ;

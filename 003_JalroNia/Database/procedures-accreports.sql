@@ -861,3 +861,23 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+DELIMITER //
+
+-- The dashboard viewer (frmDashBoardView, Show): the branch's journal of the day (InvoiceDt, the software date) that the
+-- dashboard's items show: each posting of the day's accounting vouchers with its ledger, group, debit and credit. The
+-- data source ("SQLSERVER") names where the program reads it from.
+CREATE PROCEDURE COM_SQLLjournal([@BranchId] bigint, [@InvoiceDt] datetime, [@DataSource] varchar(50))
+BEGIN
+  SELECT DATE(m.TransactionDate) AS TransactionDate, m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNo,
+         l.LedgerName, IFNULL(g.AccountGroupName, '') AS AccountGroup, d.Debit, d.Credit, IFNULL(d.Narration, '') AS Narration
+  FROM tblAccTransactionDetails d
+    JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE m.BranchID = [@BranchId] AND DATE(m.TransactionDate) = DATE([@InvoiceDt])
+  ORDER BY m.TransactionDate, m.AccTransactionMasterID, d.AccTransactionDetailID;
+END//
+
+DELIMITER ;

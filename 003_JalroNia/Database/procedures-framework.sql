@@ -184,3 +184,95 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+
+-- The dashboards and other designs a window stores by category and template name (ZenbeVia.DataStore: the dashboard
+-- designer and viewer, the standard voucher templates), by branch; FileBinaryContent is the stored file.
+CREATE TABLE IF NOT EXISTS tblDataStore (
+  Id bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  Category varchar(100) NOT NULL,
+  TemplateName varchar(200) NOT NULL,
+  FileBinaryContent longblob NULL,
+  IsDefault boolean NOT NULL DEFAULT FALSE,
+  ModifiedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UNIQUE (BranchID, Category, TemplateName)
+);
+
+DELIMITER //
+
+-- The list windows of Accounts, HR and Fixed Assets (their frmMasterViewAdvanced) restore the layout that the common
+-- list window saves (sp_DesignGridView_Save: by branch, grid and the user as design name) by branch and grid only: the
+-- one saved last. sp_MastersGridLayout_Select (Accounts) reads Design, spRestoreGridViewLayout (HR) View_Source,
+-- SP_RESTORE_DESIGN (Fixed Assets) DESIGN_VIEW; no row while nothing is saved.
+CREATE PROCEDURE sp_MastersGridLayout_Select([@BranchID] bigint, [@GridViewCode] varchar(200))
+BEGIN
+  SELECT [Binary] AS Design FROM tblDesignGridView WHERE BranchID = [@BranchID] AND GridId = [@GridViewCode]
+  ORDER BY ModifiedOn DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE spRestoreGridViewLayout([@RestoreBranchID] bigint, [@GridViewCode] varchar(200))
+BEGIN
+  SELECT [Binary] AS View_Source FROM tblDesignGridView WHERE BranchID = [@RestoreBranchID] AND GridId = [@GridViewCode]
+  ORDER BY ModifiedOn DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE SP_RESTORE_DESIGN([@BRANCHID] bigint, [@DESIGN_CODE] varchar(200))
+BEGIN
+  SELECT [Binary] AS DESIGN_VIEW FROM tblDesignGridView WHERE BranchID = [@BRANCHID] AND GridId = [@DESIGN_CODE]
+  ORDER BY ModifiedOn DESC LIMIT 1;
+END//
+
+-- DataStore.Upsert: a design stored (a new one, or the one of that ID / category and name replaced); its ID.
+CREATE PROCEDURE UFN_DATASTORE_Upsert([@DatastoreID] bigint, [@BRANCHID] bigint, [@Category] varchar(100),
+  [@TemplateName] varchar(200), [@contents] longblob, [@IsDefault] boolean)
+BEGIN
+  DECLARE vID bigint DEFAULT NULL;
+  SELECT Id INTO vID FROM tblDataStore WHERE BranchID = [@BRANCHID]
+    AND (Id = IFNULL([@DatastoreID], 0) OR (Category = [@Category] AND TemplateName = [@TemplateName])) LIMIT 1;
+  IF IFNULL([@IsDefault], FALSE) THEN
+    UPDATE tblDataStore SET IsDefault = FALSE WHERE BranchID = [@BRANCHID] AND Category = [@Category];
+  END IF;
+  IF vID IS NULL THEN
+    INSERT INTO tblDataStore (BranchID, Category, TemplateName, FileBinaryContent, IsDefault)
+    VALUES ([@BRANCHID], [@Category], [@TemplateName], [@contents], IFNULL([@IsDefault], FALSE));
+    SET vID = LAST_INSERT_ID();
+  ELSE
+    UPDATE tblDataStore SET Category = [@Category], TemplateName = [@TemplateName], FileBinaryContent = [@contents],
+      IsDefault = IFNULL([@IsDefault], FALSE), ModifiedOn = NOW() WHERE Id = vID;
+  END IF;
+  SELECT vID;
+END//
+
+-- DataStore.SelectDatasoreByTemplateName (the dashboard viewer: category Dashboard) and SelectDatasoreByCategory.
+CREATE PROCEDURE UFN_DATASTORE_SelectByTemplateName([@BRANCHID] bigint, [@Category] varchar(100), [@TemplateName] varchar(200))
+BEGIN
+  SELECT Id, Category, TemplateName, FileBinaryContent, IsDefault FROM tblDataStore
+  WHERE BranchID = [@BRANCHID] AND Category = [@Category] AND TemplateName = [@TemplateName];
+END//
+
+CREATE PROCEDURE UFN_DATASTORE_SelectByCategory([@BRANCHID] bigint, [@Category] varchar(100))
+BEGIN
+  SELECT Id, Category, TemplateName, FileBinaryContent, IsDefault FROM tblDataStore
+  WHERE BranchID = [@BRANCHID] AND Category = [@Category] ORDER BY TemplateName;
+END//
+
+CREATE PROCEDURE UFN_DATASTORE_SelectByDefaultCategory([@BRANCHID] bigint, [@Category] varchar(100))
+BEGIN
+  SELECT Id, Category, TemplateName, FileBinaryContent, IsDefault FROM tblDataStore
+  WHERE BranchID = [@BRANCHID] AND Category = [@Category] AND IsDefault;
+END//
+
+CREATE PROCEDURE UFN_DATASTORE_SelectByID([@BRANCHID] bigint, [@DataStoreID] bigint)
+BEGIN
+  SELECT Id, Category, TemplateName, FileBinaryContent, IsDefault FROM tblDataStore WHERE BranchID = [@BRANCHID] AND Id = [@DataStoreID];
+END//
+
+CREATE PROCEDURE UFN_DATASTORE_Delete([@DatastoreID] bigint, [@BRANCHID] bigint)
+BEGIN
+  DELETE FROM tblDataStore WHERE Id = [@DatastoreID] AND BranchID = [@BRANCHID];
+  SELECT ROW_COUNT();
+END//
+
+DELIMITER ;

@@ -771,3 +771,64 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+
+-- The time-management entries (HR > Transactions > Employee Time Management: frmTimeManagement, whose save passes an
+-- entry's number, date and remarks through EmployeeInOutMasters, and each employee's in and out times).
+CREATE TABLE IF NOT EXISTS tblEmpInOutMaster (
+  EmpInOutId bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchId bigint NOT NULL,
+  VoucherNumber bigint NOT NULL DEFAULT 0,
+  TransationDate datetime NULL,
+  Remarks varchar(500) NULL,
+  CreatedBy bigint NOT NULL DEFAULT 0,
+  CreatedUserId bigint NOT NULL DEFAULT 0,
+  IsActive boolean NOT NULL DEFAULT TRUE,
+  FinancialYearID bigint NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+
+-- frmTimeManagement as it opens (EmpTimeMangement.GetLastWorkTimeID): the number it shows for the new entry, the one
+-- after the branch's last.
+CREATE PROCEDURE WorkTimeMaster_GetLastWorkTimeID([@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(VoucherNumber), 0) + 1 AS WorkTimeID FROM tblEmpInOutMaster WHERE BranchId = [@BranchID];
+END//
+
+-- HR > Reports > Employee Documents (frmEmployeeDocuments): a row for each employee of the branch with a document, with
+-- up to six documents side by side (CountryN, DocumentN, IssuedN, ExpiryN, DaysN: the days left to its expiry): the
+-- passport (of the employee's nationality) and the visa that the employee window keeps, then the documents of
+-- tblEmpDocuments by expiry. Node is the row's number; no issue dates or departments are kept.
+CREATE PROCEDURE Report_EmployeeDocumentExpiryDate([@BranchID] bigint)
+BEGIN
+  WITH docs AS (
+    SELECT e.EmployeeID, 1 AS Src, e.PassportExpDate AS Expiry, e.Nationality AS Country, CONCAT('PASSPORT ', e.PassportNo) AS Document
+    FROM tblEmployee e WHERE e.BranchID = [@BranchID] AND e.IsActive AND e.PassportNo <> ''
+    UNION ALL
+    SELECT e.EmployeeID, 2, e.VisaExpDate, e.Nationality, CONCAT('VISA ', e.VisaDetails)
+    FROM tblEmployee e WHERE e.BranchID = [@BranchID] AND e.IsActive AND e.VisaDetails <> ''
+    UNION ALL
+    SELECT d.EmployeeID, 3, d.ExpiryDate, '', TRIM(CONCAT(d.DocumentName, ' ', IFNULL(d.DocumentNo, '')))
+    FROM tblEmpDocuments d WHERE d.BranchID = [@BranchID]),
+  n AS (SELECT docs.*, ROW_NUMBER() OVER (PARTITION BY EmployeeID ORDER BY Src, Expiry) AS No FROM docs)
+  SELECT e.EmployeeName AS ColEmpName, ROW_NUMBER() OVER (ORDER BY e.EmployeeName, e.EmployeeID) AS Node, '' AS Department,
+    e.EmployeeCode AS ColEmpCode, e.EmployeeName AS EmpName, DATE(e.DOJ) AS DOJ,
+    MAX(IF(n.No = 1, n.Country, NULL)) AS Country1, MAX(IF(n.No = 1, n.Document, NULL)) AS Document1, NULL AS Issued1,
+    MAX(IF(n.No = 1, DATE(n.Expiry), NULL)) AS Expiry1, MAX(IF(n.No = 1, DATEDIFF(n.Expiry, CURDATE()), NULL)) AS Days1,
+    MAX(IF(n.No = 2, n.Country, NULL)) AS Country2, MAX(IF(n.No = 2, n.Document, NULL)) AS Document2, NULL AS Issued2,
+    MAX(IF(n.No = 2, DATE(n.Expiry), NULL)) AS Expiry2, MAX(IF(n.No = 2, DATEDIFF(n.Expiry, CURDATE()), NULL)) AS Days2,
+    MAX(IF(n.No = 3, n.Country, NULL)) AS Country3, MAX(IF(n.No = 3, n.Document, NULL)) AS Document3, NULL AS Issued3,
+    MAX(IF(n.No = 3, DATE(n.Expiry), NULL)) AS Expiry3, MAX(IF(n.No = 3, DATEDIFF(n.Expiry, CURDATE()), NULL)) AS Days3,
+    MAX(IF(n.No = 4, n.Country, NULL)) AS Country4, MAX(IF(n.No = 4, n.Document, NULL)) AS Document4, NULL AS Issued4,
+    MAX(IF(n.No = 4, DATE(n.Expiry), NULL)) AS Expiry4, MAX(IF(n.No = 4, DATEDIFF(n.Expiry, CURDATE()), NULL)) AS Days4,
+    MAX(IF(n.No = 5, n.Country, NULL)) AS Country5, MAX(IF(n.No = 5, n.Document, NULL)) AS Document5, NULL AS Issued5,
+    MAX(IF(n.No = 5, DATE(n.Expiry), NULL)) AS Expiry5, MAX(IF(n.No = 5, DATEDIFF(n.Expiry, CURDATE()), NULL)) AS Days5,
+    MAX(IF(n.No = 6, n.Country, NULL)) AS Country6, MAX(IF(n.No = 6, n.Document, NULL)) AS Document6
+  FROM n JOIN tblEmployee e ON e.EmployeeID = n.EmployeeID
+  GROUP BY e.EmployeeID, e.EmployeeName, e.EmployeeCode, e.DOJ
+  ORDER BY e.EmployeeName, e.EmployeeID;
+END//
+
+DELIMITER ;

@@ -1346,3 +1346,237 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+DELIMITER //
+
+-- Sales-Reports > Schemewise Sales Report (frmSchemItemSoldReport): the items sold under a scheme in the period, a row a
+-- scheme: the sales of its item while the scheme ran (its dates), their quantity, free quantity, scheme discount and
+-- amount.
+CREATE PROCEDURE rpt_SchemeItemsSold([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT s.SchemeCode AS [Scheme Code], s.SchemeName AS [Scheme], IFNULL(s.SchemeType, '') AS [Scheme Type],
+         p.ProductCode AS [Item Code], p.ProductName AS [Item], SUM(d.Quantity) AS Qty, SUM(d.Free) AS [Free Qty],
+         SUM(d.SchemeDiscount) AS [Scheme Discount], SUM(d.NetAmount) AS Amount
+  FROM tblScheme s
+    JOIN tblProducts p ON p.ProductID = s.ItemProductID
+    JOIN tblProductBatches b ON b.ProductID = p.ProductID
+    JOIN tblInvTransactionDetails d ON d.ProductBatchID = b.ProductBatchID
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+  WHERE s.BranchID = [@BranchID] AND m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.IsActive
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (s.DateFrom IS NULL OR DATE(m.TransactionDate) >= s.DateFrom) AND (s.DateTo IS NULL OR DATE(m.TransactionDate) <= s.DateTo)
+  GROUP BY s.SchemeID, s.SchemeCode, s.SchemeName, s.SchemeType, p.ProductID, p.ProductCode, p.ProductName
+  ORDER BY s.SchemeName, s.SchemeID;
+END//
+
+-- Sales-Reports > Coupon Sales Report (frmCouponTransactionReport): the gift coupons and cards the period's vouchers were
+-- paid with (InvTransCoupon_Save), a row a coupon.
+CREATE PROCEDURE rpt_CouponTransactions([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT DATE(m.TransactionDate) AS [Date], CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [Voucher No],
+         m.VoucherType AS [Voucher Type], IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS Party,
+         IFNULL(c.CardType, '') AS [Card Type], IFNULL(c.CouponID, '') AS [Coupon No], c.Amount
+  FROM tblInvTransactionCouponDetails c
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = c.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.IsActive
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, c.InvTransCouponID;
+END//
+
+-- Sales-Reports > Sales & Sales Return Report (frmSalesSalesReturnRpt; called dbo.Rpt_SalesSalesReturn): the period's
+-- sales invoices (their amount and how it was paid: cash, credit, bank) and sales returns, a row a day, then a row a
+-- voucher; Balance is the sales less the returns.
+CREATE PROCEDURE Rpt_SalesSalesReturn([@BranchId] bigint, [@fromDate] datetime, [@toDate] datetime)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpSalesSalesReturn;
+  CREATE TEMPORARY TABLE tmpSalesSalesReturn AS
+  SELECT m.InvTransactionMasterID, m.TransactionDate, DATE(m.TransactionDate) AS Day,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS Vno,
+         IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS LedgerName,
+         IF(m.VoucherType = 'SALES', 'Sales', 'Sales Return') AS VType,
+         IF(m.VoucherType = 'SALES', m.GrandTotal, 0) AS SalesAmt, IF(m.VoucherType = 'SALES', m.CashAmt, 0) AS CashAmt,
+         IF(m.VoucherType = 'SALES', m.CreditAmt, 0) AS CreditAmt, IF(m.VoucherType = 'SALES', m.BankAmt, 0) AS BankAmt,
+         IF(m.VoucherType = 'SALES', 0, m.GrandTotal) AS ReturnAmt
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchId] AND m.IsActive AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+    AND m.TransactionDate >= DATE([@fromDate]) AND m.TransactionDate < DATE([@toDate]) + INTERVAL 1 DAY;
+  SELECT ROW_NUMBER() OVER (ORDER BY Day) AS Slno, DATE_FORMAT(Day, '%d/%m/%Y') AS TranDate, SUM(SalesAmt) AS SalesAmt,
+         SUM(CashAmt) AS CashAmt, SUM(CreditAmt) AS CreditAmt, SUM(BankAmt) AS BankAmt, SUM(ReturnAmt) AS ReturnAmt,
+         SUM(SalesAmt) - SUM(ReturnAmt) AS Balance
+  FROM tmpSalesSalesReturn GROUP BY Day ORDER BY Day;
+  SELECT ROW_NUMBER() OVER (ORDER BY TransactionDate, InvTransactionMasterID) AS Slno, DATE_FORMAT(Day, '%d/%m/%Y') AS TranDate,
+         Vno, LedgerName, VType, SalesAmt, CashAmt, CreditAmt, BankAmt, ReturnAmt, SalesAmt - ReturnAmt AS Balance
+  FROM tmpSalesSalesReturn ORDER BY TransactionDate, InvTransactionMasterID;
+  DROP TEMPORARY TABLE tmpSalesSalesReturn;
+END//
+
+-- Hotel Reports > Consolidated Summary Report (frmConsolidateSummaryReport; its first parameter, named sDate, carries the
+-- branch): nine sets. The first: the period's sales and sales returns, cash (a voucher not on credit) and credit, net, their
+-- bill discounts, the tax they carry (OtherProfit, shown as income tax), the value of the stock lost to damage and
+-- shortage (OtherLoss) and the cost of the goods sold (CostOfOpeartion: the line's cost, else the batch's purchase rate,
+-- less what came back). Then the consignment sales, returns and settlements (no voucher type keeps consignments: none),
+-- the branch transfers in and out (the other branch as LocationName), and the consignment damage, expiry and adjustment
+-- (none); each a row a voucher: its date (TransactionDate1) and amount (CashAmount).
+CREATE PROCEDURE WinERP_DynamicInvetoryAverageCostingSales([@sDate] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  DECLARE vFrom date DEFAULT DATE([@FromDate]);
+  DECLARE vTo datetime DEFAULT DATE([@ToDate]) + INTERVAL 1 DAY;
+  SELECT IFNULL(SUM(IF(t.Sale AND NOT t.Credit, t.GrandTotal, 0)), 0) AS CashAmount, IFNULL(SUM(IF(t.Sale AND t.Credit, t.GrandTotal, 0)), 0) AS CreditAmount,
+         IFNULL(SUM(IF(NOT t.Sale AND NOT t.Credit, t.GrandTotal, 0)), 0) AS CashReturnAmount, IFNULL(SUM(IF(NOT t.Sale AND t.Credit, t.GrandTotal, 0)), 0) AS CreditReturnAmount,
+         IFNULL(SUM(IF(NOT t.Credit, IF(t.Sale, 1, -1) * t.GrandTotal, 0)), 0) AS CashNetAmount, IFNULL(SUM(IF(t.Credit, IF(t.Sale, 1, -1) * t.GrandTotal, 0)), 0) AS CreditNetAmount,
+         IFNULL(SUM(IF(t.Sale AND NOT t.Credit, t.BillDiscount, 0)), 0) AS DISCOUNT, IFNULL(SUM(IF(t.Sale AND t.Credit, t.BillDiscount, 0)), 0) AS CreditDiscount,
+         IFNULL(SUM(IF(t.Credit, IF(t.Sale, 1, -1) * t.Vat, 0)), 0) AS OtherProfit, IFNULL(SUM(IF(NOT t.Credit, IF(t.Sale, 1, -1) * t.Vat, 0)), 0) AS CashOtherProfit,
+         (SELECT IFNULL(SUM(d.Quantity * IF(d.CostPerItem > 0, d.CostPerItem, b.PurchaseRate)), 0)
+          FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+            JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+          WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType IN ('DAMAGE', 'SHT')
+            AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo) AS OtherLoss, 0 AS CashOtherLoss,
+         IFNULL(SUM(IF(t.Credit, IF(t.Sale, 1, -1) * t.Cost, 0)), 0) AS CostOfOpeartion, IFNULL(SUM(IF(NOT t.Credit, IF(t.Sale, 1, -1) * t.Cost, 0)), 0) AS CashCostOfOperation
+  FROM (SELECT m.VoucherType = 'SALES' AS Sale, IFNULL(m.CashOrCredit, '') = 'CREDIT' AS Credit, m.GrandTotal, m.BillDiscount,
+               IFNULL((SELECT SUM(d.TotalVatAmount) FROM tblInvTransactionDetails d WHERE d.InvTransactionMasterID = m.InvTransactionMasterID), 0) AS Vat,
+               IFNULL((SELECT SUM(d.Quantity * IF(d.CostPerItem > 0, d.CostPerItem, b.PurchaseRate)) FROM tblInvTransactionDetails d
+                       JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID WHERE d.InvTransactionMasterID = m.InvTransactionMasterID), 0) AS Cost
+        FROM tblInvTransactionMaster m
+        WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+          AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo) t;
+  SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
+  SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
+  SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS TransactionDate1, IFNULL(br.BranchName, '') AS LocationName, m.GrandTotal AS CashAmount
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch br ON br.BranchID = m.RefBranchID
+  WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType = 'BTI' AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS TransactionDate1, IFNULL(br.BranchName, '') AS LocationName, m.GrandTotal AS CashAmount
+  FROM tblInvTransactionMaster m LEFT JOIN tblBranch br ON br.BranchID = m.RefBranchID
+  WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType = 'BTO' AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+  SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
+  SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
+  SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
+END//
+
+-- Purchase-Reports > Monthly VAT Purchase Statement (frmMonthlyVATPurchaseStatement): the period's purchases (less purchase
+-- returns), a row a voucher and VAT rate: the supplier's invoice (else the voucher number), the amount before VAT, the VAT
+-- the supplier charged and the VAT at the rate (AuthorityVatAmount).
+CREATE PROCEDURE ASP_rep_monthlyVatPurchaseStatement([@branchID] bigint, [@FDate] datetime, [@Tdate] datetime)
+BEGIN
+  SELECT DATE_FORMAT(MIN(m.TransactionDate), '%d/%m/%Y') AS [Date],
+         MIN(IFNULL(NULLIF(m.PurchaseInvoiceNumber, ''), CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber))) AS InvoiceCode,
+         MIN(IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, ''))) AS Supplier,
+         SUM(IF(m.VoucherType = 'PURCHASE RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount)) AS NetValueBeforeVat,
+         SUM(IF(m.VoucherType = 'PURCHASE RETURN', -1, 1) * d.TotalVatAmount) AS SupplierVatAmount, d.VatPercentage AS PercentOFVat,
+         ROUND(SUM(IF(m.VoucherType = 'PURCHASE RETURN', -1, 1) * (d.NetAmount - d.TotalVatAmount)) * d.VatPercentage / 100, 2) AS AuthorityVatAmount
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@branchID] AND m.IsActive AND m.VoucherType IN ('PURCHASE', 'PI', 'PURCHASE RETURN')
+    AND m.TransactionDate >= DATE([@FDate]) AND m.TransactionDate < DATE([@Tdate]) + INTERVAL 1 DAY
+  GROUP BY m.InvTransactionMasterID, d.VatPercentage
+  ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID, d.VatPercentage;
+END//
+
+-- Two windows call Sp_JOBORDER_MASTER. Sales-Reports > Monthly VAT Sales Statement (frmMonthlyVATSalesStatement) passes no
+-- FORMTYPE: the period's sales invoices (less sales returns), a row a voucher: its customer's order number (LPONO), the
+-- amount before VAT, the VAT and the total (TOTAL as text: the window writes its "SUM:" there). Job Tracking's Non Job
+-- Assigned Invoices (frmNonJobAssignedInvoiceReport, from the menu or the job tracking window) passes FORMTYPE: the
+-- period's sales invoices that no employee was given for delivery (tblJobTracking). Its FORMTYPE is a filter text the
+-- windows build with taxes on ("[Effective COA Code]=27", "AND VAT=0"); it is not run as SQL: any text keeps the invoices
+-- without VAT.
+CREATE PROCEDURE Sp_JOBORDER_MASTER([@BranchID] bigint, [@FROMDate] datetime, [@TODate] datetime, [@FORMTYPE] varchar(500))
+BEGIN
+  IF [@FORMTYPE] IS NULL THEN
+    SELECT DATE(m.TransactionDate) AS [DATE], CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS INVOICENO,
+           IF(m.VoucherType = 'SALES', 'Sales', 'Sales Return') AS [TYPE], IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS CUSTOMER,
+           m.OrderNumber AS LPONO, IF(m.VoucherType = 'SALES', 1, -1) * (v.Net - v.Vat) AS TOTALAMOUNT,
+           IF(m.VoucherType = 'SALES', 1, -1) * v.Vat AS VATAMOUNT, CAST(ROUND(IF(m.VoucherType = 'SALES', 1, -1) * v.Net, 2) AS char) AS TOTAL
+    FROM tblInvTransactionMaster m
+      JOIN (SELECT InvTransactionMasterID, SUM(NetAmount) AS Net, SUM(TotalVatAmount) AS Vat FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) v
+        ON v.InvTransactionMasterID = m.InvTransactionMasterID
+      LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    WHERE m.BranchID = [@BranchID] AND m.IsActive AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+      AND m.TransactionDate >= DATE([@FROMDate]) AND m.TransactionDate < DATE([@TODate]) + INTERVAL 1 DAY
+    ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+  ELSE
+    SELECT DATE(m.TransactionDate) AS [DATE], CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS INVOICENO,
+           IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS CUSTOMER, 'NOT ASSIGNED' AS STATUS, m.GrandTotal AS TOTAL
+    FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    WHERE m.BranchID = [@BranchID] AND m.IsActive AND m.VoucherType = 'SALES'
+      AND m.TransactionDate >= DATE([@FROMDate]) AND m.TransactionDate < DATE([@TODate]) + INTERVAL 1 DAY
+      AND NOT EXISTS (SELECT 1 FROM tblJobTracking j WHERE j.InvTransactionMasterID = m.InvTransactionMasterID)
+      AND ([@FORMTYPE] = '' OR NOT EXISTS (SELECT 1 FROM tblInvTransactionDetails d
+                                           WHERE d.InvTransactionMasterID = m.InvTransactionMasterID AND d.TotalVatAmount <> 0))
+    ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+  END IF;
+END//
+
+-- Purchase-Reports > Purchase Order Transit Report (frmPurchaseOrderTransitReport, from its dialog; the purchase order
+-- transit window saves purchase orders, type PO): the period's purchase orders with quantities not yet received, a row
+-- an order: the quantity still to come and its cost, the order's total, its extra charges (the voucher's ledger
+-- amounts, colLCTotal) and the total with them. Warehouse and party of -1 or 0 are off; the warehouse type is not kept
+-- by the orders.
+CREATE PROCEDURE rep_PurchaseOrderTransit([@BranchID] bigint, [@DateFrom] datetime, [@DateTo] datetime, [@WarehouseID] bigint,
+  [@Party] bigint, [@WarehouseType] varchar(20))
+BEGIN
+  SELECT CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS SumColumn, DATE(m.TransactionDate) AS colDate,
+         IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS colSupplier, q.Qty AS colTotalQty, q.Cost AS colQtyTotalCost,
+         m.GrandTotal AS colInvoiceTotal, IFNULL(a.Amount, 0) AS colLCTotal, m.GrandTotal + IFNULL(a.Amount, 0) AS colTotalCost
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT InvTransactionMasterID, SUM(GREATEST(Quantity - AdjQty, 0)) AS Qty, SUM(GREATEST(Quantity - AdjQty, 0) * UnitPrice) AS Cost,
+                 MIN(WarehouseID) AS WarehouseID
+          FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN (SELECT InvTransactionMasterID, SUM(Debit - Credit) AS Amount FROM tblInvTransAccounts GROUP BY InvTransactionMasterID) a
+      ON a.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND m.VoucherType = 'PO' AND q.Qty > 0
+    AND m.TransactionDate >= DATE([@DateFrom]) AND m.TransactionDate < DATE([@DateTo]) + INTERVAL 1 DAY
+    AND (IFNULL([@WarehouseID], -1) <= 0 OR q.WarehouseID = [@WarehouseID])
+    AND (IFNULL([@Party], -1) <= 0 OR m.LedgerID = [@Party])
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- Inventory Reports > Service Report (frmServiceReport, from its dialog; TOUCH carries the branch): the service jobs
+-- booked in the period (Inventory > Transactions > Service), of one service (a product of item type Service; -1 or 0 all)
+-- and warranty (Y warranty, W not, else all): their state (RESULT), the service's charge and the total; the jobs keep no
+-- items (ITEM_VALUE 0).
+CREATE PROCEDURE SP_ServiceReport([@TOUCH] bigint, [@FROM] datetime, [@TO] datetime, [@SERVICEID] bigint, [@ISWARRANTYSERVICE] varchar(5))
+BEGIN
+  SELECT s.JobNo AS [JOB NO], DATE(s.OrderDate) AS [DATE], IFNULL(NULLIF(s.CustomerName, ''), IFNULL(l.LedgerName, '')) AS CUSTOMER,
+         IFNULL(p.ProductName, '') AS SERVICE, s.SerialNo AS [SERIAL NO], s.Complaints AS COMPLAINTS,
+         IF(s.IsWarranty = '1', 'YES', 'NO') AS WARRANTY, IFNULL(NULLIF(s.Status, ''), 'PENDING') AS RESULT,
+         s.UnitRate AS SERVICE_CHARGE, CAST(0 AS decimal(18,4)) AS ITEM_VALUE, s.UnitRate AS TOTAL
+  FROM tblServiceMaster s
+    LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
+    LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = s.LedgerID
+  WHERE s.BranchID = [@TOUCH] AND s.OrderDate >= DATE([@FROM]) AND s.OrderDate < DATE([@TO]) + INTERVAL 1 DAY
+    AND (IFNULL([@SERVICEID], -1) <= 0 OR b.ProductID = [@SERVICEID])
+    AND (IFNULL([@ISWARRANTYSERVICE], 'N') NOT IN ('Y', 'W') OR (s.IsWarranty = '1') = ([@ISWARRANTYSERVICE] = 'Y'))
+  ORDER BY s.OrderDate, s.JobNo;
+END//
+
+-- Inventory Reports > Items Used For Services (frmItemsUsedForService, from its dialog): the items (not services) of the
+-- period's service invoices (DT_SRVINV), of one product, group and service (one the invoice bills; -1 or 0 all); the
+-- invoices keep no warranty mark, so the warranty choice filters nothing.
+CREATE PROCEDURE RPT_ItemswiseServiceReport([@P_BranchID] bigint, [@P_ProductID] bigint, [@P_ProductGroupID] bigint,
+  [@P_FromDate] datetime, [@P_ToDate] datetime, [@P_ServiceID] bigint, [@P_IsWarrantyService] varchar(5))
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.RowNumber) AS SlNo, DATE(m.TransactionDate) AS [Date],
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS ReceiptNo, p.ProductCode, IFNULL(b.Barcode, '') AS BarCode,
+         p.ProductName AS Product, IFNULL(u.UnitName, '') AS UOM, d.Quantity AS Qty, d.NetAmount AS Amount
+  FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
+    JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = IF(d.UnitID > 0, d.UnitID, p.UnitID)
+  WHERE m.BranchID = [@P_BranchID] AND m.IsActive AND m.VoucherType = 'DT_SRVINV' AND IFNULL(p.ItemType, '') <> 'Service'
+    AND m.TransactionDate >= DATE([@P_FromDate]) AND m.TransactionDate < DATE([@P_ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([@P_ProductID], -1) <= 0 OR p.ProductID = [@P_ProductID])
+    AND (IFNULL([@P_ProductGroupID], -1) <= 0 OR p.ProductGroupID = [@P_ProductGroupID])
+    AND (IFNULL([@P_ServiceID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails sd JOIN tblProductBatches sb ON sb.ProductBatchID = sd.ProductBatchID
+                                                    WHERE sd.InvTransactionMasterID = m.InvTransactionMasterID AND sb.ProductID = [@P_ServiceID]))
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.RowNumber;
+END//
+
+DELIMITER ;

@@ -300,3 +300,49 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+DELIMITER //
+
+-- The sales receipt window's collection report (frmSalesReceipt.RefreshCollectionReport, called Sales.spSalesReports; the
+-- stand-in drops the schema): the day's sales invoices by how they were paid, a row a voucher and mode (Bill: Cash Sales,
+-- Card Sales, Credit Sales; the window totals the Cash Sales and Return Cash rows), and the day's sales returns (Return
+-- Cash); Particulars the voucher and party, Table the restaurant table. Then the day's collection discount (the sales'
+-- bill discounts). The detailed view (Sales.spSalesReports_Detailed) gives each row its voucher's time.
+CREATE PROCEDURE spSalesReportsRows([@TransDate] datetime, [@BranchID] bigint, [@Detailed] boolean)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpSalesCollection;
+  CREATE TEMPORARY TABLE tmpSalesCollection AS
+  SELECT m.TransactionDate, m.InvTransactionMasterID, k.Ord,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber, ' ', IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, ''))) AS Particulars,
+         CASE k.Ord WHEN 1 THEN m.CashAmt WHEN 2 THEN m.BankAmt WHEN 3 THEN m.CreditAmt ELSE m.GrandTotal END AS Amount,
+         m.TableID AS [Table], k.Mode, k.Bill
+  FROM tblInvTransactionMaster m
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    JOIN (SELECT 1 AS Ord, 'CASH' AS Mode, 'Cash Sales' AS Bill UNION ALL SELECT 2, 'CARD', 'Card Sales'
+          UNION ALL SELECT 3, 'CREDIT', 'Credit Sales' UNION ALL SELECT 4, 'CASH', 'Return Cash') k
+      ON (k.Ord < 4 AND m.VoucherType = 'SALES') OR (k.Ord = 4 AND m.VoucherType = 'SALES_RETURN')
+  WHERE m.BranchID = [@BranchID] AND m.IsActive AND DATE(m.TransactionDate) = DATE([@TransDate]);
+  IF [@Detailed] THEN
+    SELECT TransactionDate, Particulars, Amount, [Table], Mode, Bill FROM tmpSalesCollection WHERE Amount <> 0
+    ORDER BY Ord, TransactionDate, InvTransactionMasterID;
+  ELSE
+    SELECT Particulars, Amount, [Table], Mode, Bill FROM tmpSalesCollection WHERE Amount <> 0
+    ORDER BY Ord, TransactionDate, InvTransactionMasterID;
+  END IF;
+  DROP TEMPORARY TABLE tmpSalesCollection;
+  SELECT IFNULL(SUM(BillDiscount), 0) AS CollectionDiscount FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND IsActive AND VoucherType = 'SALES' AND DATE(TransactionDate) = DATE([@TransDate]);
+END//
+
+CREATE PROCEDURE spSalesReports([@TransDate] datetime, [@BranchID] bigint)
+BEGIN
+  CALL spSalesReportsRows([@TransDate], [@BranchID], FALSE);
+END//
+
+CREATE PROCEDURE spSalesReports_Detailed([@TransDate] datetime, [@BranchID] bigint)
+BEGIN
+  CALL spSalesReportsRows([@TransDate], [@BranchID], TRUE);
+END//
+
+DELIMITER ;

@@ -171,3 +171,37 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+DELIMITER //
+
+-- Generate LPO (frmGenerateLPO) as it loads: the active products to be ordered, on their first batch with their stock over
+-- all warehouses; first those below their minimum stock (Qty: up to the minimum; the window's MIN STOCK), then those
+-- below their maximum (Qty: up to the maximum; MAX STOCK). PurchaserId -1 takes every product, else those of the
+-- purchaser's product groups (frmPurchaserAndProductGroups).
+CREATE PROCEDURE cspMinAndMaxStockAlert([@BranchID] bigint, [@PurchaserId] bigint)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpMinMaxStock;
+  CREATE TEMPORARY TABLE tmpMinMaxStock AS
+  SELECT p.ProductCode AS PCode, p.ProductName AS Product, p.ProductID, IFNULL(b.Barcode, '') AS BarCode, b.ProductBatchID,
+         IFNULL(u.UnitName, '') AS UnitName, IFNULL(p.UnitID, 0) AS UnitID, b.PurchaseRate AS StandardUnitPurchasePrice,
+         b.SalesRate AS StdSalesPrice, b.MRP, p.StockMin, p.StockMax,
+         IFNULL((SELECT SUM(s.Quantity) FROM tblStock s JOIN tblProductBatches sb ON sb.ProductBatchID = s.ProductBatchID
+                 WHERE s.BranchID = [@BranchID] AND sb.ProductID = p.ProductID), 0)
+           + IFNULL((SELECT SUM(ob.OpeningStock) FROM tblProductBatches ob WHERE ob.ProductID = p.ProductID), 0) AS Stock
+  FROM tblProducts p
+    JOIN tblProductBatches b ON b.ProductBatchID = (SELECT MIN(fb.ProductBatchID) FROM tblProductBatches fb WHERE fb.ProductID = p.ProductID)
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE p.IsActive AND p.CanPurchase
+    AND (IFNULL([@PurchaserId], -1) <= 0 OR p.ProductGroupID IN
+         (SELECT g.ProductGroupID FROM tblPurchaserProductGroup g WHERE g.BranchID = [@BranchID] AND g.EmpID = [@PurchaserId]));
+  SELECT PCode, Product, ProductID, BarCode, ProductBatchID, UnitName, UnitID, StandardUnitPurchasePrice, StdSalesPrice, MRP, Stock,
+         StockMin - Stock AS Qty
+  FROM tmpMinMaxStock WHERE StockMin > 0 AND Stock < StockMin ORDER BY Product;
+  SELECT PCode, Product, ProductID, BarCode, ProductBatchID, UnitName, UnitID, StandardUnitPurchasePrice, StdSalesPrice, MRP, Stock,
+         StockMax - Stock AS Qty
+  FROM tmpMinMaxStock WHERE StockMax > 0 AND Stock < StockMax ORDER BY Product;
+  DROP TEMPORARY TABLE tmpMinMaxStock;
+END//
+
+DELIMITER ;
