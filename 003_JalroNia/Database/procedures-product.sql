@@ -127,36 +127,6 @@ BEGIN
   SELECT p.ProductID, p.ProductCode, p.ProductName FROM tblProducts p WHERE p.IsActive ORDER BY p.ProductCode;
 END//
 
--- Products.LoadProductInfoByProductID (Inventory > Reports > Product Summary: frmProductSummaryRpt, and the voucher
--- windows' product summary): the product (its group, category, unit, tax, levels and total stock), then its batches in
--- the branch with their rates and stock (in WarehouseID, or every warehouse for -1); ProductBatchID 0 takes every batch.
-CREATE PROCEDURE BriterelERP_Products_Select_ProductList_SearchByID([@ProductID] bigint, [@BranchID] bigint, [@WarehouseID] bigint,
-  [@ProductBatchID] bigint)
-BEGIN
-  SELECT p.ProductID, p.ProductCode AS [Code], p.ProductName AS [Name], IFNULL(g.GroupName, '') AS [Group],
-         IFNULL(c.ProductCategoryName, '') AS Category, IFNULL(u.UnitName, '') AS Unit, p.TaxPerc AS [Tax %],
-         p.StockMin AS [Min Stock], p.StockMax AS [Max Stock], p.ReOrderLevel AS [Reorder Level],
-         IFNULL((SELECT SUM(IF(IFNULL([@WarehouseID], -1) < 0, s.Quantity, IF(s.WarehouseID = [@WarehouseID], s.Quantity, 0)))
-                 FROM tblStock s JOIN tblProductBatches sb ON sb.ProductBatchID = s.ProductBatchID
-                 WHERE s.BranchID = [@BranchID] AND sb.ProductID = p.ProductID), 0)
-         + IF(IFNULL([@WarehouseID], -1) < 0 OR [@WarehouseID] = 1,
-              IFNULL((SELECT SUM(ob.OpeningStock) FROM tblProductBatches ob WHERE ob.ProductID = p.ProductID AND ob.BranchID = [@BranchID]), 0), 0) AS Stock
-  FROM tblProducts p
-    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID
-    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID
-    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
-  WHERE p.ProductID = [@ProductID];
-  SELECT b.ProductBatchID, IFNULL(b.Barcode, '') AS Barcode, b.AutoBarcode, IFNULL(b.BatchNo, '') AS BatchNo, b.PurchaseRate AS [Purchase Rate],
-         b.SalesRate AS [Sales Rate], b.MRP, b.ExpiryDate AS Expiry,
-         IF(IFNULL([@WarehouseID], -1) < 0,
-            IFNULL((SELECT SUM(s.Quantity) FROM tblStock s WHERE s.BranchID = [@BranchID] AND s.ProductBatchID = b.ProductBatchID), 0) + b.OpeningStock,
-            fnInvBatchStock([@BranchID], b.ProductBatchID, [@WarehouseID])) AS Stock
-  FROM tblProductBatches b
-  WHERE b.ProductID = [@ProductID] AND b.BranchID = [@BranchID] AND b.IsActive
-    AND (IFNULL([@ProductBatchID], 0) = 0 OR b.ProductBatchID = [@ProductBatchID])
-  ORDER BY b.ProductBatchID;
-END//
-
 -- The item window's default supplier (frmItems.cbDefaultSupplier): the highest all-digit code among the products whose
 -- batches the supplier supplies (the Supplier tab), which the window takes one further; for a supplier with none, its
 -- own code when all digits (the window starts its products at that code followed by 0001); else 0.

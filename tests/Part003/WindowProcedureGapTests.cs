@@ -13,7 +13,7 @@ namespace Enterprise.Tests.Part003
 {
     // Issue 41: the report windows that stopped as they opened or showed for want of a procedure, each opened as its menu
     // item opens it, on vouchers saved here through the shared classes as the voucher windows save them, logged in as the
-    // administrator. Grouped by module: sales reports, purchase reports, service, products, the sales receipt, HR.
+    // administrator. Grouped by module: sales reports, purchase reports, service, the sales receipt, HR.
     public class WindowProcedureGapTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -308,35 +308,6 @@ namespace Enterprise.Tests.Part003
                 report.Close();
             });
             Assert.Equal(new[] { service.ProductName, "Pending", "40.00", "40.00" }, rows.Single().Take(2).Concat(Amounts(rows.Single()[2], rows.Single()[3])));
-        }
-
-        // ---------- Products ----------
-
-        // Inventory > Reports > Product Summary: a product picked and shown, its batch with the stock its purchase and sale left.
-        [Fact]
-        public void TheProductSummaryShowsAProductsBatchAndStock()
-        {
-            Products tea = Product(10);
-            long party = Ledger("Customer");
-            Save(DateTime.Today, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", Ledger("Supplier"), false, 0, (tea, 10, 8));
-            Save(DateTime.Today, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, 0, (tea, 3, 10));
-
-            string[] product = null, batch = null;
-            Ui.Run(() =>
-            {
-                var report = new frmProductSummaryRpt();
-                report.Show();
-                var products = Get<ComboBox>(report, "cbProducts");
-                products.SelectedValue = tea.ProductID;
-                Get<Button>(report, "btnShow").PerformClick();
-                var p = Get<DataGridView>(report, "dgvProducts").Rows[0];
-                product = new[] { Convert.ToString(p.Cells["Code"].Value), Dec(p.Cells["Stock"].Value).ToString("0.00") };
-                var b = Get<DataGridView>(report, "dgvProductBatch").Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
-                batch = new[] { Convert.ToString(b.Cells["ProductBatchID"].Value), Dec(b.Cells["Sales Rate"].Value).ToString("0.00"), Dec(b.Cells["Stock"].Value).ToString("0.00") };
-                report.Close();
-            });
-            Assert.Equal(new[] { tea.ProductCode, "7.00" }, product);
-            Assert.Equal(new[] { tea.ProductBatchID.ToString(), "10.00", "7.00" }, batch);
         }
 
         // ---------- Sales receipt ----------
