@@ -105,3 +105,42 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 41: procedures called as windows open or show
+DELIMITER //
+
+-- Products.LoadColoursToCombo / LoadWarrantyToCombo (the colour and warranty drop-downs of the purchase windows and the
+-- profit report's dialog; the report filters on the chosen text): Purpose "All" gives the colours that the branch's
+-- voucher lines carry (their Color); Purpose "Warranty" the warranties, which no table keeps (none).
+CREATE PROCEDURE spla_Colour_SelectSearch([@BRANCHID] bigint, [@Purpose] varchar(50))
+BEGIN
+  SELECT DISTINCT d.Color AS Colour, d.Color AS tid_Colour
+  FROM tblInvTransactionDetails d
+  WHERE d.BranchID = [@BRANCHID] AND IFNULL(d.Color, '') <> '' AND IFNULL([@Purpose], 'All') <> 'Warranty'
+  ORDER BY d.Color;
+END//
+
+-- Products.LoadProductCodesToDropdown (ZenleTo.ProductCodeCombo: the stock report dialog's code ranges): the active
+-- products' codes, each with its name (the combo's value).
+CREATE PROCEDURE spla_ProductCodes_SelectForCombo([@BRANCHID] bigint)
+BEGIN
+  SELECT p.ProductID, p.ProductCode, p.ProductName FROM tblProducts p WHERE p.IsActive ORDER BY p.ProductCode;
+END//
+
+-- The item window's default supplier (frmItems.cbDefaultSupplier): the highest all-digit code among the products whose
+-- batches the supplier supplies (the Supplier tab), which the window takes one further; for a supplier with none, its
+-- own code when all digits (the window starts its products at that code followed by 0001); else 0.
+CREATE PROCEDURE sp_GetMaxProductCodefromLedgerID([@BranchID] bigint, [@LedgerID] bigint)
+BEGIN
+  DECLARE vMax bigint DEFAULT NULL;
+  SELECT MAX(CAST(p.ProductCode AS unsigned)) INTO vMax
+  FROM tblProductSuppliers s JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE s.LedgerID = [@LedgerID] AND p.ProductCode REGEXP '^[0-9]{1,18}$';
+  IF vMax IS NULL THEN
+    SELECT IFNULL(MAX(CAST(LedgerCode AS unsigned)), 0) INTO vMax FROM tblAccLedger
+    WHERE LedgerID = [@LedgerID] AND LedgerCode REGEXP '^[0-9]{1,18}$';
+  END IF;
+  SELECT vMax;
+END//
+
+DELIMITER ;
