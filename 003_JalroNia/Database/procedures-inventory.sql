@@ -335,10 +335,10 @@ DELIMITER //
 
 -- ---------- Product groups (frmProductGroup; ProductGroupCombo) ----------
 -- ProductGroup.LoadProductGroup / LoadProductGroupToDropdown / LoadProductGroupByID: GroupName for the combo,
--- ProductGroupName ... for the list.
+-- ProductGroupName ... for the list; GroupID for the stock report and promotional sales dialogs' group boxes.
 CREATE PROCEDURE ProductGroup_Select([@BranchID] bigint, [@SearchValue] varchar(200), [@ProductGroupID] bigint)
 BEGIN
-  SELECT g.ProductGroupID, g.GroupName, g.GroupName AS ProductGroupName, g.ShortName, g.ParentGroupID,
+  SELECT g.ProductGroupID, g.GroupName, g.GroupName AS ProductGroupName, g.ProductGroupID AS GroupID, g.ShortName, g.ParentGroupID,
          IFNULL(p.GroupName, '') AS ParentGroup, IF(g.GStatus = 'D', 'D', 'A') AS GroupStatus, g.Remarks, g.MarginPerc,
          g.IsEditable AS isEditable, g.IsDeletable AS isDeletable, g.GroupCategoryID, g.SectionID, g.KitchenID, g.ArabicName
   FROM tblProductGroup g LEFT JOIN tblProductGroup p ON p.ProductGroupID = g.ParentGroupID
@@ -416,9 +416,12 @@ BEGIN
   ORDER BY ProductCategoryName;
 END//
 
+-- ProductCategoryCombo reads ProductCategoryName / ProductCategoryID; the stock report dialog binds it to CategoryName /
+-- CategoryID.
 CREATE PROCEDURE spBriterel_GetProductCategorys([@BranchID] bigint)
 BEGIN
-  SELECT ProductCategoryID, ProductCategoryName FROM tblProductCategory WHERE BranchID = [@BranchID] OR isCommon
+  SELECT ProductCategoryID, ProductCategoryName, ProductCategoryID AS CategoryID, ProductCategoryName AS CategoryName
+  FROM tblProductCategory WHERE BranchID = [@BranchID] OR isCommon
   ORDER BY ProductCategoryName;
 END//
 
@@ -468,9 +471,11 @@ BEGIN
   ORDER BY BrandName;
 END//
 
+-- BrandCombo reads BRAND_NAME / BRAND_ID; the stock report, price list and promotional sales dialogs bind it to BrandName /
+-- BrandID.
 CREATE PROCEDURE _MAS_NEW_DROPDOWN([@BRANCH_ID] bigint)
 BEGIN
-  SELECT BrandID AS BRAND_ID, BrandName AS BRAND_NAME FROM tblBrands WHERE BranchID = [@BRANCH_ID] OR isCommon ORDER BY BrandName;
+  SELECT BrandID AS BRAND_ID, BrandName AS BRAND_NAME, BrandID, BrandName FROM tblBrands WHERE BranchID = [@BRANCH_ID] OR isCommon ORDER BY BrandName;
 END//
 
 CREATE PROCEDURE _MAS_InsertBrand([@BRAND_NAME] varchar(200), [@SHORT_NAME] varchar(50), [@BRANCH_ID] bigint,
@@ -735,10 +740,11 @@ BEGIN
   WHERE p.BranchID = [BRANCHID] AND p.ProductCode REGEXP '^[0-9]+$';
 END//
 
--- ProductCombo (the item name box): the branch's products.
+-- ProductCombo (the item name box): the branch's products. The combo reads ProductName / tid_Product; the promotional
+-- sales dialog binds it to ProductName / ProductID, the price list dialog to ItemName / ItemID.
 CREATE PROCEDURE spla_Products_SelectForCombo([BRANCHID] bigint, [Disabled] boolean)
 BEGIN
-  SELECT p.ProductID AS tid_Product, p.ProductName FROM tblProducts p WHERE p.BranchID = [BRANCHID] ORDER BY p.ProductName;
+  SELECT p.ProductID AS tid_Product, p.ProductName, p.ProductID, p.ProductID AS ItemID, p.ProductName AS ItemName FROM tblProducts p WHERE p.BranchID = [BRANCHID] ORDER BY p.ProductName;
 END//
 
 -- LocationCombo: the locations the branch's batches were given.

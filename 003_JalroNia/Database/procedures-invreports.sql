@@ -372,6 +372,59 @@ BEGIN
   ORDER BY l.LedgerName;
 END//
 
+-- The statement of account (DAILY STATEMENT > ALL: frmDailyStatementAllReport), in groups of lines. By voucher type: each
+-- sale (SL) and sales return (SR) of the period with its party and amount, each party line of the receipts (PR) and
+-- payments (PY); money coming in (a sale, a receipt) is on the dr side, going out (a return, a payment) on the cr side;
+-- ledgerbalVN is the line's dr less its cr.
+CREATE PROCEDURE cp_threepartbyvouchertype(p_branchid bigint, p_fromdate datetime, p_todate datetime, p_vouchertype varchar(20))
+BEGIN
+  SELECT m.VoucherType AS jrnotype, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS jrno,
+    DATE_FORMAT(m.TransactionDate, '%d-%m-%Y') AS transactiondate, IFNULL(l.LedgerName, IFNULL(m.PartyName, '')) AS particulars,
+    IF(p_vouchertype = 'SL', m.GrandTotal, 0) AS ledgerdrVN, IF(p_vouchertype = 'SL', 0, m.GrandTotal) AS ledgercrVN,
+    IF(p_vouchertype = 'SL', m.GrandTotal, -m.GrandTotal) AS ledgerbalVN, m.TransactionDate AS txndate
+  FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE p_vouchertype IN ('SL', 'SR') AND m.BranchID = p_branchid AND m.VoucherType = IF(p_vouchertype = 'SL', 'SALES', 'SALES_RETURN')
+    AND m.TransactionDate >= DATE(p_fromdate) AND m.TransactionDate < DATE(p_todate) + INTERVAL 1 DAY
+  UNION ALL
+  SELECT m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber), DATE_FORMAT(m.TransactionDate, '%d-%m-%Y'), l.LedgerName,
+    IF(p_vouchertype = 'PR', d.Credit, 0), IF(p_vouchertype = 'PR', 0, d.Debit), IF(p_vouchertype = 'PR', d.Credit, -d.Debit),
+    m.TransactionDate
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE p_vouchertype IN ('PR', 'PY') AND d.BranchID = p_branchid
+    AND ((p_vouchertype = 'PR' AND m.VoucherType IN ('CB', 'CR', 'BR') AND d.Credit > 0)
+      OR (p_vouchertype = 'PY' AND m.VoucherType IN ('CP', 'BP') AND d.Debit > 0))
+    AND m.TransactionDate >= DATE(p_fromdate) AND m.TransactionDate < DATE(p_todate) + INTERVAL 1 DAY
+  ORDER BY txndate, jrno;
+END//
+
+-- By account type: each ledger line of the period on the revenue (R), expense (E), liability (L) or asset (A) ledgers (by
+-- their group's nature), of the journals (J), on the cash (C), bank (B) or customer (Rcv) ledgers, with its debit and
+-- credit; ledgerbalVN is the debit less the credit.
+CREATE PROCEDURE cp_threepartbyacctype(p_branchid bigint, p_fromdate datetime, p_todate datetime, p_vouchertype varchar(20))
+BEGIN
+  SELECT m.VoucherType AS jrnotype, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS jrno,
+    DATE_FORMAT(m.TransactionDate, '%d-%m-%Y') AS transactiondate, l.LedgerName AS particulars,
+    d.Debit AS ledgerdrVN, d.Credit AS ledgercrVN, d.Debit - d.Credit AS ledgerbalVN
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = p_branchid AND m.TransactionDate >= DATE(p_fromdate) AND m.TransactionDate < DATE(p_todate) + INTERVAL 1 DAY
+    AND CASE p_vouchertype WHEN 'R' THEN g.Nature = 'I' WHEN 'E' THEN g.Nature = 'E' WHEN 'L' THEN g.Nature = 'L'
+      WHEN 'A' THEN g.Nature = 'A' WHEN 'J' THEN m.VoucherType = 'JV' WHEN 'C' THEN l.AccType = 'CASHIH'
+      WHEN 'B' THEN l.AccType = 'BANKAC' WHEN 'Rcv' THEN l.AccType = 'CUSTLGRS' ELSE FALSE END
+  ORDER BY m.TransactionDate, d.AccTransactionDetailID;
+END//
+
+-- The statement's balance rows (Balance A/c at the period's start, Balance C/F after its end): the branch's cash in hand
+-- (its cash ledgers' debits less credits) before the day p_txndate.
+CREATE PROCEDURE cp_threepartbalance(p_branchid bigint, p_txndate datetime, p_type varchar(10))
+BEGIN
+  SELECT IFNULL(SUM(d.Debit - d.Credit), 0)
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = p_branchid AND l.AccType = 'CASHIH' AND m.TransactionDate < DATE(p_txndate);
+END//
+
 -- The expiry report (EXPIRY REPORT: frmExpiryReport): the batches expiring in the period with their stock (opening stock
 -- and the voucher lines) by warehouse; the window totals per product WAREHOUSE_NAME (the stock value at the purchase
 -- rate) and STOCK_AMOUNT (at the sales rate) and reads BRAND_NAME (MRP) and PRODUCT_CATEGORY_NAME (days to expiry) as

@@ -498,7 +498,7 @@ namespace GarteFen.Transactions
 
             dgvItems.AddSummaryColumns("code");
             dgvItems.AddSummaryColumns("Qty");
-            dgvItems.AddSummaryColumns("rate");
+            dgvItems.AddSummaryColumns("Rate");
             dgvItems.AddSummaryColumns("basicAmt");
 
 

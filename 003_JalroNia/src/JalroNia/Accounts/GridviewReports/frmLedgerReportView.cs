@@ -775,7 +775,7 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Columns["Credit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvReport.Columns["Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvReport.Columns["Credit"].DefaultCellStyle.ForeColor = Color.Red;
-                dgvReport.Columns["PARENTNAME"].Width = 150;
+                dgvReport.Columns["parentname"].Width = 150;
                 dgvReport.Columns["Debit"].Width = 80;
                 dgvReport.Columns["Credit"].Width = 80;
                 dgvReport.Columns["Amount"].Width = 80;

@@ -251,7 +251,7 @@ namespace JalroNia.Accounts.Transactions
             dgvBillwise.AddSummaryColumns("AdjustAmt");
             dgvBillwise.AddSummaryColumns("Balance");
             dgvBillwise.AddSummaryColumns("AmountToSet");
-            dgvBillwise.AddSummaryColumns("balanceAfter");
+            dgvBillwise.AddSummaryColumns("BalanceAfter");
             isLoaded = true;
             dgvBillwise.CalculateAutoSummary();
         }

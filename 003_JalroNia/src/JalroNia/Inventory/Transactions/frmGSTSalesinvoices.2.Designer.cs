@@ -344,7 +344,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             lblWarehouseStockProductName.Text = ProductName;
                             dgvWarehouseStock.DataSource = ds.Tables[0];
-                            dgvWarehouseStock.Columns["warehouseid"].Visible = false;
+                            dgvWarehouseStock.Columns["WarehouseID"].Visible = false;
                         }
                 }
             }

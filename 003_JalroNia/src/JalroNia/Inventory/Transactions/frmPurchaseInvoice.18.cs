@@ -582,11 +582,11 @@ namespace JalroNia.Inventory.Transactions
         {
             if (chkUseBarcode.Checked)
             {
-                dgvInventory.Columns["Barcode"].DisplayIndex = dgvInventory.Columns["Code"].DisplayIndex;
+                dgvInventory.Columns["BarCode"].DisplayIndex = dgvInventory.Columns["Code"].DisplayIndex;
             }
             else
             {
-                dgvInventory.Columns["Barcode"].DisplayIndex = dgvInventory.Columns["Code"].DisplayIndex;
+                dgvInventory.Columns["BarCode"].DisplayIndex = dgvInventory.Columns["Code"].DisplayIndex;
             }
         }
         private void txtAddress_TextChanged(object sender, EventArgs e)

@@ -241,7 +241,7 @@ namespace JalroNia.Inventory.Transactions
                 if (UseProductCode == false)
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns["ItemCode"].Index, dgvInventory.CurrentCell.RowIndex];
                 else
-                    dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns["Barcode"].Index, dgvInventory.CurrentCell.RowIndex];
+                    dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns["BarCode"].Index, dgvInventory.CurrentCell.RowIndex];
             }
         }
 

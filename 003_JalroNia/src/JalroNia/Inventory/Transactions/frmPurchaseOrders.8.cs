@@ -359,11 +359,11 @@ namespace JalroNia.Inventory.Transactions
         {
             if (chkUseBarcode.Checked)
             {
-                dgvInventory.Columns["ProductName"].DisplayIndex = dgvInventory.Columns["Barcode"].DisplayIndex;
+                dgvInventory.Columns["ProductName"].DisplayIndex = dgvInventory.Columns["BarCode"].DisplayIndex;
             }
             else
             {
-                dgvInventory.Columns["ProductName"].DisplayIndex = dgvInventory.Columns["Barcode"].DisplayIndex;
+                dgvInventory.Columns["ProductName"].DisplayIndex = dgvInventory.Columns["BarCode"].DisplayIndex;
             }
         }
 

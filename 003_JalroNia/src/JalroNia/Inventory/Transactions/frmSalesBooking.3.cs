@@ -39,7 +39,7 @@ namespace JalroNia.Inventory.Transactions
             // DeleteRow and loadInvTransactionDetails both call CalculateAutoSummary first.
             double total = General.Val(dgvInventory.GetSummaryValue("InvoiceAmount"));
             double billDiscount = General.Val(txtBillDiscount.Text), netAmt;
-            double totalVAT = General.Val(dgvInventory.GetSummaryValue("VATAmount"));
+            double totalVAT = General.Val(dgvInventory.GetSummaryValue("VatAmount"));
             double additionalAmt = General.Val(txtAdditionalAmount.Text);
             double salesReturn = General.Val(txtSRAmount.Text);
 
@@ -532,7 +532,7 @@ namespace JalroNia.Inventory.Transactions
                         dgvProductBatches.Left = 0;
                         // The ID columns are hidden because the grid is filled from the whole
                         // table.
-                        dgvProductBatches.Columns["PRODUCTID"].Visible = false;
+                        dgvProductBatches.Columns["ProductID"].Visible = false;
                         dgvProductBatches.Columns["WAREHOUSE"].Visible = false;
                         return true;
                     }

@@ -178,7 +178,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
 
                 //Move the cell position to the quantity column
-                int btnColIndex = dgvInventory.GetNextVisibleColumn(DgvInventoryIndexOf.QTY, dgvInventory.Columns["QTY"].Index);
+                int btnColIndex = dgvInventory.GetNextVisibleColumn(DgvInventoryIndexOf.QTY, dgvInventory.Columns["Qty"].Index);
                 // When no visible column follows QTY, focus moves to the first writable column of
                 // the next row.
                 if (btnColIndex != -1)

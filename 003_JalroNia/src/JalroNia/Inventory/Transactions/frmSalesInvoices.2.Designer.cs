@@ -396,11 +396,11 @@ namespace JalroNia.Inventory.Transactions
                             }
                             txtData.Visible = false;
 
-                            DataGridViewCell cell = dgvInventory.Rows[i].Cells[dgvInventory.Columns["Barcode"].Index];
+                            DataGridViewCell cell = dgvInventory.Rows[i].Cells[dgvInventory.Columns["BarCode"].Index];
 
                             dgvInventory.CurrentCell = cell;
 
-                            dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(dgvInventory.Columns["Barcode"].Index, i));
+                            dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(dgvInventory.Columns["BarCode"].Index, i));
 
                         }
                         break;

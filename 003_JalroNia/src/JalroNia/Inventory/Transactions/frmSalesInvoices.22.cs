@@ -230,7 +230,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             lblWarehouseStockProductName.Text = ProductName;
                             dgvWarehouseStock.DataSource = dtsModel.Tables[0];
-                            dgvWarehouseStock.Columns["WarehouseId"].Visible = false;
+                            dgvWarehouseStock.Columns["WarehouseID"].Visible = false;
                         }
                 }
             }

@@ -245,9 +245,9 @@ namespace JalroNia.Inventory.Transactions
         private void chkUseBarcode_CheckedChanged(object sender, EventArgs e)
         {
             if (chkUseBarcode.Checked)
-                this.dgvInventory.Columns["Barcode"].DisplayIndex = this.dgvInventory.Columns["Item"].DisplayIndex;
+                this.dgvInventory.Columns["BarCode"].DisplayIndex = this.dgvInventory.Columns["Item"].DisplayIndex;
             else
-                this.dgvInventory.Columns["Barcode"].DisplayIndex = this.dgvInventory.Columns["Item"].DisplayIndex;
+                this.dgvInventory.Columns["BarCode"].DisplayIndex = this.dgvInventory.Columns["Item"].DisplayIndex;
         }
 
         private void txtAddress_TextChanged(object sender, EventArgs e)

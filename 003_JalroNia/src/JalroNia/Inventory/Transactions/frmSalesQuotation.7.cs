@@ -414,7 +414,7 @@ namespace JalroNia.Inventory.Transactions
 					}
 					// After a scan the cursor goes to the first visible column after QTY, or to
 					// the first free row when there is none.
-					int temp1 = dgvInventory.GetNextVisibleColumn("QTY", dgvInventory.Columns["QTY"].Index);
+					int temp1 = dgvInventory.GetNextVisibleColumn("QTY", dgvInventory.Columns["Qty"].Index);
 					if (temp1 != (-1))
 					{
                         dgvInventory.CurrentCell = dgvInventory[temp1, dgvInventory.CurrentCell.RowIndex];

@@ -223,11 +223,11 @@ namespace JalroNia.Inventory.Transactions
         {
             if (chkUseBarcode.Checked)
             {
-                dgvInventory.Columns["ProductCode"].DisplayIndex = dgvInventory.Columns["Barcode"].DisplayIndex;
+                dgvInventory.Columns["ProductCode"].DisplayIndex = dgvInventory.Columns["BarCode"].DisplayIndex;
             }
             else
             {
-                dgvInventory.Columns["ProductCode"].DisplayIndex = dgvInventory.Columns["Barcode"].DisplayIndex;
+                dgvInventory.Columns["ProductCode"].DisplayIndex = dgvInventory.Columns["BarCode"].DisplayIndex;
             }
         }
 

@@ -255,8 +255,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         void InitializeGrid()
         {
             // The column names here must match those used by SetReport and SetBalanceAmount. Those
-            // lookups differ in case ("ParticularsVN" versus "particularsVN"), which DataGridView
-            // resolves without regard to case.
+            // cell lookups differ in case ("ParticularsVN" versus "particularsVN"), which a row's
+            // Cells resolves without regard to case; Columns (below) takes the names as set.
             dgvReport.ColumnCount = 8;
             dgvReport.Columns[0].Name = "jrnotypeVN";
             dgvReport.Columns[0].Width = 100;
@@ -275,9 +275,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             dgvReport.Columns[7].Name = "ledgerbalVN";
             dgvReport.Columns[7].Width = 80;
 
-            dgvReport.Columns["ledgerbalvn"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dgvReport.Columns["ledgercrvn"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dgvReport.Columns["ledgerdrvn"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgvReport.Columns["ledgerbalVN"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgvReport.Columns["ledgercrVN"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgvReport.Columns["ledgerdrVN"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
 
         private void frmDailyStatementAllReport_Load(object sender, EventArgs e)

@@ -479,7 +479,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.cbBrand.AutoFoucsToNextControl = true;
 			this.cbBrand.ControlCode = null;
 			this.cbBrand.ControlValue = null;
-			this.cbBrand.DisplayMember = "";
+			this.cbBrand.DisplayMember = "BRAND_NAME";
 			this.cbBrand.Enabled = false;
 			this.cbBrand.FormattingEnabled = true;
 			this.cbBrand.HasControlKeyPressed = false;
@@ -488,7 +488,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.cbBrand.RefreshOnFocus = false;
 			this.cbBrand.Size = new System.Drawing.Size(416, 21);
 			this.cbBrand.TabIndex = 78;
-			this.cbBrand.ValueMember = "";
+			this.cbBrand.ValueMember = "BRAND_ID";
 
 			this.cbProduct.AllowDrop = true;
 			this.cbProduct.AllowEmptyString = false;
@@ -499,7 +499,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.cbProduct.AutoFoucsToNextControl = true;
 			this.cbProduct.ControlCode = null;
 			this.cbProduct.ControlValue = null;
-			this.cbProduct.DisplayMember = "";
+			this.cbProduct.DisplayMember = "ProductName";
 			this.cbProduct.Enabled = false;
 			this.cbProduct.FormattingEnabled = true;
 			this.cbProduct.HasControlKeyPressed = false;
@@ -507,7 +507,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.cbProduct.Name = "";
 			this.cbProduct.Size = new System.Drawing.Size(416, 21);
 			this.cbProduct.TabIndex = 80;
-			this.cbProduct.ValueMember = "";
+			this.cbProduct.ValueMember = "tid_Product";
 
 			this.cbProductGroup.AllowDrop = true;
 			this.cbProductGroup.AllowEmptyString = true;
@@ -518,7 +518,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.cbProductGroup.AutoFoucsToNextControl = true;
 			this.cbProductGroup.ControlCode = null;
 			this.cbProductGroup.ControlValue = null;
-			this.cbProductGroup.DisplayMember = "";
+			this.cbProductGroup.DisplayMember = "GroupName";
 			this.cbProductGroup.Enabled = false;
 			this.cbProductGroup.FormattingEnabled = true;
 			this.cbProductGroup.HasControlKeyPressed = false;
@@ -527,7 +527,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.cbProductGroup.RefreshOnFocus = false;
 			this.cbProductGroup.Size = new System.Drawing.Size(416, 21);
 			this.cbProductGroup.TabIndex = 76;
-			this.cbProductGroup.ValueMember = "";
+			this.cbProductGroup.ValueMember = "ProductGroupID";
 
 			this.chkProduct.AutoFoucsToNextControl = true;
 			this.chkProduct.AutoSize = true;

@@ -174,14 +174,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.cbProduct.AutoFoucsToNextControl = true;
             this.cbProduct.ControlCode = null;
             this.cbProduct.ControlValue = null;
-            this.cbProduct.DisplayMember = "";
+            this.cbProduct.DisplayMember = "ProductName";
             this.cbProduct.FormattingEnabled = true;
             this.cbProduct.HasControlKeyPressed = false;
             this.cbProduct.Location = new System.Drawing.Point(114, 94);
             this.cbProduct.Name = "";
             this.cbProduct.Size = new System.Drawing.Size(217, 21);
             this.cbProduct.TabIndex = 78;
-            this.cbProduct.ValueMember = "";
+            this.cbProduct.ValueMember = "tid_Product";
             // 
             // chkProducts
             // 
