@@ -10,6 +10,7 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Reports.Charts;
 using Xunit;
+using static Enterprise.Tests.Part003.InventoryReportTests;
 
 namespace Enterprise.Tests.Part003
 {
@@ -30,8 +31,6 @@ namespace Enterprise.Tests.Part003
         }
 
         static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
-        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-
         // The first day of a month which, with the next, holds no voucher yet.
         static DateTime FreshMonths()
         {
@@ -46,19 +45,6 @@ namespace Enterprise.Tests.Part003
         }
 
         static string Month(DateTime day) => day.ToString("MMM-yyyy", CultureInfo.InvariantCulture);
-
-        static Products Product(double rate)
-        {
-            string code = "C" + Fresh();
-            var p = new Products
-            {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
-                CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
-                IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
-            return p;
-        }
 
         // An inventory voucher of one line, dated day, as the invoice windows save it (SaveMaster, then SaveDetails).
         static void Invoice(string type, string form, DateTime day, Products p, double qty, double rate)

@@ -7,6 +7,7 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Reports.GridviewReports;
 using Xunit;
+using static Enterprise.Tests.Part003.InventoryReportTests;
 
 namespace Enterprise.Tests.Part003
 {
@@ -24,28 +25,6 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
         }
-
-        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-
-        static Products Product(double rate)
-        {
-            string code = "R" + Fresh();
-            var p = new Products
-            {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
-                CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
-                IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
-            return p;
-        }
-
-        // A ledger under Sundry Creditors (22) for a supplier, else under Sundry Debtors (26).
-        static long Ledger(string kind) => new CydaVo.Masters.AccountLedgers
-        {
-            LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = kind == "Supplier" ? 22 : 26,
-            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
-        }.Save();
 
         // A branch of its own (the transfers' other side), removed by the caller.
         static long Branch()

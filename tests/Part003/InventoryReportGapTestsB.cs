@@ -9,6 +9,7 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Reports.GridviewReports;
 using Xunit;
+using static Enterprise.Tests.Part003.InventoryReportTests;
 
 namespace Enterprise.Tests.Part003
 {
@@ -29,21 +30,7 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.getGeneralValues();
         }
 
-        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
         static DateTime FreshDay() => new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));
-
-        static Products Product(double rate)
-        {
-            string code = "G" + Fresh();
-            var p = new Products
-            {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
-                CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
-                IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
-            return p;
-        }
 
         // A customer's ledger (under Sundry Debtors), and its party on a route when one is given.
         static long Customer(string name, long route = 0)

@@ -23,14 +23,14 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.getGeneralValues();
         }
 
-        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        internal static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
-        static Products Product(double rate)
+        internal static Products Product(double rate, string type = "Inventory")
         {
             string code = "R" + Fresh();
             var p = new Products
             {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = type, BatchCriteria = "None", CanSale = true,
                 CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
                 IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
             };
@@ -39,7 +39,7 @@ namespace Enterprise.Tests.Part003
         }
 
         // A ledger under Sundry Creditors (22) for a supplier, else under Sundry Debtors (26).
-        static long Ledger(string kind) => new CydaVo.Masters.AccountLedgers
+        internal static long Ledger(string kind) => new CydaVo.Masters.AccountLedgers
         {
             LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = kind == "Supplier" ? 22 : 26,
             IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true

@@ -8,6 +8,7 @@ using IxdeNex.Transaction;
 using JalroNia.Inventory.Reports.DevExpressReports;
 using JalroNia.Inventory.Reports.GridviewReports;
 using Xunit;
+using static Enterprise.Tests.Part003.InventoryReportTests;
 
 namespace Enterprise.Tests.Part003
 {
@@ -25,28 +26,6 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
         }
-
-        static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-
-        static Products Product(double rate, string type = "Inventory")
-        {
-            string code = "W" + Fresh();
-            var p = new Products
-            {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = type, BatchCriteria = "None", CanSale = true,
-                CanPurchase = true, StdPurchasePrice = rate * 0.8, StdSalesPrice = rate, MannualBarcode = "B" + code, BasicUnitID = 1,
-                IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
-            return p;
-        }
-
-        // A ledger under Sundry Creditors (22) for a supplier, else under Sundry Debtors (26).
-        static long Ledger(string kind) => new CydaVo.Masters.AccountLedgers
-        {
-            LedgerName = kind + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = kind, AccGroupID = kind == "Supplier" ? 22 : 26,
-            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
-        }.Save();
 
         // A voucher's header and lines as the invoice windows save them (SaveMaster, then SaveDetails per line) on a day; its
         // header (ID, prefix and number set). vat: the lines' VAT % on top of their amount.
