@@ -204,4 +204,22 @@ BEGIN
   DROP TEMPORARY TABLE tmpMinMaxStock;
 END//
 
+-- Issue 49: the purchase, stock and item windows' own procedures.
+
+-- Change Barcode (item master > Change Auto Barcode: frmChangeBarcode.btnSave_Click): the branch's batch whose auto barcode is
+-- OldBarcode takes NewBarcode (a number no other batch has as its barcode or auto barcode); a barcode that was the old auto
+-- barcode follows it. Gives the batches changed (0: no such batch, or the new one is taken).
+CREATE PROCEDURE SP_INV_ChangeAutoBarcode([@BranchID] bigint, [@OldBarcode] varchar(100), [@NewBarcode] varchar(100))
+BEGIN
+  DECLARE n int DEFAULT 0;
+  IF [@NewBarcode] REGEXP '^[0-9]{1,18}$' AND NOT EXISTS (SELECT 1 FROM tblProductBatches x
+       WHERE x.Barcode = [@NewBarcode] OR x.AutoBarcode = CAST([@NewBarcode] AS decimal(20,0))) THEN
+    UPDATE tblProductBatches SET Barcode = IF(Barcode = CAST(AutoBarcode AS char), [@NewBarcode], Barcode),
+      AutoBarcode = CAST([@NewBarcode] AS decimal(20,0))
+    WHERE BranchID = [@BranchID] AND CAST(AutoBarcode AS char) = [@OldBarcode];
+    SET n = ROW_COUNT();
+  END IF;
+  SELECT n;
+END//
+
 DELIMITER ;
