@@ -3,6 +3,64 @@
 -- out (voucher type BTO) names the branch it goes to in RefBranchID; it is pending until a voucher of the receiving
 -- side (the branch transfer in, a stock-transit receipt) names it in RefInvTransactionMasterID.
 SET sql_mode = 'MSSQL';
+
+-- Issue 49. The LANTAVAN installation's stock alert (shortcut code STOCK_ALERT: frmStockAlert_Group, frmStockAlertItemDetails):
+-- a location's batches low in their warehouse, saved as an alert (master by location, a line a batch), verified (the
+-- verified quantity), then delivered (added to the transfer list). The purchaser's alert is kept the same way.
+CREATE TABLE IF NOT EXISTS tblMinStockAlertMaster (
+  AlertID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  Location varchar(100) NOT NULL DEFAULT '',
+  CreatedBy bigint NOT NULL DEFAULT 0,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  IsVerified boolean NOT NULL DEFAULT FALSE,
+  VerifiedBy bigint NOT NULL DEFAULT 0,
+  VerifiedOn datetime NULL
+);
+CREATE TABLE IF NOT EXISTS tblMinStockAlertDetails (
+  DetailsID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AlertID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  ProductCategoryID bigint NOT NULL DEFAULT 0,
+  Qty decimal(18,4) NOT NULL DEFAULT 0,
+  Status int NOT NULL DEFAULT 0,
+  VerifiedQty decimal(18,4) NULL,
+  IsRemoved boolean NOT NULL DEFAULT FALSE,
+  IsDelivered boolean NOT NULL DEFAULT FALSE,
+  DeliveredOn datetime NULL,
+  KEY (AlertID)
+);
+CREATE TABLE IF NOT EXISTS tblMinStockPurchaserAlertMaster (
+  AlertID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  Location varchar(100) NOT NULL DEFAULT '',
+  CreatedBy bigint NOT NULL DEFAULT 0,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  IsVerified boolean NOT NULL DEFAULT FALSE,
+  VerifiedBy bigint NOT NULL DEFAULT 0,
+  VerifiedOn datetime NULL
+);
+CREATE TABLE IF NOT EXISTS tblMinStockPurchaserAlertDetails (
+  DetailsID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AlertID bigint NOT NULL,
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  ProductCategoryID bigint NOT NULL DEFAULT 0,
+  Qty decimal(18,4) NOT NULL DEFAULT 0,
+  Status int NOT NULL DEFAULT 0,
+  KEY (AlertID)
+);
+-- The delivered alert lines as items of the stock transfer to make (BriterelStockTransfer_Save_Item_Individual).
+CREATE TABLE IF NOT EXISTS tblStockAlertTransferItems (
+  TransferItemID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ItemCategoryID bigint NOT NULL DEFAULT 0,
+  ProductBatchID bigint NOT NULL,
+  Qty decimal(18,4) NOT NULL DEFAULT 0,
+  AlertDetailsID bigint NOT NULL DEFAULT 0,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
 DELIMITER //
 
 -- The main window's pending-BTO list (SQLStoreProcedures.BTI_BTO_Pending_Count): every pending branch transfer out;
@@ -220,6 +278,266 @@ BEGIN
     SET n = ROW_COUNT();
   END IF;
   SELECT n;
+END//
+
+-- ---------- The stock alert (STOCK_ALERT) ----------
+-- A batch's stock in a warehouse of the branch (opening stock counts in warehouse 1); with warehouse 0, in the others than
+-- ExceptWarehouse.
+CREATE FUNCTION fnStockAlertBatchStock(pBranchID bigint, pBatchID bigint, pWarehouseID bigint, pExceptWarehouse bigint) RETURNS decimal(18,4)
+READS SQL DATA
+BEGIN
+  RETURN IFNULL((SELECT SUM(s.Quantity) FROM tblStock s WHERE s.BranchID = pBranchID AND s.ProductBatchID = pBatchID
+                   AND (s.WarehouseID = pWarehouseID OR (pWarehouseID = 0 AND s.WarehouseID <> pExceptWarehouse))), 0)
+    + IFNULL((SELECT b.OpeningStock FROM tblProductBatches b WHERE b.ProductBatchID = pBatchID
+                AND (pWarehouseID = 1 OR (pWarehouseID = 0 AND pExceptWarehouse <> 1))), 0);
+END//
+
+-- The batches of a location kept in a warehouse (the item window's location and warehouse) whose stock there is below their
+-- product's minimum, and that no open alert (not removed, not delivered) holds: Qty up to the maximum (or the minimum),
+-- the stock there (Showroom) and in the branch's other warehouses. Location NULL: every location. Into tmpStockAlertLow.
+CREATE PROCEDURE BriterelMinStock_LowStockBatches([@BranchID] bigint, [@WarehouseID] bigint, [@location] varchar(100))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpStockAlertLow;
+  CREATE TEMPORARY TABLE tmpStockAlertLow AS
+  SELECT p.ProductName, IFNULL(u.UnitName, '') AS UnitName,
+    GREATEST(p.StockMax, p.StockMin) - fnStockAlertBatchStock([@BranchID], b.ProductBatchID, b.WarehouseID, 0) AS Qty,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, b.WarehouseID, 0) AS ShowroomStock,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, 0, b.WarehouseID) AS WarehouseStock,
+    b.ProductBatchID, IFNULL(p.UnitID, 0) AS BasicUnitID, p.ProductCategoryID, 0 AS DetailsID,
+    IFNULL(b.Location, '') AS location, b.WarehouseID, IFNULL(w.WarehouseName, '') AS WarehouseName
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID LEFT JOIN tblWarehouse w ON w.WarehouseID = b.WarehouseID
+  WHERE b.BranchID = [@BranchID] AND p.IsActive AND p.StockMin > 0
+    AND (IFNULL([@WarehouseID], 0) = 0 OR b.WarehouseID = [@WarehouseID])
+    AND ([@location] IS NULL OR IFNULL(b.Location, '') = [@location])
+    AND fnStockAlertBatchStock([@BranchID], b.ProductBatchID, b.WarehouseID, 0) < p.StockMin
+    AND NOT EXISTS (SELECT 1 FROM tblMinStockAlertDetails d WHERE d.BranchID = [@BranchID] AND d.ProductBatchID = b.ProductBatchID
+                      AND NOT d.IsRemoved AND NOT d.IsDelivered)
+  ORDER BY p.ProductName;
+END//
+
+-- The window's groups (frmStockAlert_Group): the locations and warehouses with low batches.
+CREATE PROCEDURE BriterelMinStock_GetLowStokGroup([@BranchID] bigint)
+BEGIN
+  CALL BriterelMinStock_LowStockBatches([@BranchID], 0, NULL);
+  SELECT location, WarehouseID, WarehouseName AS Warehouse, COUNT(*) AS Products FROM tmpStockAlertLow
+  GROUP BY location, WarehouseID, WarehouseName ORDER BY location, WarehouseID;
+  DROP TEMPORARY TABLE tmpStockAlertLow;
+END//
+
+-- The same for the showroom staff (user type code 1).
+CREATE PROCEDURE BriterelMinStock_GetLowStokGroup_forShowRoom([@BranchID] bigint)
+BEGIN
+  CALL BriterelMinStock_GetLowStokGroup([@BranchID]);
+END//
+
+-- A group's low batches (frmStockAlertItemDetails.LoadProductList, the warehouse staff's, code 4).
+CREATE PROCEDURE BriterelMinStock_GetLowStokProduct([@BranchID] bigint, [@location] varchar(100), [@WarehouseID] bigint)
+BEGIN
+  CALL BriterelMinStock_LowStockBatches([@BranchID], [@WarehouseID], IFNULL([@location], ''));
+  SELECT ProductName, UnitName, Qty, ShowroomStock, WarehouseStock, ProductBatchID, BasicUnitID, ProductCategoryID, DetailsID
+  FROM tmpStockAlertLow ORDER BY ProductName;
+  DROP TEMPORARY TABLE tmpStockAlertLow;
+END//
+
+-- The showroom staff's (LoadProductList_showroom, code 1).
+CREATE PROCEDURE BriterelMinStock_GetLowStokProduct_forShowRoom([@BranchID] bigint, [@WarehouseID] bigint, [@location] varchar(100))
+BEGIN
+  CALL BriterelMinStock_LowStockBatches([@BranchID], [@WarehouseID], IFNULL([@location], ''));
+  SELECT ProductName, UnitName, Qty, ShowroomStock, WarehouseStock, ProductBatchID, BasicUnitID, ProductCategoryID, DetailsID
+  FROM tmpStockAlertLow ORDER BY ProductName;
+  DROP TEMPORARY TABLE tmpStockAlertLow;
+END//
+
+-- Add to Alert List (btnAddToAlertList_Click): the alert of a location; its ID.
+CREATE PROCEDURE BriterelMinStockMaster_Save([@BranchID] bigint, [@location] varchar(100), [@CreatedBy] bigint)
+BEGIN
+  INSERT INTO tblMinStockAlertMaster (BranchID, Location, CreatedBy) VALUES ([@BranchID], IFNULL([@location], ''), IFNULL([@CreatedBy], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- An alert's line (saveDetails): the batch, its category, the quantity asked and Status (the window passes the stock in the
+-- other warehouses); its ID.
+CREATE PROCEDURE BriterelMinStockAlertDetails_Save([@BranchID] bigint, [@AlertID] bigint, [@ProductBatchID] bigint,
+  [@ProductCategoryID] bigint, [@Qty] decimal(18,4), [@Status] int)
+BEGIN
+  INSERT INTO tblMinStockAlertDetails (AlertID, BranchID, ProductBatchID, ProductCategoryID, Qty, Status)
+  VALUES ([@AlertID], [@BranchID], [@ProductBatchID], IFNULL([@ProductCategoryID], 0), IFNULL([@Qty], 0), IFNULL([@Status], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- The lines of a location's alerts in a given state, with the batches' stock now (the verifier's and the transfer's lists).
+CREATE PROCEDURE BriterelMinStock_AlertLines([@BranchID] bigint, [@location] varchar(100), [@WarehouseID] bigint, [@Verified] boolean)
+BEGIN
+  SELECT p.ProductName, IFNULL(u.UnitName, '') AS UnitName, IF([@Verified], IFNULL(d.VerifiedQty, d.Qty), d.Qty) AS Qty,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, b.WarehouseID, 0) AS ShowroomStock,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, 0, b.WarehouseID) AS WarehouseStock,
+    b.ProductBatchID, IFNULL(p.UnitID, 0) AS BasicUnitID, d.ProductCategoryID, d.DetailsID,
+    m.Location AS location, b.WarehouseID, IFNULL(w.WarehouseName, '') AS WarehouseName
+  FROM tblMinStockAlertDetails d JOIN tblMinStockAlertMaster m ON m.AlertID = d.AlertID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID LEFT JOIN tblWarehouse w ON w.WarehouseID = b.WarehouseID
+  WHERE m.BranchID = [@BranchID] AND m.IsVerified = [@Verified] AND NOT d.IsRemoved AND NOT d.IsDelivered
+    AND ([@location] IS NULL OR m.Location = [@location]) AND (IFNULL([@WarehouseID], 0) = 0 OR b.WarehouseID = [@WarehouseID])
+  ORDER BY d.AlertID, d.DetailsID;
+END//
+
+-- The verifier's groups (code 2): the locations and warehouses of alerts not verified.
+CREATE PROCEDURE BriterelMinStock_VerifyGroupList([@BranchID] bigint)
+BEGIN
+  SELECT m.Location AS location, b.WarehouseID, IFNULL(w.WarehouseName, '') AS Warehouse, COUNT(*) AS Products
+  FROM tblMinStockAlertDetails d JOIN tblMinStockAlertMaster m ON m.AlertID = d.AlertID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID LEFT JOIN tblWarehouse w ON w.WarehouseID = b.WarehouseID
+  WHERE m.BranchID = [@BranchID] AND NOT m.IsVerified AND NOT d.IsRemoved AND NOT d.IsDelivered
+  GROUP BY m.Location, b.WarehouseID, w.WarehouseName ORDER BY m.Location, b.WarehouseID;
+END//
+
+-- A group's lines to verify (LoadProductListToVerify).
+CREATE PROCEDURE BriterelMinStock_VerifyProductList([@BranchID] bigint, [@location] varchar(100), [@WarehouseID] bigint)
+BEGIN
+  CALL BriterelMinStock_AlertLines([@BranchID], IFNULL([@location], ''), [@WarehouseID], FALSE);
+END//
+
+-- The verifier's X on a line (dgvAlertItems_CellClick): the line leaves the alert.
+CREATE PROCEDURE BriterelMinStock_verifydetails_single([@BranchID] bigint, [@ALERTDETAILID] bigint)
+BEGIN
+  UPDATE tblMinStockAlertDetails SET IsRemoved = TRUE WHERE DetailsID = [@ALERTDETAILID] AND BranchID = [@BranchID];
+END//
+
+-- Verified (btnVerified_Click): the alert of the line is verified by the user ...
+CREATE PROCEDURE BriterelMinStock_verifydetails([@BranchID] bigint, [@ALERTDETAILID] bigint, [@VerifiedBy] bigint)
+BEGIN
+  UPDATE tblMinStockAlertMaster m JOIN tblMinStockAlertDetails d ON d.AlertID = m.AlertID
+  SET m.IsVerified = TRUE, m.VerifiedBy = IFNULL([@VerifiedBy], 0), m.VerifiedOn = NOW()
+  WHERE d.DetailsID = [@ALERTDETAILID] AND m.BranchID = [@BranchID];
+END//
+
+-- ... and each line keeps the quantity the verifier left.
+CREATE PROCEDURE BriterelMinStock_verifydetails_qty([@BranchID] bigint, [@ALERTDETAILID] bigint, [@VerifiedQty] decimal(18,4))
+BEGIN
+  UPDATE tblMinStockAlertDetails SET VerifiedQty = IFNULL([@VerifiedQty], 0) WHERE DetailsID = [@ALERTDETAILID] AND BranchID = [@BranchID];
+END//
+
+-- The transfer staff's groups (codes 3, 6): the locations and warehouses of verified alerts not delivered.
+CREATE PROCEDURE BriterelMinStock_GetLowStokGroupForSTT([@BranchID] bigint)
+BEGIN
+  SELECT m.Location AS location, b.WarehouseID, IFNULL(w.WarehouseName, '') AS Warehouse, COUNT(*) AS Products
+  FROM tblMinStockAlertDetails d JOIN tblMinStockAlertMaster m ON m.AlertID = d.AlertID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID LEFT JOIN tblWarehouse w ON w.WarehouseID = b.WarehouseID
+  WHERE m.BranchID = [@BranchID] AND m.IsVerified AND NOT d.IsRemoved AND NOT d.IsDelivered
+  GROUP BY m.Location, b.WarehouseID, w.WarehouseName ORDER BY m.Location, b.WarehouseID;
+END//
+
+-- A group's verified lines to transfer, at their verified quantity (LoadProductListToGenerateSTT; the lead time of the
+-- STT_Dates file is not used).
+CREATE PROCEDURE BriterelMinStock_GetLowStokProductForSTT([@BranchID] bigint, [@location] varchar(100), [@WarehouseID] bigint,
+  [@LeadTimeInDays] int)
+BEGIN
+  CALL BriterelMinStock_AlertLines([@BranchID], IFNULL([@location], ''), [@WarehouseID], TRUE);
+END//
+
+-- Add to STT (btnAddToSTT_Click): a line delivered ...
+CREATE PROCEDURE BriterelMinStock_deliverydetails([@BranchID] bigint, [@ALERTDETAILID] bigint)
+BEGIN
+  UPDATE tblMinStockAlertDetails SET IsDelivered = TRUE, DeliveredOn = NOW() WHERE DetailsID = [@ALERTDETAILID] AND BranchID = [@BranchID];
+END//
+
+-- ... as an item of the transfer to make; its ID ...
+CREATE PROCEDURE BriterelStockTransfer_Save_Item_Individual([@BranchID] bigint, [@ItemCategoryID] bigint, [@ProductBatchID] bigint,
+  [@Qty] decimal(18,4), [@AlertDetailsID] bigint)
+BEGIN
+  INSERT INTO tblStockAlertTransferItems (BranchID, ItemCategoryID, ProductBatchID, Qty, AlertDetailsID)
+  VALUES ([@BranchID], IFNULL([@ItemCategoryID], 0), [@ProductBatchID], IFNULL([@Qty], 0), IFNULL([@AlertDetailsID], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- ... and, with the last line, the rest of its alert's verified lines delivered.
+CREATE PROCEDURE BriterelMinStock_deliveryids([@BranchID] bigint, [@AlertDetailsID] bigint)
+BEGIN
+  UPDATE tblMinStockAlertDetails d JOIN tblMinStockAlertDetails l ON l.AlertID = d.AlertID
+  SET d.IsDelivered = TRUE, d.DeliveredOn = IFNULL(d.DeliveredOn, NOW())
+  WHERE l.DetailsID = [@AlertDetailsID] AND d.BranchID = [@BranchID] AND NOT d.IsRemoved;
+END//
+
+-- The purchaser's alert (frmStockAlert_Group(true)): the locations whose batches are low over the whole branch (below their
+-- product's minimum), that no purchaser alert not verified holds; into tmpStockAlertLow.
+CREATE PROCEDURE BriterelMinStock_PurchaserLowBatches([@BranchID] bigint, [@location] varchar(100))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpStockAlertLow;
+  CREATE TEMPORARY TABLE tmpStockAlertLow AS
+  SELECT p.ProductName, IFNULL(u.UnitName, '') AS UnitName,
+    GREATEST(p.StockMax, p.StockMin) - fnStockAlertBatchStock([@BranchID], b.ProductBatchID, 0, -1) AS Qty,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, b.WarehouseID, 0) AS ShowroomStock,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, 0, b.WarehouseID) AS WarehouseStock,
+    b.ProductBatchID, IFNULL(p.UnitID, 0) AS BasicUnitID, p.ProductCategoryID, 0 AS DetailsID,
+    IFNULL(b.Location, '') AS location, b.WarehouseID
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@BranchID] AND p.IsActive AND p.CanPurchase AND p.StockMin > 0
+    AND ([@location] IS NULL OR IFNULL(b.Location, '') = [@location])
+    AND fnStockAlertBatchStock([@BranchID], b.ProductBatchID, 0, -1) < p.StockMin
+    AND NOT EXISTS (SELECT 1 FROM tblMinStockPurchaserAlertDetails d JOIN tblMinStockPurchaserAlertMaster m ON m.AlertID = d.AlertID
+                      WHERE d.BranchID = [@BranchID] AND d.ProductBatchID = b.ProductBatchID AND NOT m.IsVerified)
+  ORDER BY p.ProductName;
+END//
+
+CREATE PROCEDURE BriterelMinStock_GetLowStokGroupList_Purchaser([@BranchID] bigint)
+BEGIN
+  CALL BriterelMinStock_PurchaserLowBatches([@BranchID], NULL);
+  SELECT location, 0 AS WarehouseID, COUNT(*) AS Products FROM tmpStockAlertLow GROUP BY location ORDER BY location;
+  DROP TEMPORARY TABLE tmpStockAlertLow;
+END//
+
+-- A location's low batches for the purchaser (LoadPurchaserAlertProductList; the lead time of Purchase_Dates is not used).
+CREATE PROCEDURE BriterelMinStock_GetLowStokGroup_Purchaser([@BranchID] bigint, [@location] varchar(100), [@PurchaseLeadTimeDays] int)
+BEGIN
+  CALL BriterelMinStock_PurchaserLowBatches([@BranchID], IFNULL([@location], ''));
+  SELECT ProductName, UnitName, Qty, ShowroomStock, WarehouseStock, ProductBatchID, BasicUnitID, ProductCategoryID, DetailsID
+  FROM tmpStockAlertLow ORDER BY ProductName;
+  DROP TEMPORARY TABLE tmpStockAlertLow;
+END//
+
+CREATE PROCEDURE BriterelMinStockPurchaserMaster_Save([@BranchID] bigint, [@location] varchar(100), [@CreatedBy] bigint)
+BEGIN
+  INSERT INTO tblMinStockPurchaserAlertMaster (BranchID, Location, CreatedBy) VALUES ([@BranchID], IFNULL([@location], ''), IFNULL([@CreatedBy], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE BriterelMinStockPurchaserAlertDetails_Save([@BranchID] bigint, [@AlertID] bigint, [@ProductBatchID] bigint,
+  [@ProductCategoryID] bigint, [@Qty] decimal(18,4), [@Status] int)
+BEGIN
+  INSERT INTO tblMinStockPurchaserAlertDetails (AlertID, BranchID, ProductBatchID, ProductCategoryID, Qty, Status)
+  VALUES ([@AlertID], [@BranchID], [@ProductBatchID], IFNULL([@ProductCategoryID], 0), IFNULL([@Qty], 0), IFNULL([@Status], 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- The manager's (code 7) purchaser alerts to verify: the locations, then a location's lines.
+CREATE PROCEDURE BriterelMinStock_VerifyGroupList_Purchaser([@BranchID] bigint)
+BEGIN
+  SELECT m.Location AS location, 0 AS WarehouseID, COUNT(*) AS Products
+  FROM tblMinStockPurchaserAlertDetails d JOIN tblMinStockPurchaserAlertMaster m ON m.AlertID = d.AlertID
+  WHERE m.BranchID = [@BranchID] AND NOT m.IsVerified GROUP BY m.Location ORDER BY m.Location;
+END//
+
+CREATE PROCEDURE BriterelMinStock_VerifyProductList_Purchaser([@BranchID] bigint, [@location] varchar(100), [@WarehouseID] bigint,
+  [@VerifiedBy] bigint)
+BEGIN
+  SELECT p.ProductName, IFNULL(u.UnitName, '') AS UnitName, d.Qty,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, b.WarehouseID, 0) AS ShowroomStock,
+    fnStockAlertBatchStock([@BranchID], b.ProductBatchID, 0, b.WarehouseID) AS WarehouseStock,
+    b.ProductBatchID, IFNULL(p.UnitID, 0) AS BasicUnitID, d.ProductCategoryID, d.DetailsID
+  FROM tblMinStockPurchaserAlertDetails d JOIN tblMinStockPurchaserAlertMaster m ON m.AlertID = d.AlertID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE m.BranchID = [@BranchID] AND NOT m.IsVerified AND m.Location = IFNULL([@location], '')
+  ORDER BY d.AlertID, d.DetailsID;
+END//
+
+-- Verify Purchase Alert (btnVerifyPurchaseAlert_Click): the alert of the line verified by the manager.
+CREATE PROCEDURE BriterelMinStock_verifydetails_Purchaser([@BranchID] bigint, [@ALERTDETAILID] bigint, [@VerifiedBy] bigint)
+BEGIN
+  UPDATE tblMinStockPurchaserAlertMaster m JOIN tblMinStockPurchaserAlertDetails d ON d.AlertID = m.AlertID
+  SET m.IsVerified = TRUE, m.VerifiedBy = IFNULL([@VerifiedBy], 0), m.VerifiedOn = NOW()
+  WHERE d.DetailsID = [@ALERTDETAILID] AND m.BranchID = [@BranchID];
 END//
 
 DELIMITER ;

@@ -44,5 +44,73 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(fresh, Scalar("select AutoBarcode from tblProductBatches where ProductBatchID = " + product.ProductBatchID).ToString());
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from tblProductBatches where AutoBarcode = " + old)));
         }
+
+        // A product low in warehouse 1 at a location of its own: minimum 5, maximum 12, opening stock 2.
+        static IxdeNex.Masters.Products LowProduct(string location)
+        {
+            string code = "SA" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ALERT " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
+                OpeningDate = DateTime.Today, OpeningStock = 2, StockMin = 5, StockMax = 12, Location = location
+            };
+            Assert.True(product.SaveProducts() > 0);
+            return product;
+        }
+
+        // The stock alert (shortcut code STOCK_ALERT, on the LANTAVAN installation) as each role sees it, the role being the user
+        // type code the login leaves: the warehouse staff's (4) groups list the location, its product at 12 - 2, and Add to
+        // Stock Alert saves it; the verifier (2) finds it, leaves 7 and verifies; the transfer staff (3) find it at 7 and add it
+        // to the transfer (the lead time of their STT_Dates file, which the installation keeps, is 2 days).
+        [Fact]
+        public void TheStockAlertIsSavedVerifiedAndAddedToTheTransfer()
+        {
+            string location = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var product = LowProduct(location);
+            string dbid = ZenbeVia.General.DBID_VALUE, role = ZenbeVia.General.USERTYPECODE;
+            System.IO.File.WriteAllText("STT_Dates", "2\n");
+            try
+            {
+                ZenbeVia.General.DBID_VALUE = "LANTAVAN";
+                Func<string, bool, string[]> step = (code, act) =>
+                {
+                    ZenbeVia.General.USERTYPECODE = code;
+                    string[] seen = { };
+                    Ui.Run(() =>
+                    {
+                        var groups = new JalroNia.Inventory.Transactions.frmStockAlert_Group();
+                        groups.Show();
+                        var grid = Get<DataGridView>(groups, "dgvGroups");
+                        var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["location"].Value) == location);
+                        if (row == null) { groups.Close(); return; }
+                        groups.GetType().GetMethod("dgvGroups_CellDoubleClick", Any).Invoke(groups, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
+                        var details = Application.OpenForms.OfType<JalroNia.Inventory.Transactions.frmStockAlertItemDetails>().Single();
+                        var items = Get<DataGridView>(details, "dgvAlertItems");
+                        seen = items.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductName"].Value + "|" + General(r.Cells["Qty"].Value)).ToArray();
+                        if (act && code == "4") Click(details, "btnAddToAlertList_Click");
+                        if (act && code == "2") { items.Rows[0].Cells["Qty"].Value = 7; Click(details, "btnVerified_Click"); }
+                        if (act && code == "3") Click(details, "btnAddToSTT_Click");
+                        if (!details.IsDisposed) details.Close();
+                        groups.Close();
+                    });
+                    return seen;
+                };
+                Assert.Equal(new[] { product.ProductName + "|10" }, step("4", true));
+                Assert.Empty(step("4", false));
+                Assert.Equal(new[] { product.ProductName + "|10" }, step("2", true));
+                Assert.Empty(step("2", false));
+                Assert.Equal(new[] { product.ProductName + "|7" }, step("3", true));
+                Assert.Empty(step("3", false));
+            }
+            finally
+            {
+                ZenbeVia.General.DBID_VALUE = dbid;
+                ZenbeVia.General.USERTYPECODE = role;
+                System.IO.File.Delete("STT_Dates");
+            }
+        }
+
+        static string General(object v) => ZenbeVia.General.Val(v).ToString();
     }
 }
