@@ -540,4 +540,70 @@ BEGIN
   WHERE d.DetailsID = [@ALERTDETAILID] AND m.BranchID = [@BranchID];
 END//
 
+-- ---------- The item windows ----------
+-- The item master's hold box (frmItems.GetHoldSatusofSelectedItem, installations 58 and 271217): Qty above 0 while the
+-- batch is held (frmHoldItems).
+CREATE PROCEDURE Proc_GetProductHoldStatus([@ProductBatchID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT COUNT(*) AS Qty FROM tblHoldItems WHERE ProductBatchID = [@ProductBatchID] AND BranchID = [@BranchID];
+END//
+
+-- The item pop-up's grid layout (frmItemPopupSelection: Save Layout, Reset Layout, restored as it opens), by branch, grid
+-- code and design name.
+CREATE PROCEDURE spSaveGridViewDesign([@BranchID] bigint, [@GridViewCode] varchar(200), [@GridViewLayout] longtext, [@DesignCode] varchar(200))
+BEGIN
+  REPLACE INTO tblDesignGridView (BranchID, GridId, DesignName, [Binary], ModifiedOn)
+  VALUES ([@BranchID], [@GridViewCode], IFNULL([@DesignCode], ''), [@GridViewLayout], NOW());
+END//
+
+CREATE PROCEDURE spGetGridViewDesign([@BranchID] bigint, [@GridViewCode] varchar(200), [@DesignCode] varchar(200))
+BEGIN
+  SELECT [Binary] AS GridViewLayout FROM tblDesignGridView
+  WHERE BranchID = [@BranchID] AND GridId = [@GridViewCode] AND DesignName = IFNULL([@DesignCode], '');
+END//
+
+CREATE PROCEDURE spResetGridViewDesign([@BranchID] bigint, [@GridViewCode] varchar(200), [@DesignCode] varchar(200))
+BEGIN
+  DELETE FROM tblDesignGridView WHERE BranchID = [@BranchID] AND GridId = [@GridViewCode] AND DesignName = IFNULL([@DesignCode], '');
+END//
+
+-- ---------- Purchase ----------
+-- The purchase order's Approve (frmPurchaseOrders.btnApprovePO_Click): the order approved (its load shows Approved); 1 when
+-- it is.
+CREATE PROCEDURE inv_PurchaseInvPOfficeApproval([@BranchID] bigint, [@MasterID] bigint)
+BEGIN
+  UPDATE tblInvTransactionMaster SET IsVerified = TRUE, ModifiedOn = NOW() WHERE InvTransactionMasterID = [@MasterID] AND BranchID = [@BranchID];
+  SELECT COUNT(*) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = [@MasterID] AND BranchID = [@BranchID] AND IsVerified;
+END//
+
+-- The purchase order's status (installation 47: frmPurchaseOrders.btnChangeStatus_Click): the order of the number, form,
+-- prefix and year takes the status; the orders changed.
+CREATE PROCEDURE Inv_UpdatePOStatus([@TransMasterID] bigint, [@VoucherType] varchar(50), [@StatusType] varchar(50),
+  [@VoucherPrefix] varchar(20), [@FinancialYearID] bigint, [@BranchID] bigint, [@Status] varchar(50))
+BEGIN
+  UPDATE tblInvTransactionMaster SET TransactionStatus = [@Status], ModifiedOn = NOW()
+  WHERE BranchID = [@BranchID] AND FinancialYearID = [@FinancialYearID] AND VoucherType = 'PO' AND VoucherNumber = [@TransMasterID]
+    AND IFNULL(Form, '') = IFNULL([@VoucherType], '') AND IFNULL(VoucherPrefix, '') = IFNULL([@VoucherPrefix], '');
+  SELECT ROW_COUNT();
+END//
+
+-- The purchase invoice's check of a new invoice's supplier reference (frmPurchaseInvoice.Validate): the number of the
+-- supplier's purchase invoice of the year that has it already, else 0.
+CREATE PROCEDURE Check_ref_id_distinct_hdr4([@BRANCHID] bigint, [@LEDGERID] bigint, [@REFVRNO] varchar(100), [@FINANCIALYEARID] bigint)
+BEGIN
+  SELECT IFNULL((SELECT m.VoucherNumber FROM tblInvTransactionMaster m
+                 WHERE m.BranchID = [@BRANCHID] AND m.FinancialYearID = [@FINANCIALYEARID] AND m.VoucherType = 'PURCHASE'
+                   AND m.LedgerID = [@LEDGERID] AND m.PurchaseInvoiceNumber = [@REFVRNO]
+                 ORDER BY m.InvTransactionMasterID LIMIT 1), 0);
+END//
+
+-- A voucher opened again (frmTempStockTransfer.txtVrNumber_KeyUp): IsUsed Y when a bill-wise settlement adjusts one of its
+-- postings' lines, else N (edit and delete stay off for it).
+CREATE PROCEDURE PPR_CheckVoucherUsedInBillAdjustment([@InvTransactionMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT IF(EXISTS (SELECT 1 FROM tblAccTransactionMaster a JOIN tblAccTransactionDetails d ON d.AccTransactionMasterID = a.AccTransactionMasterID
+                     JOIN tblBillwiseDetails w ON w.AdjustedAccTransactionDetailID = d.AccTransactionDetailID
+                   WHERE a.InvTransactionID = [@InvTransactionMasterID] AND a.BranchID = [@BranchID]), 'Y', 'N') AS IsUsed;
+END//
+
 DELIMITER ;

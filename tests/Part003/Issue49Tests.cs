@@ -111,6 +111,76 @@ namespace Enterprise.Tests.Part003
             }
         }
 
+        // A purchase order opened again by its number in its window (Inventory > Transactions > Purchase Order): the approval it shows.
+        static string OpenOrder(string number, bool approve)
+        {
+            string shown = null;
+            Exception error = null;
+            // Its own STA thread: the approval's question is answered Yes.
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmPurchaseOrders(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "", "");
+                    f.Show();
+                    Get<Control>(f, "txtVrNumber").Text = number;
+                    f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                    shown = Get<Control>(f, "lblPOApprovalStatus").Text + ":" + Get<ToolStripItem>(f, "btnApprovePO").Visible;
+                    var yes = new Timer { Interval = 50 };
+                    yes.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Visible && m.Modal) { m.DialogResult = DialogResult.Yes; break; } };
+                    yes.Start();
+                    if (approve) Click(f, "btnApprovePO_Click");
+                    yes.Dispose();
+                    f.Close();
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Null(error);
+            return shown;
+        }
+
+        // A purchase order approved from its window (Approve PO, answered Yes) shows Approved when it is opened again.
+        [Fact]
+        public void APurchaseOrderApprovedInItsWindowShowsApprovedAgain()
+        {
+            string number = (Convert.ToInt64(Scalar("select IFNULL(MAX(VoucherNumber), 0) + 1 from tblInvTransactionMaster where VoucherType = 'PO'"))).ToString();
+            Assert.True(SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "", number) > 0);
+            Assert.Equal("Not Approved:True", OpenOrder(number, true));
+            Assert.StartsWith("Approved:", OpenOrder(number, false));
+        }
+
+        // The purchase invoice's check of a new invoice's supplier reference: a reference the supplier's invoice of the year has
+        // already is refused with the window's duplicate message (a new reference passes on to the totals, which stop at a
+        // hidden string).
+        [Fact]
+        public void ThePurchaseInvoiceRefusesASupplierReferenceUsedAlready()
+        {
+            string reference = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long id = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", (Convert.ToInt64(Scalar("select IFNULL(MAX(VoucherNumber), 0) + 1 from tblInvTransactionMaster where VoucherType = 'PURCHASE'"))).ToString());
+            ZenbeVia.DB.ExecuteQuery("update tblInvTransactionMaster set PurchaseInvoiceNumber = '" + reference + "', LedgerID = " + ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID + " where InvTransactionMasterID = " + id);
+            var seen = new System.Collections.Generic.List<string>();
+            bool passed = true;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
+                ShowDated(f);
+                Get<Control>(f, "txtRefNo").Text = reference;
+                var watch = new Timer { Interval = 20 };
+                watch.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Visible && m.Modal) { seen.Add(Texts(m)); m.Close(); } };
+                watch.Start();
+                passed = (bool)f.GetType().GetMethod("Validate", Any, null, Type.EmptyTypes, null).Invoke(f, null);
+                watch.Dispose();
+                f.Close();
+            });
+            Assert.False(passed);
+            Assert.Contains(seen, m => m.StartsWith("Operation failed"));   // the duplicate's title (TitleOperationFailed)
+        }
+
+        static string Texts(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texts));
+
         static string General(object v) => ZenbeVia.General.Val(v).ToString();
     }
 }
