@@ -179,6 +179,66 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(seen, m => m.StartsWith("Operation failed"));   // the duplicate's title (TitleOperationFailed)
         }
 
+        // The item master (installation 271217) opened on a product by its code: its hold box is ticked while its batch is held
+        // (Inventory > Masters > Hold Items), clear for a product not held.
+        [Fact]
+        public void TheItemMasterShowsWhetherTheBatchIsHeld()
+        {
+            var held = StockTests.NewProduct();
+            var free = StockTests.NewProduct();
+            string dbid = ZenbeVia.General.DBID_VALUE;
+            var shown = new System.Collections.Generic.List<bool>();
+            try
+            {
+                ZenbeVia.General.DBID_VALUE = "271217";
+                Ui.Run(() =>
+                {
+                    var hold = new JalroNia.Inventory.Masters.frmHoldItems();
+                    hold.Show();
+                    Assert.True((long)hold.GetType().GetMethod("SaveHoldItem", Any).Invoke(hold, new object[] { held.ProductBatchID, 0 }) > 0);
+                    hold.Close();
+                    foreach (var p in new[] { held, free })
+                    {
+                        var f = new JalroNia.Inventory.Masters.frmItems();
+                        f.Show();
+                        Get<TextBox>(f, "txtCode").Text = p.ProductCode;
+                        f.GetType().GetMethod("txtCode_KeyDown", Any).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                        f.GetType().GetMethod("dgvBatches_CellClick", Any).Invoke(f, new object[] { null, null });
+                        shown.Add(Get<CheckBox>(f, "chkHold").Checked);
+                        f.Close();
+                    }
+                });
+            }
+            finally { ZenbeVia.General.DBID_VALUE = dbid; }
+            Assert.Equal(new[] { true, false }, shown);
+        }
+
+        // The item pop-up (shortcut code of frmMain.10.cs; its grid's menu): a column hidden and saved with Save Layout stays
+        // hidden when the pop-up opens again, and shows again after Reset Layout.
+        [Fact]
+        public void TheItemPopupRestoresItsSavedLayoutUntilReset()
+        {
+            StockTests.NewProduct();
+            Func<bool, string, bool> open = (hide, menu) =>
+            {
+                bool shown = false;
+                Ui.Run(() =>
+                {
+                    var f = new JalroNia.Inventory.Masters.frmItemPopupSelection();
+                    f.Show();
+                    shown = f.dgvMaster.Columns["Code"].Visible;
+                    if (hide) f.dgvMaster.Columns["Code"].Visible = false;
+                    if (menu != null) f.GetType().GetMethod(menu, Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Close();
+                });
+                return shown;
+            };
+            open(false, "resetLayoutToolStripMenuItem_Click");
+            Assert.True(open(true, "saveLayoutToolStripMenuItem_Click"));
+            Assert.False(open(false, "resetLayoutToolStripMenuItem_Click"));
+            Assert.True(open(false, null));
+        }
+
         static string Texts(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texts));
 
         static string General(object v) => ZenbeVia.General.Val(v).ToString();
