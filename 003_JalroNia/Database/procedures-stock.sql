@@ -51,6 +51,18 @@ CREATE TABLE IF NOT EXISTS tblMinStockPurchaserAlertDetails (
   Status int NOT NULL DEFAULT 0,
   KEY (AlertID)
 );
+-- The authorisations given with a user's password (frmAuthorisations: the counter shift's close, a bill's discount).
+CREATE TABLE IF NOT EXISTS tblAuthorisationLog (
+  AuthorisationID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  EmpID bigint NOT NULL DEFAULT 0,
+  CounterID bigint NOT NULL DEFAULT 0,
+  Remarks varchar(500) NULL,
+  HostIP varchar(50) NULL,
+  FormCode varchar(50) NULL,
+  HostName varchar(100) NULL,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
 -- The delivered alert lines as items of the stock transfer to make (BriterelStockTransfer_Save_Item_Individual).
 CREATE TABLE IF NOT EXISTS tblStockAlertTransferItems (
   TransferItemID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -604,6 +616,32 @@ BEGIN
   SELECT IF(EXISTS (SELECT 1 FROM tblAccTransactionMaster a JOIN tblAccTransactionDetails d ON d.AccTransactionMasterID = a.AccTransactionMasterID
                      JOIN tblBillwiseDetails w ON w.AdjustedAccTransactionDetailID = d.AccTransactionDetailID
                    WHERE a.InvTransactionID = [@InvTransactionMasterID] AND a.BranchID = [@BranchID]), 'Y', 'N') AS IsUsed;
+END//
+
+-- The purchase order in transit (Inventory > Transactions > PO transit, frmPurchaseOrderTransit) opened by number: the
+-- order's status (PostStatus; the purchase order's status button sets it) ...
+CREATE PROCEDURE sp_rptPurchaseOrderTransitReport([@VrNo] bigint, [@FormType] varchar(50), [@ACMode] varchar(50), [@VrPrefix] varchar(20),
+  [@FINANCIALYEARID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(TransactionStatus, '') AS PostStatus, InvTransactionMasterID FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND FinancialYearID = [@FINANCIALYEARID] AND VoucherType = 'PO' AND VoucherNumber = [@VrNo]
+    AND IFNULL(Form, '') = IFNULL([@FormType], '') AND IFNULL(VoucherPrefix, '') = IFNULL([@VrPrefix], '') AND TransactionStatus IS NOT NULL;
+END//
+
+-- ... and its Change Status (btnChangeStatus_Click), as the purchase order's.
+CREATE PROCEDURE ChangeStatusOfTM([@PTransMasterID] bigint, [@VrType] varchar(50), [@FormType] varchar(50), [@VrPrefix] varchar(20),
+  [@finyear] bigint, [@BranchID] bigint, [@Status] varchar(50))
+BEGIN
+  CALL Inv_UpdatePOStatus([@PTransMasterID], [@VrType], 'PORDER STATUS', [@VrPrefix], [@finyear], [@BranchID], [@Status]);
+END//
+
+-- An authorisation given (frmAuthorisations.btnApply_Click: the approver, counter, form and what was approved); its ID.
+CREATE PROCEDURE spInvSalesInvoice_Authorisations([@BranchID] bigint, [@EmpID] bigint, [@CounterID] bigint, [@Remarks] varchar(500),
+  [@HostIP] varchar(50), [@FormCode] varchar(50), [@HostName] varchar(100))
+BEGIN
+  INSERT INTO tblAuthorisationLog (BranchID, EmpID, CounterID, Remarks, HostIP, FormCode, HostName)
+  VALUES ([@BranchID], IFNULL([@EmpID], 0), IFNULL([@CounterID], 0), [@Remarks], [@HostIP], [@FormCode], [@HostName]);
+  SELECT LAST_INSERT_ID();
 END//
 
 DELIMITER ;
