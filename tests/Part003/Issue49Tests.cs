@@ -59,10 +59,41 @@ namespace Enterprise.Tests.Part003
             return product;
         }
 
-        // The stock alert (shortcut code STOCK_ALERT, on the LANTAVAN installation) as each role sees it, the role being the user
-        // type code the login leaves: the warehouse staff's (4) groups list the location, its product at 12 - 2, and Add to
-        // Stock Alert saves it; the verifier (2) finds it, leaves 7 and verifies; the transfer staff (3) find it at 7 and add it
-        // to the transfer (the lead time of their STT_Dates file, which the installation keeps, is 2 days).
+        // The stock alert's groups as a role opens them (frmStockAlert_Group, the purchaser's with true), the role being the user
+        // type code the login leaves: the location's group opened with a double click, its lines (product|quantity), and
+        // the role's button pressed when act.
+        static string[] AlertStep(string location, string code, bool act, bool purchaser = false)
+        {
+            ZenbeVia.General.USERTYPECODE = code;
+            string[] seen = { };
+            Ui.Run(() =>
+            {
+                var groups = purchaser ? new JalroNia.Inventory.Transactions.frmStockAlert_Group(true) : new JalroNia.Inventory.Transactions.frmStockAlert_Group();
+                groups.Show();
+                var grid = Get<DataGridView>(groups, "dgvGroups");
+                var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["location"].Value) == location);
+                if (row == null) { groups.Close(); return; }
+                groups.GetType().GetMethod("dgvGroups_CellDoubleClick", Any).Invoke(groups, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
+                var details = Application.OpenForms.OfType<JalroNia.Inventory.Transactions.frmStockAlertItemDetails>().Single();
+                var items = Get<DataGridView>(details, "dgvAlertItems");
+                seen = items.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductName"].Value + "|" + ZenbeVia.General.Val(r.Cells["Qty"].Value)).ToArray();
+                if (act)
+                {
+                    if (purchaser) Click(details, code == "7" ? "btnVerifyPurchaseAlert_Click" : "btnAddPurchaserAlert_Click");
+                    else if (code == "2") { items.Rows[0].Cells["Qty"].Value = 7; Click(details, "btnVerified_Click"); }
+                    else if (code == "3") Click(details, "btnAddToSTT_Click");
+                    else Click(details, "btnAddToAlertList_Click");
+                }
+                if (!details.IsDisposed) details.Close();
+                groups.Close();
+            });
+            return seen;
+        }
+
+        // The stock alert (shortcut code STOCK_ALERT, on the LANTAVAN installation) as each role sees it: the warehouse staff's
+        // (4) groups list the location, its product at 12 - 2, and Add to Stock Alert saves it; the verifier (2) finds it,
+        // leaves 7 and verifies; the transfer staff (3) find it at 7 and add it to the transfer (the lead time of their
+        // STT_Dates file, which the installation keeps, is 2 days).
         [Fact]
         public void TheStockAlertIsSavedVerifiedAndAddedToTheTransfer()
         {
@@ -73,41 +104,43 @@ namespace Enterprise.Tests.Part003
             try
             {
                 ZenbeVia.General.DBID_VALUE = "LANTAVAN";
-                Func<string, bool, string[]> step = (code, act) =>
-                {
-                    ZenbeVia.General.USERTYPECODE = code;
-                    string[] seen = { };
-                    Ui.Run(() =>
-                    {
-                        var groups = new JalroNia.Inventory.Transactions.frmStockAlert_Group();
-                        groups.Show();
-                        var grid = Get<DataGridView>(groups, "dgvGroups");
-                        var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["location"].Value) == location);
-                        if (row == null) { groups.Close(); return; }
-                        groups.GetType().GetMethod("dgvGroups_CellDoubleClick", Any).Invoke(groups, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
-                        var details = Application.OpenForms.OfType<JalroNia.Inventory.Transactions.frmStockAlertItemDetails>().Single();
-                        var items = Get<DataGridView>(details, "dgvAlertItems");
-                        seen = items.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductName"].Value + "|" + General(r.Cells["Qty"].Value)).ToArray();
-                        if (act && code == "4") Click(details, "btnAddToAlertList_Click");
-                        if (act && code == "2") { items.Rows[0].Cells["Qty"].Value = 7; Click(details, "btnVerified_Click"); }
-                        if (act && code == "3") Click(details, "btnAddToSTT_Click");
-                        if (!details.IsDisposed) details.Close();
-                        groups.Close();
-                    });
-                    return seen;
-                };
-                Assert.Equal(new[] { product.ProductName + "|10" }, step("4", true));
-                Assert.Empty(step("4", false));
-                Assert.Equal(new[] { product.ProductName + "|10" }, step("2", true));
-                Assert.Empty(step("2", false));
-                Assert.Equal(new[] { product.ProductName + "|7" }, step("3", true));
-                Assert.Empty(step("3", false));
+                Assert.Equal(new[] { product.ProductName + "|10" }, AlertStep(location, "4", true));
+                Assert.Empty(AlertStep(location, "4", false));
+                Assert.Equal(new[] { product.ProductName + "|10" }, AlertStep(location, "2", true));
+                Assert.Empty(AlertStep(location, "2", false));
+                Assert.Equal(new[] { product.ProductName + "|7" }, AlertStep(location, "3", true));
+                Assert.Empty(AlertStep(location, "3", false));
             }
             finally
             {
                 ZenbeVia.General.DBID_VALUE = dbid;
                 ZenbeVia.General.USERTYPECODE = role;
                 System.IO.File.Delete("STT_Dates");
+            }
+        }
+
+        // The purchaser's alert (code SEGREGATE_ORDER_SALES): the purchaser (6) finds the location's product low in the branch
+        // (its Purchase_Dates file kept) and adds it; the manager (7) finds it and verifies it.
+        [Fact]
+        public void ThePurchasersStockAlertIsSavedAndVerified()
+        {
+            string location = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var product = LowProduct(location);
+            string dbid = ZenbeVia.General.DBID_VALUE, role = ZenbeVia.General.USERTYPECODE;
+            System.IO.File.WriteAllText("Purchase_Dates", "5\n");
+            try
+            {
+                ZenbeVia.General.DBID_VALUE = "LANTAVAN";
+                Assert.Equal(new[] { product.ProductName + "|10" }, AlertStep(location, "6", true, true));
+                Assert.Empty(AlertStep(location, "6", false, true));
+                Assert.Equal(new[] { product.ProductName + "|10" }, AlertStep(location, "7", true, true));
+                Assert.Empty(AlertStep(location, "7", false, true));
+            }
+            finally
+            {
+                ZenbeVia.General.DBID_VALUE = dbid;
+                ZenbeVia.General.USERTYPECODE = role;
+                System.IO.File.Delete("Purchase_Dates");
             }
         }
 
@@ -240,7 +273,5 @@ namespace Enterprise.Tests.Part003
         }
 
         static string Texts(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texts));
-
-        static string General(object v) => ZenbeVia.General.Val(v).ToString();
     }
 }
