@@ -618,23 +618,6 @@ BEGIN
                    WHERE a.InvTransactionID = [@InvTransactionMasterID] AND a.BranchID = [@BranchID]), 'Y', 'N') AS IsUsed;
 END//
 
--- The purchase order in transit (Inventory > Transactions > PO transit, frmPurchaseOrderTransit) opened by number: the
--- order's status (PostStatus; the purchase order's status button sets it) ...
-CREATE PROCEDURE sp_rptPurchaseOrderTransitReport([@VrNo] bigint, [@FormType] varchar(50), [@ACMode] varchar(50), [@VrPrefix] varchar(20),
-  [@FINANCIALYEARID] bigint, [@BranchID] bigint)
-BEGIN
-  SELECT IFNULL(TransactionStatus, '') AS PostStatus, InvTransactionMasterID FROM tblInvTransactionMaster
-  WHERE BranchID = [@BranchID] AND FinancialYearID = [@FINANCIALYEARID] AND VoucherType = 'PO' AND VoucherNumber = [@VrNo]
-    AND IFNULL(Form, '') = IFNULL([@FormType], '') AND IFNULL(VoucherPrefix, '') = IFNULL([@VrPrefix], '') AND TransactionStatus IS NOT NULL;
-END//
-
--- ... and its Change Status (btnChangeStatus_Click), as the purchase order's.
-CREATE PROCEDURE ChangeStatusOfTM([@PTransMasterID] bigint, [@VrType] varchar(50), [@FormType] varchar(50), [@VrPrefix] varchar(20),
-  [@finyear] bigint, [@BranchID] bigint, [@Status] varchar(50))
-BEGIN
-  CALL Inv_UpdatePOStatus([@PTransMasterID], [@VrType], 'PORDER STATUS', [@VrPrefix], [@finyear], [@BranchID], [@Status]);
-END//
-
 -- An authorisation given (frmAuthorisations.btnApply_Click: the approver, counter, form and what was approved); its ID.
 CREATE PROCEDURE spInvSalesInvoice_Authorisations([@BranchID] bigint, [@EmpID] bigint, [@CounterID] bigint, [@Remarks] varchar(500),
   [@HostIP] varchar(50), [@FormCode] varchar(50), [@HostName] varchar(100))

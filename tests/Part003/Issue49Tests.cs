@@ -185,6 +185,37 @@ namespace Enterprise.Tests.Part003
             Assert.StartsWith("Approved:", OpenOrder(number, false));
         }
 
+        // The purchase order's status (installation 47: its status box and Change Status on the order opened by its number; the
+        // box's list, MasterTransitStatus, is the installation's) is kept with the order.
+        [Fact]
+        public void APurchaseOrdersStatusIsKeptWithTheOrder()
+        {
+            string number = (Convert.ToInt64(Scalar("select IFNULL(MAX(VoucherNumber), 0) + 1 from tblInvTransactionMaster where VoucherType = 'PO'"))).ToString();
+            Assert.True(SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "", number) > 0);
+            string dbid = ZenbeVia.General.DBID_VALUE;
+            bool shown = false;
+            try
+            {
+                ZenbeVia.General.DBID_VALUE = "47";
+                Ui.Run(() =>
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmPurchaseOrders(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "", "");
+                    f.Show();
+                    Get<Control>(f, "txtVrNumber").Text = number;
+                    f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                    shown = Get<Control>(f, "btnChangeStatus").Visible;
+                    Get<Control>(f, "cbStatus").Text = "Received";
+                    Click(f, "btnChangeStatus_Click");
+                    f.Close();
+                });
+            }
+            finally { ZenbeVia.General.DBID_VALUE = dbid; }
+            Assert.True(shown);
+            var order = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_ORDER, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
+                .LoadInvTransactionMasterByVouchNo(false);
+            Assert.Equal("Received", order.Tables[0].Rows[0]["TransactionStatus"].ToString());
+        }
+
         // The purchase invoice's check of a new invoice's supplier reference: a reference the supplier's invoice of the year has
         // already is refused with the window's duplicate message (a new reference passes on to the totals, which stop at a
         // hidden string).
