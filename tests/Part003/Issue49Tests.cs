@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -12,7 +11,6 @@ namespace Enterprise.Tests.Part003
     {
         public Issue49Tests() { LogIn(); }
 
-        static DataRow[] Rows(DataSet ds) => ds.Tables[0].Rows.Cast<DataRow>().ToArray();
         static object Scalar(string sql) => ZenbeVia.DB.ExecuteQuery(sql).Tables[0].Rows[0][0];
         static void Click(Form f, string handler) => f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });
 
