@@ -832,3 +832,99 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 52: the procedures that the HR jobs call and the database lacked
+
+-- Loan recoveries (HR > Transactions > Employee Loan Process: frmLoanTransaction): a line per loan (tblEmployeeLoan) and
+-- voucher (the LR voucher's number, whose posting the window saves after the lines) with the amount recovered.
+CREATE TABLE IF NOT EXISTS tblEmpLoanRecovery (
+  EmpLoanRecoveryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  LoanID bigint NOT NULL,
+  EmployeeID bigint NOT NULL,
+  VoucherNumber bigint NOT NULL,
+  RecoveryDate datetime NOT NULL,
+  Amount decimal(18,4) NOT NULL DEFAULT 0,
+  Narration varchar(500) NOT NULL DEFAULT '',
+  UserID bigint NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+
+-- frmEmployee.SelectAccGroupForEmployee (the employee window's save, for the employee's new ledger): the branch's group of
+-- the employees' accounts, of the kind (SALCSH) that the window's ledger box lists (AccLedgerCombo.LedgerType.Salaries);
+-- the first call makes it under Current Liabilities.
+CREATE PROCEDURE UDSP_ACC_AccGroup_SelectForEventAcc([@BRANCHID] bigint)
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM AccGroups WHERE BranchID = [@BRANCHID] AND LedgerType = 'SALCSH') THEN
+    INSERT INTO AccGroups (BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType, Editable, Deletable,
+      IsProtected, DisplayOrder)
+    SELECT [@BRANCHID], 'Employee Accounts', 'EMP', 'EMPLOYEES', IFNULL(MIN(AccGroupID), 0), 'L', 'SALCSH', TRUE, FALSE, FALSE, 215
+    FROM AccGroups WHERE BranchID = [@BRANCHID] AND AccGroupCode = 'CURLIAB';
+  END IF;
+  SELECT MIN(AccGroupID) FROM AccGroups WHERE BranchID = [@BRANCHID] AND LedgerType = 'SALCSH';
+END//
+
+-- frmLoanTransaction's Load: the month's instalment (the loan over its months, at most what is left of it) of each loan of the
+-- branch lent by the end of Date's month, not yet paid off and with no recovery in that month; LedgerMasterID is the loan.
+CREATE PROCEDURE pPHR_LoadLoanTransaction([@BranchID] bigint, [@Date] datetime)
+BEGIN
+  SELECT e.EmployeeName AS Name, CAST(LEAST(ROUND(l.Amount / GREATEST(l.Months, 1), 2), l.Amount - IFNULL(r.Recovered, 0)) AS double) AS LoanRecoveryAmount,
+         l.EmployeeID, l.LoanID AS LedgerMasterID
+  FROM tblEmployeeLoan l JOIN tblEmployee e ON e.EmployeeID = l.EmployeeID
+    LEFT JOIN (SELECT LoanID, SUM(Amount) AS Recovered FROM tblEmpLoanRecovery WHERE BranchID = [@BranchID] GROUP BY LoanID) r ON r.LoanID = l.LoanID
+  WHERE l.BranchID = [@BranchID] AND l.Amount > IFNULL(r.Recovered, 0)
+    AND (l.TransDate IS NULL OR l.TransDate < LAST_DAY([@Date]) + INTERVAL 1 DAY)
+    AND NOT EXISTS (SELECT 1 FROM tblEmpLoanRecovery x WHERE x.LoanID = l.LoanID AND x.BranchID = [@BranchID]
+                      AND x.RecoveryDate >= DATE([@Date]) - INTERVAL (DAY([@Date]) - 1) DAY AND x.RecoveryDate < LAST_DAY([@Date]) + INTERVAL 1 DAY)
+  ORDER BY e.EmployeeName, l.LoanID;
+END//
+
+-- frmLoanTransaction.SaveLoanDetails (a call per line, before the voucher's posting): the recovery's id; -2 when an LR voucher
+-- of the branch already has the number, -1 when the loan is not the branch's.
+CREATE PROCEDURE pPHR_SaveLoanTransaction([@EmpLoanTransactionID] bigint, [@Amount] decimal(18,4), [@BranchID] bigint, [@Date] datetime,
+  [@UserID] bigint, [@Narration] varchar(500), [@AutoVoucherNumber] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@BranchID] AND VoucherType = 'LR' AND VoucherNumber = [@AutoVoucherNumber]) THEN
+    SELECT -2;
+  ELSEIF NOT EXISTS (SELECT 1 FROM tblEmployeeLoan WHERE LoanID = [@EmpLoanTransactionID] AND BranchID = [@BranchID]) THEN
+    SELECT -1;
+  ELSE
+    INSERT INTO tblEmpLoanRecovery (BranchID, LoanID, EmployeeID, VoucherNumber, RecoveryDate, Amount, Narration, UserID)
+    SELECT [@BranchID], LoanID, EmployeeID, [@AutoVoucherNumber], [@Date], IFNULL([@Amount], 0), IFNULL([@Narration], ''), [@UserID]
+    FROM tblEmployeeLoan WHERE LoanID = [@EmpLoanTransactionID];
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- frmLoanTransaction.LoadLoanTransaction (the number's spin buttons): the recoveries of the voucher with that number, with its date.
+CREATE PROCEDURE pPHR_LoadLoanTransactionForEdit([@BranchID] bigint, [@Date] datetime, [@VoucherNumber] bigint)
+BEGIN
+  SELECT r.RecoveryDate AS Date, e.EmployeeName AS Name, CAST(r.Amount AS double) AS LoanRecoveryAmount, r.EmpLoanRecoveryID,
+         r.EmployeeID, r.LoanID AS LedgerMasterID
+  FROM tblEmpLoanRecovery r JOIN tblEmployee e ON e.EmployeeID = r.EmployeeID
+  WHERE r.BranchID = [@BranchID] AND r.VoucherNumber = [@VoucherNumber]
+  ORDER BY e.EmployeeName, r.EmpLoanRecoveryID;
+END//
+
+-- frmLoanTransaction's Delete link on a loaded voucher's line: 1 when the recovery is removed.
+CREATE PROCEDURE pPHR_DeleteLoanTransactionByID([@EmpLoanRecoveryID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblEmpLoanRecovery WHERE EmpLoanRecoveryID = [@EmpLoanRecoveryID] AND BranchID = [@BranchID];
+  SELECT IF(ROW_COUNT() > 0, 1, 0);
+END//
+
+-- The accounting voucher of a type, prefix and number in the branch's financial year (frmLoanTransaction: the LR voucher whose
+-- posting an edit saves again).
+CREATE PROCEDURE pPAccounts_AccTransactionMaster_LoadByVoucherNo([@BranchID] bigint, [@VoucherNumber] bigint, [@Prefix] varchar(20),
+  [@VoucherType] varchar(50), [@FinancialYearID] bigint, [@ReferenceNumber] varchar(100), [@Posted] boolean, [@ReferenceDate] varchar(50))
+BEGIN
+  SELECT AccTransactionMasterID, VoucherType, FormType, VoucherPrefix, VoucherNumber, TransactionDate, ReferenceNumber,
+         TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted
+  FROM tblAccTransactionMaster
+  WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND VoucherNumber = [@VoucherNumber]
+    AND IFNULL(VoucherPrefix, '') = IFNULL([@Prefix], '') AND (IFNULL([@FinancialYearID], 0) <= 0 OR FinancialYearID = [@FinancialYearID])
+  ORDER BY AccTransactionMasterID;
+END//
+
+DELIMITER ;

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    /// <summary>The HR windows of issue 52 in 003's own domain, logged in as the administrator as the login leaves it.</summary>
+    public sealed class Issue52Windows : InDomain
+    {
+        public static T Run<T>(Func<Issue52Windows, T> call) => Run("JalroNia", call);
+
+        public Issue52Windows()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static object Call(Form form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        static object Field(Form form, string name) =>
+            form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        static string[] Lines(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Employee"].Value) != "")
+                .Select(r => r.Cells["Employee"].Value + "|" + ZenbeVia.General.Val(r.Cells["Amount"].Value)).ToArray();
+
+        /// <summary>
+        /// HR > Transactions > Employee Loan Process with the loan account set: Load of this month, the Delete link on every line
+        /// but these employees', Save; Load again; the saved voucher stepped back to with the number's Down key, Edit, the
+        /// Delete link on the second employee's line, Save; the voucher stepped back to again; then Load. What the grid showed
+        /// each time (employee|amount), the voucher's number first.
+        /// </summary>
+        public List<string[]> LoanProcess(long loanAccount, string keep, string drop)
+        {
+            ZenbeVia.Settings.AccountsSettings.DefaultLoanAcc = loanAccount;
+            var seen = new List<string[]>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmLoanTransaction();
+                form.Show();
+                var grid = (DataGridView)Field(form, "dgvLoanTransaction");
+                var number = (Control)Field(form, "txtVrNumber");
+                Action<string> remove = name =>
+                {
+                    var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Employee"].Value) == name);
+                    Call(form, "dgvLoanTransaction_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Remove"].Index, row.Index));
+                };
+                Action stepBack = () => { number.Text = (long.Parse(number.Text) + 1).ToString(); Call(form, "txtVrNumber_KeyUp", number, new KeyEventArgs(Keys.Down)); };
+
+                string saved = number.Text;
+                seen.Add(new[] { saved });
+                Call(form, "btnLoad_Click", null, EventArgs.Empty);
+                seen.Add(Lines(grid));
+                foreach (string other in Lines(grid).Select(l => l.Split('|')[0]).Where(n => n != keep && n != drop).ToArray()) remove(other);
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                seen.Add(new[] { number.Text });
+                Call(form, "btnLoad_Click", null, EventArgs.Empty);
+                seen.Add(Lines(grid));
+
+                number.Text = saved;
+                stepBack();
+                seen.Add(Lines(grid));
+                Call(form, "btnEdit_Click", null, EventArgs.Empty);
+                remove(drop);
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                number.Text = saved;
+                stepBack();
+                seen.Add(Lines(grid));
+
+                Call(form, "btnClear_Click", null, EventArgs.Empty);
+                Call(form, "btnLoad_Click", null, EventArgs.Empty);
+                seen.Add(Lines(grid));
+                form.Close();
+            });
+            return seen;
+        }
+
+        /// <summary>The ledger lines (ledger|debit|credit) of the branch's LR voucher with this number.</summary>
+        public string[] Posting(long voucher) =>
+            ZenbeVia.DB.ExecuteQuery("SELECT l.LedgerName, d.Debit, d.Credit FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m " +
+                "ON m.AccTransactionMasterID = d.AccTransactionMasterID JOIN tblAccLedger l ON l.LedgerID = d.LedgerID WHERE m.BranchID = 10001 " +
+                "AND m.VoucherType = 'LR' AND m.VoucherNumber = " + voucher + " ORDER BY d.AccTransactionDetailID").Tables[0].Rows.Cast<DataRow>()
+                .Select(r => r[0] + "|" + Convert.ToDouble(r[1]) + "|" + Convert.ToDouble(r[2])).ToArray();
+
+        public long Ledger(string name, long group) =>
+            new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+                IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+            }.Save();
+    }
+
+    public class Issue52Tests
+    {
+        static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        // HR > Transactions > Employee Loan Process: the month's instalments of the loans lent, saved as a recovery voucher posted
+        // to the employees' ledgers, gone from the month's Load, loaded back by number, edited, and a deleted line's loan due again.
+        [Fact]
+        public void TheMonthsLoanRecoveriesAreSavedPostedLoadedBackEditedAndDeleted()
+        {
+            string a = Fresh("Emp "), b = Fresh("Emp ");
+            HrWindows.Run(w => w.AddEmployee(null, a, "900"));
+            HrWindows.Run(w => w.AddEmployee(null, b, "900"));
+            string[] shown;
+            HrWindows.Run(w => w.AddLoan(a, "1200", "6", out shown));
+            HrWindows.Run(w => w.AddLoan(b, "500", "4", out shown));
+            string loans = Fresh("Staff loans ");
+            List<string[]> seen = Issue52Windows.Run(w => w.LoanProcess(w.Ledger(loans, 25), a, b));
+
+            long voucher = long.Parse(seen[0][0]);
+            Assert.Contains(a + "|200", seen[1]);
+            Assert.Contains(b + "|125", seen[1]);
+            Assert.Equal((voucher + 1).ToString(), seen[2][0]);                         // the next number after the save
+            Assert.DoesNotContain(seen[3], l => l.StartsWith(a) || l.StartsWith(b));    // recovered this month
+            Assert.Equal(new[] { a + "|200", b + "|125" }.OrderBy(l => l), seen[4].OrderBy(l => l));
+            Assert.Equal(new[] { a + "|200" }, seen[5]);                                 // the edited voucher
+            Assert.Contains(b + "|125", seen[6]);                                        // its deleted line is due again
+            Assert.DoesNotContain(seen[6], l => l.StartsWith(a));
+            Assert.Equal(new[] { a + "|200|0", loans + "|0|200" }, Issue52Windows.Run(w => w.Posting(voucher)));
+        }
+    }
+}
