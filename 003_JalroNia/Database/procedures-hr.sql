@@ -244,9 +244,10 @@ BEGIN
   SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee WHERE BranchID = [@BranchID] AND IsActive ORDER BY EmployeeName;
 END//
 
+-- The employee by id; EmpCode is the name the time-management window reads its code under.
 CREATE PROCEDURE Mas_EmployeeLoadByEmployeeID([@EmployeeID] bigint, [@BranchID] bigint)
 BEGIN
-  SELECT * FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+  SELECT *, EmployeeCode AS EmpCode FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
 END//
 
 CREATE PROCEDURE Mas_EmployeeLoadById([@BranchID] bigint, [@EmployeeCode] varchar(50))
@@ -254,9 +255,10 @@ BEGIN
   SELECT * FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
 END//
 
+-- The employee by code; EmpID is the name the time-management window reads its id under.
 CREATE PROCEDURE Mas_GetEmployeeDetailsByCode([@EmployeeCode] varchar(50), [@BranchID] bigint)
 BEGIN
-  SELECT * FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
+  SELECT *, EmployeeID AS EmpID FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
 END//
 
 -- The next free numeric employee code of the branch; the employee window gives the employee's salary ledger the
@@ -925,6 +927,50 @@ BEGIN
   WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND VoucherNumber = [@VoucherNumber]
     AND IFNULL(VoucherPrefix, '') = IFNULL([@Prefix], '') AND (IFNULL([@FinancialYearID], 0) <= 0 OR FinancialYearID = [@FinancialYearID])
   ORDER BY AccTransactionMasterID;
+END//
+
+DELIMITER ;
+
+-- Time management's lines (frmTimeManagement.insertEmpTimeDetails): an employee's in and out times under an entry of
+-- tblEmpInOutMaster.
+CREATE TABLE IF NOT EXISTS tblEmpInOutDetails (
+  EmpTransId bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EmpInOutId bigint NOT NULL,
+  BranchId bigint NOT NULL,
+  EmpId bigint NOT NULL,
+  InTime datetime NULL,
+  OutTime datetime NULL,
+  IntimeNo double NOT NULL DEFAULT 0,
+  OuttimeNo double NOT NULL DEFAULT 0,
+  EntryDate datetime NULL
+);
+
+DELIMITER //
+
+-- EmployeeInOutMasters.Save (HR > Transactions > Employee Time Management's Save): a new entry's id; 0 when the branch already
+-- has an entry of that number.
+CREATE PROCEDURE Employee_InsertEmp_InOut([@BranchId] bigint, [@TransationDate] datetime, [@Remarks] varchar(500), [@CreatedBy] bigint,
+  [@CreatedUserId] bigint, [@IsActive] boolean, [@ActionStatus] varchar(10), [@VoucherNumber] bigint, [@VoucherForm] varchar(50),
+  [@FinancialYearID] bigint, [@VoucherType] varchar(50), [@VoucherPrefix] varchar(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblEmpInOutMaster WHERE BranchId = [@BranchId] AND VoucherNumber = [@VoucherNumber]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblEmpInOutMaster (BranchId, VoucherNumber, TransationDate, Remarks, CreatedBy, CreatedUserId, IsActive, FinancialYearID)
+    VALUES ([@BranchId], [@VoucherNumber], [@TransationDate], [@Remarks], IFNULL([@CreatedBy], 0), IFNULL([@CreatedUserId], 0),
+      IFNULL([@IsActive], TRUE), IFNULL([@FinancialYearID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- EmpInOutTransaction.Save: an employee's line of the entry (EmployeeCode carries the line's date); its id.
+CREATE PROCEDURE PRGUSP_EmpInOutTransInsert([@EmpMasterId] bigint, [@EmpId] bigint, [@Intime] datetime, [@Outtime] datetime,
+  [@IntimeNo] double, [@OuttimeNo] double, [@EmployeeCode] datetime, [@branchid] bigint)
+BEGIN
+  INSERT INTO tblEmpInOutDetails (EmpInOutId, BranchId, EmpId, InTime, OutTime, IntimeNo, OuttimeNo, EntryDate)
+  SELECT EmpInOutId, [@branchid], [@EmpId], [@Intime], [@Outtime], IFNULL([@IntimeNo], 0), IFNULL([@OuttimeNo], 0), [@EmployeeCode]
+  FROM tblEmpInOutMaster WHERE EmpInOutId = [@EmpMasterId] AND BranchId = [@branchid];
+  SELECT IF(ROW_COUNT() > 0, LAST_INSERT_ID(), 0);
 END//
 
 DELIMITER ;

@@ -87,6 +87,41 @@ namespace Enterprise.Tests.Part003
                 "AND m.VoucherType = 'LR' AND m.VoucherNumber = " + voucher + " ORDER BY d.AccTransactionDetailID").Tables[0].Rows.Cast<DataRow>()
                 .Select(r => r[0] + "|" + Convert.ToDouble(r[1]) + "|" + Convert.ToDouble(r[2])).ToArray();
 
+        /// <summary>
+        /// HR > Transactions > Employee Time Management: the employee's code typed (or the box emptied), 9:30 AM in and 6:15 PM
+        /// out, Add, Save, then Clear. The number shown first, the name the code picked, the windows shown, and the number shown after the Clear.
+        /// </summary>
+        public string[] TimeManagement(string code)
+        {
+            var seen = new List<string>();
+            seen.AddRange(Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmTimeManagement();
+                form.Show();
+                var number = (Control)Field(form, "txtVoucherNo");
+                seen.Add(number.Text);
+                ((Control)Field(form, "txtEmpCode")).Text = code;
+                seen.Add(((Control)Field(form, "cbEmployeeName")).Text);
+                ((Control)Field(form, "txtInHour")).Text = "9";
+                ((Control)Field(form, "txtInMin")).Text = "30";
+                ((Control)Field(form, "txtOutHour")).Text = "6";
+                ((Control)Field(form, "txtOutMin")).Text = "15";
+                ((ComboBox)Field(form, "cbOutSection")).SelectedIndex = 1;
+                Call(form, "btnAdd_Click", null, EventArgs.Empty);
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                Call(form, "btnClear_Click", null, EventArgs.Empty);
+                seen.Add(number.Text);
+                form.Close();
+            }));
+            return seen.ToArray();
+        }
+
+        /// <summary>The in and out times (HH:mm|HH:mm) saved for the employee under the entry of this number.</summary>
+        public string[] InOut(long number, string code) =>
+            ZenbeVia.DB.ExecuteQuery("SELECT DATE_FORMAT(d.InTime, '%H:%i'), DATE_FORMAT(d.OutTime, '%H:%i') FROM tblEmpInOutDetails d " +
+                "JOIN tblEmpInOutMaster m ON m.EmpInOutId = d.EmpInOutId JOIN tblEmployee e ON e.EmployeeID = d.EmpId WHERE m.BranchId = 10001 " +
+                "AND m.VoucherNumber = " + number + " AND e.EmployeeCode = '" + code + "'").Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray();
+
         public long Ledger(string name, long group) =>
             new CydaVo.Masters.AccountLedgers
             {
@@ -123,6 +158,22 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(b + "|125", seen[6]);                                        // its deleted line is due again
             Assert.DoesNotContain(seen[6], l => l.StartsWith(a));
             Assert.Equal(new[] { a + "|200|0", loans + "|0|200" }, Issue52Windows.Run(w => w.Posting(voucher)));
+        }
+
+        // HR > Transactions > Employee Time Management: an employee's in and out times saved under the entry's number, and the
+        // next entry numbered after it; with the employee's code left out the window says so and saves nothing.
+        [Fact]
+        public void TimeManagementSavesAnEmployeesInAndOutTimesUnderItsNumber()
+        {
+            string code = Fresh("T"), name = Fresh("Guard ");
+            HrWindows.Run(w => w.AddEmployee(code, name, "700"));
+            string[] refused = Issue52Windows.Run(w => w.TimeManagement(""));
+            Assert.Contains(refused, f => f.Contains("MessageBox"));                 // "Employee Code Cannot Be Empty..!"
+            Assert.Equal(refused[0], refused[2]);
+            string[] seen = Issue52Windows.Run(w => w.TimeManagement(code));
+            Assert.Equal(name, seen[1]);
+            Assert.Equal(long.Parse(seen[0]) + 1, long.Parse(seen[2]));
+            Assert.Equal(new[] { "09:30|18:15" }, Issue52Windows.Run(w => w.InOut(long.Parse(seen[0]), code)));
         }
     }
 }
