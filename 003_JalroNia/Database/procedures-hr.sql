@@ -974,3 +974,28 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- HR > Transactions > Incentive Process (frmSalesmanIncentiveProcess's Load): per salesman of the branch's sales bills from vfrom to
+-- vto, his code, name and id, the bills' total (salesamt); the share in percent of it billed on the special sales days, the
+-- last vspecialdays days of the period (specialsalesamt, 0 with none given); and the incentive percent (percentage): the special
+-- percent where there is a special share and one is given, else the employee's own (0: the window takes the setting's).
+CREATE PROCEDURE PR_SalesmanIncentiveReport([vbranchid] bigint, [vfrom] datetime, [vto] datetime, [vspecialdays] varchar(20),
+  [vspecialpercent] varchar(20))
+BEGIN
+  DECLARE vDays int DEFAULT CAST(IFNULL(NULLIF(TRIM([vspecialdays]), ''), '0') AS signed);
+  DECLARE vPercent double DEFAULT CAST(IFNULL(NULLIF(TRIM([vspecialpercent]), ''), '0') AS double);
+  SELECT empcode, Employee, EmployeeID, CAST(salesamt AS double) AS salesamt,
+         IF(salesamt = 0, 0, CAST(special AS double) * 100 / CAST(salesamt AS double)) AS specialsalesamt,
+         CAST(IF(special > 0 AND vPercent > 0, vPercent, IncentivePerc) AS double) AS percentage
+  FROM (SELECT e.EmployeeCode AS empcode, e.EmployeeName AS Employee, e.EmployeeID, e.IncentivePerc, SUM(m.GrandTotal) AS salesamt,
+               SUM(IF(vDays > 0 AND m.TransactionDate >= DATE([vto]) - INTERVAL (vDays - 1) DAY, m.GrandTotal, 0)) AS special
+        FROM tblInvTransactionMaster m JOIN tblEmployee e ON e.EmployeeID = m.SalesManID
+        WHERE m.BranchID = [vbranchid] AND m.VoucherType = 'SALES' AND m.SalesManID > 0
+          AND m.TransactionDate >= DATE([vfrom]) AND m.TransactionDate < DATE([vto]) + INTERVAL 1 DAY
+        GROUP BY e.EmployeeID, e.EmployeeCode, e.EmployeeName, e.IncentivePerc) x
+  ORDER BY Employee;
+END//
+
+DELIMITER ;

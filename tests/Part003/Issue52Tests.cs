@@ -122,6 +122,60 @@ namespace Enterprise.Tests.Part003
                 "JOIN tblEmpInOutMaster m ON m.EmpInOutId = d.EmpInOutId JOIN tblEmployee e ON e.EmployeeID = d.EmpId WHERE m.BranchId = 10001 " +
                 "AND m.VoucherNumber = " + number + " AND e.EmployeeCode = '" + code + "'").Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray();
 
+        /// <summary>The employee window's Save of a salesman with his incentive percent; his id.</summary>
+        public long AddSalesman(string name, string incentive)
+        {
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Masters.frmEmployee();
+                form.Show();
+                ((Control)Field(form, "txtEmpName")).Text = name;
+                ((Control)Field(form, "txtWageAmt")).Text = "1000";
+                ((Control)Field(form, "txtIncentive")).Text = incentive;
+                ((CheckBox)Field(form, "chkIsActive")).Checked = true;
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeName = '" + name + "'").Tables[0].Rows[0][0]);
+        }
+
+        /// <summary>A sales bill's header of this total and salesman as the invoice window saves it (SaveMaster).</summary>
+        public long SalesBill(DateTime date, long salesman, double total)
+        {
+            string prefix = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            return new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                TransactionDate = date, Address1 = "", PartyName = "", LedgerID = 1, InventoryLedgerID = 1, VoucherNumber = "1",
+                VoucherPrefix = prefix, VoucherForm = "SALES", VoucherType = "SALES", FromWarehouseID = 1, OrderDate = date, QuotationDate = date,
+                PurchaseInvoiceDate = date, DeliveryDate = date, DueDate = date, DespatchDate = date, TotalGross = total, GrandTotal = total,
+                CashAmt = total, CashOrCredit = "CASH", Remarks = "", FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID),
+                PriceCategoryID = 1, SalesManID = salesman
+            }.SaveMaster();
+        }
+
+        /// <summary>
+        /// HR > Transactions > Incentive Process: the period and the special sales days and percent, Load; the salesman's line
+        /// (total sales|special sales|incentive %|incentive|net amount).
+        /// </summary>
+        public string IncentiveProcess(DateTime from, DateTime to, string specialDays, string specialPercent, string salesman)
+        {
+            string line = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmSalesmanIncentiveProcess();
+                form.Show();
+                ((DateTimePicker)Field(form, "dtpFrom")).Value = from;
+                ((DateTimePicker)Field(form, "dtpTo")).Value = to;
+                ((Control)Field(form, "txtSpecialSalesDays")).Text = specialDays;
+                ((Control)Field(form, "txtSpecInct")).Text = specialPercent;
+                Call(form, "btnLoad_Click", null, EventArgs.Empty);
+                var row = ((DataGridView)Field(form, "dgvIncentive")).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Employee"].Value) == salesman);
+                line = string.Join("|", new[] { "TotalSales", "SpecSaleAmt", "IncentPerc", "IncentAmt", "NetAmt" }.Select(c => Math.Round(ZenbeVia.General.Val(row.Cells[c].Value), 2)));
+                form.Close();
+            });
+            return line;
+        }
+
         public long Ledger(string name, long group) =>
             new CydaVo.Masters.AccountLedgers
             {
@@ -174,6 +228,24 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(name, seen[1]);
             Assert.Equal(long.Parse(seen[0]) + 1, long.Parse(seen[2]));
             Assert.Equal(new[] { "09:30|18:15" }, Issue52Windows.Run(w => w.InOut(long.Parse(seen[0]), code)));
+        }
+
+        // HR > Transactions > Incentive Process: a salesman's bills of the period totalled, with his incentive percent on them; with
+        // special sales days, the share billed on those last days of the period takes the special percent.
+        [Fact]
+        public void TheIncentiveProcessTotalsASalesmansBillsAndHisIncentive()
+        {
+            string name = Fresh("Salesman ");
+            DateTime to = new DateTime(1950, 1, 31).AddMonths(new Random(Guid.NewGuid().GetHashCode()).Next(0, 480)), from = to.AddDays(-29);
+            string[] lines = Issue52Windows.Run(w =>
+            {
+                long salesman = w.AddSalesman(name, "2");
+                w.SalesBill(to.AddDays(-9), salesman, 1000);
+                w.SalesBill(to, salesman, 500);
+                return new[] { w.IncentiveProcess(from, to, "0", "0", name), w.IncentiveProcess(from, to, "5", "4", name) };
+            });
+            Assert.Equal("1500|0|2|30|1530", lines[0]);
+            Assert.Equal("1500|500|4|20|2020", lines[1]);
         }
     }
 }
