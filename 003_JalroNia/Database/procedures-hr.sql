@@ -999,3 +999,14 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- frmLeaveEntry's Load (ValraTo.Transactions.LeaveEntry.LoadEmployeeToGrid), which runs when the branch's list (spLeaveEntry) left
+-- the grid empty; the call names no branch: the active employees who have not resigned, of every branch.
+CREATE PROCEDURE SpHR_Employee_LOAD()
+BEGIN
+  SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee WHERE IsActive AND NOT IsResign ORDER BY EmployeeName, EmployeeID;
+END//
+
+DELIMITER ;
