@@ -176,6 +176,21 @@ namespace Enterprise.Tests.Part003
             return line;
         }
 
+        /// <summary>The ledgers that a new employee window's ledger box (employee accounts, AccLedgerCombo's Salaries kind) lists.</summary>
+        public string[] EmployeeLedgers()
+        {
+            string[] names = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Masters.frmEmployee();
+                form.Show();
+                var box = (ComboBox)Field(form, "cboAccLed");
+                names = box.Items.Cast<object>().Select(i => box.GetItemText(i)).ToArray();
+                form.Close();
+            });
+            return names;
+        }
+
         public long Ledger(string name, long group) =>
             new CydaVo.Masters.AccountLedgers
             {
@@ -246,6 +261,18 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal("1500|0|2|30|1530", lines[0]);
             Assert.Equal("1500|500|4|20|2020", lines[1]);
+        }
+
+        // The employee window's save puts the employee's new ledger under the employees' account group, so that its ledger box
+        // lists it; a ledger of another group stays out.
+        [Fact]
+        public void AnEmployeesLedgerIsMadeInTheEmployeesAccountGroupThatItsWindowLists()
+        {
+            string name = Fresh("Emp "), other = Fresh("Rent ");
+            HrWindows.Run(w => w.AddEmployee(null, name, "800"));
+            string[] listed = Issue52Windows.Run(w => { w.Ledger(other, 15); return w.EmployeeLedgers(); });
+            Assert.Contains(name, listed);
+            Assert.DoesNotContain(other, listed);
         }
     }
 }
