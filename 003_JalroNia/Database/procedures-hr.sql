@@ -244,9 +244,10 @@ BEGIN
   SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee WHERE BranchID = [@BranchID] AND IsActive ORDER BY EmployeeName;
 END//
 
+-- The employee by id; EmpCode is the name the time-management window reads its code under.
 CREATE PROCEDURE Mas_EmployeeLoadByEmployeeID([@EmployeeID] bigint, [@BranchID] bigint)
 BEGIN
-  SELECT * FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
+  SELECT *, EmployeeCode AS EmpCode FROM tblEmployee WHERE EmployeeID = [@EmployeeID] AND BranchID = [@BranchID];
 END//
 
 CREATE PROCEDURE Mas_EmployeeLoadById([@BranchID] bigint, [@EmployeeCode] varchar(50))
@@ -254,9 +255,10 @@ BEGIN
   SELECT * FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
 END//
 
+-- The employee by code; EmpID is the name the time-management window reads its id under.
 CREATE PROCEDURE Mas_GetEmployeeDetailsByCode([@EmployeeCode] varchar(50), [@BranchID] bigint)
 BEGIN
-  SELECT * FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
+  SELECT *, EmployeeID AS EmpID FROM tblEmployee WHERE EmployeeCode = [@EmployeeCode] AND BranchID = [@BranchID];
 END//
 
 -- The next free numeric employee code of the branch; the employee window gives the employee's salary ledger the
@@ -829,6 +831,182 @@ BEGIN
   FROM n JOIN tblEmployee e ON e.EmployeeID = n.EmployeeID
   GROUP BY e.EmployeeID, e.EmployeeName, e.EmployeeCode, e.DOJ
   ORDER BY e.EmployeeName, e.EmployeeID;
+END//
+
+DELIMITER ;
+
+-- Issue 52: the procedures that the HR jobs call and the database lacked
+
+-- Loan recoveries (HR > Transactions > Employee Loan Process: frmLoanTransaction): a line per loan (tblEmployeeLoan) and
+-- voucher (the LR voucher's number, whose posting the window saves after the lines) with the amount recovered.
+CREATE TABLE IF NOT EXISTS tblEmpLoanRecovery (
+  EmpLoanRecoveryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  LoanID bigint NOT NULL,
+  EmployeeID bigint NOT NULL,
+  VoucherNumber bigint NOT NULL,
+  RecoveryDate datetime NOT NULL,
+  Amount decimal(18,4) NOT NULL DEFAULT 0,
+  Narration varchar(500) NOT NULL DEFAULT '',
+  UserID bigint NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+
+-- frmEmployee.SelectAccGroupForEmployee (the employee window's save, for the employee's new ledger): the branch's group of
+-- the employees' accounts, of the kind (SALCSH) that the window's ledger box lists (AccLedgerCombo.LedgerType.Salaries);
+-- the first call makes it under Current Liabilities.
+CREATE PROCEDURE UDSP_ACC_AccGroup_SelectForEventAcc([@BRANCHID] bigint)
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM AccGroups WHERE BranchID = [@BRANCHID] AND LedgerType = 'SALCSH') THEN
+    INSERT INTO AccGroups (BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType, Editable, Deletable,
+      IsProtected, DisplayOrder)
+    SELECT [@BRANCHID], 'Employee Accounts', 'EMP', 'EMPLOYEES', IFNULL(MIN(AccGroupID), 0), 'L', 'SALCSH', TRUE, FALSE, FALSE, 215
+    FROM AccGroups WHERE BranchID = [@BRANCHID] AND AccGroupCode = 'CURLIAB';
+  END IF;
+  SELECT MIN(AccGroupID) FROM AccGroups WHERE BranchID = [@BRANCHID] AND LedgerType = 'SALCSH';
+END//
+
+-- frmLoanTransaction's Load: the month's instalment (the loan over its months, at most what is left of it) of each loan of the
+-- branch lent by the end of Date's month, not yet paid off and with no recovery in that month; LedgerMasterID is the loan.
+CREATE PROCEDURE pPHR_LoadLoanTransaction([@BranchID] bigint, [@Date] datetime)
+BEGIN
+  SELECT e.EmployeeName AS Name, CAST(LEAST(ROUND(l.Amount / GREATEST(l.Months, 1), 2), l.Amount - IFNULL(r.Recovered, 0)) AS double) AS LoanRecoveryAmount,
+         l.EmployeeID, l.LoanID AS LedgerMasterID
+  FROM tblEmployeeLoan l JOIN tblEmployee e ON e.EmployeeID = l.EmployeeID
+    LEFT JOIN (SELECT LoanID, SUM(Amount) AS Recovered FROM tblEmpLoanRecovery WHERE BranchID = [@BranchID] GROUP BY LoanID) r ON r.LoanID = l.LoanID
+  WHERE l.BranchID = [@BranchID] AND l.Amount > IFNULL(r.Recovered, 0)
+    AND (l.TransDate IS NULL OR l.TransDate < LAST_DAY([@Date]) + INTERVAL 1 DAY)
+    AND NOT EXISTS (SELECT 1 FROM tblEmpLoanRecovery x WHERE x.LoanID = l.LoanID AND x.BranchID = [@BranchID]
+                      AND x.RecoveryDate >= DATE([@Date]) - INTERVAL (DAY([@Date]) - 1) DAY AND x.RecoveryDate < LAST_DAY([@Date]) + INTERVAL 1 DAY)
+  ORDER BY e.EmployeeName, l.LoanID;
+END//
+
+-- frmLoanTransaction.SaveLoanDetails (a call per line, before the voucher's posting): the recovery's id; -2 when an LR voucher
+-- of the branch already has the number, -1 when the loan is not the branch's.
+CREATE PROCEDURE pPHR_SaveLoanTransaction([@EmpLoanTransactionID] bigint, [@Amount] decimal(18,4), [@BranchID] bigint, [@Date] datetime,
+  [@UserID] bigint, [@Narration] varchar(500), [@AutoVoucherNumber] bigint)
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@BranchID] AND VoucherType = 'LR' AND VoucherNumber = [@AutoVoucherNumber]) THEN
+    SELECT -2;
+  ELSEIF NOT EXISTS (SELECT 1 FROM tblEmployeeLoan WHERE LoanID = [@EmpLoanTransactionID] AND BranchID = [@BranchID]) THEN
+    SELECT -1;
+  ELSE
+    INSERT INTO tblEmpLoanRecovery (BranchID, LoanID, EmployeeID, VoucherNumber, RecoveryDate, Amount, Narration, UserID)
+    SELECT [@BranchID], LoanID, EmployeeID, [@AutoVoucherNumber], [@Date], IFNULL([@Amount], 0), IFNULL([@Narration], ''), [@UserID]
+    FROM tblEmployeeLoan WHERE LoanID = [@EmpLoanTransactionID];
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- frmLoanTransaction.LoadLoanTransaction (the number's spin buttons): the recoveries of the voucher with that number, with its date.
+CREATE PROCEDURE pPHR_LoadLoanTransactionForEdit([@BranchID] bigint, [@Date] datetime, [@VoucherNumber] bigint)
+BEGIN
+  SELECT r.RecoveryDate AS Date, e.EmployeeName AS Name, CAST(r.Amount AS double) AS LoanRecoveryAmount, r.EmpLoanRecoveryID,
+         r.EmployeeID, r.LoanID AS LedgerMasterID
+  FROM tblEmpLoanRecovery r JOIN tblEmployee e ON e.EmployeeID = r.EmployeeID
+  WHERE r.BranchID = [@BranchID] AND r.VoucherNumber = [@VoucherNumber]
+  ORDER BY e.EmployeeName, r.EmpLoanRecoveryID;
+END//
+
+-- frmLoanTransaction's Delete link on a loaded voucher's line: 1 when the recovery is removed.
+CREATE PROCEDURE pPHR_DeleteLoanTransactionByID([@EmpLoanRecoveryID] bigint, [@BranchID] bigint)
+BEGIN
+  DELETE FROM tblEmpLoanRecovery WHERE EmpLoanRecoveryID = [@EmpLoanRecoveryID] AND BranchID = [@BranchID];
+  SELECT IF(ROW_COUNT() > 0, 1, 0);
+END//
+
+-- The accounting voucher of a type, prefix and number in the branch's financial year (frmLoanTransaction: the LR voucher whose
+-- posting an edit saves again).
+CREATE PROCEDURE pPAccounts_AccTransactionMaster_LoadByVoucherNo([@BranchID] bigint, [@VoucherNumber] bigint, [@Prefix] varchar(20),
+  [@VoucherType] varchar(50), [@FinancialYearID] bigint, [@ReferenceNumber] varchar(100), [@Posted] boolean, [@ReferenceDate] varchar(50))
+BEGIN
+  SELECT AccTransactionMasterID, VoucherType, FormType, VoucherPrefix, VoucherNumber, TransactionDate, ReferenceNumber,
+         TotalDebit, TotalCredit, CommonNarration, Remarks, IsPosted
+  FROM tblAccTransactionMaster
+  WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND VoucherNumber = [@VoucherNumber]
+    AND IFNULL(VoucherPrefix, '') = IFNULL([@Prefix], '') AND (IFNULL([@FinancialYearID], 0) <= 0 OR FinancialYearID = [@FinancialYearID])
+  ORDER BY AccTransactionMasterID;
+END//
+
+DELIMITER ;
+
+-- Time management's lines (frmTimeManagement.insertEmpTimeDetails): an employee's in and out times under an entry of
+-- tblEmpInOutMaster.
+CREATE TABLE IF NOT EXISTS tblEmpInOutDetails (
+  EmpTransId bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EmpInOutId bigint NOT NULL,
+  BranchId bigint NOT NULL,
+  EmpId bigint NOT NULL,
+  InTime datetime NULL,
+  OutTime datetime NULL,
+  IntimeNo double NOT NULL DEFAULT 0,
+  OuttimeNo double NOT NULL DEFAULT 0,
+  EntryDate datetime NULL
+);
+
+DELIMITER //
+
+-- EmployeeInOutMasters.Save (HR > Transactions > Employee Time Management's Save): a new entry's id; 0 when the branch already
+-- has an entry of that number.
+CREATE PROCEDURE Employee_InsertEmp_InOut([@BranchId] bigint, [@TransationDate] datetime, [@Remarks] varchar(500), [@CreatedBy] bigint,
+  [@CreatedUserId] bigint, [@IsActive] boolean, [@ActionStatus] varchar(10), [@VoucherNumber] bigint, [@VoucherForm] varchar(50),
+  [@FinancialYearID] bigint, [@VoucherType] varchar(50), [@VoucherPrefix] varchar(20))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblEmpInOutMaster WHERE BranchId = [@BranchId] AND VoucherNumber = [@VoucherNumber]) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblEmpInOutMaster (BranchId, VoucherNumber, TransationDate, Remarks, CreatedBy, CreatedUserId, IsActive, FinancialYearID)
+    VALUES ([@BranchId], [@VoucherNumber], [@TransationDate], [@Remarks], IFNULL([@CreatedBy], 0), IFNULL([@CreatedUserId], 0),
+      IFNULL([@IsActive], TRUE), IFNULL([@FinancialYearID], 0));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- EmpInOutTransaction.Save: an employee's line of the entry (EmployeeCode carries the line's date); its id.
+CREATE PROCEDURE PRGUSP_EmpInOutTransInsert([@EmpMasterId] bigint, [@EmpId] bigint, [@Intime] datetime, [@Outtime] datetime,
+  [@IntimeNo] double, [@OuttimeNo] double, [@EmployeeCode] datetime, [@branchid] bigint)
+BEGIN
+  INSERT INTO tblEmpInOutDetails (EmpInOutId, BranchId, EmpId, InTime, OutTime, IntimeNo, OuttimeNo, EntryDate)
+  SELECT EmpInOutId, [@branchid], [@EmpId], [@Intime], [@Outtime], IFNULL([@IntimeNo], 0), IFNULL([@OuttimeNo], 0), [@EmployeeCode]
+  FROM tblEmpInOutMaster WHERE EmpInOutId = [@EmpMasterId] AND BranchId = [@branchid];
+  SELECT IF(ROW_COUNT() > 0, LAST_INSERT_ID(), 0);
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- HR > Transactions > Incentive Process (frmSalesmanIncentiveProcess's Load): per salesman of the branch's sales bills from vfrom to
+-- vto, his code, name and id, the bills' total (salesamt); the share in percent of it billed on the special sales days, the
+-- last vspecialdays days of the period (specialsalesamt, 0 with none given); and the incentive percent (percentage): the special
+-- percent where there is a special share and one is given, else the employee's own (0: the window takes the setting's).
+CREATE PROCEDURE PR_SalesmanIncentiveReport([vbranchid] bigint, [vfrom] datetime, [vto] datetime, [vspecialdays] varchar(20),
+  [vspecialpercent] varchar(20))
+BEGIN
+  DECLARE vDays int DEFAULT CAST(IFNULL(NULLIF(TRIM([vspecialdays]), ''), '0') AS signed);
+  DECLARE vPercent double DEFAULT CAST(IFNULL(NULLIF(TRIM([vspecialpercent]), ''), '0') AS double);
+  SELECT empcode, Employee, EmployeeID, CAST(salesamt AS double) AS salesamt,
+         IF(salesamt = 0, 0, CAST(special AS double) * 100 / CAST(salesamt AS double)) AS specialsalesamt,
+         CAST(IF(special > 0 AND vPercent > 0, vPercent, IncentivePerc) AS double) AS percentage
+  FROM (SELECT e.EmployeeCode AS empcode, e.EmployeeName AS Employee, e.EmployeeID, e.IncentivePerc, SUM(m.GrandTotal) AS salesamt,
+               SUM(IF(vDays > 0 AND m.TransactionDate >= DATE([vto]) - INTERVAL (vDays - 1) DAY, m.GrandTotal, 0)) AS special
+        FROM tblInvTransactionMaster m JOIN tblEmployee e ON e.EmployeeID = m.SalesManID
+        WHERE m.BranchID = [vbranchid] AND m.VoucherType = 'SALES' AND m.SalesManID > 0
+          AND m.TransactionDate >= DATE([vfrom]) AND m.TransactionDate < DATE([vto]) + INTERVAL 1 DAY
+        GROUP BY e.EmployeeID, e.EmployeeCode, e.EmployeeName, e.IncentivePerc) x
+  ORDER BY Employee;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- frmLeaveEntry's Load (ValraTo.Transactions.LeaveEntry.LoadEmployeeToGrid), which runs when the branch's list (spLeaveEntry) left
+-- the grid empty; the call names no branch: the active employees who have not resigned, of every branch.
+CREATE PROCEDURE SpHR_Employee_LOAD()
+BEGIN
+  SELECT EmployeeID, EmployeeName, EmployeeCode FROM tblEmployee WHERE IsActive AND NOT IsResign ORDER BY EmployeeName, EmployeeID;
 END//
 
 DELIMITER ;
