@@ -160,3 +160,8 @@ UPDATE AccGroups SET LedgerType = 'FIXASSETS' WHERE AccGroupID = 4;
 -- under Direct Expenses.
 INSERT INTO AccGroups (BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType, Editable, Deletable,
   IsProtected, DisplayOrder) VALUES (10001, 'Job Works', 'JW', 'JOBWORKS', 14, 'E', 'JOBWRKS', TRUE, FALSE, FALSE, 145);
+-- The loan account that the loan process's recoveries post against (setting LoanAccountID; no window sets it).
+INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID, Editable, Deletable, IsProtected)
+VALUES (10001, 'LOANS', 'Staff Loans', NULL, 25, FALSE, FALSE, TRUE);
+INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
+SELECT 10001, 'LoanAccountID', LedgerID FROM tblAccLedger WHERE BranchID = 10001 AND LedgerCode = 'LOANS';
