@@ -250,11 +250,12 @@ BEGIN
 END//
 
 -- ValraTo.Masters.Users.SelectAuthorizationUserByPassword (the warehouse delivery confirmation's password): the branch's
--- active user with that (encrypted) password, its ID.
+-- active user with that (encrypted) password, its ID; its employee (EmpID, EmpName) for the authorisation window.
 CREATE PROCEDURE upUserMasterSelectAuthorizationUser([BranchID] bigint, [Password] varchar(200))
 BEGIN
-  SELECT UserID AS ID, UserName FROM tblUsers
-  WHERE BranchID = [BranchID] AND Passwd = [Password] COLLATE utf8mb4_bin AND IsActive;
+  SELECT u.UserID AS ID, u.UserName, u.EmployeeID AS EmpID, IFNULL(e.EmployeeName, u.UserName) AS EmpName
+  FROM tblUsers u LEFT JOIN tblEmployee e ON e.EmployeeID = u.EmployeeID
+  WHERE u.BranchID = [BranchID] AND u.Passwd = [Password] COLLATE utf8mb4_bin AND u.IsActive;
 END//
 
 -- Warehouse delivery confirmation (code SHORTUSAGE_TOOLTIP): the branch's sales invoices with goods in the warehouse (of

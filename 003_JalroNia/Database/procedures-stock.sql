@@ -73,6 +73,13 @@ CREATE TABLE IF NOT EXISTS tblStockAlertTransferItems (
   AlertDetailsID bigint NOT NULL DEFAULT 0,
   CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+-- The quantity a branch has on order of a batch (Generate LPO's cspUpdateStockPosition).
+CREATE TABLE IF NOT EXISTS tblStockOnOrder (
+  BranchID bigint NOT NULL,
+  ProductBatchID bigint NOT NULL,
+  OrderedQty decimal(18,4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (BranchID, ProductBatchID)
+);
 DELIMITER //
 
 -- The main window's pending-BTO list (SQLStoreProcedures.BTI_BTO_Pending_Count): every pending branch transfer out;
@@ -625,6 +632,14 @@ BEGIN
   INSERT INTO tblAuthorisationLog (BranchID, EmpID, CounterID, Remarks, HostIP, FormCode, HostName)
   VALUES ([@BranchID], IFNULL([@EmpID], 0), IFNULL([@CounterID], 0), [@Remarks], [@HostIP], [@FormCode], [@HostName]);
   SELECT LAST_INSERT_ID();
+END//
+
+-- Generate LPO's "Update Stock Position" after each order line it saves (frmGenerateLPO): the quantity the branch has
+-- on order of the batch, added up in tblStockOnOrder.
+CREATE PROCEDURE cspUpdateStockPosition([@BranchID] bigint, [@ProductBatchID] bigint, [@Quantity] decimal(18,4))
+BEGIN
+  INSERT INTO tblStockOnOrder (BranchID, ProductBatchID, OrderedQty) VALUES ([@BranchID], [@ProductBatchID], IFNULL([@Quantity], 0))
+  ON DUPLICATE KEY UPDATE OrderedQty = OrderedQty + IFNULL([@Quantity], 0);
 END//
 
 DELIMITER ;

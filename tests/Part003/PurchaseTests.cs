@@ -265,6 +265,8 @@ namespace Enterprise.Tests.Part003
             string after = GenerateLpo(p, "DEFAULT");
             Assert.NotEqual(before, after);
             Assert.EndsWith(":120", after);   // 12 at the purchase price 10
+            Assert.Equal(12m, Convert.ToDecimal(ZenbeVia.DB.ExecuteQuery("select o.OrderedQty from tblStockOnOrder o join tblProductBatches b on " +
+                "b.ProductBatchID = o.ProductBatchID where b.ProductID = " + p.ProductID).Tables[0].Rows[0][0]));   // the stock position: on order
         }
 
         [Fact]
