@@ -912,3 +912,340 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- ---------- Issue 51: the period closing (frmPeriodClosing, shortcut code OPENING_DATE) ----------
+-- The closing's own record: the opening vouchers (OJ inventory, JE accounts) that a closing on ClosingDate saved for the
+-- branch's balances before it, once the entries before it are removed (spKeepPeriodCloseExisting / ...Acc keep them).
+CREATE TABLE IF NOT EXISTS tblPeriodClosingEntries (
+  PeriodClosingEntryID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  ClosingDate date NOT NULL,
+  FinancialYearID bigint NOT NULL DEFAULT 0,
+  InvTransactionMasterID bigint NOT NULL DEFAULT 0,
+  AccTransactionMasterID bigint NOT NULL DEFAULT 0,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (BranchID, ClosingDate)
+);
+
+DELIMITER //
+
+-- The products' opening entry: each batch's stock in each warehouse from the branch's voucher lines dated before the
+-- closing date (a batch's own opening stock stays on the batch), with its purchase rate, the average of its inward lines'
+-- rates, its sales price and its product's unit; batches whose stock there is nil are left out.
+CREATE PROCEDURE spGetProductOpeningFoPeriodClose([@Branchid] bigint, [@TranDate] datetime)
+BEGIN
+  SELECT s.ProductBatchID AS BatchID, b.ProductID, s.WarehouseID, s.Qty AS BalanceQuantity, b.PurchaseRate AS PurchRate,
+         IFNULL(s.Cost / NULLIF(s.InQty, 0), 0) AS AverageRate, IFNULL(p.UnitID, 0) AS UnitID, b.SalesRate AS ListPrice
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, SUM(d.InwardsQty - d.OutwardsQty) AS Qty,
+               SUM(IF(d.InwardsQty > 0 AND d.UnitPrice > 0, d.InwardsQty, 0)) AS InQty,
+               SUM(IF(d.InwardsQty > 0 AND d.UnitPrice > 0, d.InwardsQty * d.UnitPrice, 0)) AS Cost
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE m.BranchID = [@Branchid] AND m.TransactionDate < DATE([@TranDate])
+        GROUP BY d.ProductBatchID, d.WarehouseID) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
+  WHERE s.Qty <> 0
+  ORDER BY b.ProductID, s.ProductBatchID, s.WarehouseID;
+END//
+
+-- The dates of the branch's inventory vouchers before the closing date, oldest first (the window removes them date by date).
+CREATE PROCEDURE spGetExistingInvOpeningToDelete([@Branchid] bigint, [@TranDate] datetime)
+BEGIN
+  SELECT DISTINCT DATE(TransactionDate) AS TransactionDate FROM tblInvTransactionMaster
+  WHERE BranchID = [@Branchid] AND TransactionDate < DATE([@TranDate]) ORDER BY 1;
+END//
+
+-- The opening entry's lines move the stock they carry (the line save moves none for its type OJ): a balance in, a
+-- shortfall out.
+CREATE PROCEDURE PeriodClose_OpeningMovement(pBranchID bigint, pMasterID bigint)
+BEGIN
+  UPDATE tblInvTransactionDetails SET InwardsQty = GREATEST(Quantity, 0), OutwardsQty = GREATEST(-Quantity, 0)
+  WHERE InvTransactionMasterID = pMasterID AND BranchID = pBranchID;
+END//
+
+-- Removes the branch's inventory vouchers dated before Trandate, all but the new opening entry (Masterid), with their lines,
+-- serials, tax bands and charges; their ledger postings stay for the accounts' closing, which carries and removes them.
+-- The stock is rebuilt from the lines that stay.
+CREATE PROCEDURE SprDeletePeriodCloseInvEntry([@Branchid] bigint, [@Trandate] datetime, [@Masterid] bigint)
+BEGIN
+  DECLARE n int;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpPeriodCloseInv (ID bigint PRIMARY KEY);
+  DELETE FROM tmpPeriodCloseInv;
+  INSERT INTO tmpPeriodCloseInv SELECT InvTransactionMasterID FROM tblInvTransactionMaster
+  WHERE BranchID = [@Branchid] AND TransactionDate < DATE([@Trandate]) AND InvTransactionMasterID <> IFNULL([@Masterid], 0);
+  SELECT COUNT(*) INTO n FROM tmpPeriodCloseInv;
+  DELETE d FROM tblInvTransactionDetails d JOIN tmpPeriodCloseInv t ON t.ID = d.InvTransactionMasterID;
+  DELETE s FROM tblInvTransactionSerial s JOIN tmpPeriodCloseInv t ON t.ID = s.InvTransactionMasterID;
+  DELETE x FROM tblInvTransactionTaxableDetails x JOIN tmpPeriodCloseInv t ON t.ID = x.InvTransactionMasterID;
+  DELETE e FROM tblInvTransactionMasterEInvoice e JOIN tmpPeriodCloseInv t ON t.ID = e.InvTransactionMasterID;
+  DELETE c FROM tblInvTransactionCouponDetails c JOIN tmpPeriodCloseInv t ON t.ID = c.InvTransactionMasterID;
+  DELETE a FROM tblInvTransAccounts a JOIN tmpPeriodCloseInv t ON t.ID = a.InvTransactionMasterID;
+  DELETE m FROM tblInvTransactionMaster m JOIN tmpPeriodCloseInv t ON t.ID = m.InvTransactionMasterID;
+  CALL PeriodClose_OpeningMovement([@Branchid], [@Masterid]);
+  CALL ERP_FIXSTOCKS([@Branchid]);
+  SELECT n;
+END//
+
+-- Records a closing: the day before the closing date is closed (tblPeriodClosing: nothing dated on or before it may be
+-- saved), and the opening voucher it saved is kept with it.
+CREATE PROCEDURE PeriodClose_Record(pBranchID bigint, pDate datetime, pInvMasterID bigint, pAccMasterID bigint)
+BEGIN
+  DECLARE vYear bigint;
+  SELECT IFNULL(MAX(FinancialYearID), 0) INTO vYear FROM tblInvTransactionMaster WHERE InvTransactionMasterID = pInvMasterID;
+  IF vYear = 0 THEN
+    SELECT IFNULL(MAX(FinancialYearID), 0) INTO vYear FROM tblAccTransactionMaster WHERE AccTransactionMasterID = pAccMasterID;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM tblPeriodClosing WHERE BranchID = pBranchID AND ClosedDate = DATE(pDate) - INTERVAL 1 DAY) THEN
+    INSERT INTO tblPeriodClosing (BranchID, ClosedDate) VALUES (pBranchID, DATE(pDate) - INTERVAL 1 DAY);
+  END IF;
+  IF EXISTS (SELECT 1 FROM tblPeriodClosingEntries WHERE BranchID = pBranchID AND ClosingDate = DATE(pDate)) THEN
+    UPDATE tblPeriodClosingEntries SET InvTransactionMasterID = IF(pInvMasterID > 0, pInvMasterID, InvTransactionMasterID),
+      AccTransactionMasterID = IF(pAccMasterID > 0, pAccMasterID, AccTransactionMasterID), FinancialYearID = vYear
+    WHERE BranchID = pBranchID AND ClosingDate = DATE(pDate);
+  ELSE
+    INSERT INTO tblPeriodClosingEntries (BranchID, ClosingDate, FinancialYearID, InvTransactionMasterID, AccTransactionMasterID)
+    VALUES (pBranchID, DATE(pDate), vYear, IFNULL(pInvMasterID, 0), IFNULL(pAccMasterID, 0));
+  END IF;
+END//
+
+-- The end of the inventory phase: whatever is left before the closing date removed (the window removes date by date), the
+-- opening entry (Masterid) kept as the closing's, with its total.
+CREATE PROCEDURE spKeepPeriodCloseExisting([@Branchid] bigint, [@Trandate] datetime, [@Masterid] bigint)
+BEGIN
+  CALL SprDeletePeriodCloseInvEntry([@Branchid], [@Trandate], [@Masterid]);
+  UPDATE tblInvTransactionMaster SET GrandTotal = (SELECT IFNULL(SUM(NetAmount), 0) FROM tblInvTransactionDetails
+      WHERE InvTransactionMasterID = [@Masterid]), TotalGross = GrandTotal
+  WHERE InvTransactionMasterID = [@Masterid] AND BranchID = [@Branchid];
+  CALL PeriodClose_Record([@Branchid], [@Trandate], [@Masterid], 0);
+END//
+
+-- The accounts' opening entry: each ledger's balance (debits less credits; below zero a credit balance) from the branch's
+-- postings dated before the closing date, nil balances left out. The opening stock value ledger's balance is carried as
+-- any other's.
+CREATE PROCEDURE spGetAccOpeningEntryFoPeriodClose([@Branchid] bigint, [@TranDate] datetime, [@OpeningStockValueLedgerID] bigint)
+BEGIN
+  SELECT d.LedgerID, SUM(d.Debit - d.Credit) AS Amount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE m.BranchID = [@Branchid] AND m.TransactionDate < DATE([@TranDate])
+  GROUP BY d.LedgerID HAVING SUM(d.Debit - d.Credit) <> 0
+  ORDER BY d.LedgerID;
+END//
+
+-- The dates of the branch's accounting vouchers before the closing date, oldest first.
+CREATE PROCEDURE spGetExistingAccOpeningToDelete([@Branchid] bigint, [@TranDate] datetime)
+BEGIN
+  SELECT DISTINCT DATE(TransactionDate) AS TransactionDate FROM tblAccTransactionMaster
+  WHERE BranchID = [@Branchid] AND TransactionDate < DATE([@TranDate]) ORDER BY 1;
+END//
+
+-- Removes the branch's accounting vouchers (and inventory vouchers' postings) dated before Trandate, all but the new
+-- opening entry (Masterid), with their lines and bill-wise settlements.
+CREATE PROCEDURE spDeleteAcTranPeriodClose([@Branchid] bigint, [@Trandate] datetime, [@Masterid] bigint)
+BEGIN
+  DECLARE n int;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpPeriodCloseAcc (ID bigint PRIMARY KEY);
+  DELETE FROM tmpPeriodCloseAcc;
+  INSERT INTO tmpPeriodCloseAcc SELECT AccTransactionMasterID FROM tblAccTransactionMaster
+  WHERE BranchID = [@Branchid] AND TransactionDate < DATE([@Trandate]) AND AccTransactionMasterID <> IFNULL([@Masterid], 0);
+  SELECT COUNT(*) INTO n FROM tmpPeriodCloseAcc;
+  DELETE b FROM tblBillwiseDetails b JOIN tblAccTransactionDetails d ON d.AccTransactionDetailID = b.AccTransactionDetailID
+    JOIN tmpPeriodCloseAcc t ON t.ID = d.AccTransactionMasterID;
+  DELETE b FROM tblBillwiseDetails b JOIN tblAccTransactionDetails d ON d.AccTransactionDetailID = b.AdjustedAccTransactionDetailID
+    JOIN tmpPeriodCloseAcc t ON t.ID = d.AccTransactionMasterID;
+  DELETE d FROM tblAccTransactionDetails d JOIN tmpPeriodCloseAcc t ON t.ID = d.AccTransactionMasterID;
+  DELETE m FROM tblAccTransactionMaster m JOIN tmpPeriodCloseAcc t ON t.ID = m.AccTransactionMasterID;
+  SELECT n;
+END//
+
+-- The end of the accounts phase: whatever is left before the closing date removed, the opening journal (Masterid) kept as
+-- the closing's, with its totals and the next number of its series (it is saved with none).
+CREATE PROCEDURE spKeepPeriodCloseExistingAcc([@Branchid] bigint, [@Trandate] datetime, [@Masterid] bigint)
+BEGIN
+  DECLARE vNo bigint;
+  CALL spDeleteAcTranPeriodClose([@Branchid], [@Trandate], [@Masterid]);
+  SELECT IFNULL(MAX(n.VoucherNumber), 0) + 1 INTO vNo FROM tblAccTransactionMaster n JOIN tblAccTransactionMaster m
+    ON m.AccTransactionMasterID = [@Masterid] AND n.BranchID = m.BranchID AND n.FinancialYearID = m.FinancialYearID
+    AND n.VoucherType = m.VoucherType AND IFNULL(n.FormType, '') = IFNULL(m.FormType, '')
+    AND IFNULL(n.VoucherPrefix, '') = IFNULL(m.VoucherPrefix, '');
+  UPDATE tblAccTransactionMaster SET VoucherNumber = IF(VoucherNumber = 0, vNo, VoucherNumber),
+    TotalDebit = (SELECT IFNULL(SUM(Debit), 0) FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@Masterid]),
+    TotalCredit = (SELECT IFNULL(SUM(Credit), 0) FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@Masterid])
+  WHERE AccTransactionMasterID = [@Masterid] AND BranchID = [@Branchid];
+  CALL PeriodClose_Record([@Branchid], [@Trandate], 0, [@Masterid]);
+END//
+
+-- The bank ledgers' (BANKAC) balances that the year's last closing carried stand as cleared on its date: their lines in
+-- its opening journal take it as bank date and reconciliation date.
+CREATE PROCEDURE spUpdateBankDateIntoPeriodicClose([@Branchid] bigint, [@FinancialYearId] bigint)
+BEGIN
+  UPDATE tblAccTransactionDetails d
+    JOIN (SELECT AccTransactionMasterID, ClosingDate FROM tblPeriodClosingEntries
+          WHERE BranchID = [@Branchid] AND FinancialYearID = [@FinancialYearId] AND AccTransactionMasterID > 0
+          ORDER BY ClosingDate DESC LIMIT 1) c ON c.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  SET d.BankDate = c.ClosingDate, d.BankReconcileDate = c.ClosingDate
+  WHERE l.AccType = 'BANKAC';
+  SELECT ROW_COUNT();
+END//
+
+-- The bank lines after that closing that were reconciled on a date the closing removed take the closing date.
+CREATE PROCEDURE spUpdateNextBankDateIntoPeriodicClose([@Branchid] bigint, [@FinancialYearId] bigint)
+BEGIN
+  UPDATE tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN (SELECT ClosingDate FROM tblPeriodClosingEntries WHERE BranchID = [@Branchid] AND FinancialYearID = [@FinancialYearId]
+          ORDER BY ClosingDate DESC LIMIT 1) c
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  SET d.BankReconcileDate = c.ClosingDate
+  WHERE m.BranchID = [@Branchid] AND m.TransactionDate >= c.ClosingDate AND l.AccType = 'BANKAC'
+    AND d.BankReconcileDate IS NOT NULL AND d.BankReconcileDate < c.ClosingDate;
+  SELECT ROW_COUNT();
+END//
+
+-- "Remove income and expense": the closing's opening journal carries no balance of an income or expense ledger (groups of
+-- nature I and E); their lines and the suspense lines against them go, so the period's profit stays in the suspense ledger.
+CREATE PROCEDURE spFixIncomeExpenseLedgers([@Branchid] bigint, [@Trandate] datetime)
+BEGIN
+  DELETE d FROM tblAccTransactionDetails d
+    JOIN (SELECT AccTransactionMasterID FROM tblPeriodClosingEntries WHERE BranchID = [@Branchid] AND ClosingDate = DATE([@Trandate])) c
+      ON c.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE EXISTS (SELECT 1 FROM tblAccLedger l JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+                WHERE g.Nature IN ('I', 'E') AND l.LedgerID IN (d.LedgerID, d.RelatedLedgerID));
+  UPDATE tblAccTransactionMaster m
+    JOIN (SELECT AccTransactionMasterID FROM tblPeriodClosingEntries WHERE BranchID = [@Branchid] AND ClosingDate = DATE([@Trandate])) c
+      ON c.AccTransactionMasterID = m.AccTransactionMasterID
+  SET m.TotalDebit = (SELECT IFNULL(SUM(Debit), 0) FROM tblAccTransactionDetails WHERE AccTransactionMasterID = m.AccTransactionMasterID),
+      m.TotalCredit = (SELECT IFNULL(SUM(Credit), 0) FROM tblAccTransactionDetails WHERE AccTransactionMasterID = m.AccTransactionMasterID);
+  SELECT ROW_COUNT();
+END//
+
+DELIMITER ;
+
+-- ---------- Issue 51: bill management's own jobs (frmBillManagement), each on the bills of the dates (and series) picked ----------
+DELIMITER //
+
+-- The tax cut of the branch's sales bills dated FROMDATE to TODATE: on each line of the tax percentage TAXPERCENTAGE (every
+-- line for -1) the tax falls by RATEPERCENTAGE per cent, and so its amount, its bill's tax and total, the bill's tax band,
+-- and the bill's postings to the sales tax ledger (SALESTAXLEDGERID) and the party against it; the number of bills changed.
+CREATE PROCEDURE SP_Inv_cerateAdj([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@RATEPERCENTAGE] varchar(50),
+  [@SALESTAXLEDGERID] bigint, [@USERID] bigint, [@TAXPERCENTAGE] double)
+BEGIN
+  DECLARE vPerc double DEFAULT IFNULL(CAST(NULLIF(TRIM([@RATEPERCENTAGE]), '') AS double), 0);
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpTaxCut (ID bigint PRIMARY KEY, Cut decimal(18,4));
+  DELETE FROM tmpTaxCut;
+  IF vPerc <> 0 THEN
+    INSERT INTO tmpTaxCut
+      SELECT m.InvTransactionMasterID, SUM(ROUND(d.TotalVatAmount * vPerc / 100, 4))
+      FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+      WHERE m.BranchID = [@BRANCHID] AND m.VoucherType = 'SALES'
+        AND DATE(m.TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE])
+        AND (IFNULL([@TAXPERCENTAGE], -1) < 0 OR d.VatPercentage = [@TAXPERCENTAGE]) AND d.TotalVatAmount <> 0
+      GROUP BY m.InvTransactionMasterID;
+    UPDATE tblInvTransactionDetails d JOIN tmpTaxCut t ON t.ID = d.InvTransactionMasterID
+    SET d.NetAmount = d.NetAmount - ROUND(d.TotalVatAmount * vPerc / 100, 4),
+        d.TotalVatAmount = d.TotalVatAmount - ROUND(d.TotalVatAmount * vPerc / 100, 4)
+    WHERE IFNULL([@TAXPERCENTAGE], -1) < 0 OR d.VatPercentage = [@TAXPERCENTAGE];
+    UPDATE tblInvTransactionTaxableDetails x JOIN tmpTaxCut t ON t.ID = x.InvTransactionMasterID
+    SET x.TaxAmount = x.TaxAmount - ROUND(x.TaxAmount * vPerc / 100, 4)
+    WHERE IFNULL([@TAXPERCENTAGE], -1) < 0 OR x.TaxPercentage = [@TAXPERCENTAGE];
+    UPDATE tblInvTransactionMaster m JOIN tmpTaxCut t ON t.ID = m.InvTransactionMasterID
+    SET m.VatAmount = m.VatAmount - t.Cut, m.GrandTotal = m.GrandTotal - t.Cut;
+    UPDATE tblAccTransactionDetails d JOIN tblAccTransactionMaster a ON a.AccTransactionMasterID = d.AccTransactionMasterID
+      JOIN tmpTaxCut t ON t.ID = a.InvTransactionID
+    SET d.Credit = IF(d.LedgerID = [@SALESTAXLEDGERID] AND d.Credit > 0, d.Credit - t.Cut, d.Credit),
+        d.Debit = IF(d.RelatedLedgerID = [@SALESTAXLEDGERID] AND d.Debit > 0, d.Debit - t.Cut, d.Debit)
+    WHERE a.BranchID = [@BRANCHID] AND [@SALESTAXLEDGERID] > 0
+      AND ((d.LedgerID = [@SALESTAXLEDGERID] AND d.Credit > 0) OR (d.RelatedLedgerID = [@SALESTAXLEDGERID] AND d.Debit > 0));
+  END IF;
+  SELECT COUNT(*) FROM tmpTaxCut;
+END//
+
+-- Bill Reset's rate adjustment: the same tax cut on the day's sales bills, at every tax percentage.
+CREATE PROCEDURE SP_Inv_BillRateAdjustment([@BRANCHID] bigint, [@TODATE] datetime, [@RATEPERCENTAGE] varchar(50),
+  [@SALESTAXLEDGERID] bigint, [@USERID] bigint)
+BEGIN
+  CALL SP_Inv_cerateAdj([@BRANCHID], [@TODATE], [@TODATE], [@RATEPERCENTAGE], [@SALESTAXLEDGERID], [@USERID], -1);
+END//
+
+-- Tax Adjustment's Show: the branch's sales bills from FROMDATE to TODATE a day a row (DATE), with their count, their
+-- amount before tax, their tax (TOTALTAX, the lines of the tax percentage only, unless -1) and their total.
+CREATE PROCEDURE SP_Inv_GetAvailabilityDateWithRate([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@TAXPERCENTAGE] double)
+BEGIN
+  SELECT DATE_FORMAT(DATE(m.TransactionDate), '%d-%m-%Y') AS DATE, COUNT(DISTINCT m.InvTransactionMasterID) AS BILLS,
+         CAST(SUM(d.NetAmount - d.TotalVatAmount) AS double) AS AMOUNT, CAST(SUM(d.TotalVatAmount) AS double) AS TOTALTAX,
+         CAST(SUM(d.NetAmount) AS double) AS TOTALAMOUNT
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+  WHERE m.BranchID = [@BRANCHID] AND m.VoucherType = 'SALES'
+    AND DATE(m.TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE])
+    AND (IFNULL([@TAXPERCENTAGE], -1) < 0 OR d.VatPercentage = [@TAXPERCENTAGE])
+  GROUP BY DATE(m.TransactionDate) ORDER BY DATE(m.TransactionDate);
+END//
+
+-- Bill Reset: the day's sales bills whose tax is above TAXAMTLIMIT (every one when it is empty) removed with their lines,
+-- stock and postings; with RESETABOVELOCK only those numbered above the day's last locked bill, and never a locked one.
+-- The number of bills removed.
+CREATE PROCEDURE SP_Inv_BillResetManagement([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@TAXAMTLIMIT] varchar(50),
+  [@RESETABOVELOCK] boolean, [@USERID] bigint)
+BEGIN
+  DECLARE vLimit double DEFAULT IFNULL(CAST(NULLIF(TRIM([@TAXAMTLIMIT]), '') AS double), -1);
+  DECLARE vLocked bigint;
+  DECLARE vID bigint;
+  DECLARE n int DEFAULT 0;
+  SELECT IFNULL(MAX(VoucherNumber), -1) INTO vLocked FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND VoucherType = 'SALES' AND IsLocked
+    AND DATE(TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE]);
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpBillReset (ID bigint PRIMARY KEY);
+  DELETE FROM tmpBillReset;
+  INSERT INTO tmpBillReset SELECT InvTransactionMasterID FROM tblInvTransactionMaster
+  WHERE BranchID = [@BRANCHID] AND VoucherType = 'SALES' AND NOT IsLocked
+    AND DATE(TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE])
+    AND VatAmount > vLimit AND (NOT IFNULL([@RESETABOVELOCK], FALSE) OR VoucherNumber > vLocked);
+  WHILE EXISTS (SELECT 1 FROM tmpBillReset) DO
+    SELECT MIN(ID) INTO vID FROM tmpBillReset;
+    CALL InvTrans_ClearVoucher(vID, [@BRANCHID]);
+    DELETE FROM tblInvTransAccounts WHERE InvTransactionMasterID = vID AND BranchID = [@BRANCHID];
+    DELETE FROM tblInvTransactionMaster WHERE InvTransactionMasterID = vID AND BranchID = [@BRANCHID];
+    DELETE FROM tmpBillReset WHERE ID = vID;
+    SET n = n + 1;
+  END WHILE;
+  SELECT n;
+END//
+
+-- Remove and Rearrange: of the series' bills (form type and prefix) in the dates, each day's first VoucherNoCount by number
+-- stay; the others are removed (CompleteDelete 'True': with their lines, stock and postings; else kept out of the series,
+-- inactive and unnumbered), and the bills that stay are numbered again from DefaultVno; the number of bills renumbered.
+CREATE PROCEDURE SP_Inv_BillRearrangement_New([@BRANCHID] bigint, [@FROMDATE] datetime, [@TODATE] datetime, [@DefaultVno] bigint,
+  [@VoucherNoCount] int, [@CompleteDelete] varchar(10), [@FormType] varchar(50), [@VPrefix] varchar(20))
+BEGIN
+  DECLARE vID bigint;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmpBillRemove (ID bigint PRIMARY KEY);
+  DELETE FROM tmpBillRemove;
+  INSERT INTO tmpBillRemove
+    SELECT ID FROM (SELECT InvTransactionMasterID AS ID,
+                           ROW_NUMBER() OVER (PARTITION BY DATE(TransactionDate) ORDER BY VoucherNumber, InvTransactionMasterID) AS Pos
+                    FROM tblInvTransactionMaster
+                    WHERE BranchID = [@BRANCHID] AND Form = [@FormType] AND IFNULL(VoucherPrefix, '') = IFNULL([@VPrefix], '')
+                      AND DATE(TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE]) AND IsActive) b
+    WHERE Pos > [@VoucherNoCount];
+  WHILE EXISTS (SELECT 1 FROM tmpBillRemove) DO
+    SELECT MIN(ID) INTO vID FROM tmpBillRemove;
+    IF [@CompleteDelete] IN ('True', 'true', '1') THEN
+      CALL InvTrans_ClearVoucher(vID, [@BRANCHID]);
+      DELETE FROM tblInvTransAccounts WHERE InvTransactionMasterID = vID AND BranchID = [@BRANCHID];
+      DELETE FROM tblInvTransactionMaster WHERE InvTransactionMasterID = vID AND BranchID = [@BRANCHID];
+    ELSE
+      UPDATE tblInvTransactionMaster SET IsActive = FALSE, VoucherNumber = 0 WHERE InvTransactionMasterID = vID AND BranchID = [@BRANCHID];
+    END IF;
+    DELETE FROM tmpBillRemove WHERE ID = vID;
+  END WHILE;
+  CREATE TEMPORARY TABLE tmpRearrange AS
+    SELECT InvTransactionMasterID AS ID, [@DefaultVno] - 1 + ROW_NUMBER() OVER (ORDER BY VoucherNumber, InvTransactionMasterID) AS NewVno
+    FROM tblInvTransactionMaster
+    WHERE BranchID = [@BRANCHID] AND Form = [@FormType] AND IFNULL(VoucherPrefix, '') = IFNULL([@VPrefix], '')
+      AND DATE(TransactionDate) BETWEEN DATE([@FROMDATE]) AND DATE([@TODATE]) AND IsActive;
+  UPDATE tblInvTransactionMaster m JOIN tmpRearrange t ON t.ID = m.InvTransactionMasterID SET m.VoucherNumber = t.NewVno;
+  UPDATE tblAccTransactionMaster a JOIN tmpRearrange t ON t.ID = a.InvTransactionID SET a.VoucherNumber = t.NewVno
+  WHERE a.BranchID = [@BRANCHID];
+  SELECT COUNT(*) FROM tmpRearrange;
+  DROP TEMPORARY TABLE tmpRearrange;
+END//
+
+DELIMITER ;
