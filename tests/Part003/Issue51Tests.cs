@@ -17,18 +17,19 @@ namespace Enterprise.Tests.Part003
     {
         static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
-        // A new branch and its administrator's user id (password "pw").
-        static long[] NewBranch()
+        // A new branch and its administrator's user id; the password, which no other user has, is the code.
+        static long[] NewBranch(out string password)
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             string code = "C" + Fresh().Substring(0, 6), admin = "adm" + Fresh();
             long id = new JalroNia.General.Classes.Branch
             {
-                CompanyID = 1, BranchCode = code, BranchName = "Branch " + code, City = "Town", UserName = admin, Password = "pw",
+                CompanyID = 1, BranchCode = code, BranchName = "Branch " + code, City = "Town", UserName = admin, Password = code,
                 FinancialYearFrom = new DateTime(DateTime.Today.Year, 1, 1), FinancialYearTo = new DateTime(DateTime.Today.Year, 12, 31)
             }.Save();
             Assert.True(id > 10001);
             long user = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT UserID FROM tblUsers WHERE UserName = '" + admin + "'").Tables[0].Rows[0][0]);
+            password = code;
             return new[] { id, user };
         }
 
@@ -39,8 +40,8 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void PeriodClosingCarriesTheBalancesIntoOpeningEntries()
         {
-            long[] branch = NewBranch();
-            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.PeriodClosing(branch[0], branch[1]));
+            long[] branch = NewBranch(out string password);
+            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.PeriodClosing(branch[0], branch[1], password));
             Assert.Contains("You are not checked in backup.", r[0]);
             Assert.Contains("All Closing Entry Saved Sucessfully", r[0]);
             Assert.Equal("0|0", r[1]);                    // inventory and accounting vouchers left before the closing date
@@ -57,8 +58,8 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void BillManagementRemovesAdjustsAndRenumbersTheBillsPicked()
         {
-            long[] branch = NewBranch();
-            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.BillManagement(branch[0], branch[1]));
+            long[] branch = NewBranch(out string password);
+            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.BillManagement(branch[0], branch[1], password));
             Assert.Contains("Minimum 1 Bill Arrangement is Mandatory", r[0]);
             Assert.Contains("Bills Removed And Rearranged", r[0]);
             Assert.Contains("TaxAdjustment Completed", r[0]);
@@ -111,7 +112,7 @@ namespace Enterprise.Tests.Part003
             return id;
         }
 
-        public string[] PeriodClosing(long branch, long user)
+        public string[] PeriodClosing(long branch, long user, string password)
         {
             Products p = LogIn(branch, user);
             long customer = InventoryReportTests.Ledger("Customer");
@@ -137,7 +138,7 @@ namespace Enterprise.Tests.Part003
                 var form = new JalroNia.General.frmPeriodClosing();
                 form.Show();
                 Field<DateTimePicker>(form, "dtpTransDate").Value = closing;
-                Field<Control>(form, "txtPassword").Text = Field<Control>(form, "txtReTypePassword").Text = "pw";
+                Field<Control>(form, "txtPassword").Text = Field<Control>(form, "txtReTypePassword").Text = password;
                 Click(form, "btnStart_Click");
                 Field<CheckBox>(form, "ckbBackUp").Checked = true;
                 Click(form, "btnStart_Click");
@@ -161,18 +162,18 @@ namespace Enterprise.Tests.Part003
             };
         }
 
-        public string[] BillManagement(long branch, long user)
+        public string[] BillManagement(long branch, long user, string password)
         {
             Products p = LogIn(branch, user);
             string series = "B" + Fresh6();
             Assert.True(new CydaVo.Masters.Vouchers { FormType = series, VoucherType = "SALES" }.Save() > 0);
             DateTime day = DateTime.Today.AddDays(-30);
-            long[] bills = { 3, 4, 5 }.Select(n => Save(ZenbeVia.General.SALES_INVOICE, series, n, day, p, new[] { 1.0, 10, 0 }))
+            long[] bills = new long[] { 3, 4, 5 }.Select(n => Save(ZenbeVia.General.SALES_INVOICE, series, n, day, p, new[] { 1.0, 10, 0 }))
                 .Concat(new long[] { 6, 7 }.Select(n => Save(ZenbeVia.General.SALES_INVOICE, series, n, day.AddDays(1), p, new[] { 1.0, 10, 0 }))).ToArray();
             DateTime taxDay = DateTime.Today.AddDays(-20), resetDay = DateTime.Today.AddDays(-15);
             long cut = Save(ZenbeVia.General.SALES_INVOICE, "SALES", 1, taxDay, p, new[] { 1.0, 100, 10 });
             long kept = Save(ZenbeVia.General.SALES_INVOICE, "SALES", 2, taxDay.AddDays(1), p, new[] { 1.0, 50, 5 });
-            long outside = Save(ZenbeVia.General.SALES_INVOICE, "SALES", 3, taxDay.AddDays(5), p, new[] { 1.0, 100, 10 });
+            long outside = Save(ZenbeVia.General.SALES_INVOICE, "SALES", 3, taxDay.AddDays(3), p, new[] { 1.0, 100, 10 });
             long high = Save(ZenbeVia.General.SALES_INVOICE, "SALES", 4, resetDay, p, new[] { 1.0, 100, 10 });
             long low = Save(ZenbeVia.General.SALES_INVOICE, "SALES", 5, resetDay, p, new[] { 1.0, 10, 20 });
 
@@ -185,7 +186,7 @@ namespace Enterprise.Tests.Part003
                 Field<DateTimePicker>(form, "dtpArgFromDate").Value = day;
                 Field<DateTimePicker>(form, "dtpArgToDate").Value = day.AddDays(1);
                 Field<Control>(form, "txtStartBillNo").Text = "1";
-                Field<Control>(form, "txtReArrangePasswrd").Text = "pw";
+                Field<Control>(form, "txtReArrangePasswrd").Text = password;
                 Field<CheckBox>(form, "chkCompleteDelete").Checked = true;
                 Field<Control>(form, "txtDailyRetBill").Text = "";
                 Click(form, "btnPrcBillArgmnt_Click");
