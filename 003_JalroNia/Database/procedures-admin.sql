@@ -316,3 +316,70 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- ---------- Issue 51: the system windows' other calls ----------
+-- The linked (remote) server the branch synchronises with (frmLinkedServer, from Application Settings): one record.
+CREATE TABLE IF NOT EXISTS tblRemoteServer (
+  RemoteServerID int NOT NULL PRIMARY KEY,
+  ServerName varchar(200) NOT NULL,
+  DBName varchar(200) NOT NULL,
+  UserName varchar(200) NOT NULL,
+  Password varchar(200) NULL,
+  ServerType varchar(50) NULL
+);
+
+DELIMITER //
+
+-- frmLinkedServer's load: the linked server saved (no row while none is).
+CREATE PROCEDURE IP_GetRemoteServerDetails()
+BEGIN
+  SELECT ServerName, DBName, UserName, Password, ServerType FROM tblRemoteServer WHERE RemoteServerID = 1;
+END//
+
+-- frmLinkedServer's Save: the linked server kept; 1 when that changed it, 0 when it was so already.
+CREATE PROCEDURE IP_SaveRemoteServer([@ServerName] varchar(200), [@DBName] varchar(200), [@UserName] varchar(200),
+  [@Password] varchar(200), [@ServerType] varchar(50))
+BEGIN
+  IF EXISTS (SELECT 1 FROM tblRemoteServer WHERE RemoteServerID = 1 AND ServerName = [@ServerName] AND DBName = [@DBName]
+      AND UserName = [@UserName] AND IFNULL(Password, '') = IFNULL([@Password], '') AND IFNULL(ServerType, '') = IFNULL([@ServerType], '')) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblRemoteServer (RemoteServerID, ServerName, DBName, UserName, Password, ServerType)
+    VALUES (1, [@ServerName], [@DBName], [@UserName], [@Password], [@ServerType])
+    ON DUPLICATE KEY UPDATE ServerName = [@ServerName], DBName = [@DBName], UserName = [@UserName], Password = [@Password],
+      ServerType = [@ServerType];
+    SELECT 1;
+  END IF;
+END//
+
+-- Application Settings, Load (sync system codes): the system codes of the workstations that logged in to the branch.
+CREATE PROCEDURE spSysPRSyncCodes([@BRANCHID] bigint)
+BEGIN
+  SELECT SystemCode AS SysCode FROM tblSystemNode WHERE BranchID = [@BRANCHID] ORDER BY SystemCode;
+END//
+
+-- frmMain.SetUserDetails, when the login set no year: the branch's year that holds today (else its latest), active.
+CREATE PROCEDURE sp_EmployeeFinancialYearDetailsForQWE([@BranchID] bigint)
+BEGIN
+  SELECT FinancialYearID AS YearId, DateFrom AS YearFrom, DateTo AS YearTo FROM tblFinancialYear
+  WHERE BranchID = [@BranchID] AND Status = 'Active'
+  ORDER BY CURDATE() BETWEEN DateFrom AND DateTo DESC, DateFrom DESC LIMIT 1;
+END//
+
+-- Document properties (Ctrl+D in the voucher windows: frmDocumentProperties): what the users did to the voucher (the
+-- user-action log's rows of its prefix and number in the branch) in the period, newest first; without View All Actions only
+-- its saves, edits and deletes (not the window's opening and closing clicks).
+CREATE PROCEDURE PLSP_DocumentProperties([@BranchID] bigint, [@VoucherPrefix] varchar(20), [@VoucherType] varchar(50),
+  [@VoucherNumber] bigint, [@ProductPeriodFrom] datetime, [@ProductPeriodTo] datetime, [@ViewAllAction] boolean,
+  [@VoucherForm] varchar(50))
+BEGIN
+  SELECT a.ActionDate AS DateTime, IFNULL(u.UserName, '') AS FullName, a.ActionPerformed AS Action, a.ActionName AS Details,
+         a.ActionForm AS Form, a.SystemName AS SystemName
+  FROM tblUserActions a LEFT JOIN tblUsers u ON u.UserID = a.UserID
+  WHERE a.BranchID = [@BranchID] AND a.VoucherNo = CONCAT(IFNULL([@VoucherPrefix], ''), [@VoucherNumber])
+    AND DATE(a.ActionDate) BETWEEN DATE([@ProductPeriodFrom]) AND DATE([@ProductPeriodTo])
+    AND (IFNULL([@ViewAllAction], FALSE) OR (IFNULL(a.ActionName, '') NOT IN ('USP_Close', 'AUTO_LOAD') AND IFNULL(a.ActionForm, '') <> 'Click'))
+  ORDER BY a.ActionDate DESC, a.UserActionID DESC;
+END//
+
+DELIMITER ;

@@ -68,6 +68,28 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("5|105|2.5|52.5|10", r[3]);      // the cut bill's tax and total, the 5% bill's, the bill outside the dates
             Assert.Equal("-|1.8|1.8", r[4]);              // Bill Reset: the removed bill, the kept one's tax and its line's
         }
+
+        // Application Settings > Linked Server: the server saved (a missing database name refused first) is shown when the
+        // window opens again; saving it unchanged says so (no changes).
+        [Fact]
+        public void LinkedServerSavedAndShownAgain()
+        {
+            string server = "srv" + Fresh();
+            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.LinkedServer(server));
+            Assert.Equal(server + "|db" + server + "|user|pw|SQL Server", r[1]);
+            Assert.Equal("Warning;Information", r[0]);     // the refusal, then "No Changes." (the window passes its title as the text)
+        }
+
+        // A voucher's document properties (Ctrl+D in the voucher windows): what was done to it, by whom; without View All
+        // Actions not the window's close clicks.
+        [Fact]
+        public void DocumentPropertiesListWhatWasDoneToTheVoucher()
+        {
+            string prefix = "DP" + Fresh();
+            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.DocumentProperties(prefix));
+            Assert.Equal(new[] { "Deleted SALES|admin", "Saved SALES|admin" }, r.Take(2).ToArray());
+            Assert.Equal("3", r[2]);
+        }
     }
 
     /// <summary>The windows, in a domain of their own, logged in as the administrator and then working in the branch given.</summary>
@@ -222,6 +244,57 @@ namespace Enterprise.Tests.Part003
                     Scalar("SELECT CAST(VatAmount AS double) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + low) + "|" +
                     Scalar("SELECT CAST(TotalVatAmount AS double) FROM tblInvTransactionDetails WHERE InvTransactionMasterID = " + low),
             };
+        }
+
+        public string[] LinkedServer(string server)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            string shown = "";
+            var said = SystemTests.YesRun(() =>
+            {
+                var form = new JalroNia.General.frmLinkedServer();
+                form.Show();
+                Field<Control>(form, "txtServerName").Text = server;
+                Field<Control>(form, "txtDBName").Text = "";
+                Field<Control>(form, "txtUsername").Text = "user";
+                Click(form, "btnSave_Click");
+                Field<Control>(form, "txtDBName").Text = "db" + server;
+                Field<Control>(form, "txtPassword").Text = "pw";
+                Field<ComboBox>(form, "cbServerType").SelectedItem = "SQL Server";
+                Click(form, "btnSave_Click");
+                Click(form, "btnSave_Click");
+                form.Close();
+                var again = new JalroNia.General.frmLinkedServer();
+                again.Show();
+                shown = string.Join("|", new[] { "txtServerName", "txtDBName", "txtUsername", "txtPassword", "cbServerType" }.Select(c => Field<Control>(again, c).Text));
+                again.Close();
+            });
+            return new[] { string.Join(";", said), shown };
+        }
+
+        public string[] DocumentProperties(string prefix)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.General.SaveUserActions("Saved SALES", "Sales Invoice", "InventoryTransactionMaster", prefix + "7");
+            ZenbeVia.General.SaveUserActions("SALES-SALES", "USP_Close", "Click", prefix + "7");
+            ZenbeVia.General.SaveUserActions("Deleted SALES", "admin", "InventoryTransactionMaster", prefix + "7");
+            ZenbeVia.General.SaveUserActions("Saved SALES", "Sales Invoice", "InventoryTransactionMaster", prefix + "8");
+            var rows = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.General.frmDocumentProperties("SALES", 7, prefix, "SALES");
+                form.Show();
+                var grid = Field<DataGridView>(form, "dgvDocumentProperties");
+                rows.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Action"].Value + "|" + r.Cells["FullName"].Value));
+                Field<CheckBox>(form, "chkViewAction").Checked = true;
+                Click(form, "btnShow_Click");
+                rows.Add(grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow).ToString());
+                form.Close();
+            });
+            return rows.ToArray();
         }
 
         static string Fresh6() => Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
