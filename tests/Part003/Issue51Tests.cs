@@ -33,10 +33,11 @@ namespace Enterprise.Tests.Part003
             return new[] { id, user };
         }
 
-        // Period closing: a purchase of 10 and a sale of 3 of a product and a receipt of 30 from a customer before the closing
-        // date, a sale of 1 after it. The closing carries the product's 7 and the ledgers' balances (cash 30 Dr, the customer
-        // 30 Cr) into opening entries on the closing date, removes the vouchers before it and closes the day before; the
-        // stock (6) and the ledger balances stay as they were. Unticked backup is refused first.
+        // Period closing: a purchase of 10 and a sale of 3 of a product, a receipt of 30 from a customer and 20 of income before
+        // the closing date, a sale of 1 after it. The closing carries the product's 7 and the ledgers' balances (cash 50 Dr, the
+        // customer 30 Cr) into opening entries on the closing date, removes the vouchers before it and closes the day before;
+        // the stock (6) and the balances stay as they were, but for the income, removed into suspense. Unticked backup is
+        // refused first.
         [Fact]
         public void PeriodClosingCarriesTheBalancesIntoOpeningEntries()
         {
@@ -47,8 +48,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("0|0", r[1]);                    // inventory and accounting vouchers left before the closing date
             Assert.Equal("OJ|7|7|56", r[2]);              // the opening entry: its line's quantity, inward stock and value (8 each)
             Assert.Equal("6", r[3]);                      // the batch's stock
-            Assert.Equal("30|-30", r[4]);                 // cash and the customer in the branch
-            Assert.Equal("JE|60|60", r[5]);               // the opening journal on the closing date and its totals (each line against suspense)
+            Assert.Equal("50|-30|0|-20", r[4]);           // cash, the customer, the sales account (its income removed) and suspense (the profit)
+            Assert.Equal("JE|80|80", r[5]);               // the opening journal on the closing date and its totals (each line against suspense)
             Assert.Equal("1", r[6]);                      // the closed date is the day before
         }
 
@@ -154,6 +155,12 @@ namespace Enterprise.Tests.Part003
                 AccTransactionMasterID = receipt, LedgerID = 1, RelatedLedgerID = customer, ParticularsLedgerID = customer, Amount = 30,
                 Narration = "", isDisplay = true, voucherType = "CB"
             }.Save() > 0);
+            // 20 of income: cash against the sales account (ledger 4, an income group).
+            Assert.True(new AccTransactionDetails
+            {
+                AccTransactionMasterID = receipt, LedgerID = 1, RelatedLedgerID = 4, ParticularsLedgerID = 4, Amount = 20,
+                Narration = "", isDisplay = true, voucherType = "CB"
+            }.Save() > 0);
 
             var said = SystemTests.YesRun(() =>
             {
@@ -163,6 +170,7 @@ namespace Enterprise.Tests.Part003
                 Field<Control>(form, "txtPassword").Text = Field<Control>(form, "txtReTypePassword").Text = password;
                 Click(form, "btnStart_Click");
                 Field<CheckBox>(form, "ckbBackUp").Checked = true;
+                Field<CheckBox>(form, "chkRemoveIncomeExpense").Checked = true;
                 Click(form, "btnStart_Click");
                 form.Close();
             });
@@ -177,7 +185,7 @@ namespace Enterprise.Tests.Part003
                 Scalar("SELECT CONCAT(m.VoucherType, '|', CAST(d.Quantity AS double), '|', CAST(d.InwardsQty AS double), '|', CAST(d.NetAmount AS double)) FROM tblInvTransactionMaster m " +
                     "JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID WHERE m.InvTransactionMasterID = " + oj),
                 N(Scalar("SELECT SUM(Quantity) FROM tblStock WHERE BranchID = " + b + " AND ProductBatchID = " + p.ProductBatchID)),
-                balance(1) + "|" + balance(customer),
+                balance(1) + "|" + balance(customer) + "|" + balance(4) + "|" + balance(ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID),
                 Scalar("SELECT CONCAT(VoucherType, '|', CAST(TotalDebit AS double), '|', CAST(TotalCredit AS double)) FROM tblAccTransactionMaster WHERE BranchID = " + b +
                     " AND DATE(TransactionDate) = " + day),
                 Scalar("SELECT COUNT(*) FROM tblPeriodClosing WHERE BranchID = " + b + " AND ClosedDate = " + day + " - INTERVAL 1 DAY"),
