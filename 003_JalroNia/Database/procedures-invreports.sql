@@ -486,9 +486,9 @@ BEGIN
     JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     JOIN tblProducts p ON p.ProductID = b.ProductID
     LEFT JOIN (SELECT b2.ProductID, SUM(s.Qty) AS Qty
-               FROM (SELECT ProductBatchID, OpeningStock AS Qty FROM tblProductBatches WHERE BranchID = [BranchID]
+               FROM (SELECT ob.ProductBatchID, ob.OpeningStock AS Qty FROM tblProductBatches ob WHERE ob.BranchID = [BranchID]
                      UNION ALL
-                     SELECT ProductBatchID, InwardsQty - OutwardsQty FROM tblInvTransactionDetails WHERE BranchID = [BranchID]) s
+                     SELECT sd.ProductBatchID, sd.InwardsQty - sd.OutwardsQty FROM tblInvTransactionDetails sd WHERE sd.BranchID = [BranchID]) s
                  JOIN tblProductBatches b2 ON b2.ProductBatchID = s.ProductBatchID
                GROUP BY b2.ProductID) st ON st.ProductID = p.ProductID
   WHERE m.BranchID = [BranchID] AND m.VoucherType = 'SALES'

@@ -355,7 +355,7 @@ END//
 -- logged-in user's, else 0.
 CREATE PROCEDURE spValUserLogin([UserID] bigint, [BranchID] bigint, [Password] varchar(200))
 BEGIN
-  SELECT COUNT(*) FROM tblUsers WHERE UserID = [UserID] AND BranchID = [BranchID] AND Passwd = [Password] COLLATE utf8mb4_bin AND IsActive;
+  SELECT COUNT(*) FROM tblUsers u WHERE u.UserID = [UserID] AND u.BranchID = [BranchID] AND u.Passwd = [Password] COLLATE utf8mb4_bin AND u.IsActive;
 END//
 
 DELIMITER ;
