@@ -355,7 +355,11 @@ BEGIN
          -- the purchase order's load (frmPurchaseOrders.LoadInvTransMaster): its combos' ids, reference, extra amount, approval, round-off
          m.PriceCategoryID AS PriceCategoryCode, m.EmployeeID AS EmployeeCode, m.LedgerID AS LedgerCode, m.PurchaseInvoiceNumber AS RefNo,
          m.PurchaseInvoiceDate AS RefDate, m.AdjustmentAmount AS AdditionalAmount, IF(m.IsVerified, '1', '0') AS Contraentries,
-         IF(m.RoundAmount <> 0, 1, 0) AS EnableRoundOff
+         IF(m.RoundAmount <> 0, 1, 0) AS EnableRoundOff,
+         -- the temporary stock transfer's load (frmTempStockTransfer.LoadInvTransMaster): its stores, number and total; 'Y' for its
+         -- voucher type (TransPrefix.TEMPST, STT)
+         m.FromWarehouseID AS FromGoDownID, m.ToWarehouseID AS ToGodownID, m.VoucherNumber AS VoucherInt, m.GrandTotal AS TotalAmount,
+         IF(m.VoucherType = 'STT', 'Y', 'N') AS TempRecords
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
