@@ -1029,10 +1029,12 @@ BEGIN
 END//
 
 -- TAX REPORTS > VAT RETURN REPORT (FTA) (VATReturnForm's Show): the period's sales less sales returns and purchases less
--- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position: 0 the
--- sales with VAT, 1-3 those at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases (none is kept as reverse charge),
--- 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
--- reverse-charge purchases (0).
+-- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position. The window
+-- adds up the rows above each total, so each table holds its own category and a line counts in one only: 0 the sales
+-- with VAT at a rate other than 5, 12 and 15% (Total_Vat: all the sales' VAT, the one VAT cell of the sales), 1-3 those
+-- at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases in none of the rows below (Total_Vat: all the purchases'
+-- VAT), 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
+-- reverse-charge purchases (none is kept as reverse charge: 0).
 CREATE PROCEDURE spRptEMEATaxVATReturn([@Branch] bigint, [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
   DROP TEMPORARY TABLE IF EXISTS tmpVatReturnLines;
@@ -1043,12 +1045,13 @@ BEGIN
     FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
     WHERE m.BranchID = [@Branch] AND m.VoucherType IN ('SALES', 'SALES_RETURN', 'PURCHASE', 'PURCHASE RETURN')
       AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY;
-  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'S' AND Rate > 0;
+  SELECT IFNULL(SUM(IF(Rate > 0 AND Rate NOT IN (5, 12, 15), Amount, 0)), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat
+  FROM tmpVatReturnLines WHERE Side = 'S';
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 5;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 12;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 15;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 0;
-  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
+  SELECT IFNULL(SUM(IF(Rate < 0, Amount, 0)), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate = 0;
   SELECT CAST(0 AS decimal(18,4)) AS Total;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate > 0;
@@ -1466,12 +1469,12 @@ BEGIN
 END//
 
 -- Hotel Reports > Consolidated Summary Report (frmConsolidateSummaryReport; its first parameter, named sDate, carries the
--- branch): nine sets. The first: the period's sales and sales returns, cash (a voucher not on credit) and credit, net, their
+-- branch): ten sets. The first: the period's sales and sales returns, cash (a voucher not on credit) and credit, net, their
 -- bill discounts, the tax they carry (OtherProfit, shown as income tax), the value of the stock lost to damage and
 -- shortage (OtherLoss) and the cost of the goods sold (CostOfOpeartion: the line's cost, else the batch's purchase rate,
 -- less what came back). Then the consignment sales, returns and settlements (no voucher type keeps consignments: none),
--- the branch transfers in and out (the other branch as LocationName), and the consignment damage, expiry and adjustment
--- (none); each a row a voucher: its date (TransactionDate1) and amount (CashAmount).
+-- the branch transfers in and out (the other branch as LocationName), the damage vouchers (their stock's value at cost, the
+-- warehouse as LocationName), and the consignment damage, expiry and adjustment (none); each a row a voucher: its date (TransactionDate1) and amount (CashAmount).
 CREATE PROCEDURE WinERP_DynamicInvetoryAverageCostingSales([@sDate] bigint, [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
   DECLARE vFrom date DEFAULT DATE([@FromDate]);
@@ -1505,6 +1508,12 @@ BEGIN
   FROM tblInvTransactionMaster m LEFT JOIN tblBranch br ON br.BranchID = m.RefBranchID
   WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType = 'BTO' AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo
   ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+  SELECT DATE_FORMAT(MIN(m.TransactionDate), '%d/%m/%Y') AS TransactionDate1, IFNULL(MIN(w.WarehouseName), '') AS LocationName,
+         SUM(d.Quantity * IF(d.CostPerItem > 0, d.CostPerItem, b.PurchaseRate)) AS CashAmount
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+  WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType = 'DAMAGE' AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo
+  GROUP BY m.InvTransactionMasterID ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID;
   SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
   SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
   SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;

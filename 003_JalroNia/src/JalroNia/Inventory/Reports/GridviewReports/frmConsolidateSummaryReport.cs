@@ -54,8 +54,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         }
 
         /// <summary>
-        /// Rebuilds the whole grid from scratch. The procedure must return at least nine result
-        /// sets, because Tables[0] to Tables[8] are indexed without checking Tables.Count beyond
+        /// Rebuilds the whole grid from scratch. The procedure must return at least ten result
+        /// sets, because Tables[0] to Tables[9] are indexed without checking Tables.Count beyond
         /// the first.
         /// </summary>
         private void GenerateReport()
@@ -297,7 +297,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     tableTemp.Rows[i]["test"] = "        ---------------------------------------------------";
                     tableTemp.Rows.Add(tableTemp.NewRow());
                     i = i + 1;
-                    index = 5;
+                    index = 6;
                     if (reportData.Tables[index].Rows.Count > 0) //Damage Stock
                     {
                         tableTemp.Rows[i]["test"] = "DAMAGE STOCK";
@@ -319,7 +319,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     tableTemp.Rows[i]["test"] = "        ---------------------------------------------------";
                     tableTemp.Rows.Add(tableTemp.NewRow());
                     i = i + 1;
-                    index = 6;
+                    index = 7;
                     if (reportData.Tables[index].Rows.Count > 0) //Consignment Damage
                     {
                         tableTemp.Rows[i]["test"] = "CONSIGNMENT DAMAGE";
@@ -341,7 +341,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     tableTemp.Rows[i]["test"] = "        ---------------------------------------------------";
                     tableTemp.Rows.Add(tableTemp.NewRow());
                     i = i + 1;
-                    index = 7;
+                    index = 8;
                     if (reportData.Tables[index].Rows.Count > 0) //Consignment Expiry
                     {
                         tableTemp.Rows[i]["test"] = "CONSIGNMENT EXPIRY";
@@ -364,7 +364,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     tableTemp.Rows[i]["test"] = "            ---------------------------------------------------";
                     tableTemp.Rows.Add(tableTemp.NewRow());
                     i = i + 1;
-                    index = 8;
+                    index = 9;
                     if (reportData.Tables[index].Rows.Count > 0) //Consignment Adjustment
                     {
                         tableTemp.Rows[i]["test"] = "CONSIGNMENT ADJUSTMENT";
