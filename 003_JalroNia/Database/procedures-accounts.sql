@@ -983,3 +983,97 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 50: the ledger class's balances, checks and look-ups (CydaVo.Masters.AccountLedgers)
+DELIMITER //
+
+-- frmParties' save: the accounting voucher that carries the party ledger's opening balance, kept on the ledger.
+CREATE PROCEDURE IFS_UpdateAccLedgerTransIdforMasterTrans([@pLedgerID] bigint, [@IntAccTransactionID] bigint, [@pBranchID] bigint)
+BEGIN
+  UPDATE tblAccLedger SET AccTransactionID = [@IntAccTransactionID] WHERE LedgerID = [@pLedgerID];
+  SELECT ROW_COUNT();
+END//
+
+-- The voucher window's bank-name list for a party ledger: the two bank account names its party keeps.
+CREATE PROCEDURE ACC_GetAccountGroupIfBnkNames([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT IFNULL(BankAcName1, '') AS BankName, IFNULL(BankAcName2, '') AS BankName1 FROM tblParty
+  WHERE LedgerID = [@pLedgerID] AND (BranchID = [@pBranchID] OR IsCommon) ORDER BY PartyID LIMIT 1;
+END//
+
+-- The ledgers of a type for a drop-down, as IFS_LoadAccountLedgersToDropDown gives them.
+CREATE PROCEDURE ACC_LedgerToDropdown([@pBranchID] bigint, [@pAccType] varchar(50), [@pLedgerID] bigint)
+BEGIN
+  CALL IFS_LoadAccountLedgersToDropDown([@pBranchID], [@pAccType], [@pLedgerID]);
+END//
+
+-- The ledger search list (ZenleTo.AccledgerList: the word in the code or name, of the type) and the code look-up's
+-- cache (GetLedgerIdByLedgerCode: only the branch passed, every ledger with its IsActive).
+CREATE PROCEDURE ACC_LoadAccountLedgersToDropDown([@pBranchID] bigint, [@pSearchWord] varchar(200), [@pAccType] varchar(50), [@pLedgerID] bigint)
+BEGIN
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.IsActive FROM tblAccLedger l LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE (l.BranchID = [@pBranchID] OR l.IsCommon)
+    AND (IFNULL([@pSearchWord], '') = '' OR l.LedgerName LIKE CONCAT('%', [@pSearchWord], '%') OR l.LedgerCode LIKE CONCAT('%', [@pSearchWord], '%'))
+    AND (IFNULL([@pAccType], '') = '' OR l.AccType = [@pAccType] OR l.LedgerID = [@pLedgerID]
+    OR ([@pAccType] LIKE 'CASHBANK%' AND l.AccType IN ('CASHIH', 'BANKAC'))
+    OR ([@pAccType] LIKE '%CUSUPLDGRS%' AND l.AccType IN ('CUSTLGRS', 'SUPLDGRS'))
+    OR ([@pAccType] LIKE '%CUSTLGRS%' AND l.AccType = 'CUSTLGRS') OR ([@pAccType] LIKE '%SUPLDGRS%' AND l.AccType = 'SUPLDGRS')
+    OR ([@pAccType] = 'INCMSANDDIRTINCMES' AND l.AccType IN ('INCOME', 'SLSACC'))
+    OR ([@pAccType] = 'LIAEXPENSES' AND g.Nature IN ('L', 'E')))
+  ORDER BY l.LedgerName;
+END//
+
+-- A ledger's balance (debits less credits) in the branch from the vouchers dated before a day: the day before's
+-- balance (printed vouchers, the bill-to-bill receipt).
+CREATE PROCEDURE ACC_GetAccountLedgerBalancePrevDay([@pLedgerID] bigint, [@pBranchID] bigint, [@TDate] datetime)
+BEGIN
+  SELECT IFNULL(SUM(d.Debit - d.Credit), 0) AS Balance
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@pLedgerID] AND d.BranchID = [@pBranchID] AND m.TransactionDate < DATE([@TDate]);
+END//
+
+-- The ledger report's opening balance (frmLedgerReportView: the balance before its first day). ChequeStatus 'Pending' (the
+-- report's medium-of-payment part) counts only the lines with a cheque the bank has not cleared; 'A', all.
+CREATE PROCEDURE ACC_GetAvailableBalanceForaLedger([@pLedgerID] bigint, [@pBranchID] bigint, [@pAsOnDate] datetime, [@ChequeStatus] varchar(20))
+BEGIN
+  SELECT IFNULL(SUM(d.Debit - d.Credit), 0) AS Balance
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@pLedgerID] AND d.BranchID = [@pBranchID] AND m.TransactionDate < DATE([@pAsOnDate])
+    AND (IFNULL([@ChequeStatus], 'A') <> 'Pending' OR (IFNULL(d.ChequeNumber, '') <> '' AND d.BankReconcileDate IS NULL));
+END//
+
+-- A ledger's balance before a day (the ledger report's opening balance; the project is not kept on the lines).
+CREATE PROCEDURE IFS_GetAccountLedgerBalanceForVoucher([@pLedgerID] bigint, [@pBranchID] bigint, [@AsOnDate] datetime, [@pProjectID] varchar(50))
+BEGIN
+  CALL ACC_GetAccountLedgerBalancePrevDay([@pLedgerID], [@pBranchID], [@AsOnDate]);
+END//
+
+-- The sales windows' and the point of sale's overdue check: what the customer owes from the debits older than its
+-- party's credit days, less all it has paid (credits), not below 0.
+CREATE PROCEDURE IFS_PartiesDueAmountLedgerAsOnCreditDays([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  DECLARE vCut date DEFAULT CURDATE() - INTERVAL IFNULL((SELECT MAX(CreditDays) FROM tblParty WHERE LedgerID = [@pLedgerID]), 0) DAY;
+  SELECT GREATEST(IFNULL(SUM(IF(m.TransactionDate < vCut + INTERVAL 1 DAY, d.Debit, 0)) - SUM(d.Credit), 0), 0) AS DueAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@pLedgerID] AND d.BranchID = [@pBranchID];
+END//
+
+-- 1 when the ledger is a cash-in-hand ledger, else 0.
+CREATE PROCEDURE ACC_CheckLedgerIsUnderCashInHand([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE LedgerID = [@pLedgerID] AND AccType = 'CASHIH';
+END//
+
+-- 1 when the ledger is a bank ledger, else 0.
+CREATE PROCEDURE ACC_CheckIsLedgerisBankThrough([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE LedgerID = [@pLedgerID] AND AccType = 'BANKAC';
+END//
+
+-- The point of sale's price category for a customer: its party's.
+CREATE PROCEDURE ACC_GetLedgerPriceListNameCombo([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT PriceCategoryID FROM tblParty WHERE LedgerID = [@pLedgerID] ORDER BY PartyID LIMIT 1;
+END//
+
+DELIMITER ;
