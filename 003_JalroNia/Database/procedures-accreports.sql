@@ -881,3 +881,84 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 50: the accounts reports whose procedures were missing
+DELIMITER //
+
+-- The group view (frmAccGroupViewRpt, a double click on a group of the profit and loss account or the balance sheet): each
+-- ledger of the group with vouchers, its debits (TotalDebit) and credits (TotalCredit) in the branch up to asOnDate; from
+-- FromDate when OnlyWithoutOpeningBalance (no opening balance), else from the start. IncludeSub: the subgroups' ledgers too;
+-- ExceptGroupID (> 0): that group's ledgers (and its subgroups') left out.
+CREATE PROCEDURE AccRpt_GroupLedgers(BranchID bigint, FromDate datetime, AsOnDate datetime, GroupID bigint, OnlyWithoutOpeningBalance boolean,
+  ExceptGroupID bigint, IncludeSub boolean)
+BEGIN
+  SELECT l.LedgerID, l.LedgerName, SUM(d.Debit) AS TotalDebit, SUM(d.Credit) AS TotalCredit, IFNULL(MIN(b.BranchName), '') AS BranchName,
+         '' AS ChallanNo, d.BranchID AS Col_BranchID
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN tblBranch b ON b.BranchID = d.BranchID
+  WHERE d.BranchID = BranchID AND m.TransactionDate < DATE(AsOnDate) + INTERVAL 1 DAY
+    AND (NOT IFNULL(OnlyWithoutOpeningBalance, FALSE) OR FromDate IS NULL OR m.TransactionDate >= DATE(FromDate))
+    AND l.AccGroupID IN (WITH RECURSIVE g (AccGroupID) AS (
+          SELECT AccGroupID FROM AccGroups WHERE AccGroupID = GroupID
+          UNION ALL SELECT c.AccGroupID FROM AccGroups c JOIN g ON c.ParentGroupID = g.AccGroupID WHERE IncludeSub)
+        SELECT AccGroupID FROM g)
+    AND l.AccGroupID NOT IN (WITH RECURSIVE x (AccGroupID) AS (
+          SELECT AccGroupID FROM AccGroups WHERE AccGroupID = IFNULL(ExceptGroupID, 0) AND ExceptGroupID > 0
+          UNION ALL SELECT c.AccGroupID FROM AccGroups c JOIN x ON c.ParentGroupID = x.AccGroupID)
+        SELECT AccGroupID FROM x)
+  GROUP BY l.LedgerID, l.LedgerName, d.BranchID
+  ORDER BY l.LedgerName;
+END//
+
+-- The group view from the profit and loss account: the group's ledgers and its subgroups'.
+CREATE PROCEDURE SP_AccGroupWiseLedgerBalance([@BranchID] bigint, [@FromDate] datetime, [@asOnDate] datetime, [@GroupID] bigint,
+  [@OnlyWithoutOpeningBalance] boolean, [@ExceptGroupID] bigint)
+BEGIN
+  CALL AccRpt_GroupLedgers([@BranchID], [@FromDate], [@asOnDate], [@GroupID], [@OnlyWithoutOpeningBalance], [@ExceptGroupID], TRUE);
+END//
+
+-- The group view from the balance sheet: the group's own ledgers.
+CREATE PROCEDURE SP_AccGroupwiseLedger([@BranchID] bigint, [@FromDate] datetime, [@asOnDate] datetime, [@GroupID] bigint,
+  [@OnlyWithoutOpeningBalance] boolean, [@ExceptGroupID] bigint)
+BEGIN
+  CALL AccRpt_GroupLedgers([@BranchID], [@FromDate], [@asOnDate], [@GroupID], [@OnlyWithoutOpeningBalance], [@ExceptGroupID], FALSE);
+END//
+
+-- The ageing's detail (frmAgingAnalysisReport, a double click on a party of the ageing view): each voucher of the party
+-- (LedgerID; 0: every customer or supplier) with a balance as on dtAson (AR: debits less credits; AP: credits less debits),
+-- in Pending Amount and in the column of its age in days (Current up to P1, P2 up to P2 ..., P7 older), as SP_AGING_REPORT
+-- spreads it; a party on the route when SalesRouteID > 0.
+CREATE PROCEDURE rptARAPAging([@BranchID] bigint, [@dtAson] datetime, [@AgingType] varchar(10), [@SalesRouteID] bigint, [@P1] int, [@P2] int,
+  [@P3] int, [@P4] int, [@P5] int, [@P6] int, [@P7] int, [@LedgerID] bigint)
+BEGIN
+  SELECT l.LedgerID AS PartyID, l.LedgerName AS Party, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS [Date], m.VoucherType AS VType,
+         IFNULL(m.VoucherPrefix, '') AS VPrefix, CAST(m.VoucherNumber AS char) AS VNo,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS VPrefix_VNo, DATEDIFF([@dtAson], m.TransactionDate) AS Days,
+         CAST(SUM(IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit)) AS double) AS [Pending Amount],
+         CAST(SUM(IF(x.b = 1, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS [Current],
+         CAST(SUM(IF(x.b = 2, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P2,
+         CAST(SUM(IF(x.b = 3, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P3,
+         CAST(SUM(IF(x.b = 4, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P4,
+         CAST(SUM(IF(x.b = 5, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P5,
+         CAST(SUM(IF(x.b = 6, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P6,
+         CAST(SUM(IF(x.b = 7, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P7
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    JOIN (SELECT AccTransactionMasterID, CASE
+            WHEN IFNULL([@P1], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P1] THEN 1
+            WHEN IFNULL([@P2], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P2] THEN 2
+            WHEN IFNULL([@P3], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P3] THEN 3
+            WHEN IFNULL([@P4], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P4] THEN 4
+            WHEN IFNULL([@P5], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P5] THEN 5
+            WHEN IFNULL([@P6], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P6] THEN 6
+            ELSE 7 END AS b FROM tblAccTransactionMaster) x ON x.AccTransactionMasterID = m.AccTransactionMasterID
+  WHERE d.BranchID = [@BranchID] AND l.AccType = IF([@AgingType] = 'AP', 'SUPLDGRS', 'CUSTLGRS')
+    AND (IFNULL([@LedgerID], 0) <= 0 OR d.LedgerID = [@LedgerID])
+    AND (IFNULL([@SalesRouteID], 0) <= 0 OR EXISTS (SELECT 1 FROM tblParty p WHERE p.LedgerID = l.LedgerID AND p.SalesRouteID = [@SalesRouteID]))
+    AND m.TransactionDate < DATE([@dtAson]) + INTERVAL 1 DAY
+  GROUP BY l.LedgerID, l.LedgerName, m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, m.VoucherPrefix, m.VoucherNumber
+  HAVING SUM(d.Debit - d.Credit) <> 0
+  ORDER BY l.LedgerName, m.TransactionDate, m.AccTransactionMasterID;
+END//
+
+DELIMITER ;
