@@ -886,13 +886,14 @@ DELIMITER ;
 DELIMITER //
 
 -- The group view (frmAccGroupViewRpt, a double click on a group of the profit and loss account or the balance sheet): each
--- ledger of the group with vouchers, its debits (TotalDebit) and credits (TotalCredit) in the branch up to asOnDate; from
+-- ledger of the group with vouchers, its debits (TotalDebit), credits (TotalCredit) and Balance in the branch up to asOnDate; from
 -- FromDate when OnlyWithoutOpeningBalance (no opening balance), else from the start. IncludeSub: the subgroups' ledgers too;
 -- ExceptGroupID (> 0): that group's ledgers (and its subgroups') left out.
 CREATE PROCEDURE AccRpt_GroupLedgers(BranchID bigint, FromDate datetime, AsOnDate datetime, GroupID bigint, OnlyWithoutOpeningBalance boolean,
   ExceptGroupID bigint, IncludeSub boolean)
 BEGIN
-  SELECT l.LedgerID, l.LedgerName, SUM(d.Debit) AS TotalDebit, SUM(d.Credit) AS TotalCredit, IFNULL(MIN(b.BranchName), '') AS BranchName,
+  SELECT l.LedgerID, l.LedgerName, SUM(d.Debit) AS TotalDebit, SUM(d.Credit) AS TotalCredit, SUM(d.Debit - d.Credit) AS Balance,
+         IFNULL(MIN(b.BranchName), '') AS BranchName,
          '' AS ChallanNo, d.BranchID AS Col_BranchID
   FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
     JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN tblBranch b ON b.BranchID = d.BranchID

@@ -1642,3 +1642,40 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 50: the inventory report windows' and the dashboard's procedures that were missing
+DELIMITER //
+
+-- The monthly contra chart (GRAPHICAL REPORT's chart window, its list's Contra: frmChartView.LoadCData): per month of the
+-- period, what the contra vouchers moved (their debits), a contra being an accounting voucher all of whose lines are on
+-- cash or bank ledgers; VoucherType the chart's code for contra (CONTRA), which labels the months. A branch of -1 takes
+-- every branch.
+CREATE PROCEDURE spChartViewContra([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT 'CONTRA' AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth, CAST(SUM(d.Debit) AS decimal(18,4)) AS TotalAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE (IFNULL([@BranchID], -1) = -1 OR d.BranchID = [@BranchID])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND NOT EXISTS (SELECT 1 FROM tblAccTransactionDetails o JOIN tblAccLedger l ON l.LedgerID = o.LedgerID
+                    WHERE o.AccTransactionMasterID = m.AccTransactionMasterID AND IFNULL(l.AccType, '') NOT IN ('CASHIH', 'BANKAC'))
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
+-- The monthly payment chart (the chart window's Credit and Debit: frmChartView.LoadPData): per month of the period, what
+-- went out of the cash and bank ledgers (their credits) in vouchers that are not contras (some line on another ledger);
+-- VoucherType the chart's code for payments (PAYMENT). A branch of -1 takes every branch.
+CREATE PROCEDURE spChartViewPayment([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT 'PAYMENT' AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth, CAST(SUM(d.Credit) AS decimal(18,4)) AS TotalAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE (IFNULL([@BranchID], -1) = -1 OR d.BranchID = [@BranchID]) AND l.AccType IN ('CASHIH', 'BANKAC') AND d.Credit > 0
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND EXISTS (SELECT 1 FROM tblAccTransactionDetails o JOIN tblAccLedger ol ON ol.LedgerID = o.LedgerID
+                WHERE o.AccTransactionMasterID = m.AccTransactionMasterID AND IFNULL(ol.AccType, '') NOT IN ('CASHIH', 'BANKAC'))
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
+DELIMITER ;

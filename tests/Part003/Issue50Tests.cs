@@ -3,8 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CydaVo.Masters;
+using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
+using JalroNia.Accounts.GridviewReports;
 using JalroNia.Inventory.Reports.GridviewReports;
 using Xunit;
 using static Enterprise.Tests.Part003.InventoryReportTests;
@@ -55,8 +58,36 @@ namespace Enterprise.Tests.Part003
             return id;
         }
 
+        // An accounting voucher of one line as frmAccTransaction saves it: receipts (CB) debit the master account and credit
+        // the row's ledger; payments (CP) debit the row's ledger and credit the master account.
+        static void Voucher(string type, long master, long row, DateTime date, double amount)
+        {
+            long id = new AccTransactionMaster
+            {
+                VoucherType = type, FormType = type, VoucherPrefix = "V" + Fresh(), VoucherNumber = 1, TransactionDate = date,
+                TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = type
+            }.Save();
+            Assert.True(id > 0);
+            bool receipt = type == "CB";
+            Assert.True(new AccTransactionDetails
+            {
+                AccTransactionMasterID = id, LedgerID = receipt ? master : row, RelatedLedgerID = receipt ? row : master,
+                ParticularsLedgerID = row, Amount = amount, Narration = "", isDisplay = true, voucherType = type
+            }.Save() > 0);
+        }
+
+        static long AccLedger(string name, long group) => new AccountLedgers
+        {
+            LedgerName = name + " " + Fresh(), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
+
         // A day of its own, long before the other tests' vouchers.
         static DateTime Day() => DateTime.Today.AddDays(-400 - new Random().Next(1, 3000));
+
+        // For the accounting vouchers, a day in years no other test's vouchers fall in.
+        static DateTime AccDay() => new DateTime(1900, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(0, 365 * 45));
 
         static T Get<T>(object f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
 
@@ -118,6 +149,84 @@ namespace Enterprise.Tests.Part003
                 report.Close();
             });
             Assert.Equal(new[] { "0|4.5", "90|0", "20|0", "110|4.5", "0|1.6", "32|0", "32|1.6", "0|2.9" }, rows);
+        }
+        // ---------- Accounts reports ----------
+
+        // Profit and loss, a double click on an expense group: the group view lists its ledgers and its subgroups' with
+        // what the period debited them (Direct Expenses, 14, holds Job Works, 29); the day before is not in the period.
+        [Fact]
+        public void TheGroupViewOfTheProfitAndLossListsTheGroupsAndSubgroupsLedgers()
+        {
+            long own = AccLedger("Wages", 14), sub = AccLedger("Job work", 29);
+            DateTime day = AccDay();
+            Voucher("CP", 1, own, day, 40);
+            Voucher("CP", 1, sub, day, 25);
+            Voucher("CP", 1, sub, day.AddDays(-1), 1000);
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var view = new frmAccGroupViewRpt { IncludeSubLedgers = true, AccGroupID = 14, AccGroupName = "Direct Expenses", FromDate = day, AsOndate = day, isDateFrorm = true };
+                view.Show();
+                rows = Rows(view).Where(r => new[] { own.ToString(), sub.ToString() }.Contains(Convert.ToString(r.Cells["Col_LedgerID"].Value)))
+                    .Select(r => Convert.ToString(r.Cells["Particulars"].Value).Split(' ')[0] + "|" + Num(r.Cells[4].Value)).OrderBy(r => r).ToArray();
+                view.Close();
+            });
+            Assert.Equal(new[] { "Job|25", "Wages|40" }, rows);
+        }
+
+        // Customer Aging Report, a double click on a customer: the ageing detail lists its vouchers with what each leaves
+        // owing, in the column of its age (0-30 days, 30-60 days).
+        [Fact]
+        public void TheAgeingDetailSpreadsACustomersVouchersByAge()
+        {
+            long customer = AccLedger("Customer", 26);
+            DateTime day = AccDay();
+            Voucher("CP", 1, customer, day.AddDays(-45), 300);   // paid out to the customer: he owes it (debit)
+            Voucher("CP", 1, customer, day.AddDays(-5), 120);
+            Voucher("CB", 1, customer, day.AddDays(-5), 20);     // received in part
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var detail = new frmAgingAnalysisReport(ZenbeVia.Constants.RECEIVABLE)
+                {
+                    AgingType = ZenbeVia.Constants.RECEIVABLE, dtAson = day, P1 = 30, P2 = 60, P7 = 90, LedgerID = customer
+                };
+                detail.Show();
+                rows = Rows(detail).Where(r => Convert.ToString(r.Cells["PartyID"].Value) == customer.ToString())
+                    .Select(r => Num(r.Cells["Pending Amount"].Value) + "|" + Num(r.Cells["Current"].Value) + "|" + Num(r.Cells["P2"].Value)).ToArray();
+                detail.Close();
+            });
+            Assert.Equal(new[] { "300|0|300", "120|120|0", "-20|-20|0" }, rows);
+        }
+
+        // The chart window's Contra: the month's cash-to-bank transfers (a voucher only on cash and bank ledgers); its
+        // Credit: what went out of cash in the month's other vouchers.
+        [Fact]
+        public void TheChartsContraAndPaymentTotalTheMonthsVouchers()
+        {
+            long bank = AccLedger("Bank", 28), supplier = AccLedger("Supplier", 22);
+            DateTime day = AccDay();
+            Voucher("CP", 1, bank, day, 500);       // cash into the bank: a contra
+            Voucher("CP", 1, supplier, day, 70);    // a payment to a supplier
+
+            Func<string, string[]> chart = type =>
+            {
+                string[] points = null;
+                Ui.Run(() =>
+                {
+                    var view = new JalroNia.Inventory.Reports.Charts.frmChartView { VoucherType = type, BranchID = ZenbeVia.General.BRANCHID, FromDate = day, ToDate = day };
+                    view.Show();
+                    var table = Get<DataTable>(view, "dsReport");
+                    points = table.Rows.Cast<DataRow>().Select(r => r["VouchersWithDate"] + "|" + Num(r["TotalAmount"])).ToArray();
+                    view.Close();
+                });
+                return points;
+            };
+            string month = day.ToString("MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(new[] { "CNV" + month + "|500" }, chart(JalroNia.Inventory.Reports.Charts.CheckBox.ContraVoucherCC));
+            Assert.Equal(new[] { "PMV" + month + "|70" }, chart(JalroNia.Inventory.Reports.Charts.CheckBox.CreditVoucherCC));
         }
     }
 }
