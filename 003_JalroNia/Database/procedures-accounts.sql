@@ -1076,4 +1076,12 @@ BEGIN
   SELECT PriceCategoryID FROM tblParty WHERE LedgerID = [@pLedgerID] ORDER BY PartyID LIMIT 1;
 END//
 
+-- The ledger list (frmLedgerList, the F-key party list of the sales windows) as it opens: the warehouse and salesman of the
+-- route chosen for the session (General.SELECTEDSALESROUTID), which the sales window then takes.
+CREATE PROCEDURE spMasSalesRouteHAF_Sel([@pSALESROUTEID] bigint, [@pBranchID] bigint)
+BEGIN
+  SELECT SalesRouteID, RouteName, WarehouseID AS PHYSICALWAREHOUSEID, SalesManID AS SSALESMANID
+  FROM tblSalesRoute WHERE SalesRouteID = [@pSALESROUTEID];
+END//
+
 DELIMITER ;

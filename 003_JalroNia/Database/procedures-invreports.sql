@@ -1678,4 +1678,21 @@ BEGIN
   ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
 END//
 
+-- Invoice Print Details (frmInvoicePrintReport, from its menu item: the month so far, then its Show): each print of an
+-- inventory voucher of the period (tblInvPrintDetails, which the print keeps), with the voucher, its party and amount, when
+-- and where it was printed, by whom, and which print of the voucher it was.
+CREATE PROCEDURE rpt_InvoicePrintDetails([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS [Date], m.VoucherType AS [Voucher Type],
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [Voucher No], IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS Party,
+         CAST(m.GrandTotal AS decimal(18,4)) AS Amount, DATE_FORMAT(p.PrintTime, '%d/%m/%Y %H:%i:%s') AS [Print Time],
+         IFNULL(p.MachineName, '') AS Machine, IFNULL(u.UserName, '') AS [User],
+         (SELECT COUNT(*) FROM tblInvPrintDetails o WHERE o.InvTransactionMasterID = p.InvTransactionMasterID AND o.PrintID <= p.PrintID) AS [Print No]
+  FROM tblInvPrintDetails p JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = p.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID LEFT JOIN tblUsers u ON u.UserID = p.UserID
+  WHERE p.BranchID = [@BranchID] AND p.InvTransactionMasterID > 0
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, p.PrintID;
+END//
+
 DELIMITER ;
