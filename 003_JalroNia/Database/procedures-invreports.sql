@@ -1695,4 +1695,44 @@ BEGIN
   ORDER BY m.TransactionDate, m.InvTransactionMasterID, p.PrintID;
 END//
 
+-- The VAT reports with Column wise ticked (summary): the summary by VAT rate, as InvRptVatLines gives it (the tax heads are
+-- the rates, already its rows).
+CREATE PROCEDURE FN_SALES_VAT_COLUMNWISE_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'CUS', FALSE);
+END//
+
+CREATE PROCEDURE FN_PURCHASE_VAT_COLUMNWISE_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', FALSE);
+END//
+
+-- Purchase-Reports > LPO Report (frmLPOReportDialog's Show: frmLPOReport): each purchase order (PO) of the branch with its
+-- lines of the chosen product, group and category (filters of -1 or 0 off; products keep no section, SECTION is empty):
+-- its date (text: the window writes its TOTAL there), number, the supplier's reference and the supplier, the quantity,
+-- the amount before tax and with it, the order's extra charges, the ordered amount (LPOAMOUNT), what later vouchers took
+-- from it (RECEIVEDAMOUNT, the lines' taken quantities at their rate) and what is still to come.
+CREATE PROCEDURE RPTLPOREPORT([BRANCHID] bigint, [SUPPLIERID] bigint, [PRODUCTID] bigint, [PRODUCTGROUPID] bigint,
+  [PRODUCTCATEGORYID] bigint, [SECTIONID] bigint)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS INVOICEDATE, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS INVOICENO,
+         IFNULL(m.PurchaseInvoiceNumber, '') AS SUPPLIERINVOICENO, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS SUPPLIER,
+         q.Qty AS QTY, q.Net AS TOTALAMOUNT, IFNULL(a.Amount, 0) AS EXPENSE, q.Gross AS GROSSAMT, q.Net + IFNULL(a.Amount, 0) AS LPOAMOUNT,
+         q.Received AS RECEIVEDAMOUNT, q.Net + IFNULL(a.Amount, 0) - q.Received AS BALANCEAMOUNT, '' AS SECTION
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, CAST(SUM(d.Quantity) AS decimal(18,4)) AS Qty, CAST(SUM(d.GrossValue) AS decimal(18,4)) AS Gross,
+                 CAST(SUM(d.NetAmount) AS decimal(18,4)) AS Net,
+                 CAST(SUM(LEAST(d.AdjQty, d.Quantity) * IF(d.Quantity = 0, 0, d.NetAmount / d.Quantity)) AS decimal(18,4)) AS Received
+          FROM tblInvTransactionDetails d JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+          WHERE (IFNULL([PRODUCTID], -1) <= 0 OR p.ProductID = [PRODUCTID])
+            AND (IFNULL([PRODUCTGROUPID], -1) <= 0 OR p.ProductGroupID = [PRODUCTGROUPID])
+            AND (IFNULL([PRODUCTCATEGORYID], -1) <= 0 OR p.ProductCategoryID = [PRODUCTCATEGORYID])
+          GROUP BY d.InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN (SELECT InvTransactionMasterID, SUM(Debit - Credit) AS Amount FROM tblInvTransAccounts GROUP BY InvTransactionMasterID) a
+      ON a.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BRANCHID] AND m.IsActive AND m.VoucherType = 'PO' AND (IFNULL([SUPPLIERID], -1) <= 0 OR m.LedgerID = [SUPPLIERID])
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
 DELIMITER ;
