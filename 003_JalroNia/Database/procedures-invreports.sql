@@ -1735,4 +1735,72 @@ BEGIN
   ORDER BY m.TransactionDate, m.InvTransactionMasterID;
 END//
 
+-- Inventory > Reports > Discount Report (frmInvDiscountDialog's Show: frmInvDiscountReport): each line of the period's
+-- vouchers of the type (the dialog's codes: SAL and WS sales, WSR sales returns, PUR purchases, POR purchase orders, SQT
+-- quotations; another code is taken as the voucher type, none for all) that carries a discount, its own (Discount %,
+-- ProductDiscountAmount) or its voucher's bill discount (DiscountAmount, on the voucher's first line only, so that a total
+-- counts it once); the party (PartyID) and its route (RouteID) when above 0. ProductCode is text (the window's Total).
+CREATE PROCEDURE Inv_GetDiscountReport([BranchID] bigint, [VoucherType] varchar(50), [FromDate] datetime, [ToDate] datetime,
+  [PartyID] bigint, [RouteID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID) AS SNo,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VNumber, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS Party_Name,
+         CAST(IF(d.InvTransactionDetailID = f.FirstLine, m.BillDiscount, 0) AS decimal(18,4)) AS DiscountAmount, p.ProductName,
+         DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS Trans_Date, CAST(p.ProductCode AS char(50)) AS ProductCode, p.ProductName AS Product_Name,
+         IFNULL(u.UnitName, '') AS UnitName, CAST(d.Quantity AS decimal(18,4)) AS Qty, CAST(d.DiscountPer1 AS decimal(18,4)) AS Discount,
+         CAST(d.TotalDiscount AS decimal(18,4)) AS ProductDiscountAmount, IFNULL(r.RouteName, '') AS RouteName
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN (SELECT InvTransactionMasterID, MIN(InvTransactionDetailID) AS FirstLine FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) f
+      ON f.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblParty pa ON pa.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = m.LedgerID)
+    LEFT JOIN tblSalesRoute r ON r.SalesRouteID = pa.SalesRouteID
+  WHERE m.BranchID = [BranchID] AND m.IsActive
+    AND (IFNULL([VoucherType], '') = '' OR m.VoucherType = CASE [VoucherType] WHEN 'SAL' THEN 'SALES' WHEN 'WS' THEN 'SALES'
+          WHEN 'WSR' THEN 'SALES_RETURN' WHEN 'PUR' THEN 'PURCHASE' WHEN 'POR' THEN 'PO' WHEN 'SQT' THEN 'SQ' ELSE [VoucherType] END)
+    AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([PartyID], -1) <= 0 OR m.LedgerID = [PartyID])
+    AND (IFNULL([RouteID], -1) <= 0 OR pa.SalesRouteID = [RouteID])
+    AND (d.TotalDiscount <> 0 OR (d.InvTransactionDetailID = f.FirstLine AND m.BillDiscount <> 0))
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- Inventory > Reports > FOC Register Report (frmFOCDialog's Show: frmFOCRegisterReport; the menu passes VTYPE SA, the
+-- sales): each line of the period's vouchers of the type that gave goods free (its Free quantity), with the bill, its
+-- salesman (EMPLOYEE), the party's route (Beat), the product, batch and unit, and the free quantity in pieces (the units
+-- keep no case size: QTY IN CASE 0, PACKRATIO 1). Filters of -1 or 0 (group, brand, product, VAT %, route, salesman,
+-- warehouse) are off.
+CREATE PROCEDURE SP_RPT_JALNOREL_DEALER_FOC_SUM_DTL([@BRANCHID] bigint, [@FROM] datetime, [@TO] datetime, [@VTYPE] varchar(50),
+  [@PRODUCTGROUPID] bigint, [@BRANDID] bigint, [@PRODUCTID] bigint, [@VATPERC] decimal(9,4), [@SALESROUTEID] bigint, [@SALESMANID] bigint,
+  [@WAREHOUSEID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID) AS _NO,
+         DATE(m.TransactionDate) AS BILLDATE, m.VoucherNumber AS BILLNOS, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS BILLNO,
+         IFNULL(e.EmployeeName, '') AS EMPLOYEE, IFNULL(r.RouteName, '') AS Beat, IFNULL(u.UnitName, '') AS UOM, IFNULL(b.BatchNo, '') AS BATCHNO,
+         1 AS PACKRATIO, IFNULL(u.UnitName, '') AS UNIT, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS PARTY, b.MRP AS INMRP,
+         CAST(0 AS decimal(18,4)) AS [QTY IN CASE], CAST(d.Free AS decimal(18,4)) AS [QTY IN PIECE], CAST(d.Free AS decimal(18,4)) AS [QTY IN PIECES],
+         CAST(d.Free AS decimal(18,4)) AS [TOTAL QTY IN PIECES], p.ProductCode AS PRODUCTCODE, IFNULL(w.WarehouseName, '') AS [STOCK POINT],
+         IFNULL(br.BrandName, '') AS BRANDNAME, IFNULL(p.HSNCode, '') AS HSNCODE, p.ProductID AS PRODUCTID,
+         IFNULL(NULLIF(b.Barcode, ''), CAST(b.AutoBarcode AS char)) AS BARCODE, p.ProductName AS PRODUCT, IFNULL(g.GroupName, '') AS GROUPNAME
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = m.SalesManID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblParty pa ON pa.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = m.LedgerID)
+    LEFT JOIN tblSalesRoute r ON r.SalesRouteID = pa.SalesRouteID
+  WHERE m.BranchID = [@BRANCHID] AND m.IsActive AND d.Free > 0
+    AND m.VoucherType = CASE [@VTYPE] WHEN 'SA' THEN 'SALES' ELSE fnInvRptVoucherType([@VTYPE]) END
+    AND m.TransactionDate >= DATE([@FROM]) AND m.TransactionDate < DATE([@TO]) + INTERVAL 1 DAY
+    AND (IFNULL([@PRODUCTGROUPID], -1) <= 0 OR p.ProductGroupID = [@PRODUCTGROUPID])
+    AND (IFNULL([@BRANDID], -1) <= 0 OR b.BrandID = [@BRANDID])
+    AND (IFNULL([@PRODUCTID], -1) <= 0 OR p.ProductID = [@PRODUCTID])
+    AND (IFNULL([@VATPERC], -1) < 0 OR d.VatPercentage = [@VATPERC])
+    AND (IFNULL([@SALESROUTEID], -1) <= 0 OR pa.SalesRouteID = [@SALESROUTEID])
+    AND (IFNULL([@SALESMANID], -1) <= 0 OR m.SalesManID = [@SALESMANID])
+    AND (IFNULL([@WAREHOUSEID], -1) <= 0 OR d.WarehouseID = [@WAREHOUSEID])
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
 DELIMITER ;
