@@ -962,4 +962,51 @@ BEGIN
   ORDER BY l.LedgerName, m.TransactionDate, m.AccTransactionMasterID;
 END//
 
+-- The cash (or bank: Type 'Bank'/'Q') flow of a month, as the other side of the vouchers that moved cash (bank): each line
+-- of such a voucher on another ledger, what it brought in (Inflow: its credit) or took out (Outflow: its debit), with its
+-- ledger and group; the procedures below read it as a temporary table.
+CREATE PROCEDURE AccRpt_CashFlowLines(BranchID bigint, Yr int, Mn int, FlowType varchar(20))
+BEGIN
+  DECLARE vType varchar(10) DEFAULT IF(FlowType IN ('Bank', 'Q'), 'BANKAC', 'CASHIH');
+  DROP TEMPORARY TABLE IF EXISTS tmpCashFlowLines;
+  CREATE TEMPORARY TABLE tmpCashFlowLines AS
+  SELECT m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS VoucherString,
+         IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')) AS Remarks, l.LedgerID, l.LedgerName, l.AccType,
+         g.AccGroupID, g.AccountGroupName, CAST(d.Credit AS double) AS Inflow, CAST(d.Debit AS double) AS Outflow
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = BranchID AND YEAR(m.TransactionDate) = Yr AND MONTH(m.TransactionDate) = Mn AND IFNULL(l.AccType, '') <> vType
+    AND EXISTS (SELECT 1 FROM tblAccTransactionDetails c JOIN tblAccLedger cl ON cl.LedgerID = c.LedgerID
+                WHERE c.AccTransactionMasterID = m.AccTransactionMasterID AND cl.AccType = vType);
+END//
+
+-- Cashflow / Bank Flow, a double click on a month (frmCashBankFlowSummaryReport): what came into the cash (bank) ledgers in
+-- the month, by the group and ledger it came from (first table), and what went out, by the group and ledger it went to
+-- (second); with ShowLedgers off, by group only. ReportLedgerCode: the group.
+CREATE PROCEDURE _PR_CashFlowReports([BranchCode] bigint, [Year] int, [Month] int, [Type] varchar(20), [GroupCode] bigint, [ShowLedgers] boolean)
+BEGIN
+  CALL AccRpt_CashFlowLines([BranchCode], [Year], [Month], [Type]);
+  SELECT AccGroupID AS ReportLedgerCode, AccGroupID AS AccGroupCode, AccountGroupName AS AccGroupName,
+         IF([ShowLedgers], MIN(LedgerName), AccountGroupName) AS LedgerName, SUM(Inflow) AS AccGroupAmount
+  FROM tmpCashFlowLines WHERE Inflow > 0
+  GROUP BY AccGroupID, AccountGroupName, IF([ShowLedgers], LedgerID, 0) ORDER BY AccountGroupName, LedgerName;
+  SELECT AccGroupID AS ReportLedgerCode, AccGroupID AS AccGroupCode, AccountGroupName AS AccGroupName,
+         IF([ShowLedgers], MIN(LedgerName), AccountGroupName) AS LedgerName, SUM(Outflow) AS AccGroupAmount
+  FROM tmpCashFlowLines WHERE Outflow > 0
+  GROUP BY AccGroupID, AccountGroupName, IF([ShowLedgers], LedgerID, 0) ORDER BY AccountGroupName, LedgerName;
+  DROP TEMPORARY TABLE tmpCashFlowLines;
+END//
+
+-- Cashflow / Bank Flow with Show details, a double click on a month (frmCashFlowDetailedViewRpt): the month's lines on the
+-- other side of the cash (bank: Type Bank) vouchers, on the ledger chosen (LedgerID > 0) or all, each with what it brought
+-- in (Debit) and took out (Credit), in date order.
+CREATE PROCEDURE accsp_SelectCFDetailedReport([BranchID] bigint, [Year] int, [Month] int, [Type] varchar(20), [LedgerID] bigint)
+BEGIN
+  CALL AccRpt_CashFlowLines([BranchID], [Year], [Month], [Type]);
+  SELECT TransactionDate AS VoucherDate, VoucherString, VoucherType, LedgerName AS Ledger, Remarks, Inflow AS Debit, Outflow AS Credit
+  FROM tmpCashFlowLines WHERE IFNULL([LedgerID], 0) <= 0 OR LedgerID = [LedgerID]
+  ORDER BY TransactionDate, AccTransactionMasterID;
+  DROP TEMPORARY TABLE tmpCashFlowLines;
+END//
+
 DELIMITER ;
