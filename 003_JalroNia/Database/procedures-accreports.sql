@@ -1009,4 +1009,58 @@ BEGIN
   DROP TEMPORARY TABLE tmpCashFlowLines;
 END//
 
+-- Cashflow / Bank Flow's month, a double click on a group (frmCashBankFlowSummaryReport_DetailsView): the ledgers of that
+-- group (AccGrpID) that brought money into the cash (bank: ReportType Bank) ledgers in the month (first table) and took it
+-- out (second), each with its group and the group's parent.
+CREATE PROCEDURE TRN_SP_GetMonthWiseCashBankFlowSummaryView([@BranchID] bigint, [@Year] int, [@Month] int, [@ReportType] varchar(20), [@AccGrpID] bigint)
+BEGIN
+  CALL AccRpt_CashFlowLines([@BranchID], [@Year], [@Month], [@ReportType]);
+  SELECT t.AccGroupID, t.AccountGroupName AS AccGrpName, IFNULL(p.AccountGroupName, '') AS ParentAccGrpName, t.LedgerID, MIN(t.LedgerName) AS LedgerName,
+         SUM(t.Inflow) AS Amount
+  FROM tmpCashFlowLines t JOIN AccGroups g ON g.AccGroupID = t.AccGroupID LEFT JOIN AccGroups p ON p.AccGroupID = g.ParentGroupID
+  WHERE t.Inflow > 0 AND t.AccGroupID = [@AccGrpID]
+  GROUP BY t.AccGroupID, t.AccountGroupName, p.AccountGroupName, t.LedgerID ORDER BY LedgerName;
+  SELECT t.AccGroupID, t.AccountGroupName AS AccGrpName, IFNULL(p.AccountGroupName, '') AS ParentAccGrpName, t.LedgerID, MIN(t.LedgerName) AS LedgerName,
+         SUM(t.Outflow) AS Amount
+  FROM tmpCashFlowLines t JOIN AccGroups g ON g.AccGroupID = t.AccGroupID LEFT JOIN AccGroups p ON p.AccGroupID = g.ParentGroupID
+  WHERE t.Outflow > 0 AND t.AccGroupID = [@AccGrpID]
+  GROUP BY t.AccGroupID, t.AccountGroupName, p.AccountGroupName, t.LedgerID ORDER BY LedgerName;
+  DROP TEMPORARY TABLE tmpCashFlowLines;
+END//
+
+-- Profit and loss, a double click on the closing stock (frmClosingStockDetails): the stock of each warehouse of the branch
+-- as on ToDate (the batches' opening stock in warehouse 1 and the voucher lines' movements up to it), valued at the
+-- batches' purchase rate.
+CREATE PROCEDURE spGetClosingStockWithValuationMethod([@BranchId] bigint, [@FromDate] datetime, [@ToDate] datetime, [@ValuationMethod] varchar(50))
+BEGIN
+  SELECT w.WarehouseName AS GodownName, CAST(IFNULL(SUM(s.Qty * b.PurchaseRate), 0) AS double) AS ClosingValuation
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, d.InwardsQty - d.OutwardsQty AS Qty
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE d.BranchID = [@BranchId] AND m.IsActive AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+        UNION ALL SELECT ProductBatchID, 1, OpeningStock FROM tblProductBatches WHERE BranchID = [@BranchId]) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID JOIN tblWarehouse w ON w.WarehouseID = s.WarehouseID
+  GROUP BY w.WarehouseID, w.WarehouseName
+  ORDER BY w.WarehouseName;
+END//
+
+-- The profit report with FIFO average ticked (frmProfitReport.GetProductFifoRate, a line at a time): the rate of a batch's
+-- stock in hand as on TODATE under first in, first out: the stock left is taken from the latest receipts (lines bringing
+-- the batch in, at their rate) back to the earliest, and the rate is their value over that quantity; 0 with no stock or
+-- receipts (the window then tries its next rate).
+CREATE PROCEDURE SP_I_GetProductFifoRate_ALL([BRANCHID] bigint, [FROMDATE] datetime, [TODATE] datetime, [@BATCHID] bigint)
+BEGIN
+  DECLARE vStock double DEFAULT (
+    SELECT IFNULL(SUM(d.InwardsQty - d.OutwardsQty), 0) FROM tblInvTransactionDetails d
+      JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    WHERE d.BranchID = [BRANCHID] AND d.ProductBatchID = [@BATCHID] AND m.IsActive AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY)
+    + IFNULL((SELECT OpeningStock FROM tblProductBatches WHERE ProductBatchID = [@BATCHID] AND BranchID = [BRANCHID]), 0);
+  SELECT IF(vStock <= 0 OR IFNULL(SUM(Taken), 0) = 0, 0, CAST(SUM(Taken * Rate) / SUM(Taken) AS double)) AS FifoRate
+  FROM (SELECT Rate, GREATEST(LEAST(Qty, vStock - (Running - Qty)), 0) AS Taken
+        FROM (SELECT d.UnitPrice AS Rate, d.InwardsQty AS Qty,
+                     SUM(d.InwardsQty) OVER (ORDER BY m.TransactionDate DESC, d.InvTransactionDetailID DESC) AS Running
+              FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+              WHERE d.BranchID = [BRANCHID] AND d.ProductBatchID = [@BATCHID] AND m.IsActive AND d.InwardsQty > 0 AND d.UnitPrice > 0
+                AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY) r) t;
+END//
+
 DELIMITER ;
