@@ -1063,4 +1063,18 @@ BEGIN
                 AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY) r) t;
 END//
 
+-- The ledger report's Customer Balance View (frmLedgerReportView's menu: the report viewer's BillwiseLedgerBalanceView): each
+-- voucher of the ledger in the branch up to Todate with what it debited and credited and the balance after it.
+CREATE PROCEDURE PGetLedgerDetailedBalance([@BRANCHID] bigint, [@LEDGERID] bigint, [@Todate] datetime)
+BEGIN
+  SELECT DATE(m.TransactionDate) AS VoucherDate, m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS VoucherNo,
+         l.LedgerName, CAST(SUM(d.Debit) AS double) AS Debit, CAST(SUM(d.Credit) AS double) AS Credit,
+         CAST(SUM(SUM(d.Debit - d.Credit)) OVER (ORDER BY m.TransactionDate, m.AccTransactionMasterID) AS double) AS Balance
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [@BRANCHID] AND d.LedgerID = [@LEDGERID] AND m.TransactionDate < DATE([@Todate]) + INTERVAL 1 DAY
+  GROUP BY m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, m.VoucherPrefix, m.VoucherNumber, l.LedgerName
+  ORDER BY m.TransactionDate, m.AccTransactionMasterID;
+END//
+
 DELIMITER ;

@@ -1803,4 +1803,54 @@ BEGIN
   ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID;
 END//
 
+-- The stock report in its standard format (the stock report dialog with Std. format ticked: DevExpressReports.frmStockReports,
+-- report type Details): the stock by product (by batch when BatchWise) and warehouse as on AsOnDate: the batches' opening
+-- stock (warehouse 1, OBQty), what the voucher lines up to the date brought in and took out, the balance, their values at
+-- the batch's purchase rate (WRate), the sales rates and the product's levels; filters of -1, 0 or '' are off.
+CREATE PROCEDURE ERP_StockReport([BranchID] bigint, [ProductGroupID] bigint, [ProductID] bigint, [BrandID] bigint, [ProductCategoryID] bigint,
+  [WarehouseID] bigint, [AsOnDate] datetime, [SupplierID] bigint, [ValuationMethod] varchar(50), [BatchWise] boolean, [Barcode] varchar(100),
+  [ProductCode] varchar(50), [GroupCategoryID] bigint, [SectionID] bigint, [Location] varchar(100))
+BEGIN
+  SELECT p.ProductID AS [Product ID], p.ProductCode AS [Product Code], p.ProductName AS Product, p.ProductGroupID AS [Group ID],
+         IFNULL(MIN(g.GroupName), '') AS [Group], MIN(b.BrandID) AS [Brand ID], IFNULL(MIN(br.BrandName), '') AS Brand,
+         p.ProductCategoryID AS [Category ID], IFNULL(MIN(c.ProductCategoryName), '') AS Category, s.WarehouseID AS [Warehouse ID],
+         IFNULL(MIN(w.WarehouseName), '') AS Warehouse,
+         IFNULL((SELECT MIN(sl.LedgerName) FROM tblInvTransactionDetails sd JOIN tblAccLedger sl ON sl.LedgerID = sd.SupplierLedgerID
+                 WHERE sd.ProductID = p.ProductID AND sd.VoucherType = 'PURCHASE'), '') AS Supplier,
+         CAST(SUM(s.Ob) AS double) AS OBQty, CAST(SUM(s.Inw) AS double) AS InwardQty, CAST(SUM(s.Outw) AS double) AS OutwardQty,
+         CAST(SUM(s.Ob + s.Inw - s.Outw) AS double) AS [Balance Qty], CAST(SUM(s.Ob * b.PurchaseRate) AS double) AS [Opening Value],
+         CAST(SUM(s.Inw * b.PurchaseRate) AS double) AS [Inward Value], CAST(SUM(s.Outw * b.PurchaseRate) AS double) AS [Value],
+         CAST(SUM((s.Ob + s.Inw - s.Outw) * b.PurchaseRate) AS double) AS [Balance Value], CAST(MAX(b.PurchaseRate) AS double) AS WRate,
+         CAST(MAX(b.SalesRate) AS double) AS [Price List1], CAST(MAX(b.SalesRate) AS double) AS [Sales Rate],
+         IF([BatchWise], MIN(b.ProductBatchID), 0) AS [Batch wise], p.UnitID AS [Primary Unit ID], MAX(b.AutoBarcode) AS Autobarcode,
+         p.StockMax AS [Maximum Stock], p.StockMin AS [Minimum Stock], p.ReOrderLevel AS [Re-Order Level]
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, 0 AS Ob, d.InwardsQty AS Inw, d.OutwardsQty AS Outw
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE d.BranchID = [BranchID] AND m.IsActive AND m.TransactionDate < DATE([AsOnDate]) + INTERVAL 1 DAY
+        UNION ALL SELECT ProductBatchID, 1, OpeningStock, 0, 0 FROM tblProductBatches WHERE BranchID = [BranchID]) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID LEFT JOIN tblWarehouse w ON w.WarehouseID = s.WarehouseID
+  WHERE (IFNULL([ProductGroupID], -1) <= 0 OR p.ProductGroupID = [ProductGroupID])
+    AND (IFNULL([ProductID], -1) <= 0 OR p.ProductID = [ProductID])
+    AND (IFNULL([BrandID], -1) <= 0 OR b.BrandID = [BrandID])
+    AND (IFNULL([ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [ProductCategoryID])
+    AND (IFNULL([WarehouseID], -1) <= 0 OR s.WarehouseID = [WarehouseID])
+    AND (IFNULL([SupplierID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails x WHERE x.ProductBatchID = b.ProductBatchID AND x.SupplierLedgerID = [SupplierID]))
+    AND (IFNULL([Barcode], '') = '' OR b.Barcode = [Barcode] OR CAST(b.AutoBarcode AS char) = [Barcode])
+    AND (IFNULL([ProductCode], '') = '' OR p.ProductCode = [ProductCode])
+    AND (IFNULL([Location], '') = '' OR b.Location = [Location])
+  GROUP BY p.ProductID, IF([BatchWise], b.ProductBatchID, 0), s.WarehouseID
+  ORDER BY Product, Warehouse;
+END//
+
+-- The same report as a list (report type List).
+CREATE PROCEDURE ERP_StockList([BranchID] bigint, [ProductGroupID] bigint, [ProductID] bigint, [BrandID] bigint, [ProductCategoryID] bigint,
+  [WarehouseID] bigint, [AsOnDate] datetime, [SupplierID] bigint, [ValuationMethod] varchar(50), [BatchWise] boolean, [Barcode] varchar(100),
+  [ProductCode] varchar(50), [GroupCategoryID] bigint, [SectionID] bigint, [Location] varchar(100))
+BEGIN
+  CALL ERP_StockReport([BranchID], [ProductGroupID], [ProductID], [BrandID], [ProductCategoryID], [WarehouseID], [AsOnDate], [SupplierID],
+    [ValuationMethod], [BatchWise], [Barcode], [ProductCode], [GroupCategoryID], [SectionID], [Location]);
+END//
+
 DELIMITER ;
