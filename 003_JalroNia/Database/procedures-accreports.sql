@@ -1077,4 +1077,41 @@ BEGIN
   ORDER BY m.TransactionDate, m.AccTransactionMasterID;
 END//
 
+-- Cash Counter Shift Report, a double click on a shift (frmInvCounterShiftReport): the shift's cash, a row the shift's
+-- opening (its opening cash, colOpnCash) and a row each voucher of the counter's shift from xFromDate to xAsOnDate: the
+-- sales invoices and cash receipts as received (colRcpTot; the part taken by bank or card in colOpnBank), the sales returns
+-- and cash payments as paid out (colPayTot), and what each left in the drawer (colClsCash: the opening cash, what came in
+-- cash less what went out). A counter or shift of 0 or less takes all.
+CREATE PROCEDURE uspRepInvCounterShiftReport([@xBranchID] bigint, [@xFromDate] datetime, [@xAsOnDate] datetime, [@xCounterID] bigint,
+  [@xShiftID] bigint)
+BEGIN
+  SELECT colVoucherNum, colReference, colOpnCash, colOpnBank, colRcpTot, colPayTot, colOpnCash + colRcpTot - colOpnBank - colPayTot AS colClsCash
+  FROM (
+    SELECT 0 AS k, s.OpenTime AS t, 0 AS id, CONCAT('Opening ', DATE_FORMAT(s.OpenTime, '%d-%m-%Y %H:%i')) AS colVoucherNum, '' AS colReference,
+           CAST(s.OpeningCash AS double) AS colOpnCash, CAST(0 AS double) AS colOpnBank, CAST(0 AS double) AS colRcpTot, CAST(0 AS double) AS colPayTot
+    FROM tblCounterShift s
+    WHERE s.BranchID = [@xBranchID] AND (IFNULL([@xShiftID], 0) <= 0 OR s.CounterShiftID = [@xShiftID])
+      AND (IFNULL([@xCounterID], 0) <= 0 OR s.CounterID = [@xCounterID])
+      AND s.OpenTime >= DATE([@xFromDate]) AND s.OpenTime < DATE([@xAsOnDate]) + INTERVAL 1 DAY
+    UNION ALL
+    SELECT 1, m.TransactionDate, m.InvTransactionMasterID, CONCAT(m.VoucherType, ' ', IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+           CAST(m.InvTransactionMasterID AS char), 0, CAST(IF(m.VoucherType = 'SALES', m.BankAmt, 0) AS double),
+           CAST(IF(m.VoucherType = 'SALES', m.GrandTotal - m.CreditAmt, 0) AS double), CAST(IF(m.VoucherType = 'SALES_RETURN', m.GrandTotal, 0) AS double)
+    FROM tblInvTransactionMaster m
+    WHERE m.BranchID = [@xBranchID] AND m.IsActive AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+      AND (IFNULL([@xShiftID], 0) <= 0 OR m.CounterShiftID = [@xShiftID]) AND (IFNULL([@xCounterID], 0) <= 0 OR m.CounterID = [@xCounterID])
+      AND m.TransactionDate >= DATE([@xFromDate]) AND m.TransactionDate < DATE([@xAsOnDate]) + INTERVAL 1 DAY
+    UNION ALL
+    SELECT 2, m.TransactionDate, m.AccTransactionMasterID, CONCAT(m.VoucherType, ' ', IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+           IFNULL(m.ReferenceNumber, ''), 0, 0, CAST(SUM(d.Debit) AS double), CAST(SUM(d.Credit) AS double)
+    FROM tblAccTransactionMaster m JOIN tblAccTransactionDetails d ON d.AccTransactionMasterID = m.AccTransactionMasterID
+      JOIN tblCounter c ON c.CounterID = m.CounterID AND d.LedgerID = c.CashLedgerID
+    WHERE m.BranchID = [@xBranchID] AND m.InvTransactionID = 0
+      AND (IFNULL([@xShiftID], 0) <= 0 OR m.CounterShiftID = [@xShiftID]) AND (IFNULL([@xCounterID], 0) <= 0 OR m.CounterID = [@xCounterID])
+      AND m.TransactionDate >= DATE([@xFromDate]) AND m.TransactionDate < DATE([@xAsOnDate]) + INTERVAL 1 DAY
+    GROUP BY m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, m.VoucherPrefix, m.VoucherNumber, m.ReferenceNumber
+  ) x
+  ORDER BY k, t, id;
+END//
+
 DELIMITER ;

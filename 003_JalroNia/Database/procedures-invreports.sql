@@ -1853,4 +1853,18 @@ BEGIN
     [ValuationMethod], [BatchWise], [Barcode], [ProductCode], [GroupCategoryID], [SectionID], [Location]);
 END//
 
+-- INVENTORY SUMMARY, a double click on a book (frmInvSummaryMonthWise): the book's (voucher type and form) vouchers of the
+-- branch up to AsonDate, month by month: their total (Amount), the year, the month's name and number (MonthCode).
+CREATE PROCEDURE Summary_sp_GetMonthWiseInventoryTransactions([BranchID] bigint, [AsonDate] datetime, [VoucherTypeCode] varchar(50),
+  [FormTypeCode] varchar(100))
+BEGIN
+  SELECT YEAR(MIN(m.TransactionDate)) AS [Year], DATE_FORMAT(MIN(m.TransactionDate), '%M') AS [Month], CAST(SUM(m.GrandTotal) AS double) AS Amount,
+         MONTH(MIN(m.TransactionDate)) AS MonthCode
+  FROM tblInvTransactionMaster m
+  WHERE m.BranchID = [BranchID] AND m.IsActive AND m.VoucherType = [VoucherTypeCode] AND IFNULL(m.Form, '') = IFNULL([FormTypeCode], '')
+    AND m.TransactionDate < DATE([AsonDate]) + INTERVAL 1 DAY
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
 DELIMITER ;
