@@ -982,7 +982,8 @@ END//
 
 -- Cashflow / Bank Flow, a double click on a month (frmCashBankFlowSummaryReport): what came into the cash (bank) ledgers in
 -- the month, by the group and ledger it came from (first table), and what went out, by the group and ledger it went to
--- (second); with ShowLedgers off, by group only. ReportLedgerCode: the group.
+-- (second; its amount also as AccGroupAmount1, which the ledger view reads); with ShowLedgers off, by group only.
+-- ReportLedgerCode: the group.
 CREATE PROCEDURE _PR_CashFlowReports([BranchCode] bigint, [Year] int, [Month] int, [Type] varchar(20), [GroupCode] bigint, [ShowLedgers] boolean)
 BEGIN
   CALL AccRpt_CashFlowLines([BranchCode], [Year], [Month], [Type]);
@@ -991,7 +992,7 @@ BEGIN
   FROM tmpCashFlowLines WHERE Inflow > 0
   GROUP BY AccGroupID, AccountGroupName, IF([ShowLedgers], LedgerID, 0) ORDER BY AccountGroupName, LedgerName;
   SELECT AccGroupID AS ReportLedgerCode, AccGroupID AS AccGroupCode, AccountGroupName AS AccGroupName,
-         IF([ShowLedgers], MIN(LedgerName), AccountGroupName) AS LedgerName, SUM(Outflow) AS AccGroupAmount
+         IF([ShowLedgers], MIN(LedgerName), AccountGroupName) AS LedgerName, SUM(Outflow) AS AccGroupAmount, SUM(Outflow) AS AccGroupAmount1
   FROM tmpCashFlowLines WHERE Outflow > 0
   GROUP BY AccGroupID, AccountGroupName, IF([ShowLedgers], LedgerID, 0) ORDER BY AccountGroupName, LedgerName;
   DROP TEMPORARY TABLE tmpCashFlowLines;

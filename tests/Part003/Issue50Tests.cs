@@ -32,6 +32,11 @@ namespace Enterprise.Tests.Part003
         // A voucher's header and lines as the invoice windows save them (SaveMaster, then SaveDetails per line) on a day; its
         // ID. vat: the lines' VAT % on top of their amount.
         static long Save(DateTime day, string type, string form, long party, bool cash, double vat, params (Products p, double qty, double rate)[] lines)
+            => Save(day, type, form, party, cash, vat, 0, lines);
+
+        // discount: each line's discount % (its DiscountPer1 and DiscountAmt1, as the invoice window keeps them).
+        static long Save(DateTime day, string type, string form, long party, bool cash, double vat, double discount,
+            params (Products p, double qty, double rate)[] lines)
         {
             double net = lines.Sum(l => l.qty * l.rate), total = net * (1 + vat / 100);
             string prefix = "V" + Fresh(), shownPrefix = prefix;
@@ -51,6 +56,7 @@ namespace Enterprise.Tests.Part003
             {
                 line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = 1;
                 line.UnitPrice = line.RateWithTax = rate; line.GrossValue = line.NetValue = qty * rate; line.CostPerItem = rate;
+                line.DiscountPer1 = discount; line.DiscountAmt1 = qty * rate * discount / 100;
                 line.VatPercentage = vat; line.TotalVatAmount = qty * rate * vat / 100; line.NetAmount = qty * rate + line.TotalVatAmount;
                 line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = day;
                 Assert.True(line.SaveDetails() > 0);
@@ -89,10 +95,22 @@ namespace Enterprise.Tests.Part003
         // For the accounting vouchers, a day in years no other test's vouchers fall in.
         static DateTime AccDay() => new DateTime(1900, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(0, 365 * 45));
 
-        static T Get<T>(object f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
+        static T Get<T>(object f, string name)
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                var field = t.GetField(name, Any);
+                if (field != null) return (T)field.GetValue(f);
+            }
+            throw new MissingFieldException(name);
+        }
 
         static DataGridViewRow[] Rows(Form f, string grid = "dgvReport") =>
             Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+
+        // A saved voucher's number as the reports show it (prefix and number).
+        static string No(long id) => Convert.ToString(ZenbeVia.DB.ExecuteQuery(
+            "SELECT CONCAT(IFNULL(VoucherPrefix, ''), VoucherNumber) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0]);
 
         static string Num(object v) => Convert.ToDecimal(ZenbeVia.General.Val(v)).ToString("0.##");
 
@@ -150,6 +168,108 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { "0|4.5", "90|0", "20|0", "110|4.5", "0|1.6", "32|0", "32|1.6", "0|2.9" }, rows);
         }
+        // Invoice Print Details (its menu item opens the month so far): each print of the invoice, in order.
+        [Fact]
+        public void TheInvoicePrintDetailsListEachPrintOfAnInvoice()
+        {
+            Products tea = Product(10);
+            long sale = Save(DateTime.Today, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, 0, (tea, 2, 10));
+            var print = new JalroNia.Accounts.Transactions.PrintTrans();
+            print.InsertInvPrintDetails(sale, 0, DateTime.Now, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE");
+            print.InsertInvPrintDetails(sale, 0, DateTime.Now, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE");
+            string number = No(sale);
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmInvoicePrintReport();
+                report.Show();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["Voucher No"].Value) == number)
+                    .Select(r => Num(r.Cells["Amount"].Value) + "|" + r.Cells["Print No"].Value).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "20|1", "20|2" }, rows);
+        }
+
+        // Inventory > Reports > Discount Report (its dialog, type SAL): the day's discounted sales lines with their discount.
+        [Fact]
+        public void TheDiscountReportListsTheDiscountedSalesLines()
+        {
+            Products tea = Product(10), juice = Product(4);
+            long customer = Ledger("Customer");
+            Save(DateTime.Today, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, 0, 10, (tea, 3, 10));
+            Save(DateTime.Today, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, 0, (juice, 1, 4));   // no discount
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmInvDiscountDialog();
+                dialog.Show();
+                Get<System.Windows.Forms.ComboBox>(dialog, "cbTransactionType").Text = "SAL";
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmInvDiscountReport>().Last();
+                rows = Rows(report).Where(r => new[] { tea.ProductCode, juice.ProductCode }.Contains(Convert.ToString(r.Cells["ProductCode"].Value)))
+                    .Select(r => r.Cells["Product_Name"].Value + "|" + Num(r.Cells["Qty"].Value) + "|" + Num(r.Cells["Discount"].Value) + "|"
+                        + Num(r.Cells["ProductDiscountAmount"].Value)).ToArray();
+                report.Close();
+                dialog.Close();
+            });
+            Assert.Equal(new[] { tea.ProductName + "|3|10|3" }, rows);
+        }
+
+        // Purchase-Reports > LPO Report (its dialog's Show): a purchase order with its quantity, what it orders and what
+        // is still to come.
+        [Fact]
+        public void TheLpoReportShowsAPurchaseOrdersAmounts()
+        {
+            Products tea = Product(10);
+            long supplier = Ledger("Supplier");
+            long order = Save(DateTime.Today, "PO", "PURCHASE ORDER", supplier, false, 0, (tea, 5, 8));
+            string number = No(order);
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmLPOReportDialog();
+                dialog.Show();
+                Get<Button>(dialog, "btnSave").PerformClick();
+                Form report = Application.OpenForms.OfType<frmLPOReport>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["INVOICENO"].Value) == number)
+                    .Select(r => Num(r.Cells["QTY"].Value) + "|" + Num(r.Cells["LPOAMOUNT"].Value) + "|" + Num(r.Cells["RECEIVEDAMOUNT"].Value)
+                        + "|" + Num(r.Cells["BALANCEAMOUNT"].Value)).ToArray();
+                report.Close();
+                dialog.Close();
+            });
+            Assert.Equal(new[] { "5|40|0|40" }, rows);
+        }
+
+        // INVENTORY SUMMARY, a double click on a book: its vouchers month by month.
+        [Fact]
+        public void TheInventorySummarysBookTotalsItsVouchersByMonth()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            string form = "BOOK " + Fresh();
+            DateTime day = Day();
+            Save(day, ZenbeVia.General.SALES_INVOICE, form, customer, true, 0, (tea, 2, 10));
+            Save(day, ZenbeVia.General.SALES_INVOICE, form, customer, true, 0, (tea, 1, 10));
+            Save(day.AddMonths(1), ZenbeVia.General.SALES_INVOICE, form, customer, true, 0, (tea, 5, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var months = new frmInvSummaryMonthWise
+                {
+                    VType = ZenbeVia.General.SALES_INVOICE, FormType = form, AsonDate = DateTime.Today, BranchID = (int)ZenbeVia.General.BRANCHID
+                };
+                months.Show();
+                rows = Rows(months).Where(r => Convert.ToString(r.Cells["Year"].Value) != "")
+                    .Select(r => r.Cells["MonthCode"].Value + "|" + Num(r.Cells["Amount"].Value)).ToArray();
+                months.Close();
+            });
+            Assert.Equal(new[] { day.Month + "|30", day.AddMonths(1).Month + "|50" }, rows);
+        }
+
         // ---------- Accounts reports ----------
 
         // Profit and loss, a double click on an expense group: the group view lists its ledgers and its subgroups' with
@@ -227,6 +347,28 @@ namespace Enterprise.Tests.Part003
             string month = day.ToString("MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
             Assert.Equal(new[] { "CNV" + month + "|500" }, chart(JalroNia.Inventory.Reports.Charts.CheckBox.ContraVoucherCC));
             Assert.Equal(new[] { "PMV" + month + "|70" }, chart(JalroNia.Inventory.Reports.Charts.CheckBox.CreditVoucherCC));
+        }
+        // Cashflow, a double click on a month: what came into cash by the ledger it came from, what went out by the ledger
+        // it went to.
+        [Fact]
+        public void TheMonthsCashFlowShowsWhereTheCashCameFromAndWentTo()
+        {
+            long customer = AccLedger("Customer", 26), supplier = AccLedger("Supplier", 22);
+            DateTime day = AccDay();
+            Voucher("CB", 1, customer, day, 300);
+            Voucher("CP", 1, supplier, day, 80);
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var month = new frmCashBankFlowSummaryReport { _year = day.Year, _month = day.Month, ReportTYpe = "Cash", strMonth_Year = "" };
+                month.Show();
+                rows = Rows(month).SelectMany(r => new[] { Convert.ToString(r.Cells["AccGroupName"].Value) + "|" + Num(r.Cells["AccGroupAmount"].Value),
+                        Convert.ToString(r.Cells["AccGroupName1"].Value) + "|" + Num(r.Cells["AccGroupAmount1"].Value) })
+                    .Where(v => v.StartsWith("Customer") || v.StartsWith("Supplier")).Select(v => v.Split(' ')[0] + "|" + v.Split('|')[1]).ToArray();
+                month.Close();
+            });
+            Assert.Equal(new[] { "Customer|300", "Supplier|80" }, rows);
         }
     }
 }
