@@ -1007,19 +1007,23 @@ BEGIN
   CALL IFS_LoadAccountLedgersToDropDown([@pBranchID], [@pAccType], [@pLedgerID]);
 END//
 
--- The ledger search list (ZenleTo.AccledgerList: the word in the code or name, of the type) and the code look-up's
--- cache (GetLedgerIdByLedgerCode: only the branch passed, every ledger with its IsActive).
+-- The ledger search list (ZenleTo.AccledgerList: the word in the code or name, of the list's type: All, Customer, Supplier,
+-- CashInHand, BankAccount, SuspenseAccount, CustomerAndSupplier, Cash_Bank, Cash_Bank_Customers, Cash_Bank_Suppliers,
+-- Cash_Bank_Suppliers_Customers, Sales_Account, Purchase_Account; a type kept by no group (referral agents, salaries,
+-- discounts, incentives) lists all) and the code look-up's cache (GetLedgerIdByLedgerCode: only the branch passed, every
+-- ledger with its IsActive).
 CREATE PROCEDURE ACC_LoadAccountLedgersToDropDown([@pBranchID] bigint, [@pSearchWord] varchar(200), [@pAccType] varchar(50), [@pLedgerID] bigint)
 BEGIN
-  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.IsActive FROM tblAccLedger l LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  DECLARE vTypes varchar(200) DEFAULT CASE IFNULL([@pAccType], '')
+    WHEN 'Customer' THEN 'CUSTLGRS' WHEN 'Supplier' THEN 'SUPLDGRS' WHEN 'CashInHand' THEN 'CASHIH' WHEN 'BankAccount' THEN 'BANKAC'
+    WHEN 'SuspenseAccount' THEN 'SUSPNC' WHEN 'CustomerAndSupplier' THEN 'CUSTLGRS,SUPLDGRS' WHEN 'Cash_Bank' THEN 'CASHIH,BANKAC'
+    WHEN 'Cash_Bank_Customers' THEN 'CASHIH,BANKAC,CUSTLGRS' WHEN 'Cash_Bank_Suppliers' THEN 'CASHIH,BANKAC,SUPLDGRS'
+    WHEN 'Cash_Bank_Suppliers_Customers' THEN 'CASHIH,BANKAC,SUPLDGRS,CUSTLGRS' WHEN 'Sales_Account' THEN 'SLSACC'
+    WHEN 'Purchase_Account' THEN 'PURACC' ELSE '' END;
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.IsActive FROM tblAccLedger l
   WHERE (l.BranchID = [@pBranchID] OR l.IsCommon)
     AND (IFNULL([@pSearchWord], '') = '' OR l.LedgerName LIKE CONCAT('%', [@pSearchWord], '%') OR l.LedgerCode LIKE CONCAT('%', [@pSearchWord], '%'))
-    AND (IFNULL([@pAccType], '') = '' OR l.AccType = [@pAccType] OR l.LedgerID = [@pLedgerID]
-    OR ([@pAccType] LIKE 'CASHBANK%' AND l.AccType IN ('CASHIH', 'BANKAC'))
-    OR ([@pAccType] LIKE '%CUSUPLDGRS%' AND l.AccType IN ('CUSTLGRS', 'SUPLDGRS'))
-    OR ([@pAccType] LIKE '%CUSTLGRS%' AND l.AccType = 'CUSTLGRS') OR ([@pAccType] LIKE '%SUPLDGRS%' AND l.AccType = 'SUPLDGRS')
-    OR ([@pAccType] = 'INCMSANDDIRTINCMES' AND l.AccType IN ('INCOME', 'SLSACC'))
-    OR ([@pAccType] = 'LIAEXPENSES' AND g.Nature IN ('L', 'E')))
+    AND (vTypes = '' OR FIND_IN_SET(l.AccType, vTypes) OR l.LedgerID = [@pLedgerID])
   ORDER BY l.LedgerName;
 END//
 
