@@ -983,3 +983,109 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 50: the ledger class's balances, checks and look-ups (CydaVo.Masters.AccountLedgers)
+DELIMITER //
+
+-- frmParties' save: the accounting voucher that carries the party ledger's opening balance, kept on the ledger.
+CREATE PROCEDURE IFS_UpdateAccLedgerTransIdforMasterTrans([@pLedgerID] bigint, [@IntAccTransactionID] bigint, [@pBranchID] bigint)
+BEGIN
+  UPDATE tblAccLedger SET AccTransactionID = [@IntAccTransactionID] WHERE LedgerID = [@pLedgerID];
+  SELECT ROW_COUNT();
+END//
+
+-- The voucher window's bank-name list for a party ledger: the two bank account names its party keeps.
+CREATE PROCEDURE ACC_GetAccountGroupIfBnkNames([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT IFNULL(BankAcName1, '') AS BankName, IFNULL(BankAcName2, '') AS BankName1 FROM tblParty
+  WHERE LedgerID = [@pLedgerID] AND (BranchID = [@pBranchID] OR IsCommon) ORDER BY PartyID LIMIT 1;
+END//
+
+-- The ledgers of a type for a drop-down, as IFS_LoadAccountLedgersToDropDown gives them.
+CREATE PROCEDURE ACC_LedgerToDropdown([@pBranchID] bigint, [@pAccType] varchar(50), [@pLedgerID] bigint)
+BEGIN
+  CALL IFS_LoadAccountLedgersToDropDown([@pBranchID], [@pAccType], [@pLedgerID]);
+END//
+
+-- The ledger search list (ZenleTo.AccledgerList: the word in the code or name, of the list's type: All, Customer, Supplier,
+-- CashInHand, BankAccount, SuspenseAccount, CustomerAndSupplier, Cash_Bank, Cash_Bank_Customers, Cash_Bank_Suppliers,
+-- Cash_Bank_Suppliers_Customers, Sales_Account, Purchase_Account; a type kept by no group (referral agents, salaries,
+-- discounts, incentives) lists all) and the code look-up's cache (GetLedgerIdByLedgerCode: only the branch passed, every
+-- ledger with its IsActive).
+CREATE PROCEDURE ACC_LoadAccountLedgersToDropDown([@pBranchID] bigint, [@pSearchWord] varchar(200), [@pAccType] varchar(50), [@pLedgerID] bigint)
+BEGIN
+  DECLARE vTypes varchar(200) DEFAULT CASE IFNULL([@pAccType], '')
+    WHEN 'Customer' THEN 'CUSTLGRS' WHEN 'Supplier' THEN 'SUPLDGRS' WHEN 'CashInHand' THEN 'CASHIH' WHEN 'BankAccount' THEN 'BANKAC'
+    WHEN 'SuspenseAccount' THEN 'SUSPNC' WHEN 'CustomerAndSupplier' THEN 'CUSTLGRS,SUPLDGRS' WHEN 'Cash_Bank' THEN 'CASHIH,BANKAC'
+    WHEN 'Cash_Bank_Customers' THEN 'CASHIH,BANKAC,CUSTLGRS' WHEN 'Cash_Bank_Suppliers' THEN 'CASHIH,BANKAC,SUPLDGRS'
+    WHEN 'Cash_Bank_Suppliers_Customers' THEN 'CASHIH,BANKAC,SUPLDGRS,CUSTLGRS' WHEN 'Sales_Account' THEN 'SLSACC'
+    WHEN 'Purchase_Account' THEN 'PURACC' ELSE '' END;
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.IsActive FROM tblAccLedger l
+  WHERE (l.BranchID = [@pBranchID] OR l.IsCommon)
+    AND (IFNULL([@pSearchWord], '') = '' OR l.LedgerName LIKE CONCAT('%', [@pSearchWord], '%') OR l.LedgerCode LIKE CONCAT('%', [@pSearchWord], '%'))
+    AND (vTypes = '' OR FIND_IN_SET(l.AccType, vTypes) OR l.LedgerID = [@pLedgerID])
+  ORDER BY l.LedgerName;
+END//
+
+-- A ledger's balance (debits less credits) in the branch from the vouchers dated before a day: the day before's
+-- balance (printed vouchers, the bill-to-bill receipt).
+CREATE PROCEDURE ACC_GetAccountLedgerBalancePrevDay([@pLedgerID] bigint, [@pBranchID] bigint, [@TDate] datetime)
+BEGIN
+  SELECT IFNULL(SUM(d.Debit - d.Credit), 0) AS Balance
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@pLedgerID] AND d.BranchID = [@pBranchID] AND m.TransactionDate < DATE([@TDate]);
+END//
+
+-- The ledger report's opening balance (frmLedgerReportView: the balance before its first day). ChequeStatus 'Pending' (the
+-- report's medium-of-payment part) counts only the lines with a cheque the bank has not cleared; 'A', all.
+CREATE PROCEDURE ACC_GetAvailableBalanceForaLedger([@pLedgerID] bigint, [@pBranchID] bigint, [@pAsOnDate] datetime, [@ChequeStatus] varchar(20))
+BEGIN
+  SELECT IFNULL(SUM(d.Debit - d.Credit), 0) AS Balance
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@pLedgerID] AND d.BranchID = [@pBranchID] AND m.TransactionDate < DATE([@pAsOnDate])
+    AND (IFNULL([@ChequeStatus], 'A') <> 'Pending' OR (IFNULL(d.ChequeNumber, '') <> '' AND d.BankReconcileDate IS NULL));
+END//
+
+-- A ledger's balance before a day (the ledger report's opening balance; the project is not kept on the lines).
+CREATE PROCEDURE IFS_GetAccountLedgerBalanceForVoucher([@pLedgerID] bigint, [@pBranchID] bigint, [@AsOnDate] datetime, [@pProjectID] varchar(50))
+BEGIN
+  CALL ACC_GetAccountLedgerBalancePrevDay([@pLedgerID], [@pBranchID], [@AsOnDate]);
+END//
+
+-- The sales windows' and the point of sale's overdue check: what the customer owes from the debits older than its
+-- party's credit days, less all it has paid (credits), not below 0.
+CREATE PROCEDURE IFS_PartiesDueAmountLedgerAsOnCreditDays([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  DECLARE vCut date DEFAULT CURDATE() - INTERVAL IFNULL((SELECT MAX(CreditDays) FROM tblParty WHERE LedgerID = [@pLedgerID]), 0) DAY;
+  SELECT GREATEST(IFNULL(SUM(IF(m.TransactionDate < vCut + INTERVAL 1 DAY, d.Debit, 0)) - SUM(d.Credit), 0), 0) AS DueAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE d.LedgerID = [@pLedgerID] AND d.BranchID = [@pBranchID];
+END//
+
+-- 1 when the ledger is a cash-in-hand ledger, else 0.
+CREATE PROCEDURE ACC_CheckLedgerIsUnderCashInHand([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE LedgerID = [@pLedgerID] AND AccType = 'CASHIH';
+END//
+
+-- 1 when the ledger is a bank ledger, else 0.
+CREATE PROCEDURE ACC_CheckIsLedgerisBankThrough([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT COUNT(*) FROM tblAccLedger WHERE LedgerID = [@pLedgerID] AND AccType = 'BANKAC';
+END//
+
+-- The point of sale's price category for a customer: its party's.
+CREATE PROCEDURE ACC_GetLedgerPriceListNameCombo([@pBranchID] bigint, [@pLedgerID] bigint)
+BEGIN
+  SELECT PriceCategoryID FROM tblParty WHERE LedgerID = [@pLedgerID] ORDER BY PartyID LIMIT 1;
+END//
+
+-- The ledger list (frmLedgerList, the F-key party list of the sales windows) as it opens: the warehouse and salesman of the
+-- route chosen for the session (General.SELECTEDSALESROUTID), which the sales window then takes.
+CREATE PROCEDURE spMasSalesRouteHAF_Sel([@pSALESROUTEID] bigint, [@pBranchID] bigint)
+BEGIN
+  SELECT SalesRouteID, RouteName, WarehouseID AS PHYSICALWAREHOUSEID, SalesManID AS SSALESMANID
+  FROM tblSalesRoute WHERE SalesRouteID = [@pSALESROUTEID];
+END//
+
+DELIMITER ;

@@ -881,3 +881,238 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- Issue 50: the accounts reports whose procedures were missing
+DELIMITER //
+
+-- The group view (frmAccGroupViewRpt, a double click on a group of the profit and loss account or the balance sheet): each
+-- ledger of the group with vouchers, its debits (TotalDebit), credits (TotalCredit) and Balance in the branch up to asOnDate; from
+-- FromDate when OnlyWithoutOpeningBalance (no opening balance), else from the start. IncludeSub: the subgroups' ledgers too;
+-- ExceptGroupID (> 0): that group's ledgers (and its subgroups') left out.
+CREATE PROCEDURE AccRpt_GroupLedgers(BranchID bigint, FromDate datetime, AsOnDate datetime, GroupID bigint, OnlyWithoutOpeningBalance boolean,
+  ExceptGroupID bigint, IncludeSub boolean)
+BEGIN
+  SELECT l.LedgerID, l.LedgerName, SUM(d.Debit) AS TotalDebit, SUM(d.Credit) AS TotalCredit, SUM(d.Debit - d.Credit) AS Balance,
+         IFNULL(MIN(b.BranchName), '') AS BranchName,
+         '' AS ChallanNo, d.BranchID AS Col_BranchID
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID LEFT JOIN tblBranch b ON b.BranchID = d.BranchID
+  WHERE d.BranchID = BranchID AND m.TransactionDate < DATE(AsOnDate) + INTERVAL 1 DAY
+    AND (NOT IFNULL(OnlyWithoutOpeningBalance, FALSE) OR FromDate IS NULL OR m.TransactionDate >= DATE(FromDate))
+    AND l.AccGroupID IN (WITH RECURSIVE g (AccGroupID) AS (
+          SELECT AccGroupID FROM AccGroups WHERE AccGroupID = GroupID
+          UNION ALL SELECT c.AccGroupID FROM AccGroups c JOIN g ON c.ParentGroupID = g.AccGroupID WHERE IncludeSub)
+        SELECT AccGroupID FROM g)
+    AND l.AccGroupID NOT IN (WITH RECURSIVE x (AccGroupID) AS (
+          SELECT AccGroupID FROM AccGroups WHERE AccGroupID = IFNULL(ExceptGroupID, 0) AND ExceptGroupID > 0
+          UNION ALL SELECT c.AccGroupID FROM AccGroups c JOIN x ON c.ParentGroupID = x.AccGroupID)
+        SELECT AccGroupID FROM x)
+  GROUP BY l.LedgerID, l.LedgerName, d.BranchID
+  ORDER BY l.LedgerName;
+END//
+
+-- The group view from the profit and loss account: the group's ledgers and its subgroups'.
+CREATE PROCEDURE SP_AccGroupWiseLedgerBalance([@BranchID] bigint, [@FromDate] datetime, [@asOnDate] datetime, [@GroupID] bigint,
+  [@OnlyWithoutOpeningBalance] boolean, [@ExceptGroupID] bigint)
+BEGIN
+  CALL AccRpt_GroupLedgers([@BranchID], [@FromDate], [@asOnDate], [@GroupID], [@OnlyWithoutOpeningBalance], [@ExceptGroupID], TRUE);
+END//
+
+-- The group view from the balance sheet: the group's own ledgers.
+CREATE PROCEDURE SP_AccGroupwiseLedger([@BranchID] bigint, [@FromDate] datetime, [@asOnDate] datetime, [@GroupID] bigint,
+  [@OnlyWithoutOpeningBalance] boolean, [@ExceptGroupID] bigint)
+BEGIN
+  CALL AccRpt_GroupLedgers([@BranchID], [@FromDate], [@asOnDate], [@GroupID], [@OnlyWithoutOpeningBalance], [@ExceptGroupID], FALSE);
+END//
+
+-- The ageing's detail (frmAgingAnalysisReport, a double click on a party of the ageing view): each voucher of the party
+-- (LedgerID; 0: every customer or supplier) with a balance as on dtAson (AR: debits less credits; AP: credits less debits),
+-- in Pending Amount and in the column of its age in days (Current up to P1, P2 up to P2 ..., P7 older), as SP_AGING_REPORT
+-- spreads it; a party on the route when SalesRouteID > 0.
+CREATE PROCEDURE rptARAPAging([@BranchID] bigint, [@dtAson] datetime, [@AgingType] varchar(10), [@SalesRouteID] bigint, [@P1] int, [@P2] int,
+  [@P3] int, [@P4] int, [@P5] int, [@P6] int, [@P7] int, [@LedgerID] bigint)
+BEGIN
+  SELECT l.LedgerID AS PartyID, l.LedgerName AS Party, DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS [Date], m.VoucherType AS VType,
+         IFNULL(m.VoucherPrefix, '') AS VPrefix, CAST(m.VoucherNumber AS char) AS VNo,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS VPrefix_VNo, DATEDIFF([@dtAson], m.TransactionDate) AS Days,
+         CAST(SUM(IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit)) AS double) AS [Pending Amount],
+         CAST(SUM(IF(x.b = 1, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS [Current],
+         CAST(SUM(IF(x.b = 2, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P2,
+         CAST(SUM(IF(x.b = 3, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P3,
+         CAST(SUM(IF(x.b = 4, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P4,
+         CAST(SUM(IF(x.b = 5, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P5,
+         CAST(SUM(IF(x.b = 6, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P6,
+         CAST(SUM(IF(x.b = 7, IF([@AgingType] = 'AP', d.Credit - d.Debit, d.Debit - d.Credit), 0)) AS double) AS P7
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+    JOIN (SELECT AccTransactionMasterID, CASE
+            WHEN IFNULL([@P1], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P1] THEN 1
+            WHEN IFNULL([@P2], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P2] THEN 2
+            WHEN IFNULL([@P3], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P3] THEN 3
+            WHEN IFNULL([@P4], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P4] THEN 4
+            WHEN IFNULL([@P5], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P5] THEN 5
+            WHEN IFNULL([@P6], 0) > 0 AND DATEDIFF([@dtAson], TransactionDate) <= [@P6] THEN 6
+            ELSE 7 END AS b FROM tblAccTransactionMaster) x ON x.AccTransactionMasterID = m.AccTransactionMasterID
+  WHERE d.BranchID = [@BranchID] AND l.AccType = IF([@AgingType] = 'AP', 'SUPLDGRS', 'CUSTLGRS')
+    AND (IFNULL([@LedgerID], 0) <= 0 OR d.LedgerID = [@LedgerID])
+    AND (IFNULL([@SalesRouteID], 0) <= 0 OR EXISTS (SELECT 1 FROM tblParty p WHERE p.LedgerID = l.LedgerID AND p.SalesRouteID = [@SalesRouteID]))
+    AND m.TransactionDate < DATE([@dtAson]) + INTERVAL 1 DAY
+  GROUP BY l.LedgerID, l.LedgerName, m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, m.VoucherPrefix, m.VoucherNumber
+  HAVING SUM(d.Debit - d.Credit) <> 0
+  ORDER BY l.LedgerName, m.TransactionDate, m.AccTransactionMasterID;
+END//
+
+-- The cash (or bank: Type 'Bank'/'Q') flow of a month, as the other side of the vouchers that moved cash (bank): each line
+-- of such a voucher on another ledger, what it brought in (Inflow: its credit) or took out (Outflow: its debit), with its
+-- ledger and group; the procedures below read it as a temporary table.
+CREATE PROCEDURE AccRpt_CashFlowLines(BranchID bigint, Yr int, Mn int, FlowType varchar(20))
+BEGIN
+  DECLARE vType varchar(10) DEFAULT IF(FlowType IN ('Bank', 'Q'), 'BANKAC', 'CASHIH');
+  DROP TEMPORARY TABLE IF EXISTS tmpCashFlowLines;
+  CREATE TEMPORARY TABLE tmpCashFlowLines AS
+  SELECT m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS VoucherString,
+         IFNULL(NULLIF(d.Narration, ''), IFNULL(m.CommonNarration, '')) AS Remarks, l.LedgerID, l.LedgerName, l.AccType,
+         g.AccGroupID, g.AccountGroupName, CAST(d.Credit AS double) AS Inflow, CAST(d.Debit AS double) AS Outflow
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID JOIN AccGroups g ON g.AccGroupID = l.AccGroupID
+  WHERE d.BranchID = BranchID AND YEAR(m.TransactionDate) = Yr AND MONTH(m.TransactionDate) = Mn AND IFNULL(l.AccType, '') <> vType
+    AND EXISTS (SELECT 1 FROM tblAccTransactionDetails c JOIN tblAccLedger cl ON cl.LedgerID = c.LedgerID
+                WHERE c.AccTransactionMasterID = m.AccTransactionMasterID AND cl.AccType = vType);
+END//
+
+-- Cashflow / Bank Flow, a double click on a month (frmCashBankFlowSummaryReport): what came into the cash (bank) ledgers in
+-- the month, by the group and ledger it came from (first table), and what went out, by the group and ledger it went to
+-- (second; its amount also as AccGroupAmount1, which the ledger view reads); with ShowLedgers off, by group only.
+-- ReportLedgerCode: the group.
+CREATE PROCEDURE _PR_CashFlowReports([BranchCode] bigint, [Year] int, [Month] int, [Type] varchar(20), [GroupCode] bigint, [ShowLedgers] boolean)
+BEGIN
+  CALL AccRpt_CashFlowLines([BranchCode], [Year], [Month], [Type]);
+  SELECT AccGroupID AS ReportLedgerCode, AccGroupID AS AccGroupCode, AccountGroupName AS AccGroupName,
+         IF([ShowLedgers], MIN(LedgerName), AccountGroupName) AS LedgerName, SUM(Inflow) AS AccGroupAmount
+  FROM tmpCashFlowLines WHERE Inflow > 0
+  GROUP BY AccGroupID, AccountGroupName, IF([ShowLedgers], LedgerID, 0) ORDER BY AccountGroupName, LedgerName;
+  SELECT AccGroupID AS ReportLedgerCode, AccGroupID AS AccGroupCode, AccountGroupName AS AccGroupName,
+         IF([ShowLedgers], MIN(LedgerName), AccountGroupName) AS LedgerName, SUM(Outflow) AS AccGroupAmount, SUM(Outflow) AS AccGroupAmount1
+  FROM tmpCashFlowLines WHERE Outflow > 0
+  GROUP BY AccGroupID, AccountGroupName, IF([ShowLedgers], LedgerID, 0) ORDER BY AccountGroupName, LedgerName;
+  DROP TEMPORARY TABLE tmpCashFlowLines;
+END//
+
+-- Cashflow / Bank Flow with Show details, a double click on a month (frmCashFlowDetailedViewRpt): the month's lines on the
+-- other side of the cash (bank: Type Bank) vouchers, on the ledger chosen (LedgerID > 0) or all, each with what it brought
+-- in (Debit) and took out (Credit), in date order.
+CREATE PROCEDURE accsp_SelectCFDetailedReport([BranchID] bigint, [Year] int, [Month] int, [Type] varchar(20), [LedgerID] bigint)
+BEGIN
+  CALL AccRpt_CashFlowLines([BranchID], [Year], [Month], [Type]);
+  SELECT TransactionDate AS VoucherDate, VoucherString, VoucherType, LedgerName AS Ledger, Remarks, Inflow AS Debit, Outflow AS Credit
+  FROM tmpCashFlowLines WHERE IFNULL([LedgerID], 0) <= 0 OR LedgerID = [LedgerID]
+  ORDER BY TransactionDate, AccTransactionMasterID;
+  DROP TEMPORARY TABLE tmpCashFlowLines;
+END//
+
+-- Cashflow / Bank Flow's month, a double click on a group (frmCashBankFlowSummaryReport_DetailsView): the ledgers of that
+-- group (AccGrpID) that brought money into the cash (bank: ReportType Bank) ledgers in the month (first table) and took it
+-- out (second), each with its group and the group's parent.
+CREATE PROCEDURE TRN_SP_GetMonthWiseCashBankFlowSummaryView([@BranchID] bigint, [@Year] int, [@Month] int, [@ReportType] varchar(20), [@AccGrpID] bigint)
+BEGIN
+  CALL AccRpt_CashFlowLines([@BranchID], [@Year], [@Month], [@ReportType]);
+  SELECT t.AccGroupID, t.AccountGroupName AS AccGrpName, IFNULL(p.AccountGroupName, '') AS ParentAccGrpName, t.LedgerID, MIN(t.LedgerName) AS LedgerName,
+         SUM(t.Inflow) AS Amount
+  FROM tmpCashFlowLines t JOIN AccGroups g ON g.AccGroupID = t.AccGroupID LEFT JOIN AccGroups p ON p.AccGroupID = g.ParentGroupID
+  WHERE t.Inflow > 0 AND t.AccGroupID = [@AccGrpID]
+  GROUP BY t.AccGroupID, t.AccountGroupName, p.AccountGroupName, t.LedgerID ORDER BY LedgerName;
+  SELECT t.AccGroupID, t.AccountGroupName AS AccGrpName, IFNULL(p.AccountGroupName, '') AS ParentAccGrpName, t.LedgerID, MIN(t.LedgerName) AS LedgerName,
+         SUM(t.Outflow) AS Amount
+  FROM tmpCashFlowLines t JOIN AccGroups g ON g.AccGroupID = t.AccGroupID LEFT JOIN AccGroups p ON p.AccGroupID = g.ParentGroupID
+  WHERE t.Outflow > 0 AND t.AccGroupID = [@AccGrpID]
+  GROUP BY t.AccGroupID, t.AccountGroupName, p.AccountGroupName, t.LedgerID ORDER BY LedgerName;
+  DROP TEMPORARY TABLE tmpCashFlowLines;
+END//
+
+-- Profit and loss, a double click on the closing stock (frmClosingStockDetails): the stock of each warehouse of the branch
+-- as on ToDate (the batches' opening stock in warehouse 1 and the voucher lines' movements up to it), valued at the
+-- batches' purchase rate.
+CREATE PROCEDURE spGetClosingStockWithValuationMethod([@BranchId] bigint, [@FromDate] datetime, [@ToDate] datetime, [@ValuationMethod] varchar(50))
+BEGIN
+  SELECT w.WarehouseName AS GodownName, CAST(IFNULL(SUM(s.Qty * b.PurchaseRate), 0) AS double) AS ClosingValuation
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, d.InwardsQty - d.OutwardsQty AS Qty
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE d.BranchID = [@BranchId] AND m.IsActive AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+        UNION ALL SELECT ProductBatchID, 1, OpeningStock FROM tblProductBatches WHERE BranchID = [@BranchId]) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID JOIN tblWarehouse w ON w.WarehouseID = s.WarehouseID
+  GROUP BY w.WarehouseID, w.WarehouseName
+  ORDER BY w.WarehouseName;
+END//
+
+-- The profit report with FIFO average ticked (frmProfitReport.GetProductFifoRate, a line at a time): the rate of a batch's
+-- stock in hand as on TODATE under first in, first out: the stock left is taken from the latest receipts (lines bringing
+-- the batch in, at their rate) back to the earliest, and the rate is their value over that quantity; 0 with no stock or
+-- receipts (the window then tries its next rate).
+CREATE PROCEDURE SP_I_GetProductFifoRate_ALL([BRANCHID] bigint, [FROMDATE] datetime, [TODATE] datetime, [@BATCHID] bigint)
+BEGIN
+  DECLARE vStock double DEFAULT (
+    SELECT IFNULL(SUM(d.InwardsQty - d.OutwardsQty), 0) FROM tblInvTransactionDetails d
+      JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    WHERE d.BranchID = [BRANCHID] AND d.ProductBatchID = [@BATCHID] AND m.IsActive AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY)
+    + IFNULL((SELECT OpeningStock FROM tblProductBatches WHERE ProductBatchID = [@BATCHID] AND BranchID = [BRANCHID]), 0);
+  SELECT IF(vStock <= 0 OR IFNULL(SUM(Taken), 0) = 0, 0, CAST(SUM(Taken * Rate) / SUM(Taken) AS double)) AS FifoRate
+  FROM (SELECT Rate, GREATEST(LEAST(Qty, vStock - (Running - Qty)), 0) AS Taken
+        FROM (SELECT d.UnitPrice AS Rate, d.InwardsQty AS Qty,
+                     SUM(d.InwardsQty) OVER (ORDER BY m.TransactionDate DESC, d.InvTransactionDetailID DESC) AS Running
+              FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+              WHERE d.BranchID = [BRANCHID] AND d.ProductBatchID = [@BATCHID] AND m.IsActive AND d.InwardsQty > 0 AND d.UnitPrice > 0
+                AND m.TransactionDate < DATE([TODATE]) + INTERVAL 1 DAY) r) t;
+END//
+
+-- The ledger report's Customer Balance View (frmLedgerReportView's menu: the report viewer's BillwiseLedgerBalanceView): each
+-- voucher of the ledger in the branch up to Todate with what it debited and credited and the balance after it.
+CREATE PROCEDURE PGetLedgerDetailedBalance([@BRANCHID] bigint, [@LEDGERID] bigint, [@Todate] datetime)
+BEGIN
+  SELECT DATE(m.TransactionDate) AS VoucherDate, m.VoucherType, CONCAT(IFNULL(m.VoucherPrefix, ''), ' ', m.VoucherNumber) AS VoucherNo,
+         l.LedgerName, CAST(SUM(d.Debit) AS double) AS Debit, CAST(SUM(d.Credit) AS double) AS Credit,
+         CAST(SUM(SUM(d.Debit - d.Credit)) OVER (ORDER BY m.TransactionDate, m.AccTransactionMasterID) AS double) AS Balance
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE d.BranchID = [@BRANCHID] AND d.LedgerID = [@LEDGERID] AND m.TransactionDate < DATE([@Todate]) + INTERVAL 1 DAY
+  GROUP BY m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, m.VoucherPrefix, m.VoucherNumber, l.LedgerName
+  ORDER BY m.TransactionDate, m.AccTransactionMasterID;
+END//
+
+-- Cash Counter Shift Report, a double click on a shift (frmInvCounterShiftReport): the shift's cash, a row the shift's
+-- opening (its opening cash, colOpnCash) and a row each voucher of the counter's shift from xFromDate to xAsOnDate: the
+-- sales invoices and cash receipts as received (colRcpTot; the part taken by bank or card in colOpnBank), the sales returns
+-- and cash payments as paid out (colPayTot), and what each left in the drawer (colClsCash: the opening cash, what came in
+-- cash less what went out). A counter or shift of 0 or less takes all.
+CREATE PROCEDURE uspRepInvCounterShiftReport([@xBranchID] bigint, [@xFromDate] datetime, [@xAsOnDate] datetime, [@xCounterID] bigint,
+  [@xShiftID] bigint)
+BEGIN
+  SELECT colVoucherNum, colReference, colOpnCash, colOpnBank, colRcpTot, colPayTot, colOpnCash + colRcpTot - colOpnBank - colPayTot AS colClsCash
+  FROM (
+    SELECT 0 AS k, s.OpenTime AS t, 0 AS id, CONCAT('Opening ', DATE_FORMAT(s.OpenTime, '%d-%m-%Y %H:%i')) AS colVoucherNum, '' AS colReference,
+           CAST(s.OpeningCash AS double) AS colOpnCash, CAST(0 AS double) AS colOpnBank, CAST(0 AS double) AS colRcpTot, CAST(0 AS double) AS colPayTot
+    FROM tblCounterShift s
+    WHERE s.BranchID = [@xBranchID] AND (IFNULL([@xShiftID], 0) <= 0 OR s.CounterShiftID = [@xShiftID])
+      AND (IFNULL([@xCounterID], 0) <= 0 OR s.CounterID = [@xCounterID])
+      AND s.OpenTime >= DATE([@xFromDate]) AND s.OpenTime < DATE([@xAsOnDate]) + INTERVAL 1 DAY
+    UNION ALL
+    SELECT 1, m.TransactionDate, m.InvTransactionMasterID, CONCAT(m.VoucherType, ' ', IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+           CAST(m.InvTransactionMasterID AS char), 0, CAST(IF(m.VoucherType = 'SALES', m.BankAmt, 0) AS double),
+           CAST(IF(m.VoucherType = 'SALES', m.GrandTotal - m.CreditAmt, 0) AS double), CAST(IF(m.VoucherType = 'SALES_RETURN', m.GrandTotal, 0) AS double)
+    FROM tblInvTransactionMaster m
+    WHERE m.BranchID = [@xBranchID] AND m.IsActive AND m.VoucherType IN ('SALES', 'SALES_RETURN')
+      AND (IFNULL([@xShiftID], 0) <= 0 OR m.CounterShiftID = [@xShiftID]) AND (IFNULL([@xCounterID], 0) <= 0 OR m.CounterID = [@xCounterID])
+      AND m.TransactionDate >= DATE([@xFromDate]) AND m.TransactionDate < DATE([@xAsOnDate]) + INTERVAL 1 DAY
+    UNION ALL
+    SELECT 2, m.TransactionDate, m.AccTransactionMasterID, CONCAT(m.VoucherType, ' ', IFNULL(m.VoucherPrefix, ''), m.VoucherNumber),
+           IFNULL(m.ReferenceNumber, ''), 0, 0, CAST(SUM(d.Debit) AS double), CAST(SUM(d.Credit) AS double)
+    FROM tblAccTransactionMaster m JOIN tblAccTransactionDetails d ON d.AccTransactionMasterID = m.AccTransactionMasterID
+      JOIN tblCounter c ON c.CounterID = m.CounterID AND d.LedgerID = c.CashLedgerID
+    WHERE m.BranchID = [@xBranchID] AND m.InvTransactionID = 0
+      AND (IFNULL([@xShiftID], 0) <= 0 OR m.CounterShiftID = [@xShiftID]) AND (IFNULL([@xCounterID], 0) <= 0 OR m.CounterID = [@xCounterID])
+      AND m.TransactionDate >= DATE([@xFromDate]) AND m.TransactionDate < DATE([@xAsOnDate]) + INTERVAL 1 DAY
+    GROUP BY m.AccTransactionMasterID, m.TransactionDate, m.VoucherType, m.VoucherPrefix, m.VoucherNumber, m.ReferenceNumber
+  ) x
+  ORDER BY k, t, id;
+END//
+
+DELIMITER ;

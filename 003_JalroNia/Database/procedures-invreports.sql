@@ -1029,10 +1029,12 @@ BEGIN
 END//
 
 -- TAX REPORTS > VAT RETURN REPORT (FTA) (VATReturnForm's Show): the period's sales less sales returns and purchases less
--- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position: 0 the
--- sales with VAT, 1-3 those at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases (none is kept as reverse charge),
--- 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
--- reverse-charge purchases (0).
+-- purchase returns, amounts before tax (Total) and tax (Total_Vat), in ten tables the window reads by position. The window
+-- adds up the rows above each total, so each table holds its own category and a line counts in one only: 0 the sales
+-- with VAT at a rate other than 5, 12 and 15% (Total_Vat: all the sales' VAT, the one VAT cell of the sales), 1-3 those
+-- at 5, 12 and 15%, 4 the zero-rated sales; 5 the purchases in none of the rows below (Total_Vat: all the purchases'
+-- VAT), 6 the zero-rated purchases, 7 the exempt purchases (none is kept as exempt: 0), 8 the purchases with VAT, 9 the
+-- reverse-charge purchases (none is kept as reverse charge: 0).
 CREATE PROCEDURE spRptEMEATaxVATReturn([@Branch] bigint, [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
   DROP TEMPORARY TABLE IF EXISTS tmpVatReturnLines;
@@ -1043,12 +1045,13 @@ BEGIN
     FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
     WHERE m.BranchID = [@Branch] AND m.VoucherType IN ('SALES', 'SALES_RETURN', 'PURCHASE', 'PURCHASE RETURN')
       AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY;
-  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'S' AND Rate > 0;
+  SELECT IFNULL(SUM(IF(Rate > 0 AND Rate NOT IN (5, 12, 15), Amount, 0)), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat
+  FROM tmpVatReturnLines WHERE Side = 'S';
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 5;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 12;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 15;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'S' AND Rate = 0;
-  SELECT IFNULL(SUM(Amount), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
+  SELECT IFNULL(SUM(IF(Rate < 0, Amount, 0)), 0) AS Total, IFNULL(SUM(Vat), 0) AS Total_Vat FROM tmpVatReturnLines WHERE Side = 'P';
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate = 0;
   SELECT CAST(0 AS decimal(18,4)) AS Total;
   SELECT IFNULL(SUM(Amount), 0) AS Total FROM tmpVatReturnLines WHERE Side = 'P' AND Rate > 0;
@@ -1466,12 +1469,12 @@ BEGIN
 END//
 
 -- Hotel Reports > Consolidated Summary Report (frmConsolidateSummaryReport; its first parameter, named sDate, carries the
--- branch): nine sets. The first: the period's sales and sales returns, cash (a voucher not on credit) and credit, net, their
+-- branch): ten sets. The first: the period's sales and sales returns, cash (a voucher not on credit) and credit, net, their
 -- bill discounts, the tax they carry (OtherProfit, shown as income tax), the value of the stock lost to damage and
 -- shortage (OtherLoss) and the cost of the goods sold (CostOfOpeartion: the line's cost, else the batch's purchase rate,
 -- less what came back). Then the consignment sales, returns and settlements (no voucher type keeps consignments: none),
--- the branch transfers in and out (the other branch as LocationName), and the consignment damage, expiry and adjustment
--- (none); each a row a voucher: its date (TransactionDate1) and amount (CashAmount).
+-- the branch transfers in and out (the other branch as LocationName), the damage vouchers (their stock's value at cost, the
+-- warehouse as LocationName), and the consignment damage, expiry and adjustment (none); each a row a voucher: its date (TransactionDate1) and amount (CashAmount).
 CREATE PROCEDURE WinERP_DynamicInvetoryAverageCostingSales([@sDate] bigint, [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
   DECLARE vFrom date DEFAULT DATE([@FromDate]);
@@ -1505,6 +1508,12 @@ BEGIN
   FROM tblInvTransactionMaster m LEFT JOIN tblBranch br ON br.BranchID = m.RefBranchID
   WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType = 'BTO' AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo
   ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+  SELECT DATE_FORMAT(MIN(m.TransactionDate), '%d/%m/%Y') AS TransactionDate1, IFNULL(MIN(w.WarehouseName), '') AS LocationName,
+         SUM(d.Quantity * IF(d.CostPerItem > 0, d.CostPerItem, b.PurchaseRate)) AS CashAmount
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID
+  WHERE m.BranchID = [@sDate] AND m.IsActive AND m.VoucherType = 'DAMAGE' AND m.TransactionDate >= vFrom AND m.TransactionDate < vTo
+  GROUP BY m.InvTransactionMasterID ORDER BY MIN(m.TransactionDate), m.InvTransactionMasterID;
   SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
   SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
   SELECT CAST(NULL AS char(10)) AS TransactionDate1, CAST(NULL AS char(200)) AS SupplierName, CAST(0 AS decimal(18,4)) AS CashAmount LIMIT 0;
@@ -1630,6 +1639,195 @@ BEGIN
     AND (IFNULL([@P_ServiceID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails sd JOIN tblProductBatches sb ON sb.ProductBatchID = sd.ProductBatchID
                                                     WHERE sd.InvTransactionMasterID = m.InvTransactionMasterID AND sb.ProductID = [@P_ServiceID]))
   ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.RowNumber;
+END//
+
+DELIMITER ;
+
+-- Issue 50: the inventory report windows' and the dashboard's procedures that were missing
+DELIMITER //
+
+-- The monthly contra chart (GRAPHICAL REPORT's chart window, its list's Contra: frmChartView.LoadCData): per month of the
+-- period, what the contra vouchers moved (their debits), a contra being an accounting voucher all of whose lines are on
+-- cash or bank ledgers; VoucherType the chart's code for contra (CONTRA), which labels the months. A branch of -1 takes
+-- every branch.
+CREATE PROCEDURE spChartViewContra([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT 'CONTRA' AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth, CAST(SUM(d.Debit) AS decimal(18,4)) AS TotalAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+  WHERE (IFNULL([@BranchID], -1) = -1 OR d.BranchID = [@BranchID])
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND NOT EXISTS (SELECT 1 FROM tblAccTransactionDetails o JOIN tblAccLedger l ON l.LedgerID = o.LedgerID
+                    WHERE o.AccTransactionMasterID = m.AccTransactionMasterID AND IFNULL(l.AccType, '') NOT IN ('CASHIH', 'BANKAC'))
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
+-- The monthly payment chart (the chart window's Credit and Debit: frmChartView.LoadPData): per month of the period, what
+-- went out of the cash and bank ledgers (their credits) in vouchers that are not contras (some line on another ledger);
+-- VoucherType the chart's code for payments (PAYMENT). A branch of -1 takes every branch.
+CREATE PROCEDURE spChartViewPayment([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT 'PAYMENT' AS VoucherType, DATE_FORMAT(MIN(m.TransactionDate), '%b-%Y') AS YearMonth, CAST(SUM(d.Credit) AS decimal(18,4)) AS TotalAmount
+  FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
+    JOIN tblAccLedger l ON l.LedgerID = d.LedgerID
+  WHERE (IFNULL([@BranchID], -1) = -1 OR d.BranchID = [@BranchID]) AND l.AccType IN ('CASHIH', 'BANKAC') AND d.Credit > 0
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND EXISTS (SELECT 1 FROM tblAccTransactionDetails o JOIN tblAccLedger ol ON ol.LedgerID = o.LedgerID
+                WHERE o.AccTransactionMasterID = m.AccTransactionMasterID AND IFNULL(ol.AccType, '') NOT IN ('CASHIH', 'BANKAC'))
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
+END//
+
+-- Invoice Print Details (frmInvoicePrintReport, from its menu item: the month so far, then its Show): each print of an
+-- inventory voucher of the period (tblInvPrintDetails, which the print keeps), with the voucher, its party and amount, when
+-- and where it was printed, by whom, and which print of the voucher it was.
+CREATE PROCEDURE rpt_InvoicePrintDetails([@BranchID] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS [Date], m.VoucherType AS [Voucher Type],
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [Voucher No], IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS Party,
+         CAST(m.GrandTotal AS decimal(18,4)) AS Amount, DATE_FORMAT(p.PrintTime, '%d/%m/%Y %H:%i:%s') AS [Print Time],
+         IFNULL(p.MachineName, '') AS Machine, IFNULL(u.UserName, '') AS [User],
+         (SELECT COUNT(*) FROM tblInvPrintDetails o WHERE o.InvTransactionMasterID = p.InvTransactionMasterID AND o.PrintID <= p.PrintID) AS [Print No]
+  FROM tblInvPrintDetails p JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = p.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID LEFT JOIN tblUsers u ON u.UserID = p.UserID
+  WHERE p.BranchID = [@BranchID] AND p.InvTransactionMasterID > 0
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, p.PrintID;
+END//
+
+-- The VAT reports with Column wise ticked (summary): the summary by VAT rate, as InvRptVatLines gives it (the tax heads are
+-- the rates, already its rows).
+CREATE PROCEDURE FN_SALES_VAT_COLUMNWISE_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'CUS', FALSE);
+END//
+
+CREATE PROCEDURE FN_PURCHASE_VAT_COLUMNWISE_SUMMARY([FROM_DATE] datetime, [TO_DATE] datetime, [VAT_PERC] decimal(9,4), [BRANCH_ID] bigint)
+BEGIN
+  CALL InvRptVatLines([FROM_DATE], [TO_DATE], [VAT_PERC], [BRANCH_ID], 'SUP', FALSE);
+END//
+
+-- Purchase-Reports > LPO Report (frmLPOReportDialog's Show: frmLPOReport): each purchase order (PO) of the branch with its
+-- lines of the chosen product, group and category (filters of -1 or 0 off; products keep no section, SECTION is empty):
+-- its date (text: the window writes its TOTAL there), number, the supplier's reference and the supplier, the quantity,
+-- the amount before tax and with it, the order's extra charges, the ordered amount (LPOAMOUNT), what later vouchers took
+-- from it (RECEIVEDAMOUNT, the lines' taken quantities at their rate) and what is still to come.
+CREATE PROCEDURE RPTLPOREPORT([BRANCHID] bigint, [SUPPLIERID] bigint, [PRODUCTID] bigint, [PRODUCTGROUPID] bigint,
+  [PRODUCTCATEGORYID] bigint, [SECTIONID] bigint)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS INVOICEDATE, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS INVOICENO,
+         IFNULL(m.PurchaseInvoiceNumber, '') AS SUPPLIERINVOICENO, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS SUPPLIER,
+         q.Qty AS QTY, q.Net AS TOTALAMOUNT, IFNULL(a.Amount, 0) AS EXPENSE, q.Gross AS GROSSAMT, q.Net + IFNULL(a.Amount, 0) AS LPOAMOUNT,
+         q.Received AS RECEIVEDAMOUNT, q.Net + IFNULL(a.Amount, 0) - q.Received AS BALANCEAMOUNT, '' AS SECTION
+  FROM tblInvTransactionMaster m
+    JOIN (SELECT d.InvTransactionMasterID, CAST(SUM(d.Quantity) AS decimal(18,4)) AS Qty, CAST(SUM(d.GrossValue) AS decimal(18,4)) AS Gross,
+                 CAST(SUM(d.NetAmount) AS decimal(18,4)) AS Net,
+                 CAST(SUM(LEAST(d.AdjQty, d.Quantity) * IF(d.Quantity = 0, 0, d.NetAmount / d.Quantity)) AS decimal(18,4)) AS Received
+          FROM tblInvTransactionDetails d JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+          WHERE (IFNULL([PRODUCTID], -1) <= 0 OR p.ProductID = [PRODUCTID])
+            AND (IFNULL([PRODUCTGROUPID], -1) <= 0 OR p.ProductGroupID = [PRODUCTGROUPID])
+            AND (IFNULL([PRODUCTCATEGORYID], -1) <= 0 OR p.ProductCategoryID = [PRODUCTCATEGORYID])
+          GROUP BY d.InvTransactionMasterID) q ON q.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN (SELECT InvTransactionMasterID, SUM(Debit - Credit) AS Amount FROM tblInvTransAccounts GROUP BY InvTransactionMasterID) a
+      ON a.InvTransactionMasterID = m.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE m.BranchID = [BRANCHID] AND m.IsActive AND m.VoucherType = 'PO' AND (IFNULL([SUPPLIERID], -1) <= 0 OR m.LedgerID = [SUPPLIERID])
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID;
+END//
+
+-- Inventory > Reports > Discount Report (frmInvDiscountDialog's Show: frmInvDiscountReport): each line of the period's
+-- vouchers of the type (the dialog's codes: SAL and WS sales, WSR sales returns, PUR purchases, POR purchase orders, SQT
+-- quotations; another code is taken as the voucher type, none for all) that carries a discount, its own (Discount %,
+-- ProductDiscountAmount) or its voucher's bill discount (DiscountAmount, on the voucher's first line only, so that a total
+-- counts it once); the party (PartyID) and its route (RouteID) when above 0. ProductCode is text (the window's Total).
+CREATE PROCEDURE Inv_GetDiscountReport([BranchID] bigint, [VoucherType] varchar(50), [FromDate] datetime, [ToDate] datetime,
+  [PartyID] bigint, [RouteID] bigint)
+BEGIN
+  SELECT ROW_NUMBER() OVER (ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID) AS SNo,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VNumber, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')) AS Party_Name,
+         CAST(IF(d.InvTransactionDetailID = f.FirstLine, m.BillDiscount, 0) AS decimal(18,4)) AS DiscountAmount, p.ProductName,
+         DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS Trans_Date, CAST(p.ProductCode AS char(50)) AS ProductCode, p.ProductName AS Product_Name,
+         IFNULL(u.UnitName, '') AS UnitName, CAST(d.Quantity AS decimal(18,4)) AS Qty, CAST(d.DiscountPer1 AS decimal(18,4)) AS Discount,
+         CAST(d.TotalDiscount AS decimal(18,4)) AS ProductDiscountAmount, IFNULL(r.RouteName, '') AS RouteName
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    JOIN (SELECT InvTransactionMasterID, MIN(InvTransactionDetailID) AS FirstLine FROM tblInvTransactionDetails GROUP BY InvTransactionMasterID) f
+      ON f.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = d.UnitID LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblParty pa ON pa.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = m.LedgerID)
+    LEFT JOIN tblSalesRoute r ON r.SalesRouteID = pa.SalesRouteID
+  WHERE m.BranchID = [BranchID] AND m.IsActive
+    AND (IFNULL([VoucherType], '') = '' OR m.VoucherType = CASE [VoucherType] WHEN 'SAL' THEN 'SALES' WHEN 'WS' THEN 'SALES'
+          WHEN 'WSR' THEN 'SALES_RETURN' WHEN 'PUR' THEN 'PURCHASE' WHEN 'POR' THEN 'PO' WHEN 'SQT' THEN 'SQ' ELSE [VoucherType] END)
+    AND m.TransactionDate >= DATE([FromDate]) AND m.TransactionDate < DATE([ToDate]) + INTERVAL 1 DAY
+    AND (IFNULL([PartyID], -1) <= 0 OR m.LedgerID = [PartyID])
+    AND (IFNULL([RouteID], -1) <= 0 OR pa.SalesRouteID = [RouteID])
+    AND (d.TotalDiscount <> 0 OR (d.InvTransactionDetailID = f.FirstLine AND m.BillDiscount <> 0))
+  ORDER BY m.TransactionDate, m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- The stock report in its standard format (the stock report dialog with Std. format ticked: DevExpressReports.frmStockReports,
+-- report type Details): the stock by product (by batch when BatchWise) and warehouse as on AsOnDate: the batches' opening
+-- stock (warehouse 1, OBQty), what the voucher lines up to the date brought in and took out, the balance, their values at
+-- the batch's purchase rate (WRate), the sales rates and the product's levels; filters of -1, 0 or '' are off.
+CREATE PROCEDURE ERP_StockReport([BranchID] bigint, [ProductGroupID] bigint, [ProductID] bigint, [BrandID] bigint, [ProductCategoryID] bigint,
+  [WarehouseID] bigint, [AsOnDate] datetime, [SupplierID] bigint, [ValuationMethod] varchar(50), [BatchWise] boolean, [Barcode] varchar(100),
+  [ProductCode] varchar(50), [GroupCategoryID] bigint, [SectionID] bigint, [Location] varchar(100))
+BEGIN
+  SELECT p.ProductID AS [Product ID], p.ProductCode AS [Product Code], p.ProductName AS Product, p.ProductGroupID AS [Group ID],
+         IFNULL(MIN(g.GroupName), '') AS [Group], MIN(b.BrandID) AS [Brand ID], IFNULL(MIN(br.BrandName), '') AS Brand,
+         p.ProductCategoryID AS [Category ID], IFNULL(MIN(c.ProductCategoryName), '') AS Category, s.WarehouseID AS [Warehouse ID],
+         IFNULL(MIN(w.WarehouseName), '') AS Warehouse,
+         IFNULL((SELECT MIN(sl.LedgerName) FROM tblInvTransactionDetails sd JOIN tblAccLedger sl ON sl.LedgerID = sd.SupplierLedgerID
+                 WHERE sd.ProductID = p.ProductID AND sd.VoucherType = 'PURCHASE'), '') AS Supplier,
+         CAST(SUM(s.Ob) AS double) AS OBQty, CAST(SUM(s.Inw) AS double) AS InwardQty, CAST(SUM(s.Outw) AS double) AS OutwardQty,
+         CAST(SUM(s.Ob + s.Inw - s.Outw) AS double) AS [Balance Qty], CAST(SUM(s.Ob * b.PurchaseRate) AS double) AS [Opening Value],
+         CAST(SUM(s.Inw * b.PurchaseRate) AS double) AS [Inward Value], CAST(SUM(s.Outw * b.PurchaseRate) AS double) AS [Value],
+         CAST(SUM((s.Ob + s.Inw - s.Outw) * b.PurchaseRate) AS double) AS [Balance Value], CAST(MAX(b.PurchaseRate) AS double) AS WRate,
+         CAST(MAX(b.SalesRate) AS double) AS [Price List1], CAST(MAX(b.SalesRate) AS double) AS [Sales Rate],
+         IF([BatchWise], MIN(b.ProductBatchID), 0) AS [Batch wise], p.UnitID AS [Primary Unit ID], MAX(b.AutoBarcode) AS Autobarcode,
+         p.StockMax AS [Maximum Stock], p.StockMin AS [Minimum Stock], p.ReOrderLevel AS [Re-Order Level]
+  FROM (SELECT d.ProductBatchID, d.WarehouseID, 0 AS Ob, d.InwardsQty AS Inw, d.OutwardsQty AS Outw
+        FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+        WHERE d.BranchID = [BranchID] AND m.IsActive AND m.TransactionDate < DATE([AsOnDate]) + INTERVAL 1 DAY
+        UNION ALL SELECT ProductBatchID, 1, OpeningStock, 0, 0 FROM tblProductBatches WHERE BranchID = [BranchID]) s
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+    LEFT JOIN tblProductCategory c ON c.ProductCategoryID = p.ProductCategoryID LEFT JOIN tblWarehouse w ON w.WarehouseID = s.WarehouseID
+  WHERE (IFNULL([ProductGroupID], -1) <= 0 OR p.ProductGroupID = [ProductGroupID])
+    AND (IFNULL([ProductID], -1) <= 0 OR p.ProductID = [ProductID])
+    AND (IFNULL([BrandID], -1) <= 0 OR b.BrandID = [BrandID])
+    AND (IFNULL([ProductCategoryID], -1) <= 0 OR p.ProductCategoryID = [ProductCategoryID])
+    AND (IFNULL([WarehouseID], -1) <= 0 OR s.WarehouseID = [WarehouseID])
+    AND (IFNULL([SupplierID], -1) <= 0 OR EXISTS (SELECT 1 FROM tblInvTransactionDetails x WHERE x.ProductBatchID = b.ProductBatchID AND x.SupplierLedgerID = [SupplierID]))
+    AND (IFNULL([Barcode], '') = '' OR b.Barcode = [Barcode] OR CAST(b.AutoBarcode AS char) = [Barcode])
+    AND (IFNULL([ProductCode], '') = '' OR p.ProductCode = [ProductCode])
+    AND (IFNULL([Location], '') = '' OR b.Location = [Location])
+  GROUP BY p.ProductID, IF([BatchWise], b.ProductBatchID, 0), s.WarehouseID
+  ORDER BY Product, Warehouse;
+END//
+
+-- The same report as a list (report type List).
+CREATE PROCEDURE ERP_StockList([BranchID] bigint, [ProductGroupID] bigint, [ProductID] bigint, [BrandID] bigint, [ProductCategoryID] bigint,
+  [WarehouseID] bigint, [AsOnDate] datetime, [SupplierID] bigint, [ValuationMethod] varchar(50), [BatchWise] boolean, [Barcode] varchar(100),
+  [ProductCode] varchar(50), [GroupCategoryID] bigint, [SectionID] bigint, [Location] varchar(100))
+BEGIN
+  CALL ERP_StockReport([BranchID], [ProductGroupID], [ProductID], [BrandID], [ProductCategoryID], [WarehouseID], [AsOnDate], [SupplierID],
+    [ValuationMethod], [BatchWise], [Barcode], [ProductCode], [GroupCategoryID], [SectionID], [Location]);
+END//
+
+-- INVENTORY SUMMARY, a double click on a book (frmInvSummaryMonthWise): the book's (voucher type and form) vouchers of the
+-- branch up to AsonDate, month by month: their total (Amount), the year, the month's name and number (MonthCode).
+CREATE PROCEDURE Summary_sp_GetMonthWiseInventoryTransactions([BranchID] bigint, [AsonDate] datetime, [VoucherTypeCode] varchar(50),
+  [FormTypeCode] varchar(100))
+BEGIN
+  SELECT YEAR(MIN(m.TransactionDate)) AS [Year], DATE_FORMAT(MIN(m.TransactionDate), '%M') AS [Month], CAST(SUM(m.GrandTotal) AS double) AS Amount,
+         MONTH(MIN(m.TransactionDate)) AS MonthCode
+  FROM tblInvTransactionMaster m
+  WHERE m.BranchID = [BranchID] AND m.IsActive AND m.VoucherType = [VoucherTypeCode] AND IFNULL(m.Form, '') = IFNULL([FormTypeCode], '')
+    AND m.TransactionDate < DATE([AsonDate]) + INTERVAL 1 DAY
+  GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
+  ORDER BY DATE_FORMAT(m.TransactionDate, '%Y%m');
 END//
 
 DELIMITER ;
