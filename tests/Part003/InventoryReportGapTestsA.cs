@@ -258,8 +258,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "PURCHASE PURCHASE INVOICE|94.5|4.5" }, rows);
         }
 
-        // TAX REPORTS > VAT RETURN REPORT (FTA): for a day of its own, the sales with VAT (less a return), the 5% sales,
-        // the zero-rated sales, the purchases and the VAT due.
+        // TAX REPORTS > VAT RETURN REPORT (FTA): for a day of its own, each row its own category, so the totals count a sale
+        // once: the 5% sales (less a return) and the zero-rated sale make the total sales, the 5% purchase the total purchase.
         [Fact]
         public void TheVatReturnTotalsTheSalesAndPurchasesOfThePeriod()
         {
@@ -278,11 +278,11 @@ namespace Enterprise.Tests.Part003
                 report.Show();
                 Get<DateTimePicker>(report, "dtpDateFrom").Value = Get<DateTimePicker>(report, "dtpTo").Value = day;
                 Get<Button>(report, "btnShow").PerformClick();
-                rows = new[] { 1, 2, 5, 8, 11, 14 }.Select(i => Rows(report)[i])
+                rows = new[] { 1, 2, 5, 6, 8, 11, 13, 14 }.Select(i => Rows(report)[i])
                     .Select(r => Num(r.Cells[1].Value) + "|" + Num(r.Cells[3].Value)).ToArray();
                 report.Close();
             });
-            Assert.Equal(new[] { "90|4.5", "90|0", "20|0", "32|1.6", "32|0", "0|2.9" }, rows);
+            Assert.Equal(new[] { "0|4.5", "90|0", "20|0", "110|4.5", "0|1.6", "32|0", "32|1.6", "0|2.9" }, rows);   // each sale counted once
         }
 
         // Purchase-Reports > CREDIT PURCHASE SUMMARY: its dialog's Show lists a supplier's credit purchase with its

@@ -15,7 +15,7 @@ using static Enterprise.Tests.Part003.InventoryReportTests;
 namespace Enterprise.Tests.Part003
 {
     // Issue 50: the accounts and inventory report windows whose procedures the database lacked, and the two slips mended
-    // in place (the consolidated summary's damage, the VAT return's double count); each window opened as its menu item
+    // in place (the consolidated summary's damage; the VAT return's double count is InventoryReportGapTestsA's); each window opened as its menu item
     // opens it, on vouchers saved here through the shared classes as the voucher windows save them, logged in as admin.
     public class Issue50Tests
     {
@@ -142,32 +142,6 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "no transfers", "MAIN STORE|24" }, rows);
         }
 
-        // TAX REPORTS > VAT RETURN REPORT (FTA): each row holds its own category, so the totals count a sale once: the 5%
-        // sales (less a return) and the zero-rated sale make the total sales, the 5% purchase the total purchase.
-        [Fact]
-        public void TheVatReturnCountsEachSaleOnceInItsTotals()
-        {
-            Products tea = Product(10);
-            long party = Ledger("Customer");
-            DateTime day = Day();
-            Save(day, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, 5, (tea, 10, 10));
-            Save(day, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, 0, (tea, 2, 10));
-            Save(day, ZenbeVia.General.VOUCHER_SALES_RETURN, "SALES RETURN", party, true, 5, (tea, 1, 10));
-            Save(day, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", party, false, 5, (tea, 4, 8));
-
-            string[] rows = null;
-            Ui.Run(() =>
-            {
-                var report = new VATReturnForm();
-                report.Show();
-                Get<DateTimePicker>(report, "dtpDateFrom").Value = Get<DateTimePicker>(report, "dtpTo").Value = day;
-                Get<Button>(report, "btnShow").PerformClick();
-                rows = new[] { 1, 2, 5, 6, 8, 11, 13, 14 }.Select(i => Rows(report)[i])
-                    .Select(r => Num(r.Cells[1].Value) + "|" + Num(r.Cells[3].Value)).ToArray();
-                report.Close();
-            });
-            Assert.Equal(new[] { "0|4.5", "90|0", "20|0", "110|4.5", "0|1.6", "32|0", "32|1.6", "0|2.9" }, rows);
-        }
         // Invoice Print Details (its menu item opens the month so far): each print of the invoice, in order.
         [Fact]
         public void TheInvoicePrintDetailsListEachPrintOfAnInvoice()
