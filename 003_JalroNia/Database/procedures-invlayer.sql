@@ -1,0 +1,152 @@
+-- INVENTORY LAYER: what the shared inventory classes (IxdeNex.Masters.Products, GSTCategory; IxdeNex.Transaction)
+-- ask of the database for the windows of every inventory part: a product's stock by warehouse and branch, its batches,
+-- its price levels (tblProductMultiPrice by price category and unit, tblProductUnits' other units), the weighing-scale
+-- codes, the GST rates list; in MariaDB's SQL (as procedures.sql). A batch's stock is fnInvBatchStock's (procedures-product.sql).
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- ---------- A product's stock ----------
+
+-- Products.GetAllBranchProductStock (the stock report's branch-stock panel): the product's stock in each branch, by its
+-- id or code.
+CREATE PROCEDURE BriterelERP_Branch_Products_Stock_SelectAllWarehouseWiseStock([@Barcode] bigint, [@ProductCode] varchar(100))
+BEGIN
+  SELECT br.BranchID, IFNULL(br.BranchName, '') AS BranchName,
+         CAST(IFNULL(SUM(fnInvBatchStock(br.BranchID, b.ProductBatchID, w.WarehouseID)), 0) AS double) AS Stock
+  FROM tblBranch br JOIN tblWarehouse w ON w.BranchID = br.BranchID
+    JOIN tblProducts p ON p.ProductID = [@Barcode] OR p.ProductCode = [@ProductCode]
+    JOIN tblProductBatches b ON b.ProductID = p.ProductID
+  GROUP BY br.BranchID, br.BranchName
+  ORDER BY br.BranchID;
+END//
+
+-- ---------- Price levels (tblProductMultiPrice: a batch's price, purchase price and discount in a price category and unit) ----------
+
+-- Products.GetProductPriceCategorySalesPrice: the batch's price in the category and unit (BatchAmount); else the batch's
+-- own rate (ProductAmount / SalesRate).
+CREATE PROCEDURE BriterelERP_ProductBatchesPriceLevel_SelectSalesPrice([@BranchID] bigint, [@ProductBatchID] bigint,
+  [@PriceCategoryID] int, [@UnitID] int)
+BEGIN
+  SELECT CAST(m.SalesPrice AS double) AS BatchAmount FROM tblProductMultiPrice m
+  WHERE m.ProductBatchID = [@ProductBatchID] AND m.PriceCategoryID = [@PriceCategoryID]
+    AND (m.UnitID = [@UnitID] OR m.UnitID = 0) AND m.SalesPrice > 0
+  ORDER BY m.UnitID DESC LIMIT 1;
+  SELECT CAST(b.SalesRate AS double) AS ProductAmount, CAST(b.SalesRate AS double) AS SalesRate
+  FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID];
+END//
+
+-- Products.GetProductPriceCategorySalesDiscount: the batch's discount in the category and unit; else the category's.
+CREATE PROCEDURE BriterelERP_ProductBatchesPriceLevel_SelectSalesDiscount([@BranchID] bigint, [@ProductBatchID] bigint,
+  [@PriceCategoryID] int, [@UnitID] int)
+BEGIN
+  SELECT CAST(m.DiscountPerc AS double) AS Discount FROM tblProductMultiPrice m
+  WHERE m.ProductBatchID = [@ProductBatchID] AND m.PriceCategoryID = [@PriceCategoryID] AND (m.UnitID = [@UnitID] OR m.UnitID = 0)
+  ORDER BY m.UnitID DESC LIMIT 1;
+  SELECT CAST(IFNULL(MAX(c.DiscountPerc), 0) AS double) AS Discount FROM tblPriceCategory c WHERE c.PriceCategoryID = [@PriceCategoryID];
+END//
+
+-- Products.GetProductPriceCategoryPurchasePrice: the batch's purchase price in the category and unit, else its own.
+CREATE PROCEDURE BriterelERP_ProductsBatchesPriceLevel_SelectPurchasePrice([@BranchID] bigint, [@ProductBatchID] bigint,
+  [@PriceCategoryID] int, [@UnitID] int)
+BEGIN
+  SELECT CAST(IFNULL((SELECT m.PurchasePrice FROM tblProductMultiPrice m
+                      WHERE m.ProductBatchID = b.ProductBatchID AND m.PriceCategoryID = [@PriceCategoryID]
+                        AND (m.UnitID = [@UnitID] OR m.UnitID = 0) AND m.PurchasePrice > 0
+                      ORDER BY m.UnitID DESC LIMIT 1), b.PurchaseRate) AS double) AS BatchAmount
+  FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID];
+END//
+
+-- Products.GetProductPriceCategoryMSP: the batch's minimum selling price.
+CREATE PROCEDURE BriterelERP_ProductsBatchesPriceLevel_SelectMSP([@BranchID] bigint, [@ProductBatchID] bigint,
+  [@PriceCategoryID] int, [@UnitID] int)
+BEGIN
+  CALL BriterelERP_ProductsBatchesPriceLevel_SelectStdMSP([@BranchID], [@ProductBatchID]);
+END//
+
+-- Products.GetProductStdMSP.
+CREATE PROCEDURE BriterelERP_ProductsBatchesPriceLevel_SelectStdMSP([@BranchID] bigint, [@ProductBatchID] bigint)
+BEGIN
+  SELECT CAST(IFNULL(b.MinSalePrice, 0) AS double) AS StdMSP, CAST(IFNULL(b.MinSalePrice, 0) AS double) AS MSP
+  FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID];
+END//
+
+-- Products.GetProductStdPurchasePrice and GetProductStdSalesPrice: the batch's standard rates.
+CREATE PROCEDURE BriterelERP_ProductsBatchesPriceLevel_SelectStdPurchasePrice([@BranchID] bigint, [@ProductBatchID] bigint)
+BEGIN
+  SELECT CAST(b.PurchaseRate AS double) AS StdPurchasePrice, CAST(b.SalesRate AS double) AS StdSalesPrice
+  FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID];
+END//
+
+-- Products.GetMultiFactorValue: how many base units the unit holds for the batch (1 for its base unit).
+CREATE PROCEDURE BriterelERP_Products_SelectMultiFactorValue([@BranchID] bigint, [@ProductBatchID] bigint, [@UnitID] int)
+BEGIN
+  SELECT CAST(IFNULL((SELECT MAX(pu.MultiFactor) FROM tblProductUnits pu
+                      WHERE pu.ProductBatchID = [@ProductBatchID] AND pu.UnitID = [@UnitID]), 1) AS double) AS MultiFactor;
+END//
+
+-- Products.GetProductOtherUnitPrice: the batch's price in another unit (its units' price, else the base rate times the factor).
+CREATE PROCEDURE BriterelERP_ProductsUnit_SelectSalesPrice([@BranchID] bigint, [@ProductBatchID] bigint, [@UnitID] int)
+BEGIN
+  SELECT CAST(IF(IFNULL(pu.SPrice, 0) > 0, pu.SPrice, b.SalesRate * IFNULL(pu.MultiFactor, 1)) AS double) AS Amount
+  FROM tblProductBatches b JOIN tblProductUnits pu ON pu.ProductBatchID = b.ProductBatchID AND pu.UnitID = [@UnitID]
+  WHERE b.ProductBatchID = [@ProductBatchID] LIMIT 1;
+END//
+
+-- Products.SelectMultiUnitBarcodeDetails: the batch's barcode in a unit, with its factor and price.
+CREATE PROCEDURE BriterelERP_Products_SelectProductBatchBarCode([@BranchID] bigint, [@ProductBatchID] bigint, [@UnitID] int)
+BEGIN
+  SELECT b.ProductBatchID, pu.UnitID, IFNULL(pu.Barcode, '') AS Barcode, CAST(pu.MultiFactor AS double) AS MultiFactor,
+         CAST(IF(IFNULL(pu.SPrice, 0) > 0, pu.SPrice, b.SalesRate * pu.MultiFactor) AS double) AS SalesPrice
+  FROM tblProductBatches b JOIN tblProductUnits pu ON pu.ProductBatchID = b.ProductBatchID AND pu.UnitID = [@UnitID]
+  WHERE b.ProductBatchID = [@ProductBatchID];
+END//
+
+-- Products.GetPartyLastSalesRate: the rate of the party's last sale of the batch in the unit (0: none).
+CREATE PROCEDURE BriterelERP_Product_GetPartyLastSalesRate([@BranchID] bigint, [@productBatchid] bigint, [@UnitID] bigint,
+  [@PartyLedgerID] bigint)
+BEGIN
+  SELECT CAST(IFNULL((SELECT d.UnitPrice FROM tblInvTransactionDetails d
+                      JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                      WHERE m.BranchID = [@BranchID] AND m.LedgerID = [@PartyLedgerID] AND m.VoucherType = 'SALES' AND m.IsActive
+                        AND d.ProductBatchID = [@productBatchid] AND (IFNULL([@UnitID], 0) = 0 OR d.UnitID = [@UnitID])
+                      ORDER BY m.TransactionDate DESC, m.InvTransactionMasterID DESC LIMIT 1), 0) AS double) AS Rate;
+END//
+
+-- ---------- Weighing scale ----------
+
+-- Products.GetWeighingScaleProducts (the item master's PLU export): the weighing-scale items with their barcode, weighed
+-- flag and price (PLU).
+CREATE PROCEDURE _Products_GetWeighingScaleCodes([BRANCHID] bigint)
+BEGIN
+  SELECT p.ProductID, p.ProductCode, IFNULL(NULLIF(b.Barcode, ''), CAST(b.AutoBarcode AS char)) AS Barcode, p.ProductName,
+         IF(p.IsWeighingScaleItem, 'Y', 'N') AS IsWeighable, CAST(b.SalesRate AS double) AS PLU
+  FROM tblProducts p JOIN tblProductBatches b ON b.ProductBatchID = (SELECT MIN(x.ProductBatchID) FROM tblProductBatches x
+                                                                      WHERE x.ProductID = p.ProductID AND x.BranchID = [BRANCHID])
+  WHERE p.IsWeighingScaleItem AND p.IsActive
+  ORDER BY p.ProductCode;
+END//
+
+-- ---------- Tax categories as GST rates (the GST Rates master view: frmGSTCategory saves them as tax categories) ----------
+
+-- GSTCategory.LoadGrid / LoadTaxCategoryToDropdown: the branch's tax categories under the GST view's names; the GST window
+-- keeps the SGST rate as the VAT rate and the CGST rate as the CST rate (TaxCategory.Save).
+CREATE PROCEDURE USP_STK_Select_TaxType([@BranchID] bigint)
+BEGIN
+  SELECT t.TaxCategoryID, t.TaxCategoryName,
+         CAST(t.SlsVatPerc AS double) AS SlsSGSTPerc, CAST(t.SlsCSTPerc AS double) AS SlsCGSTPerc,
+         CAST(0 AS double) AS SlsIGSTPerc, CAST(0 AS double) AS SlsCessPerc,
+         CAST(0 AS double) AS SlsAddCessPerc, CAST(0 AS double) AS SlsCompCessPerc,
+         CAST(t.PurVatPerc AS double) AS PurSGSTPerc, CAST(t.PurCSTPerc AS double) AS PurCGSTPerc,
+         CAST(0 AS double) AS PurIGSTPerc, CAST(0 AS double) AS PurCessPerc,
+         CAST(0 AS double) AS PurAddCessPerc, CAST(0 AS double) AS PurCompCessPerc
+  FROM tblTaxCategory t WHERE t.BranchID IN (0, [@BranchID])
+  ORDER BY t.TaxCategoryName;
+END//
+
+-- GSTCategory.Delete: as the tax category's delete (0 while a product uses it).
+CREATE PROCEDURE USP_STK_Delete_TaxType([@TaxCategoryID] bigint, [@BranchID] bigint)
+BEGIN
+  CALL spDeleteTaxCategory([@TaxCategoryID], [@BranchID]);
+END//
+
+DELIMITER ;
