@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The shared inventory layer's look-ups (issue 48) through the windows that use them, logged in as the administrator.
+    public class Issue48Tests
+    {
+        static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+
+        // Inventory > Masters (General Master) > GST Rates: a rate saved in its editor (frmGSTCategory) is listed with its
+        // SGST and CGST rates; a nameless one is refused.
+        [Fact]
+        public void AGstRateSavedInItsEditorIsListedWithItsRates()
+        {
+            string name = Fresh("GST ");
+            string[] rows = Issue48.Run(x => x.SaveGstRateAndList(name));
+            Assert.Equal(new[] { name + "|6|2.5|9|4" }, rows);
+        }
+
+        // Inventory > Masters > Items > PLU export (frmPLUExports, Aclas): the weighing-scale items are written with their
+        // barcode, name, the weighed flag and their price.
+        [Fact]
+        public void ThePluExportWritesTheWeighingScaleItemsWithTheirPrice()
+        {
+            string code = Fresh("W");
+            string[] lines = Issue48.Run(x => x.ExportPlu(code));
+            Assert.Single(lines);
+            Assert.StartsWith(code + "<sep>B" + code + "<sep>ITEM " + code + "<sep>F", lines[0]);
+            Assert.Equal(12.5, double.Parse(lines[0].Split(new[] { "<sep>" }, StringSplitOptions.None)[3].Substring(1)));
+        }
+    }
+
+    /// <summary>The windows in JalroNia.exe's domain, logged in as the administrator.</summary>
+    public sealed class Issue48 : InDomain
+    {
+        public static T Run<T>(Func<Issue48, T> call) => Run("JalroNia", call);
+
+        static void LogIn()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static void Click(Control form, string button) =>
+            form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        static void Set(Control form, string control, string text) => form.Controls.Find(control, true)[0].Text = text;
+
+        public string[] SaveGstRateAndList(string name)
+        {
+            LogIn();
+            var rows = new List<string>();
+            Ui.Run(() =>
+            {
+                foreach (string n in new[] { "", name })   // the first, with no name, is refused
+                {
+                    var editor = new JalroNia.Inventory.Masters.frmGSTCategory();
+                    editor.Show();
+                    Set(editor, "txtName", n);
+                    Set(editor, "txtSSGSTPerc", "6");
+                    Set(editor, "txtSCGSTPerc", "2.5");
+                    Set(editor, "txtPSGSTPerc", "9");
+                    Set(editor, "txtPCGSTPerc", "4");
+                    Click(editor, "btnSave");
+                    editor.Close();
+                }
+                var view = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(JalroNia.Inventory.Masters.Form_Code.GST_RATE, "GST Rates", 0, 0);
+                view.Show();
+                for (int i = 0; i < view.dgvMaster.RowCount; i++)
+                    rows.Add(string.Join("|", new[] { "TaxCategoryName", "SlsSGSTPerc", "SlsCGSTPerc", "PurSGSTPerc", "PurCGSTPerc" }
+                        .Select(c => Convert.ToString(view.dgvMaster.GetRowCellValue(i, c)))));
+                view.Close();
+            });
+            return rows.Where(r => r.StartsWith(name) || r.StartsWith("|")).ToArray();
+        }
+
+        public string[] ExportPlu(string code)
+        {
+            LogIn();
+            var p = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 10, StdSalesPrice = 12.5, MannualBarcode = "B" + code, BasicUnitID = 1,
+                IsActive = true, IsWeighingScale = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            string file = Path.Combine(Path.GetTempPath(), "plu-" + code + ".txt");
+            ZenbeVia.Settings.MainSettings.PLUPath = file;
+            Ui.Run(() =>
+            {
+                var export = new JalroNia.Inventory.Masters.frmPLUExports();
+                export.Show();
+                Click(export, "btnAclas");
+                export.Close();
+            });
+            string[] lines = File.ReadAllLines(file).Where(l => l.StartsWith(code)).ToArray();
+            File.Delete(file);
+            return lines;
+        }
+    }
+}
