@@ -7,15 +7,18 @@ DELIMITER //
 
 -- ---------- A product's stock ----------
 
--- Products.GetAllBranchProductStock (the stock report's branch-stock panel): the product's stock in each branch, by its
--- id or code.
+-- Products.GetAllBranchProductStock (the stock reports' branch-stock panel): the product's stock in each branch. The
+-- DevExpress report passes the product's id and code; the grid report its code (as a number) and its unit's name: the
+-- product is the one of code @ProductCode, else of code @Barcode, else of id @Barcode.
 CREATE PROCEDURE BriterelERP_Branch_Products_Stock_SelectAllWarehouseWiseStock([@Barcode] bigint, [@ProductCode] varchar(100))
 BEGIN
-  SELECT br.BranchID, IFNULL(br.BranchName, '') AS BranchName,
+  DECLARE pid bigint;
+  SET pid = IFNULL((SELECT MIN(ProductID) FROM tblProducts WHERE ProductCode = [@ProductCode]),
+            IFNULL((SELECT MIN(ProductID) FROM tblProducts WHERE ProductCode = CAST([@Barcode] AS char)), [@Barcode]));
+  SELECT br.BranchID, br.BranchName,
          CAST(IFNULL(SUM(fnInvBatchStock(br.BranchID, b.ProductBatchID, w.WarehouseID)), 0) AS double) AS Stock
   FROM tblBranch br JOIN tblWarehouse w ON w.BranchID = br.BranchID
-    JOIN tblProducts p ON p.ProductID = [@Barcode] OR p.ProductCode = [@ProductCode]
-    JOIN tblProductBatches b ON b.ProductID = p.ProductID
+    JOIN tblProductBatches b ON b.ProductID = pid
   GROUP BY br.BranchID, br.BranchName
   ORDER BY br.BranchID;
 END//
@@ -147,6 +150,24 @@ END//
 CREATE PROCEDURE USP_STK_Delete_TaxType([@TaxCategoryID] bigint, [@BranchID] bigint)
 BEGIN
   CALL spDeleteTaxCategory([@TaxCategoryID], [@BranchID]);
+END//
+
+-- ---------- The van item-load request (Inventory > Transactions > Item Load Request: frmVANItemLoadRequest) ----------
+
+-- Products.LoadProductsForItemLoadRequest: the branch's active batches with their unit, brand, prices and their stock in
+-- the request's warehouse (the window's list, in which the quantities are typed).
+CREATE PROCEDURE ERP_LOADPRODUCTFORITEMLOADREQUEST([BRANCHID] bigint, [WAREHOUSEID] bigint)
+BEGIN
+  SELECT p.ProductID, b.ProductBatchID, IFNULL(b.BrandID, 0) AS BrandID, IFNULL(NULLIF(b.Barcode, ''), CAST(b.AutoBarcode AS char)) AS BarCode,
+         p.ProductCode AS PCode, p.ProductName AS Description, IFNULL(u.UnitName, '') AS UnitName, IFNULL(p.UnitID, 0) AS UnitID,
+         IFNULL(b.BatchNo, '') AS BatchNo, IFNULL(br.BrandName, '') AS Brand, IFNULL(b.ExpiryDate, '2099-12-31') AS ExpiryDate,
+         CAST(b.PurchaseRate AS double) AS PurchasePricePerBaseUnit, CAST(b.SalesRate AS double) AS SalesPricePerBaseUnit,
+         CAST(fnInvBatchStock([BRANCHID], b.ProductBatchID, IFNULL(NULLIF([WAREHOUSEID], 0), 1)) AS double) AS Stock
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
+  WHERE b.BranchID = [BRANCHID] AND b.IsActive AND p.IsActive
+  ORDER BY p.ProductName, b.ProductBatchID;
 END//
 
 DELIMITER ;
