@@ -170,4 +170,28 @@ BEGIN
   ORDER BY p.ProductName, b.ProductBatchID;
 END//
 
+-- ---------- A voucher's selections ----------
+
+-- InventoryTransactionMaster.LoadInvTransactionDetailForAddressLabelPrint (the sales invoice's Print Address Label: Find):
+-- the party of the branch's voucher of that type and number in the year, with its addresses and phones (the voucher's own
+-- name and address when its ledger has no party).
+CREATE PROCEDURE InvTransDetails_SelectForDeliveryNoteLabelPrint([@BranchID] bigint, [@FinancialYearID] bigint,
+  [@VoucherType] varchar(50), [@VoucherNumber] varchar(50))
+BEGIN
+  SELECT m.VoucherType AS `TYPE`, IFNULL(pt.PartyCode, IFNULL(l.LedgerCode, '')) AS `SP.CODE`,
+         IFNULL(pt.PartyName, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, ''))) AS `SP.NAME`,
+         IFNULL(NULLIF(pt.DisplayName, ''), IFNULL(pt.PartyName, IFNULL(NULLIF(m.PartyName, ''), IFNULL(l.LedgerName, '')))) AS `SP.DISPLAY_NAME`,
+         IFNULL(pt.Address1, IFNULL(m.Address1, '')) AS ADDRESS_LINE_1, IFNULL(pt.Address2, IFNULL(m.Address2, '')) AS ADDRESS_LINE_2,
+         IFNULL(pt.Address3, IFNULL(m.Address3, '')) AS ADDRESS_LINE_3, IFNULL(pt.Address4, IFNULL(m.Address4, '')) AS ADDRESS_LINE_4,
+         IFNULL(pt.MobilePhone, '') AS `SP.MOBILE`, IFNULL(pt.OfficePhone, '') AS `SP.PHONE`, 'N' AS ESTIMATE,
+         CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS `ITM.VOUCHER_NUMBER`, '' AS `ET.ESTIMATE_NO`,
+         DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS TRANSACTION_DATE,
+         DATE_FORMAT(IFNULL(m.DeliveryDate, m.TransactionDate), '%d/%m/%Y') AS DELIVERY_DATE
+  FROM tblInvTransactionMaster m
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+    LEFT JOIN tblParty pt ON pt.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = m.LedgerID)
+  WHERE m.BranchID = [@BranchID] AND m.FinancialYearID = [@FinancialYearID] AND m.VoucherType = [@VoucherType]
+    AND m.VoucherNumber = [@VoucherNumber] AND m.IsActive;
+END//
+
 DELIMITER ;

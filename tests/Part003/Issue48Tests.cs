@@ -46,6 +46,19 @@ namespace Enterprise.Tests.Part003
         }
     }
 
+    public class Issue48VoucherTests
+    {
+        // The sales invoice's Print Address Label (frmPrintAddressLabel, Find): a saved sale's number shows its customer's code,
+        // name, address and mobile; a number no sale has shows nothing.
+        [Fact]
+        public void TheAddressLabelFindsASavedSalesCustomer()
+        {
+            string name = "Cust " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] r = Issue48.Run(x => x.AddressLabel(name));
+            Assert.Equal(new[] { "none 0", "P" + name.Substring(5) + "|" + name + "|1 Main Road|0500" }, r);
+        }
+    }
+
     /// <summary>The windows in JalroNia.exe's domain, logged in as the administrator.</summary>
     public sealed class Issue48 : InDomain
     {
@@ -133,6 +146,40 @@ namespace Enterprise.Tests.Part003
                 var lines = new IxdeNex.Transaction.InventoryTransactionMaster { InvTransactionMasterID = Convert.ToInt64(saved.Rows[0]["InvTransactionMasterID"]) }
                     .LoadInvTransactionDetailsInvTransactionMasterID().Tables[0];
                 r.Add("saved " + saved.Rows[0]["Remarks"] + ": " + string.Join(",", lines.Rows.Cast<System.Data.DataRow>().Select(x => x["ProductCode"] + " x" + Convert.ToDouble(x["Quantity"]))));
+            });
+            return r.ToArray();
+        }
+
+        public string[] AddressLabel(string name)
+        {
+            LogIn();
+            long ledger = InventoryReportTests.Ledger("Customer");
+            Assert.Equal(1, new CydaVo.Masters.Parties { PartyName = name, PartyCode = "P" + name.Substring(5), DisplayName = name, LedgerID = ledger,
+                PartyType = "Customers", IsActive = true, IsCommon = true, Address1 = "1 Main Road", MobilePhone = "0500",
+                StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1) }.Save());
+            string number = (900000 + new Random().Next(99999)).ToString();
+            DateTime today = DateTime.Today;
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                VoucherType = "SALES", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = today, LedgerID = ledger,
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, GrandTotal = 100, TotalGross = 100, PartyName = "", Remarks = "",
+                OrderDate = today, QuotationDate = today, DueDate = today, DeliveryDate = today, PurchaseInvoiceDate = today, DespatchDate = today
+            }.SaveMaster() > 0);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Accounts.Masters.frmPrintAddressLabel();
+                f.Show();
+                var grid = (DataGridView)f.Controls.Find("dgvDetails", true)[0];
+                foreach (string n in new[] { "0", number })
+                {
+                    Set(f, "txtVoucherNumber", n);
+                    Click(f, "button1");
+                    if (n == "0") r.Add("none " + grid.Rows.Count);
+                }
+                foreach (DataGridViewRow row in grid.Rows)
+                    r.Add(string.Join("|", new[] { "SP.CODE", "SP.NAME", "ADDRESS_LINE_1", "SP.MOBILE" }.Select(c => Convert.ToString(row.Cells[c].Value))));
+                f.Close();
             });
             return r.ToArray();
         }
