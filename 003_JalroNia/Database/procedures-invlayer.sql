@@ -194,4 +194,14 @@ BEGIN
     AND m.VoucherNumber = [@VoucherNumber] AND m.IsActive;
 END//
 
+-- InventoryTransactionMaster.SelectOccupiedSeats (the restaurant's order look-up, a table pressed): the seats of the table
+-- with an order (SO) of the day not billed yet.
+CREATE PROCEDURE POSTable_SelectOccupiedSeats([@BranchID] bigint, [@TableID] int, [@Date] datetime)
+BEGIN
+  SELECT DISTINCT SeatNumber AS SeatName FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND TableID = [@TableID] AND VoucherType = 'SO' AND IsActive AND NOT IsKOTInvoiced
+    AND DATE(TransactionDate) = DATE([@Date]) AND IFNULL(SeatNumber, '') <> ''
+  ORDER BY SeatNumber;
+END//
+
 DELIMITER ;

@@ -59,6 +59,18 @@ namespace Enterprise.Tests.Part003
         }
     }
 
+    public class Issue48RestaurantTests
+    {
+        // The restaurant's order look-up (frmOrderLookup), a table with a dine-in order pressed: its seat lights up and the
+        // order's waiter is shown.
+        [Fact]
+        public void TheOrderLookUpShowsTheOccupiedSeatOfATable()
+        {
+            string code = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "seat A True", "seat B False", "Waiter " + code }, Issue48.Run(x => x.OccupiedSeat(code)));
+        }
+    }
+
     /// <summary>The windows in JalroNia.exe's domain, logged in as the administrator.</summary>
     public sealed class Issue48 : InDomain
     {
@@ -180,6 +192,25 @@ namespace Enterprise.Tests.Part003
                 foreach (DataGridViewRow row in grid.Rows)
                     r.Add(string.Join("|", new[] { "SP.CODE", "SP.NAME", "ADDRESS_LINE_1", "SP.MOBILE" }.Select(c => Convert.ToString(row.Cells[c].Value))));
                 f.Close();
+            });
+            return r.ToArray();
+        }
+
+        public string[] OccupiedSeat(string code)
+        {
+            new Restaurant003().TakeOrder(code, false, 0);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var lookUp = new GarteFen.Transactions.frmOrderLookup();
+                lookUp.Show();
+                Func<string, Control> field = n => (Control)lookUp.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(lookUp);
+                var table = field("pnlTables").Controls.OfType<GarteFen.Transactions.TouchSittingTables>().First(t => t.TableNumber == "T" + code);
+                lookUp.GetType().GetMethod("btnTable1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookUp, new object[] { table, EventArgs.Empty });
+                r.Add("seat A " + field("btnSeatA").Enabled);
+                r.Add("seat B " + field("btnSeatB").Enabled);
+                r.Add(field("lblWaiter").Text);
+                lookUp.Close();
             });
             return r.ToArray();
         }
