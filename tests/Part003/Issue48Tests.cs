@@ -59,6 +59,18 @@ namespace Enterprise.Tests.Part003
         }
     }
 
+    public class Issue48PriceTests
+    {
+        // The sales invoice (multi-rate on), an item entered by its code: in a price category the item has a price in (the item
+        // master's Prices), the line takes that price; in one it has none, its standard rate.
+        [Fact]
+        public void AnInvoiceLineTakesTheItemsPriceInThePriceCategory()
+        {
+            string code = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "priced 35", "unpriced 40" }, Issue48.Run(x => x.PriceCategoryRates(code)));
+        }
+    }
+
     public class Issue48RestaurantTests
     {
         // The restaurant's order look-up (frmOrderLookup), a table with a dine-in order pressed: its seat lights up and the
@@ -211,6 +223,39 @@ namespace Enterprise.Tests.Part003
                 r.Add("seat B " + field("btnSeatB").Enabled);
                 r.Add(field("lblWaiter").Text);
                 lookUp.Close();
+            });
+            return r.ToArray();
+        }
+
+        public string[] PriceCategoryRates(string code)
+        {
+            LogIn();
+            ZenbeVia.Settings.InventorySettings.AllowMultiRate = true;
+            var p = NewProduct(code, 40);
+            var ids = new List<long>();
+            foreach (string n in new[] { "Priced " + code, "Unpriced " + code })
+            {
+                new IxdeNex.Masters.PriceCategory { PriceCategoryName = n, ShortName = "", Remarks = "" }.Save();
+                ids.Add(Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT PriceCategoryID FROM tblPriceCategory WHERE PriceCategory = '" + n + "'").Tables[0].Rows[0][0]));
+            }
+            Assert.True(new IxdeNex.Masters.ProductPrices { ProductBatchID = p.ProductBatchID, PriceCategoryID = (int)ids[0], SalesPrice = 35, UnitID = 1 }.Save() > 0);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                foreach (var (name, id) in new[] { ("priced", ids[0]), ("unpriced", ids[1]) })
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
+                    PurchaseTests.ShowDated(form);
+                    PurchaseTests.Get<ComboBox>(form, "cbPriceCategory").SelectedValue = id;
+                    var grid = PurchaseTests.Get<DataGridView>(form, "dgvInventory");
+                    var data = PurchaseTests.Get<TextBox>(form, "txtData");
+                    grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                    data.Text = code;
+                    form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .First(m => m.Name == "txtData_KeyDown" && m.GetParameters().Length == 2).Invoke(form, new object[] { data, new KeyEventArgs(Keys.Return) });
+                    r.Add(name + " " + ZenbeVia.General.Val(grid.Rows[0].Cells["Rate"].Value));
+                    form.Close();
+                }
             });
             return r.ToArray();
         }
