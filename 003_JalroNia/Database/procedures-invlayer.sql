@@ -204,4 +204,25 @@ BEGIN
   ORDER BY SeatNumber;
 END//
 
+-- ---------- The item master's Update Price (frmItems.btnUpdatePrice) ----------
+
+-- Products.UpdateBranchWiseProductPrice: the batch's sales rate and minimum sales price (the second and third units' prices
+-- come in ERP_UPDATEPRODUCTUNITSPRICE with their units); the batches found (0: none, and the window saves nothing more).
+CREATE PROCEDURE ERP_UPDATEBRANCHWISEPRODUCTPRICE([BRANCHID] bigint, [PRODUCTBATCHID] bigint, [SPPRICE] double, [MINSALESPRICE] double,
+  [SPPRICE2] double, [MINSALESPRICE2] double, [SPPRICE3] double, [MINSALESPRICE3] double)
+BEGIN
+  UPDATE tblProductBatches SET SalesRate = IFNULL([SPPRICE], 0), MinSalePrice = IFNULL([MINSALESPRICE], 0)
+  WHERE ProductBatchID = [PRODUCTBATCHID] AND BranchID = [BRANCHID];
+  SELECT COUNT(*) FROM tblProductBatches WHERE ProductBatchID = [PRODUCTBATCHID] AND BranchID = [BRANCHID];
+END//
+
+-- Products.UpdateProductUnitSPrice: the price and remarks of one of the batch's units; the units found.
+CREATE PROCEDURE ERP_UPDATEPRODUCTUNITSPRICE([BRANCHID] bigint, [PRODUCTBATCHID] bigint, [UNITID] int, [SPPRICE] double,
+  [UNITREMARKS] varchar(200))
+BEGIN
+  UPDATE tblProductUnits SET SPrice = IFNULL([SPPRICE], 0), UnitRemarks = [UNITREMARKS]
+  WHERE ProductBatchID = [PRODUCTBATCHID] AND UnitID = [UNITID];
+  SELECT COUNT(*) FROM tblProductUnits WHERE ProductBatchID = [PRODUCTBATCHID] AND UnitID = [UNITID];
+END//
+
 DELIMITER ;

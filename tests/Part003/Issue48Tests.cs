@@ -63,6 +63,15 @@ namespace Enterprise.Tests.Part003
     {
         // The sales invoice (multi-rate on), an item entered by its code: in a price category the item has a price in (the item
         // master's Prices), the line takes that price; in one it has none, its standard rate.
+        // Inventory > Masters > Items, an item loaded by its code, its price changed and Update Price pressed: the item loaded
+        // again shows the new sales and minimum prices; without a loaded item the button saves nothing.
+        [Fact]
+        public void TheItemMastersUpdatePriceKeepsTheNewPrices()
+        {
+            string code = "U" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "nothing 40|0", "updated 44.5|41" }, Issue48.Run(x => x.UpdatePrice(code)));
+        }
+
         [Fact]
         public void AnInvoiceLineTakesTheItemsPriceInThePriceCategory()
         {
@@ -223,6 +232,36 @@ namespace Enterprise.Tests.Part003
                 r.Add("seat B " + field("btnSeatB").Enabled);
                 r.Add(field("lblWaiter").Text);
                 lookUp.Close();
+            });
+            return r.ToArray();
+        }
+
+        public string[] UpdatePrice(string code)
+        {
+            LogIn();
+            var p = NewProduct(code, 40);
+            Func<string> rates = () => string.Join("|", ZenbeVia.DB.ExecuteQuery("SELECT SalesRate, MinSalePrice FROM tblProductBatches WHERE ProductBatchID = "
+                + p.ProductBatchID).Tables[0].Rows[0].ItemArray.Select(v => Convert.ToDouble(v).ToString()));
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmItems();
+                f.Show();
+                Set(f, "txtSalesPrice", "44.50");
+                Click(f, "btnUpdatePrice");   // no item loaded: nothing saved
+                r.Add("nothing " + rates());
+                Set(f, "txtCode", code);
+                f.GetType().GetMethod("txtCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Set(f, "txtSalesPrice", "44.50");
+                Set(f, "txtMinSalesPrice", "41");
+                Click(f, "btnUpdatePrice");
+                f.Close();
+                var again = new JalroNia.Inventory.Masters.frmItems();
+                again.Show();
+                Set(again, "txtCode", code);
+                again.GetType().GetMethod("txtCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(again, new object[] { null, new KeyEventArgs(Keys.Return) });
+                r.Add("updated " + ZenbeVia.General.Val(again.Controls.Find("txtSalesPrice", true)[0].Text) + "|" + ZenbeVia.General.Val(again.Controls.Find("txtMinSalesPrice", true)[0].Text));
+                again.Close();
             });
             return r.ToArray();
         }
