@@ -225,4 +225,17 @@ BEGIN
   SELECT COUNT(*) FROM tblProductUnits WHERE ProductBatchID = [PRODUCTBATCHID] AND UnitID = [UNITID];
 END//
 
+-- ---------- A product by its code ----------
+
+-- Products.LoadProductsByCode (the code box of the bill of materials and of the product summary report: Enter picks the
+-- product in their product list): the product of that code with its first batch.
+CREATE PROCEDURE _Products_GetByProductCode([ProductCode] varchar(100), [@BRANCHID] bigint)
+BEGIN
+  SELECT p.ProductID, p.ProductCode, p.ProductName, IFNULL(p.UnitID, 0) AS UnitID,
+         (SELECT MIN(b.ProductBatchID) FROM tblProductBatches b WHERE b.ProductID = p.ProductID AND b.BranchID = [@BRANCHID]) AS ProductBatchID
+  FROM tblProducts p
+  WHERE p.ProductCode = TRIM([ProductCode])
+  ORDER BY p.ProductID;
+END//
+
 DELIMITER ;

@@ -72,6 +72,15 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "nothing 40|0", "updated 44.5|41" }, Issue48.Run(x => x.UpdatePrice(code)));
         }
 
+        // Production > Bill of Materials: a product code typed and entered picks that product in the window's product list;
+        // an unknown code leaves the list as it was.
+        [Fact]
+        public void TheBillOfMaterialsPicksAProductByItsCode()
+        {
+            string code = "B" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "unknown ", "picked ITEM " + code }, Issue48.Run(x => x.BomCode(code)));
+        }
+
         [Fact]
         public void AnInvoiceLineTakesTheItemsPriceInThePriceCategory()
         {
@@ -262,6 +271,34 @@ namespace Enterprise.Tests.Part003
                 again.GetType().GetMethod("txtCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(again, new object[] { null, new KeyEventArgs(Keys.Return) });
                 r.Add("updated " + ZenbeVia.General.Val(again.Controls.Find("txtSalesPrice", true)[0].Text) + "|" + ZenbeVia.General.Val(again.Controls.Find("txtMinSalesPrice", true)[0].Text));
                 again.Close();
+            });
+            return r.ToArray();
+        }
+
+        public string[] BomCode(string code)
+        {
+            LogIn();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            var p = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1,
+                IsFinishedGood = true, StdPurchasePrice = 4, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(p.SaveProducts() > 0);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Production.frmBillofMaterials();
+                f.Show();
+                var products = PurchaseTests.Get<ComboBox>(f, "cbProducts");
+                products.SelectedIndex = -1;
+                foreach (var (name, typed) in new[] { ("unknown", "NO " + code), ("picked", code) })
+                {
+                    Set(f, "txtCode", typed);
+                    f.GetType().GetMethod("txtCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    r.Add(name + " " + (products.SelectedIndex < 0 ? "" : products.Text));
+                }
+                f.Close();
             });
             return r.ToArray();
         }
