@@ -238,4 +238,17 @@ BEGIN
   ORDER BY p.ProductID;
 END//
 
+-- InventoryTransactionMaster.LoadSalesRouteCreditLimit (the sales invoice's check, setting MaintainSalesRouteCreditLimit):
+-- the credit limit of the party's sales route and what the route's parties owe now (their ledgers' debits less credits in
+-- the branch). No row when the party is on no route.
+CREATE PROCEDURE AccLedger_SelectSalesRouteCreditLimit([@LedgerID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT r.SalesRouteID, r.RouteName, CAST(r.CreditLimit AS double) AS Sales_Credit_Limit,
+         CAST(IFNULL((SELECT SUM(d.Debit - d.Credit) FROM tblAccTransactionDetails d
+                      WHERE d.BranchID = [@BranchID]
+                        AND d.LedgerID IN (SELECT x.LedgerID FROM tblParty x WHERE x.SalesRouteID = r.SalesRouteID)), 0) AS double) AS CUR_BAL
+  FROM tblSalesRoute r
+  WHERE r.SalesRouteID = (SELECT MAX(p.SalesRouteID) FROM tblParty p WHERE p.LedgerID = [@LedgerID] AND p.SalesRouteID > 0);
+END//
+
 DELIMITER ;

@@ -89,6 +89,20 @@ namespace Enterprise.Tests.Part003
         }
     }
 
+    public class Issue48CreditTests
+    {
+        // The sales invoice's check of the sales route's credit limit (setting MaintainSalesRouteCreditLimit): a route with a
+        // limit of 100; a first invoice of 60 to a customer on it is saved without a word, a second of 60 is warned of with
+        // what the route owes (60) and, answered No, not saved.
+        [Fact]
+        public void ASecondInvoicePastTheRoutesCreditLimitIsWarnedOf()
+        {
+            string name = "Route cust " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "first: ", "second: This party has crossed the Sales Credit Limit (60). Do you want to proceed?", "saved 1" },
+                Issue48.Run(x => x.RouteCreditLimit(name)));
+        }
+    }
+
     public class Issue48RestaurantTests
     {
         // The restaurant's order look-up (frmOrderLookup), a table with a dine-in order pressed: its seat lights up and the
@@ -300,6 +314,69 @@ namespace Enterprise.Tests.Part003
                 }
                 f.Close();
             });
+            return r.ToArray();
+        }
+
+        // Runs the window's code on an STA thread, answering each message box No; the texts they showed.
+        static List<string> AnsweringNo(Action action)
+        {
+            var said = new List<string>();
+            var thread = new System.Threading.Thread(() =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) ?? f.GetType().Name));
+                        f.DialogResult = DialogResult.No;
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                try { action(); } catch (Exception ex) { said.Add("EXCEPTION " + ex); }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(120000));
+            return said;
+        }
+
+        public string[] RouteCreditLimit(string name)
+        {
+            LogIn();
+            ZenbeVia.Settings.MainSettings.MaintainSalesRouteCreditLimit = true;
+            var p = NewProduct("C" + name.Substring(11), 20);
+            long route = new IxdeNex.Masters.SalesRoutes { RouteName = "ROUTE " + name, ShortName = "R", isActive = true, CreditLimit = 100 }.save();
+            Assert.True(route > 0);
+            long ledger = InventoryReportTests.Ledger("Customer");
+            Assert.Equal(1, new CydaVo.Masters.Parties { PartyName = name, PartyCode = "P" + name.Substring(11), DisplayName = name, LedgerID = ledger,
+                SalesRouteID = route, PartyType = "Customers", IsActive = true, IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1) }.Save());
+            var r = new List<string>();
+            foreach (string which in new[] { "first", "second" })
+            {
+                var said = AnsweringNo(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
+                    PurchaseTests.ShowDated(form);
+                    PurchaseTests.Get<ComboBox>(form, "cbParty").SelectedValue = ledger;
+                    PurchaseTests.Get<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                    var grid = PurchaseTests.Get<DataGridView>(form, "dgvInventory");
+                    var data = PurchaseTests.Get<TextBox>(form, "txtData");
+                    Func<string, System.Reflection.MethodInfo> method = n => form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(m => m.Name == n);
+                    grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                    data.Text = p.ProductCode;
+                    method("txtData_KeyDown").Invoke(form, new object[] { data, new KeyEventArgs(Keys.Return) });
+                    grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                    grid.CurrentCell.Value = "3";
+                    method("dgvInventory_CellValidated_1").Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+                    method("btnSave_Click").Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.Close();
+                });
+                r.Add(which + ": " + string.Join(" | ", said.Where(t => t.Contains("Credit Limit"))));
+            }
+            r.Add("saved " + ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE LedgerID = " + ledger).Tables[0].Rows[0][0]);
             return r.ToArray();
         }
 
