@@ -152,24 +152,6 @@ BEGIN
   CALL spDeleteTaxCategory([@TaxCategoryID], [@BranchID]);
 END//
 
--- ---------- The van item-load request (Inventory > Transactions > Item Load Request: frmVANItemLoadRequest) ----------
-
--- Products.LoadProductsForItemLoadRequest: the branch's active batches with their unit, brand, prices and their stock in
--- the request's warehouse (the window's list, in which the quantities are typed).
-CREATE PROCEDURE ERP_LOADPRODUCTFORITEMLOADREQUEST([BRANCHID] bigint, [WAREHOUSEID] bigint)
-BEGIN
-  SELECT p.ProductID, b.ProductBatchID, IFNULL(b.BrandID, 0) AS BrandID, IFNULL(NULLIF(b.Barcode, ''), CAST(b.AutoBarcode AS char)) AS BarCode,
-         p.ProductCode AS PCode, p.ProductName AS Description, IFNULL(u.UnitName, '') AS UnitName, IFNULL(p.UnitID, 0) AS UnitID,
-         IFNULL(b.BatchNo, '') AS BatchNo, IFNULL(br.BrandName, '') AS Brand, IFNULL(b.ExpiryDate, '2099-12-31') AS ExpiryDate,
-         CAST(b.PurchaseRate AS double) AS PurchasePricePerBaseUnit, CAST(b.SalesRate AS double) AS SalesPricePerBaseUnit,
-         CAST(fnInvBatchStock([BRANCHID], b.ProductBatchID, IFNULL(NULLIF([WAREHOUSEID], 0), 1)) AS double) AS Stock
-  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
-    LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
-    LEFT JOIN tblBrands br ON br.BrandID = b.BrandID
-  WHERE b.BranchID = [BRANCHID] AND b.IsActive AND p.IsActive
-  ORDER BY p.ProductName, b.ProductBatchID;
-END//
-
 -- ---------- A voucher's selections ----------
 
 -- InventoryTransactionMaster.LoadInvTransactionDetailForAddressLabelPrint (the sales invoice's Print Address Label: Find):

@@ -34,16 +34,6 @@ namespace Enterprise.Tests.Part003
             Assert.StartsWith(code + "<sep>B" + code + "<sep>ITEM " + code + "<sep>F", lines[0]);
             Assert.Equal(12.5, double.Parse(lines[0].Split(new[] { "<sep>" }, StringSplitOptions.None)[3].Substring(1)));
         }
-
-        // Inventory > Transactions > Item Load Request (frmVANItemLoadRequest): Load lists the products with their price (not
-        // for a van of the same warehouse); a quantity typed against one is saved as the request's line.
-        [Fact]
-        public void AVanLoadRequestListsTheProductsToRequest()
-        {
-            string code = Fresh("V");
-            string[] r = Issue48.Run(x => x.VanRequest(code));
-            Assert.Equal(new[] { "same 0", "listed 15", "saved van " + code + ": " + code + " x3" }, r);
-        }
     }
 
     public class Issue48StockTests
@@ -213,40 +203,6 @@ namespace Enterprise.Tests.Part003
             };
             Assert.True(p.SaveProducts() > 0);
             return p;
-        }
-
-        public string[] VanRequest(string code)
-        {
-            LogIn();
-            NewProduct(code, 15);
-            string van = "VAN " + code;
-            Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = van, ShortName = "V", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" }.Save() > 0);
-            var r = new List<string>();
-            Ui.Run(() =>
-            {
-                var f = new JalroNia.Inventory.Transactions.frmVANItemLoadRequest();
-                PurchaseTests.ShowDated(f);
-                var grid = PurchaseTests.Get<DataGridView>(f, "dgvProductList");
-                var to = PurchaseTests.Get<ComboBox>(f, "cbToWarehouse");
-                to.SelectedIndex = PurchaseTests.Get<ComboBox>(f, "cbFromWarehouse").SelectedIndex;
-                Click(f, "btnLoad");   // from and to the same warehouse: refused, nothing listed
-                r.Add("same " + grid.Rows.Cast<DataGridViewRow>().Count(x => Convert.ToString(x.Cells["PCode"].Value) != ""));
-                to.SelectedIndex = to.FindStringExact(van);
-                Click(f, "btnLoad");
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["PCode"].Value) == code);
-                r.Add("listed " + Convert.ToDouble(row.Cells["SalesPrice"].Value));
-                row.Cells["Qty"].Value = 3;
-                PurchaseTests.Get<Control>(f, "txtRemarks").Text = "van " + code;
-                string number = PurchaseTests.Get<Control>(f, "txtVrNumber").Text;
-                Click(f, "btnSave");
-                f.Close();
-                var saved = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = "PMI", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number }
-                    .LoadInvTransactionMasterByVouchNo(false).Tables[0];
-                var lines = new IxdeNex.Transaction.InventoryTransactionMaster { InvTransactionMasterID = Convert.ToInt64(saved.Rows[0]["InvTransactionMasterID"]) }
-                    .LoadInvTransactionDetailsInvTransactionMasterID().Tables[0];
-                r.Add("saved " + saved.Rows[0]["Remarks"] + ": " + string.Join(",", lines.Rows.Cast<System.Data.DataRow>().Select(x => x["ProductCode"] + " x" + Convert.ToDouble(x["Quantity"]))));
-            });
-            return r.ToArray();
         }
 
         public string[] AddressLabel(string name)
