@@ -23,8 +23,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { name + "|6|2.5|9|4" }, rows);
         }
 
-        // Inventory > Masters > Items > PLU export (frmPLUExports, Aclas): the weighing-scale items are written with their
-        // barcode, name, the weighed flag and their price.
+        // Inventory > Masters > Items > PLU export (frmPLUExports, Aclas; the item window shows the button for a weighing-scale
+        // business with a PLU path and automatic codes): the weighing-scale items with their barcode, name, weighed flag, price.
         [Fact]
         public void ThePluExportWritesTheWeighingScaleItemsWithTheirPrice()
         {
@@ -96,8 +96,9 @@ namespace Enterprise.Tests.Part003
     {
         // The sales invoice (multi-rate on), an item entered by its code: in a price category the item has a price in (the item
         // master's Prices), the line takes that price; in one it has none, its standard rate.
-        // Inventory > Masters > Items, an item loaded by its code, its price changed and Update Price pressed: the item loaded
-        // again shows the new sales and minimum prices; without a loaded item the button saves nothing.
+        // Inventory > Masters > Items with branch-wise sales prices and no master entry (the settings): an item loaded by its
+        // code, Edit, its price changed and Update Price pressed: the item loaded again shows the new sales and minimum prices;
+        // without a loaded item the button saves nothing.
         [Fact]
         public void TheItemMastersUpdatePriceKeepsTheNewPrices()
         {
@@ -261,6 +262,9 @@ namespace Enterprise.Tests.Part003
         public string[] UpdatePrice(string code)
         {
             LogIn();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = true;   // the settings UseUTBranchWiseSalesPrice on, MaintainMasterEntry off
+            ZenbeVia.Settings.MainSettings.MaintainMasterEntry = false;
             var p = NewProduct(code, 40);
             Func<string> rates = () => string.Join("|", ZenbeVia.DB.ExecuteQuery("SELECT SalesRate, MinSalePrice FROM tblProductBatches WHERE ProductBatchID = "
                 + p.ProductBatchID).Tables[0].Rows[0].ItemArray.Select(v => Convert.ToDouble(v).ToString()));
@@ -274,6 +278,8 @@ namespace Enterprise.Tests.Part003
                 r.Add("nothing " + rates());
                 Set(f, "txtCode", code);
                 f.GetType().GetMethod("txtCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Click(f, "btnEdit");   // branch-wise prices without master entry: Edit offers Update Price in place of Save
+                Assert.True(f.Controls.Find("btnUpdatePrice", true)[0].Visible);
                 Set(f, "txtSalesPrice", "44.50");
                 Set(f, "txtMinSalesPrice", "41");
                 Click(f, "btnUpdatePrice");
