@@ -26,7 +26,7 @@ END//
 -- ---------- Price levels (tblProductMultiPrice: a batch's price, purchase price and discount in a price category and unit) ----------
 
 -- Products.GetProductPriceCategorySalesPrice: the batch's price in the category and unit (BatchAmount); else the batch's
--- own rate (ProductAmount / SalesRate).
+-- own rate in that unit (ProductAmount / SalesRate: its units' price, else the base rate times the unit's factor).
 CREATE PROCEDURE BriterelERP_ProductBatchesPriceLevel_SelectSalesPrice([@BranchID] bigint, [@ProductBatchID] bigint,
   [@PriceCategoryID] int, [@UnitID] int)
 BEGIN
@@ -34,8 +34,10 @@ BEGIN
   WHERE m.ProductBatchID = [@ProductBatchID] AND m.PriceCategoryID = [@PriceCategoryID]
     AND (m.UnitID = [@UnitID] OR m.UnitID = 0) AND m.SalesPrice > 0
   ORDER BY m.UnitID DESC LIMIT 1;
-  SELECT CAST(b.SalesRate AS double) AS ProductAmount, CAST(b.SalesRate AS double) AS SalesRate
-  FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID];
+  SELECT CAST(r.Rate AS double) AS ProductAmount, CAST(r.Rate AS double) AS SalesRate
+  FROM (SELECT IFNULL((SELECT IF(IFNULL(pu.SPrice, 0) > 0, pu.SPrice, b.SalesRate * pu.MultiFactor) FROM tblProductUnits pu
+                       WHERE pu.ProductBatchID = b.ProductBatchID AND pu.UnitID = [@UnitID] LIMIT 1), b.SalesRate) AS Rate
+        FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID]) r;
 END//
 
 -- Products.GetProductPriceCategorySalesDiscount: the batch's discount in the category and unit; else the category's.
