@@ -25,6 +25,13 @@ END//
 
 -- ---------- Price levels (tblProductMultiPrice: a batch's price, purchase price and discount in a price category and unit) ----------
 
+-- A batch's base unit (its product's); a price kept with no unit (0) is a price in it.
+CREATE FUNCTION fnInvLayerBaseUnit(pBatchID bigint) RETURNS bigint
+READS SQL DATA
+BEGIN
+  RETURN IFNULL((SELECT p.UnitID FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID WHERE b.ProductBatchID = pBatchID), 0);
+END//
+
 -- Products.GetProductPriceCategorySalesPrice: the batch's price in the category and unit (BatchAmount); else the batch's
 -- own rate in that unit (ProductAmount / SalesRate: its units' price, else the base rate times the unit's factor).
 CREATE PROCEDURE BriterelERP_ProductBatchesPriceLevel_SelectSalesPrice([@BranchID] bigint, [@ProductBatchID] bigint,
@@ -32,7 +39,7 @@ CREATE PROCEDURE BriterelERP_ProductBatchesPriceLevel_SelectSalesPrice([@BranchI
 BEGIN
   SELECT CAST(m.SalesPrice AS double) AS BatchAmount FROM tblProductMultiPrice m
   WHERE m.ProductBatchID = [@ProductBatchID] AND m.PriceCategoryID = [@PriceCategoryID]
-    AND (m.UnitID = [@UnitID] OR m.UnitID = 0) AND m.SalesPrice > 0
+    AND (m.UnitID = [@UnitID] OR m.UnitID = 0 AND IFNULL([@UnitID], 0) IN (0, fnInvLayerBaseUnit(m.ProductBatchID))) AND m.SalesPrice > 0
   ORDER BY m.UnitID DESC LIMIT 1;
   SELECT CAST(r.Rate AS double) AS ProductAmount, CAST(r.Rate AS double) AS SalesRate
   FROM (SELECT IFNULL((SELECT IF(IFNULL(pu.SPrice, 0) > 0, pu.SPrice, b.SalesRate * pu.MultiFactor) FROM tblProductUnits pu
@@ -45,7 +52,7 @@ CREATE PROCEDURE BriterelERP_ProductBatchesPriceLevel_SelectSalesDiscount([@Bran
   [@PriceCategoryID] int, [@UnitID] int)
 BEGIN
   SELECT CAST(m.DiscountPerc AS double) AS Discount FROM tblProductMultiPrice m
-  WHERE m.ProductBatchID = [@ProductBatchID] AND m.PriceCategoryID = [@PriceCategoryID] AND (m.UnitID = [@UnitID] OR m.UnitID = 0)
+  WHERE m.ProductBatchID = [@ProductBatchID] AND m.PriceCategoryID = [@PriceCategoryID] AND (m.UnitID = [@UnitID] OR m.UnitID = 0 AND IFNULL([@UnitID], 0) IN (0, fnInvLayerBaseUnit(m.ProductBatchID)))
   ORDER BY m.UnitID DESC LIMIT 1;
   SELECT CAST(IFNULL(MAX(c.DiscountPerc), 0) AS double) AS Discount FROM tblPriceCategory c WHERE c.PriceCategoryID = [@PriceCategoryID];
 END//
@@ -56,7 +63,7 @@ CREATE PROCEDURE BriterelERP_ProductsBatchesPriceLevel_SelectPurchasePrice([@Bra
 BEGIN
   SELECT CAST(IFNULL((SELECT m.PurchasePrice FROM tblProductMultiPrice m
                       WHERE m.ProductBatchID = b.ProductBatchID AND m.PriceCategoryID = [@PriceCategoryID]
-                        AND (m.UnitID = [@UnitID] OR m.UnitID = 0) AND m.PurchasePrice > 0
+                        AND (m.UnitID = [@UnitID] OR m.UnitID = 0 AND IFNULL([@UnitID], 0) IN (0, fnInvLayerBaseUnit(m.ProductBatchID))) AND m.PurchasePrice > 0
                       ORDER BY m.UnitID DESC LIMIT 1), b.PurchaseRate) AS double) AS BatchAmount
   FROM tblProductBatches b WHERE b.ProductBatchID = [@ProductBatchID];
 END//
