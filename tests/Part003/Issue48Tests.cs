@@ -25,6 +25,15 @@ namespace Enterprise.Tests.Part003
 
         // Inventory > Masters > Items > PLU export (frmPLUExports, Aclas; the item window shows the button for a weighing-scale
         // business with a PLU path and automatic codes): the weighing-scale items with their barcode, name, weighed flag, price.
+        // The GST Rates view's Delete (answered Yes): a rate an item uses is refused with the window's message and stays; an
+        // unused one goes.
+        [Fact]
+        public void AGstRateInUseIsNotDeletedAndAFreeOneIs()
+        {
+            string used = Fresh("GST "), free = Fresh("GST ");
+            Assert.Equal(new[] { "This GST rate is in use and cannot be deleted.", used }, Issue48.Run(x => x.DeleteGstRates(used, free)));
+        }
+
         [Fact]
         public void ThePluExportWritesTheWeighingScaleItemsWithTheirPrice()
         {
@@ -322,8 +331,8 @@ namespace Enterprise.Tests.Part003
             return r.ToArray();
         }
 
-        // Runs the window's code on an STA thread, answering each message box No; the texts they showed.
-        static List<string> AnsweringNo(Action action)
+        // Runs the window's code on an STA thread, answering each message box No (or the answer given); the texts they showed.
+        static List<string> AnsweringNo(Action action, DialogResult answer = DialogResult.No)
         {
             var said = new List<string>();
             var thread = new System.Threading.Thread(() =>
@@ -334,7 +343,7 @@ namespace Enterprise.Tests.Part003
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                     {
                         said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) ?? f.GetType().Name));
-                        f.DialogResult = DialogResult.No;
+                        f.DialogResult = answer;
                         f.Close();
                     }
                 };
@@ -416,6 +425,41 @@ namespace Enterprise.Tests.Part003
                 }
             });
             return r.ToArray();
+        }
+
+        public string[] DeleteGstRates(string used, string free)
+        {
+            LogIn();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            foreach (string n in new[] { used, free })
+                Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = n, SVatPerc = 5, PVatPerc = 5 }.Save() > 0);
+            long usedID = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT TaxCategoryID FROM tblTaxCategory WHERE TaxCategoryName = '" + used + "'").Tables[0].Rows[0][0]);
+            var p = new IxdeNex.Masters.Products
+            {
+                ProductCode = "T" + used.Substring(4), ProductName = "ITEM " + used, ItemType = "Inventory", BatchCriteria = "None", CanSale = true,
+                CanPurchase = true, StdPurchasePrice = 1, StdSalesPrice = 2, BasicUnitID = 1, IsActive = true, TaxCategoryID = usedID,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            string[] left = null;
+            var said = AnsweringNo(() =>
+            {
+                foreach (string n in new[] { used, free })
+                {
+                    var view = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(JalroNia.Inventory.Masters.Form_Code.GST_RATE, "GST Rates", 0, 0);
+                    view.Show();
+                    for (int i = 0; i < view.dgvMaster.RowCount; i++)
+                        if (Convert.ToString(view.dgvMaster.GetRowCellValue(i, "TaxCategoryName")) == n) view.dgvMaster.FocusedRowHandle = i;
+                    view.GetType().GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+                    view.Close();
+                }
+                var again = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(JalroNia.Inventory.Masters.Form_Code.GST_RATE, "GST Rates", 0, 0);
+                again.Show();
+                left = Enumerable.Range(0, again.dgvMaster.RowCount).Select(i => Convert.ToString(again.dgvMaster.GetRowCellValue(i, "TaxCategoryName")))
+                    .Where(t => t == used || t == free).ToArray();
+                again.Close();
+            }, DialogResult.Yes);
+            return said.Where(t => t.Contains("in use")).Concat(left).ToArray();
         }
 
         public string[] ExportPlu(string code)
