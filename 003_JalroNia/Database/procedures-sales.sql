@@ -346,3 +346,107 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- ---------- Issue 46: the sales windows' schemes, shift check and job-track print ----------
+-- The job-track print record of a sales invoice (frmSalesInvoices.SaveJobTrackPrintDetails, on the installation that
+-- tracks jobs): its print and ready tags not yet taken.
+CREATE TABLE IF NOT EXISTS tblJobTrackPrint (
+  JTPID bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  TransactionMasterID bigint NOT NULL,
+  IsPrintTagTaken boolean NOT NULL DEFAULT FALSE,
+  IsReadyTagTaken boolean NOT NULL DEFAULT FALSE,
+  IsDeleted boolean NOT NULL DEFAULT FALSE,
+  VersionNo int NOT NULL DEFAULT 0,
+  CreatedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+DELIMITER //
+
+-- The schemes of the branch in force on a date (frmSchemes: status Active, the date within From..To).
+CREATE FUNCTION fnSchemeInForce([p_SchemeID] bigint, [p_BranchID] bigint, [p_Date] datetime) RETURNS boolean
+BEGIN
+  RETURN EXISTS (SELECT 1 FROM tblScheme s WHERE s.SchemeID = [p_SchemeID] AND s.BranchID = [p_BranchID]
+                 AND IFNULL(s.SchemeStatus, 'Active') = 'Active'
+                 AND (s.DateFrom IS NULL OR s.DateFrom <= DATE([p_Date])) AND (s.DateTo IS NULL OR s.DateTo >= DATE([p_Date])));
+END//
+
+-- frmSalesInvoices.LoadSchemeDiscount (with the setting MaintainSchemes): the discount percentage of a Discount scheme
+-- in force on the product (its item, or one of the products the scheme settings gave it); none when no scheme holds it.
+CREATE PROCEDURE USP_Inventory_Products_GetSchemeDiscount([@BranchID] bigint, [@ProductCode] bigint, [@CheckDate] datetime)
+BEGIN
+  SELECT s.DiscPerc AS SchemeDiscount FROM tblScheme s
+  WHERE s.SchemeType = 'Discount' AND s.DiscPerc > 0 AND fnSchemeInForce(s.SchemeID, [@BranchID], [@CheckDate])
+    AND (s.ItemProductID = [@ProductCode]
+         OR EXISTS (SELECT 1 FROM tblProductGroupScheme g WHERE g.BranchID = [@BranchID] AND g.SchemeID = s.SchemeID
+                    AND g.ProductID = CAST(CONCAT('3432', [@ProductCode]) AS UNSIGNED)))
+  ORDER BY s.DiscPerc DESC LIMIT 1;
+END//
+
+-- frmSalesInvoices.CheckHoldItems (setting BlockHoldItems): StopSales above 0 when the batch is held (Hold Items).
+CREATE PROCEDURE Inventory_CheckIfStopSales([@BranchID] bigint, [@ProductBatchID] bigint)
+BEGIN
+  SELECT COUNT(*) AS StopSales FROM tblHoldItems WHERE BranchID = [@BranchID] AND ProductBatchID = [@ProductBatchID];
+END//
+
+-- frmSalesInvoices.LoadSpecialSchemePrice: the special price of the batch in the unit (frmSpecialPriceScheme) under a
+-- scheme in force; none when it has none.
+CREATE PROCEDURE USP_Inventory_Products_GetSpecialSchemeRate([@BranchID] bigint, [@ProductBatchID] bigint, [@UnitID] bigint,
+  [@CheckDate] datetime)
+BEGIN
+  SELECT x.Price AS NormalRate FROM tblSpecialPrice x
+  WHERE x.BranchID = [@BranchID] AND x.ProductBatchID = [@ProductBatchID] AND (x.UnitID = [@UnitID] OR x.UnitID = 0)
+    AND fnSchemeInForce(x.SchemeID, [@BranchID], [@CheckDate])
+  ORDER BY x.UnitID DESC, x.SpecialPriceID DESC LIMIT 1;
+END//
+
+-- frmSalesInvoices.SelectQtyLimitSpecialSchemePrice: a special price of the batch in force, as the invoice applies it:
+-- PriceTag 1 (the price on the line), SpecialSchemeRate the units the price holds for (the scheme's quantity limit; 0 no
+-- limit), QtyLimit 0. Whole numbers, as the window reads them.
+CREATE PROCEDURE Inventory_ProductsQtyEntry_GetSchemeQtyLimitSpeacialPrice([@BranchID] bigint, [@ProductBatchID] bigint,
+  [@UnitID] bigint, [@CheckDate] datetime)
+BEGIN
+  SELECT CAST(s.QtyLimit AS SIGNED) AS SpecialSchemeRate, 0 AS QtyLimit, '1' AS PriceTag
+  FROM tblSpecialPrice x JOIN tblScheme s ON s.SchemeID = x.SchemeID
+  WHERE x.BranchID = [@BranchID] AND x.ProductBatchID = [@ProductBatchID] AND (x.UnitID = [@UnitID] OR x.UnitID = 0)
+    AND fnSchemeInForce(x.SchemeID, [@BranchID], [@CheckDate])
+  ORDER BY x.UnitID DESC, x.SpecialPriceID DESC LIMIT 1;
+END//
+
+-- frmSalesInvoices.LoadQtyDiscountScheme: the batch's buy-and-get-free in force (frmSpecialPriceScheme's quantity
+-- schemes): SpecialSchemeRate the quantity to buy, QtyLimit the free quantity (ApplyQtyDiscount takes them so).
+CREATE PROCEDURE Inventory_ProductsQtyEntry_GetSchemeDiscount([@BranchID] bigint, [@ProductBatchID] bigint, [@UnitID] bigint,
+  [@CheckDate] datetime)
+BEGIN
+  SELECT CAST(q.Quantity AS SIGNED) AS SpecialSchemeRate, CAST(q.FreeQty AS SIGNED) AS QtyLimit
+  FROM tblQtyDiscount q
+  WHERE q.BranchID = [@BranchID] AND q.QtyProductBatchID = [@ProductBatchID] AND (q.UnitID = [@UnitID] OR q.UnitID = 0)
+    AND fnSchemeInForce(q.SchemeID, [@BranchID], [@CheckDate])
+  ORDER BY q.UnitID DESC, q.QtyDiscountID DESC LIMIT 1;
+END//
+
+-- frmSalesInvoices.Validate (settings AllowSalesCounter and the counter's shift): when the counter's open shift opened.
+CREATE PROCEDURE PPL_GET_OPENINGSHIFTTIME([BRANCH_ID] bigint, [COUNTER_ID] bigint, [SHIFT_ID] bigint)
+BEGIN
+  SELECT s.OpenTime AS FROM_HOUR FROM tblCounterShift s
+  WHERE s.CounterShiftID = [SHIFT_ID] AND s.BranchID = [BRANCH_ID] AND s.CounterID = [COUNTER_ID];
+END//
+
+-- frmSalesInvoices.SaveJobTrackPrintDetails: a new record (JTPID 0) of the saved invoice, else the record changed; its id.
+CREATE PROCEDURE SP_JobTrackPrint([@JTPID] bigint, [@BranchID] bigint, [@TransactionMasterID] bigint, [@IsPrintTagTaken] boolean,
+  [@IsReadyTagTaken] boolean, [@IsDeleted] boolean, [@VersionNo] int)
+BEGIN
+  IF IFNULL([@JTPID], 0) = 0 THEN
+    INSERT INTO tblJobTrackPrint (BranchID, TransactionMasterID, IsPrintTagTaken, IsReadyTagTaken, IsDeleted, VersionNo)
+    VALUES ([@BranchID], [@TransactionMasterID], IFNULL([@IsPrintTagTaken], FALSE), IFNULL([@IsReadyTagTaken], FALSE),
+            IFNULL([@IsDeleted], FALSE), IFNULL([@VersionNo], 0));
+    SELECT LAST_INSERT_ID() AS JTPID;
+  ELSE
+    UPDATE tblJobTrackPrint SET IsPrintTagTaken = IFNULL([@IsPrintTagTaken], FALSE), IsReadyTagTaken = IFNULL([@IsReadyTagTaken], FALSE),
+      IsDeleted = IFNULL([@IsDeleted], FALSE), VersionNo = IFNULL([@VersionNo], 0) + 1
+    WHERE JTPID = [@JTPID];
+    SELECT [@JTPID] AS JTPID;
+  END IF;
+END//
+
+DELIMITER ;

@@ -739,7 +739,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 // A positive special price replaces the rate and zeroes the cash
                                 // cell. The standard rate is recorded again.
-                                SchemeRate = LoadSpecialSchemePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[pnGroupProductID.Name].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells[psPackingCodeID.Name].Value));
+                                SchemeRate = LoadSpecialSchemePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[psAction.Name].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells[psUOMID.Name].Value));
                                 if (SchemeRate > 0)
                                 {
                                     dgvInventory.CurrentRow.Cells[pnRate.Name].Value = SchemeRate.ToString(General.GetNumericFormat());
