@@ -371,7 +371,8 @@ BEGIN
                  AND (s.DateFrom IS NULL OR s.DateFrom <= DATE([p_Date])) AND (s.DateTo IS NULL OR s.DateTo >= DATE([p_Date])));
 END//
 
--- frmSalesInvoices.LoadSchemeDiscount (with the setting MaintainSchemes): the discount percentage of a Discount scheme
+-- frmSalesInvoices.LoadSchemeDiscount (with the setting MaintainSchemes): the discount (DiscPerc; the line takes it as its
+-- discount, type A, an amount off the line; on a category price type P) of a Discount scheme
 -- in force on the product (its item, or one of the products the scheme settings gave it); none when no scheme holds it.
 CREATE PROCEDURE USP_Inventory_Products_GetSchemeDiscount([@BranchID] bigint, [@ProductCode] bigint, [@CheckDate] datetime)
 BEGIN

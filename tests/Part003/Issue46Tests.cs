@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Part003
     // settings it turns on stay.
     public class Issue46Tests
     {
-        // With the setting MaintainSchemes, an item entered by its code takes a Discount scheme's percentage (frmSchemes) or
+        // With the setting MaintainSchemes, an item entered by its code takes a Discount scheme's discount (frmSchemes) or
         // a Rate scheme's special price (frmSpecialPriceScheme), and the invoice saves the line so; with BlockHoldItems, an
         // item on hold (Hold Items) is refused.
         [Fact]
@@ -22,8 +22,8 @@ namespace Enterprise.Tests.Part003
         {
             string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.Schemes());
             Assert.True(r.Length == 5, string.Join(" | ", r));
-            Assert.Equal("10", r[0]);                                // the discount scheme's percentage on the line
-            Assert.Equal("3 40 108", r[1]);                          // saved: quantity, rate, net amount after 10%
+            Assert.Equal("10", r[0]);                                // the discount scheme's figure: the line's discount (type A, an amount)
+            Assert.Equal("3 40 110", r[1]);                          // saved: quantity, rate, net amount after the discount
             Assert.Equal("3 30 90", r[2]);                           // the special price saved as the line's rate
             Assert.Equal("Product is On Hold", r[3]);
             Assert.Equal("", r[4]);                                  // nothing entered for the held item
@@ -112,10 +112,10 @@ namespace Enterprise.Tests.Part003
         }
 
         // The invoice with the cash customer: the item entered by its code (Enter in the code column), then its quantity;
-        // saved when save is true. The line's cells as the window left them.
-        static DataGridViewCellCollection Enter(IxdeNex.Masters.Products product, string qty, bool save, List<string> said)
+        // saved when save is true. The line's cells (by column name) as the window left them before the save.
+        static Dictionary<string, string> Enter(IxdeNex.Masters.Products product, string qty, bool save, List<string> said)
         {
-            DataGridViewCellCollection cells = null;
+            Dictionary<string, string> cells = null;
             said.AddRange(Run(() =>
             {
                 var form = new frmSalesInvoices(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
@@ -134,7 +134,7 @@ namespace Enterprise.Tests.Part003
                     grid.CurrentCell.Value = qty;
                     Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
                 }
-                cells = grid.Rows[0].Cells;
+                cells = grid.Columns.Cast<DataGridViewColumn>().ToDictionary(c => c.Name, c => Convert.ToString(grid.Rows[0].Cells[c.Index].Value));
                 if (save) Call(form, "btnSave_Click", null, EventArgs.Empty);
                 form.Close();
             }));
@@ -142,7 +142,7 @@ namespace Enterprise.Tests.Part003
         }
 
         static string SavedLine(IxdeNex.Masters.Products product) =>
-            Scalar("SELECT IFNULL(MAX(CONCAT(0 + Quantity, ' ', 0 + UnitPrice, ' ', 0 + NetValue)), '') FROM tblInvTransactionDetails WHERE ProductID = " + product.ProductID);
+            Scalar("SELECT IFNULL(MAX(CONCAT(CAST(Quantity AS DOUBLE), ' ', CAST(UnitPrice AS DOUBLE), ' ', CAST(NetValue AS DOUBLE))), '') FROM tblInvTransactionDetails WHERE ProductID = " + product.ProductID);
 
         public string[] Schemes()
         {
@@ -153,7 +153,7 @@ namespace Enterprise.Tests.Part003
                 ZenbeVia.Settings.InventorySettings.MaintainSchemes = true;
                 var discounted = NewProduct(40);
                 NewScheme("Discount", discounted.ProductID, 10);
-                string discount = Convert.ToString(Enter(discounted, "3", true, said)["Discount"].Value);
+                string discount = Convert.ToString(Enter(discounted, "3", true, said)["Discount"]);
 
                 var special = NewProduct(40);
                 long rate = NewScheme("Rate", 0, 0);
@@ -167,7 +167,7 @@ namespace Enterprise.Tests.Part003
                 ZenbeVia.DB.ExecuteScalar_SP("SP_InsertHoldItems", new object[,] { { "@CompanyID", ZenbeVia.General.BRANCHID },
                     { "@ProductBatchID", held.ProductBatchID }, { "@ProductGroupID", 0 } });
                 var saidHeld = new List<string>();
-                string heldLine = Convert.ToString(Enter(held, "1", false, saidHeld)["ProductID"].Value);
+                string heldLine = Convert.ToString(Enter(held, "1", false, saidHeld)["ProductID"]);
                 return new[] { discount, SavedLine(discounted), SavedLine(special), string.Join(" | ", saidHeld), heldLine }
                     .Concat(said.Where(s => s.StartsWith("EXCEPTION"))).ToArray();
             }
