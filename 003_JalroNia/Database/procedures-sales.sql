@@ -450,4 +450,35 @@ BEGIN
   END IF;
 END//
 
+-- frmSalesInvoices.RefreshProductInfo (Show product info pop-ups): the item's last purchases (table 0) and sales (table 1)
+-- in the branch, of the customer only when Dptid names one; newest first.
+CREATE PROCEDURE sp_ProductInfo([BranchID] bigint, [ProductID] bigint, [Dptid] bigint, [CompanyID] bigint)
+BEGIN
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS Date, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNo,
+         COALESCE(l.LedgerName, m.PartyName, '') AS Supplier, d.Quantity AS Qty, d.UnitPrice AS Rate, d.NetAmount AS Amount
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE d.ProductID = [ProductID] AND m.BranchID = [BranchID] AND m.IsActive AND m.VoucherType = 'PURCHASE'
+    AND (IFNULL([Dptid], 0) = 0 OR m.LedgerID = [Dptid])
+  ORDER BY m.TransactionDate DESC, d.InvTransactionDetailID DESC LIMIT 10;
+  SELECT DATE_FORMAT(m.TransactionDate, '%d/%m/%Y') AS Date, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNo,
+         COALESCE(l.LedgerName, m.PartyName, '') AS Customer, d.Quantity AS Qty, d.UnitPrice AS Rate, d.NetAmount AS Amount
+  FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+    LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
+  WHERE d.ProductID = [ProductID] AND m.BranchID = [BranchID] AND m.IsActive AND m.VoucherType = 'SALES'
+    AND (IFNULL([Dptid], 0) = 0 OR m.LedgerID = [Dptid])
+  ORDER BY m.TransactionDate DESC, d.InvTransactionDetailID DESC LIMIT 10;
+END//
+
+-- frmSalesInvoices.PrintVoucher (setting POS_ShowReprintAuthorisation): how many times the branch's voucher of that type
+-- and number was printed (PrintTrans.InsertInvPrintDetails); above 1 the print asks for authorisation.
+CREATE PROCEDURE au_frmCheckPrintStatus([_VoucherType] varchar(50), [_VoucherNo] bigint, [_BranchID] bigint)
+BEGIN
+  SELECT COUNT(p.InvTransactionMasterID) AS TranCount
+  FROM tblInvTransactionMaster m JOIN tblInvPrintDetails p ON p.InvTransactionMasterID = m.InvTransactionMasterID
+  WHERE m.BranchID = [_BranchID] AND m.VoucherType = [_VoucherType] AND m.VoucherNumber = [_VoucherNo]
+    AND m.FinancialYearID = (SELECT MAX(FinancialYearID) FROM tblInvTransactionMaster x WHERE x.BranchID = [_BranchID]
+                             AND x.VoucherType = [_VoucherType] AND x.VoucherNumber = [_VoucherNo]);
+END//
+
 DELIMITER ;

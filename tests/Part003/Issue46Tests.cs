@@ -41,6 +41,19 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("0", r[2]);                                 // not saved
         }
 
+        // With the reprint check on (POS_ShowReprintAuthorisation), a new invoice saved and printed (the save's print prompt)
+        // prints without asking and counts its print; with Show product info pop-ups, the item entered again shows its sale.
+        [Fact]
+        public void ANewInvoicePrintsPastTheReprintCheckAndTheItemsInfoShowsItsSale()
+        {
+            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.ProductInfoAndPrint());
+            Assert.True(r.Length == 3, string.Join(" | ", r));
+            Assert.Contains("Do you want to print this Invoice?", r[0]);
+            Assert.DoesNotContain("frmPrintAuthorisation", r[0]);
+            Assert.Equal("1", r[1]);                                 // one print counted
+            Assert.Equal("2 12", r[2]);                              // the sale: quantity and rate
+        }
+
         // On the installation that tracks jobs, a saved invoice gets its job-track print record (tags not yet taken).
         [Fact]
         public void ASavedInvoiceGetsItsJobTrackPrintRecord()
@@ -113,7 +126,8 @@ namespace Enterprise.Tests.Part003
 
         // The invoice with the cash customer: the item entered by its code (Enter in the code column), then its quantity;
         // saved when save is true. The line's cells (by column name) as the window left them before the save.
-        static Dictionary<string, string> Enter(IxdeNex.Masters.Products product, string qty, bool save, List<string> said)
+        static Dictionary<string, string> Enter(IxdeNex.Masters.Products product, string qty, bool save, List<string> said,
+            Action<frmSalesInvoices> before = null, Action<frmSalesInvoices> after = null)
         {
             Dictionary<string, string> cells = null;
             said.AddRange(Run(() =>
@@ -123,6 +137,7 @@ namespace Enterprise.Tests.Part003
                 Field<DateTimePicker>(form, "dtpTransDate").Value = Today;
                 Field<ComboBox>(form, "cbParty").SelectedValue = 1L;
                 Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                before?.Invoke(form);
                 var grid = Field<DataGridView>(form, "dgvInventory");
                 var data = Field<TextBox>(form, "txtData");
                 grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
@@ -134,6 +149,7 @@ namespace Enterprise.Tests.Part003
                     grid.CurrentCell.Value = qty;
                     Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
                 }
+                after?.Invoke(form);
                 cells = grid.Columns.Cast<DataGridViewColumn>().ToDictionary(c => c.Name, c => Convert.ToString(grid.Rows[0].Cells[c.Index].Value));
                 if (save) Call(form, "btnSave_Click", null, EventArgs.Empty);
                 form.Close();
@@ -199,6 +215,30 @@ namespace Enterprise.Tests.Part003
                 Enter(earlier, "1", true, saidEarlier);
                 string savedEarlier = Scalar("SELECT COUNT(*) FROM tblInvTransactionDetails WHERE ProductID = " + earlier.ProductID);
                 return new[] { savedToday, saidEarlier.FirstOrDefault() ?? "", savedEarlier }.Concat(said.Where(s => s.StartsWith("EXCEPTION"))).ToArray();
+            }
+            catch (Exception e) { return new[] { e.ToString() }.Concat(said).ToArray(); }
+        }
+
+        public string[] ProductInfoAndPrint()
+        {
+            var said = new List<string>();
+            try
+            {
+                new SalesTests();
+                ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation = true;
+                var product = NewProduct(12);
+                var saidSave = new List<string>();
+                Enter(product, "2", true, saidSave);
+                string prints = Scalar("SELECT COUNT(*) FROM tblInvPrintDetails p JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = p.InvTransactionMasterID " +
+                    "WHERE d.ProductID = " + product.ProductID);
+                string sales = null;
+                Enter(product, "1", false, said, f => Field<CheckBox>(f, "chkShowProductInfoPopus").Checked = true, f =>
+                {
+                    var grid = Field<DataGridView>(f, "dgvSalesDetails");
+                    sales = string.Join(";", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => Convert.ToDouble(r.Cells["Qty"].Value) + " " + Convert.ToDouble(r.Cells["Rate"].Value)));
+                });
+                return new[] { string.Join(" | ", saidSave), prints, sales }.Concat(said.Where(s => s.StartsWith("EXCEPTION"))).ToArray();
             }
             catch (Exception e) { return new[] { e.ToString() }.Concat(said).ToArray(); }
         }
