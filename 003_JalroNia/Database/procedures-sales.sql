@@ -481,4 +481,16 @@ BEGIN
                              AND x.VoucherType = [_VoucherType] AND x.VoucherNumber = [_VoucherNo]);
 END//
 
+-- frmSalesReceipt with All Branches: the other branches' sales of the day not yet paid, as spGetVouchersReceipt lists the
+-- branch's own (each button coloured by its branch).
+CREATE PROCEDURE spGetVouchersOtherBranch([@pTransactionDate] datetime, [@pBranchID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS ID, InvTransactionMasterID AS CmnVoucherMasterID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+  FROM tblInvTransactionMaster
+  WHERE BranchID <> [@pBranchID] AND VoucherType = 'SALES' AND IsActive AND DATE(TransactionDate) = DATE([@pTransactionDate])
+    AND CashReceived + BankAmt < GrandTotal
+  ORDER BY BranchID, InvTransactionMasterID;
+END//
+
 DELIMITER ;

@@ -54,6 +54,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("2 12", r[2]);                              // the sale: quantity and rate
         }
 
+        // The sales receipt (Inventory > Transactions > Sales Receipt) with All Branches shows another branch's unpaid sale of
+        // the day among the other branches' bills (prefix and amount), not among the branch's own.
+        [Fact]
+        public void TheSalesReceiptWithAllBranchesShowsAnotherBranchsUnpaidSale()
+        {
+            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.OtherBranches());
+            Assert.True(r.Length == 3, string.Join(" | ", r));
+            Assert.Equal("False", r[1]);
+            Assert.Equal(r[0], r[2]);
+        }
+
         // On the installation that tracks jobs, a saved invoice gets its job-track print record (tags not yet taken).
         [Fact]
         public void ASavedInvoiceGetsItsJobTrackPrintRecord()
@@ -239,6 +250,41 @@ namespace Enterprise.Tests.Part003
                         .Select(r => Convert.ToDouble(r.Cells["Qty"].Value) + " " + Convert.ToDouble(r.Cells["Rate"].Value)));
                 });
                 return new[] { string.Join(" | ", saidSave), prints, sales }.Concat(said.Where(s => s.StartsWith("EXCEPTION"))).ToArray();
+            }
+            catch (Exception e) { return new[] { e.ToString() }.Concat(said).ToArray(); }
+        }
+
+        public string[] OtherBranches()
+        {
+            var said = new List<string>();
+            try
+            {
+                new SalesTests();
+                long branch = ZenbeVia.General.BRANCHID;
+                ZenbeVia.General.BRANCHID = branch + 7;   // a sale of another branch, saved as the invoice window saves it
+                var master = new IxdeNex.Transaction.InventoryTransactionMaster
+                {
+                    TransactionDate = DateTime.Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = "OB" + DateTime.Now.Ticks % 100000,
+                    VoucherForm = "", VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FromWarehouseID = 1, OrderDate = DateTime.Today,
+                    QuotationDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, DeliveryDate = DateTime.Today, DueDate = DateTime.Today,
+                    DespatchDate = DateTime.Today, TotalGross = 44, GrandTotal = 44, CreditAmt = 44, CashOrCredit = "CREDIT",
+                    FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+                };
+                long id = master.SaveMaster();
+                ZenbeVia.General.BRANCHID = branch;
+                string[] mine = null, others = null;
+                said.AddRange(Run(() =>
+                {
+                    var form = new frmSalesReceipt();
+                    form.Show();
+                    Field<CheckBox>(form, "chkAllBranches").Checked = true;
+                    mine = Field<Panel>(form, "pnlSalesView").Controls.OfType<Button>().Select(b => Convert.ToString(b.Tag)).ToArray();
+                    others = Field<Panel>(form, "pnlSalesViewOtherBranch").Controls.OfType<Button>().Where(b => Convert.ToString(b.Tag) == id.ToString())
+                        .Select(b => b.Text.Replace(Environment.NewLine, " ")).ToArray();
+                    form.Close();
+                }));
+                return new[] { master.VoucherPrefix + " 44.00", mine.Contains(id.ToString()).ToString(), string.Join(";", others) }
+                    .Concat(said).ToArray();
             }
             catch (Exception e) { return new[] { e.ToString() }.Concat(said).ToArray(); }
         }
