@@ -225,6 +225,7 @@ namespace Enterprise.Tests.Part003
                 var saidEarlier = new List<string>();
                 Enter(earlier, "1", true, saidEarlier);
                 string savedEarlier = Scalar("SELECT COUNT(*) FROM tblInvTransactionDetails WHERE ProductID = " + earlier.ProductID);
+                new JalroNia.General.Classes.CounterShift { CounterID = counter, CounterShiftID = ZenbeVia.General.COUNTERSHIFTID, isOpenCounter = false, Remarks = "" }.Save();
                 return new[] { savedToday, saidEarlier.FirstOrDefault() ?? "", savedEarlier }.Concat(said.Where(s => s.StartsWith("EXCEPTION"))).ToArray();
             }
             catch (Exception e) { return new[] { e.ToString() }.Concat(said).ToArray(); }
