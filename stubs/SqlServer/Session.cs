@@ -211,11 +211,13 @@ namespace SqlServerStandIn
 
         static string Bare(string n) => n.TrimStart('@');
 
-        /// <summary>"[dbo].[spX]", "dbo.spX", "[spX]" -> "spX".</summary>
+        /// <summary>"[dbo].[spX]", "dbo.spX", "[spX]" -> "spX". A name longer than MariaDB's 64 characters is called by its
+        /// first 64 (SQL Server allows 128): the Database files create such a procedure under that name.</summary>
         static string ProcName(string s)
         {
             var parts = Regex.Matches(s, @"\[((?:[^\]]|\]\])*)\]|([^.\[\]]+)").Cast<Match>().Select(m => m.Groups[1].Success ? m.Groups[1].Value.Replace("]]", "]") : m.Groups[2].Value.Trim()).ToList();
-            return parts.Count == 0 ? s : parts[parts.Count - 1];
+            string name = parts.Count == 0 ? s : parts[parts.Count - 1];
+            return name.Length > 64 ? name.Substring(0, 64) : name;
         }
 
         /// <summary>The procedure's parameter names (without '@') in their order, or null when there is no such procedure.</summary>
