@@ -374,4 +374,182 @@ BEGIN
   WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID] AND IsActive AND NOT IsKOTInvoiced;
 END//
 
+-- ---------- Hotel Reports > Daily Summary Report (frmRestaurantDailySummaryReport, IxdeNex.Reports.HotelReports) ----------
+-- Each report is computed from the bills saved in the period (dates inclusive): the KOT window's bills (SALES) and the
+-- take-away settlement's (WSO), with what each was paid by (CashAmt, BankAmt, CreditAmt), its advance (AdvanceAmount,
+-- the APC used), special discount (BillDiscount) and tips (Cash_Tip, Card_Tip).
+
+-- The period's active bills of the branch into tmpHotelBills, with their counter, eat type (InOut; none: Dine In) and
+-- hour of saving; a time window (from, to times of CreatedOn) when TimeWise.
+CREATE PROCEDURE uspHOTFillBills([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime, [@TimeWise] boolean,
+  [@FromTime] datetime, [@ToTime] datetime)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpHotelBills;
+  CREATE TEMPORARY TABLE tmpHotelBills AS
+  SELECT m.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS BillNo, m.VoucherType,
+         m.TransactionDate, m.CreatedOn, HOUR(m.CreatedOn) AS BillHour,
+         IFNULL(c.CounterName, '') AS CounterName, IFNULL(NULLIF(m.[InOut], ''), 'Dine In') AS OrderType,
+         IFNULL(t.TableNo, '') AS TableNo, IFNULL(e.EmployeeName, '') AS Waiter,
+         m.GrandTotal, m.CashAmt, m.BankAmt, m.CreditAmt, m.AdvanceAmount, m.BillDiscount,
+         IFNULL(m.Cash_Tip, 0) + IFNULL(m.Card_Tip, 0) AS Tip, m.CurrencyID, IFNULL(NULLIF(m.ExchangeRate, 0), 1) AS ExchangeRate
+  FROM tblInvTransactionMaster m
+    LEFT JOIN tblCounter c ON c.CounterID = m.CounterID
+    LEFT JOIN tblSittingTables t ON t.TableID = m.TableID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE m.BranchID = [@Branchid] AND m.IsActive AND m.VoucherType IN ('SALES', 'WSO')
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (NOT IFNULL([@TimeWise], FALSE) OR TIME(m.CreatedOn) BETWEEN TIME([@FromTime]) AND TIME([@ToTime]));
+END//
+
+-- Counter Wise Collection Summary: per counter and eat type, the bills and what they were paid by.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime,
+  [@CreatedTimeWise] boolean, [@FromTime] datetime, [@ToTime] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], [@CreatedTimeWise], [@FromTime], [@ToTime]);
+  SELECT CounterName AS Counter, OrderType, COUNT(*) AS Bills, SUM(GrandTotal) AS TotalBillAmount, SUM(CashAmt) AS CashPaidAmount,
+         SUM(BankAmt) AS BankPaidAmount, SUM(CreditAmt) AS CreditAmount, SUM(AdvanceAmount) AS APCUsed, SUM(BillDiscount) AS SpecialDiscount
+  FROM tmpHotelBills GROUP BY CounterName, OrderType ORDER BY CounterName, OrderType;
+END//
+
+-- Counter Wise Collection Details: each bill.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionDetails([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime,
+  [@CreatedTimeWise] boolean, [@FromTime] datetime, [@ToTime] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], [@CreatedTimeWise], [@FromTime], [@ToTime]);
+  SELECT BillNo AS OrderNo, DATE(TransactionDate) AS BillDate, CounterName AS Counter, OrderType, TableNo, Waiter,
+         GrandTotal AS TotalBillAmount, CashAmt AS CashPaidAmount, BankAmt AS BankPaidAmount, CreditAmt AS CreditAmount,
+         AdvanceAmount AS APCUsed, BillDiscount AS SpecialDiscount
+  FROM tmpHotelBills ORDER BY CounterName, InvTransactionMasterID;
+END//
+
+-- Counter Wise Collection Summary Hourwise: per hour of saving and counter.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionSummaryHourWise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(BillHour, 2, '0'), ':00 - ', LPAD((BillHour + 1) MOD 24, 2, '0'), ':00') AS Particulars, CounterName AS Counter,
+         COUNT(*) AS Bills, SUM(CashAmt) AS CounterCashPaidAmount, SUM(BankAmt) AS CounterBankPaidAmount,
+         SUM(AdvanceAmount) AS CounterAPCUsed, SUM(BillDiscount) AS CounterSpecialDiscount
+  FROM tmpHotelBills GROUP BY BillHour, CounterName ORDER BY BillHour, CounterName;
+END//
+
+-- Counter Wise Collection Details Hourwise: each bill under its hour.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionDetailsHourwise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(BillHour, 2, '0'), ':00 - ', LPAD((BillHour + 1) MOD 24, 2, '0'), ':00') AS Hour, BillNo AS OrderNo,
+         CounterName AS Counter, OrderType, GrandTotal AS NetTotalBillAmount, CashAmt AS CashPaidAmount, BankAmt AS BankPaidAmount,
+         AdvanceAmount AS APCUsed
+  FROM tmpHotelBills ORDER BY BillHour, InvTransactionMasterID;
+END//
+
+-- Type Wise Collection Summary: per eat type.
+CREATE PROCEDURE uspHOTGetTypewiseCollectionSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT OrderType, COUNT(*) AS Bills, SUM(GrandTotal) AS TotalBillAmount, SUM(CashAmt) AS CashPaidAmount, SUM(BankAmt) AS BankPaidAmount,
+         SUM(AdvanceAmount) AS APCUsed, SUM(BillDiscount) AS SpecialDiscount
+  FROM tmpHotelBills GROUP BY OrderType ORDER BY OrderType;
+END//
+
+-- Product Wise Sales Summary Hourwise: per hour of saving, each product's quantity (Column1) and amount.
+CREATE PROCEDURE uspHOTGetProductwiseSalesSummaryHourwise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(h.BillHour, 2, '0'), ':00 - ', LPAD((h.BillHour + 1) MOD 24, 2, '0'), ':00') AS Hour, p.ProductCode AS Code,
+         p.ProductName AS Particulars, SUM(d.Quantity) AS Column1, SUM(d.NetAmount) AS Amount
+  FROM tmpHotelBills h JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = h.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+  GROUP BY h.BillHour, p.ProductID ORDER BY h.BillHour, p.ProductName;
+END//
+
+-- Type and Product Wise Sales Summary Hourwise: the same per eat type too.
+CREATE PROCEDURE uspHOTGetTypeAndProductwiseSalesSummaryHourwise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(h.BillHour, 2, '0'), ':00 - ', LPAD((h.BillHour + 1) MOD 24, 2, '0'), ':00') AS Hour, h.OrderType,
+         p.ProductCode AS Code, p.ProductName AS Particulars, SUM(d.Quantity) AS Column1, SUM(d.NetAmount) AS Amount
+  FROM tmpHotelBills h JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = h.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+  GROUP BY h.BillHour, h.OrderType, p.ProductID ORDER BY h.BillHour, h.OrderType, p.ProductName;
+END//
+
+-- Order History: each line of the bills with its quantity and price.
+CREATE PROCEDURE uspHotGetProductwiseOrderSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT h.BillNo AS [System No], DATE(h.TransactionDate) AS [Date], h.OrderType AS [Type], h.TableNo AS [Table], h.Waiter,
+         p.ProductCode AS [Code], p.ProductName AS [Product], d.Quantity AS [Sales Qty], d.UnitPrice AS [Unit Price],
+         d.NetAmount AS [Amount]
+  FROM tmpHotelBills h JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = h.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+  ORDER BY h.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- Order Wise Product Sales History: the orders (SO) of the period with their lines, and the bill each became (none: not
+-- billed yet).
+CREATE PROCEDURE uspHotGetOrderlist([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [System No], DATE(m.TransactionDate) AS [Date],
+         IFNULL(NULLIF(m.[InOut], ''), 'Dine In') AS [Type], IFNULL(t.TableNo, '') AS [Table], IFNULL(m.SeatNumber, '') AS [Seat],
+         p.ProductCode AS [Code], p.ProductName AS [Product], d.Quantity AS [Sales Qty], d.UnitPrice AS [Unit Price],
+         d.NetAmount AS [Amount], IF(m.IsKOTInvoiced OR m.IsInvoiced, 'Billed', 'Pending') AS [Status]
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblSittingTables t ON t.TableID = m.TableID
+  WHERE m.BranchID = [@Branchid] AND m.IsActive AND m.VoucherType = 'SO'
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- Tip Report: the bills with a tip (cash and card tips).
+CREATE PROCEDURE uspHotGETTipAmountReport([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT BillNo AS [Bill No], DATE(TransactionDate) AS [Date], Waiter, GrandTotal AS [Total Bill], CashAmt AS [Cash Paid],
+         Tip AS [Tip Amt], AdvanceAmount AS [APC Used]
+  FROM tmpHotelBills WHERE Tip <> 0 ORDER BY InvTransactionMasterID;
+END//
+
+-- Paytype Summary Report: the period's takings by pay type, in the base currency and in the bills' own currency.
+CREATE PROCEDURE uspHotGetPaytypeSummaryReport([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT x.PaymentMethod, IFNULL(c.CurrencyName, '') AS Currency, SUM(x.Amt) AS Currency1A, SUM(x.Amt) AS [Base Cur Amt],
+         SUM(x.Amt / x.ExchangeRate) AS [FC Cur Amt]
+  FROM (SELECT 'Cash' AS PaymentMethod, 1 AS Seq, CashAmt AS Amt, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE CashAmt <> 0
+        UNION ALL SELECT 'Card', 2, BankAmt, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE BankAmt <> 0
+        UNION ALL SELECT 'Credit', 3, CreditAmt, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE CreditAmt <> 0
+        UNION ALL SELECT 'APC', 4, AdvanceAmount, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE AdvanceAmount <> 0) x
+    LEFT JOIN tblCurrency c ON c.CurrencyID = x.CurrencyID
+  GROUP BY x.Seq, x.PaymentMethod, c.CurrencyName ORDER BY x.Seq, c.CurrencyName;
+END//
+
+-- Counter Wise-F.C Amount Summary: per counter and currency, what its bills were paid (Paid Amount in the currency);
+-- then each bill (the details report).
+CREATE PROCEDURE uspHOTGetCounterWiseFCAmountSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT h.CounterName AS Counter, IFNULL(c.CurrencyName, '') AS Currency, COUNT(*) AS Bills,
+         SUM((h.CashAmt + h.BankAmt) / h.ExchangeRate) AS [Paid Amount]
+  FROM tmpHotelBills h LEFT JOIN tblCurrency c ON c.CurrencyID = h.CurrencyID
+  GROUP BY h.CounterName, c.CurrencyName ORDER BY h.CounterName, c.CurrencyName;
+  SELECT h.CounterName AS Counter, h.BillNo AS OrderNo, IFNULL(c.CurrencyName, '') AS Currency, h.ExchangeRate,
+         h.CashAmt AS CashPaidAmount, (h.CashAmt + h.BankAmt) / h.ExchangeRate AS Amount
+  FROM tmpHotelBills h LEFT JOIN tblCurrency c ON c.CurrencyID = h.CurrencyID
+  ORDER BY h.CounterName, h.InvTransactionMasterID;
+END//
+
+-- Reprint Report: the bills printed more than once (tblInvPrintDetails, one row a print), each print after the first.
+CREATE PROCEDURE uspHotGetBillPrintHistory([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT h.BillNo AS [Bill No], DATE(h.TransactionDate) AS [Date], h.GrandTotal AS [Amount], x.Prints - 1 AS [Reprints],
+         x.LastPrint AS [Last Printed], IFNULL(u.UserName, '') AS [User]
+  FROM tmpHotelBills h
+    JOIN (SELECT InvTransactionMasterID, COUNT(*) AS Prints, MAX(PrintTime) AS LastPrint, MAX(UserID) AS UserID
+          FROM tblInvPrintDetails WHERE BranchID = [@Branchid] GROUP BY InvTransactionMasterID) x
+      ON x.InvTransactionMasterID = h.InvTransactionMasterID
+    LEFT JOIN tblUsers u ON u.UserID = x.UserID
+  WHERE x.Prints > 1 ORDER BY h.InvTransactionMasterID;
+END//
+
 DELIMITER ;

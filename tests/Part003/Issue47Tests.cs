@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The restaurant's jobs that issue 47's procedures complete: the hotel reports (Hotel Reports > Daily Summary Report)
+    // on bills that the KOT window saved, logged in as the administrator.
+    public class Issue47Tests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public Issue47Tests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+        }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
+
+        static string Num(object v) => Convert.ToDecimal(ZenbeVia.General.Val(v)).ToString("0.##");
+
+        /// <summary>The Daily Summary Report's rows of a report type, as Show lists them, the given columns joined by "|".</summary>
+        static string[][] Report(string type, params string[] columns)
+        {
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmRestaurantDailySummaryReport();
+                report.Show();
+                Get<ComboBox>(report, "cbReportType").Text = type;
+                Get<Button>(report, "btnShow").PerformClick();
+                rows = Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
+                    .Select(r => columns.Select(c => Convert.ToString(r.Cells[c].Value)).ToArray()).ToArray();
+                report.Close();
+            });
+            return rows;
+        }
+
+        // Two of a dish (12.50) billed at a table from the KOT window's payment panel (cash 30 tendered): the Daily Summary
+        // Report's bill-wise, line-wise and hour-wise reports show the bill and its dish from that saved bill.
+        [Fact]
+        public void TheDailySummaryReportsShowABillTheKotSaved()
+        {
+            string code = "H" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Restaurant003.Run(x => x.TakeOrder(code, false, 30));
+            string billNo = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) FROM tblInvTransactionMaster m "
+                + "JOIN tblSittingTables t ON t.TableID = m.TableID WHERE m.VoucherType = 'SALES' AND t.TableNo = 'T" + code + "'").Tables[0].Rows[0][0]);
+
+            var details = Report("Counter Wise Collection Details", "OrderNo", "TableNo", "TotalBillAmount", "CashPaidAmount")
+                .Where(r => r[1] == "T" + code).Select(r => r[0] + "|" + Num(r[2]) + "|" + Num(r[3]));
+            Assert.Equal(new[] { billNo + "|25|25" }, details);
+
+            var lines = Report("Order History", "System No", "Product", "Sales Qty", "Unit Price")
+                .Where(r => r[1] == "DISH " + code).Select(r => r[0] + "|" + Num(r[2]) + "|" + Num(r[3]));
+            Assert.Equal(new[] { billNo + "|2|12.5" }, lines);
+
+            var hourly = Report("Product Wise Sales Summary Hourwise", "Particulars", "Column1", "Amount")
+                .Where(r => r[0] == "DISH " + code).Select(r => Num(r[1]) + "|" + Num(r[2]));
+            Assert.Equal(new[] { "2|25" }, hourly);
+        }
+    }
+}
