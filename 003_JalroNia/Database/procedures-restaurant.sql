@@ -552,4 +552,82 @@ BEGIN
   WHERE x.Prints > 1 ORDER BY h.InvTransactionMasterID;
 END//
 
+-- ---------- The KOT window's look-ups (GarteFen) ----------
+
+-- ProductDataLoader_KOT (frmTouchSales.LoadProductList: a group's button, with ProductGroupId; the search box, without):
+-- the branch's active batches of the group's products, as ProductDataLoader_KOT_All lists them; by code
+-- (ProductDataLoader_KOT_ByCode, the code box) those whose code or barcode begins with the text.
+CREATE PROCEDURE ProductDataLoader_KOT([@ClientID] bigint, [@ProductGroupId] int, [@SearchText] varchar(200))
+BEGIN
+  SELECT b.ProductBatchID, p.ProductID, p.ProductCode AS Code, p.ProductName AS Description, p.ProductGroupID, p.UnitID, u.UnitName,
+         b.Barcode, b.SalesRate, p.TaxPerc, p.IsWeighingScaleItem, b.ExpiryDate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@ClientID] AND p.IsActive AND (IFNULL([@ProductGroupId], 0) = 0 OR p.ProductGroupID = [@ProductGroupId])
+    AND (IFNULL([@SearchText], '') = '' OR p.ProductName LIKE CONCAT('%', [@SearchText], '%') OR p.ProductCode LIKE CONCAT([@SearchText], '%'))
+  ORDER BY p.ProductName;
+END//
+
+CREATE PROCEDURE ProductDataLoader_KOT_ByCode([@ClientID] bigint, [@SearchText] varchar(200))
+BEGIN
+  SELECT b.ProductBatchID, p.ProductID, p.ProductCode AS Code, p.ProductName AS Description, p.ProductGroupID, p.UnitID, u.UnitName,
+         b.Barcode, b.SalesRate, p.TaxPerc, p.IsWeighingScaleItem, b.ExpiryDate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@ClientID] AND p.IsActive
+    AND (p.ProductCode LIKE CONCAT(IFNULL([@SearchText], ''), '%') OR b.Barcode LIKE CONCAT(IFNULL([@SearchText], ''), '%'))
+  ORDER BY p.ProductCode;
+END//
+
+-- frmWaiterList.LoadWaiterList (the KOT's waiter picker): the branch's active employees.
+CREATE PROCEDURE spLoadWaiters([@BranchID] bigint)
+BEGIN
+  SELECT EmployeeID AS WaiterID, EmployeeName AS WaiterName, EmployeeCode AS WaiterCode FROM tblEmployee
+  WHERE BranchID = [@BranchID] AND IsActive ORDER BY EmployeeName;
+END//
+
+-- frmSearchCustomer (the KOT's and the order edit's customer search) and frmLedgerList: the ledgers of a category
+-- (Customer: under Sundry Debtors, 26; Supplier: under Sundry Creditors, 22; PARTY, the sales invoice's party search:
+-- under either; other: all) with their party's address,
+-- mobile and route (AreaID, 0 for all), and their balance (debit less credit of their postings).
+CREATE PROCEDURE spAccLedgerCategoryHAF_Sel([pBranchID] bigint, [pLedgerCategory] varchar(50), [pAreaID] int)
+BEGIN
+  DECLARE vRoot bigint DEFAULT CASE [pLedgerCategory] WHEN 'Customer' THEN 26 WHEN 'Supplier' THEN 22 WHEN 'PARTY' THEN -1 ELSE 0 END;
+  SELECT l.LedgerID, l.LedgerCode AS Code, l.LedgerName, l.BranchID AS BRANCHID, IFNULL(p.Address1, '') AS Address,
+         IFNULL(p.Address2, '') AS Address2, IFNULL(p.Address3, '') AS Address3, IFNULL(p.MobilePhone, '') AS MobileNo,
+         IFNULL(p.TaxNumber, '') AS DlNo, l.LedgerID AS LedgerIDHAF,
+         IFNULL((SELECT SUM(d.Debit - d.Credit) FROM tblAccTransactionDetails d WHERE d.LedgerID = l.LedgerID), 0) AS Balance
+  FROM tblAccLedger l LEFT JOIN tblParty p ON p.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = l.LedgerID)
+  WHERE l.IsActive AND (l.BranchID = [pBranchID] OR l.IsCommon)
+    AND (vRoot = 0 OR l.AccGroupID IN (
+      WITH RECURSIVE g AS (SELECT AccGroupID FROM AccGroups WHERE AccGroupID = vRoot OR vRoot = -1 AND AccGroupID IN (22, 26)
+                           UNION ALL SELECT a.AccGroupID FROM AccGroups a JOIN g ON a.ParentGroupID = g.AccGroupID)
+      SELECT AccGroupID FROM g))
+    AND (IFNULL([pAreaID], 0) = 0 OR p.SalesRouteID = [pAreaID])
+  ORDER BY l.LedgerName;
+END//
+
+-- PrintSOKitchenWise (an order's tickets, one a kitchen): the kitchens that the order's dishes are made in (their group's
+-- kitchen), with the kitchen's printer; PrintSIKitchenWise the same for a bill (GET_kOTSI_BRANCHWISE).
+CREATE PROCEDURE GET_KOT_BRANCHWISE([@BranchID] bigint, [@InvTransMasterID] bigint)
+BEGIN
+  SELECT DISTINCT k.KitchenID AS BranchPrinterID, k.KitchenName AS BranchPrinterName, IFNULL(k.PrinterName, '') AS VoucherDesign,
+         0 AS PrintCounterPCID
+  FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+    JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID JOIN tblKitchens k ON k.KitchenID = g.KitchenID
+  WHERE d.InvTransactionMasterID = [@InvTransMasterID] AND k.BranchID = [@BranchID]
+  ORDER BY k.KitchenID;
+END//
+
+CREATE PROCEDURE GET_kOTSI_BRANCHWISE([@BranchID] bigint, [@InvTransMasterID] bigint)
+BEGIN
+  CALL GET_KOT_BRANCHWISE([@BranchID], [@InvTransMasterID]);
+END//
+
+-- Product Description Report (shortcut code of ACTUV_PRODUCT_DESCRIPTION_RPT): the kitchen notes of each product group.
+CREATE PROCEDURE rspTouchSales_LoadProductDescriptions([@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS [Product Group], d.Symbol AS [Head], d.Description
+  FROM tblProductDescription d LEFT JOIN tblProductGroup g ON g.ProductGroupID = d.ProductGroupID
+  WHERE d.BranchID = [@BranchID] ORDER BY g.GroupName, d.DescriptionID;
+END//
+
 DELIMITER ;

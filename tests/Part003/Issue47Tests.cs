@@ -64,5 +64,46 @@ namespace Enterprise.Tests.Part003
                 .Where(r => r[0] == "DISH " + code).Select(r => Num(r[1]) + "|" + Num(r[2]));
             Assert.Equal(new[] { "2|25" }, hourly);
         }
+        // Sales > Sales Invoice, its party search (frmLedgerList as btnPartySearch opens it, category PARTY): a customer
+        // with its party's address and mobile is listed, with its balance (none yet).
+        [Fact]
+        public void ThePartySearchListsACustomerWithItsAddressAndBalance()
+        {
+            long customer = InventoryReportTests.Ledger("Customer");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblParty (BranchID, LedgerID, PartyCode, PartyName, Address1, MobilePhone) VALUES (10001, "
+                + customer + ", 'P" + customer + "', 'P" + customer + "', 'Beach Road', '5550" + customer + "')");
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var combo = new ZenleTo.AccLedgerCombo();
+                var list = new JalroNia.frmLedgerList(ref combo) { PartyCategory = "PARTY", AccType = "DEBTORS" };
+                list.Show();
+                rows = Get<DataGridView>(list, "dgvLedgerList").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["LedgerID"].Value) == customer.ToString())
+                    .Select(r => r.Cells["Address"].Value + "|" + r.Cells["MobileNo"].Value + "|" + Num(r.Cells["Balance"].Value)).ToArray();
+                list.Close();
+            });
+            Assert.Equal(new[] { "Beach Road|5550" + customer + "|0" }, rows);
+        }
+
+        // The Product Description Report (its shortcut code): a product group's kitchen notes, as the description window saves them.
+        [Fact]
+        public void TheProductDescriptionReportListsAGroupsKitchenNotes()
+        {
+            string group = "Group " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductGroup (BranchID, GroupName) VALUES (10001, '" + group + "')");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductDescription (BranchID, ProductGroupID, Symbol, Description) "
+                + "SELECT 10001, ProductGroupID, 'XS', 'extra sauce' FROM tblProductGroup WHERE GroupName = '" + group + "'");
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmProductDescriptionReport();
+                rows = Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["Product Group"].Value) == group)
+                    .Select(r => r.Cells["Head"].Value + "|" + r.Cells["Description"].Value).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "XS|extra sauce" }, rows);
+        }
     }
 }
