@@ -630,4 +630,12 @@ BEGIN
   WHERE d.BranchID = [@BranchID] ORDER BY g.GroupName, d.DescriptionID;
 END//
 
+-- frmTouchSales.btnPrint_Click (F2 Bill, the bill shown printed again): how often the bill was printed (tblInvPrintDetails,
+-- a row a print, which each print adds).
+CREATE PROCEDURE spReprintAuthorisationCount([@VoucherMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT COUNT(*) AS PrintedTimes FROM tblInvPrintDetails
+  WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@VoucherMasterID];
+END//
+
 DELIMITER ;

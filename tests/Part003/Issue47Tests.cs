@@ -105,5 +105,53 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { "XS|extra sauce" }, rows);
         }
+        // F2 Bill in the KOT window prints the bill shown again (as many times as pressed); the Daily Summary Report's
+        // Reprint Report lists the bill with its prints after the first.
+        [Fact]
+        public void ABillPrintedAgainFromTheKotIsInTheReprintReport()
+        {
+            string code = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Restaurant003.Run(x => x.TakeOrder(code, false, 30));
+            System.Data.DataRow bill = ZenbeVia.DB.ExecuteQuery("SELECT m.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) "
+                + "FROM tblInvTransactionMaster m JOIN tblSittingTables t ON t.TableID = m.TableID WHERE m.VoucherType = 'SALES' AND t.TableNo = 'T" + code + "'").Tables[0].Rows[0];
+            long id = Convert.ToInt64(bill[0]);
+            Func<long> prints = () => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvPrintDetails WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0]);
+            long before = prints();
+            Kot47.Run(x => x.PrintBillAgain(id, 2));
+            Assert.Equal(before + 2, prints());
+
+            var rows = Report("Reprint Report", "Bill No", "Reprints").Where(r => r[0] == Convert.ToString(bill[1]) && r[1] != "").Select(r => Num(r[1]));
+            Assert.Equal(new[] { (before + 1).ToString() }, rows);
+        }
+    }
+
+    /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
+    public sealed class Kot47 : InDomain
+    {
+        public static T Run<T>(Func<Kot47, T> call) => Run("JalroNia", call);
+        static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The KOT window as its start opens it, showing the bill of this id, its F2 Bill pressed this many times.</summary>
+        public bool PrintBillAgain(long billId, int times)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            ZenbeVia.General.getGeneralValues();
+            Ui.Run(() =>
+            {
+                var kot = new GarteFen.Transactions.frmTouchSales();
+                // Closing the restaurant ends the program unless it is a forced close or its exit has begun.
+                ZenbeVia.General.IsForce_Close = true;
+                typeof(GarteFen.Transactions.frmTouchSales).GetField("Exiting", Any).SetValue(kot, true);
+                kot.Show();
+                typeof(GarteFen.Transactions.frmTouchSales).GetMethod("frmTouchSales_Shown", Any).Invoke(kot, new object[] { kot, EventArgs.Empty });
+                typeof(GarteFen.Transactions.frmTouchSales).GetField("InvTransMasterID", Any).SetValue(kot, billId);
+                for (int i = 0; i < times; i++)
+                    typeof(GarteFen.Transactions.frmTouchSales).GetMethod("btnPrint_Click", Any).Invoke(kot, new object[] { null, EventArgs.Empty });
+                kot.Close();
+            });
+            return true;
+        }
     }
 }
