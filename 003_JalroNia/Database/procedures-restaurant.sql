@@ -638,4 +638,25 @@ BEGIN
   WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@VoucherMasterID];
 END//
 
+-- The KOT window's schemes (frmTouchSales, with the setting MaintainSchemes): a dish added to the order takes the discount
+-- of the active Discount scheme (frmSchemes) of its product on the date (LoadSchemeDiscount, which passes the batch's id as
+-- ProductID); with none, the rate of an active Rate scheme (LoadSpecialSchemePrice, which passes the product's id as BatchID).
+CREATE PROCEDURE spSchemeSalesRateAndDicountLoad([@BranchID] bigint, [@ProductID] bigint, [@Date] datetime)
+BEGIN
+  SELECT s.SchemeID, s.SchemeName, s.DiscPerc AS Discount
+  FROM tblScheme s JOIN tblProductBatches b ON b.ProductID = s.ItemProductID
+  WHERE s.BranchID = [@BranchID] AND b.ProductBatchID = [@ProductID] AND s.SchemeType = 'Discount' AND IFNULL(s.SchemeStatus, 'Active') = 'Active'
+    AND (s.DateFrom IS NULL OR s.DateFrom <= DATE([@Date])) AND (s.DateTo IS NULL OR s.DateTo >= DATE([@Date]))
+  ORDER BY s.SchemeID DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE spSpecialSchemeSalesRateLoad([@BranchID] bigint, [@BatchID] bigint, [@UnitID] bigint, [@Date] datetime)
+BEGIN
+  SELECT s.SchemeID, s.SchemeName, s.SchemeRate AS Rate
+  FROM tblScheme s
+  WHERE s.BranchID = [@BranchID] AND s.ItemProductID = [@BatchID] AND s.SchemeType = 'Rate' AND IFNULL(s.SchemeStatus, 'Active') = 'Active'
+    AND (s.DateFrom IS NULL OR s.DateFrom <= DATE([@Date])) AND (s.DateTo IS NULL OR s.DateTo >= DATE([@Date]))
+  ORDER BY s.SchemeID DESC LIMIT 1;
+END//
+
 DELIMITER ;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -123,6 +124,14 @@ namespace Enterprise.Tests.Part003
             var rows = Report("Reprint Report", "Bill No", "Reprints").Where(r => r[0] == Convert.ToString(bill[1]) && r[1] != "").Select(r => Num(r[1]));
             Assert.Equal(new[] { (before + 1).ToString() }, rows);
         }
+
+        // With schemes kept (setting MaintainSchemes), a dish added in the KOT window takes its product's active Discount
+        // scheme (20% off 12.50) or, with none, its Rate scheme (9), as saved by the scheme master.
+        [Fact]
+        public void ADishAddedInTheKotTakesItsSchemesRate()
+        {
+            Assert.Equal(new[] { "10", "9" }, Kot47.Run(x => x.SchemeRates()));
+        }
     }
 
     /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -131,27 +140,80 @@ namespace Enterprise.Tests.Part003
         public static T Run<T>(Func<Kot47, T> call) => Run("JalroNia", call);
         static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        /// <summary>The KOT window as its start opens it, showing the bill of this id, its F2 Bill pressed this many times.</summary>
-        public bool PrintBillAgain(long billId, int times)
+        static void LogIn()
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
-            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the restaurant's login does
             ZenbeVia.General.getGeneralValues();
+        }
+
+        /// <summary>The KOT window as its start opens it (its Shown handler run).</summary>
+        static GarteFen.Transactions.frmTouchSales OpenKot()
+        {
+            var kot = new GarteFen.Transactions.frmTouchSales();
+            // Closing the restaurant ends the program unless it is a forced close or its exit has begun.
+            ZenbeVia.General.IsForce_Close = true;
+            typeof(GarteFen.Transactions.frmTouchSales).GetField("Exiting", Any).SetValue(kot, true);
+            kot.Show();
+            typeof(GarteFen.Transactions.frmTouchSales).GetMethod("frmTouchSales_Shown", Any).Invoke(kot, new object[] { kot, EventArgs.Empty });
+            return kot;
+        }
+
+        /// <summary>The KOT window as its start opens it, showing the bill of this id, its F2 Bill pressed this many times.</summary>
+        public bool PrintBillAgain(long billId, int times)
+        {
+            LogIn();
             Ui.Run(() =>
             {
-                var kot = new GarteFen.Transactions.frmTouchSales();
-                // Closing the restaurant ends the program unless it is a forced close or its exit has begun.
-                ZenbeVia.General.IsForce_Close = true;
-                typeof(GarteFen.Transactions.frmTouchSales).GetField("Exiting", Any).SetValue(kot, true);
-                kot.Show();
-                typeof(GarteFen.Transactions.frmTouchSales).GetMethod("frmTouchSales_Shown", Any).Invoke(kot, new object[] { kot, EventArgs.Empty });
+                var kot = OpenKot();
                 typeof(GarteFen.Transactions.frmTouchSales).GetField("InvTransMasterID", Any).SetValue(kot, billId);
                 for (int i = 0; i < times; i++)
                     typeof(GarteFen.Transactions.frmTouchSales).GetMethod("btnPrint_Click", Any).Invoke(kot, new object[] { null, EventArgs.Empty });
                 kot.Close();
             });
             return true;
+        }
+
+        /// <summary>
+        /// Two dishes (12.50), one with an active Discount scheme of 20%, the other with a Rate scheme of 9, schemes kept;
+        /// each added once in the KOT window as its start opens it: the rate of each row.
+        /// </summary>
+        public string[] SchemeRates()
+        {
+            LogIn();
+            var discounted = InventoryReportTests.Product(12.5);
+            var rated = InventoryReportTests.Product(12.5);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblScheme (BranchID, SchemeCode, SchemeName, DateFrom, DateTo, SchemeType, ItemProductID, SchemeStatus, DiscPerc) "
+                + "VALUES (10001, 'S" + discounted.ProductCode + "', 'Off " + discounted.ProductCode + "', CURDATE() - INTERVAL 1 DAY, CURDATE() + INTERVAL 1 DAY, 'Discount', " + discounted.ProductID + ", 'Active', 20)");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblScheme (BranchID, SchemeCode, SchemeName, DateFrom, DateTo, SchemeType, ItemProductID, SchemeStatus, SchemeRate) "
+                + "VALUES (10001, 'S" + rated.ProductCode + "', 'At " + rated.ProductCode + "', CURDATE() - INTERVAL 1 DAY, CURDATE() + INTERVAL 1 DAY, 'Rate', " + rated.ProductID + ", 'Active', 9)");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainSchemes', 'True')");
+            var rates = new List<string>();
+            try
+            {
+                ZenbeVia.Settings.LoadAllSettings();
+                Assert.True(ZenbeVia.Settings.InventorySettings.MaintainSchemes);
+                Ui.Run(() =>
+                {
+                    var kot = OpenKot();
+                    var items = (DataGridView)typeof(GarteFen.Transactions.frmTouchSales).GetField("dgvItems", Any).GetValue(kot);
+                    foreach (var p in new[] { discounted, rated })
+                    {
+                        var dish = new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)p.ProductBatchID };
+                        typeof(GarteFen.Transactions.frmTouchSales).GetMethod("ProductButtons_Click", Any).Invoke(kot, new object[] { dish, EventArgs.Empty });
+                        rates.AddRange(items.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["ProductBatchID"].Value) == p.ProductBatchID.ToString())
+                            .Select(r => Convert.ToDecimal(r.Cells["Rate"].Value).ToString("0.##")));
+                    }
+                    kot.Close();
+                });
+            }
+            finally
+            {
+                ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblMultiSettings WHERE BranchID = 10001 AND SettingVariable = 'MaintainSchemes'");
+                ZenbeVia.Settings.LoadAllSettings();
+            }
+            return rates.ToArray();
         }
     }
 }
