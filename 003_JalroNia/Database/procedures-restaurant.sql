@@ -659,4 +659,19 @@ BEGIN
   ORDER BY s.SchemeID DESC LIMIT 1;
 END//
 
+-- frmTouchSales.AddNewDescriptions (the KOT's description panel, a new note typed and Select pressed): the note joins
+-- the kitchen notes of the dish's product group (tblProductDescription, as the description master keeps them; its text
+-- is its symbol too); its id, or 0 when the group has it already (the window then keeps its list).
+CREATE PROCEDURE spPOSDescriptionAddNew([@BranchID] bigint, [@ProductGroupID] bigint, [@Desc] varchar(200))
+BEGIN
+  IF TRIM(IFNULL([@Desc], '')) = '' OR EXISTS (SELECT 1 FROM tblProductDescription WHERE BranchID = [@BranchID]
+       AND ProductGroupID = [@ProductGroupID] AND Description = TRIM([@Desc])) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblProductDescription (BranchID, ProductGroupID, Symbol, Description)
+    VALUES ([@BranchID], [@ProductGroupID], LEFT(TRIM([@Desc]), 50), TRIM([@Desc]));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
 DELIMITER ;

@@ -132,6 +132,15 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(new[] { "10", "9" }, Kot47.Run(x => x.SchemeRates()));
         }
+
+        // A dish ordered at a table in the KOT window with a new kitchen note typed on its description panel (Select): the
+        // order's line is saved with the note, and the note joins the notes of the dish's group.
+        [Fact]
+        public void AnOrdersDishKeepsItsKitchenNotesAndANewNoteJoinsTheGroup()
+        {
+            string code = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "no ice " + code, "no ice " + code }, Kot47.Run(x => x.OrderWithNotes(code)));
+        }
     }
 
     /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -214,6 +223,53 @@ namespace Enterprise.Tests.Part003
                 ZenbeVia.Settings.LoadAllSettings();
             }
             return rates.ToArray();
+        }
+
+        /// <summary>
+        /// A dish of a new group (no kitchen notes yet), ordered at a new table with a waiter; on the description panel
+        /// "no ice CODE" typed, then Select and F1 Order: the saved line's description, and the group's notes after.
+        /// </summary>
+        public string[] OrderWithNotes(string code)
+        {
+            LogIn();
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductGroup (BranchID, GroupName) VALUES (10001, 'Group " + code + "')");
+            long group = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductGroupID FROM tblProductGroup WHERE GroupName = 'Group " + code + "'").Tables[0].Rows[0][0]);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, '" + code + "', 'Waiter " + code + "')");
+            var dish = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "DISH " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true, CanPurchase = true,
+                StdPurchasePrice = 5, StdSalesPrice = 12.5, MannualBarcode = "B" + code, BasicUnitID = 1, ProductGroupID = group, IsActive = true,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(dish.SaveProducts() > 0);
+            var table = new IxdeNex.Masters.SittingTables { TableNo = "T" + code, NoofSeats = 4 };
+            table.TableID = table.Save();
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                T Field<T>(string name) => (T)typeof(GarteFen.Transactions.frmTouchSales).GetField(name, Any).GetValue(kot);
+                void Press(string handler, object sender) => typeof(GarteFen.Transactions.frmTouchSales).GetMethod(handler, Any).Invoke(kot, new object[] { sender, EventArgs.Empty });
+                var waiters = Field<ComboBox>("cbwaiter");
+                waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
+                Press("ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)dish.ProductBatchID, ProductGroupID = (int)group });
+                Field<Control>("txtNewDesc").Text = "no ice " + code;
+                Press("btnSelectDescription_Click", null);
+                // the table picked in the table picker (Table button)
+                var tableBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>("txtTableNoTbBill");
+                var seatBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>("txtSeatNo");
+                var picker = new GarteFen.Transactions.frmTableView(ref tableBox, ref seatBox, "");
+                picker.Show();
+                var tables = (DataGridView)typeof(GarteFen.Transactions.frmTableView).GetField("dgvTables", Any).GetValue(picker);
+                tables.CurrentCell = tables.Rows.Cast<DataGridViewRow>().Single(t => Convert.ToString(t.Cells["TableNo"].Value) == table.TableNo).Cells["TableNo"];
+                typeof(GarteFen.Transactions.frmTableView).GetMethod("btnOK_Click", Any).Invoke(picker, new object[] { null, EventArgs.Empty });
+                Press("btnSave_Click", null);
+                kot.Close();
+            });
+            string line = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT d.ProductDescription FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m "
+                + "ON m.InvTransactionMasterID = d.InvTransactionMasterID WHERE m.VoucherType = 'SO' AND d.ProductBatchID = " + dish.ProductBatchID).Tables[0].Rows[0][0]);
+            string groupNotes = string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT Description FROM tblProductDescription WHERE ProductGroupID = " + group + " ORDER BY DescriptionID")
+                .Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+            return new[] { line, groupNotes };
         }
     }
 }

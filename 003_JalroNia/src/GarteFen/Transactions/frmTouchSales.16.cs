@@ -90,8 +90,8 @@ namespace GarteFen.Transactions
             AddNewDescriptions();
 
             // The note is appended to the existing description of the active row with no
-            // separator; a null Description cell would throw here.
-            dgvItems.Rows[activeItemGridRow].Cells["Description"].Value = dgvItems.Rows[activeItemGridRow].Cells["Description"].Value.ToString() + txtNewDesc.Text;
+            // separator; a null ItemDescription cell would throw here.
+            dgvItems.Rows[activeItemGridRow].Cells["ItemDescription"].Value = dgvItems.Rows[activeItemGridRow].Cells["ItemDescription"].Value.ToString() + txtNewDesc.Text;
 
 
             txtNewDesc.Text = "";
@@ -591,7 +591,7 @@ namespace GarteFen.Transactions
 
         private void btnClearDescription_Click(object sender, EventArgs e)
         {
-            dgvItems.Rows[activeItemGridRow].Cells["Description"].Value = "";
+            dgvItems.Rows[activeItemGridRow].Cells["ItemDescription"].Value = "";
         }
 
 

@@ -430,7 +430,7 @@ namespace GarteFen.Transactions
                 // New picks are appended after the existing note, each followed by ", ". For
                 // example, "Spicy, " plus picks "No onion" and "Extra cheese" gives "Spicy, No
                 // onion, Extra cheese, ".
-                string foodDesc = dgvItems.Rows[this.activeItemGridRow].Cells["Description"].FormattedValue.ToString();
+                string foodDesc = dgvItems.Rows[this.activeItemGridRow].Cells["ItemDescription"].FormattedValue.ToString();
 
                 for (int i = 0; i <= dgvDescription.Rows.Count - 1; i++)
                 {
@@ -439,7 +439,7 @@ namespace GarteFen.Transactions
                         foodDesc = foodDesc + dgvDescription.Rows[i].Cells["Description"].FormattedValue + ", ";
                     }
                 }
-                this.dgvItems.Rows[this.activeItemGridRow].Cells["Description"].Value = foodDesc;
+                this.dgvItems.Rows[this.activeItemGridRow].Cells["ItemDescription"].Value = foodDesc;
                 AddNewDescriptionsToGrid();
                 // Reloading the group's descriptions rebinds the grid after new notes are added.
                 // The ticks are then cleared so the next item starts with none selected.
