@@ -674,4 +674,38 @@ BEGIN
   END IF;
 END//
 
+-- The order edit's (frmEditVoucher.InsertKitchenPrint: an order changed or cancelled, as "KOT" / "KOT CANCELLED") and the
+-- order look-up's (frmOrderLookup.InsertKitchenPrint: Reprint of an order) kitchen tickets: queued as the KOT window's
+-- save queues them (INSERT_KOT_BRANCHWISE), for 003's KOTPrinting start and 006 to print.
+CREATE PROCEDURE SP_SaveKOT([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@VoucherType] varchar(50), [@Kitchen] varchar(100))
+BEGIN
+  CALL INSERT_KOT_BRANCHWISE([@BranchID], [@InvTransactionMasterID], [@VoucherType], [@Kitchen]);
+END//
+
+CREATE PROCEDURE spInsertKOTPrints([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@VType] varchar(50), [@KOTPrinter] varchar(100))
+BEGIN
+  CALL INSERT_KOT_BRANCHWISE([@BranchID], [@InvTransactionMasterID], [@VType], [@KOTPrinter]);
+END//
+
+-- Their kitchen-wise prints (a ticket a kitchen that the order's dishes are made in): frmEditVoucher.PrintSOKitchenWise
+-- reads the kitchen as KitchenPrinterID with its PrinterName; frmOrderLookup.PrintSOKitchenWise passes the value it reads
+-- as InvTransactionDetailsID to the print as its kitchen.
+CREATE PROCEDURE Sp_GetKitchenPanels([@BranchId] bigint, [@InvTransMasterID] bigint)
+BEGIN
+  SELECT DISTINCT k.KitchenID AS KitchenPrinterID, k.KitchenName, IFNULL(k.PrinterName, '') AS PrinterName
+  FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+    JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID JOIN tblKitchens k ON k.KitchenID = g.KitchenID
+  WHERE d.InvTransactionMasterID = [@InvTransMasterID] AND k.BranchID = [@BranchId]
+  ORDER BY k.KitchenID;
+END//
+
+CREATE PROCEDURE PosPrintKitchenOrderWise([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT DISTINCT k.KitchenID AS InvTransactionDetailsID, k.KitchenName, IFNULL(k.PrinterName, '') AS PrinterName
+  FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+    JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID JOIN tblKitchens k ON k.KitchenID = g.KitchenID
+  WHERE d.InvTransactionMasterID = [@InvTransactionMasterID] AND k.BranchID = [@BranchID]
+  ORDER BY k.KitchenID;
+END//
+
 DELIMITER ;
