@@ -708,4 +708,19 @@ BEGIN
   ORDER BY k.KitchenID;
 END//
 
+-- Counter shifts (with AllowSalesCounter): the KOT save's check (frmTouchSales.Validate, SP_StartDate: TimeOut, the day the
+-- counter's open shift began) and the take-away settlement's (frmTakeAwaySettlement.Validate: STARTDATE and the shift's
+-- user): the branch's shift of the id, while it is open (closed, no row).
+CREATE PROCEDURE SP_StartDate([@BranchID] bigint, [@CounterID] bigint, [@CounterShiftID] bigint)
+BEGIN
+  SELECT OpenTime AS TimeOut, CounterID, UserID FROM tblCounterShift
+  WHERE BranchID = [@BranchID] AND CounterShiftID = [@CounterShiftID] AND CloseTime IS NULL;
+END//
+
+CREATE PROCEDURE SP_WIN_ATV_COUNTERSHIFT_ENABLEWAITOR([C_BRANCHID] bigint, [C_COUNTERID] bigint, [C_COUNTERSHIFTID] bigint)
+BEGIN
+  SELECT OpenTime AS STARTDATE, UserID AS USERID, CounterID AS COUNTERID FROM tblCounterShift
+  WHERE BranchID = [C_BRANCHID] AND CounterShiftID = [C_COUNTERSHIFTID] AND CloseTime IS NULL;
+END//
+
 DELIMITER ;

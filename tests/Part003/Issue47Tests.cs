@@ -141,6 +141,19 @@ namespace Enterprise.Tests.Part003
             string code = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.Equal(new[] { "no ice " + code, "no ice " + code }, Kot47.Run(x => x.OrderWithNotes(code)));
         }
+
+        // Counter shifts on (AllowSalesCounter): the take-away settlement settles a take-away order while the counter shift it
+        // runs under began today; under a shift begun three days ago it refuses ("No Counter Shift is Enabled") and settles
+        // nothing.
+        [Fact]
+        public void TheTakeAwaySettlementChecksTheCounterShift()
+        {
+            string old = "S" + Guid.NewGuid().ToString("N").Substring(0, 8), today = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Restaurant003.Run(x => x.TakeOrder(old, true, 0));
+            Restaurant003.Run(x => x.TakeOrder(today, true, 0));
+            Assert.Equal("none", Kot47.Run(x => x.SettleUnderShift(old, 3)));
+            Assert.Equal("WSO 25", Kot47.Run(x => x.SettleUnderShift(today, 0)));
+        }
     }
 
     /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -270,6 +283,54 @@ namespace Enterprise.Tests.Part003
             string groupNotes = string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT Description FROM tblProductDescription WHERE ProductGroupID = " + group + " ORDER BY DescriptionID")
                 .Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
             return new[] { line, groupNotes };
+        }
+
+        /// <summary>
+        /// Sales counters on and a counter shift of the administrator begun this many days ago; the take-away settlement (F11)
+        /// with the order's waiter as delivery man, its row ticked and Settle Selected Bills answered Yes (and any window it
+        /// opens closed): the bill the order became ("none" when it was not settled).
+        /// </summary>
+        public string SettleUnderShift(string code, int daysAgo)
+        {
+            LogIn();
+            string id = ZenbeVia.DB.ExecuteQuery("SELECT d.InvTransactionMasterID FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID WHERE p.ProductCode = '" + code + "'").Tables[0].Rows[0][0].ToString();
+            object waiter = ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0];
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime) VALUES (10001, 0, " + ZenbeVia.General.USERID + ", NOW() - INTERVAL " + daysAgo + " DAY)");
+            long shift = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MAX(CounterShiftID) FROM tblCounterShift").Tables[0].Rows[0][0]);
+            ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
+            ZenbeVia.General.COUNTERSHIFTID = shift;
+            try
+            {
+                var thread = new System.Threading.Thread(() =>
+                {
+                    var answer = new Timer { Interval = 200 };
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { f.DialogResult = DialogResult.Yes; f.Close(); }
+                    };
+                    answer.Start();
+                    var list = new GarteFen.Transactions.frmTakeAwaySettlement();
+                    list.Show();
+                    T Field<T>(string name) => (T)typeof(GarteFen.Transactions.frmTakeAwaySettlement).GetField(name, Any).GetValue(list);
+                    Field<ComboBox>("cbDeliveryMan").SelectedValue = waiter;
+                    Field<DataGridView>("dgvAssigned").Rows.Cast<DataGridViewRow>()
+                        .Single(g => Convert.ToString(g.Cells["INVTRANSACTIONMASTERID"].Value) == id).Cells["Select1"].Value = true;
+                    typeof(GarteFen.Transactions.frmTakeAwaySettlement).GetMethod("btnSettleSelectedBills_Click", Any).Invoke(list, new object[] { null, EventArgs.Empty });
+                    list.Close();
+                    answer.Dispose();
+                });
+                thread.SetApartmentState(System.Threading.ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(60000));
+            }
+            finally
+            {
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.COUNTERSHIFTID = 0;
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tblCounterShift SET CloseTime = NOW() WHERE CounterShiftID = " + shift);
+            }
+            var bill = ZenbeVia.DB.ExecuteQuery("SELECT VoucherType, GrandTotal FROM tblInvTransactionMaster WHERE Remarks LIKE 'KOT  :  " + id + " %'").Tables[0];
+            return bill.Rows.Count == 0 ? "none" : bill.Rows[0]["VoucherType"] + " " + Convert.ToDouble(bill.Rows[0]["GrandTotal"]);
         }
     }
 }

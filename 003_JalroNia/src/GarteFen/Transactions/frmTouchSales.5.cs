@@ -216,9 +216,8 @@ namespace GarteFen.Transactions
                     return false;
                 }
 
-                // Parameters are passed by position in this array, so their order matters for the
-                // stored procedure.
-                object[,] objArrParam = { { "CounterShiftID", General.BRANCHID }, { "CounterID", General.COUNTERID }, { "CounterShiftID", General.COUNTERSHIFTID } };
+                // The parameters are matched to the procedure's by name.
+                object[,] objArrParam = { { "BranchID", General.BRANCHID }, { "CounterID", General.COUNTERID }, { "CounterShiftID", General.COUNTERSHIFTID } };
                 
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP("SP_StartDate", objArrParam);
