@@ -154,6 +154,15 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("none", Kot47.Run(x => x.SettleUnderShift(old, 3)));
             Assert.Equal("WSO 25", Kot47.Run(x => x.SettleUnderShift(today, 0)));
         }
+
+        // Counter shifts on (AllowSalesCounter, the counter keeping shifts): F1 Order saves a table's order while the counter
+        // shift began today; under a shift begun three days ago it refuses ("Shift is not Started") and saves nothing.
+        [Fact]
+        public void TheKotSaveChecksTheCounterShift()
+        {
+            Assert.Equal(0, Kot47.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 3)));
+            Assert.Equal(1, Kot47.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 0)));
+        }
     }
 
     /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -245,8 +254,49 @@ namespace Enterprise.Tests.Part003
         public string[] OrderWithNotes(string code)
         {
             LogIn();
+            long group, batch = PlaceOrder(code, "no ice " + code, out group);
+            string line = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT d.ProductDescription FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m "
+                + "ON m.InvTransactionMasterID = d.InvTransactionMasterID WHERE m.VoucherType = 'SO' AND d.ProductBatchID = " + batch).Tables[0].Rows[0][0]);
+            string groupNotes = string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT Description FROM tblProductDescription WHERE ProductGroupID = " + group + " ORDER BY DescriptionID")
+                .Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+            return new[] { line, groupNotes };
+        }
+
+        /// <summary>
+        /// Sales counters on, the counter keeping shifts, and a counter shift of the administrator begun this many days ago; a
+        /// dish ordered at a table (F1 Order, any message or window it opens answered and closed): the orders (SO) saved of it.
+        /// </summary>
+        public int OrderUnderShift(string code, int daysAgo)
+        {
+            LogIn();
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime) VALUES (10001, 0, " + ZenbeVia.General.USERID + ", NOW() - INTERVAL " + daysAgo + " DAY)");
+            long shift = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MAX(CounterShiftID) FROM tblCounterShift").Tables[0].Rows[0][0]);
+            ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
+            ZenbeVia.General.IsMaintainshift = true;
+            ZenbeVia.General.COUNTERSHIFTID = shift;
+            long group, batch;
+            try { batch = PlaceOrder(code, null, out group, true); }
+            finally
+            {
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.IsMaintainshift = false;
+                ZenbeVia.General.COUNTERSHIFTID = 0;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tblCounterShift SET CloseTime = NOW() WHERE CounterShiftID = " + shift);
+            }
+            return Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m "
+                + "ON m.InvTransactionMasterID = d.InvTransactionMasterID WHERE m.VoucherType = 'SO' AND d.ProductBatchID = " + batch).Tables[0].Rows[0][0]);
+        }
+
+        /// <summary>
+        /// A dish of a new group (no kitchen notes yet), a new waiter and a new table; the KOT window as its start opens it:
+        /// the waiter chosen, the dish added, a kitchen note typed on the description panel and Select (note given), the
+        /// table picked and F1 Order; modal messages and windows answered Yes and closed when asked. The dish's batch.
+        /// </summary>
+        static long PlaceOrder(string code, string note, out long group, bool answer = false)
+        {
             ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductGroup (BranchID, GroupName) VALUES (10001, 'Group " + code + "')");
-            long group = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductGroupID FROM tblProductGroup WHERE GroupName = 'Group " + code + "'").Tables[0].Rows[0][0]);
+            long groupId = group = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductGroupID FROM tblProductGroup WHERE GroupName = 'Group " + code + "'").Tables[0].Rows[0][0]);
             ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, '" + code + "', 'Waiter " + code + "')");
             var dish = new IxdeNex.Masters.Products
             {
@@ -259,14 +309,23 @@ namespace Enterprise.Tests.Part003
             table.TableID = table.Save();
             Ui.Run(() =>
             {
+                var answering = new Timer { Interval = 200 };
+                answering.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { f.DialogResult = DialogResult.Yes; f.Close(); }
+                };
+                if (answer) answering.Start();
                 var kot = OpenKot();
                 T Field<T>(string name) => (T)typeof(GarteFen.Transactions.frmTouchSales).GetField(name, Any).GetValue(kot);
                 void Press(string handler, object sender) => typeof(GarteFen.Transactions.frmTouchSales).GetMethod(handler, Any).Invoke(kot, new object[] { sender, EventArgs.Empty });
                 var waiters = Field<ComboBox>("cbwaiter");
                 waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
-                Press("ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)dish.ProductBatchID, ProductGroupID = (int)group });
-                Field<Control>("txtNewDesc").Text = "no ice " + code;
-                Press("btnSelectDescription_Click", null);
+                Press("ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)dish.ProductBatchID, ProductGroupID = (int)groupId });
+                if (note != null)
+                {
+                    Field<Control>("txtNewDesc").Text = note;
+                    Press("btnSelectDescription_Click", null);
+                }
                 // the table picked in the table picker (Table button)
                 var tableBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>("txtTableNoTbBill");
                 var seatBox = Field<ZenbeVia.Windows.Forms.TouchTextBox>("txtSeatNo");
@@ -277,12 +336,9 @@ namespace Enterprise.Tests.Part003
                 typeof(GarteFen.Transactions.frmTableView).GetMethod("btnOK_Click", Any).Invoke(picker, new object[] { null, EventArgs.Empty });
                 Press("btnSave_Click", null);
                 kot.Close();
+                answering.Dispose();
             });
-            string line = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT d.ProductDescription FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m "
-                + "ON m.InvTransactionMasterID = d.InvTransactionMasterID WHERE m.VoucherType = 'SO' AND d.ProductBatchID = " + dish.ProductBatchID).Tables[0].Rows[0][0]);
-            string groupNotes = string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT Description FROM tblProductDescription WHERE ProductGroupID = " + group + " ORDER BY DescriptionID")
-                .Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
-            return new[] { line, groupNotes };
+            return dish.ProductBatchID;
         }
 
         /// <summary>
