@@ -374,4 +374,353 @@ BEGIN
   WHERE InvTransactionMasterID = [@InvTransactionMasterID] AND BranchID = [@BranchID] AND IsActive AND NOT IsKOTInvoiced;
 END//
 
+-- ---------- Hotel Reports > Daily Summary Report (frmRestaurantDailySummaryReport, IxdeNex.Reports.HotelReports) ----------
+-- Each report is computed from the bills saved in the period (dates inclusive): the KOT window's bills (SALES) and the
+-- take-away settlement's (WSO), with what each was paid by (CashAmt, BankAmt, CreditAmt), its advance (AdvanceAmount,
+-- the APC used), special discount (BillDiscount) and tips (Cash_Tip, Card_Tip).
+
+-- The period's active bills of the branch into tmpHotelBills, with their counter, eat type (InOut; none: Dine In) and
+-- hour of saving; a time window (from, to times of CreatedOn) when TimeWise.
+CREATE PROCEDURE uspHOTFillBills([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime, [@TimeWise] boolean,
+  [@FromTime] datetime, [@ToTime] datetime)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpHotelBills;
+  CREATE TEMPORARY TABLE tmpHotelBills AS
+  SELECT m.InvTransactionMasterID, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS BillNo, m.VoucherType,
+         m.TransactionDate, m.CreatedOn, HOUR(m.CreatedOn) AS BillHour,
+         IFNULL(c.CounterName, '') AS CounterName, IFNULL(NULLIF(m.[InOut], ''), 'Dine In') AS OrderType,
+         IFNULL(t.TableNo, '') AS TableNo, IFNULL(e.EmployeeName, '') AS Waiter,
+         m.GrandTotal, m.CashAmt, m.BankAmt, m.CreditAmt, m.AdvanceAmount, m.BillDiscount,
+         IFNULL(m.Cash_Tip, 0) + IFNULL(m.Card_Tip, 0) AS Tip, m.CurrencyID, IFNULL(NULLIF(m.ExchangeRate, 0), 1) AS ExchangeRate
+  FROM tblInvTransactionMaster m
+    LEFT JOIN tblCounter c ON c.CounterID = m.CounterID
+    LEFT JOIN tblSittingTables t ON t.TableID = m.TableID
+    LEFT JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID
+  WHERE m.BranchID = [@Branchid] AND m.IsActive AND m.VoucherType IN ('SALES', 'WSO')
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+    AND (NOT IFNULL([@TimeWise], FALSE) OR TIME(m.CreatedOn) BETWEEN TIME([@FromTime]) AND TIME([@ToTime]));
+END//
+
+-- Counter Wise Collection Summary: per counter and eat type, the bills and what they were paid by.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime,
+  [@CreatedTimeWise] boolean, [@FromTime] datetime, [@ToTime] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], [@CreatedTimeWise], [@FromTime], [@ToTime]);
+  SELECT CounterName AS Counter, OrderType, COUNT(*) AS Bills, SUM(GrandTotal) AS TotalBillAmount, SUM(CashAmt) AS CashPaidAmount,
+         SUM(BankAmt) AS BankPaidAmount, SUM(CreditAmt) AS CreditAmount, SUM(AdvanceAmount) AS APCUsed, SUM(BillDiscount) AS SpecialDiscount
+  FROM tmpHotelBills GROUP BY CounterName, OrderType ORDER BY CounterName, OrderType;
+END//
+
+-- Counter Wise Collection Details: each bill.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionDetails([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime,
+  [@CreatedTimeWise] boolean, [@FromTime] datetime, [@ToTime] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], [@CreatedTimeWise], [@FromTime], [@ToTime]);
+  SELECT BillNo AS OrderNo, DATE(TransactionDate) AS BillDate, CounterName AS Counter, OrderType, TableNo, Waiter,
+         GrandTotal AS TotalBillAmount, CashAmt AS CashPaidAmount, BankAmt AS BankPaidAmount, CreditAmt AS CreditAmount,
+         AdvanceAmount AS APCUsed, BillDiscount AS SpecialDiscount
+  FROM tmpHotelBills ORDER BY CounterName, InvTransactionMasterID;
+END//
+
+-- Counter Wise Collection Summary Hourwise: per hour of saving and counter.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionSummaryHourWise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(BillHour, 2, '0'), ':00 - ', LPAD((BillHour + 1) MOD 24, 2, '0'), ':00') AS Particulars, CounterName AS Counter,
+         COUNT(*) AS Bills, SUM(CashAmt) AS CounterCashPaidAmount, SUM(BankAmt) AS CounterBankPaidAmount,
+         SUM(AdvanceAmount) AS CounterAPCUsed, SUM(BillDiscount) AS CounterSpecialDiscount
+  FROM tmpHotelBills GROUP BY BillHour, CounterName ORDER BY BillHour, CounterName;
+END//
+
+-- Counter Wise Collection Details Hourwise: each bill under its hour.
+CREATE PROCEDURE uspHOTGetCounterWiseCollectionDetailsHourwise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(BillHour, 2, '0'), ':00 - ', LPAD((BillHour + 1) MOD 24, 2, '0'), ':00') AS Hour, BillNo AS OrderNo,
+         CounterName AS Counter, OrderType, GrandTotal AS NetTotalBillAmount, CashAmt AS CashPaidAmount, BankAmt AS BankPaidAmount,
+         AdvanceAmount AS APCUsed
+  FROM tmpHotelBills ORDER BY BillHour, InvTransactionMasterID;
+END//
+
+-- Type Wise Collection Summary: per eat type.
+CREATE PROCEDURE uspHOTGetTypewiseCollectionSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT OrderType, COUNT(*) AS Bills, SUM(GrandTotal) AS TotalBillAmount, SUM(CashAmt) AS CashPaidAmount, SUM(BankAmt) AS BankPaidAmount,
+         SUM(AdvanceAmount) AS APCUsed, SUM(BillDiscount) AS SpecialDiscount
+  FROM tmpHotelBills GROUP BY OrderType ORDER BY OrderType;
+END//
+
+-- Product Wise Sales Summary Hourwise: per hour of saving, each product's quantity (Column1) and amount.
+CREATE PROCEDURE uspHOTGetProductwiseSalesSummaryHourwise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(h.BillHour, 2, '0'), ':00 - ', LPAD((h.BillHour + 1) MOD 24, 2, '0'), ':00') AS Hour, p.ProductCode AS Code,
+         p.ProductName AS Particulars, SUM(d.Quantity) AS Column1, SUM(d.NetAmount) AS Amount
+  FROM tmpHotelBills h JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = h.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+  GROUP BY h.BillHour, p.ProductID ORDER BY h.BillHour, p.ProductName;
+END//
+
+-- Type and Product Wise Sales Summary Hourwise: the same per eat type too.
+CREATE PROCEDURE uspHOTGetTypeAndProductwiseSalesSummaryHourwise([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT CONCAT(LPAD(h.BillHour, 2, '0'), ':00 - ', LPAD((h.BillHour + 1) MOD 24, 2, '0'), ':00') AS Hour, h.OrderType,
+         p.ProductCode AS Code, p.ProductName AS Particulars, SUM(d.Quantity) AS Column1, SUM(d.NetAmount) AS Amount
+  FROM tmpHotelBills h JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = h.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+  GROUP BY h.BillHour, h.OrderType, p.ProductID ORDER BY h.BillHour, h.OrderType, p.ProductName;
+END//
+
+-- Order History: each line of the bills with its quantity and price.
+CREATE PROCEDURE uspHotGetProductwiseOrderSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT h.BillNo AS [System No], DATE(h.TransactionDate) AS [Date], h.OrderType AS [Type], h.TableNo AS [Table], h.Waiter,
+         p.ProductCode AS [Code], p.ProductName AS [Product], d.Quantity AS [Sales Qty], d.UnitPrice AS [Unit Price],
+         d.NetAmount AS [Amount]
+  FROM tmpHotelBills h JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = h.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+  ORDER BY h.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- Order Wise Product Sales History: the orders (SO) of the period with their lines, and the bill each became (none: not
+-- billed yet).
+CREATE PROCEDURE uspHotGetOrderlist([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  SELECT CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS [System No], DATE(m.TransactionDate) AS [Date],
+         IFNULL(NULLIF(m.[InOut], ''), 'Dine In') AS [Type], IFNULL(t.TableNo, '') AS [Table], IFNULL(m.SeatNumber, '') AS [Seat],
+         p.ProductCode AS [Code], p.ProductName AS [Product], d.Quantity AS [Sales Qty], d.UnitPrice AS [Unit Price],
+         d.NetAmount AS [Amount], IF(m.IsKOTInvoiced OR m.IsInvoiced, 'Billed', 'Pending') AS [Status]
+  FROM tblInvTransactionMaster m JOIN tblInvTransactionDetails d ON d.InvTransactionMasterID = m.InvTransactionMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblSittingTables t ON t.TableID = m.TableID
+  WHERE m.BranchID = [@Branchid] AND m.IsActive AND m.VoucherType = 'SO'
+    AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@ToDate]) + INTERVAL 1 DAY
+  ORDER BY m.InvTransactionMasterID, d.InvTransactionDetailID;
+END//
+
+-- Tip Report: the bills with a tip (cash and card tips).
+CREATE PROCEDURE uspHotGETTipAmountReport([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT BillNo AS [Bill No], DATE(TransactionDate) AS [Date], Waiter, GrandTotal AS [Total Bill], CashAmt AS [Cash Paid],
+         Tip AS [Tip Amt], AdvanceAmount AS [APC Used]
+  FROM tmpHotelBills WHERE Tip <> 0 ORDER BY InvTransactionMasterID;
+END//
+
+-- Paytype Summary Report: the period's takings by pay type, in the base currency and in the bills' own currency.
+CREATE PROCEDURE uspHotGetPaytypeSummaryReport([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT x.PaymentMethod, IFNULL(c.CurrencyName, '') AS Currency, SUM(x.Amt) AS Currency1A, SUM(x.Amt) AS [Base Cur Amt],
+         SUM(x.Amt / x.ExchangeRate) AS [FC Cur Amt]
+  FROM (SELECT 'Cash' AS PaymentMethod, 1 AS Seq, CashAmt AS Amt, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE CashAmt <> 0
+        UNION ALL SELECT 'Card', 2, BankAmt, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE BankAmt <> 0
+        UNION ALL SELECT 'Credit', 3, CreditAmt, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE CreditAmt <> 0
+        UNION ALL SELECT 'APC', 4, AdvanceAmount, CurrencyID, ExchangeRate FROM tmpHotelBills WHERE AdvanceAmount <> 0) x
+    LEFT JOIN tblCurrency c ON c.CurrencyID = x.CurrencyID
+  GROUP BY x.Seq, x.PaymentMethod, c.CurrencyName ORDER BY x.Seq, c.CurrencyName;
+END//
+
+-- Counter Wise-F.C Amount Summary: per counter and currency, what its bills were paid (Paid Amount in the currency);
+-- then each bill (the details report).
+CREATE PROCEDURE uspHOTGetCounterWiseFCAmountSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT h.CounterName AS Counter, IFNULL(c.CurrencyName, '') AS Currency, COUNT(*) AS Bills,
+         SUM((h.CashAmt + h.BankAmt) / h.ExchangeRate) AS [Paid Amount]
+  FROM tmpHotelBills h LEFT JOIN tblCurrency c ON c.CurrencyID = h.CurrencyID
+  GROUP BY h.CounterName, c.CurrencyName ORDER BY h.CounterName, c.CurrencyName;
+  SELECT h.CounterName AS Counter, h.BillNo AS OrderNo, IFNULL(c.CurrencyName, '') AS Currency, h.ExchangeRate,
+         h.CashAmt AS CashPaidAmount, (h.CashAmt + h.BankAmt) / h.ExchangeRate AS Amount
+  FROM tmpHotelBills h LEFT JOIN tblCurrency c ON c.CurrencyID = h.CurrencyID
+  ORDER BY h.CounterName, h.InvTransactionMasterID;
+END//
+
+-- Reprint Report: the bills printed more than once (tblInvPrintDetails, one row a print), each print after the first.
+CREATE PROCEDURE uspHotGetBillPrintHistory([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
+BEGIN
+  CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
+  SELECT h.BillNo AS [Bill No], DATE(h.TransactionDate) AS [Date], h.GrandTotal AS [Amount], x.Prints - 1 AS [Reprints],
+         x.LastPrint AS [Last Printed], IFNULL(u.UserName, '') AS [User]
+  FROM tmpHotelBills h
+    JOIN (SELECT InvTransactionMasterID, COUNT(*) AS Prints, MAX(PrintTime) AS LastPrint, MAX(UserID) AS UserID
+          FROM tblInvPrintDetails WHERE BranchID = [@Branchid] GROUP BY InvTransactionMasterID) x
+      ON x.InvTransactionMasterID = h.InvTransactionMasterID
+    LEFT JOIN tblUsers u ON u.UserID = x.UserID
+  WHERE x.Prints > 1 ORDER BY h.InvTransactionMasterID;
+END//
+
+-- ---------- The KOT window's look-ups (GarteFen) ----------
+
+-- ProductDataLoader_KOT (frmTouchSales.LoadProductList: a group's button, with ProductGroupId; the search box, without):
+-- the branch's active batches of the group's products, as ProductDataLoader_KOT_All lists them; by code
+-- (ProductDataLoader_KOT_ByCode, the code box) those whose code or barcode begins with the text.
+CREATE PROCEDURE ProductDataLoader_KOT([@ClientID] bigint, [@ProductGroupId] int, [@SearchText] varchar(200))
+BEGIN
+  SELECT b.ProductBatchID, p.ProductID, p.ProductCode AS Code, p.ProductName AS Description, p.ProductGroupID, p.UnitID, u.UnitName,
+         b.Barcode, b.SalesRate, p.TaxPerc, p.IsWeighingScaleItem, b.ExpiryDate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@ClientID] AND p.IsActive AND (IFNULL([@ProductGroupId], 0) = 0 OR p.ProductGroupID = [@ProductGroupId])
+    AND (IFNULL([@SearchText], '') = '' OR p.ProductName LIKE CONCAT('%', [@SearchText], '%') OR p.ProductCode LIKE CONCAT([@SearchText], '%'))
+  ORDER BY p.ProductName;
+END//
+
+CREATE PROCEDURE ProductDataLoader_KOT_ByCode([@ClientID] bigint, [@SearchText] varchar(200))
+BEGIN
+  SELECT b.ProductBatchID, p.ProductID, p.ProductCode AS Code, p.ProductName AS Description, p.ProductGroupID, p.UnitID, u.UnitName,
+         b.Barcode, b.SalesRate, p.TaxPerc, p.IsWeighingScaleItem, b.ExpiryDate
+  FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
+  WHERE b.BranchID = [@ClientID] AND p.IsActive
+    AND (p.ProductCode LIKE CONCAT(IFNULL([@SearchText], ''), '%') OR b.Barcode LIKE CONCAT(IFNULL([@SearchText], ''), '%'))
+  ORDER BY p.ProductCode;
+END//
+
+-- frmWaiterList.LoadWaiterList (the KOT's waiter picker): the branch's active employees.
+CREATE PROCEDURE spLoadWaiters([@BranchID] bigint)
+BEGIN
+  SELECT EmployeeID AS WaiterID, EmployeeName AS WaiterName, EmployeeCode AS WaiterCode FROM tblEmployee
+  WHERE BranchID = [@BranchID] AND IsActive ORDER BY EmployeeName;
+END//
+
+-- frmSearchCustomer (the KOT's and the order edit's customer search) and frmLedgerList: the ledgers of a category
+-- (Customer: under Sundry Debtors, 26; Supplier: under Sundry Creditors, 22; PARTY, the sales invoice's party search:
+-- under either; other: all) with their party's address,
+-- mobile and route (AreaID, 0 for all), and their balance (debit less credit of their postings).
+CREATE PROCEDURE spAccLedgerCategoryHAF_Sel([pBranchID] bigint, [pLedgerCategory] varchar(50), [pAreaID] int)
+BEGIN
+  DECLARE vRoot bigint DEFAULT CASE [pLedgerCategory] WHEN 'Customer' THEN 26 WHEN 'Supplier' THEN 22 WHEN 'PARTY' THEN -1 ELSE 0 END;
+  SELECT l.LedgerID, l.LedgerCode AS Code, l.LedgerName, l.BranchID AS BRANCHID, IFNULL(p.Address1, '') AS Address,
+         IFNULL(p.Address2, '') AS Address2, IFNULL(p.Address3, '') AS Address3, IFNULL(p.MobilePhone, '') AS MobileNo,
+         IFNULL(p.TaxNumber, '') AS DlNo, l.LedgerID AS LedgerIDHAF,
+         IFNULL((SELECT SUM(d.Debit - d.Credit) FROM tblAccTransactionDetails d WHERE d.LedgerID = l.LedgerID), 0) AS Balance
+  FROM tblAccLedger l LEFT JOIN tblParty p ON p.PartyID = (SELECT MIN(x.PartyID) FROM tblParty x WHERE x.LedgerID = l.LedgerID)
+  WHERE l.IsActive AND (l.BranchID = [pBranchID] OR l.IsCommon)
+    AND (vRoot = 0 OR l.AccGroupID IN (
+      WITH RECURSIVE g AS (SELECT AccGroupID FROM AccGroups WHERE AccGroupID = vRoot OR vRoot = -1 AND AccGroupID IN (22, 26)
+                           UNION ALL SELECT a.AccGroupID FROM AccGroups a JOIN g ON a.ParentGroupID = g.AccGroupID)
+      SELECT AccGroupID FROM g))
+    AND (IFNULL([pAreaID], 0) = 0 OR p.SalesRouteID = [pAreaID])
+  ORDER BY l.LedgerName;
+END//
+
+-- PrintSOKitchenWise (an order's tickets, one a kitchen): the kitchens that the order's dishes are made in (their group's
+-- kitchen), with the kitchen's printer; PrintSIKitchenWise the same for a bill (GET_kOTSI_BRANCHWISE).
+CREATE PROCEDURE GET_KOT_BRANCHWISE([@BranchID] bigint, [@InvTransMasterID] bigint)
+BEGIN
+  SELECT DISTINCT k.KitchenID AS BranchPrinterID, k.KitchenName AS BranchPrinterName, IFNULL(k.PrinterName, '') AS VoucherDesign,
+         0 AS PrintCounterPCID
+  FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+    JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID JOIN tblKitchens k ON k.KitchenID = g.KitchenID
+  WHERE d.InvTransactionMasterID = [@InvTransMasterID] AND k.BranchID = [@BranchID]
+  ORDER BY k.KitchenID;
+END//
+
+CREATE PROCEDURE GET_kOTSI_BRANCHWISE([@BranchID] bigint, [@InvTransMasterID] bigint)
+BEGIN
+  CALL GET_KOT_BRANCHWISE([@BranchID], [@InvTransMasterID]);
+END//
+
+-- Product Description Report (shortcut code of ACTUV_PRODUCT_DESCRIPTION_RPT): the kitchen notes of each product group.
+CREATE PROCEDURE rspTouchSales_LoadProductDescriptions([@BranchID] bigint)
+BEGIN
+  SELECT IFNULL(g.GroupName, '') AS [Product Group], d.Symbol AS [Head], d.Description
+  FROM tblProductDescription d LEFT JOIN tblProductGroup g ON g.ProductGroupID = d.ProductGroupID
+  WHERE d.BranchID = [@BranchID] ORDER BY g.GroupName, d.DescriptionID;
+END//
+
+-- frmTouchSales.btnPrint_Click (F2 Bill, the bill shown printed again): how often the bill was printed (tblInvPrintDetails,
+-- a row a print, which each print adds).
+CREATE PROCEDURE spReprintAuthorisationCount([@VoucherMasterID] bigint, [@BranchID] bigint)
+BEGIN
+  SELECT COUNT(*) AS PrintedTimes FROM tblInvPrintDetails
+  WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@VoucherMasterID];
+END//
+
+-- The KOT window's schemes (frmTouchSales, with the setting MaintainSchemes): a dish added to the order takes the discount
+-- of the active Discount scheme (frmSchemes) of its product on the date (LoadSchemeDiscount, which passes the batch's id as
+-- ProductID); with none, the rate of an active Rate scheme (LoadSpecialSchemePrice, which passes the product's id as BatchID).
+CREATE PROCEDURE spSchemeSalesRateAndDicountLoad([@BranchID] bigint, [@ProductID] bigint, [@Date] datetime)
+BEGIN
+  SELECT s.SchemeID, s.SchemeName, s.DiscPerc AS Discount
+  FROM tblScheme s JOIN tblProductBatches b ON b.ProductID = s.ItemProductID
+  WHERE s.BranchID = [@BranchID] AND b.ProductBatchID = [@ProductID] AND s.SchemeType = 'Discount' AND IFNULL(s.SchemeStatus, 'Active') = 'Active'
+    AND (s.DateFrom IS NULL OR s.DateFrom <= DATE([@Date])) AND (s.DateTo IS NULL OR s.DateTo >= DATE([@Date]))
+  ORDER BY s.SchemeID DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE spSpecialSchemeSalesRateLoad([@BranchID] bigint, [@BatchID] bigint, [@UnitID] bigint, [@Date] datetime)
+BEGIN
+  SELECT s.SchemeID, s.SchemeName, s.SchemeRate AS Rate
+  FROM tblScheme s
+  WHERE s.BranchID = [@BranchID] AND s.ItemProductID = [@BatchID] AND s.SchemeType = 'Rate' AND IFNULL(s.SchemeStatus, 'Active') = 'Active'
+    AND (s.DateFrom IS NULL OR s.DateFrom <= DATE([@Date])) AND (s.DateTo IS NULL OR s.DateTo >= DATE([@Date]))
+  ORDER BY s.SchemeID DESC LIMIT 1;
+END//
+
+-- frmTouchSales.AddNewDescriptions (the KOT's description panel, a new note typed and Select pressed): the note joins
+-- the kitchen notes of the dish's product group (tblProductDescription, as the description master keeps them; its text
+-- is its symbol too); its id, or 0 when the group has it already (the window then keeps its list).
+CREATE PROCEDURE spPOSDescriptionAddNew([@BranchID] bigint, [@ProductGroupID] bigint, [@Desc] varchar(200))
+BEGIN
+  IF TRIM(IFNULL([@Desc], '')) = '' OR EXISTS (SELECT 1 FROM tblProductDescription WHERE BranchID = [@BranchID]
+       AND ProductGroupID = [@ProductGroupID] AND Description = TRIM([@Desc])) THEN
+    SELECT 0;
+  ELSE
+    INSERT INTO tblProductDescription (BranchID, ProductGroupID, Symbol, Description)
+    VALUES ([@BranchID], [@ProductGroupID], LEFT(TRIM([@Desc]), 50), TRIM([@Desc]));
+    SELECT LAST_INSERT_ID();
+  END IF;
+END//
+
+-- The order edit's (frmEditVoucher.InsertKitchenPrint: an order changed or cancelled, as "KOT" / "KOT CANCELLED") and the
+-- order look-up's (frmOrderLookup.InsertKitchenPrint: Reprint of an order) kitchen tickets: queued as the KOT window's
+-- save queues them (INSERT_KOT_BRANCHWISE), for 003's KOTPrinting start and 006 to print.
+CREATE PROCEDURE SP_SaveKOT([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@VoucherType] varchar(50), [@Kitchen] varchar(100))
+BEGIN
+  CALL INSERT_KOT_BRANCHWISE([@BranchID], [@InvTransactionMasterID], [@VoucherType], [@Kitchen]);
+END//
+
+CREATE PROCEDURE spInsertKOTPrints([@BranchID] bigint, [@InvTransactionMasterID] bigint, [@VType] varchar(50), [@KOTPrinter] varchar(100))
+BEGIN
+  CALL INSERT_KOT_BRANCHWISE([@BranchID], [@InvTransactionMasterID], [@VType], [@KOTPrinter]);
+END//
+
+-- Their kitchen-wise prints (a ticket a kitchen that the order's dishes are made in): frmEditVoucher.PrintSOKitchenWise
+-- reads the kitchen as KitchenPrinterID with its PrinterName; frmOrderLookup.PrintSOKitchenWise passes the value it reads
+-- as InvTransactionDetailsID to the print as its kitchen.
+CREATE PROCEDURE Sp_GetKitchenPanels([@BranchId] bigint, [@InvTransMasterID] bigint)
+BEGIN
+  SELECT DISTINCT k.KitchenID AS KitchenPrinterID, k.KitchenName, IFNULL(k.PrinterName, '') AS PrinterName
+  FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+    JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID JOIN tblKitchens k ON k.KitchenID = g.KitchenID
+  WHERE d.InvTransactionMasterID = [@InvTransMasterID] AND k.BranchID = [@BranchId]
+  ORDER BY k.KitchenID;
+END//
+
+CREATE PROCEDURE PosPrintKitchenOrderWise([@BranchID] bigint, [@InvTransactionMasterID] bigint)
+BEGIN
+  SELECT DISTINCT k.KitchenID AS InvTransactionDetailsID, k.KitchenName, IFNULL(k.PrinterName, '') AS PrinterName
+  FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID
+    JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID JOIN tblKitchens k ON k.KitchenID = g.KitchenID
+  WHERE d.InvTransactionMasterID = [@InvTransactionMasterID] AND k.BranchID = [@BranchID]
+  ORDER BY k.KitchenID;
+END//
+
+-- Counter shifts (with AllowSalesCounter): the KOT save's check (frmTouchSales.Validate, SP_StartDate: TimeOut, the day the
+-- counter's open shift began) and the take-away settlement's (frmTakeAwaySettlement.Validate: STARTDATE and the shift's
+-- user): the branch's shift of the id, while it is open (closed, no row).
+CREATE PROCEDURE SP_StartDate([@BranchID] bigint, [@CounterID] bigint, [@CounterShiftID] bigint)
+BEGIN
+  SELECT OpenTime AS TimeOut, CounterID, UserID FROM tblCounterShift
+  WHERE BranchID = [@BranchID] AND CounterShiftID = [@CounterShiftID] AND CloseTime IS NULL;
+END//
+
+CREATE PROCEDURE SP_WIN_ATV_COUNTERSHIFT_ENABLEWAITOR([C_BRANCHID] bigint, [C_COUNTERID] bigint, [C_COUNTERSHIFTID] bigint)
+BEGIN
+  SELECT OpenTime AS STARTDATE, UserID AS USERID, CounterID AS COUNTERID FROM tblCounterShift
+  WHERE BranchID = [C_BRANCHID] AND CounterShiftID = [C_COUNTERSHIFTID] AND CloseTime IS NULL;
+END//
+
 DELIMITER ;
