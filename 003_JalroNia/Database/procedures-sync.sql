@@ -41,3 +41,182 @@ BEGIN
 END//
 
 DELIMITER ;
+
+-- The sync button (frmMain.btnSync_Click, the point of sale's frmPOS sync button) as it runs against the sync server:
+-- new SyncFramework() reads this branch's highest ids, then Download and Upload go step by step. The procedures
+-- below are the ones its run reaches (notes: which steps stop it).
+
+-- Server commands this branch has run (SyncFramework.ExecuteCommandsFromServer: the server's commands after the highest
+-- id here; spAcc_ExecuteCommandsToBranch would keep them, and is reached only when the server holds commands).
+CREATE TABLE IF NOT EXISTS tblSyncCommandsToBranch (
+  ID bigint NOT NULL PRIMARY KEY,
+  BranchID bigint NOT NULL,
+  Command varchar(100) NULL,
+  Statement longtext NULL,
+  ExecutedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- What this branch has taken down of the masters' changes (the modified-row downloads' cut-off date and the server's
+-- change id, by master); none of those downloads is reached, so a branch has taken nothing yet.
+CREATE TABLE IF NOT EXISTS tblSyncDownloads (
+  BranchID bigint NOT NULL,
+  TableName varchar(60) NOT NULL,
+  LastModifiedDate datetime NULL,
+  LastChangeID bigint NOT NULL DEFAULT 0,
+  PRIMARY KEY (BranchID, TableName)
+);
+
+DELIMITER //
+
+-- SyncFramework.Get_SQLCommandMaxIDs: the highest id of the server's commands that this branch has run.
+CREATE PROCEDURE spAcc_GetSQLCommandMaxIDs([@nBranchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(ID), 0) AS MaxID FROM tblSyncCommandsToBranch WHERE BranchID = [@nBranchID];
+END//
+
+-- SyncFramework.Get_MaxIDs: this branch's highest id of each table it syncs, one row per name the steps look the table
+-- up by (TableName, Description, MasterName, SyncBaseName, ColumnName, TableCode, TransactionTypeID; the PDC and
+-- product-update rows by TABLENAME and IDENTIFICATION); MaxID, ServerID1, ServerMaxID and VALUE1 all carry the id.
+-- @bSyncStatusCheck (false from the sync) changes nothing.
+CREATE PROCEDURE spAcc_GetMaxIDsForSyncReferenceTable([@nBranchID] bigint, [@bSyncStatusCheck] boolean)
+BEGIN
+  SELECT r.TableName, r.Description, r.MasterName, r.SyncBaseName, r.ColumnName, r.TableCode, r.TransactionTypeID,
+         [@nBranchID] AS IDENTIFICATION, r.MaxID, r.MaxID AS ServerID1, r.MaxID AS ServerMaxID, r.MaxID AS VALUE1
+  FROM (
+    SELECT 'Products' AS TableName, 'INV_Products' AS Description, 'PROD' AS MasterName, 'Products' AS SyncBaseName, 'ProductId' AS ColumnName,
+           CAST(NULL AS signed) AS TableCode, CAST(NULL AS signed) AS TransactionTypeID,
+           (SELECT IFNULL(MAX(ProductID), 0) FROM tblProducts WHERE BranchID = [@nBranchID]) AS MaxID
+    UNION ALL SELECT 'ProductBatches', 'INV_ProductBatch', NULL, 'ProductBatches', 'ProductBatchId', NULL, NULL,
+           (SELECT IFNULL(MAX(ProductBatchID), 0) FROM tblProductBatches WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'UPDATE_PRODUCTBATCHES', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductBatchID), 0) FROM tblProductBatches WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'UPDATEPRODUCTS', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductID), 0) FROM tblProducts WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Parties', NULL, 'PRTY', 'Parties', 'PartyId', NULL, NULL,
+           (SELECT IFNULL(MAX(PartyID), 0) FROM tblParty WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Account_Ledger', 'AccLedgersMOD', 'LEDG', 'AccLedgers', 'LedgerId', NULL, NULL,
+           (SELECT IFNULL(MAX(LedgerID), 0) FROM tblAccLedger WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'AccLedgers', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(LedgerID), 0) FROM tblAccLedger WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'AccGroups', NULL, NULL, 'AccGroups', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(AccGroupID), 0) FROM AccGroups WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Users', NULL, NULL, 'Users', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(UserID), 0) FROM tblUsers WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionMaster', NULL, NULL, 'InvTransactionMaster', NULL, NULL, 1006,
+           (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@nBranchID] AND RefInvTransactionMasterID = 0)
+    UNION ALL SELECT 'InvTransactionDetails', NULL, NULL, 'InvTransactionDetails', NULL, NULL, 1000,
+           (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionSerial', NULL, NULL, 'InvTransactionSerial', NULL, 60, 1008,
+           (SELECT IFNULL(MAX(InvTransSerialID), 0) FROM tblInvTransactionSerial WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionMasterEInvoice', NULL, NULL, 'InvTransactionMasterEInvoice', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMasterEInvoice WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionTaxableDetails', NULL, NULL, 'InvTransactionTaxableDetails', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(InvTransTaxableID), 0) FROM tblInvTransactionTaxableDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionCouponDetails', NULL, NULL, 'InvTransactionCouponDetails', NULL, NULL, 1001,
+           (SELECT IFNULL(MAX(InvTransCouponID), 0) FROM tblInvTransactionCouponDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransAccounts', NULL, NULL, 'InvTransAccounts', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(InvTransAccountsID), 0) FROM tblInvTransAccounts WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvServiceTransactionMaster', NULL, NULL, 'InvServiceTransactionMaster', NULL, NULL, 1004,
+           (SELECT IFNULL(MAX(ServiceTransID), 0) FROM tblServiceMaster WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'AccTransactionMaster', 'Acc_TransactionMaster', NULL, 'AccTransactionMaster', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'AccTransactionDetails', NULL, NULL, 'AccTransactionDetails', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(AccTransactionDetailID), 0) FROM tblAccTransactionDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'BillwiseDetails', NULL, NULL, 'BillwiseDetails', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(BillwiseDetailID), 0) FROM tblBillwiseDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Brands', 'INV_Brands', 'BRND', 'Brands', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(BrandID), 0) FROM tblBrands WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'tblCounter', NULL, 'CNTR', 'Counter', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(CounterID), 0) FROM tblCounter WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'TaxCategory', 'INV_TaxCategory', 'TAXC', 'TaxCategory', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(TaxCategoryID), 0) FROM tblTaxCategory WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Warehouse', NULL, 'WRHS', 'Warehouse', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(WarehouseID), 0) FROM tblWarehouse WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Price_Category', NULL, 'PRCT', 'PriceCategory', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(PriceCategoryID), 0) FROM tblPriceCategory WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Employees', NULL, 'EMPL', 'Employees', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(EmployeeID), 0) FROM tblEmployee WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'ProductGroup', 'INV_ProductGroup', NULL, 'ProductGroup', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductGroupID), 0) FROM tblProductGroup WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'ProductCategory', 'INV_ProductCategory', NULL, 'ProductCategory', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductCategoryID), 0) FROM tblProductCategory WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'GroupCategory', 'INV_GroupCategory', NULL, 'GroupCategory', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(GroupCategoryID), 0) FROM tblGroupCategory WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Section', 'INV_Section', NULL, 'Section', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(SectionID), 0) FROM tblProductSection WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'UnitOfMeasure', 'INV_UnitOfMeasure', NULL, 'UnitOfMeasure', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(UnitID), 0) FROM tblUnit WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Product_Units', NULL, NULL, 'ProductUnits', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductUnitID), 0) FROM tblProductUnits WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'ProductUnits', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductUnitID), 0) FROM tblProductUnits WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Product_Barcodes', NULL, NULL, 'ProductBarcodes', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductBarcodeID), 0) FROM tblProductBarcodes WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'ProductBarcodes', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductBarcodeID), 0) FROM tblProductBarcodes WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Product_MultiPrices', NULL, NULL, 'ProductPrices', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductMultiPriceID), 0) FROM tblProductMultiPrice WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'ProductPrices', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductMultiPriceID), 0) FROM tblProductMultiPrice WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Vehicles', NULL, NULL, 'Vehicles', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(VehicleID), 0) FROM tblVehicles WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Sales_Route', NULL, NULL, 'SalesRoutes', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(SalesRouteID), 0) FROM tblSalesRoute WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'SalesRoutes', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(SalesRouteID), 0) FROM tblSalesRoute WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'SalesMan_Route', NULL, NULL, 'SalesManRoutes', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(SalesManRouteID), 0) FROM tblSalesManRoute WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'SalesManRoutes', NULL, NULL, NULL, NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(SalesManRouteID), 0) FROM tblSalesManRoute WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'FinancialYears', NULL, NULL, 'FinancialYears', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(FinancialYearID), 0) FROM tblFinancialYear WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'Branch', NULL, NULL, 'Branch', NULL, NULL, NULL, (SELECT IFNULL(MAX(BranchID), 0) FROM tblBranch)
+    UNION ALL SELECT 'PrivilageCards', NULL, NULL, 'PrivilageCards', 'Card_ID', NULL, NULL,
+           (SELECT IFNULL(MAX(CardsID), 0) FROM tblPrivilageCard WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'SupplierProducts', NULL, NULL, 'SupplierProducts', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(ProductSupplierID), 0) FROM tblProductSuppliers WHERE BranchID = [@nBranchID])
+  ) r;
+END//
+
+-- SyncFramework.LoadLastProductModifiedDates: the date after which this branch takes the masters' changes down, one
+-- result set a master in the order the steps read them (0 products, 1 product batches, 2 product units, 3 product
+-- prices, 4 parties, 5 ledgers); the first day of 1900 while it has taken none.
+CREATE PROCEDURE Get_LastProductModifiedDate([@BRID] bigint)
+BEGIN
+  DECLARE vFloor datetime DEFAULT '1900-01-01';
+  SELECT IFNULL(MAX(LastModifiedDate), vFloor) AS ModifiedDate, IFNULL(MAX(LastModifiedDate), vFloor) AS Modifieddates
+    FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'Products';
+  SELECT IFNULL(MAX(LastModifiedDate), vFloor) AS ModifiedDate FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'ProductBatches';
+  SELECT IFNULL(MAX(LastModifiedDate), vFloor) AS ModifiedDate FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'ProductUnits';
+  SELECT IFNULL(MAX(LastModifiedDate), vFloor) AS ModifiedDate FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'ProductPrices';
+  SELECT IFNULL(MAX(LastModifiedDate), vFloor) AS ModifiedDate FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'Parties';
+  SELECT IFNULL(MAX(LastModifiedDate), vFloor) AS ModifiedDate FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'AccLedgers';
+END//
+
+-- SyncFramework.LoadProductDbChangeIdsForDownload: the server's change id of products (MaxID) and of product batches
+-- (ChangeId) that this branch has taken down.
+CREATE PROCEDURE Get_ProductDBChangeCountForDownload([@BRID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(LastChangeID), 0) AS MaxID, IFNULL(MAX(LastChangeID), 0) AS ChangeId
+    FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'Products';
+  SELECT IFNULL(MAX(LastChangeID), 0) AS MaxID, IFNULL(MAX(LastChangeID), 0) AS ChangeId
+    FROM tblSyncDownloads WHERE BranchID = [@BRID] AND TableName = 'ProductBatches';
+END//
+
+-- SyncFramework.DownloadNonActiveInvTransactions: when this branch last made a downloaded voucher of another branch
+-- inactive (the server's deactivations after it, less ten minutes, come down next); the first day of 1900 before any.
+CREATE PROCEDURE Acc_SelectMaxModifiedDate_NonActiveInvTransactionMasters([@nBranchID] bigint)
+BEGIN
+  SELECT IFNULL(MAX(ModifiedOn), '1900-01-01') AS MaxModifiedDate FROM tblInvTransactionMaster
+  WHERE RefInvTransactionMasterID <> 0 AND RefBranchID <> [@nBranchID] AND IsActive = FALSE;
+END//
+
+-- SyncFramework.DownloadNonActiveAccTransactions: when this branch last made a downloaded accounting voucher of another
+-- branch inactive. An accounting voucher here keeps no active flag or change time (a delete removes it), so none has
+-- been: the first day of 1900, the start of the server's deactivations.
+CREATE PROCEDURE Acc_SelectMaxModifiedDate_NonActiveAccTransactionMasters([@nBranchID] bigint)
+BEGIN
+  SELECT CAST('1900-01-01' AS datetime) AS MaxModifiedDate;
+END//
+
+DELIMITER ;

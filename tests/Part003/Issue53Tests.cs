@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Part003
+{
+    // The point of sale's sync button as a user presses it, at two branches in turn, against the sync server's stand-in:
+    // each branch reads its highest ids and its last sync dates, and its download asks the server for the other branches'
+    // voucher deactivations since the last one it took, before the run stops at the product download (its names are
+    // hidden); the summary window opens after each run.
+    [Collection("Branch switch")]
+    public class Issue53Tests
+    {
+        // The stand-in, noting each deactivation request: branch, operation and the date it asks from.
+        sealed class NotingServer : SyncServerStandIn.SyncServer
+        {
+            public readonly List<string> Calls = new List<string>();
+            public NotingServer(int port) : base(port) { }
+            protected override object Handle(string operation, Args args)
+            {
+                if (operation.StartsWith("Get_NonActive"))
+                    Calls.Add(args.Long("BranchID") + " " + operation + " " + args.Date("ModifiedDate").ToString("yyyy-MM-dd HH:mm"));
+                return base.Handle(operation, args);
+            }
+        }
+
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        // Neither branch has taken a deactivation yet: each asks from the first day of 1900, less the ten minutes the
+        // download allows for clocks.
+        [Fact]
+        public void TheSyncButtonAtTwoBranchesAsksTheServerForTheDeactivationsSinceTheLastTaken()
+        {
+            int port = FreePort();
+            int summaries;
+            using (var server = new NotingServer(port))
+            {
+                summaries = Program003.Run(p => p.PosSyncButton("http://127.0.0.1:" + port + "/SyncService.asmx", 10001, 10002));
+                Assert.Equal(new[]
+                {
+                    "10001 Get_NonActiveInvTransactionMaster 1899-12-31 23:50", "10001 Get_NonActiveAccTransactionMaster 1899-12-31 23:50",
+                    "10002 Get_NonActiveInvTransactionMaster 1899-12-31 23:50", "10002 Get_NonActiveAccTransactionMaster 1899-12-31 23:50"
+                }, server.Calls);
+            }
+            Assert.Equal(2, summaries);
+        }
+    }
+
+    public static class Issue53Runs
+    {
+        // In the program's domain, logged in with synchronisation on (the setting the button asks for): the point of sale
+        // opened and its sync button pressed at each branch in turn; how many sync summaries it showed.
+        public static int PosSyncButton(this Program003 _, string url, params long[] branches)
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.Settings.MainSettings.MaintainSynchronization = true;
+            int summaries = 0;
+            File.WriteAllText("SyncServer.txt", url);
+            try
+            {
+                Exception error = null;
+                var thread = new System.Threading.Thread(() =>
+                {
+                    // Answers the summary window that each run ends with.
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var summary in Application.OpenForms.OfType<JalroNia.General.frmSyncAnalysis>().Where(f => f.Visible).ToList())
+                        {
+                            summaries++;
+                            summary.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    timer.Start();
+                    try
+                    {
+                        var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
+                        pos.Show();
+                        foreach (long branch in branches)
+                        {
+                            ZenbeVia.General.BRANCHID = branch;
+                            ZenbeVia.General.SYSTEMCODE = "SYS" + branch;
+                            ((Button)pos.GetType().GetField("btnSync", Any).GetValue(pos)).PerformClick();
+                        }
+                        // The windows left open: the point of sale and the upload's progress window, which its stopped run leaves up.
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
+                    }
+                    catch (Exception ex) { error = ex; }
+                    timer.Dispose();
+                });
+                thread.SetApartmentState(System.Threading.ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(120000), "the sync did not end");
+                if (error != null) throw new Exception("failed", error);
+            }
+            finally { File.Delete("SyncServer.txt"); }
+            return summaries;
+        }
+    }
+}
