@@ -219,4 +219,46 @@ BEGIN
   SELECT CAST('1900-01-01' AS datetime) AS MaxModifiedDate;
 END//
 
+-- The sync summary's analysis (frmSyncAnalysis, Options > Analysis: SyncFramework.GetSyncStatusCheckData), compared
+-- cell by cell with the server's own answer for the same days. One row a module (1 inventory vouchers, 2 their lines,
+-- 3 accounting vouchers, 4 their lines, 5 serial numbers, 7 service jobs): the first result set this branch's own rows of
+-- the days (what goes up; the service jobs under ModuleSeq 2, as the re-sync looks them up there), the second the
+-- other branches' rows of the days that it holds (what came down). PresentCount is the id before the first of those
+-- rows and ServerCount the last one's (the range a re-sync sends again), RowsCount their number; 0 where none.
+CREATE PROCEDURE spAcc_GetSyncStatusCheckData([@nBranchID] bigint, [@dFromDate] datetime, [@dToDate] datetime)
+BEGIN
+  DECLARE vFrom date DEFAULT DATE([@dFromDate]);
+  DECLARE vTo date DEFAULT DATE([@dToDate]);
+  DROP TEMPORARY TABLE IF EXISTS tmpSyncStatusRows;
+  CREATE TEMPORARY TABLE tmpSyncStatusRows (Own boolean, ModuleID int, ID bigint);
+  INSERT INTO tmpSyncStatusRows
+    SELECT m.BranchID = [@nBranchID], 1, m.InvTransactionMasterID FROM tblInvTransactionMaster m
+    WHERE DATE(m.TransactionDate) BETWEEN vFrom AND vTo
+    UNION ALL SELECT m.BranchID = [@nBranchID], 2, d.InvTransactionDetailID FROM tblInvTransactionDetails d
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID WHERE DATE(m.TransactionDate) BETWEEN vFrom AND vTo
+    UNION ALL SELECT a.BranchID = [@nBranchID], 3, a.AccTransactionMasterID FROM tblAccTransactionMaster a
+    WHERE DATE(a.TransactionDate) BETWEEN vFrom AND vTo
+    UNION ALL SELECT a.BranchID = [@nBranchID], 4, d.AccTransactionDetailID FROM tblAccTransactionDetails d
+    JOIN tblAccTransactionMaster a ON a.AccTransactionMasterID = d.AccTransactionMasterID WHERE DATE(a.TransactionDate) BETWEEN vFrom AND vTo
+    UNION ALL SELECT m.BranchID = [@nBranchID], 5, s.InvTransSerialID FROM tblInvTransactionSerial s
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = s.InvTransactionMasterID WHERE DATE(m.TransactionDate) BETWEEN vFrom AND vTo
+    UNION ALL SELECT j.BranchID = [@nBranchID], 7, j.ServiceTransID FROM tblServiceMaster j
+    WHERE DATE(j.OrderDate) BETWEEN vFrom AND vTo;
+  SELECT k.ModuleID, IF(k.ModuleID = 7, 2, 1) AS ModuleSeq, k.ModuleName,
+         IFNULL(MIN(r.ID) - 1, 0) AS PresentCount, IFNULL(MAX(r.ID), 0) AS ServerCount, COUNT(r.ID) AS RowsCount
+  FROM (SELECT 1 AS ModuleID, 'Inventory vouchers' AS ModuleName UNION ALL SELECT 2, 'Inventory voucher lines'
+        UNION ALL SELECT 3, 'Accounting vouchers' UNION ALL SELECT 4, 'Accounting voucher lines'
+        UNION ALL SELECT 5, 'Serial numbers' UNION ALL SELECT 7, 'Service jobs') k
+  LEFT JOIN tmpSyncStatusRows r ON r.ModuleID = k.ModuleID AND r.Own
+  GROUP BY k.ModuleID, k.ModuleName ORDER BY k.ModuleID;
+  SELECT k.ModuleID, 1 AS ModuleSeq, k.ModuleName,
+         IFNULL(MIN(r.ID) - 1, 0) AS PresentCount, IFNULL(MAX(r.ID), 0) AS ServerCount, COUNT(r.ID) AS RowsCount
+  FROM (SELECT 1 AS ModuleID, 'Inventory vouchers' AS ModuleName UNION ALL SELECT 2, 'Inventory voucher lines'
+        UNION ALL SELECT 3, 'Accounting vouchers' UNION ALL SELECT 4, 'Accounting voucher lines'
+        UNION ALL SELECT 5, 'Serial numbers' UNION ALL SELECT 7, 'Service jobs') k
+  LEFT JOIN tmpSyncStatusRows r ON r.ModuleID = k.ModuleID AND NOT r.Own
+  GROUP BY k.ModuleID, k.ModuleName ORDER BY k.ModuleID;
+  DROP TEMPORARY TABLE tmpSyncStatusRows;
+END//
+
 DELIMITER ;
