@@ -10,7 +10,8 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The point of sale's sync button as a user presses it, at two branches in turn, against the sync server's stand-in:
+    // The point of sale's Sync button as a user with synchronisation on presses it (the main window's Sync button and its
+    // shortcut code SYNC run the same download and upload), at two branches in turn, against the sync server's stand-in:
     // each branch reads its highest ids and its last sync dates, and its download asks the server for the other branches'
     // voucher deactivations since the last one it took, before the run stops at the product download (its names are
     // hidden); the summary window opens after each run.
