@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,6 +17,27 @@ namespace Enterprise.Tests.Part003
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
+        }
+
+        static IxdeNex.Masters.Products NewProduct(string code)
+        {
+            var p = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true, CanPurchase = true,
+                StdPurchasePrice = 10, StdSalesPrice = 12, IsActive = true, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
+                OpeningDate = DateTime.Today
+            };
+            Assert.True(p.SaveProducts() > 0);
+            return p;
+        }
+
+        // A new warehouse of the branch; its id.
+        static long NewWarehouse(string name)
+        {
+            var w = new IxdeNex.Masters.Warehouse { WarehouseName = name, ShortName = "W", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" };
+            long id = w.Save();
+            Assert.True(id > 0);
+            return id;
         }
 
         // A purchase line of the product into a warehouse.
@@ -37,15 +59,8 @@ namespace Enterprise.Tests.Part003
         public void TheStockReportsWarehousePanelShowsTheProductsStockPerWarehouse()
         {
             string code = (700000000 + new Random().Next(99999999)).ToString(), store = "W" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var p = new IxdeNex.Masters.Products
-            {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true, CanPurchase = true,
-                StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
-            var w = new IxdeNex.Masters.Warehouse { WarehouseName = store, ShortName = "W", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = "" };
-            long wid = w.Save();
-            Assert.True(wid > 0);
+            var p = NewProduct(code);
+            long wid = NewWarehouse(store);
             Purchase(p, 5, 1);
             Purchase(p, 3, wid);
             string[] rows = null;
@@ -67,6 +82,44 @@ namespace Enterprise.Tests.Part003
                 dialog.Close();
             });
             Assert.Equal(new[] { "MAIN STORE|5", store + "|3" }, rows);
+        }
+
+        // The sales invoice's item pop-up (frmItemPopupSelection, as the invoice opens it on a typed name) with "Show product
+        // details" on, the product's row focused: its warehouse panel shows the product's stock in each warehouse (bought 4
+        // into the main store and 6 into a new one; 1 sold from the new one by a sales line).
+        [Fact]
+        public void TheItemPopUpsWarehousePanelShowsTheFocusedItemsStockPerWarehouse()
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), store = "W" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = NewProduct(code);
+            long wid = NewWarehouse(store);
+            Purchase(p, 4, 1);
+            Purchase(p, 6, wid);
+            long sale = PurchaseTests.SaveVoucher(ZenbeVia.General.VOUCHER_SALES_INVOICE, "S" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = sale, VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, ProductID = p.ProductID,
+                ProductBatchID = p.ProductBatchID, Quantity = 1, UnitID = 1, UnitPrice = 12, GrossValue = 12, NetValue = 12,
+                NetAmount = 12, TransDate = DateTime.Today, WareHouseID = wid
+            }.SaveDetails() > 0);
+            bool hadMode = File.Exists("ProductPopupSelectionMode");
+            ZenbeVia.General.DT_Active_Items = new System.Data.DataTable();
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var search = new JalroNia.Inventory.Masters.frmItemPopupSelection("", p.ProductName, "", ZenbeVia.Settings.InventorySettings.SALES_INVOICE_LABEL, 1);
+                search.Show();
+                PurchaseTests.Get<CheckBox>(search, "chkShowProductDetails").Checked = true;
+                int row = Enumerable.Range(0, search.dgvMaster.RowCount).First(i => Convert.ToString(search.dgvMaster.GetRowCellValue(i, "ProductName")) == p.ProductName);
+                search.dgvMaster.FocusedRowHandle = row == 0 ? 1 : 0;
+                search.dgvMaster.FocusedRowHandle = row;
+                rows = PurchaseTests.Get<DataGridView>(search, "dgvWarehouseWiseStock").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToDouble(r.Cells["Stock"].Value) != 0)
+                    .Select(r => r.Cells["WarehouseName"].Value + "|" + Convert.ToDouble(r.Cells["Stock"].Value)).ToArray();
+                search.Close();
+            });
+            if (!hadMode) File.Delete("ProductPopupSelectionMode");
+            Assert.Equal(new[] { "MAIN STORE|4", store + "|5" }, rows);
         }
     }
 }
