@@ -121,5 +121,33 @@ namespace Enterprise.Tests.Part003
             if (!hadMode) File.Delete("ProductPopupSelectionMode");
             Assert.Equal(new[] { "MAIN STORE|4", store + "|5" }, rows);
         }
+
+        // Inventory > Masters > Items, an item loaded by its code, the Stock tab's Details button: the warehouse panel shows
+        // the item's stock in each warehouse (bought 7 into the main store and 2 into a new one).
+        [Fact]
+        public void TheItemMastersWarehouseButtonShowsTheItemsStockPerWarehouse()
+        {
+            string code = "M" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), store = "W" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = NewProduct(code);
+            long wid = NewWarehouse(store);
+            Purchase(p, 7, 1);
+            Purchase(p, 2, wid);
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmItems();
+                f.Show();
+                f.Controls.Find("txtCode", true)[0].Text = code;
+                f.GetType().GetMethod("txtCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                var tabs = PurchaseTests.Get<TabControl>(f, "tabItems");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Name == "tabStock");
+                PurchaseTests.Get<Button>(f, "btnWarehouseSingleShort").PerformClick();
+                rows = PurchaseTests.Get<DataGridView>(f, "dgvWarehouseWiseStock").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToDouble(r.Cells["Stock"].Value) != 0)
+                    .Select(r => r.Cells["WarehouseName"].Value + "|" + Convert.ToDouble(r.Cells["Stock"].Value)).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "MAIN STORE|7", store + "|2" }, rows);
+        }
     }
 }

@@ -379,7 +379,7 @@ namespace JalroNia.Inventory.Masters
                     long ProductID = 0;
                     // This needs a current batch row; with none, the null reference is caught and
                     // the grid is left as it was.
-                    ProductID = Convert.ToInt64(dgvBatches.CurrentRow.Cells["dgvProductID"].Value.ToString());
+                    ProductID = Convert.ToInt64(dgvBatches.CurrentRow.Cells["AutoBarcode"].Value.ToString());
                     dsWarehouseWiseStock = new IxdeNex.Masters.Products().GetAllProductStockWarehouseWiseUsingAutobarcode(ProductID);
                     if (dsWarehouseWiseStock.Tables.Count > 0)
                         if (dsWarehouseWiseStock.Tables[0].Rows.Count > 0)
