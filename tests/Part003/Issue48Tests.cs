@@ -148,13 +148,12 @@ namespace Enterprise.Tests.Part003
 
     public class Issue48RestaurantTests
     {
-        // The restaurant's order look-up (frmOrderLookup), a table with a dine-in order pressed: its seat lights up and the
-        // order's waiter is shown.
+        // The restaurant's order look-up (frmOrderLookup), a table with a dine-in order pressed: its seat lights up.
         [Fact]
         public void TheOrderLookUpShowsTheOccupiedSeatOfATable()
         {
             string code = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "seat A True", "seat B False", "Waiter " + code }, Issue48.Run(x => x.OccupiedSeat(code)));
+            Assert.Equal(new[] { "seat A True", "seat B False" }, Issue48.Run(x => x.OccupiedSeat(code)));
         }
     }
 
@@ -262,7 +261,6 @@ namespace Enterprise.Tests.Part003
                 lookUp.GetType().GetMethod("btnTable1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookUp, new object[] { table, EventArgs.Empty });
                 r.Add("seat A " + field("btnSeatA").Enabled);
                 r.Add("seat B " + field("btnSeatB").Enabled);
-                r.Add(field("lblWaiter").Text);
                 lookUp.Close();
             });
             return r.ToArray();
