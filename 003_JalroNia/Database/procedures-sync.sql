@@ -262,3 +262,23 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadInvTransactionDetails: the branch's voucher lines after the last one the server holds, in id order.
+-- The step writes its ids with a leading 1 ("1" + id: the server's 0 comes as 10, line 12 as 112) and resumes from the
+-- last row's TransactionDetailsID, so @MaxID is read without that 1. Only the branch's own vouchers' lines go up.
+CREATE PROCEDURE Get_InvTransactionDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT d.InvTransactionDetailID AS TransactionDetailsID, d.InvTransactionMasterID AS TransactionMasterID, d.BranchID, d.RowNumber,
+         d.ProductID, d.ProductBatchID, d.ProductDescription, d.Quantity, d.Free, d.UnitID, d.UnitPrice, d.RateWithTax, d.GrossValue,
+         d.VatPercentage, d.TotalVatAmount, d.TotalDiscount, d.NetValue, d.NetAmount, d.CostPerItem, d.VoucherType, d.WarehouseID,
+         d.TransDate
+  FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
+  ORDER BY d.InvTransactionDetailID LIMIT 500;
+END//
+
+DELIMITER ;

@@ -12,7 +12,7 @@ namespace SyncServerStandIn
 {
     public class SyncServer : SoapServer
     {
-        const string Branch = "UploadBranchID", Stored = "UploadedAt";
+        const string Branch = "UploadBranchID", Stored = "UploadedAt", UploadedID = "UploadedID";
         readonly Dictionary<string, DataTable> tables = new Dictionary<string, DataTable>();
         readonly Dictionary<long, string> systemCodes = new Dictionary<long, string>();
         long lastId;
@@ -82,6 +82,11 @@ namespace SyncServerStandIn
             foreach (DataTable upload in ds.Tables)
             {
                 var rows = upload.Copy();
+                if (rows.Columns.Contains("ID") && !rows.Columns.Contains(UploadedID))
+                {
+                    rows.Columns.Add(UploadedID, typeof(long));
+                    foreach (DataRow row in rows.Rows) row[UploadedID] = row["ID"];
+                }
                 foreach (string column in new[] { "ID", "WebID", "RecordID", Branch })
                     if (!rows.Columns.Contains(column)) rows.Columns.Add(column, typeof(long));
                 if (!rows.Columns.Contains(Stored)) rows.Columns.Add(Stored, typeof(DateTime));
@@ -106,6 +111,7 @@ namespace SyncServerStandIn
                 if (Convert.ToInt64(row[Branch]) != branch && filter(row)) result.ImportRow(row);
             result.Columns.Remove(Branch);
             result.Columns.Remove(Stored);
+            if (result.Columns.Contains(UploadedID)) result.Columns.Remove(UploadedID);
             result.TableName = "Table";
             return Wrap(result);
         }
@@ -115,16 +121,83 @@ namespace SyncServerStandIn
             return tables.ContainsKey(name) ? tables[name].Rows.Cast<DataRow>().Where(r => Convert.ToInt64(r[Branch]) != branch).Select(r => Convert.ToInt64(r["WebID"])).DefaultIfEmpty(0).Max() : 0;
         }
 
-        // Each table's highest id among the rows of other branches, under the names the callers filter on.
+        // The names the client (ZenbeVia.SyncFramework) looks each table up by in Get_MaxIDs' answer: TableName,
+        // Description, MasterName, SyncBaseName, ColumnName, TableCode, TransactionTypeID; then the operation that
+        // uploads the table and the column of the uploaded rows the upload step resumes from.
+        static readonly string[] Catalog =
+        {
+            "Users|||||||Users|UserID", "Admin_Users|||||||Users|UserID",
+            "NonActiveAccTransactionMaster|||NonActiveAccTransactionMaster||||NonActiveAccTransactionMaster|AccTransactionMasterID",
+            "NonActiveInvTransactionMaster|||NonActiveInvTransactionMaster||||NonActiveInvTransactionMaster|TransactionMasterID",
+            "PDCSTATUSUPDATE|||||||PDCStatus|" + UploadedID, "AccPDCStatus|AccPDCStatus||||||PDCStatus|" + UploadedID,
+            "InvTransactionMaster|||InvTransactionMaster|||1006|InvTransactionMaster|TransactionMasterID",
+            "InvTransactionDetails|||InvTransactionDetails|||1000|InvTransactionDetails|TransactionDetailsID",
+            "InvTransactionSerial|||InvTransactionSerial||60|1008|InvTransactionSerial|InvTransactionIDSerial",
+            "InvTransactionMaster2|||InvTransactionMaster2||||InvTransactionMaster2|TransactionMasterID",
+            "InvTransactionMaster3|||InvTransactionMaster3||||InvTransactionMaster3|TransactionMasterID",
+            "InvTransactionMasterEInvoice|||InvTransactionMasterEInvoice||||InvTransactionMasterEInvoice|TransactionMasterID",
+            "InvTransactionTaxableDetails|||InvTransactionTaxableDetails||||InvTransactionTaxableDetails|TransactionTaxableDetailsID",
+            "InvTransactionCouponDetails||||||1001|InvTransactionCouponDetails|TransactionCouponDetailsID",
+            "InvTransAccounts|||||||InvTransAccounts|TransAccountsID",
+            "InvTransactionDetails2||||||1002|InvTransactionDetails2|SerialNoDetailsID",
+            "InvTransactionMoreDetails||||||1003|InvTransactionMoreDetails|TransactionMoreDetailsID",
+            "InvTransactionMasterBTI|||||68||InvTransactionMaster_BTI|TransactionMasterID",
+            "InvTransactionDetailsBTI|||||67||InvTransactionDetails_BTI|TransactionDetailsID",
+            "TransactionAcceptReject|||||200||TransactionAcceptReject|" + UploadedID,
+            "InvServiceTransactionMaster||||||1004|InvServiceTransactionMaster|ServiceTransactionMasterID",
+            "ModifiedInvServiceTransactionMaster|||||||InvServiceTransactionMaster|ModifiedServiceTransactionMasterID",
+            "AccTransactionMaster|Acc_TransactionMaster||AccTransactionMaster||||AccTransactionMaster|AccTransactionMasterID",
+            "AccTransactionDetails|||AccTransactionDetails||||AccTransactionDetails|AccTransactionDetailsID",
+            "BillwiseMaster|||||||BillwiseMaster|BillwiseMasterID", "BillwiseDetails|||||||BillwiseDetails|BillwiseDetailsID",
+            "Products|INV_Products|PROD|Products|ProductId|||Products|ProductID", "UPDATEPRODUCTS|||||||Products|ProductID",
+            "ProductBatchess|INV_ProductBatch||ProductBatches|ProductBatchId|||ProductBatches|ProductBatchID",
+            "UPDATE_PRODUCTBATCHES|||||||ProductBatches|ProductBatchID",
+            "Parties||PRTY|Parties|PartyId|||Parties|PartyID",
+            "AccountLedgers|AccLedgersMOD|LEDG|AccLedgers|LedgerId|||AccLedgers|LedgerID",
+            "Account_Ledger|||||||AccLedgers|LedgerID", "AccountLedger|||||||AccLedgers|LedgerID", "AccLedgers|||||||AccLedgers|LedgerID",
+            "AccGroups|||||||AccGroups|AccGroupID", "CostCentres||CSTC|||||CostCentres|CostCentreID",
+            "Employees||EMPL|||||Employees|EmployeeID", "FinancialYears|||||||FinancialYears|FinancialYearID",
+            "SupplierProducts|||||||SupplierProducts|ProductSupplierID",
+            "Product_Units|||||||ProductUnits|ProductUnitID", "ProductUnits|||||||ProductUnits|ProductUnitID",
+            "Product_MultiPrices|||||||ProductMultiPrice|ProductMultiPriceID", "ProductMultiPrice|||||||ProductMultiPrice|ProductMultiPriceID",
+            "ProductPrices|||||||ProductMultiPrice|ProductMultiPriceID",
+            "Product_Barcodes|||||||ProductBarcodes|ProductBarcodeID", "ProductBarcodes|||||||ProductBarcodes|ProductBarcodeID",
+            "Branch|||||||Branch|BranchID", "Price_Category||PRCT|||||PriceCategory|PriceCategoryID",
+            "PriceCategory|||||||PriceCategory|PriceCategoryID", "Warehouse||WRHS|||||Warehouse|WarehouseID",
+            "Sales_Route|||||||SalesRoute|SalesRouteID", "SalesRoute|||||||SalesRoute|SalesRouteID", "SalesRoutes|||||||SalesRoute|SalesRouteID",
+            "SalesMan_Route|||||||SalesManRoute|SalesManRouteID", "SalesManRoutes|||||||SalesManRoute|SalesManRouteID",
+            "Vehicles|||||||Vehicles|VehicleID", "Emp_Designations|||||||EmpDesignations|DesignationID",
+            "EmpDesignations|||||||EmpDesignations|DesignationID", "EmployeeDesignations|||||||EmpDesignations|DesignationID",
+            "PrivilegeCards||||Card_ID|||PrivilegeCards|Card_ID", "PRIVILEGECARDISSUES|||||||PrivilegeCards|Card_ID",
+            "tblCounter||CNTR|||||Counter|CounterID", "Brands|INV_Brands|BRND|||||Brands|BrandID",
+            "TaxCategory|INV_TaxCategory|TAXC|||||TaxCategory|TaxCategoryID",
+            "ProductGroup|INV_ProductGroup||||||ProductGroup|ProductGroupID", "UPDATE_GROUPMASTER|||||||ProductGroup|ProductGroupID",
+            "UPDATE_GROUPMASTERHIS|||||||ProductGroup|ProductGroupID",
+            "ProductCategory|INV_ProductCategory||||||ProductCategory|ProductCategoryID", "UPDATE_PRODUCTCATEGORY|||||||ProductCategory|ProductCategoryID",
+            "GroupCategory|INV_GroupCategory||||||GroupCategory|GroupCategoryID", "UPDATE_GROUPCATEGORY|||||||GroupCategory|GroupCategoryID",
+            "Section|INV_Section||||||Section|SectionID", "UPDATE_SECTION|||||||Section|SectionID",
+            "UnitOfMeasure|INV_UnitOfMeasure||||||UnitOfMeasure|UnitID", "UPDATE_UNITOFMEASURE|||||||UnitOfMeasure|UnitID",
+        };
+
+        // Every table the client looks up, under its names, with the highest id the server holds of this branch's own
+        // rows of it (the column its upload resumes from; 0 before any upload), in MaxID, ServerID1, ServerMaxID, VALUE1
+        // and IDENTIFICATION alike.
         DataSet MaxIDs(long branch)
         {
             var result = new DataTable("Table");
-            foreach (string column in new[] { "TableName", "Description", "MasterName", "SyncBaseName", "TableCode" }) result.Columns.Add(column);
-            foreach (string column in new[] { "MaxID", "ServerID1", "ServerMaxID" }) result.Columns.Add(column, typeof(long));
-            foreach (string name in tables.Keys)
+            foreach (string column in new[] { "TableName", "Description", "MasterName", "SyncBaseName", "ColumnName" }) result.Columns.Add(column);
+            foreach (string column in new[] { "TableCode", "TransactionTypeID" }) result.Columns.Add(column, typeof(int));
+            foreach (string column in new[] { "MaxID", "ServerID1", "ServerMaxID", "VALUE1", "IDENTIFICATION" }) result.Columns.Add(column, typeof(long));
+            foreach (string entry in Catalog)
             {
-                long max = MaxID(name, branch);
-                result.Rows.Add(name, name, name, name, name, max, max, max);
+                string[] f = entry.Split('|');
+                string name = TableOf("Insert_" + f[7]);
+                long max = tables.ContainsKey(name) && tables[name].Columns.Contains(f[8])
+                    ? tables[name].Rows.Cast<DataRow>().Where(r => Convert.ToInt64(r[Branch]) == branch && r[f[8]] != DBNull.Value)
+                        .Select(r => Convert.ToInt64(r[f[8]])).DefaultIfEmpty(0).Max()
+                    : 0;
+                result.Rows.Add(f[0], f[1] == "" ? null : f[1], f[2] == "" ? null : f[2], f[3] == "" ? null : f[3], f[4] == "" ? null : f[4],
+                    f[5] == "" ? (object)DBNull.Value : int.Parse(f[5]), f[6] == "" ? (object)DBNull.Value : int.Parse(f[6]), max, max, max, max, max);
             }
             return Wrap(result);
         }

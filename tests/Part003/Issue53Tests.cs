@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Part003
     // shortcut code SYNC run the same download and upload), at two branches in turn, against the sync server's stand-in:
     // each branch reads its highest ids and its last sync dates, and its download asks the server for the other branches'
     // voucher deactivations since the last one it took, before the run stops at the product download (its names are
-    // hidden); the summary window opens after each run.
+    // hidden); its upload sends the vouchers and their lines the server lacks; the summary window opens after each run.
     [Collection("Branch switch")]
     public class Issue53Tests
     {
@@ -41,36 +41,55 @@ namespace Enterprise.Tests.Part003
         }
 
         // Neither branch has taken a deactivation yet: each asks from the first day of 1900, less the ten minutes the
-        // download allows for clocks.
+        // download allows for clocks. A sale of one line made at 10001 is then held by the server, header and line.
         [Fact]
         public void TheSyncButtonAtTwoBranchesAsksTheServerForTheDeactivationsSinceTheLastTaken()
         {
             int port = FreePort();
-            int summaries;
+            string[] result;
             using (var server = new NotingServer(port))
             {
-                summaries = Program003.Run(p => p.PosSyncButton("http://127.0.0.1:" + port + "/SyncService.asmx", 10001, 10002));
+                result = Program003.Run(p => p.PosSyncButton("http://127.0.0.1:" + port + "/SyncService.asmx", 10001, 10002));
                 Assert.Equal(new[]
                 {
                     "10001 Get_NonActiveInvTransactionMaster 1899-12-31 23:50", "10001 Get_NonActiveAccTransactionMaster 1899-12-31 23:50",
                     "10002 Get_NonActiveInvTransactionMaster 1899-12-31 23:50", "10002 Get_NonActiveAccTransactionMaster 1899-12-31 23:50"
                 }, server.Calls);
             }
-            Assert.Equal(2, summaries);
+            Assert.Equal(new[] { "2", "10001 40.0000", "10001 4.0000 10.0000 40.0000" }, result);
         }
     }
 
     public static class Issue53Runs
     {
         // In the program's domain, logged in with synchronisation on (the setting the button asks for): the point of sale
-        // opened and its sync button pressed at each branch in turn; how many sync summaries it showed.
-        public static int PosSyncButton(this Program003 _, string url, params long[] branches)
+        // opened and its sync button pressed at each branch in turn after a sale of 4 at 10 made at 10001; how many sync
+        // summaries it showed, then what the server gives the other branches of that sale: its header's branch and total,
+        // its line's branch, quantity, rate and amount.
+        public static string[] PosSyncButton(this Program003 _, string url, params long[] branches)
         {
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
             ZenbeVia.Settings.MainSettings.MaintainSynchronization = true;
+            DateTime today = DateTime.Today;
+            string prefix = "Y" + InventoryReportTests.Fresh();
+            long id = new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                TransactionDate = today, Address1 = "", PartyName = "", LedgerID = 1, InventoryLedgerID = 1, VoucherNumber = "1",
+                VoucherPrefix = prefix, VoucherForm = "SALES INVOICE", VoucherType = ZenbeVia.General.SALES_INVOICE, FromWarehouseID = 1,
+                OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                TotalGross = 40, GrandTotal = 40, CashAmt = 40, CashOrCredit = "CASH",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            var tea = InventoryReportTests.Product(10);
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = ZenbeVia.General.SALES_INVOICE, ProductBatchID = tea.ProductBatchID, ProductID = tea.ProductID,
+                Quantity = 4, UnitID = 1, UnitPrice = 10, RateWithTax = 10, GrossValue = 40, NetValue = 40, NetAmount = 40, ProductDescription = "",
+                WareHouseID = 1, SupplierLedgerID = 1, TransDate = today
+            }.SaveDetails() > 0);
             int summaries = 0;
             File.WriteAllText("SyncServer.txt", url);
             try
@@ -111,7 +130,14 @@ namespace Enterprise.Tests.Part003
                 if (error != null) throw new Exception("failed", error);
             }
             finally { File.Delete("SyncServer.txt"); }
-            return summaries;
+            var server = new JalroNia.SYNCSERVICE.SyncService { Url = url };
+            var header = server.Get_InvTransactionMasterForDownload(10002, 0).Tables[0].Select("VoucherPrefix = '" + prefix + "'");
+            var line = server.Get_InvTransactionDetailsForDownload(10002, 0).Tables[0].Select("TransactionMasterID = " + id);
+            return new[]
+            {
+                summaries.ToString(), string.Join(";", header.Select(r => r["BranchID"] + " " + r["GrandTotal"])),
+                string.Join(";", line.Select(r => r["BranchID"] + " " + r["Quantity"] + " " + r["UnitPrice"] + " " + r["NetAmount"]))
+            };
         }
     }
 }
