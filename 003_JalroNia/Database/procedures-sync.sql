@@ -282,3 +282,54 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadNonActiveInvTransactionMaster: the branch's own vouchers made inactive (cancelled) after the last one
+-- the server holds of them, in id order, all in one call; the other branches take them by ModifiedOn.
+CREATE PROCEDURE Get_NonActiveInvTransactionMaster([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS TransactionMasterID, BranchID, VoucherType, VoucherPrefix, VoucherNumber, IsActive,
+         IFNULL(ModifiedOn, CreatedOn) AS ModifiedOn
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND RefInvTransactionMasterID = 0 AND IsActive = FALSE AND InvTransactionMasterID > IFNULL([@MaxID], 0)
+  ORDER BY InvTransactionMasterID;
+END//
+
+-- SyncFramework.UploadInvTransactionSerial: the serial numbers of the branch's own voucher lines after the last one the
+-- server holds, in id order (the step resumes from the last row's InvTransactionIDSerial).
+CREATE PROCEDURE Get_InvTransactionSerialForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT s.InvTransSerialID AS InvTransactionIDSerial, s.InvTransactionMasterID AS TransactionMasterID,
+         s.InvTransactionDetailID AS TransactionDetailsID, s.BranchID, s.ProductBatchID, s.SerialNo, s.VoucherType
+  FROM tblInvTransactionSerial s
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = s.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE s.BranchID = [@BranchID] AND s.InvTransSerialID > IFNULL([@MaxID], 0)
+  ORDER BY s.InvTransSerialID LIMIT 500;
+END//
+
+-- SyncFramework.UploadAccTransactionMaster: the branch's own accounting vouchers after the last one the server holds, in
+-- id order (the step resumes from the last row's AccTransactionMasterID).
+CREATE PROCEDURE spg_Get_AccTransactionMaster([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT AccTransactionMasterID, BranchID, FinancialYearID, TransactionDate, VoucherType, FormType, VoucherPrefix, VoucherNumber,
+         ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, UserID, InvTransactionID, EmployeeID,
+         CounterID, ReferenceDate, DueDate, CurrencyID, CurrencyRate, DrCr
+  FROM tblAccTransactionMaster
+  WHERE BranchID = [@BranchID] AND IFNULL(RefBranchID, 0) IN (0, [@BranchID]) AND AccTransactionMasterID > IFNULL([@MaxID], 0)
+  ORDER BY AccTransactionMasterID LIMIT 500;
+END//
+
+-- SyncFramework.UploadAccTransactionDetails: the lines of the branch's own accounting vouchers after the last one the server
+-- holds, in id order (resumed from the last row's AccTransactionDetailsID).
+CREATE PROCEDURE Get_AccTransactionDetails([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT d.AccTransactionDetailID AS AccTransactionDetailsID, d.AccTransactionMasterID, d.BranchID, d.LedgerID, d.RelatedLedgerID,
+         d.Debit, d.Credit, d.Narration, d.ChequeNumber, d.BankDate, d.CheckStatus
+  FROM tblAccTransactionDetails d
+  JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID AND IFNULL(m.RefBranchID, 0) IN (0, [@BranchID])
+  WHERE d.BranchID = [@BranchID] AND d.AccTransactionDetailID > IFNULL([@MaxID], 0)
+  ORDER BY d.AccTransactionDetailID LIMIT 500;
+END//
+
+DELIMITER ;
