@@ -333,3 +333,74 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.DownloadNonActiveInvTransactions (Download, before its stop): the other branches' vouchers made inactive,
+-- as the server gives them (a table parameter, its columns by position as Get_NonActiveInvTransactionMaster gives them):
+-- the copies held here are made inactive too, with the origin's time of the change.
+CREATE PROCEDURE spAcc_InvTransactionMasters_UpdateNonUsed([@dsTransaction] longtext)
+BEGIN
+  UPDATE tblInvTransactionMaster m
+  JOIN JSON_TABLE([@dsTransaction], '$[*]' COLUMNS (
+         TransactionMasterID bigint PATH '$.c1', BranchID bigint PATH '$.c2', ModifiedOn datetime PATH '$.c7')) j
+    ON m.RefBranchID = j.BranchID AND m.RefInvTransactionMasterID = j.TransactionMasterID
+  SET m.IsActive = FALSE, m.ModifiedOn = IFNULL(j.ModifiedOn, NOW())
+  WHERE m.RefInvTransactionMasterID <> 0;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- The voucher's further registers that UploadInvTransactionMaster2..MoreDetails send (each in its own try; the
+-- registers 2, 3, Details2 and MoreDetails stop at this branch's own max ids, which have no row of those names). Like the
+-- lines, each step writes its ids with a leading 1, so @MaxID is read without it; only the branch's own vouchers go up.
+-- SyncFramework.UploadInvTransactionMasterEinvoice: e-invoice data of the vouchers (resumed from TransactionMasterID).
+CREATE PROCEDURE Get_InvTransactionMasterEInvoiceForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT e.InvTransactionMasterID AS TransactionMasterID, e.BranchID, e.GUID, e.InvoiceAuthenticated, e.QRCode, e.IRN
+  FROM tblInvTransactionMasterEInvoice e
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = e.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE e.BranchID = [@BranchID] AND e.InvTransactionMasterID > vAfter
+  ORDER BY e.InvTransactionMasterID LIMIT 500;
+END//
+
+-- SyncFramework.UploadInvTransactionTaxableDetails: the vouchers' taxable amounts by rate (TransactionTaxableDetailsID).
+CREATE PROCEDURE Get_InvTransactionTaxableDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT t.InvTransTaxableID AS TransactionTaxableDetailsID, t.InvTransactionMasterID AS TransactionMasterID, t.BranchID, t.Flag,
+         t.TaxPercentage, t.TaxableAmount, t.TaxAmount
+  FROM tblInvTransactionTaxableDetails t
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = t.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE t.BranchID = [@BranchID] AND t.InvTransTaxableID > vAfter
+  ORDER BY t.InvTransTaxableID LIMIT 500;
+END//
+
+-- SyncFramework.UploadInvTransactionCouponDetails: the coupons the vouchers were paid with (TransactionCouponDetailsID).
+CREATE PROCEDURE Get_InvTransactionCouponDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT c.InvTransCouponID AS TransactionCouponDetailsID, c.InvTransactionMasterID AS TransactionMasterID, c.BranchID, c.CardType,
+         c.CouponID, c.Amount
+  FROM tblInvTransactionCouponDetails c
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = c.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE c.BranchID = [@BranchID] AND c.InvTransCouponID > vAfter
+  ORDER BY c.InvTransCouponID LIMIT 500;
+END//
+
+-- SyncFramework.UploadInvTransAccountDetails: the vouchers' ledger postings (TransAccountsID).
+CREATE PROCEDURE Get_InvTransAccountsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT a.InvTransAccountsID AS TransAccountsID, a.InvTransactionMasterID AS TransactionMasterID, a.BranchID, a.LedgerID, a.Debit,
+         a.Credit, a.Remarks, a.UserID
+  FROM tblInvTransAccounts a
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = a.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE a.BranchID = [@BranchID] AND a.InvTransAccountsID > vAfter
+  ORDER BY a.InvTransAccountsID LIMIT 500;
+END//
+
+DELIMITER ;
