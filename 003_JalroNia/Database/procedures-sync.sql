@@ -404,3 +404,20 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadServiceTransactionMaster: the branch's service job cards after the last one the server holds, in id
+-- order; the step writes its ids with a leading 1 and resumes from the last row's ServiceTransactionMasterID.
+CREATE PROCEDURE Get_ServiceTransactionMasterForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT ServiceTransID AS ServiceTransactionMasterID, BranchID, FinancialYearID, JobNo, OrderDate, LedgerID, CustomerName,
+         Address1, Address2, Phone, Mobile, ServiceID, ProductRemarks, SerialNo, RecievedItems, Complaints, Status,
+         ExpectedDeliveryDate, EntryUserID, UnitRate, AdvAmt, IsWarranty, Locked
+  FROM tblServiceMaster
+  WHERE BranchID = [@BranchID] AND ServiceTransID > vAfter
+  ORDER BY ServiceTransID LIMIT 500;
+END//
+
+DELIMITER ;
