@@ -262,3 +262,162 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadInvTransactionDetails: the branch's voucher lines after the last one the server holds, in id order.
+-- The step writes its ids with a leading 1 ("1" + id: the server's 0 comes as 10, line 12 as 112) and resumes from the
+-- last row's TransactionDetailsID, so @MaxID is read without that 1. Only the branch's own vouchers' lines go up.
+CREATE PROCEDURE Get_InvTransactionDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT d.InvTransactionDetailID AS TransactionDetailsID, d.InvTransactionMasterID AS TransactionMasterID, d.BranchID, d.RowNumber,
+         d.ProductID, d.ProductBatchID, d.ProductDescription, d.Quantity, d.Free, d.UnitID, d.UnitPrice, d.RateWithTax, d.GrossValue,
+         d.VatPercentage, d.TotalVatAmount, d.TotalDiscount, d.NetValue, d.NetAmount, d.CostPerItem, d.VoucherType, d.WarehouseID,
+         d.TransDate
+  FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
+  ORDER BY d.InvTransactionDetailID LIMIT 500;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadNonActiveInvTransactionMaster: the branch's own vouchers made inactive (cancelled) after the last one
+-- the server holds of them, in id order, all in one call; the other branches take them by ModifiedOn.
+CREATE PROCEDURE Get_NonActiveInvTransactionMaster([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT InvTransactionMasterID AS TransactionMasterID, BranchID, VoucherType, VoucherPrefix, VoucherNumber, IsActive,
+         IFNULL(ModifiedOn, CreatedOn) AS ModifiedOn
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND RefInvTransactionMasterID = 0 AND IsActive = FALSE AND InvTransactionMasterID > IFNULL([@MaxID], 0)
+  ORDER BY InvTransactionMasterID;
+END//
+
+-- SyncFramework.UploadInvTransactionSerial: the serial numbers of the branch's own voucher lines after the last one the
+-- server holds, in id order (the step resumes from the last row's InvTransactionIDSerial).
+CREATE PROCEDURE Get_InvTransactionSerialForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT s.InvTransSerialID AS InvTransactionIDSerial, s.InvTransactionMasterID AS TransactionMasterID,
+         s.InvTransactionDetailID AS TransactionDetailsID, s.BranchID, s.ProductBatchID, s.SerialNo, s.VoucherType
+  FROM tblInvTransactionSerial s
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = s.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE s.BranchID = [@BranchID] AND s.InvTransSerialID > IFNULL([@MaxID], 0)
+  ORDER BY s.InvTransSerialID LIMIT 500;
+END//
+
+-- SyncFramework.UploadAccTransactionMaster: the branch's own accounting vouchers after the last one the server holds, in
+-- id order (the step resumes from the last row's AccTransactionMasterID).
+CREATE PROCEDURE spg_Get_AccTransactionMaster([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT AccTransactionMasterID, BranchID, FinancialYearID, TransactionDate, VoucherType, FormType, VoucherPrefix, VoucherNumber,
+         ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, UserID, InvTransactionID, EmployeeID,
+         CounterID, ReferenceDate, DueDate, CurrencyID, CurrencyRate, DrCr
+  FROM tblAccTransactionMaster
+  WHERE BranchID = [@BranchID] AND IFNULL(RefBranchID, 0) IN (0, [@BranchID]) AND AccTransactionMasterID > IFNULL([@MaxID], 0)
+  ORDER BY AccTransactionMasterID LIMIT 500;
+END//
+
+-- SyncFramework.UploadAccTransactionDetails: the lines of the branch's own accounting vouchers after the last one the server
+-- holds, in id order (resumed from the last row's AccTransactionDetailsID).
+CREATE PROCEDURE Get_AccTransactionDetails([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT d.AccTransactionDetailID AS AccTransactionDetailsID, d.AccTransactionMasterID, d.BranchID, d.LedgerID, d.RelatedLedgerID,
+         d.Debit, d.Credit, d.Narration, d.ChequeNumber, d.BankDate, d.CheckStatus
+  FROM tblAccTransactionDetails d
+  JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID AND IFNULL(m.RefBranchID, 0) IN (0, [@BranchID])
+  WHERE d.BranchID = [@BranchID] AND d.AccTransactionDetailID > IFNULL([@MaxID], 0)
+  ORDER BY d.AccTransactionDetailID LIMIT 500;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.DownloadNonActiveInvTransactions (Download, before its stop): the other branches' vouchers made inactive,
+-- as the server gives them (a table parameter, its columns by position as Get_NonActiveInvTransactionMaster gives them):
+-- the copies held here are made inactive too, with the origin's time of the change.
+CREATE PROCEDURE spAcc_InvTransactionMasters_UpdateNonUsed([@dsTransaction] longtext)
+BEGIN
+  UPDATE tblInvTransactionMaster m
+  JOIN JSON_TABLE([@dsTransaction], '$[*]' COLUMNS (
+         TransactionMasterID bigint PATH '$.c1', BranchID bigint PATH '$.c2', ModifiedOn datetime PATH '$.c7')) j
+    ON m.RefBranchID = j.BranchID AND m.RefInvTransactionMasterID = j.TransactionMasterID
+  SET m.IsActive = FALSE, m.ModifiedOn = IFNULL(j.ModifiedOn, NOW())
+  WHERE m.RefInvTransactionMasterID <> 0;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- The voucher's further registers that UploadInvTransactionMaster2..MoreDetails send (each in its own try; the
+-- registers 2, 3, Details2 and MoreDetails stop at this branch's own max ids, which have no row of those names). Like the
+-- lines, each step writes its ids with a leading 1, so @MaxID is read without it; only the branch's own vouchers go up.
+-- SyncFramework.UploadInvTransactionMasterEinvoice: e-invoice data of the vouchers (resumed from TransactionMasterID).
+CREATE PROCEDURE Get_InvTransactionMasterEInvoiceForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT e.InvTransactionMasterID AS TransactionMasterID, e.BranchID, e.GUID, e.InvoiceAuthenticated, e.QRCode, e.IRN
+  FROM tblInvTransactionMasterEInvoice e
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = e.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE e.BranchID = [@BranchID] AND e.InvTransactionMasterID > vAfter
+  ORDER BY e.InvTransactionMasterID LIMIT 500;
+END//
+
+-- SyncFramework.UploadInvTransactionTaxableDetails: the vouchers' taxable amounts by rate (TransactionTaxableDetailsID).
+CREATE PROCEDURE Get_InvTransactionTaxableDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT t.InvTransTaxableID AS TransactionTaxableDetailsID, t.InvTransactionMasterID AS TransactionMasterID, t.BranchID, t.Flag,
+         t.TaxPercentage, t.TaxableAmount, t.TaxAmount
+  FROM tblInvTransactionTaxableDetails t
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = t.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE t.BranchID = [@BranchID] AND t.InvTransTaxableID > vAfter
+  ORDER BY t.InvTransTaxableID LIMIT 500;
+END//
+
+-- SyncFramework.UploadInvTransactionCouponDetails: the coupons the vouchers were paid with (TransactionCouponDetailsID).
+CREATE PROCEDURE Get_InvTransactionCouponDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT c.InvTransCouponID AS TransactionCouponDetailsID, c.InvTransactionMasterID AS TransactionMasterID, c.BranchID, c.CardType,
+         c.CouponID, c.Amount
+  FROM tblInvTransactionCouponDetails c
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = c.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE c.BranchID = [@BranchID] AND c.InvTransCouponID > vAfter
+  ORDER BY c.InvTransCouponID LIMIT 500;
+END//
+
+-- SyncFramework.UploadInvTransAccountDetails: the vouchers' ledger postings (TransAccountsID).
+CREATE PROCEDURE Get_InvTransAccountsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT a.InvTransAccountsID AS TransAccountsID, a.InvTransactionMasterID AS TransactionMasterID, a.BranchID, a.LedgerID, a.Debit,
+         a.Credit, a.Remarks, a.UserID
+  FROM tblInvTransAccounts a
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = a.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE a.BranchID = [@BranchID] AND a.InvTransAccountsID > vAfter
+  ORDER BY a.InvTransAccountsID LIMIT 500;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadServiceTransactionMaster: the branch's service job cards after the last one the server holds, in id
+-- order; the step writes its ids with a leading 1 and resumes from the last row's ServiceTransactionMasterID.
+CREATE PROCEDURE Get_ServiceTransactionMasterForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT ServiceTransID AS ServiceTransactionMasterID, BranchID, FinancialYearID, JobNo, OrderDate, LedgerID, CustomerName,
+         Address1, Address2, Phone, Mobile, ServiceID, ProductRemarks, SerialNo, RecievedItems, Complaints, Status,
+         ExpectedDeliveryDate, EntryUserID, UnitRate, AdvAmt, IsWarranty, Locked
+  FROM tblServiceMaster
+  WHERE BranchID = [@BranchID] AND ServiceTransID > vAfter
+  ORDER BY ServiceTransID LIMIT 500;
+END//
+
+DELIMITER ;
