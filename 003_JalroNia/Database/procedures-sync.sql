@@ -106,6 +106,10 @@ BEGIN
            (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@nBranchID] AND RefInvTransactionMasterID = 0)
     UNION ALL SELECT 'InvTransactionDetails', NULL, NULL, 'InvTransactionDetails', NULL, NULL, 1000,
            (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionDetails2', NULL, NULL, 'InvTransactionDetails2', NULL, NULL, 1002,
+           (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionMoreDetails', NULL, NULL, 'InvTransactionMoreDetails', NULL, NULL, 1003,
+           (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'InvTransactionSerial', NULL, NULL, 'InvTransactionSerial', NULL, 60, 1008,
            (SELECT IFNULL(MAX(InvTransSerialID), 0) FROM tblInvTransactionSerial WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'InvTransactionMasterEInvoice', NULL, NULL, 'InvTransactionMasterEInvoice', NULL, NULL, NULL,
@@ -418,6 +422,37 @@ BEGIN
   FROM tblServiceMaster
   WHERE BranchID = [@BranchID] AND ServiceTransID > vAfter
   ORDER BY ServiceTransID LIMIT 500;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadInvTransactionDetails2 / UploadInvTransactionMoreDetails: the lines' GST and cess split
+-- (UpdateInvTransactionDetails2) and scheme discount and memo (UpdateInvTransactionDetails3), kept here on the lines
+-- themselves, so one row a line of the branch's own vouchers, keyed by the line's id (the steps resume from SerialNoDetailsID /
+-- TransactionMoreDetailsID and write them with a leading 1, read here without it).
+CREATE PROCEDURE Get_InvTransactionDetails2ForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT d.InvTransactionDetailID AS SerialNoDetailsID, d.InvTransactionDetailID AS TransactionDetailsID,
+         d.InvTransactionMasterID AS TransactionMasterID, d.BranchID, d.CessPerc, d.Cess, d.SGSTPerc, d.SGST, d.CGSTPerc, d.CGST,
+         d.IGSTPerc, d.IGST, d.CalamityCessPerc, d.CalamityCess, d.AdditionalCessPerc, d.AdditionalCess
+  FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
+  ORDER BY d.InvTransactionDetailID LIMIT 500;
+END//
+
+CREATE PROCEDURE Get_InvTransactionMoreDetailsForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT d.InvTransactionDetailID AS TransactionMoreDetailsID, d.InvTransactionDetailID AS TransactionDetailsID,
+         d.InvTransactionMasterID AS TransactionMasterID, d.BranchID, d.SchemeDiscountPerc, d.SchemeDiscount, d.Memo
+  FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
+  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
+  ORDER BY d.InvTransactionDetailID LIMIT 500;
 END//
 
 DELIMITER ;
