@@ -106,6 +106,12 @@ BEGIN
            (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@nBranchID] AND RefInvTransactionMasterID = 0)
     UNION ALL SELECT 'InvTransactionDetails', NULL, NULL, 'InvTransactionDetails', NULL, NULL, 1000,
            (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'InvTransactionMaster2', NULL, NULL, 'InvTransactionMaster2', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@nBranchID] AND RefInvTransactionMasterID = 0
+              AND (CONCAT(IFNULL(CreditCardDetails, ''), IFNULL(Notes1, ''), IFNULL(Notes2, '')) <> '' OR Cash_Tip + Card_Tip > 0))
+    UNION ALL SELECT 'InvTransactionMaster3', NULL, NULL, 'InvTransactionMaster3', NULL, NULL, NULL,
+           (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@nBranchID] AND RefInvTransactionMasterID = 0
+              AND Tot_SchemeDiscount + Tot_SGST + Tot_CGST + Tot_IGST + Tot_Cess + Tot_AdditionalCess + Tot_CalamityCess + Tot_TCS + Tot_TDS > 0)
     UNION ALL SELECT 'InvTransactionDetails2', NULL, NULL, 'InvTransactionDetails2', NULL, NULL, 1002,
            (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'InvTransactionMoreDetails', NULL, NULL, 'InvTransactionMoreDetails', NULL, NULL, 1003,
@@ -358,7 +364,7 @@ DELIMITER ;
 DELIMITER //
 
 -- The voucher's further registers that UploadInvTransactionMaster2..MoreDetails send (each in its own try; the
--- registers 2, 3, Details2 and MoreDetails stop at this branch's own max ids, which have no row of those names). Like the
+-- registers 2, 3, Details2 and MoreDetails: their readers are at the end of this file). Like the
 -- lines, each step writes its ids with a leading 1, so @MaxID is read without it; only the branch's own vouchers go up.
 -- SyncFramework.UploadInvTransactionMasterEinvoice: e-invoice data of the vouchers (resumed from TransactionMasterID).
 CREATE PROCEDURE Get_InvTransactionMasterEInvoiceForUpLoad([@BranchID] bigint, [@MaxID] bigint)
@@ -453,6 +459,36 @@ BEGIN
   JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
   WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
   ORDER BY d.InvTransactionDetailID LIMIT 500;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadInvTransactionMaster2 / 3: the vouchers' card details, tips and notes (SaveMaster2,
+-- InvTransMaster_Insert) and tax and cess totals (SaveMaster3, InvTransMaster_InsertDetails), kept here on the voucher
+-- itself: the branch's own vouchers that have them (as SaveMaster's checks decide), after the server's id (written with a
+-- leading 1, read here without it), resumed from TransactionMasterID.
+CREATE PROCEDURE Get_InvTransactionMaster2ForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT InvTransactionMasterID AS TransactionMasterID, BranchID, CreditCardDetails, Cash_Tip AS Cash_TIP, Card_Tip AS Card_TIP,
+         Notes1, Notes2
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND RefInvTransactionMasterID = 0 AND InvTransactionMasterID > vAfter
+    AND (CONCAT(IFNULL(CreditCardDetails, ''), IFNULL(Notes1, ''), IFNULL(Notes2, '')) <> '' OR Cash_Tip + Card_Tip > 0)
+  ORDER BY InvTransactionMasterID LIMIT 500;
+END//
+
+CREATE PROCEDURE Get_InvTransactionMaster3ForUpLoad([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT InvTransactionMasterID AS TransactionMasterID, BranchID, Tot_SchemeDiscount, Tot_SGST, Tot_CGST, Tot_IGST, Tot_Cess,
+         Tot_AdditionalCess, Tot_CalamityCess, Tot_TCS, Tot_TDS
+  FROM tblInvTransactionMaster
+  WHERE BranchID = [@BranchID] AND RefInvTransactionMasterID = 0 AND InvTransactionMasterID > vAfter
+    AND Tot_SchemeDiscount + Tot_SGST + Tot_CGST + Tot_IGST + Tot_Cess + Tot_AdditionalCess + Tot_CalamityCess + Tot_TCS + Tot_TDS > 0
+  ORDER BY InvTransactionMasterID LIMIT 500;
 END//
 
 DELIMITER ;

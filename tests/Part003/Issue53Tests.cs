@@ -41,7 +41,8 @@ namespace Enterprise.Tests.Part003
         }
 
         // Neither branch has taken a deactivation yet: each asks from the first day of 1900, less the ten minutes the
-        // download allows for clocks. A sale of one line made at 10001 is then held by the server, header, line and the line's tax split and more details.
+        // download allows for clocks. A sale of one line made at 10001 is then held by the server: header, its registers 2
+        // and 3, line, the line's tax split and more details.
         [Fact]
         public void TheSyncButtonAtTwoBranchesAsksTheServerForTheDeactivationsSinceTheLastTaken()
         {
@@ -56,7 +57,7 @@ namespace Enterprise.Tests.Part003
                     "10002 Get_NonActiveInvTransactionMaster 1899-12-31 23:50", "10002 Get_NonActiveAccTransactionMaster 1899-12-31 23:50"
                 }, server.Calls);
             }
-            Assert.Equal(new[] { "2", "10001 40.0000", "10001 4.0000 10.0000 40.0000", "10001 True", "10001 True" }, result);
+            Assert.Equal(new[] { "2", "10001 40.0000", "10001 4.0000 10.0000 40.0000", "10001 True", "10001 1.5000", "10001 True", "10001 True" }, result);
         }
     }
 
@@ -65,7 +66,8 @@ namespace Enterprise.Tests.Part003
         // In the program's domain, logged in with synchronisation on (the setting the button asks for): the point of sale
         // opened and its sync button pressed at each branch in turn after a sale of 4 at 10 made at 10001; how many sync
         // summaries it showed, then what the server gives the other branches of that sale: its header's branch and total,
-        // its line's branch, quantity, rate and amount, and that line's tax split and more-details rows (branch, same line id).
+        // its line's branch, quantity, rate and amount; its note and SGST total (registers 2 and 3); and that line's tax split and
+        // more-details rows (branch, same line id).
         public static string[] PosSyncButton(this Program003 _, string url, params long[] branches)
         {
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -80,7 +82,7 @@ namespace Enterprise.Tests.Part003
                 TransactionDate = today, Address1 = "", PartyName = "", LedgerID = 1, InventoryLedgerID = 1, VoucherNumber = "1",
                 VoucherPrefix = prefix, VoucherForm = "SALES INVOICE", VoucherType = ZenbeVia.General.SALES_INVOICE, FromWarehouseID = 1,
                 OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
-                TotalGross = 40, GrandTotal = 40, CashAmt = 40, CashOrCredit = "CASH",
+                TotalGross = 40, GrandTotal = 40, CashAmt = 40, CashOrCredit = "CASH", Notes1 = "Note " + prefix, Tot_SGST = 1.5,
                 FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
             }.SaveMaster();
             var tea = InventoryReportTests.Product(10);
@@ -133,12 +135,16 @@ namespace Enterprise.Tests.Part003
             var server = new JalroNia.SYNCSERVICE.SyncService { Url = url };
             var header = server.Get_InvTransactionMasterForDownload(10002, 0).Tables[0].Select("VoucherPrefix = '" + prefix + "'");
             var line = server.Get_InvTransactionDetailsForDownload(10002, 0).Tables[0].Select("TransactionMasterID = " + id);
+            var header2 = server.Get_InvTransactionMaster2ForDownload(10002, 0).Tables[0].Select("TransactionMasterID = " + id);
+            var header3 = server.Get_InvTransactionMaster3ForDownload(10002, 0).Tables[0].Select("TransactionMasterID = " + id);
             var line2 = server.Get_InvTransactionDetails2ForDownload(10002, 0).Tables[0].Select("TransactionMasterID = " + id);
             var more = server.Get_InvTransactionMoreDetailsForDownload(10002, 0).Tables[0].Select("TransactionMasterID = " + id);
             return new[]
             {
                 summaries.ToString(), string.Join(";", header.Select(r => r["BranchID"] + " " + r["GrandTotal"])),
                 string.Join(";", line.Select(r => r["BranchID"] + " " + r["Quantity"] + " " + r["UnitPrice"] + " " + r["NetAmount"])),
+                string.Join(";", header2.Select(r => r["BranchID"] + " " + r["Notes1"].Equals("Note " + prefix))),
+                string.Join(";", header3.Select(r => r["BranchID"] + " " + r["Tot_SGST"])),
                 string.Join(";", line2.Select(r => r["BranchID"] + " " + (r["SerialNoDetailsID"].ToString() == line[0]["TransactionDetailsID"].ToString()))),
                 string.Join(";", more.Select(r => r["BranchID"] + " " + (r["TransactionMoreDetailsID"].ToString() == line[0]["TransactionDetailsID"].ToString())))
             };
