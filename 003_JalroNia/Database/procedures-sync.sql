@@ -113,9 +113,9 @@ BEGIN
            (SELECT IFNULL(MAX(InvTransactionMasterID), 0) FROM tblInvTransactionMaster WHERE BranchID = [@nBranchID] AND RefInvTransactionMasterID = 0
               AND Tot_SchemeDiscount + Tot_SGST + Tot_CGST + Tot_IGST + Tot_Cess + Tot_AdditionalCess + Tot_CalamityCess + Tot_TCS + Tot_TDS > 0)
     UNION ALL SELECT 'InvTransactionDetails2', NULL, NULL, 'InvTransactionDetails2', NULL, NULL, 1002,
-           (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
+           (SELECT IFNULL(MAX(d.InvTransactionDetailID), 0) FROM tblInvTransactionDetails d WHERE d.BranchID = [@nBranchID] AND d.Cess + d.CGST + d.SGST + d.IGST + d.CalamityCess + d.AdditionalCess > 0)
     UNION ALL SELECT 'InvTransactionMoreDetails', NULL, NULL, 'InvTransactionMoreDetails', NULL, NULL, 1003,
-           (SELECT IFNULL(MAX(InvTransactionDetailID), 0) FROM tblInvTransactionDetails WHERE BranchID = [@nBranchID])
+           (SELECT IFNULL(MAX(d.InvTransactionDetailID), 0) FROM tblInvTransactionDetails d WHERE d.BranchID = [@nBranchID] AND (d.SchemeDiscount > 0 OR d.Memo IS NULL OR d.Memo <> ''))
     UNION ALL SELECT 'InvTransactionSerial', NULL, NULL, 'InvTransactionSerial', NULL, 60, 1008,
            (SELECT IFNULL(MAX(InvTransSerialID), 0) FROM tblInvTransactionSerial WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'InvTransactionMasterEInvoice', NULL, NULL, 'InvTransactionMasterEInvoice', NULL, NULL, NULL,
@@ -436,7 +436,8 @@ DELIMITER //
 
 -- SyncFramework.UploadInvTransactionDetails2 / UploadInvTransactionMoreDetails: the lines' GST and cess split
 -- (UpdateInvTransactionDetails2) and scheme discount and memo (UpdateInvTransactionDetails3), kept here on the lines
--- themselves, so one row a line of the branch's own vouchers, keyed by the line's id (the steps resume from SerialNoDetailsID /
+-- themselves, so one row for each line of the branch's own vouchers that SaveDetails would have given them (its checks: a
+-- positive tax sum; a scheme discount or a memo other than ''), keyed by the line's id (the steps resume from SerialNoDetailsID /
 -- TransactionMoreDetailsID and write them with a leading 1, read here without it).
 CREATE PROCEDURE Get_InvTransactionDetails2ForUpLoad([@BranchID] bigint, [@MaxID] bigint)
 BEGIN
@@ -446,7 +447,7 @@ BEGIN
          d.IGSTPerc, d.IGST, d.CalamityCessPerc, d.CalamityCess, d.AdditionalCessPerc, d.AdditionalCess
   FROM tblInvTransactionDetails d
   JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
-  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
+  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter AND d.Cess + d.CGST + d.SGST + d.IGST + d.CalamityCess + d.AdditionalCess > 0
   ORDER BY d.InvTransactionDetailID LIMIT 500;
 END//
 
@@ -457,7 +458,7 @@ BEGIN
          d.InvTransactionMasterID AS TransactionMasterID, d.BranchID, d.SchemeDiscountPerc, d.SchemeDiscount, d.Memo
   FROM tblInvTransactionDetails d
   JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID AND m.RefInvTransactionMasterID = 0
-  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter
+  WHERE d.BranchID = [@BranchID] AND d.InvTransactionDetailID > vAfter AND (d.SchemeDiscount > 0 OR d.Memo IS NULL OR d.Memo <> '')
   ORDER BY d.InvTransactionDetailID LIMIT 500;
 END//
 

@@ -90,7 +90,7 @@ namespace Enterprise.Tests.Part003
             {
                 InvTransactionMasterID = id, VoucherType = ZenbeVia.General.SALES_INVOICE, ProductBatchID = tea.ProductBatchID, ProductID = tea.ProductID,
                 Quantity = 4, UnitID = 1, UnitPrice = 10, RateWithTax = 10, GrossValue = 40, NetValue = 40, NetAmount = 40, ProductDescription = "",
-                WareHouseID = 1, SupplierLedgerID = 1, TransDate = today
+                WareHouseID = 1, SupplierLedgerID = 1, TransDate = today, SGSTPerc = 5, SGST = 1.5
             }.SaveDetails() > 0);
             int summaries = 0;
             File.WriteAllText("SyncServer.txt", url);
