@@ -45,49 +45,6 @@ namespace Enterprise.Tests.Part003
         }
     }
 
-    public class Issue48StockTests
-    {
-        public Issue48StockTests()
-        {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
-            ZenbeVia.Settings.LoadAllSettings();
-            ZenbeVia.General.getGeneralValues();
-        }
-
-        // The stock report (grid) of a product, its row chosen and the branch-stock button pressed: the product's stock in
-        // each branch from its vouchers (a purchase of 5). The grid reads the product's code as a number: a numeric code.
-        [Fact]
-        public void TheStockReportsBranchPanelShowsTheProductsStockPerBranch()
-        {
-            string code = (800000000 + new Random().Next(99999999)).ToString();
-            var p = new IxdeNex.Masters.Products
-            {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true, CanPurchase = true,
-                StdPurchasePrice = 10, StdSalesPrice = 12, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
-            };
-            Assert.True(p.SaveProducts() > 0);
-            StockTests.Purchase(p, 5);
-            string[] rows = null;
-            Ui.Run(() =>
-            {
-                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockReportDialogue();
-                dialog.Show();
-                PurchaseTests.Get<CheckBox>(dialog, "chkProduct").Checked = true;
-                PurchaseTests.Get<ComboBox>(dialog, "cbProduct").SelectedValue = p.ProductID;
-                PurchaseTests.Get<Button>(dialog, "btnShow").PerformClick();
-                var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockReports>().Single();
-                var grid = PurchaseTests.Get<DataGridView>(report, "dgvReport");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == p.ProductName).Cells[1];
-                report.GetType().GetMethod("btnStockList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
-                rows = PurchaseTests.Get<DataGridView>(report, "dgvBranchwiseStock").Rows.Cast<DataGridViewRow>()
-                    .Select(r => r.Cells["BranchName"].Value + "|" + Convert.ToDouble(r.Cells["Stock"].Value)).ToArray();
-                report.Close();
-            });
-            Assert.Equal(new[] { "Main Branch|5" }, rows);
-        }
-    }
-
     public class Issue48VoucherTests
     {
         // The sales invoice's Print Address Label (frmPrintAddressLabel, Find): a saved sale's number shows its customer's code,

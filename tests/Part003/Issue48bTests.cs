@@ -53,7 +53,8 @@ namespace Enterprise.Tests.Part003
         }
 
         // The stock report (grid) of a product bought into two warehouses (5 into the main store, 3 into a new one), its row
-        // chosen and the warehouse-stock button pressed: the product's stock in each warehouse of the branch. The grid reads
+        // chosen and the warehouse-stock button pressed: the product's stock in each warehouse of the branch; then the
+        // branch-stock button: its stock in the branch. The grid reads
         // the product's code as a number: a numeric code.
         [Fact]
         public void TheStockReportsWarehousePanelShowsTheProductsStockPerWarehouse()
@@ -63,7 +64,7 @@ namespace Enterprise.Tests.Part003
             long wid = NewWarehouse(store);
             Purchase(p, 5, 1);
             Purchase(p, 3, wid);
-            string[] rows = null;
+            string[] rows = null, branches = null;
             Ui.Run(() =>
             {
                 var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockReportDialogue();
@@ -78,10 +79,14 @@ namespace Enterprise.Tests.Part003
                 rows = PurchaseTests.Get<DataGridView>(report, "dgvWarehouseWiseStock").Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToDouble(r.Cells["Stock"].Value) != 0)
                     .Select(r => r.Cells["WarehouseName"].Value + "|" + Convert.ToDouble(r.Cells["Stock"].Value)).ToArray();
+                report.GetType().GetMethod("btnStockList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
+                branches = PurchaseTests.Get<DataGridView>(report, "dgvBranchwiseStock").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["BranchName"].Value + "|" + Convert.ToDouble(r.Cells["Stock"].Value)).ToArray();
                 report.Close();
                 dialog.Close();
             });
             Assert.Equal(new[] { "MAIN STORE|5", store + "|3" }, rows);
+            Assert.Equal(new[] { "Main Branch|8" }, branches);   // the branch-stock button (issue 48): the branch's whole stock
         }
 
         // The sales invoice's item pop-up (frmItemPopupSelection, as the invoice opens it on a typed name) with "Show product
