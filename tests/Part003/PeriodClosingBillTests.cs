@@ -13,7 +13,7 @@ namespace Enterprise.Tests.Part003
     // Issue 51: the period closing (shortcut code OPENING_DATE) and bill management's own jobs (System > Bill Management),
     // each through its window, in a branch of its own (made with its administrator, as Company / Branches makes one), so that
     // what they remove and renumber is only the vouchers the test saved there.
-    public class Issue51Tests
+    public class PeriodClosingBillTests
     {
         static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
@@ -42,7 +42,7 @@ namespace Enterprise.Tests.Part003
         public void PeriodClosingCarriesTheBalancesIntoOpeningEntries()
         {
             long[] branch = NewBranch(out string password);
-            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.PeriodClosing(branch[0], branch[1], password));
+            string[] r = InDomain.Run<PeriodClosingBillWindows, string[]>("JalroNia", w => w.PeriodClosing(branch[0], branch[1], password));
             Assert.Contains("You are not checked in backup.", r[0]);
             Assert.Contains("All Closing Entry Saved Sucessfully", r[0]);
             Assert.Equal("0|0", r[1]);                    // inventory and accounting vouchers left before the closing date
@@ -60,7 +60,7 @@ namespace Enterprise.Tests.Part003
         public void BillManagementRemovesAdjustsAndRenumbersTheBillsPicked()
         {
             long[] branch = NewBranch(out string password);
-            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.BillManagement(branch[0], branch[1], password));
+            string[] r = InDomain.Run<PeriodClosingBillWindows, string[]>("JalroNia", w => w.BillManagement(branch[0], branch[1], password));
             Assert.Contains("Minimum 1 Bill Arrangement is Mandatory", r[0]);
             Assert.Contains("Bills Removed And Rearranged", r[0]);
             Assert.Contains("TaxAdjustment Completed", r[0]);
@@ -76,7 +76,7 @@ namespace Enterprise.Tests.Part003
         public void LinkedServerSavedAndShownAgain()
         {
             string server = "srv" + Fresh();
-            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.LinkedServer(server));
+            string[] r = InDomain.Run<PeriodClosingBillWindows, string[]>("JalroNia", w => w.LinkedServer(server));
             Assert.Equal(server + "|db" + server + "|user|pw|SQL Server", r[1]);
             Assert.Equal("Warning;Information", r[0]);     // the refusal, then "No Changes." (the window passes its title as the text)
         }
@@ -87,14 +87,14 @@ namespace Enterprise.Tests.Part003
         public void DocumentPropertiesListWhatWasDoneToTheVoucher()
         {
             string prefix = "DP" + Fresh();
-            string[] r = InDomain.Run<Issue51Windows, string[]>("JalroNia", w => w.DocumentProperties(prefix));
+            string[] r = InDomain.Run<PeriodClosingBillWindows, string[]>("JalroNia", w => w.DocumentProperties(prefix));
             Assert.Equal(new[] { "Deleted SALES|admin", "Saved SALES|admin" }, r.Take(2).ToArray());
             Assert.Equal("3", r[2]);
         }
     }
 
     /// <summary>The windows, in a domain of their own, logged in as the administrator and then working in the branch given.</summary>
-    public sealed class Issue51Windows : InDomain
+    public sealed class PeriodClosingBillWindows : InDomain
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);

@@ -9,11 +9,11 @@ using Xunit;
 namespace Enterprise.Tests.Part003
 {
     /// <summary>The HR windows of issue 52 in 003's own domain, logged in as the administrator as the login leaves it.</summary>
-    public sealed class Issue52Windows : InDomain
+    public sealed class HrTransactionWindows : InDomain
     {
-        public static T Run<T>(Func<Issue52Windows, T> call) => Run("JalroNia", call);
+        public static T Run<T>(Func<HrTransactionWindows, T> call) => Run("JalroNia", call);
 
-        public Issue52Windows()
+        public HrTransactionWindows()
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
@@ -199,7 +199,7 @@ namespace Enterprise.Tests.Part003
             }.Save();
     }
 
-    public class Issue52Tests
+    public class HrTransactionTests
     {
         static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
 
@@ -215,7 +215,7 @@ namespace Enterprise.Tests.Part003
             HrWindows.Run(w => w.AddLoan(a, "1200", "6", out shown));
             HrWindows.Run(w => w.AddLoan(b, "500", "4", out shown));
             string loans = Fresh("Staff loans ");
-            List<string[]> seen = Issue52Windows.Run(w => w.LoanProcess(w.Ledger(loans, 25), a, b));
+            List<string[]> seen = HrTransactionWindows.Run(w => w.LoanProcess(w.Ledger(loans, 25), a, b));
 
             long voucher = long.Parse(seen[0][0]);
             Assert.Contains(a + "|200", seen[1]);
@@ -226,7 +226,7 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { a + "|200" }, seen[5]);                                 // the edited voucher
             Assert.Contains(b + "|125", seen[6]);                                        // its deleted line is due again
             Assert.DoesNotContain(seen[6], l => l.StartsWith(a));
-            Assert.Equal(new[] { a + "|200|0", loans + "|0|200" }, Issue52Windows.Run(w => w.Posting(voucher)));
+            Assert.Equal(new[] { a + "|200|0", loans + "|0|200" }, HrTransactionWindows.Run(w => w.Posting(voucher)));
         }
 
         // HR > Transactions > Employee Time Management: an employee's in and out times saved under the entry's number, and the
@@ -236,13 +236,13 @@ namespace Enterprise.Tests.Part003
         {
             string code = Fresh("T"), name = Fresh("Guard ");
             HrWindows.Run(w => w.AddEmployee(code, name, "700"));
-            string[] refused = Issue52Windows.Run(w => w.TimeManagement(""));
+            string[] refused = HrTransactionWindows.Run(w => w.TimeManagement(""));
             Assert.Contains(refused, f => f.Contains("MessageBox"));                 // "Employee Code Cannot Be Empty..!"
             Assert.Equal(refused[0], refused[2]);
-            string[] seen = Issue52Windows.Run(w => w.TimeManagement(code));
+            string[] seen = HrTransactionWindows.Run(w => w.TimeManagement(code));
             Assert.Equal(name, seen[1]);
             Assert.Equal(long.Parse(seen[0]) + 1, long.Parse(seen[2]));
-            Assert.Equal(new[] { "09:30|18:15" }, Issue52Windows.Run(w => w.InOut(long.Parse(seen[0]), code)));
+            Assert.Equal(new[] { "09:30|18:15" }, HrTransactionWindows.Run(w => w.InOut(long.Parse(seen[0]), code)));
         }
 
         // HR > Transactions > Incentive Process: a salesman's bills of the period totalled, with his incentive percent on them; with
@@ -252,7 +252,7 @@ namespace Enterprise.Tests.Part003
         {
             string name = Fresh("Salesman ");
             DateTime to = new DateTime(1950, 1, 31).AddMonths(new Random(Guid.NewGuid().GetHashCode()).Next(0, 480)), from = to.AddDays(-29);
-            string[] lines = Issue52Windows.Run(w =>
+            string[] lines = HrTransactionWindows.Run(w =>
             {
                 long salesman = w.AddSalesman(name, "2");
                 w.SalesBill(to.AddDays(-9), salesman, 1000);
@@ -270,7 +270,7 @@ namespace Enterprise.Tests.Part003
         {
             string name = Fresh("Emp "), other = Fresh("Rent ");
             HrWindows.Run(w => w.AddEmployee(null, name, "800"));
-            string[] listed = Issue52Windows.Run(w => { w.Ledger(other, 15); return w.EmployeeLedgers(); });
+            string[] listed = HrTransactionWindows.Run(w => { w.Ledger(other, 15); return w.EmployeeLedgers(); });
             Assert.Contains(name, listed);
             Assert.DoesNotContain(other, listed);
         }

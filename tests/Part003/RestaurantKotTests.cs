@@ -10,11 +10,11 @@ namespace Enterprise.Tests.Part003
 {
     // The restaurant's jobs that issue 47's procedures complete: the hotel reports (Hotel Reports > Daily Summary Report)
     // on bills that the KOT window saved, logged in as the administrator.
-    public class Issue47Tests
+    public class RestaurantKotTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public Issue47Tests()
+        public RestaurantKotTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
@@ -118,7 +118,7 @@ namespace Enterprise.Tests.Part003
             long id = Convert.ToInt64(bill[0]);
             Func<long> prints = () => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvPrintDetails WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0]);
             long before = prints();
-            Kot47.Run(x => x.PrintBillAgain(id, 2));
+            KotWindow.Run(x => x.PrintBillAgain(id, 2));
             Assert.Equal(before + 2, prints());
 
             var rows = Report("Reprint Report", "Bill No", "Reprints").Where(r => r[0] == Convert.ToString(bill[1]) && r[1] != "").Select(r => Num(r[1]));
@@ -130,7 +130,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void ADishAddedInTheKotTakesItsSchemesRate()
         {
-            Assert.Equal(new[] { "10", "9" }, Kot47.Run(x => x.SchemeRates()));
+            Assert.Equal(new[] { "10", "9" }, KotWindow.Run(x => x.SchemeRates()));
         }
 
         // A dish ordered at a table in the KOT window with a new kitchen note typed on its description panel (Select): the
@@ -139,7 +139,7 @@ namespace Enterprise.Tests.Part003
         public void AnOrdersDishKeepsItsKitchenNotesAndANewNoteJoinsTheGroup()
         {
             string code = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "no ice " + code, "no ice " + code }, Kot47.Run(x => x.OrderWithNotes(code)));
+            Assert.Equal(new[] { "no ice " + code, "no ice " + code }, KotWindow.Run(x => x.OrderWithNotes(code)));
         }
 
         // Counter shifts on (AllowSalesCounter): the take-away settlement settles a take-away order while the counter shift it
@@ -151,8 +151,8 @@ namespace Enterprise.Tests.Part003
             string old = "S" + Guid.NewGuid().ToString("N").Substring(0, 8), today = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Restaurant003.Run(x => x.TakeOrder(old, true, 0));
             Restaurant003.Run(x => x.TakeOrder(today, true, 0));
-            Assert.Equal("none", Kot47.Run(x => x.SettleUnderShift(old, 3)));
-            Assert.Equal("WSO 25", Kot47.Run(x => x.SettleUnderShift(today, 0)));
+            Assert.Equal("none", KotWindow.Run(x => x.SettleUnderShift(old, 3)));
+            Assert.Equal("WSO 25", KotWindow.Run(x => x.SettleUnderShift(today, 0)));
         }
 
         // Counter shifts on (AllowSalesCounter, the counter keeping shifts): F1 Order saves a table's order while the counter
@@ -160,15 +160,15 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void TheKotSaveChecksTheCounterShift()
         {
-            Assert.Equal(0, Kot47.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 3)));
-            Assert.Equal(1, Kot47.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 0)));
+            Assert.Equal(0, KotWindow.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 3)));
+            Assert.Equal(1, KotWindow.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 0)));
         }
     }
 
     /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
-    public sealed class Kot47 : InDomain
+    public sealed class KotWindow : InDomain
     {
-        public static T Run<T>(Func<Kot47, T> call) => Run("JalroNia", call);
+        public static T Run<T>(Func<KotWindow, T> call) => Run("JalroNia", call);
         static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         static void LogIn()

@@ -9,9 +9,9 @@ namespace Enterprise.Tests.Part003
 {
     // The shared inventory layer's look-ups with names past MariaDB's 64 characters (issue 48b), through the windows that
     // use them, logged in as the administrator.
-    public class Issue48bTests
+    public class WarehouseStockPanelTests
     {
-        public Issue48bTests()
+        public WarehouseStockPanelTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));

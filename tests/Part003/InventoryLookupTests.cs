@@ -9,7 +9,7 @@ using Xunit;
 namespace Enterprise.Tests.Part003
 {
     // The shared inventory layer's look-ups (issue 48) through the windows that use them, logged in as the administrator.
-    public class Issue48Tests
+    public class InventoryLookupTests
     {
         static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
@@ -19,7 +19,7 @@ namespace Enterprise.Tests.Part003
         public void AGstRateSavedInItsEditorIsListedWithItsRates()
         {
             string name = Fresh("GST ");
-            string[] rows = Issue48.Run(x => x.SaveGstRateAndList(name));
+            string[] rows = InventoryLookupWindows.Run(x => x.SaveGstRateAndList(name));
             Assert.Equal(new[] { name + "|6|2.5|9|4" }, rows);
         }
 
@@ -31,21 +31,21 @@ namespace Enterprise.Tests.Part003
         public void AGstRateInUseIsNotDeletedAndAFreeOneIs()
         {
             string used = Fresh("GST "), free = Fresh("GST ");
-            Assert.Equal(new[] { "This GST rate is in use and cannot be deleted.", used }, Issue48.Run(x => x.DeleteGstRates(used, free)));
+            Assert.Equal(new[] { "This GST rate is in use and cannot be deleted.", used }, InventoryLookupWindows.Run(x => x.DeleteGstRates(used, free)));
         }
 
         [Fact]
         public void ThePluExportWritesTheWeighingScaleItemsWithTheirPrice()
         {
             string code = Fresh("W");
-            string[] lines = Issue48.Run(x => x.ExportPlu(code));
+            string[] lines = InventoryLookupWindows.Run(x => x.ExportPlu(code));
             Assert.Single(lines);
             Assert.StartsWith(code + "<sep>B" + code + "<sep>ITEM " + code + "<sep>F", lines[0]);
             Assert.Equal(12.5, double.Parse(lines[0].Split(new[] { "<sep>" }, StringSplitOptions.None)[3].Substring(1)));
         }
     }
 
-    public class Issue48VoucherTests
+    public class InventoryLookupVoucherTests
     {
         // The sales invoice's Print Address Label (frmPrintAddressLabel, Find): a saved sale's number shows its customer's code,
         // name, address and mobile; a number no sale has shows nothing.
@@ -53,12 +53,12 @@ namespace Enterprise.Tests.Part003
         public void TheAddressLabelFindsASavedSalesCustomer()
         {
             string name = "Cust " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string[] r = Issue48.Run(x => x.AddressLabel(name));
+            string[] r = InventoryLookupWindows.Run(x => x.AddressLabel(name));
             Assert.Equal(new[] { "none 0", "P" + name.Substring(5) + "|" + name + "|1 Main Road|0500" }, r);
         }
     }
 
-    public class Issue48PriceTests
+    public class InventoryLookupPriceTests
     {
         // The sales invoice (multi-rate on), an item entered by its code: in a price category the item has a price in (the item
         // master's Prices), the line takes that price; in one it has none, its standard rate.
@@ -69,7 +69,7 @@ namespace Enterprise.Tests.Part003
         public void TheItemMastersUpdatePriceKeepsTheNewPrices()
         {
             string code = "U" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "nothing 40|0", "updated 44.5|41" }, Issue48.Run(x => x.UpdatePrice(code)));
+            Assert.Equal(new[] { "nothing 40|0", "updated 44.5|41" }, InventoryLookupWindows.Run(x => x.UpdatePrice(code)));
         }
 
         // Production > Bill of Materials: a product code typed and entered picks that product in the window's product list;
@@ -78,18 +78,18 @@ namespace Enterprise.Tests.Part003
         public void TheBillOfMaterialsPicksAProductByItsCode()
         {
             string code = "B" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "unknown ", "picked ITEM " + code }, Issue48.Run(x => x.BomCode(code)));
+            Assert.Equal(new[] { "unknown ", "picked ITEM " + code }, InventoryLookupWindows.Run(x => x.BomCode(code)));
         }
 
         [Fact]
         public void AnInvoiceLineTakesTheItemsPriceInThePriceCategory()
         {
             string code = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "priced 35", "unpriced 40" }, Issue48.Run(x => x.PriceCategoryRates(code)));
+            Assert.Equal(new[] { "priced 35", "unpriced 40" }, InventoryLookupWindows.Run(x => x.PriceCategoryRates(code)));
         }
     }
 
-    public class Issue48CreditTests
+    public class InventoryLookupCreditTests
     {
         // The sales invoice's check of the sales route's credit limit (setting MaintainSalesRouteCreditLimit): a route with a
         // limit of 100; a first invoice of 60 to a customer on it is saved without a word, a second of 60 is warned of with
@@ -99,25 +99,25 @@ namespace Enterprise.Tests.Part003
         {
             string name = "Route cust " + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.Equal(new[] { "first: ", "second: This party has crossed the Sales Credit Limit (60). Do you want to proceed?", "saved 1" },
-                Issue48.Run(x => x.RouteCreditLimit(name)));
+                InventoryLookupWindows.Run(x => x.RouteCreditLimit(name)));
         }
     }
 
-    public class Issue48RestaurantTests
+    public class InventoryLookupRestaurantTests
     {
         // The restaurant's order look-up (frmOrderLookup), a table with a dine-in order pressed: its seat lights up.
         [Fact]
         public void TheOrderLookUpShowsTheOccupiedSeatOfATable()
         {
             string code = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "seat A True", "seat B False" }, Issue48.Run(x => x.OccupiedSeat(code)));
+            Assert.Equal(new[] { "seat A True", "seat B False" }, InventoryLookupWindows.Run(x => x.OccupiedSeat(code)));
         }
     }
 
     /// <summary>The windows in JalroNia.exe's domain, logged in as the administrator.</summary>
-    public sealed class Issue48 : InDomain
+    public sealed class InventoryLookupWindows : InDomain
     {
-        public static T Run<T>(Func<Issue48, T> call) => Run("JalroNia", call);
+        public static T Run<T>(Func<InventoryLookupWindows, T> call) => Run("JalroNia", call);
 
         static void LogIn()
         {

@@ -16,7 +16,7 @@ namespace Enterprise.Tests.Part003
     // voucher deactivations since the last one it took, before the run stops at the product download (its names are
     // hidden); its upload sends the vouchers and their lines the server lacks; the summary window opens after each run.
     [Collection("Branch switch")]
-    public class Issue53Tests
+    public class SyncButtonTests
     {
         // The stand-in, noting each deactivation request: branch, operation and the date it asks from.
         sealed class NotingServer : SyncServerStandIn.SyncServer
@@ -61,7 +61,7 @@ namespace Enterprise.Tests.Part003
         }
     }
 
-    public static class Issue53Runs
+    public static class SyncButtonRuns
     {
         // In the program's domain, logged in with synchronisation on (the setting the button asks for): the point of sale
         // opened and its sync button pressed at each branch in turn after a sale of 4 at 10 made at 10001; how many sync

@@ -8,9 +8,9 @@ using static Enterprise.Tests.Part003.PurchaseTests;
 namespace Enterprise.Tests.Part003
 {
     // Issue 49b: the authorisation window and the temporary stock transfer opened again by its number, logged in as the administrator.
-    public class Issue49bTests
+    public class AuthorisationTransitTests
     {
-        public Issue49bTests() { LogIn(); }
+        public AuthorisationTransitTests() { LogIn(); }
 
         static string Fresh() => Guid.NewGuid().ToString("N").Substring(0, 8);
         static void Click(Form f, string handler) => f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });

@@ -17,11 +17,11 @@ namespace Enterprise.Tests.Part003
     // Issue 50: the accounts and inventory report windows whose procedures the database lacked, and the two slips mended
     // in place (the consolidated summary's damage; the VAT return's double count is InventoryReportGapTestsA's); each window opened as its menu item
     // opens it, on vouchers saved here through the shared classes as the voucher windows save them, logged in as admin.
-    public class Issue50Tests
+    public class AccountsInventoryReportTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public Issue50Tests()
+        public AccountsInventoryReportTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));

@@ -12,7 +12,7 @@ namespace Enterprise.Tests.Part003
     // The sales invoice window (Inventory > Transactions > Sales Invoice-Normal) with the settings that bring in its
     // schemes, held items, counter shifts and job-track print; each group runs in the program's own domain, where the
     // settings it turns on stay.
-    public class Issue46Tests
+    public class SalesInvoiceSettingTests
     {
         // With the setting MaintainSchemes, an item entered by its code takes a Discount scheme's discount (frmSchemes) or
         // a Rate scheme's special price (frmSpecialPriceScheme), and the invoice saves the line so; with BlockHoldItems, an
@@ -20,7 +20,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void SchemesPriceTheEnteredLineAndAHeldItemIsRefused()
         {
-            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.Schemes());
+            string[] r = InDomain.Run<SalesInvoiceSettingWindows, string[]>("JalroNia", w => w.Schemes());
             Assert.True(r.Length == 5, string.Join(" | ", r));
             Assert.Equal("10", r[0]);                                // the discount scheme's figure: the line's discount (type A, an amount)
             Assert.Equal("3 40 110", r[1]);                          // saved: quantity, rate, net amount after the discount
@@ -34,7 +34,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void TheInvoiceSavesOnItsOpenShiftsDayAndIsRefusedOnAShiftOfAnEarlierDay()
         {
-            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.Shift());
+            string[] r = InDomain.Run<SalesInvoiceSettingWindows, string[]>("JalroNia", w => w.Shift());
             Assert.True(r.Length == 3, string.Join(" | ", r));
             Assert.Equal("1", r[0]);                                 // saved on today's shift
             Assert.StartsWith("The current Counter shift is already opened on '" + DateTime.Now.AddDays(-3).ToString("dd-MMM-yyyy"), r[1]);
@@ -46,7 +46,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void ANewInvoicePrintsPastTheReprintCheckAndTheItemsInfoShowsItsSale()
         {
-            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.ProductInfoAndPrint());
+            string[] r = InDomain.Run<SalesInvoiceSettingWindows, string[]>("JalroNia", w => w.ProductInfoAndPrint());
             Assert.True(r.Length == 3, string.Join(" | ", r));
             Assert.Contains("Do you want to print this Invoice?", r[0]);
             Assert.DoesNotContain("frmPrintAuthorisation", r[0]);
@@ -59,7 +59,7 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void TheSalesReceiptWithAllBranchesShowsAnotherBranchsUnpaidSale()
         {
-            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.OtherBranches());
+            string[] r = InDomain.Run<SalesInvoiceSettingWindows, string[]>("JalroNia", w => w.OtherBranches());
             Assert.True(r.Length == 3, string.Join(" | ", r));
             Assert.Equal("False", r[1]);
             Assert.Equal(r[0], r[2]);
@@ -69,14 +69,14 @@ namespace Enterprise.Tests.Part003
         [Fact]
         public void ASavedInvoiceGetsItsJobTrackPrintRecord()
         {
-            string[] r = InDomain.Run<Issue46Windows, string[]>("JalroNia", w => w.JobTrackPrint());
+            string[] r = InDomain.Run<SalesInvoiceSettingWindows, string[]>("JalroNia", w => w.JobTrackPrint());
             Assert.True(r.Length == 1, string.Join(" | ", r));
             Assert.Equal("1 False False", r[0]);
         }
     }
 
     // Assertions do not cross the domain: each method gives back the texts it read, or the failure as its text.
-    public sealed class Issue46Windows : InDomain
+    public sealed class SalesInvoiceSettingWindows : InDomain
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Any).GetValue(form);

@@ -7,9 +7,9 @@ using static Enterprise.Tests.Part003.PurchaseTests;
 namespace Enterprise.Tests.Part003
 {
     // Issue 49: the purchase, stock and item windows' jobs that their own procedures complete, logged in as the administrator.
-    public class Issue49Tests
+    public class PurchaseStockItemTests
     {
-        public Issue49Tests() { LogIn(); }
+        public PurchaseStockItemTests() { LogIn(); }
 
         static object Scalar(string sql) => ZenbeVia.DB.ExecuteQuery(sql).Tables[0].Rows[0][0];
         static void Click(Form f, string handler) => f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });
