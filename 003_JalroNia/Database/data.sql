@@ -61,10 +61,10 @@ INSERT INTO tblAccLedger (LedgerID, BranchID, LedgerCode, LedgerName, AccType, E
 VALUES (1, 10001, '1', 'Cash', 'CASHIH', FALSE, FALSE, TRUE);
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'CashLedgerID', '1');
 
--- ---------- Shortcut-code jobs (issue 35): the SMS gateway is the stand-in stubs/SmsGateway on this machine ----------
+-- ---------- Shortcut-code jobs: the SMS gateway is the stand-in stubs/SmsGateway on this machine ----------
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
 VALUES (0, 'SMSURL', 'http://127.0.0.1:8735/send?to=$MOBILENUMBER$&text=$MESSAGE$');
--- Inventory masters (issue 29): master entry on (the master forms' Save), the root product group that groups are made
+-- Inventory masters: master entry on (the master forms' Save), the root product group that groups are made
 -- under, a base unit, the main warehouse (1, where opening stock lies), its shelf (1, where the item window and the
 -- product import put every batch) and a tax category.
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainMasterEntry', 'True');
@@ -76,7 +76,7 @@ VALUES (1, 10001, 'MAIN STORE', 'MAIN', 'Store', TRUE);
 INSERT INTO tblShelf (ShelfID, BranchID, ShelfName, ShortName, WarehouseID) VALUES (1, 10001, 'MAIN SHELF', 'MAIN', 1);
 INSERT INTO tblTaxCategory (TaxCategoryID, BranchID, TaxCategoryName) VALUES (1, 0, 'NO TAX');
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'BatchCriteria', 'None');
--- ---------- Accounts (issue 27): the standard account groups, under the fixed ids the program and its tests use ----------
+-- ---------- Accounts: the standard account groups, under the fixed ids the program and its tests use ----------
 -- (26 Sundry Debtors: the customers; 22 Sundry Creditors: the suppliers; 27 Cash-in-Hand; 28 Bank Accounts.)
 INSERT INTO AccGroups (AccGroupID, BranchID, AccountGroupName, ShortName, AccGroupCode, ParentGroupID, Nature, LedgerType,
   Editable, Deletable, IsProtected, DisplayOrder) VALUES
@@ -117,7 +117,7 @@ SELECT 10001, 'SuspenseLedgerID', LedgerID FROM tblAccLedger WHERE LedgerCode = 
 -- The branch's own currency (the voucher window takes the first currency, at rate 1).
 INSERT INTO tblCurrency (BranchID, CurrencyName, Currency_ShortName, CurrencyCode, CurrencySymbol, SubUnit, SubUnitSymbol, ExchangeRate)
 VALUES (10001, 'Local Currency', 'LCY', 'LCY', '', 'Cents', '', 1);
--- System (issue 25): frmMain.ShowMenu shows the System menu only to user types SAH and SAD, so the administrator
+-- System: frmMain.ShowMenu shows the System menu only to user types SAH and SAD, so the administrator
 -- (type SA) reaches its jobs by logging in as one of these: sysadmin/sysadmin (SAH) and superadmin/superadmin (SAD,
 -- who also sees branches and counters). Like SA they have every right; the three types are protected.
 INSERT INTO tblUserType (UserTypeCode, UserTypeName, UserRights) VALUES
@@ -133,12 +133,12 @@ INSERT INTO tblVoucherTypes (VoucherType, Description) VALUES
   ('PO', 'Purchase Order'), ('SQ', 'Sales Quotation'), ('OS', 'Opening Stock'), ('BTO', 'Branch Transfer Out'),
   ('CR', 'Cash Receipt'), ('CP', 'Cash Payment'), ('BR', 'Bank Receipt'), ('BP', 'Bank Payment'), ('JV', 'Journal');
 
--- ---------- Sales (issue 30): inventory transactions may be entered (the voucher windows' Save, Edit, Delete) ----------
+-- ---------- Sales: inventory transactions may be entered (the voucher windows' Save, Edit, Delete) ----------
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (0, 'MaintainInventoryTransactionsEntry', 'True');
 -- The salesman the sales windows require ("By:"), an employee of the branch.
 INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, 'S1', 'Salesman');
 
--- Purchase and stock (issue 31): the purchase account the purchase invoices post to, the warehouse the voucher windows
+-- Purchase and stock: the purchase account the purchase invoices post to, the warehouse the voucher windows
 -- start on, and inventory vouchers may be entered.
 INSERT INTO tblAccLedger (BranchID, LedgerCode, LedgerName, AccType, AccGroupID, Editable, Deletable, IsProtected)
 VALUES (10001, 'PUR', 'Purchase Account', 'PURACC', 11, FALSE, FALSE, TRUE);
@@ -153,7 +153,7 @@ INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue)
 SELECT 10001, 'DefaultWareHouseID', MIN(WarehouseID) FROM tblWarehouse WHERE BranchID = 10001;
 INSERT INTO tblMultiSettings (BranchID, SettingVariable, SettingValue) VALUES (10001, 'MaintainInventoryTransactionsEntry', 'True');
 
--- ---------- HR and fixed assets (issue 34): fixed-asset ledgers are of the kind FIXASSETS, the list the depreciation
+-- ---------- HR and fixed assets: fixed-asset ledgers are of the kind FIXASSETS, the list the depreciation
 -- window's asset ledger box asks for (AccLedgerCombo, LedgerType.Fixed_Assets) ----------
 UPDATE AccGroups SET LedgerType = 'FIXASSETS' WHERE AccGroupID = 4;
 -- The job-work accounts (kind JOBWRKS, the list the job-work entry's account box asks for: LedgerType.Job_Works), a group

@@ -966,7 +966,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 DELIMITER //
 
 -- AccountLedgers.LoadDutiesAndTaxes (ZenleTo.DutiesTaxCombo: the settings windows' sales and purchase tax ledgers; Type
@@ -984,7 +984,7 @@ END//
 
 DELIMITER ;
 
--- Issue 50: the ledger class's balances, checks and look-ups (CydaVo.Masters.AccountLedgers)
+-- The ledger class's balances, checks and look-ups (CydaVo.Masters.AccountLedgers)
 DELIMITER //
 
 -- frmParties' save: the accounting voucher that carries the party ledger's opening balance, kept on the ledger.

@@ -862,7 +862,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 DELIMITER //
 
 -- The dashboard viewer (frmDashBoardView, Show): the branch's journal of the day (InvoiceDt, the software date) that the
@@ -882,7 +882,7 @@ END//
 
 DELIMITER ;
 
--- Issue 50: the accounts reports whose procedures were missing
+-- The accounts report windows' drill-downs: group view, ageing, cash flow, closing stock, ledger balance, counter shifts
 DELIMITER //
 
 -- The group view (frmAccGroupViewRpt, a double click on a group of the profit and loss account or the balance sheet): each

@@ -1,4 +1,4 @@
--- The System menu, part 2 (issue 26): mail templates, day close, advance options (vouchers held in edit mode), reset
+-- The System menu, part 2: mail templates, day close, advance options (vouchers held in edit mode), reset
 -- of voucher numbers. Parameters carry the names the program passes ([@Name]); result columns the names it reads.
 SET sql_mode = 'MSSQL';
 
@@ -317,7 +317,7 @@ END//
 
 DELIMITER ;
 
--- ---------- Issue 51: the system windows' other calls ----------
+-- ---------- The system windows' other calls: linked server, sync codes, financial years, document properties ----------
 -- The linked (remote) server the branch synchronises with (frmLinkedServer, from Application Settings): one record.
 CREATE TABLE IF NOT EXISTS tblRemoteServer (
   RemoteServerID int NOT NULL PRIMARY KEY,

@@ -1,5 +1,5 @@
 -- The framework procedures every window calls (grid layouts, the user-action log) and the ZenleTo drop-downs (COMBO).
--- The form access check CHECKUSER2FORMACCESS is in procedures.sql; the language dictionary's procedure is issue 25's (System).
+-- The form access check CHECKUSER2FORMACCESS is in procedures.sql; the language dictionary's procedure is in procedures-system.sql (System).
 SET sql_mode = 'MSSQL';
 DELIMITER //
 
@@ -185,7 +185,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 
 -- The dashboards and other designs a window stores by category and template name (ZenbeVia.DataStore: the dashboard
 -- designer and viewer, the standard voucher templates), by branch; FileBinaryContent is the stored file.

@@ -774,7 +774,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 
 -- The time-management entries (HR > Transactions > Employee Time Management: frmTimeManagement, whose save passes an
 -- entry's number, date and remarks through EmployeeInOutMasters, and each employee's in and out times).
@@ -835,7 +835,7 @@ END//
 
 DELIMITER ;
 
--- Issue 52: the procedures that the HR jobs call and the database lacked
+-- The HR transactions' procedures: loan recoveries, employee time management, salesman incentives, the employee ledger group
 
 -- Loan recoveries (HR > Transactions > Employee Loan Process: frmLoanTransaction): a line per loan (tblEmployeeLoan) and
 -- voucher (the LR voucher's number, whose posting the window saves after the lines) with the amount recovered.

@@ -1,4 +1,4 @@
--- Inventory masters (issue 29): the item master window (frmItems), product groups, categories, brands, units, price
+-- Inventory masters: the item master window (frmItems), product groups, categories, brands, units, price
 -- categories, warehouses, tax categories ... and their list window (Inventory.Masters.frmMasterViewAdvanced).
 -- A save returns the new ID (0 when the name is taken in the branch: the forms then say the save failed); an edit
 -- returns 1 (0 when the name is taken by another record); a delete returns 1 (0 when the record is in use).

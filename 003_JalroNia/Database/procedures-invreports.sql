@@ -1,4 +1,4 @@
--- Inventory reports and the dashboard (issue 33): the report windows of Inventory > Reports & Analysis, the left
+-- Inventory reports and the dashboard: the report windows of Inventory > Reports & Analysis, the left
 -- toolbar Stock and Dashboard, computed from the saved inventory vouchers (tblInvTransactionMaster / Details; a
 -- line's stock movement is InwardsQty - OutwardsQty in its WarehouseID) and the products' batches.
 SET sql_mode = 'MSSQL';
@@ -737,7 +737,7 @@ BEGIN
   ORDER BY CustomerName, p.ProductCode;
 END//
 
--- Issue 43: charts
+-- Charts (GRAPHICAL REPORT)
 
 -- The monthly income/expense chart (GRAPHICAL REPORT > INCOME/EXPENSE: frmChartView.loadIEChart): per month of the
 -- period with postings, the income (TotalAmount: credits less debits of the ledgers of income groups, nature I) and the
@@ -761,7 +761,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: party, branch transfer, product summary, VAT reports
+-- Party, branch transfer, product summary, VAT reports
 DELIMITER //
 
 -- Sales-Reports > Party Wise Sales Report and Purchase-Reports > Party Wise Purchase (frmPartyWiseSummaryReportDialog's
@@ -1093,7 +1093,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: collection, day-wise, salesman, visits, daily balance, stock journal reports
+-- Collection, day-wise, salesman, visits, daily balance, stock journal reports
 DELIMITER //
 
 -- The route of a voucher's or a ledger's party: the route its party (tblParty) is on, 0 when none.
@@ -1403,7 +1403,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 DELIMITER //
 
 -- Sales-Reports > Schemewise Sales Report (frmSchemItemSoldReport): the items sold under a scheme in the period, a row a
@@ -1643,7 +1643,7 @@ END//
 
 DELIMITER ;
 
--- Issue 50: the inventory report windows' and the dashboard's procedures that were missing
+-- The report windows' further procedures: contra and payment charts, invoice prints, VAT columns, LPO, discount, stock, month-wise summary
 DELIMITER //
 
 -- The monthly contra chart (GRAPHICAL REPORT's chart window, its list's Contra: frmChartView.LoadCData): per month of the

@@ -1,4 +1,4 @@
--- PRINT (issue 30): voucher and invoice printing (JalroNia.Accounts.Transactions.PrintTrans, frmPrintTemplates,
+-- PRINT: voucher and invoice printing (JalroNia.Accounts.Transactions.PrintTrans, frmPrintTemplates,
 -- ZenbeVia.InvoiceDesginTemplates): the invoice designs users keep in the database, what a print reads of a saved
 -- inventory voucher, and the print log that counts a voucher's prints. In MariaDB's SQL.
 SET sql_mode = 'MSSQL';

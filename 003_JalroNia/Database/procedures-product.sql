@@ -106,7 +106,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 DELIMITER //
 
 -- Products.LoadColoursToCombo / LoadWarrantyToCombo (the colour and warranty drop-downs of the purchase windows and the

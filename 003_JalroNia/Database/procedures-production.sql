@@ -1,4 +1,4 @@
--- Production (issue 29): bills of materials (frmBillofMaterials, IxdeNex.Transaction.BillofMaterials), what the production
+-- Production: bills of materials (frmBillofMaterials, IxdeNex.Transaction.BillofMaterials), what the production
 -- entry (Production.frmProduction) reads from them, and the products the production windows pick from.
 -- A bill of materials belongs to a finished product: the quantity it makes and, per line, a raw material (or a by-product)
 -- batch with its quantity and rate.

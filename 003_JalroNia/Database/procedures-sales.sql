@@ -1,4 +1,4 @@
--- Sales (issue 30): the sales windows' own procedures (sales invoice, return, quotation, order, delivery,
+-- Sales: the sales windows' own procedures (sales invoice, return, quotation, order, delivery,
 -- receipt ...), in MariaDB's SQL. The voucher tables and their save/load are INVTX's (tables.sql,
 -- procedures-invtx.sql); printing is in procedures-print.sql.
 SET sql_mode = 'MSSQL';
@@ -301,7 +301,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 DELIMITER //
 
 -- The sales receipt window's collection report (frmSalesReceipt.RefreshCollectionReport, called Sales.spSalesReports; the
@@ -347,7 +347,7 @@ END//
 
 DELIMITER ;
 
--- ---------- Issue 46: the sales windows' schemes, shift check and job-track print ----------
+-- ---------- The sales windows' schemes, shift check and job-track print ----------
 -- The job-track print record of a sales invoice (frmSalesInvoices.SaveJobTrackPrintDetails, on the installation that
 -- tracks jobs): its print and ready tags not yet taken.
 CREATE TABLE IF NOT EXISTS tblJobTrackPrint (

@@ -1,10 +1,10 @@
--- Stock (issue 31): the stock windows' own procedures and the main window's pending branch-transfer and stock-transit
+-- Stock: the stock windows' own procedures and the main window's pending branch-transfer and stock-transit
 -- panels (JalroNia.frmMain.ShowPendingBTOAndOtherTrans, tmrBTO_Tick, tmrInitiatedStockTransfer_Tick). A branch transfer
 -- out (voucher type BTO) names the branch it goes to in RefBranchID; it is pending until a voucher of the receiving
 -- side (the branch transfer in, a stock-transit receipt) names it in RefInvTransactionMasterID.
 SET sql_mode = 'MSSQL';
 
--- Issue 49. The LANTAVAN installation's stock alert (shortcut code STOCK_ALERT: frmStockAlert_Group, frmStockAlertItemDetails):
+-- The LANTAVAN installation's stock alert (shortcut code STOCK_ALERT: frmStockAlert_Group, frmStockAlertItemDetails):
 -- a location's batches low in their warehouse, saved as an alert (master by location, a line a batch), verified (the
 -- verified quantity), then delivered (added to the transfer list). The purchaser's alert is kept the same way.
 CREATE TABLE IF NOT EXISTS tblMinStockAlertMaster (
@@ -249,7 +249,7 @@ END//
 
 DELIMITER ;
 
--- Issue 41: procedures called as windows open or show
+-- Procedures called as windows open or show
 DELIMITER //
 
 -- Generate LPO (frmGenerateLPO) as it loads: the active products to be ordered, on their first batch with their stock over
@@ -281,7 +281,7 @@ BEGIN
   DROP TEMPORARY TABLE tmpMinMaxStock;
 END//
 
--- Issue 49: the purchase, stock and item windows' own procedures.
+-- The purchase, stock and item windows' own procedures.
 
 -- Change Barcode (item master > Change Auto Barcode: frmChangeBarcode.btnSave_Click): the branch's batch whose auto barcode is
 -- OldBarcode takes NewBarcode (a number no other batch has as its barcode or auto barcode); a barcode that was the old auto

@@ -1,4 +1,4 @@
--- The System menu, part 1 (issue 25): main-window start-up, users and user types, user rights, application
+-- The System menu, part 1: main-window start-up, users and user types, user rights, application
 -- settings, company profile and branches, counters and counter shifts, financial years and voucher types.
 -- Parameters carry the names the program passes ([@Name]); result columns the names it reads.
 SET sql_mode = 'MSSQL';
@@ -97,7 +97,7 @@ DELIMITER //
 
 -- ---------- Main-window start-up ----------
 
--- Framework (jobs.md §7.1), left to this module by issue-24. ZenbeVia.MultiLang.LoadMultiLangDictionaryWordsFromDB: the words, then
+-- Framework (jobs.md §7.1), kept with this module. ZenbeVia.MultiLang.LoadMultiLangDictionaryWordsFromDB: the words, then
 -- the last change id. The main window keeps its menus and left toolbar disabled until this table is loaded.
 CREATE PROCEDURE PPproc_MultiLang_Dictionary_GetWords_ForLanguage([@EN_GB] varchar(20))
 BEGIN
@@ -913,7 +913,7 @@ END//
 
 DELIMITER ;
 
--- ---------- Issue 51: the period closing (frmPeriodClosing, shortcut code OPENING_DATE) ----------
+-- ---------- The period closing (frmPeriodClosing, shortcut code OPENING_DATE) ----------
 -- The closing's own record: the opening vouchers (OJ inventory, JE accounts) that a closing on ClosingDate saved for the
 -- branch's balances before it, once the entries before it are removed (spKeepPeriodCloseExisting / ...Acc keep them).
 CREATE TABLE IF NOT EXISTS tblPeriodClosingEntries (
@@ -1119,7 +1119,7 @@ END//
 
 DELIMITER ;
 
--- ---------- Issue 51: bill management's own jobs (frmBillManagement), each on the bills of the dates (and series) picked ----------
+-- ---------- Bill management's own jobs (frmBillManagement), each on the bills of the dates (and series) picked ----------
 DELIMITER //
 
 -- The tax cut of the branch's sales bills dated FROMDATE to TODATE: on each line of the tax percentage TAXPERCENTAGE (every

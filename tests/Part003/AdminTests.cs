@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The System menu, part 2 (issue 26): backup and restore, the SQL commands window, templates, day close and the session
+    // The System menu, part 2: backup and restore, the SQL commands window, templates, day close and the session
     // tools, logged in as the first data's system administrator.
     public class AdminTests
     {

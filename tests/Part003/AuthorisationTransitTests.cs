@@ -7,7 +7,7 @@ using static Enterprise.Tests.Part003.PurchaseTests;
 
 namespace Enterprise.Tests.Part003
 {
-    // Issue 49b: the authorisation window and the temporary stock transfer opened again by its number, logged in as the administrator.
+    // The authorisation window and the temporary stock transfer opened again by its number, logged in as the administrator.
     public class AuthorisationTransitTests
     {
         public AuthorisationTransitTests() { LogIn(); }

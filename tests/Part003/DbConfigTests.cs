@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The login screen's database window (issue 39): lnkDBConfig -> SylaTia.frmSqlConfig, connected as sa to the server typed
+    // The login screen's database window: lnkDBConfig -> SylaTia.frmSqlConfig, connected as sa to the server typed
     // in its server box, on a database of the test's own (<name>_ERPDB, attached by the window from a copy of the
     // installation's empty database that start.sh puts beside the tests), so that its restores touch no other test's data.
     public class DbConfigTests

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    /// <summary>The HR windows of issue 52 in 003's own domain, logged in as the administrator as the login leaves it.</summary>
+    /// <summary>The HR transaction windows (loan process, time management, incentives, the employee window) in 003's own domain, logged in as the administrator as the login leaves it.</summary>
     public sealed class HrTransactionWindows : InDomain
     {
         public static T Run<T>(Func<HrTransactionWindows, T> call) => Run("JalroNia", call);

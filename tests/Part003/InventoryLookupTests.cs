@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The shared inventory layer's look-ups (issue 48) through the windows that use them, logged in as the administrator.
+    // The shared inventory layer's look-ups through the windows that use them, logged in as the administrator.
     public class InventoryLookupTests
     {
         static string Fresh(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();

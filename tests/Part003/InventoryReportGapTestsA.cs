@@ -11,7 +11,7 @@ using static Enterprise.Tests.Part003.InventoryReportTests;
 
 namespace Enterprise.Tests.Part003
 {
-    // The inventory reports of issue 41 (party-wise and month-wise party summaries, branch transfers, product summary, the
+    // The inventory reports that stopped for want of a procedure (party-wise and month-wise party summaries, branch transfers, product summary, the
     // VAT transaction summary and return, the credit purchase summary), each through the window its menu item opens, on
     // vouchers saved through the shared classes as the voucher windows save them, logged in as the administrator.
     public class InventoryReportGapTestsA

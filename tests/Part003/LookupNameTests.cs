@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // Values looked up under the name they were set under (issue 42): the stock report dialog's brand box (its procedure
+    // Values looked up under the name they were set under: the stock report dialog's brand box (its procedure
     // gives the names the dialog binds) and the daily statement's grid columns (looked up as they are named), each
     // through the window its menu item opens, logged in as the administrator.
     public class LookupNameTests

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // Issue 51: the period closing (shortcut code OPENING_DATE) and bill management's own jobs (System > Bill Management),
+    // The period closing (shortcut code OPENING_DATE) and bill management's own jobs (System > Bill Management),
     // each through its window, in a branch of its own (made with its administrator, as Company / Branches makes one), so that
     // what they remove and renumber is only the vouchers the test saved there.
     public class PeriodClosingBillTests

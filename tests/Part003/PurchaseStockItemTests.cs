@@ -6,7 +6,7 @@ using static Enterprise.Tests.Part003.PurchaseTests;
 
 namespace Enterprise.Tests.Part003
 {
-    // Issue 49: the purchase, stock and item windows' jobs that their own procedures complete, logged in as the administrator.
+    // The purchase, stock and item windows' jobs that their own procedures complete, logged in as the administrator.
     public class PurchaseStockItemTests
     {
         public PurchaseStockItemTests() { LogIn(); }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The accounts and HR report windows whose procedures issue 41 adds, as their menu items open them, logged in as the
+    // The accounts and HR report windows whose procedures the database lacked, as their menu items open them, logged in as the
     // administrator: each report's rows against vouchers and masters the test saved (as AccountsReportTests saves them).
     public class AccountsHrReportGapTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The restaurant's jobs that issue 47's procedures complete: the hotel reports (Hotel Reports > Daily Summary Report)
+    // The restaurant's jobs that its own procedures complete: the hotel reports (Hotel Reports > Daily Summary Report)
     // on bills that the KOT window saved, logged in as the administrator.
     public class RestaurantKotTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The System menu, part 1 (issue 25): each job through the window or business class its menu opens, logged in as the
+    // The System menu, part 1: each job through the window or business class its menu opens, logged in as the
     // first data's system administrator (type SAH, who sees the System menu).
     public class SystemTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Part003
 {
-    // The shared inventory layer's look-ups with names past MariaDB's 64 characters (issue 48b), through the windows that
+    // The shared inventory layer's look-ups with names past MariaDB's 64 characters (the warehouse stock panels), through the windows that
     // use them, logged in as the administrator.
     public class WarehouseStockPanelTests
     {
@@ -86,7 +86,7 @@ namespace Enterprise.Tests.Part003
                 dialog.Close();
             });
             Assert.Equal(new[] { "MAIN STORE|5", store + "|3" }, rows);
-            Assert.Equal(new[] { "Main Branch|8" }, branches);   // the branch-stock button (issue 48): the branch's whole stock
+            Assert.Equal(new[] { "Main Branch|8" }, branches);   // the branch-stock button: the branch's whole stock
         }
 
         // The sales invoice's item pop-up (frmItemPopupSelection, as the invoice opens it on a typed name) with "Show product

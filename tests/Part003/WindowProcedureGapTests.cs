@@ -12,7 +12,7 @@ using static Enterprise.Tests.Part003.InventoryReportTests;
 
 namespace Enterprise.Tests.Part003
 {
-    // Issue 41: the report windows that stopped as they opened or showed for want of a procedure, each opened as its menu
+    // The report windows that stopped as they opened or showed for want of a procedure, each opened as its menu
     // item opens it, on vouchers saved here through the shared classes as the voucher windows save them, logged in as the
     // administrator. Grouped by module: sales reports, purchase reports, service, the sales receipt, HR.
     public class WindowProcedureGapTests
