@@ -308,7 +308,8 @@ DELIMITER //
 -- stand-in drops the schema): the day's sales invoices by how they were paid, a row a voucher and mode (Bill: Cash Sales,
 -- Card Sales, Credit Sales; the window totals the Cash Sales and Return Cash rows), and the day's sales returns (Return
 -- Cash); Particulars the voucher and party, Table the restaurant table. Then the day's collection discount (the sales'
--- bill discounts). The detailed view (Sales.spSalesReports_Detailed) gives each row its voucher's time.
+-- bill discounts). The detailed view (Sales.spSalesReports_Detailed) gives each row its voucher's time and ID (SalesMasterID,
+-- SalesMasterID1: the receipt print's pick of a row).
 CREATE PROCEDURE spSalesReportsRows([@TransDate] datetime, [@BranchID] bigint, [@Detailed] boolean)
 BEGIN
   DROP TEMPORARY TABLE IF EXISTS tmpSalesCollection;
@@ -324,7 +325,8 @@ BEGIN
       ON (k.Ord < 4 AND m.VoucherType = 'SALES') OR (k.Ord = 4 AND m.VoucherType = 'SALES_RETURN')
   WHERE m.BranchID = [@BranchID] AND m.IsActive AND DATE(m.TransactionDate) = DATE([@TransDate]);
   IF [@Detailed] THEN
-    SELECT TransactionDate, Particulars, Amount, [Table], Mode, Bill FROM tmpSalesCollection WHERE Amount <> 0
+    SELECT TransactionDate, Particulars, Amount, [Table], Mode, Bill, InvTransactionMasterID AS SalesMasterID,
+           InvTransactionMasterID AS SalesMasterID1 FROM tmpSalesCollection WHERE Amount <> 0
     ORDER BY Ord, TransactionDate, InvTransactionMasterID;
   ELSE
     SELECT Particulars, Amount, [Table], Mode, Bill FROM tmpSalesCollection WHERE Amount <> 0

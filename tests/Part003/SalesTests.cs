@@ -471,6 +471,41 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(net));
         }
 
+        // The sales receipt's Print Receipt (Inventory > Transactions > Sales Receipt): by a bill number of the day it finds
+        // that sale; in the detailed collection report, a row picked with the number box empty (or 0) prints the row's sale.
+        [Fact]
+        public void TheCollectionReportsReceiptPrintFindsTheSaleByItsBillNumberOrItsRow()
+        {
+            long number = DateTime.Now.Ticks % 1000000000 + 1000000000;
+            long id = SaveSale(NewProduct(15), 2, 15, 0, number);
+            long byNumber = 0, byEmptyBox = 0, byZero = 0;
+            var said = Run(() =>
+            {
+                var form = new frmSalesReceipt();
+                form.Show();
+                Field<RadioButton>(form, "rbtnBillNo").Checked = true;
+                var box = Field<Control>(form, "txtPrintReceipt");
+                box.Text = number.ToString();
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                byNumber = form.SalesMasterID;
+                Field<CheckBox>(form, "chkDetailed").Checked = true;
+                var grid = Field<DataGridView>(form, "dgvCollectionReport");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Particulars"].Value).Contains(number.ToString()));
+                grid.ClearSelection();
+                row.Selected = true;
+                box.Text = "";
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                byEmptyBox = form.SalesMasterID;
+                form.SalesMasterID = 0;
+                box.Text = "0";
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                byZero = form.SalesMasterID;
+                form.Close();
+            });
+            Assert.False(said.Any(s => s.StartsWith("EXCEPTION")), string.Join("\n", said));
+            Assert.Equal(new[] { id, id, id }, new[] { byNumber, byEmptyBox, byZero });
+        }
+
         // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
         // amount, party); a button picks its order into the tender, whose grand total and cash received are the order's.
         [Fact]
