@@ -44,6 +44,14 @@ namespace Enterprise.Tests.Part003
                     {
                         said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) ?? f.GetType().Name));
                         if (f is JalroNia.Accounts.Transactions.frmPrintTemplates) { Call(f, "dgvDesign_CellClick", null, null); continue; }
+                        if (f is JalroNia.General.frmPrintAuthorisation)
+                        {   // the earlier prints it lists; the administrator's password typed and applied
+                            said.Add(string.Join(";", Field<DataGridView>(f, "dgvPrintDetails").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                                .Select(r => Convert.ToString(r.Cells["User"].Value))));
+                            Field<Control>(f, "txtDiscAuthenticationPswd").Text = "admin";
+                            Call(f, "btnApply_Click", null, EventArgs.Empty);
+                            continue;
+                        }
                         f.DialogResult = DialogResult.Yes;
                         f.Close();
                     }
@@ -504,6 +512,38 @@ namespace Enterprise.Tests.Part003
             });
             Assert.False(said.Any(s => s.StartsWith("EXCEPTION")), string.Join("\n", said));
             Assert.Equal(new[] { id, id, id }, new[] { byNumber, byEmptyBox, byZero });
+        }
+
+        // A sales invoice printed more than once, printed again with the reprint check on (POS_ShowReprintAuthorisation): the
+        // authorisation window lists its earlier prints with their user, takes the administrator's password, records who
+        // authorised it, and the print goes on.
+        [Fact]
+        public void AReprintIsAuthorisedByAPasswordAfterTheEarlierPrintsAreListed()
+        {
+            long number = DateTime.Now.Ticks % 1000000000 + 2000000000;
+            long id = SaveSale(NewProduct(18), 1, 18, 0, number);
+            var print = new JalroNia.Accounts.Transactions.PrintTrans();
+            print.InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE);
+            print.InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE);
+            string records = "SELECT COUNT(*) FROM tblPrintAuthorisations WHERE MenuID LIKE '9192PrintAuthorisation_SALES_%" + number + "'";
+            bool authorised = false;
+            List<string> shown;
+            ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation = true;
+            try
+            {
+                shown = Run(() =>
+                {
+                    var form = OpenInvoice();
+                    Field<Control>(form, "txtVrNumber").Text = number.ToString();
+                    Call(form, "PrintVoucher", id, true, "");
+                    authorised = (bool)form.GetType().GetField("IsAuthorised", Any).GetValue(form);
+                    form.Close();
+                });
+            }
+            finally { ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation = false; }
+            Assert.True(authorised, string.Join("\n", shown));
+            Assert.Equal(new[] { "frmPrintAuthorisation", "admin;admin" }, shown.Take(2).ToArray());
+            Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery(records).Tables[0].Rows[0][0]));
         }
 
         // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
