@@ -546,6 +546,61 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery(records).Tables[0].Rows[0][0]));
         }
 
+        // The receipt of a sales amount (shortcut RECEIPT_SALES_AMOUNT): a credit invoice entered in the sales invoice window is
+        // found by its prefix and number (a wrong number is refused with the window's message) with its customer and total,
+        // and received in cash: a receipt of the total, settled against the invoice's line of the customer, whose balance is
+        // then nil.
+        [Fact]
+        public void ACreditInvoicesAmountIsReceivedByItsNumber()
+        {
+            var product = NewProduct(35);
+            string name = "Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+                Deletable = true, IsCommon = true
+            }.Save();
+            string wrong = null, total = null, party = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                var grid = Field<DataGridView>(form, "dgvInventory");
+                var data = Field<TextBox>(form, "txtData");
+                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                data.Text = product.ProductCode;
+                Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+                grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                grid.CurrentCell.Value = "2";
+                Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+                var sale = ZenbeVia.DB.ExecuteQuery("SELECT IFNULL(VoucherPrefix, ''), VoucherNumber FROM tblInvTransactionMaster WHERE LedgerID = " + customer).Tables[0].Rows[0];
+                var receipt = new frmRecieptSalesAmount();
+                receipt.Show();
+                Field<Control>(receipt, "txtVrPrefix").Text = sale[0].ToString();
+                Field<Control>(receipt, "txtVoucherNumber").Text = "9" + sale[1];
+                Call(receipt, "btnShow_Click", null, EventArgs.Empty);
+                wrong = Field<Label>(receipt, "lblMessage").Text;
+                Field<Control>(receipt, "txtVoucherNumber").Text = sale[1].ToString();
+                Call(receipt, "btnShow_Click", null, EventArgs.Empty);
+                total = Field<Label>(receipt, "lblTotalAmount").Text;
+                party = Field<Label>(receipt, "lblName").Text;
+                Call(receipt, "btnSave_Click", null, EventArgs.Empty);
+                receipt.Close();
+            });
+            Assert.Equal("Invalid Voucher Number", wrong);
+            Assert.Equal(70, ZenbeVia.General.Val(total));
+            Assert.Equal(name, party);
+            Assert.Contains("**Receipt created sucessfully**", said);
+            Assert.Equal(70, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery("SELECT SUM(b.Amount) FROM tblBillwiseDetails b JOIN tblAccTransactionDetails d " +
+                "ON d.AccTransactionDetailID IN (b.AccTransactionDetailID, b.AdjustedAccTransactionDetailID) JOIN tblAccTransactionMaster a " +
+                "ON a.AccTransactionMasterID = d.AccTransactionMasterID JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = a.InvTransactionID " +
+                "WHERE m.LedgerID = " + customer + " AND d.LedgerID = " + customer).Tables[0].Rows[0][0]));
+            Assert.Equal("Dr: 0 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
+        }
+
         // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
         // amount, party); a button picks its order into the tender, whose grand total and cash received are the order's.
         [Fact]
