@@ -94,3 +94,27 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+
+-- The sales invoice's kit lines (frmSalesInvoices.SaveKITProductsToInvTransDetails, for a line whose item type is KIT): the
+-- components of the kit's bill (frmKitBillofMaterials, saved through InvBillOfMaterialsMasterINSERT / DetailsINSERT: its RAW
+-- lines; the latest bill of the product), each with its quantity in one kit (the line's quantity over the bill's), its rate
+-- (ProductRawMaterial), its batch's purchase rate with tax, MRP and tax; the bill keeps no discount per component.
+CREATE PROCEDURE Proc_In_Get_KitProducts([BranchID] bigint, [ProductID] bigint, [WarehouseID] bigint)
+BEGIN
+  SELECT 1 AS IsKit, d.ProductID, IF(d.ProductBatchID > 0, d.ProductBatchID,
+           (SELECT MIN(x.ProductBatchID) FROM tblProductBatches x WHERE x.ProductID = d.ProductID)) AS ProductBatchID,
+         d.Qty / IF(m.Qty > 0, m.Qty, 1) AS QtyInNumber, d.PURate AS ProductRawMaterial, 0 AS ProductDiscount,
+         IFNULL(b.PurchaseRate * (1 + IFNULL(p.TaxPerc, 0) / 100), 0) AS PurchaseRateINCTax, IFNULL(p.TaxPerc, 0) AS VatPercentage,
+         IF(d.UnitID > 0, d.UnitID, IFNULL(p.UnitID, 0)) AS UnitID, IFNULL(b.MRP, 0) AS ProductMRP
+  FROM tblBillOfMaterialsMaster m JOIN tblBillOfMaterialsDetails d ON d.BomMasterID = m.BomMasterID
+    JOIN tblProducts p ON p.ProductID = d.ProductID
+    LEFT JOIN tblProductBatches b ON b.ProductBatchID = IF(d.ProductBatchID > 0, d.ProductBatchID,
+           (SELECT MIN(x.ProductBatchID) FROM tblProductBatches x WHERE x.ProductID = d.ProductID))
+  WHERE m.BranchID = [BranchID] AND m.ProductID = [ProductID] AND d.MaterialStatus = 'RAW'
+    AND m.BomMasterID = (SELECT MAX(BomMasterID) FROM tblBillOfMaterialsMaster WHERE BranchID = [BranchID] AND ProductID = [ProductID])
+  ORDER BY d.BomDetailID;
+END//
+
+DELIMITER ;

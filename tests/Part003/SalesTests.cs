@@ -546,6 +546,51 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery(records).Tables[0].Rows[0][0]));
         }
 
+        // An invoice of one line entered in the sales invoice window (the customer, the item's code, its quantity) and saved.
+        static void SaveInvoice(long customer, IxdeNex.Masters.Products product, string qty)
+        {
+            var form = OpenInvoice();
+            Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+            Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+            var grid = Field<DataGridView>(form, "dgvInventory");
+            var data = Field<TextBox>(form, "txtData");
+            grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+            data.Text = product.ProductCode;
+            Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+            grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+            grid.CurrentCell.Value = qty;
+            Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+            Call(form, "btnSave_Click", null, EventArgs.Empty);
+            form.Close();
+        }
+
+        // A kit (an item of type KIT whose bill of materials, saved as its window saves it, holds 3 of a component) sold in the
+        // sales invoice window: the invoice keeps the kit's line and the component's, 3 for each kit sold, and the
+        // component's stock goes down by them.
+        [Fact]
+        public void AKitSoldInTheInvoiceAlsoSellsItsComponents()
+        {
+            var component = NewProduct(10);
+            var kit = NewProduct(40, "KIT");
+            var bill = new IxdeNex.Transaction.BillofMaterials { BomMasterID = 0, BomName = "INBUILT", ProductID = kit.ProductID, UnitID = 1, Qty = 1, Remarks = "" };
+            bill.BomMasterID = bill.SaveMaster();
+            bill.ProductID = component.ProductID;
+            bill.ProductBatchID = (int)component.ProductBatchID;
+            bill.Qty = 3;
+            bill.PURate = 5;
+            bill.Total = 15;
+            bill.MaterialStatus = "RAW";
+            Assert.True(bill.SaveDetails() > 0);
+            string stock = "SELECT fnInvBatchStock(" + ZenbeVia.General.BRANCHID + ", " + component.ProductBatchID + ", 1)";
+            double before = Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]);
+            var said = Run(() => SaveInvoice(1, kit, "2"));
+            var lines = ZenbeVia.DB.ExecuteQuery("SELECT d.ProductID, d.Quantity FROM tblInvTransactionDetails d WHERE d.InvTransactionMasterID = " +
+                "(SELECT InvTransactionMasterID FROM tblInvTransactionDetails WHERE ProductID = " + kit.ProductID + ") ORDER BY d.InvTransactionDetailID").Tables[0];
+            Assert.Equal(new[] { kit.ProductID + " 2", component.ProductID + " 6" },
+                lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1])).ToArray());
+            Assert.Equal(before - 6, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]));
+        }
+
         // The receipt of a sales amount (shortcut RECEIPT_SALES_AMOUNT): a credit invoice entered in the sales invoice window is
         // found by its prefix and number (a wrong number is refused with the window's message) with its customer and total,
         // and received in cash: a receipt of the total, settled against the invoice's line of the customer, whose balance is
@@ -563,19 +608,7 @@ namespace Enterprise.Tests.Part003
             string wrong = null, total = null, party = null;
             var said = Run(() =>
             {
-                var form = OpenInvoice();
-                Field<ComboBox>(form, "cbParty").SelectedValue = customer;
-                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
-                var grid = Field<DataGridView>(form, "dgvInventory");
-                var data = Field<TextBox>(form, "txtData");
-                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
-                data.Text = product.ProductCode;
-                Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
-                grid.CurrentCell = grid.Rows[0].Cells["Qty"];
-                grid.CurrentCell.Value = "2";
-                Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
-                Call(form, "btnSave_Click", null, EventArgs.Empty);
-                form.Close();
+                SaveInvoice(customer, product, "2");
                 var sale = ZenbeVia.DB.ExecuteQuery("SELECT IFNULL(VoucherPrefix, ''), VoucherNumber FROM tblInvTransactionMaster WHERE LedgerID = " + customer).Tables[0].Rows[0];
                 var receipt = new frmRecieptSalesAmount();
                 receipt.Show();

@@ -142,7 +142,8 @@ namespace JalroNia.Inventory.Transactions
 
                 // Kit components are saved after the kit row itself, using that row's quantity,
                 // warehouse and net amount. The component save's return value is not checked.
-                if(dgvInventory.Rows[i].Cells[ItemType.Index].FormattedValue.ToString() == "KIT")
+                // The item's type is the one the line's look-up fills (ProductType).
+                if(dgvInventory.Rows[i].Cells[psProductType.Index].FormattedValue.ToString() == "KIT")
                 {
                     SaveKITProductsToInvTransDetails(MasterID, ObjInvTransDet.ProductID, ObjInvTransDet.Quantity, ObjInvTransDet.WareHouseID,ObjInvTransDet.NetAmount);
                 }
