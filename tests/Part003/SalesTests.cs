@@ -44,6 +44,14 @@ namespace Enterprise.Tests.Part003
                     {
                         said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) ?? f.GetType().Name));
                         if (f is JalroNia.Accounts.Transactions.frmPrintTemplates) { Call(f, "dgvDesign_CellClick", null, null); continue; }
+                        if (f is JalroNia.General.frmPrintAuthorisation)
+                        {   // the earlier prints it lists; the administrator's password typed and applied
+                            said.Add(string.Join(";", Field<DataGridView>(f, "dgvPrintDetails").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                                .Select(r => Convert.ToString(r.Cells["User"].Value))));
+                            Field<Control>(f, "txtDiscAuthenticationPswd").Text = "admin";
+                            Call(f, "btnApply_Click", null, EventArgs.Empty);
+                            continue;
+                        }
                         f.DialogResult = DialogResult.Yes;
                         f.Close();
                     }
@@ -469,6 +477,161 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(buttons[1]));
             Assert.Equal(id.ToString(), picked);
             Assert.Equal(69, ZenbeVia.General.Val(net));
+        }
+
+        // The sales receipt's Print Receipt (Inventory > Transactions > Sales Receipt): by a bill number of the day it finds
+        // that sale; in the detailed collection report, a row picked with the number box empty (or 0) prints the row's sale.
+        [Fact]
+        public void TheCollectionReportsReceiptPrintFindsTheSaleByItsBillNumberOrItsRow()
+        {
+            long number = DateTime.Now.Ticks % 1000000000 + 1000000000;
+            long id = SaveSale(NewProduct(15), 2, 15, 0, number);
+            long byNumber = 0, byEmptyBox = 0, byZero = 0;
+            var said = Run(() =>
+            {
+                var form = new frmSalesReceipt();
+                form.Show();
+                Field<RadioButton>(form, "rbtnBillNo").Checked = true;
+                var box = Field<Control>(form, "txtPrintReceipt");
+                box.Text = number.ToString();
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                byNumber = form.SalesMasterID;
+                Field<CheckBox>(form, "chkDetailed").Checked = true;
+                var grid = Field<DataGridView>(form, "dgvCollectionReport");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Particulars"].Value).Contains(number.ToString()));
+                grid.ClearSelection();
+                row.Selected = true;
+                box.Text = "";
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                byEmptyBox = form.SalesMasterID;
+                form.SalesMasterID = 0;
+                box.Text = "0";
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                byZero = form.SalesMasterID;
+                form.Close();
+            });
+            Assert.False(said.Any(s => s.StartsWith("EXCEPTION")), string.Join("\n", said));
+            Assert.Equal(new[] { id, id, id }, new[] { byNumber, byEmptyBox, byZero });
+        }
+
+        // A sales invoice printed more than once, printed again with the reprint check on (POS_ShowReprintAuthorisation): the
+        // authorisation window lists its earlier prints with their user, takes the administrator's password, records who
+        // authorised it, and the print goes on.
+        [Fact]
+        public void AReprintIsAuthorisedByAPasswordAfterTheEarlierPrintsAreListed()
+        {
+            long number = DateTime.Now.Ticks % 1000000000 + 2000000000;
+            long id = SaveSale(NewProduct(18), 1, 18, 0, number);
+            var print = new JalroNia.Accounts.Transactions.PrintTrans();
+            print.InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE);
+            print.InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE);
+            string records = "SELECT COUNT(*) FROM tblPrintAuthorisations WHERE MenuID LIKE '9192PrintAuthorisation_SALES_%" + number + "'";
+            bool authorised = false;
+            List<string> shown;
+            ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation = true;
+            try
+            {
+                shown = Run(() =>
+                {
+                    var form = OpenInvoice();
+                    Field<Control>(form, "txtVrNumber").Text = number.ToString();
+                    Call(form, "PrintVoucher", id, true, "");
+                    authorised = (bool)form.GetType().GetField("IsAuthorised", Any).GetValue(form);
+                    form.Close();
+                });
+            }
+            finally { ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation = false; }
+            Assert.True(authorised, string.Join("\n", shown));
+            Assert.Equal(new[] { "frmPrintAuthorisation", "admin;admin" }, shown.Take(2).ToArray());
+            Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery(records).Tables[0].Rows[0][0]));
+        }
+
+        // An invoice of one line entered in the sales invoice window (the customer, the item's code, its quantity) and saved.
+        static void SaveInvoice(long customer, IxdeNex.Masters.Products product, string qty)
+        {
+            var form = OpenInvoice();
+            Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+            Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+            var grid = Field<DataGridView>(form, "dgvInventory");
+            var data = Field<TextBox>(form, "txtData");
+            grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+            data.Text = product.ProductCode;
+            Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+            grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+            grid.CurrentCell.Value = qty;
+            Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+            Call(form, "btnSave_Click", null, EventArgs.Empty);
+            form.Close();
+        }
+
+        // A kit (an item of type KIT whose bill of materials, saved as its window saves it, holds 3 of a component) sold in the
+        // sales invoice window: the invoice keeps the kit's line and the component's, 3 for each kit sold, and the
+        // component's stock goes down by them.
+        [Fact]
+        public void AKitSoldInTheInvoiceAlsoSellsItsComponents()
+        {
+            var component = NewProduct(10);
+            var kit = NewProduct(40, "KIT");
+            var bill = new IxdeNex.Transaction.BillofMaterials { BomMasterID = 0, BomName = "INBUILT", ProductID = kit.ProductID, UnitID = 1, Qty = 1, Remarks = "" };
+            bill.BomMasterID = bill.SaveMaster();
+            bill.ProductID = component.ProductID;
+            bill.ProductBatchID = (int)component.ProductBatchID;
+            bill.Qty = 3;
+            bill.PURate = 5;
+            bill.Total = 15;
+            bill.MaterialStatus = "RAW";
+            Assert.True(bill.SaveDetails() > 0);
+            string stock = "SELECT fnInvBatchStock(" + ZenbeVia.General.BRANCHID + ", " + component.ProductBatchID + ", 1)";
+            double before = Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]);
+            var said = Run(() => SaveInvoice(1, kit, "2"));
+            var lines = ZenbeVia.DB.ExecuteQuery("SELECT d.ProductID, d.Quantity FROM tblInvTransactionDetails d WHERE d.InvTransactionMasterID = " +
+                "(SELECT InvTransactionMasterID FROM tblInvTransactionDetails WHERE ProductID = " + kit.ProductID + ") ORDER BY d.InvTransactionDetailID").Tables[0];
+            Assert.Equal(new[] { kit.ProductID + " 2", component.ProductID + " 6" },
+                lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1])).ToArray());
+            Assert.Equal(before - 6, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]));
+        }
+
+        // The receipt of a sales amount (shortcut RECEIPT_SALES_AMOUNT): a credit invoice entered in the sales invoice window is
+        // found by its prefix and number (a wrong number is refused with the window's message) with its customer and total,
+        // and received in cash: a receipt of the total, settled against the invoice's line of the customer, whose balance is
+        // then nil.
+        [Fact]
+        public void ACreditInvoicesAmountIsReceivedByItsNumber()
+        {
+            var product = NewProduct(35);
+            string name = "Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+                Deletable = true, IsCommon = true
+            }.Save();
+            string wrong = null, total = null, party = null;
+            var said = Run(() =>
+            {
+                SaveInvoice(customer, product, "2");
+                var sale = ZenbeVia.DB.ExecuteQuery("SELECT IFNULL(VoucherPrefix, ''), VoucherNumber FROM tblInvTransactionMaster WHERE LedgerID = " + customer).Tables[0].Rows[0];
+                var receipt = new frmRecieptSalesAmount();
+                receipt.Show();
+                Field<Control>(receipt, "txtVrPrefix").Text = sale[0].ToString();
+                Field<Control>(receipt, "txtVoucherNumber").Text = "9" + sale[1];
+                Call(receipt, "btnShow_Click", null, EventArgs.Empty);
+                wrong = Field<Label>(receipt, "lblMessage").Text;
+                Field<Control>(receipt, "txtVoucherNumber").Text = sale[1].ToString();
+                Call(receipt, "btnShow_Click", null, EventArgs.Empty);
+                total = Field<Label>(receipt, "lblTotalAmount").Text;
+                party = Field<Label>(receipt, "lblName").Text;
+                Call(receipt, "btnSave_Click", null, EventArgs.Empty);
+                receipt.Close();
+            });
+            Assert.Equal("Invalid Voucher Number", wrong);
+            Assert.Equal(70, ZenbeVia.General.Val(total));
+            Assert.Equal(name, party);
+            Assert.Contains("**Receipt created sucessfully**", said);
+            Assert.Equal(70, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery("SELECT SUM(b.Amount) FROM tblBillwiseDetails b JOIN tblAccTransactionDetails d " +
+                "ON d.AccTransactionDetailID IN (b.AccTransactionDetailID, b.AdjustedAccTransactionDetailID) JOIN tblAccTransactionMaster a " +
+                "ON a.AccTransactionMasterID = d.AccTransactionMasterID JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = a.InvTransactionID " +
+                "WHERE m.LedgerID = " + customer + " AND d.LedgerID = " + customer).Tables[0].Rows[0][0]));
+            Assert.Equal("Dr: 0 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
         // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
