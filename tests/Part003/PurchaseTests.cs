@@ -276,5 +276,68 @@ namespace Enterprise.Tests.Part003
             Assert.True(SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", first) > 0);
             Assert.Equal((long.Parse(first) + 1).ToString(), Open()[4]);
         }
+
+        // The purchase invoice as its menu item opens it, a GRN number typed and its "..." pressed (btnLoadGRn_Click): the
+        // messages it showed (Mono's message box keeps its text in msgbox_text).
+        static string[] LoadGrn(string number)
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            // The login leaves the database id of DBVersion in DBID_VALUE (frmLogin: VersionUpdator); the button does nothing without it.
+            string dbid = ZenbeVia.General.DBID_VALUE;
+            ZenbeVia.General.DBID_VALUE = ZenbeVia.DB.ExecuteQuery("select ID from DBVersion").Tables[0].Rows[0][0].ToString();
+            Exception error = null;
+            // Its own STA thread: Ui.Run's timer would close the message before it is read.
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
+                    f.Show();
+                    var answer = new Timer { Interval = 50 };
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form m in Application.OpenForms)
+                            if (m.Visible && m.Modal)
+                            {
+                                shown.Add(Convert.ToString(m.GetType().GetField("msgbox_text", Any)?.GetValue(m)));
+                                m.DialogResult = DialogResult.OK;
+                                break;
+                            }
+                    };
+                    answer.Start();
+                    Get<Control>(f, "txtGRNo").Text = number;
+                    f.GetType().GetMethod("btnLoadGRn_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    answer.Dispose();
+                    f.Close();
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            ZenbeVia.General.DBID_VALUE = dbid;
+            Assert.Null(error);
+            return shown.ToArray();
+        }
+
+        [Fact]
+        public void TheGrnLoadRefusesAGrnWhoseOrderIsNoLongerSavedUntilTheGrnIsDeleted()
+        {
+            const string refused = "You haven't saved the PURCHASE ORDER";
+            string number = (800000000 + new Random().Next(99999999)).ToString();
+            long order = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, "O" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            long grn = SaveVoucher(ZenbeVia.General.GOODS_RECEIPT, "", number);
+            // The GRN made from the order, as its save records it (frmGoodsReceiptNote: InsertConvertedSOGDTransactions).
+            var master = new IxdeNex.Transaction.InventoryTransactionMaster();
+            Assert.Equal(1, master.InsertConvertedSOGDTransactions(ZenbeVia.General.BRANCHID, grn, order, (int)ZenbeVia.General.BRANCHID));
+            Assert.DoesNotContain(refused, LoadGrn(number));
+
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster { InvTransactionMasterID = order }.Delete());
+            Assert.Contains(refused, LoadGrn(number));
+
+            // A voucher deleted takes its records of what it was made from with it (DeleteConvertedTransactions).
+            Assert.True(master.DeleteConvertedTransactions(grn));
+            Assert.DoesNotContain(refused, LoadGrn(number));
+        }
     }
 }

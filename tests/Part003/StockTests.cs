@@ -297,5 +297,86 @@ namespace Enterprise.Tests.Part003
             Assert.True(SaveVoucher("BTI", prefix, "1", 10001, bto) > 0);
             Assert.DoesNotContain(prefix + "1", InDomain.Run<StockMain, string[]>("JalroNia", m => m.PendingBranchTransfers()));
         }
+
+        // The approval of a voucher as InvTransMaster_SelectApproveRejectTransactionUsers gives it to the approval label's click
+        // (frmStockTransaction / frmBranchTransfer.lblApprovalStatus_Click): status, user and, while pending, the branch.
+        static string Approval(long id)
+        {
+            var rows = new IxdeNex.Transaction.InventoryTransactionMaster().SelectApproveRejectTransactionUsers(id).Tables[0].Rows;
+            return rows.Count == 0 ? "none" : rows[0]["STATUS"] + ":" + rows[0]["STATUS_MSG"] + ":" + rows[0]["USERNAME"] + ":" + rows[0]["PENDING_AT"];
+        }
+
+        // The reject window as a transfer's or a stock journal's Reject opens it (frmRejectTransactions), its reason typed and
+        // Reject pressed: whether it reports success (General.TRANSACTION_SUCCESS, which its opener reads).
+        static bool Reject(long id, string reason)
+        {
+            bool done = false;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmRejectTransactions(id, "BTO");
+                f.Show();
+                Get<Control>(f, "txtReason").Text = reason;
+                f.GetType().GetMethod("btnReject_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                done = ZenbeVia.General.TRANSACTION_SUCCESS;
+                f.Close();
+            });
+            return done;
+        }
+
+        [Fact]
+        public void ARejectedTransferShowsWhoRejectedItAndAnApprovedJournalWhoApprovedIt()
+        {
+            string branch = ZenbeVia.DB.ExecuteQuery("select BranchName from tblBranch where BranchID = 10001").Tables[0].Rows[0][0].ToString();
+            long bto = SaveVoucher("BTO", "R" + Guid.NewGuid().ToString("N").Substring(0, 6), "1", 10001);
+            Assert.Equal("PND:Pending::" + branch, Approval(bto));
+
+            // Without a reason the window refuses: nothing changes.
+            Assert.False(Reject(bto, " "));
+            Assert.Equal("PND:Pending::" + branch, Approval(bto));
+
+            Assert.True(Reject(bto, "damaged"));
+            Assert.Equal("REJ:Rejected:admin:" + branch, Approval(bto));
+            Assert.Equal("damaged", new IxdeNex.Transaction.InventoryTransactionMaster().SelectApproveRejectTransactionUsers(bto).Tables[0].Rows[0]["REJECTION_REASON"]);
+
+            // A stock journal awaits no one until it is approved (the journal's Approve: AcceptOrRejectTransactions APR).
+            long journal = SaveVoucher("DT_SC", "J" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            Assert.Equal("none", Approval(journal));
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster().AcceptOrRejectTransactions(journal, "APR", ""));
+            Assert.Equal("APR:Approved:admin:", Approval(journal));
+        }
+
+        // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it (frmMain.ShowBTOTransactions("BTO")),
+        // a voucher number typed and Load PI Items pressed: whether it went on to load the voucher (isAnotherVocherLoaded).
+        static bool LoadPurchaseItems(string number)
+        {
+            bool loaded = false;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "BranchTransferOutward");
+                f.Show();
+                Get<Control>(f, "txtPIVno").Text = number;
+                f.GetType().GetMethod("btnLoadPIITems_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                loaded = (bool)f.GetType().GetField("isAnotherVocherLoaded", Any).GetValue(f);
+                f.Close();
+            });
+            return loaded;
+        }
+
+        [Fact]
+        public void TheBranchTransferOutLoadsAVoucherNotYetTakenOverAndRefusesOneThatWas()
+        {
+            long number = 900000000 + new Random().Next(99999999);
+            Assert.True(LoadPurchaseItems(number.ToString()));
+
+            // Recorded as taken over into a transfer (General.SaveConvertedTransactions with the values the button sets): refused.
+            ZenbeVia.General.Conv_VoucherNumber = number;
+            ZenbeVia.General.Conv_Vouchertype = "PI";
+            ZenbeVia.General.Conv_VoucherPrefix = "";
+            ZenbeVia.General.Conv_VoucherForm = "";
+            ZenbeVia.General.Conv_VoucherTypeTo = "BT";
+            ZenbeVia.General.Conv_VoucherNumberTo = 1;
+            Assert.True(ZenbeVia.General.SaveConvertedTransactions() > 0);
+            Assert.False(LoadPurchaseItems(number.ToString()));
+        }
     }
 }
