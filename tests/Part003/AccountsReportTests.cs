@@ -492,6 +492,25 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Cash", "250" }, grids[2][0]);   // the collections: the receipt, then its summary
             Assert.Equal("Summary of CR", grids[2].Last()[0]);
         }
+
+        [Fact]
+        public void TheLedgersMonthTransactionsRunItsBalanceFromTheOpeningDownTheMonthsLines()
+        {
+            long rent = Ledger(Fresh("Rent"), 15);   // Indirect Expenses
+            DateTime day = FreshDay();
+            if (day.Day == 1) day = day.AddDays(1);   // the day before in the same month
+            Voucher("CP", 1, rent, day.AddMonths(-1), 50);   // before the month: the opening balance
+            Voucher("CP", 1, rent, day, 120);
+            Voucher("CP", 1, rent, day.AddDays(-1), 30);
+            Voucher("CB", 1, rent, day.AddMonths(1), 500);   // after the month: not in it
+
+            // The window as a month's double-click in the group's month-wise balance fills it. Its columns, in the order
+            // the window writes them: the row's number, the amount on the debit side, the running balance.
+            string[][] rows = Reports.Run(r => r.MonthTransactions(rent, day, new[] { "Particulars", "Cost Centre", "Debit" }));
+            Assert.Equal(new[] { new[] { "", F(50) + " Dr" }, new[] { F(30), F(80) + " Dr" }, new[] { F(120), F(200) + " Dr" } },
+                rows.Where(r => r[0] != "").Select(r => new[] { r[1], r[2] }));
+            Assert.Equal(F(200) + " Dr", rows.Last()[2]);   // the month's closing balance
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -623,6 +642,17 @@ namespace Enterprise.Tests.Part003
         public string[][] BankFlow(string[] columns) => Show(() =>
         {
             var f = new JalroNia.Accounts.GridviewReports.frmCashFlowMonthWiseViewRpt { Type = "Bank" };
+            f.Show();
+            return f;
+        }, () => null, columns);
+
+        /// <summary>A ledger's transactions of the day's month, as the group's month-wise balance opens them from that month's row
+        /// (frmAccGroupMonthwiseRpt's double-click: the branch, the month, its period and opening balance).</summary>
+        public string[][] MonthTransactions(long ledgerID, DateTime day, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmAccGroupMonthTransRpt { ledgerID = ledgerID, LedgerName = "Rent",
+                BranchID = ZenbeVia.General.BRANCHID, Year = day.Year, Month = day.Month, FromDate = day.AddMonths(-2), asonDate = day.AddMonths(2),
+                ShowOpeningBal = true };
             f.Show();
             return f;
         }, () => null, columns);

@@ -690,5 +690,40 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(0, VoucherWindow("JV", "", 1, Customer(Fresh("Customer")), 10, said));
             Assert.Equal(new[] { "Please Select Debir or Credit to referece this Account" }, said);
         }
+
+        [Fact]
+        public void ThePartyWindowSavesACustomerOnlyWhenItsOpeningBalanceAndCreditBoxesHoldNumbers()
+        {
+            // Its captions, messages and default group and category are hidden (frmParties.Str): the user picks the group,
+            // a category and a route, and types the numbers whose boxes start empty.
+            string name = Fresh("Customer"), category = Fresh("Retail");
+            Assert.True(new PartyCategory { PartyCategoryName = category, remarks = "" }.Save() > 0);
+            new IxdeNex.Masters.SalesRoute { RouteName = Fresh("Route") }.Save();
+            var said = new List<string>();
+            foreach (string opening in new[] { "", "0" })
+                said.AddRange(Run(() =>
+                {
+                    // As the Customers list's Add opens it.
+                    var form = new JalroNia.Accounts.Masters.frmParties(ZenbeVia.General.PARTYCUSTOMER, false);
+                    form.Show();
+                    Get<TextBox>(form, "txtName").Text = name;
+                    Get<ComboBox>(form, "cbGroups").SelectedValue = 26L;
+                    var categories = Get<ComboBox>(form, "cbPartyCategory");
+                    categories.SelectedIndex = categories.FindStringExact(category);
+                    Get<ComboBox>(form, "cbSalesRoute").SelectedIndex = 0;
+                    Get<TextBox>(form, "txtOpeningBalance").Text = opening;
+                    Get<TextBox>(form, "txtCreditDay").Text = "30";
+                    Get<TextBox>(form, "txtCreditAmount").Text = "1000";
+                    Click(form, "btnSave_Click");
+                    if (opening == "") Assert.Equal(0, Scalar("SELECT COUNT(*) FROM tblAccLedger WHERE LedgerName = '" + name + "'"));
+                }));
+            // With the opening balance empty the save throws at its number (double.Parse), is rolled back and says so (the
+            // error box, its text hidden); with 0 it saves.
+            Assert.NotEmpty(said);
+            Assert.All(said, m => Assert.StartsWith("Error Code:", m));
+            DataRow saved = ZenbeVia.DB.ExecuteQuery("SELECT p.PartyType, p.CreditDays, l.AccGroupID, c.PartyCatName FROM tblParty p JOIN tblAccLedger l ON l.LedgerID = p.LedgerID " +
+                "JOIN tblPartyCategory c ON c.PartyCategoryID = p.PartyCategoryID WHERE p.PartyName = '" + name + "'").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "CUSTOMER", 30L, 26L, category }, new object[] { saved[0], Convert.ToInt64(saved[1]), Convert.ToInt64(saved[2]), saved[3] });
+        }
     }
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using Xunit;
@@ -6,7 +10,8 @@ using Xunit;
 namespace Enterprise.Tests.Part003
 {
     // The voucher form's save (frmAccTransaction: AccTransactionMaster.Save, then one AccTransactionDetails.Save
-    // a row) and its ledger balance label (AccountLedgers.GetLedgerBalanceString), logged in as the administrator.
+    // a row) and its ledger balance label (AccountLedgers.GetLedgerBalanceString), a voucher found again by its number,
+    // and the bill-wise lines of an inventory voucher's posting, logged in as the administrator.
     public class VoucherTests
     {
         public VoucherTests()
@@ -58,6 +63,89 @@ namespace Enterprise.Tests.Part003
             string prefix = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.True(Receipt(prefix, 10).Save() > 0);
             Assert.Equal(-100, Receipt(prefix, 10).Save());
+        }
+
+        static long Fresh() => 900000000L + new Random(Guid.NewGuid().GetHashCode()).Next(1, 99999999);
+
+        [Fact]
+        public void AVoucherIsFoundAgainByItsNumberOrReferenceAndATransfersPostingByItsVoucher()
+        {
+            // As tax on expenses loads a voucher of its type (DT_TOE, series INSERT) by number, and by its reference.
+            string prefix = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var voucher = Receipt(prefix, 40);
+            voucher.VoucherType = "DT_TOE";
+            voucher.FormType = "INSERT";
+            voucher.ReferenceNumber = prefix + "/REF";
+            voucher.Remarks = "rent";
+            long id = voucher.Save();
+            Assert.True(id > 0);
+            var load = new AccTransactionMaster { VoucherType = "DT_TOE", FormType = "INSERT", VoucherPrefix = prefix, VoucherNumber = 1 };
+            DataRow row = load.LoadAccTransactionMasterByVouchNo().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(id, Convert.ToInt64(row["AccTrMasterID"]));
+            Assert.Equal(new object[] { prefix + "/REF", "rent", DateTime.Today }, new[] { row["RefNo"], row["Remarks"], Convert.ToDateTime(row["TransDate"]).Date });
+            load.VoucherNumber = 2;
+            Assert.Empty(load.LoadAccTransactionMasterByVouchNo().Tables[0].Rows);
+            load.MannualInvoiceNumber = prefix + "/REF";
+            Assert.Equal(id, Convert.ToInt64(load.LoadAccTransactionMasterByVouchNo(true).Tables[0].Rows[0]["AccTrMasterID"]));
+
+            // The branch transfer's inter-branch posting (SaveIBTAccMaster: IBTI, in branch 1), found again by the transfer.
+            long transfer = Fresh();
+            var master = new AccTransactionMaster();
+            Assert.Equal(0, master.GetIBTOAcctransMasterID(ZenbeVia.General.BRANCHID, transfer));
+            var posting = Receipt("", 60);
+            posting.VoucherType = "IBTI";
+            posting.VoucherNumber = 0;
+            posting.InvTransactionID = transfer;
+            posting.BranchID = 1;
+            posting.RefBranchID = ZenbeVia.General.BRANCHID;
+            long ibt = posting.Save();
+            Assert.True(ibt > 0);
+            Assert.Equal(ibt, master.GetIBTOAcctransMasterID(ZenbeVia.General.BRANCHID, transfer));
+        }
+
+        [Fact]
+        public void AnInventoryVouchersPostingLinesGoToTheBillwiseWindowWhoseSaveReplacesTheLinesSettlements()
+        {
+            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new AccountLedgers { LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+                IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long returns = new AccountLedgers { LedgerName = "Returns " + name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 10,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            // The customer's bill of 500, then a sales return's posting (its inventory voucher: InvTransactionID) crediting 200.
+            long bill = Post(0, customer, returns, 500);
+            long inventory = Fresh();
+            Post(inventory, returns, customer, 200);
+
+            DataRow[] lines = new AccTransactionMaster().SelectAccTransactionDetailsForBillwise(inventory).Tables[0].Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { (returns, 200.0, 0.0), (customer, 0.0, 200.0) },
+                lines.Select(r => (Convert.ToInt64(r["LedgerID"]), Convert.ToDouble(r["DebitAmount"]), Convert.ToDouble(r["Cr"]))));
+            long line = Convert.ToInt64(lines.Single(r => Convert.ToDouble(r["Cr"]) > 0)["ID"]);
+            long billLine = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT AccTransactionDetailID FROM tblAccTransactionDetails WHERE Debit > 0 AND AccTransactionMasterID = " + bill).Tables[0].Rows[0][0]);
+
+            // frmBillwise as the returns open it on that line: settled 150, then again 120, which replaces the 150.
+            foreach (string amount in new[] { "150", "120" })
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Accounts.Transactions.frmBillwise("", 200, customer.ToString(), "CR", name, line);
+                    form.Show();
+                    var grid = (DataGridView)form.GetType().GetField("dgvBillwise", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransDetailID"].Value) == billLine.ToString()).Cells["AmountToSet"].Value = amount;
+                    form.GetType().GetMethod("saveButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                });
+            var settled = ZenbeVia.DB.ExecuteQuery("SELECT AdjustedAccTransactionDetailID, Amount FROM tblBillwiseDetails WHERE Amount > 0 AND AccTransactionDetailID = " + line).Tables[0].Rows;
+            Assert.Equal(new[] { (billLine, 120.0) }, settled.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1]))));
+        }
+
+        /// <summary>A posting of one line, ledger debited and related ledger credited, for an inventory voucher (0: none); its id.</summary>
+        static long Post(long inventory, long ledger, long related, double amount)
+        {
+            var master = Receipt("P" + Guid.NewGuid().ToString("N").Substring(0, 8), amount);
+            master.InvTransactionID = inventory;
+            long id = master.Save();
+            Assert.True(id > 0);
+            Assert.True(new AccTransactionDetails { AccTransactionMasterID = id, LedgerID = ledger, RelatedLedgerID = related,
+                ParticularsLedgerID = related, Amount = amount, Narration = "", isDisplay = true, voucherType = "CB" }.Save() > 0);
+            return id;
         }
     }
 }
