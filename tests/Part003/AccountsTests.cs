@@ -704,7 +704,7 @@ namespace Enterprise.Tests.Part003
                 said.AddRange(Run(() =>
                 {
                     // As the Customers list's Add opens it.
-                    var form = new JalroNia.Accounts.Masters.frmParties(ZenbeVia.General.PARTYCUSTOMER, false);
+                    var form = new JalroNia.Accounts.Masters.frmParties("Customers", false);
                     form.Show();
                     Get<TextBox>(form, "txtName").Text = name;
                     Get<ComboBox>(form, "cbGroups").SelectedValue = 26L;
@@ -723,7 +723,7 @@ namespace Enterprise.Tests.Part003
             Assert.All(said, m => Assert.StartsWith("Error Code:", m));
             DataRow saved = ZenbeVia.DB.ExecuteQuery("SELECT p.PartyType, p.CreditDays, l.AccGroupID, c.PartyCatName FROM tblParty p JOIN tblAccLedger l ON l.LedgerID = p.LedgerID " +
                 "JOIN tblPartyCategory c ON c.PartyCategoryID = p.PartyCategoryID WHERE p.PartyName = '" + name + "'").Tables[0].Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "CUSTOMER", 30L, 26L, category }, new object[] { saved[0], Convert.ToInt64(saved[1]), Convert.ToInt64(saved[2]), saved[3] });
+            Assert.Equal(new object[] { "Customers", 30L, 26L, category }, new object[] { saved[0], Convert.ToInt64(saved[1]), Convert.ToInt64(saved[2]), saved[3] });
         }
     }
 }
