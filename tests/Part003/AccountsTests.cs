@@ -708,7 +708,9 @@ namespace Enterprise.Tests.Part003
                     form.Show();
                     Get<TextBox>(form, "txtName").Text = name;
                     Get<ComboBox>(form, "cbGroups").SelectedValue = 26L;
+                    // The category is picked from the box the hidden default left blank (it keeps its first item selected).
                     var categories = Get<ComboBox>(form, "cbPartyCategory");
+                    categories.SelectedIndex = -1;
                     categories.SelectedIndex = categories.FindStringExact(category);
                     Get<ComboBox>(form, "cbSalesRoute").SelectedIndex = 0;
                     Get<TextBox>(form, "txtOpeningBalance").Text = opening;
