@@ -25,17 +25,18 @@ BEGIN
 END//
 
 -- SelectAccLedgerMonthWiseBalance (frmAccGroupMonthwiseRpt, a cash book row's double-click): the ledger's debits
--- (CloseBal) and credits (ClBal) month by month from FromDate to AsOnDate in the branch, in date order.
+-- (CloseBal) and credits (ClBal) month by month from FromDate to AsOnDate in the branch, in date order. A month's row
+-- gives its number (Month) and two-digit year (YY), which the row's double-click opens that month's lines with.
 CREATE PROCEDURE SelectAccLedgerMonthWiseBalance([@BranchID] bigint, [@FromDate] datetime, [@AsOnDate] datetime,
   [@ledgerID] bigint)
 BEGIN
-  SELECT DATE_FORMAT(MIN(m.TransactionDate), '%M') AS Month, YEAR(MIN(m.TransactionDate)) AS Year,
-         DATE_FORMAT(MIN(m.TransactionDate), '%Y%m') AS YY, SUM(d.Debit) AS CloseBal, SUM(d.Credit) AS ClBal
+  SELECT MONTH(MIN(m.TransactionDate)) AS Month, YEAR(MIN(m.TransactionDate)) AS Year,
+         DATE_FORMAT(MIN(m.TransactionDate), '%y') AS YY, SUM(d.Debit) AS CloseBal, SUM(d.Credit) AS ClBal
   FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID
   WHERE d.LedgerID = [@ledgerID] AND d.BranchID = [@BranchID]
     AND m.TransactionDate >= DATE([@FromDate]) AND m.TransactionDate < DATE([@AsOnDate]) + INTERVAL 1 DAY
   GROUP BY DATE_FORMAT(m.TransactionDate, '%Y%m')
-  ORDER BY YY;
+  ORDER BY MIN(m.TransactionDate);
 END//
 
 -- ---------- Day book (General > Reports > Day Book: frmDayBook, then frmDayBookReport) ----------

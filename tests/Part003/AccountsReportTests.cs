@@ -497,14 +497,14 @@ namespace Enterprise.Tests.Part003
         public void TheLedgersMonthTransactionsRunItsBalanceFromTheOpeningDownTheMonthsLines()
         {
             long rent = Ledger(Fresh("Rent"), 15);   // Indirect Expenses
-            DateTime day = FreshDay();
+            DateTime day = FreshDay().AddYears(60);   // the month row gives a two-digit year, which the window reads as 20YY
             if (day.Day == 1) day = day.AddDays(1);   // the day before in the same month
             Voucher("CP", 1, rent, day.AddMonths(-1), 50);   // before the month: the opening balance
             Voucher("CP", 1, rent, day, 120);
             Voucher("CP", 1, rent, day.AddDays(-1), 30);
             Voucher("CB", 1, rent, day.AddMonths(1), 500);   // after the month: not in it
 
-            // The window as a month's double-click in the group's month-wise balance fills it. Its columns, in the order
+            // The window as a month's double-click in the ledger's month-wise balance opens it. Its columns, in the order
             // the window writes them: the row's number, the amount on the debit side, the running balance.
             string[][] rows = Reports.Run(r => r.MonthTransactions(rent, day, new[] { "Particulars", "Cost Centre", "Debit" }));
             Assert.Equal(new[] { new[] { "", F(50) + " Dr" }, new[] { F(30), F(80) + " Dr" }, new[] { F(120), F(200) + " Dr" } },
@@ -646,16 +646,20 @@ namespace Enterprise.Tests.Part003
             return f;
         }, () => null, columns);
 
-        /// <summary>A ledger's transactions of the day's month, as the group's month-wise balance opens them from that month's row
-        /// (frmAccGroupMonthwiseRpt's double-click: the branch, the month, its period and opening balance).</summary>
+        /// <summary>A ledger's month-wise balance as the all-branch cash book's double-click opens it (frmAccGroupMonthwiseRpt:
+        /// the ledger, the book's period, its opening balance shown), then the double-click on the day's month row, which opens
+        /// that month's transactions.</summary>
         public string[][] MonthTransactions(long ledgerID, DateTime day, string[] columns) => Show(() =>
         {
-            var f = new JalroNia.Accounts.GridviewReports.frmAccGroupMonthTransRpt { ledgerID = ledgerID, LedgerName = "Rent",
-                BranchID = ZenbeVia.General.BRANCHID, Year = day.Year, Month = day.Month, FromDate = day.AddMonths(-2), asonDate = day.AddMonths(2),
-                ShowOpeningBal = true };
+            var f = new JalroNia.Accounts.GridviewReports.frmAccGroupMonthwiseRpt { ledgerID = ledgerID, LedgerName = "Rent",
+                FromDate = day.AddMonths(-2), asonDate = day.AddMonths(2), ShowOpeningBal = true };
             f.Show();
+            var grid = (DataGridView)f.Controls.Find("dgvReport", true)[0];
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == day.Month.ToString()).Index;
+            f.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(1, row) });
             return f;
-        }, () => null, columns);
+        }, Open<JalroNia.Accounts.GridviewReports.frmAccGroupMonthTransRpt>, columns);
 
         /// <summary>General > Reports > Monthwise LedgerSummary: the window on one ledger and a period, then Show.</summary>
         public string[][] MonthwiseLedgerSummary(long ledgerID, DateTime from, DateTime to, string[] columns) => Show(() =>
