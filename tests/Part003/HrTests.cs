@@ -41,7 +41,7 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>The employee window as the master view's Add opens it: a name and a wage, then Save; the windows it showed.</summary>
-        public string[] AddEmployee(string code, string name, string wage)
+        public string[] AddEmployee(string code, string name, string wage, string casualLeave = null)
         {
             return Ui.Run(() =>
             {
@@ -50,6 +50,7 @@ namespace Enterprise.Tests.Part003
                 if (code != null) Set(form, "txtEmpCode", code);
                 Set(form, "txtEmpName", name);
                 Set(form, "txtWageAmt", wage);
+                if (casualLeave != null) Set(form, "txtCL", casualLeave);
                 ((CheckBox)Field(form, "chkIsActive")).Checked = true;
                 Click(form, "btnSave_Click");
                 form.Close();
@@ -143,6 +144,26 @@ namespace Enterprise.Tests.Part003
                 form.Close();
             });
             return seen.ToArray();
+        }
+
+        /// <summary>
+        /// Salary processing's Load as its window calls it (ValraTo.Transactions.SalaryProcessing) for the software date's month:
+        /// the employee's wage, salary ledger and leave days; the leave its casual leave covers; whether the month counts as
+        /// processed; whether the hourly load lists it.
+        /// </summary>
+        public string[] SalaryCandidates(string employee)
+        {
+            DateTime first = new DateTime(ZenbeVia.General.SoftwareDate.Year, ZenbeVia.General.SoftwareDate.Month, 1), last = first.AddMonths(1).AddDays(-1);
+            var salary = new ValraTo.Transactions.SalaryProcessing();
+            Func<string, DataRow[]> load = period => salary.LoadEmployeesToGrid(period, last).Tables[0].Rows.Cast<DataRow>().Where(r => r["EmployeeName"].ToString() == employee).ToArray();
+            DataRow row = load("Monthly").Single();
+            return new[]
+            {
+                string.Join("|", row["SalaryAmount"], row["LedgerName"], row["NoOfLeaveDays"]),
+                Convert.ToString(salary.ClaculateNoLeaveDays(Convert.ToInt64(row["EmployeeID"]), first, last).Tables[0].Rows[0]["NoDays"]),
+                salary.IsProcessedMonth(first, last, "SALARY", "PS").ToString(),
+                load("Hourly").Length.ToString()
+            };
         }
 
         /// <summary>The benefit and deduction head window's Save of a head of this type.</summary>
@@ -360,6 +381,16 @@ namespace Enterprise.Tests.Part003
             string code = Fresh("E"), name = Fresh("Nurse ");
             string[] seen = HrWindows.Run(w => { w.AddEmployee(code, name, "900"); return w.LeaveEntry(name); });
             Assert.Equal(new[] { "True|True|2", "Yes|Yes|2", "1" }, seen);
+        }
+
+        // Salary processing's Load: the month's employees with their wage, salary ledger and leave days (two, from a leave
+        // entry), the one day of them that the employee's casual leave covers, the month not processed; not in the hourly load.
+        [Fact]
+        public void SalaryProcessingLoadsTheMonthsEmployeesWithTheirWageLedgerAndLeave()
+        {
+            string name = Fresh("Clerk ");
+            string[] seen = HrWindows.Run(w => { w.AddEmployee(null, name, "3000", "1"); w.LeaveEntry(name); return w.SalaryCandidates(name); });
+            Assert.Equal(new[] { "3000|" + name + "|2", "1", "False", "0" }, seen);
         }
 
         [Fact]
