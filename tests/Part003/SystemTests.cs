@@ -457,7 +457,7 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(new JalroNia.General.Classes.CounterShift().LoadCounterShift(id).Rows);
         }
 
-        // The daily voucher number that the KOT shows for its next order (General.GetLastDailyVoucherNumber): one more than the
+        // The daily voucher number that the KOT takes for its next order (General.GetLastDailyVoucherNumber): one more than the
         // day's vouchers of its type and form; another day's voucher or another form's is not counted.
         [Fact]
         public void TheDailyVoucherNumberCountsTheDaysVouchersOfTheForm()
