@@ -80,7 +80,7 @@ namespace JalroNia.HR.Transactions
 
             ZenbeVia.General.getLastVoucherNumber("", "EmpLeaveEntryMaster", "", false, ref strMVNo, ref lngMVNo);
 
-            this.btnUpDown.Text = lngMVNo.ToString();
+            this.btnUpDown.Value = lngMVNo;
         }
 
         private void dtpTo_ValueChanged(object sender, EventArgs e)
