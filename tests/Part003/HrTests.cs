@@ -384,13 +384,20 @@ namespace Enterprise.Tests.Part003
         }
 
         // Salary processing's Load: the month's employees with their wage, salary ledger and leave days (two, from a leave
-        // entry), the one day of them that the employee's casual leave covers, the month not processed; not in the hourly load.
+        // entry saved after another one, which takes the next number), the one day of them that the employee's casual leave
+        // covers, the month not processed; not in the hourly load.
         [Fact]
         public void SalaryProcessingLoadsTheMonthsEmployeesWithTheirWageLedgerAndLeave()
         {
-            string name = Fresh("Clerk ");
-            string[] seen = HrWindows.Run(w => { w.AddEmployee(null, name, "3000", "1"); w.LeaveEntry(name); return w.SalaryCandidates(name); });
-            Assert.Equal(new[] { "3000|" + name + "|2", "1", "False", "0" }, seen);
+            string name = Fresh("Clerk "), other = Fresh("Clerk ");
+            string[] seen = HrWindows.Run(w =>
+            {
+                w.AddEmployee(null, other, "100");
+                w.AddEmployee(null, name, "3000", "1");
+                w.LeaveEntry(other);
+                return w.LeaveEntry(name).Concat(w.SalaryCandidates(name)).ToArray();
+            });
+            Assert.Equal(new[] { "True|True|2", "Yes|Yes|2", "1", "3000|" + name + "|2", "1", "False", "0" }, seen);
         }
 
         [Fact]
