@@ -1,5 +1,4 @@
--- The System menu, part 3: the settings list of the general master view and the daily voucher number, in MariaDB's SQL
--- (as procedures.sql).
+-- The System menu, part 3: the settings list of the general master view, in MariaDB's SQL (as procedures.sql).
 -- Parameters carry the names the program passes ([@Name]); result columns the names it reads.
 SET sql_mode = 'MSSQL';
 
@@ -18,17 +17,6 @@ BEGIN
   WHERE s.BranchID = [@BranchID]
      OR (s.BranchID = 0 AND NOT EXISTS (SELECT 1 FROM tblMultiSettings o WHERE o.BranchID = [@BranchID] AND o.SettingVariable = s.SettingVariable))
   ORDER BY s.SettingVariable;
-END//
-
--- ZenbeVia.General.GetLastDailyVoucherNumber (the KOT's daily number, set when it clears for the next order) and
--- getLastDialyVoucherNumber (the inventory touch sales' token box, which passes no form): the next number of the day,
--- one more than the branch's vouchers of the type (and form) dated that day in the year.
-CREATE PROCEDURE sp_GetLastVrNoDaily([@BRANCHID] bigint, [@VOUCHERTYPE] varchar(50), [@FORM] varchar(50), [@TRANSDATE] datetime,
-  [@FINANCIALYEARID] bigint)
-BEGIN
-  SELECT COUNT(*) + 1 AS DAILYVRNO FROM tblInvTransactionMaster
-  WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
-    AND DATE(TransactionDate) = DATE([@TRANSDATE]) AND FinancialYearID = [@FINANCIALYEARID];
 END//
 
 DELIMITER ;

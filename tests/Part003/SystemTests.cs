@@ -457,23 +457,6 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(new JalroNia.General.Classes.CounterShift().LoadCounterShift(id).Rows);
         }
 
-        // The daily voucher number that the KOT takes for its next order (General.GetLastDailyVoucherNumber): one more than the
-        // day's vouchers of its type and form; another day's voucher or another form's is not counted.
-        [Fact]
-        public void TheDailyVoucherNumberCountsTheDaysVouchersOfTheForm()
-        {
-            string form = "D" + Fresh(6);
-            Func<long> next = () => { long n = 0; ZenbeVia.General.GetLastDailyVoucherNumber(form, "SO", DateTime.Today, ref n); return n; };
-            long first = next();
-            Action<string, string> voucher = (f, day) => ZenbeVia.DB.ExecuteQuery("INSERT INTO tblInvTransactionMaster (BranchID, VoucherType, Form, " +
-                "VoucherPrefix, VoucherNumber, FinancialYearID, TransactionDate) VALUES (10001, 'SO', '" + f + "', '', 1, " + ZenbeVia.General.FINANCIALYEARID + ", " + day + ")");
-            voucher(form, "CURDATE()");
-            voucher(form, "CURDATE()");
-            voucher(form, "CURDATE() - INTERVAL 1 DAY");
-            voucher("O" + form, "CURDATE()");
-            Assert.Equal(new long[] { 1, 3 }, new[] { first, next() });
-        }
-
         // System > Advance Options: a voucher left in edit mode is listed; a double click releases it and it leaves the list.
         [Fact]
         public void AdvanceOptionsReleaseAVoucherLeftInEditMode()
