@@ -145,6 +145,15 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(new[] { true, false }, Restaurant003.Run(x => x.CardPaymentAfterSettings()));
         }
+
+        // The KOT's daily bill number (as it opens and clears after a save): one above the day's vouchers of its type.
+        [Fact]
+        public void TheKotShowsTheNextDailyBillNumber()
+        {
+            string[] r = Restaurant003.Run(x => x.DailyNumbers(Fresh("N")));
+            Assert.Equal(r[1], r[0]);
+            Assert.Equal(r[3], r[2]);
+        }
     }
 
     // The point of sale (the "PointOfSales" start's window).
@@ -155,6 +164,35 @@ namespace Enterprise.Tests.Part003
         public void ThePointOfSaleOpensOnADefaultCashLedgerNotListedFirst()
         {
             Assert.Equal("Retail", Restaurant003.Run(x => x.OpenPos("Cash " + Guid.NewGuid().ToString("N").Substring(0, 8))));
+        }
+
+        // Enter in the party code box fills the party's name and mobile; an unknown code leaves them.
+        [Fact]
+        public void APartyCodeFillsThePartysDetails()
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "PARTY " + code + "|", "PARTY " + code + "|" }, Restaurant003.Run(x => x.PartyByCode(code)));
+        }
+
+        // The Item look-up lists an item with no barcode of its own (found by its search box too); picking it lists its
+        // batch by auto barcode.
+        [Fact]
+        public void TheItemLookUpListsAnItemWithoutABarcodeAndItsBatch()
+        {
+            string code = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] r = Restaurant003.Run(x => x.NonBarcodeLookUp(code));
+            Assert.Equal("DISH " + code, r[0]);
+            Assert.Equal("1", r[1]);
+            Assert.Equal(r[3], r[2]);
+        }
+
+        // The order button with "Invoice Multi SO": the day's orders not yet invoiced are listed, the one ticked handed to the bill.
+        [Fact]
+        public void TheOrderPickListsAnOrderNotInvoiced()
+        {
+            string[] r = Restaurant003.Run(x => x.PickOrder("M" + Guid.NewGuid().ToString("N").Substring(0, 8)));
+            Assert.Equal(r[0], r[1]);
+            Assert.Equal("True", r[2]);
         }
     }
 
@@ -324,6 +362,112 @@ namespace Enterprise.Tests.Part003
             }
             finally { cash.Delete(); }
             return shown;
+        }
+
+        /// <summary>The KOT's daily number as it opens and after a take-away order's save, each with one above the day's vouchers of its type then.</summary>
+        public string[] DailyNumbers(string code)
+        {
+            LogIn();
+            long batch = NewDish(code);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                Press(kot, "btnBilling_Click");
+                Func<string> expected = () => (Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE BranchID = 10001 AND VoucherType = '"
+                    + Field<string>(kot, "VOUCHERTYPE") + "' AND IFNULL(Form, '') = '" + Field<string>(kot, "FORMTYPE") + "' AND DATE(TransactionDate) = DATE('"
+                    + ZenbeVia.General.SoftwareDate.ToString("yyyy-MM-dd") + "')").Tables[0].Rows[0][0]) + 1).ToString();
+                r.Add(Field<Control>(kot, "txtDailyVNo").Text); r.Add(expected());
+                var waiters = Field<ComboBox>(kot, "cbwaiter");
+                waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
+                Press(kot, "ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch });
+                Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
+                Press(kot, "btnSave_Click");
+                r.Add(Field<Control>(kot, "txtDailyVNo").Text); r.Add(expected());
+                kot.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>The point of sale as its start opens it.</summary>
+        static PelneTo.frmPOS OpenPosWindow()
+        {
+            var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
+            pos.Show();
+            return pos;
+        }
+
+        /// <summary>A debtor of this code; the point of sale's party name and mobile after Enter in its code box, then after an unknown code.</summary>
+        public string[] PartyByCode(string code)
+        {
+            LogIn();
+            var party = new CydaVo.Masters.AccountLedgers { LedgerName = "PARTY " + code, LedgerCode = code, AliasName = "", remarks = "", AccGroupID = 26,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            party.LedgerID = party.Save();
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                foreach (string typed in new[] { code, "NO" + code })
+                {
+                    Field<Control>(pos, "txtLedCode").Text = typed;
+                    pos.GetType().GetMethod("txtLedCode_KeyDown", Any).Invoke(pos, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    r.Add(Field<Control>(pos, "txtPartyName").Text + "|" + Field<Control>(pos, "txtMobileNo").Text);
+                }
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>
+        /// A dish saved without a barcode; the point of sale's Refresh and Item look-up: the dish's name listed, the rows its search
+        /// box leaves for the code, and its batch's auto barcode picked (the batch grid's and the saved one).
+        /// </summary>
+        public string[] NonBarcodeLookUp(string code)
+        {
+            LogIn();
+            long batch = NewDish(code);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                Press(pos, "btnItemlookup_Click");   // its panel shows as the window opens: the first press hides it
+                Press(pos, "btnItemlookup_Click");
+                var items = Field<DataGridView>(pos, "dgvNonBarCodeItem");
+                var row = items.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells["DGVNBCDESCRIPTION"].Value) == "DISH " + code);
+                r.Add(Convert.ToString(row.Cells["DGVNBCDESCRIPTION"].Value));
+                Field<Control>(pos, "txtNonBCodeItemSearch").Text = "DISH " + code;
+                r.Add(items.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow).ToString());
+                items.CurrentCell = items.Rows[0].Cells[0];
+                pos.GetType().GetMethod("dgvNonBarCodeItem_CellClick", Any).Invoke(pos, new object[] { items, new DataGridViewCellEventArgs(0, 0) });
+                r.Add(Convert.ToString(Field<DataGridView>(pos, "dgvNonBCBatch").Rows[0].Cells["colDGVNBCAutoBarCode"].Value));
+                pos.Close();
+            });
+            r.Add(Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT AutoBarcode FROM tblProductBatches WHERE ProductBatchID = " + batch).Tables[0].Rows[0][0]));
+            return r.ToArray();
+        }
+
+        /// <summary>A dine-in order; the point of sale's order pick (Invoice Multi SO) shown, the order ticked: its id, the id handed to the bill, whether the bill took it.</summary>
+        public string[] PickOrder(string code)
+        {
+            long order = OrderId(code);
+            var r = new List<string> { order.ToString() };
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                pos.dgvMultiSO = new DataGridView();
+                var pick = new PelneTo.frmMultiSOForInvoice(pos);
+                pick.Show();
+                Press(pick, "btnShow_Click");
+                var orders = Field<DataGridView>(pick, "dgvOrders");
+                var row = orders.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells["InvMasterID"].Value) == order.ToString());
+                row.Cells["Select"].Value = true;
+                Press(pick, "btnOK_Click");
+                r.Add(Convert.ToString(pos.dgvMultiSO.Rows[0].Cells["InvMasterID"].Value));
+                r.Add(pos.HasMultiSOSelected.ToString());
+                pos.Close();
+            });
+            return r.ToArray();
         }
 
         /// <summary>The restaurant window as the KOT start opens it (its Shown handler run).</summary>

@@ -43,7 +43,7 @@ namespace PelneTo
         public frmPOS obChild;
         #endregion
         private System.Data.DataTable dtProductMaster;
-        private DataSet dsPartyMaster;
+        private DataSet dsPartyMaster = new DataSet();
         private bool isInvokingTrans;
         private bool IsSaveClicked;
         private long PartyAccTransDetailID;
@@ -106,7 +106,7 @@ namespace PelneTo
         /// Static, so one product set is shared by every window instead of each window loading its
         /// own.
         /// </summary>
-        private static DataSet dsProducts;
+        private static DataSet dsProducts = new DataSet();
 
         private long FreeItemBatchID;
         private long MinQty;
