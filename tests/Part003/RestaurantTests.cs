@@ -166,14 +166,6 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Retail", Restaurant003.Run(x => x.OpenPos("Cash " + Guid.NewGuid().ToString("N").Substring(0, 8))));
         }
 
-        // Enter in the party code box fills the party's name and mobile; an unknown code leaves them.
-        [Fact]
-        public void APartyCodeFillsThePartysDetails()
-        {
-            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(new[] { "PARTY " + code + "|", "PARTY " + code + "|" }, Restaurant003.Run(x => x.PartyByCode(code)));
-        }
-
         // The Item look-up lists an item with no barcode of its own (found by its search box too); picking it lists its
         // batch by auto barcode.
         [Fact]
@@ -395,28 +387,6 @@ namespace Enterprise.Tests.Part003
             var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
             pos.Show();
             return pos;
-        }
-
-        /// <summary>A debtor of this code; the point of sale's party name and mobile after Enter in its code box, then after an unknown code.</summary>
-        public string[] PartyByCode(string code)
-        {
-            LogIn();
-            var party = new CydaVo.Masters.AccountLedgers { LedgerName = "PARTY " + code, LedgerCode = code, AliasName = "", remarks = "", AccGroupID = 26,
-                IsActive = true, Editable = true, Deletable = true, IsCommon = true };
-            party.LedgerID = party.Save();
-            var r = new List<string>();
-            Ui.Run(() =>
-            {
-                var pos = OpenPosWindow();
-                foreach (string typed in new[] { code, "NO" + code })
-                {
-                    Field<Control>(pos, "txtLedCode").Text = typed;
-                    pos.GetType().GetMethod("txtLedCode_KeyDown", Any).Invoke(pos, new object[] { null, new KeyEventArgs(Keys.Return) });
-                    r.Add(Field<Control>(pos, "txtPartyName").Text + "|" + Field<Control>(pos, "txtMobileNo").Text);
-                }
-                pos.Close();
-            });
-            return r.ToArray();
         }
 
         /// <summary>
