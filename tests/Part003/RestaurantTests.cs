@@ -167,9 +167,9 @@ namespace Enterprise.Tests.Part003
         }
 
         // The Item look-up lists an item with no barcode of its own (found by its search box too); picking it lists its
-        // batch by auto barcode.
+        // batches by auto barcode.
         [Fact]
-        public void TheItemLookUpListsAnItemWithoutABarcodeAndItsBatch()
+        public void TheItemLookUpListsAnItemWithoutABarcodeAndItsBatches()
         {
             string code = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] r = Restaurant003.Run(x => x.NonBarcodeLookUp(code));
@@ -390,13 +390,16 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>
-        /// A dish saved without a barcode; the point of sale's Refresh and Item look-up: the dish's name listed, the rows its search
-        /// box leaves for the code, and its batch's auto barcode picked (the batch grid's and the saved one).
+        /// A dish saved without a barcode, with a second batch; the point of sale's Item look-up: the dish's name listed, the rows
+        /// its search box leaves for the code, and the dish picked: its batches' auto barcodes (the batch grid's and the saved ones).
+        /// (With one batch the pick adds it to the bill at once, which stops at the bill's missing cells and buzzes.)
         /// </summary>
         public string[] NonBarcodeLookUp(string code)
         {
             LogIn();
             long batch = NewDish(code);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductBatches (ProductID, BranchID, AutoBarcode, Barcode, SalesRate) SELECT ProductID, BranchID, "
+                + "(SELECT MAX(AutoBarcode) + 1 FROM tblProductBatches), (SELECT MAX(AutoBarcode) + 1 FROM tblProductBatches), 13 FROM tblProductBatches WHERE ProductBatchID = " + batch);
             var r = new List<string>();
             Ui.Run(() =>
             {
@@ -410,10 +413,12 @@ namespace Enterprise.Tests.Part003
                 r.Add(items.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow).ToString());
                 items.CurrentCell = items.Rows[0].Cells[0];
                 pos.GetType().GetMethod("dgvNonBarCodeItem_CellClick", Any).Invoke(pos, new object[] { items, new DataGridViewCellEventArgs(0, 0) });
-                r.Add(Convert.ToString(Field<DataGridView>(pos, "dgvNonBCBatch").Rows[0].Cells["colDGVNBCAutoBarCode"].Value));
+                r.Add(string.Join(",", Field<DataGridView>(pos, "dgvNonBCBatch").Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow)
+                    .Select(x => Convert.ToString(x.Cells["colDGVNBCAutoBarCode"].Value))));
                 pos.Close();
             });
-            r.Add(Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT AutoBarcode FROM tblProductBatches WHERE ProductBatchID = " + batch).Tables[0].Rows[0][0]));
+            r.Add(string.Join(",", ZenbeVia.DB.ExecuteQuery("SELECT b.AutoBarcode FROM tblProductBatches b JOIN tblProductBatches a ON a.ProductID = b.ProductID WHERE a.ProductBatchID = "
+                + batch + " ORDER BY b.ProductBatchID").Tables[0].Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToString(x[0]))));
             return r.ToArray();
         }
 
