@@ -166,6 +166,22 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Retail", Restaurant003.Run(x => x.OpenPos("Cash " + Guid.NewGuid().ToString("N").Substring(0, 8))));
         }
 
+        // A debtor picked in the party box makes the bill a credit sale of that party.
+        [Fact]
+        public void ADebtorPickedMakesTheBillACreditSale()
+        {
+            string name = "PARTY " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "Credit Sale of " + name + ", Balance is Dr: 0", name }, Restaurant003.Run(x => x.PickDebtor(name)));
+        }
+
+        // The discount spread over the items asks a user's password: a wrong one is refused (the box keeps it), the right one
+        // is taken (the box cleared).
+        [Fact]
+        public void TheItemDiscountTakesAUsersPasswordOnly()
+        {
+            Assert.Equal(new[] { "wrong", "" }, Restaurant003.Run(x => x.ItemDiscountPasswords()));
+        }
+
         // The Item look-up lists an item with no barcode of its own (found by its search box too); picking it lists its
         // batches by auto barcode.
         [Fact]
@@ -387,6 +403,46 @@ namespace Enterprise.Tests.Part003
             var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
             pos.Show();
             return pos;
+        }
+
+        /// <summary>A debtor of this name picked in the point of sale's party box: the credit-sale note and the party name shown.</summary>
+        public string[] PickDebtor(string name)
+        {
+            LogIn();
+            var party = new CydaVo.Masters.AccountLedgers { LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            party.LedgerID = party.Save();
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                var parties = Field<ComboBox>(pos, "cbParty");
+                parties.SelectedIndex = parties.FindStringExact(name);
+                r.Add(Field<Control>(pos, "lblCreditSaleInfo").Text.Trim());
+                r.Add(Field<Control>(pos, "txtPartyName").Text);
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>The point of sale's "apply discount to items" with a wrong password, then the administrator's: the password box after each.</summary>
+        public string[] ItemDiscountPasswords()
+        {
+            LogIn();
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                var box = Field<Control>(pos, "txtDiscAuthenticationPswd");
+                foreach (string password in new[] { "wrong", "admin" })
+                {
+                    box.Text = password;
+                    Press(pos, "btnApplydiscountstoItems_Click");   // the wrong one: "Authentication Failed"
+                    r.Add(box.Text);
+                }
+                pos.Close();
+            });
+            return r.ToArray();
         }
 
         /// <summary>
