@@ -200,7 +200,7 @@ namespace Enterprise.Tests.Part003
         {
             string[] r = Restaurant003.Run(x => x.PickOrder("M" + Guid.NewGuid().ToString("N").Substring(0, 8)));
             Assert.Equal(r[0], r[1]);
-            Assert.Equal("True", r[2]);
+            Assert.Equal("True|1", r[2]);
         }
     }
 
@@ -478,7 +478,7 @@ namespace Enterprise.Tests.Part003
             return r.ToArray();
         }
 
-        /// <summary>A dine-in order; the point of sale's order pick (Invoice Multi SO) shown, the order ticked: its id, the id handed to the bill, whether the bill took it.</summary>
+        /// <summary>A dine-in order; the point of sale's order pick (Invoice Multi SO) shown, the order ticked: its id, the id handed to the bill, whether the bill took it and the rows handed.</summary>
         public string[] PickOrder(string code)
         {
             long order = OrderId(code);
@@ -495,7 +495,7 @@ namespace Enterprise.Tests.Part003
                 row.Cells["Select"].Value = true;
                 Press(pick, "btnOK_Click");
                 r.Add(Convert.ToString(pos.dgvMultiSO.Rows[0].Cells["InvMasterID"].Value));
-                r.Add(pos.HasMultiSOSelected.ToString());
+                r.Add(pos.HasMultiSOSelected.ToString() + "|" + pos.dgvMultiSO.Rows.Count);   // the bill reads every row as an order
                 pos.Close();
             });
             return r.ToArray();

@@ -36,6 +36,7 @@ namespace PelneTo
         {
             dgvOrders.EndEdit();
             DataGridView dgv = objPOS.dgvMultiSO;
+            dgv.AllowUserToAddRows = false;   // the point of sale reads every row as a picked order
             foreach (DataColumn c in dtOrders.Columns)
                 dgv.Columns.Add(c.ColumnName, c.ColumnName);
             foreach (DataRow r in dtOrders.Rows)
