@@ -1,5 +1,5 @@
 -- The point of sale (PelneTo.frmPOS: its party code, discount passwords, non-barcode look-up, counter shift check and
--- sales-order pick) and the KOT window's daily bill number and the order look-up's print count (GarteFen), in MariaDB's SQL.
+-- sales-order pick) and the KOT window's daily bill number (GarteFen), in MariaDB's SQL.
 SET sql_mode = 'MSSQL';
 
 DELIMITER //
@@ -113,12 +113,6 @@ END//
 CREATE PROCEDURE Sproc_SO_SetInvoiced([@BranchId] bigint, [@ID] bigint)
 BEGIN
   CALL InvTransMaster_UpdateInvTransactionMasterInvoiced([@BranchId], [@ID], TRUE);
-END//
-
--- frmOrderLookup.btnPrintBill_Click (an order picked): how often the voucher was printed (its result is not read).
-CREATE PROCEDURE spGetInvPrintCount([_TID] bigint, [_BranchID] bigint)
-BEGIN
-  SELECT COUNT(*) AS PrintCount FROM tblInvPrintDetails WHERE BranchID = [_BranchID] AND InvTransactionMasterID = [_TID];
 END//
 
 DELIMITER ;
