@@ -1,5 +1,5 @@
 -- The point of sale (PelneTo.frmPOS: its party code, discount passwords, non-barcode look-up, counter shift check and
--- sales-order pick) and the KOT window's daily bill number (GarteFen), in MariaDB's SQL.
+-- sales-order pick), the KOT window's daily bill number and the order edit window's eat type (GarteFen), in MariaDB's SQL.
 SET sql_mode = 'MSSQL';
 
 DELIMITER //
@@ -113,6 +113,19 @@ END//
 CREATE PROCEDURE Sproc_SO_SetInvoiced([@BranchId] bigint, [@ID] bigint)
 BEGIN
   CALL InvTransMaster_UpdateInvTransactionMasterInvoiced([@BranchId], [@ID], TRUE);
+END//
+
+-- InventoryTransactionMaster.UpdateTransacationEatType (the order edit window's Change Type, frmEditVoucher.btnSaveType_Click,
+-- opened by the order look-up's View): the branch's order takes the eat type, party, address, table and seat given; its id.
+CREATE PROCEDURE POSInvTrans_UpdateEatTypeFromDelOneToTkOrder([@BranchID] bigint, [@InvTransactionMasterID] bigint,
+  [@TransactionDate] datetime, [@InOut] varchar(20), [@PartyName] varchar(200), [@Address1] varchar(500), [@Address2] varchar(500),
+  [@Address3] varchar(500), [@Address4] varchar(500), [@TableID] int, [@SeatNumber] varchar(50))
+BEGIN
+  UPDATE tblInvTransactionMaster
+  SET [InOut] = [@InOut], PartyName = [@PartyName], Address1 = [@Address1], Address2 = [@Address2], Address3 = [@Address3],
+      Address4 = [@Address4], TableID = IFNULL([@TableID], 0), SeatNumber = [@SeatNumber]
+  WHERE BranchID = [@BranchID] AND InvTransactionMasterID = [@InvTransactionMasterID];
+  SELECT IF(ROW_COUNT() > 0, [@InvTransactionMasterID], 0);
 END//
 
 DELIMITER ;

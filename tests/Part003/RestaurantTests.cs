@@ -75,6 +75,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { order.ToString(), "", "0" }, Restaurant003.Run(x => x.CancelOrder(code)));
         }
 
+        // The order edit window's Change Type: the order takes the eat type, table, seat and customer given.
+        [Fact]
+        public void AnOrdersEatTypeIsChangedFromItsEditWindow()
+        {
+            string code = Fresh("E");
+            long order = Restaurant003.Run(x => x.OrderId(code));
+            string[] r = Restaurant003.Run(x => x.ChangeEatType(code, order));
+            Assert.StartsWith("TABLE|", r[0]);
+            Assert.Equal(new[] { "TakeAway|" + r[2] + "|B|Guest " + code, order.ToString() }, new[] { r[1], r[3] });
+        }
+
         // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
         [Fact]
         public void AKitchenMessageIsSentWithTheOrdersDetails()
@@ -587,6 +598,29 @@ namespace Enterprise.Tests.Part003
             thread.Start();
             Assert.True(thread.Join(60000));
             return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
+        }
+
+        /// <summary>
+        /// The order edit window's Change Type save (frmEditVoucher.btnSaveType_Click) as it passes the order: TakeAway at another
+        /// table, seat B, with a customer; the order's eat type, table, seat and customer before and after, and that table's id.
+        /// </summary>
+        public string[] ChangeEatType(string code, long order)
+        {
+            LogIn();
+            var other = new IxdeNex.Masters.SittingTables { TableNo = "U" + code, NoofSeats = 2 };
+            other.TableID = other.Save();
+            Func<string> saved = () => string.Join("|", ZenbeVia.DB.ExecuteQuery("SELECT IFNULL([InOut], ''), TableID, IFNULL(SeatNumber, ''), IFNULL(PartyName, '') "
+                + "FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + order).Tables[0].Rows[0].ItemArray.Select(Convert.ToString));
+            var r = new List<string> { saved() };
+            long id = new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                InvTransactionMasterID = order, InOut = "TakeAway", TableID = (int)other.TableID, TransactionDate = ZenbeVia.General.SoftwareDate.Date,
+                PartyName = "Guest " + code, Address1 = "", Address2 = "", Address3 = "", Address4 = "", SeatNumber = "B"
+            }.UpdateTransacationEatType();
+            r.Add(saved());
+            r.Add(other.TableID.ToString());
+            r.Add(id.ToString());
+            return r.ToArray();
         }
 
         /// <summary>The kitchen message window as the order look-up fills it, sent empty and then with a text; the table's messages after each.</summary>
