@@ -405,8 +405,13 @@ namespace Enterprise.Tests.Part003
                 r.Add(Field<Control>(kot, "txtDailyVNo").Text); r.Add(expected());
                 kot.Close();
             });
+            TicketsDone(code);
             return r.ToArray();
         }
+
+        /// <summary>The kitchen tickets of the orders taken by this code's waiter marked printed, so they don't queue before the print service's test.</summary>
+        static void TicketsDone(string code) => ZenbeVia.DB.ExecuteNonQuery("UPDATE tblKitchenPrint k JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = k.InvTransactionMasterID "
+            + "JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID SET k.IsPrinted = TRUE WHERE e.EmployeeCode = '" + code + "'");
 
         /// <summary>The point of sale as its start opens it.</summary>
         static PelneTo.frmPOS OpenPosWindow()
@@ -493,6 +498,7 @@ namespace Enterprise.Tests.Part003
         public string[] PickOrder(string code)
         {
             long order = OrderId(code);
+            TicketsDone(code);
             var r = new List<string> { order.ToString() };
             Ui.Run(() =>
             {
@@ -607,6 +613,7 @@ namespace Enterprise.Tests.Part003
         public string[] ChangeEatType(string code, long order)
         {
             LogIn();
+            TicketsDone(code);
             var other = new IxdeNex.Masters.SittingTables { TableNo = "U" + code, NoofSeats = 2 };
             other.TableID = other.Save();
             Func<string> saved = () => string.Join("|", ZenbeVia.DB.ExecuteQuery("SELECT IFNULL([InOut], ''), TableID, IFNULL(SeatNumber, ''), IFNULL(PartyName, '') "
