@@ -109,12 +109,6 @@ BEGIN
   ORDER BY m.TransactionDate, m.InvTransactionMasterID;
 END//
 
--- frmPOS.Save / SetSOInvoicedForMultiOrderSO: a sales order billed by the point of sale is marked invoiced.
-CREATE PROCEDURE Sproc_SO_SetInvoiced([@BranchId] bigint, [@ID] bigint)
-BEGIN
-  CALL InvTransMaster_UpdateInvTransactionMasterInvoiced([@BranchId], [@ID], TRUE);
-END//
-
 -- InventoryTransactionMaster.UpdateTransacationEatType (the order edit window's Change Type, frmEditVoucher.btnSaveType_Click,
 -- opened by the order look-up's View): the branch's order takes the eat type, party, address, table and seat given; its id.
 CREATE PROCEDURE POSInvTrans_UpdateEatTypeFromDelOneToTkOrder([@BranchID] bigint, [@InvTransactionMasterID] bigint,
