@@ -75,6 +75,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { order.ToString(), "", "0" }, Restaurant003.Run(x => x.CancelOrder(code)));
         }
 
+        // The order edit window's Change Type: the order takes the eat type, table, seat and customer given.
+        [Fact]
+        public void AnOrdersEatTypeIsChangedFromItsEditWindow()
+        {
+            string code = Fresh("E");
+            long order = Restaurant003.Run(x => x.OrderId(code));
+            string[] r = Restaurant003.Run(x => x.ChangeEatType(code, order));
+            Assert.StartsWith("TABLE|", r[0]);
+            Assert.Equal(new[] { "TakeAway|" + r[2] + "|B|Guest " + code, order.ToString() }, new[] { r[1], r[3] });
+        }
+
         // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
         [Fact]
         public void AKitchenMessageIsSentWithTheOrdersDetails()
@@ -145,6 +156,15 @@ namespace Enterprise.Tests.Part003
         {
             Assert.Equal(new[] { true, false }, Restaurant003.Run(x => x.CardPaymentAfterSettings()));
         }
+
+        // The KOT's daily bill number (as it opens and clears after a save): one above the day's vouchers of its type.
+        [Fact]
+        public void TheKotShowsTheNextDailyBillNumber()
+        {
+            string[] r = Restaurant003.Run(x => x.DailyNumbers(Fresh("N")));
+            Assert.Equal(r[1], r[0]);
+            Assert.Equal(r[3], r[2]);
+        }
     }
 
     // The point of sale (the "PointOfSales" start's window).
@@ -155,6 +175,43 @@ namespace Enterprise.Tests.Part003
         public void ThePointOfSaleOpensOnADefaultCashLedgerNotListedFirst()
         {
             Assert.Equal("Retail", Restaurant003.Run(x => x.OpenPos("Cash " + Guid.NewGuid().ToString("N").Substring(0, 8))));
+        }
+
+        // A debtor picked in the party box makes the bill a credit sale of that party.
+        [Fact]
+        public void ADebtorPickedMakesTheBillACreditSale()
+        {
+            string name = "PARTY " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "Credit Sale of " + name + ", Balance is Dr: 0", name }, Restaurant003.Run(x => x.PickDebtor(name)));
+        }
+
+        // The discount spread over the items asks a user's password: a wrong one is refused (the box keeps it), the right one
+        // is taken (the box cleared).
+        [Fact]
+        public void TheItemDiscountTakesAUsersPasswordOnly()
+        {
+            Assert.Equal(new[] { "wrong", "" }, Restaurant003.Run(x => x.ItemDiscountPasswords()));
+        }
+
+        // The Item look-up lists an item with no barcode of its own (found by its search box too); picking it lists its
+        // batches by auto barcode.
+        [Fact]
+        public void TheItemLookUpListsAnItemWithoutABarcodeAndItsBatches()
+        {
+            string code = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] r = Restaurant003.Run(x => x.NonBarcodeLookUp(code));
+            Assert.Equal("DISH " + code, r[0]);
+            Assert.Equal("1", r[1]);
+            Assert.Equal(r[3], r[2]);
+        }
+
+        // The order button with "Invoice Multi SO": the day's orders not yet invoiced are listed, the one ticked handed to the bill.
+        [Fact]
+        public void TheOrderPickListsAnOrderNotInvoiced()
+        {
+            string[] r = Restaurant003.Run(x => x.PickOrder("M" + Guid.NewGuid().ToString("N").Substring(0, 8)));
+            Assert.Equal(r[0], r[1]);
+            Assert.Equal("True|1", r[2]);
         }
     }
 
@@ -326,6 +383,141 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
+        /// <summary>The KOT's daily number as it opens and after a take-away order's save, each with one above the day's vouchers of its type then.</summary>
+        public string[] DailyNumbers(string code)
+        {
+            LogIn();
+            long batch = NewDish(code);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                Press(kot, "btnBilling_Click");
+                Func<string> expected = () => (Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE BranchID = 10001 AND VoucherType = '"
+                    + Field<string>(kot, "VOUCHERTYPE") + "' AND IFNULL(Form, '') = '" + Field<string>(kot, "FORMTYPE") + "' AND DATE(TransactionDate) = DATE('"
+                    + ZenbeVia.General.SoftwareDate.ToString("yyyy-MM-dd") + "')").Tables[0].Rows[0][0]) + 1).ToString();
+                r.Add(Field<Control>(kot, "txtDailyVNo").Text); r.Add(expected());
+                var waiters = Field<ComboBox>(kot, "cbwaiter");
+                waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
+                Press(kot, "ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch });
+                Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
+                Press(kot, "btnSave_Click");
+                r.Add(Field<Control>(kot, "txtDailyVNo").Text); r.Add(expected());
+                kot.Close();
+            });
+            TicketsDone(code);
+            return r.ToArray();
+        }
+
+        /// <summary>The kitchen tickets of the orders taken by this code's waiter marked printed, so they don't queue before the print service's test.</summary>
+        static void TicketsDone(string code) => ZenbeVia.DB.ExecuteNonQuery("UPDATE tblKitchenPrint k JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = k.InvTransactionMasterID "
+            + "JOIN tblEmployee e ON e.EmployeeID = m.EmployeeID SET k.IsPrinted = TRUE WHERE e.EmployeeCode = '" + code + "'");
+
+        /// <summary>The point of sale as its start opens it.</summary>
+        static PelneTo.frmPOS OpenPosWindow()
+        {
+            var pos = new PelneTo.frmPOS("Sales", ZenbeVia.Settings.MainSettings.DefaultSalesFormType, true);
+            pos.Show();
+            return pos;
+        }
+
+        /// <summary>A debtor of this name picked in the point of sale's party box: the credit-sale note and the party name shown.</summary>
+        public string[] PickDebtor(string name)
+        {
+            LogIn();
+            var party = new CydaVo.Masters.AccountLedgers { LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true };
+            party.LedgerID = party.Save();
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                var parties = Field<ComboBox>(pos, "cbParty");
+                parties.SelectedIndex = parties.FindStringExact(name);
+                r.Add(Field<Control>(pos, "lblCreditSaleInfo").Text.Trim());
+                r.Add(Field<Control>(pos, "txtPartyName").Text);
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>The point of sale's "apply discount to items" with a wrong password, then the administrator's: the password box after each.</summary>
+        public string[] ItemDiscountPasswords()
+        {
+            LogIn();
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                var box = Field<Control>(pos, "txtDiscAuthenticationPswd");
+                foreach (string password in new[] { "wrong", "admin" })
+                {
+                    box.Text = password;
+                    Press(pos, "btnApplydiscountstoItems_Click");   // the wrong one: "Authentication Failed"
+                    r.Add(box.Text);
+                }
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>
+        /// A dish saved without a barcode, with a second batch; the point of sale's Item look-up: the dish's name listed, the rows
+        /// its search box leaves for the code, and the dish picked: its batches' auto barcodes (the batch grid's and the saved ones).
+        /// (With one batch the pick adds it to the bill at once, which stops at the bill's missing cells and buzzes.)
+        /// </summary>
+        public string[] NonBarcodeLookUp(string code)
+        {
+            LogIn();
+            long batch = NewDish(code);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblProductBatches (ProductID, BranchID, AutoBarcode, Barcode, SalesRate) SELECT ProductID, BranchID, "
+                + "(SELECT MAX(AutoBarcode) + 1 FROM tblProductBatches), (SELECT MAX(AutoBarcode) + 1 FROM tblProductBatches), 13 FROM tblProductBatches WHERE ProductBatchID = " + batch);
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                Press(pos, "btnItemlookup_Click");   // its panel shows as the window opens: the first press hides it
+                Press(pos, "btnItemlookup_Click");
+                var items = Field<DataGridView>(pos, "dgvNonBarCodeItem");
+                var row = items.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells["DGVNBCDESCRIPTION"].Value) == "DISH " + code);
+                r.Add(Convert.ToString(row.Cells["DGVNBCDESCRIPTION"].Value));
+                Field<Control>(pos, "txtNonBCodeItemSearch").Text = "DISH " + code;
+                r.Add(items.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow).ToString());
+                items.CurrentCell = items.Rows[0].Cells[0];
+                pos.GetType().GetMethod("dgvNonBarCodeItem_CellClick", Any).Invoke(pos, new object[] { items, new DataGridViewCellEventArgs(0, 0) });
+                r.Add(string.Join(",", Field<DataGridView>(pos, "dgvNonBCBatch").Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow)
+                    .Select(x => Convert.ToString(x.Cells["colDGVNBCAutoBarCode"].Value))));
+                pos.Close();
+            });
+            r.Add(string.Join(",", ZenbeVia.DB.ExecuteQuery("SELECT b.AutoBarcode FROM tblProductBatches b JOIN tblProductBatches a ON a.ProductID = b.ProductID WHERE a.ProductBatchID = "
+                + batch + " ORDER BY b.ProductBatchID").Tables[0].Rows.Cast<System.Data.DataRow>().Select(x => Convert.ToString(x[0]))));
+            return r.ToArray();
+        }
+
+        /// <summary>A dine-in order; the point of sale's order pick (Invoice Multi SO) shown, the order ticked: its id, the id handed to the bill, whether the bill took it and the rows handed.</summary>
+        public string[] PickOrder(string code)
+        {
+            long order = OrderId(code);
+            TicketsDone(code);
+            var r = new List<string> { order.ToString() };
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                pos.dgvMultiSO = new DataGridView();
+                var pick = new PelneTo.frmMultiSOForInvoice(pos);
+                pick.Show();
+                Press(pick, "btnShow_Click");
+                var orders = Field<DataGridView>(pick, "dgvOrders");
+                var row = orders.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells["InvMasterID"].Value) == order.ToString());
+                row.Cells["Select"].Value = true;
+                Press(pick, "btnOK_Click");
+                r.Add(Convert.ToString(pos.dgvMultiSO.Rows[0].Cells["InvMasterID"].Value));
+                r.Add(pos.HasMultiSOSelected.ToString() + "|" + pos.dgvMultiSO.Rows.Count);   // the bill reads every row as an order
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
         /// <summary>The restaurant window as the KOT start opens it (its Shown handler run).</summary>
         static GarteFen.Transactions.frmTouchSales OpenKot()
         {
@@ -412,6 +604,30 @@ namespace Enterprise.Tests.Part003
             thread.Start();
             Assert.True(thread.Join(60000));
             return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
+        }
+
+        /// <summary>
+        /// The order edit window's Change Type save (frmEditVoucher.btnSaveType_Click) as it passes the order: TakeAway at another
+        /// table, seat B, with a customer; the order's eat type, table, seat and customer before and after, and that table's id.
+        /// </summary>
+        public string[] ChangeEatType(string code, long order)
+        {
+            LogIn();
+            TicketsDone(code);
+            var other = new IxdeNex.Masters.SittingTables { TableNo = "U" + code, NoofSeats = 2 };
+            other.TableID = other.Save();
+            Func<string> saved = () => string.Join("|", ZenbeVia.DB.ExecuteQuery("SELECT IFNULL([InOut], ''), TableID, IFNULL(SeatNumber, ''), IFNULL(PartyName, '') "
+                + "FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + order).Tables[0].Rows[0].ItemArray.Select(Convert.ToString));
+            var r = new List<string> { saved() };
+            long id = new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                InvTransactionMasterID = order, InOut = "TakeAway", TableID = (int)other.TableID, TransactionDate = ZenbeVia.General.SoftwareDate.Date,
+                PartyName = "Guest " + code, Address1 = "", Address2 = "", Address3 = "", Address4 = "", SeatNumber = "B"
+            }.UpdateTransacationEatType();
+            r.Add(saved());
+            r.Add(other.TableID.ToString());
+            r.Add(id.ToString());
+            return r.ToArray();
         }
 
         /// <summary>The kitchen message window as the order look-up fills it, sent empty and then with a text; the table's messages after each.</summary>
