@@ -113,9 +113,9 @@ CREATE PROCEDURE SP_COMN_SaveFastMovingKeyboardProducts([BranchID] bigint, [Keyp
   [AutoBarcode] varchar(100), [ProductShortName] varchar(100))
 BEGIN
   DECLARE vBatch bigint;
-  SET vBatch = IFNULL((SELECT MIN(ProductBatchID) FROM tblProductBatches WHERE BranchID = [BranchID]
-                        AND CAST(AutoBarcode AS char) = [AutoBarcode]),
-               (SELECT MIN(ProductBatchID) FROM tblProductBatches WHERE BranchID = [BranchID] AND Barcode = [AutoBarcode]));
+  SET vBatch = IFNULL((SELECT MIN(b.ProductBatchID) FROM tblProductBatches b WHERE b.BranchID = [BranchID]
+                        AND CAST(b.AutoBarcode AS char) = [AutoBarcode]),
+               (SELECT MIN(b.ProductBatchID) FROM tblProductBatches b WHERE b.BranchID = [BranchID] AND b.Barcode = [AutoBarcode]));
   IF vBatch IS NULL THEN
     SELECT 0;
   ELSE

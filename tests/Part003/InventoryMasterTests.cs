@@ -764,5 +764,120 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(product.ProductName, loaded);
             Assert.Equal(product.ProductCode, code);
         }
+
+        // The item master's flavours (its Size/Flavor button and Flag box open frmProductFlavor with the product): the
+        // grid saved afresh each time (a blank row skipped), shown again, and offered by the invoice's flavour pick
+        // (frmSelectFlavor).
+        [Fact]
+        public void AProductsFlavoursAreSavedFromItsFlavourWindowAndOfferedByTheFlavourPick()
+        {
+            Products product = NewProduct();
+            string[] first = null, second = null, picked = null;
+            Ui.Run(() =>
+            {
+                void Keep(params string[] flavours)
+                {
+                    var f = new JalroNia.Inventory.Masters.frmProductFlavor(product.ProductID, product.ProductName);
+                    var table = (DataTable)C<DataGridView>(f, "dgvFlavor").DataSource;   // the rows the user leaves in the grid
+                    table.Rows.Clear();
+                    foreach (string flavour in flavours)
+                    {
+                        DataRow row = table.NewRow();
+                        row["FlavorName"] = flavour;
+                        table.Rows.Add(row);
+                    }
+                    f.Show();
+                    Call(f, "saveButton1_Click", null, EventArgs.Empty);
+                }
+                string[] Shown()
+                {
+                    var f = new JalroNia.Inventory.Masters.frmProductFlavor(product.ProductID, product.ProductName);
+                    f.Show();
+                    string[] names = C<DataGridView>(f, "dgvFlavor").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => Convert.ToString(r.Cells["FlavorName"].Value)).ToArray();
+                    f.Close();
+                    return names;
+                }
+                Keep("Mango", "", "Vanilla");
+                first = Shown();
+                Keep("Vanilla", "Lime");
+                second = Shown();
+                var invoiceGrid = new ZenbeVia.Windows.Forms.DataGridView();
+                var pick = new JalroNia.Inventory.Masters.frmSelectFlavor(ref invoiceGrid, product.ProductID, product.ProductName, true);
+                pick.Show();
+                picked = pick.dgvPSFlavor.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["PFlavor"].Value)).ToArray();
+                pick.Close();
+            });
+            Assert.Equal(new[] { "Mango", "Vanilla" }, first);
+            Assert.Equal(new[] { "Vanilla", "Lime" }, second);
+            Assert.Equal(second, picked);
+        }
+
+        // The item master's System Generated Barcode box: each unit picked whose barcode is empty gets a number of its own
+        // above every barcode kept (a typed one stays, a unit not picked gets none); the manual barcode box the same.
+        [Fact]
+        public void TheItemMastersSystemBarcodesAreNewNumbersEachItsOwn()
+        {
+            Products product = NewProduct();
+            string[] barcodes = null;
+            bool units = ZenbeVia.Settings.InventorySettings.AllowMultiunits;
+            try
+            {
+                ZenbeVia.Settings.InventorySettings.AllowMultiunits = true;
+                Ui.Run(() =>
+                {
+                    var f = new frmItems();
+                    f.Show();
+                    C<ComboBox>(f, "cbUnit2").SelectedValue = 1L;
+                    C<ComboBox>(f, "cbUnit3").SelectedValue = 1L;
+                    C<TextBox>(f, "txtBarCode3").Text = "KEEP";
+                    C<CheckBox>(f, "chkSystemGeneratedBarcode").Checked = true;
+                    C<CheckBox>(f, "chkMannualBarcodeGenerate").Checked = true;
+                    barcodes = new[] { "txtBarcode2", "txtBarCode3", "txtBarCode4", "txtManualBarcode" }.Select(n => C<TextBox>(f, n).Text).ToArray();
+                    f.Close();
+                });
+            }
+            finally
+            {
+                ZenbeVia.Settings.InventorySettings.AllowMultiunits = units;
+            }
+            Assert.Equal("KEEP", barcodes[1]);
+            Assert.Equal("", barcodes[2]);
+            long unit2 = Convert.ToInt64(barcodes[0]), manual = Convert.ToInt64(barcodes[3]);
+            Assert.True(unit2 > product.AutoBarcode);
+            Assert.True(manual > unit2);
+        }
+
+        // The item master's POS Fast Moving Item window: an item put on a key of a keypad group by its auto barcode, the
+        // group listed; a key given again takes the new item; no display order or an unknown barcode saves nothing.
+        [Fact]
+        public void AFastMovingKeyIsSavedByTheItemsBarcodeAndListedInItsGroup()
+        {
+            Products tea = NewProduct(), milk = NewProduct();
+            string group = Fresh("K");
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
+                f.Show();
+                void Save(string order, string barcode, string shortName)
+                {
+                    C<TextBox>(f, "txtKeypadGroup").Text = group;
+                    C<TextBox>(f, "txtDisplayOrder").Text = order;
+                    C<TextBox>(f, "txtBarcode").Text = barcode;
+                    C<TextBox>(f, "txtShortName").Text = shortName;
+                    Call(f, "btnSave_Click", null, EventArgs.Empty);
+                }
+                Save("1", tea.AutoBarcode.ToString(), "TEA");
+                Save("2", tea.AutoBarcode.ToString(), "TEA");
+                Save("2", milk.AutoBarcode.ToString(), "MILK");
+                Save("", tea.AutoBarcode.ToString(), "TEA");
+                Save("3", "NO" + Fresh(""), "NONE");
+                listed = C<DataGridView>(f, "dgvItems").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["DispOrder"].Value + ":" + r.Cells["ProductBatchID"].Value).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "1:" + tea.ProductBatchID, "2:" + milk.ProductBatchID }, listed);
+        }
     }
 }
