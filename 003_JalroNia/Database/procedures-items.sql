@@ -1,7 +1,7 @@
 -- Items: the item master's flavours (frmProductFlavor, frmSelectFlavor), system barcodes and the point of sale's fast
 -- moving keys (frmPOSFastMovingItems); the KOT's day of finished products and its reservation report (F7-Menu); the
--- serial/IMEI checks of the voucher saves; the service window's later steps (services done, agent transfer, closing,
--- report, search, a serial's history); App Settings' grid designs from the master branch.
+-- serial/IMEI checks of the voucher saves; the service window's later steps (services done, closing, report, search, a
+-- serial's history); App Settings' grid designs from the master branch.
 SET sql_mode = 'MSSQL';
 
 -- A product's flavours (frmProductFlavor: the item master's Size/Flavor button and its Flag box on save).
@@ -28,20 +28,14 @@ CREATE TABLE IF NOT EXISTS tblSystemBarcode (
 );
 
 -- What the service window's later tabs keep of a job card (tblServiceMaster, procedures-sales.sql): the services tab's
--- done date, rate, consumed items' amount and their inventory voucher; the agent tab's agent, dates and charge; the
--- invoice tab's closing.
+-- done date, consumed items' amount and their inventory voucher; the invoice tab's closing.
 CREATE TABLE IF NOT EXISTS tblServiceJobWork (
   BranchID bigint NOT NULL,
   JobNo bigint NOT NULL,
   ServiceDoneDate datetime NULL,
-  ServiceRate decimal(18,4) NOT NULL DEFAULT 0,
   ConsumedQtyAmount decimal(18,4) NOT NULL DEFAULT 0,
   InvTransMasterID bigint NOT NULL DEFAULT 0,
   IsWarrantyService varchar(5) NOT NULL DEFAULT '0',
-  AgentID bigint NOT NULL DEFAULT 0,
-  DespatchDate datetime NULL,
-  DespathReturnDate datetime NULL,
-  AgentRate decimal(18,4) NOT NULL DEFAULT 0,
   ClosingRemarks varchar(500) NULL,
   BilledRate decimal(18,4) NOT NULL DEFAULT 0,
   InvoiceDate datetime NULL,
@@ -205,8 +199,9 @@ END//
 
 -- ---------- The service window's later tabs (ServiceTransaction) ----------
 
--- UpdateServices (the Services tab's save): the job's status, done date, rate, consumed items' amount and their
--- voucher (the new one, else the one it had); the job card's ID, 0 when the branch has no such job or it is closed.
+-- UpdateServices (the Services tab's save): the job's status, rate, done date, consumed items' amount and their voucher
+-- (the new one, else the one it had); the job card's ID, 0 when the branch has no such job or it is closed. (The agent
+-- values it is passed are the tab's zeros and today.)
 CREATE PROCEDURE ServiceMaster_ServicesUpdate([@BranchID] bigint, [@JobNo] bigint, [@Status] varchar(50), [@ServiceDoneDate] datetime,
   [@UnitRate] decimal(18,4), [@ConsumedQtyAmount] decimal(18,4), [@AgentID ] bigint, [@DespatchDate] datetime,
   [@DespathReturnDate] datetime, [@AgentRate] decimal(18,4), [@InvTransMasterID] bigint, [@PrevInvTransMasterID] bigint,
@@ -217,30 +212,11 @@ BEGIN
   IF vID IS NULL THEN
     SELECT 0;
   ELSE
-    UPDATE tblServiceMaster SET Status = IFNULL([@Status], Status) WHERE ServiceTransID = vID;
+    UPDATE tblServiceMaster SET Status = IFNULL([@Status], Status), UnitRate = IFNULL([@UnitRate], UnitRate) WHERE ServiceTransID = vID;
     INSERT INTO tblServiceJobWork (BranchID, JobNo) VALUES ([@BranchID], [@JobNo]) ON DUPLICATE KEY UPDATE JobNo = JobNo;
-    UPDATE tblServiceJobWork SET ServiceDoneDate = [@ServiceDoneDate], ServiceRate = IFNULL([@UnitRate], 0),
-      ConsumedQtyAmount = IFNULL([@ConsumedQtyAmount], 0), IsWarrantyService = IFNULL([@IsWarrantyService], '0'),
+    UPDATE tblServiceJobWork SET ServiceDoneDate = [@ServiceDoneDate], ConsumedQtyAmount = IFNULL([@ConsumedQtyAmount], 0), IsWarrantyService = IFNULL([@IsWarrantyService], '0'),
       InvTransMasterID = CASE WHEN [@InvTransMasterID] > 0 THEN [@InvTransMasterID]
                               WHEN [@PrevInvTransMasterID] > 0 THEN [@PrevInvTransMasterID] ELSE InvTransMasterID END
-    WHERE BranchID = [@BranchID] AND JobNo = [@JobNo];
-    SELECT vID;
-  END IF;
-END//
-
--- UpdateServicesForAgentTransfer (the Agent tab's save): the agent the job goes to, its dates and charge; the job
--- card's ID, else 0.
-CREATE PROCEDURE ServiceMaster_UpdateForAgentTransfer([@BranchID] bigint, [@JobNo] bigint, [@AgentID ] bigint,
-  [@DespatchDate] datetime, [@DespathReturnDate] datetime, [@AgentRate] decimal(18,4))
-BEGIN
-  DECLARE vID bigint;
-  SET vID = (SELECT ServiceTransID FROM tblServiceMaster WHERE BranchID = [@BranchID] AND JobNo = [@JobNo] AND NOT Locked);
-  IF vID IS NULL THEN
-    SELECT 0;
-  ELSE
-    INSERT INTO tblServiceJobWork (BranchID, JobNo) VALUES ([@BranchID], [@JobNo]) ON DUPLICATE KEY UPDATE JobNo = JobNo;
-    UPDATE tblServiceJobWork SET AgentID = IFNULL([@AgentID ], 0), DespatchDate = [@DespatchDate],
-      DespathReturnDate = [@DespathReturnDate], AgentRate = IFNULL([@AgentRate], 0)
     WHERE BranchID = [@BranchID] AND JobNo = [@JobNo];
     SELECT vID;
   END IF;
@@ -267,64 +243,60 @@ BEGIN
   END IF;
 END//
 
--- The report, the search and the history read the job card with its service, its later tabs and its agent.
+-- The report, the search and the history read the job card with its service and its later tabs.
 
 -- LoadReports (the Reports tab's Show): the branch's jobs booked in the dates, of the status picked (All: every one;
--- Issued Pending: sent to an agent and not yet issued to the customer; another: the jobs whose status begins with it, so
+-- Issued Pending: the work done (Completed, Returned) and the job not yet issued; another: the jobs whose status begins with it, so
 -- Return takes Returned).
 CREATE PROCEDURE ServiceMaster_Report([@BranchID] bigint, [@Status] varchar(50), [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
   SELECT JobNo, OrderDate AS `Date`, CustomerName AS Customer, Mobile, Service, SerialNo, Complaints, Status,
-         ExpectedDeliveryDate AS ExpectedDelivery, ServiceDoneDate AS DoneDate, Agent, CAST(UnitRate AS double) AS Rate,
+         ExpectedDeliveryDate AS ExpectedDelivery, ServiceDoneDate AS DoneDate, CAST(UnitRate AS double) AS Rate,
          CAST(AdvAmt AS double) AS Advance, CAST(ConsumedQtyAmount AS double) AS ConsumedAmount,
-         CAST(AgentRate AS double) AS AgentCharge, CAST(BilledRate AS double) AS BilledAmount, InvoiceDate
+         CAST(BilledRate AS double) AS BilledAmount, InvoiceDate
   FROM (SELECT s.ServiceTransID, s.BranchID, s.JobNo, s.OrderDate, s.CustomerName, s.Mobile, s.Phone, s.SerialNo, s.ProductRemarks,
            s.Complaints, s.Status, s.ExpectedDeliveryDate, s.UnitRate, s.AdvAmt, s.IsWarranty, s.ServiceID,
            IFNULL(p.ProductID, 0) AS ProductID, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductName, '') AS Service,
            IFNULL(b.Barcode, '') AS Barcode, w.ServiceDoneDate, IFNULL(w.ConsumedQtyAmount, 0) AS ConsumedQtyAmount,
-           IFNULL(w.AgentID, 0) AS AgentID, IFNULL(a.LedgerName, '') AS Agent, w.DespatchDate, w.DespathReturnDate,
-           IFNULL(w.AgentRate, 0) AS AgentRate, w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
+           w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
     FROM tblServiceMaster s
       LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
       LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
-      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo
-      LEFT JOIN tblAccLedger a ON a.LedgerID = w.AgentID) j
+      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo) j
   WHERE BranchID = [@BranchID] AND DATE(OrderDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
     AND (IFNULL([@Status], '') IN ('', 'All')
-         OR ([@Status] = 'Issued Pending' AND AgentID > 0 AND Status <> 'Issued')
+         OR ([@Status] = 'Issued Pending' AND Status IN ('Completed', 'Returned'))
          OR ([@Status] <> 'Issued Pending' AND Status LIKE CONCAT([@Status], '%')))
   ORDER BY JobNo;
 END//
 
 -- Search (the job, agent and invoice tabs' search boxes): the branch's jobs whose field picked holds the text (Code:
 -- the job number or the service's code; Barcode: the service's barcode or the item's serial; Product: the service;
--- Attribute: the item's description; Agent; Name; Mobile; JobNo; SearchString: any of them).
+-- Attribute: the item's description; Name; Mobile; JobNo; SearchString and any other, such as the agent tab's Agent:
+-- any of them).
 CREATE PROCEDURE ServiceMaster_Search([@BranchID] bigint, [@SearchIn] varchar(50), [@SearchString] varchar(200))
 BEGIN
   DECLARE t varchar(210) DEFAULT CONCAT('%', IFNULL([@SearchString], ''), '%');
-  SELECT JobNo, OrderDate AS `Date`, CustomerName AS Customer, Mobile, Service, SerialNo, ProductRemarks AS Item, Status, Agent
+  SELECT JobNo, OrderDate AS `Date`, CustomerName AS Customer, Mobile, Service, SerialNo, ProductRemarks AS Item, Status
   FROM (SELECT s.ServiceTransID, s.BranchID, s.JobNo, s.OrderDate, s.CustomerName, s.Mobile, s.Phone, s.SerialNo, s.ProductRemarks,
            s.Complaints, s.Status, s.ExpectedDeliveryDate, s.UnitRate, s.AdvAmt, s.IsWarranty, s.ServiceID,
            IFNULL(p.ProductID, 0) AS ProductID, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductName, '') AS Service,
            IFNULL(b.Barcode, '') AS Barcode, w.ServiceDoneDate, IFNULL(w.ConsumedQtyAmount, 0) AS ConsumedQtyAmount,
-           IFNULL(w.AgentID, 0) AS AgentID, IFNULL(a.LedgerName, '') AS Agent, w.DespatchDate, w.DespathReturnDate,
-           IFNULL(w.AgentRate, 0) AS AgentRate, w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
+           w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
     FROM tblServiceMaster s
       LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
       LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
-      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo
-      LEFT JOIN tblAccLedger a ON a.LedgerID = w.AgentID) j
+      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo) j
   WHERE BranchID = [@BranchID] AND CASE [@SearchIn]
       WHEN 'Code' THEN CAST(JobNo AS char) LIKE t OR ProductCode LIKE t
       WHEN 'JobNo' THEN CAST(JobNo AS char) LIKE t
       WHEN 'Barcode' THEN Barcode LIKE t OR SerialNo LIKE t
       WHEN 'Product' THEN Service LIKE t
       WHEN 'Attribute' THEN ProductRemarks LIKE t
-      WHEN 'Agent' THEN Agent LIKE t
       WHEN 'Name' THEN CustomerName LIKE t
       WHEN 'Mobile' THEN Mobile LIKE t OR Phone LIKE t
       ELSE CAST(JobNo AS char) LIKE t OR CustomerName LIKE t OR Mobile LIKE t OR Phone LIKE t OR SerialNo LIKE t
-        OR Service LIKE t OR ProductRemarks LIKE t OR Agent LIKE t END
+        OR Service LIKE t OR ProductRemarks LIKE t END
   ORDER BY JobNo DESC;
 END//
 
@@ -337,13 +309,11 @@ BEGIN
            s.Complaints, s.Status, s.ExpectedDeliveryDate, s.UnitRate, s.AdvAmt, s.IsWarranty, s.ServiceID,
            IFNULL(p.ProductID, 0) AS ProductID, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductName, '') AS Service,
            IFNULL(b.Barcode, '') AS Barcode, w.ServiceDoneDate, IFNULL(w.ConsumedQtyAmount, 0) AS ConsumedQtyAmount,
-           IFNULL(w.AgentID, 0) AS AgentID, IFNULL(a.LedgerName, '') AS Agent, w.DespatchDate, w.DespathReturnDate,
-           IFNULL(w.AgentRate, 0) AS AgentRate, w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
+           w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
     FROM tblServiceMaster s
       LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
       LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
-      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo
-      LEFT JOIN tblAccLedger a ON a.LedgerID = w.AgentID) j WHERE SerialNo = [@SerialNumber ] AND SerialNo <> ''
+      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo) j WHERE SerialNo = [@SerialNumber ] AND SerialNo <> ''
   ORDER BY OrderDate DESC, ServiceTransID DESC;
 END//
 

@@ -2,7 +2,10 @@ using System;
 using System.Data;
 using System.IO;
 using System.Net;
+using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests.Part003
@@ -81,6 +84,116 @@ namespace Enterprise.Tests.Part003
                 ZenbeVia.General.BRANCHID = branch;
                 ZenbeVia.General.SYSTEMCODE = systemCode;
             }
+        }
+
+        // The service window's later tabs (Inventory > Transactions > Service) on a job booked from its first tab: the
+        // Services tab's save (refused with no status), the Invoice tab's closing (after which the services save is
+        // refused: the job is closed); each read back from the Reports tab, the search box and the item's history by its
+        // serial number.
+        [Fact]
+        public void AServiceJobsWorkAndClosingAreSavedAndShownInItsReportSearchAndHistory()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string code = "SV" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), serial = "SN" + code;
+            var service = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "REPAIR " + code, ItemType = "Service", BatchCriteria = "None", BasicUnitID = 1,
+                StdSalesPrice = 40, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(service.SaveProducts() > 0);
+            DateTime today = ZenbeVia.General.SoftwareDate.Date;
+            string[] report = null, afterClose = null, search = null, history = null;
+            long account = ZenbeVia.Settings.AccountsSettings.DefaultServiceAccount;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                    form.Show();
+                    T F<T>(string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+                    void Click(string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    string[] Grid(string name, params string[] columns) => F<DataGridView>(name).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
+                    void Tab(string page) => F<TabControl>("tabControl1").SelectedTab = F<TabPage>(page);   // its dates are read from their text
+                    string[] Report()
+                    {
+                        Tab("Report");
+                        F<ComboBox>("cbStatusRpt").Text = "All";
+                        F<DateTimePicker>("dtpFromDate").Value = today;
+                        F<DateTimePicker>("dtpToDate").Value = today;
+                        Click("btnShow_Click");
+                        return Grid("dgvReport", "JobNo", "Service", "SerialNo", "Status", "Rate", "BilledAmount")
+                            .Where(r => r.Contains(serial)).ToArray();
+                    }
+
+                    // The job, booked as its first tab saves it.
+                    F<ComboBox>("cbService").SelectedIndex = -1;      // picked from the list, which fills its rate
+                    F<ComboBox>("cbService").SelectedValue = service.ProductBatchID;
+                    F<DateTimePicker>("dtpOrderDate").Value = today;
+                    F<TextBox>("txtSerialNo").Text = serial;
+                    F<TextBox>("txtComplaints").Text = "No power";
+                    F<TextBox>("txtMobile").Text = "0501234567";
+                    string job = F<TextBox>("txtJobNo").Text;
+                    Click("btnSaveOrder_Click");
+
+                    // Services: first without a status (refused), then completed at 55 with no items used.
+                    Tab("Service");
+                    F<TextBox>("txtJobNoService").Text = job;
+                    F<ComboBox>("cbStatusServices").SelectedIndex = -1;
+                    F<DateTimePicker>("dtpServiceDoneDate").Value = today;
+                    F<TextBox>("txtUnitRateServices").Text = "55";
+                    F<TextBox>("txtCosumedQtyAmt").Text = "0";
+                    Click("btnSaveService_Click");
+                    string refused = Report().Single();
+                    Tab("Service");
+                    F<TextBox>("txtJobNoService").Text = job;
+                    F<ComboBox>("cbStatusServices").Text = "Completed";
+                    F<TextBox>("txtUnitRateServices").Text = "55";
+                    F<TextBox>("txtCosumedQtyAmt").Text = "0";
+                    Click("btnSaveService_Click");
+
+                    report = new[] { refused, Report().Single() };
+
+                    // Invoice: closed to the first customer offered, billed 70, with the default service account set.
+                    Tab("Invoice");
+                    ZenbeVia.Settings.AccountsSettings.DefaultServiceAccount = Convert.ToInt64(F<ComboBox>("cbInvoiceCustomers").SelectedValue ?? 1L);
+                    F<TextBox>("txtJobNoinvoice").Text = job;
+                    F<ComboBox>("cbClosingRemarks").Text = "Service-Delivery";
+                    F<TextBox>("txtInvoiceUnitRate").Text = "70";
+                    F<DateTimePicker>("dtpInvoiceDate").Value = today;
+                    Click("btnSaveInvoice_Click");
+                    Tab("Service");
+                    F<TextBox>("txtJobNoService").Text = job;
+                    F<ComboBox>("cbStatusServices").Text = "Returned";
+                    F<TextBox>("txtUnitRateServices").Text = "1";
+                    F<TextBox>("txtCosumedQtyAmt").Text = "0";
+                    Click("btnSaveService_Click");
+                    afterClose = Report();
+
+                    Tab("Service");
+                    F<ComboBox>("cbSearchIn").Text = "Barcode";
+                    F<TextBox>("txtSearchString").Text = serial;
+                    search = Grid("dgvSearchResults", "JobNo", "SerialNo", "Status");
+                    Tab("Order");
+                    F<TextBox>("txtSerialNo").Text = serial;
+                    Click("btnShowHistory_Click");
+                    history = Grid("dgvHistory", "JobNo", "Service", "Status");
+                    form.Close();
+                });
+            }
+            finally
+            {
+                ZenbeVia.Settings.AccountsSettings.DefaultServiceAccount = account;
+            }
+            string number = report[0].Split('|')[0], name = "REPAIR " + code;
+            Assert.Equal($"{number}|{name}|{serial}|Pending|40|0", report[0]);
+            Assert.Equal($"{number}|{name}|{serial}|Completed|55|0", report[1]);
+            Assert.Equal($"{number}|{name}|{serial}|Issued|55|70", afterClose.Single());
+            Assert.Equal(new[] { number + "|" + serial + "|Issued" }, search);
+            Assert.Equal(new[] { number + "|" + name + "|Issued" }, history);
         }
     }
 }
