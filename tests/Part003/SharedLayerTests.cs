@@ -60,6 +60,10 @@ namespace Enterprise.Tests.Part003
             => SaveInvoice(0, type, form, prefix, party, account, lines);
 
         static long SaveInvoice(long editId, string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
+            => SaveInvoice(editId, "", type, form, prefix, party, account, lines);
+
+        // serials: the lines' serial numbers (their ProductDescription, as the invoices save a row's Serial cell).
+        static long SaveInvoice(long editId, string serials, string type, string form, string prefix, long party, long account, params (Products p, double qty)[] lines)
         {
             double total = lines.Sum(l => l.qty * l.p.StdSalesPrice);
             // The number the window shows for a new voucher of the series (GetNextVrNo); an edited voucher keeps its own.
@@ -84,7 +88,7 @@ namespace Enterprise.Tests.Part003
             {
                 line.ProductBatchID = p.ProductBatchID; line.ProductID = p.ProductID; line.Quantity = qty; line.UnitID = unit;
                 line.UnitPrice = p.StdSalesPrice; line.RateWithTax = p.StdSalesPrice; line.GrossValue = line.NetValue = line.NetAmount = qty * p.StdSalesPrice;
-                line.ProductDescription = ""; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
+                line.ProductDescription = serials; line.WareHouseID = 1; line.SupplierLedgerID = party; line.TransDate = today;
                 Assert.True(line.SaveDetails() > 0);
             }
 
@@ -254,6 +258,59 @@ namespace Enterprise.Tests.Part003
                 }
             });
             Assert.Equal(new[] { "Item code|120|True|False|MiddleLeft", "Item name|200|True|True|MiddleRight", "Notes|80|False|False|NotSet" }, seen);
+        }
+
+        // The serial/IMEI checks of the voucher saves (the sales invoice's with BlockNonStockSerialSelling, the branch
+        // transfer's, the sales return's: SelectCountofIMEI, GetDuplicateSerialVoucher): a serial bought is in stock once;
+        // sold, it is out of stock and the sale is named for it; the voucher being edited is left out of both.
+        [Fact]
+        public void ASerialBoughtIsInStockAndOnceSoldIsNamedByItsSale()
+        {
+            Products phone = Product(100);
+            string imei = "IM" + Fresh(), other = "IM" + Fresh(), prefix = "SI" + Fresh();
+            long customer = Ledger("Customer");
+            var check = new InventoryTransactionMaster();
+            Assert.Equal(0, check.SelectCountofIMEI(imei, 0));
+            long purchase = SaveInvoice(0, imei + "," + other, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", "PI" + Fresh(), Ledger("Supplier"), Ledger("Purchase"), (phone, 2));
+            Assert.Equal(1, check.SelectCountofIMEI(imei, 0));
+            Assert.Equal(0, check.SelectCountofIMEI(imei, purchase));
+            Assert.Equal("", check.GetDuplicateSerialVoucher(imei, ZenbeVia.General.SALES_INVOICE, 0));
+
+            long sale = SaveInvoice(0, imei, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", prefix, customer, Ledger("Sales"), (phone, 1));
+            Assert.Equal(0, check.SelectCountofIMEI(imei, 0));
+            Assert.Equal(1, check.SelectCountofIMEI(imei, sale));
+            Assert.Equal(1, check.SelectCountofIMEI(other, 0));
+            Assert.StartsWith(prefix, check.GetDuplicateSerialVoucher(imei, ZenbeVia.General.SALES_INVOICE, 0));
+            Assert.EndsWith("Party", check.GetDuplicateSerialVoucher(imei, ZenbeVia.General.SALES_INVOICE, 0));
+            Assert.Equal("", check.GetDuplicateSerialVoucher(imei, ZenbeVia.General.SALES_INVOICE, sale));
+            Assert.Equal("", check.GetDuplicateSerialVoucher(other, ZenbeVia.General.SALES_INVOICE, 0));
+        }
+
+        // App Settings' Set Master Branch Grid Design, in a branch other than the master: the master branch's layout of a
+        // grid replaces the branch's own of that grid; the branch's other layouts stay.
+        [Fact]
+        public void ABranchTakesTheMasterBranchsGridDesigns()
+        {
+            string shared = "GRID" + Fresh(), own = "GRID" + Fresh();
+            long branch = ZenbeVia.General.BRANCHID;
+            void Design(string code, string column, int width)
+            {
+                var design = new ZenbeVia.GridDesign { GridCode = code, Title = "", FontName = "Tahoma", FontSize = 9 };
+                Assert.True(design.SaveDetails(design.SaveMaster(), 0, column, column, width, 0, 1, false, 0, 9, true, false) > 0);
+            }
+            string[] Columns(string code) => ZenbeVia.DB.ExecuteQuery("SELECT d.ColumnName, d.ColumnWidth FROM tblGridDesignMaster m JOIN tblGridDesignDetails d " +
+                "ON d.GridDesignMasterID = m.GridDesignMasterID WHERE m.BranchID = " + branch + " AND m.GridCode = '" + code + "'").Tables[0].Rows
+                .Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDouble(r[1])).ToArray();
+            // The master branch's layout (the grid design window saves it in branch 1's login).
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblGridDesignMaster (BranchID, GridCode, FontName, FontSize) VALUES (1, '" + shared + "', 'Tahoma', 9); " +
+                "INSERT INTO tblGridDesignDetails (GridDesignMasterID, BranchID, ColumnIndex, ColumnName, ColumnText, ColumnWidth) " +
+                "VALUES (LAST_INSERT_ID(), 1, 0, 'MasterCode', 'MasterCode', 150); SELECT 1");
+            Design(shared, "OwnCode", 90);
+            Design(own, "OwnOnly", 60);
+            Assert.NotEqual(1L, branch);
+            new Products().SetAllBranchGridDesignsFromMasterBranch(Convert.ToInt32(branch));   // as the button does it outside branch 1
+            Assert.Equal(new[] { "MasterCode|150" }, Columns(shared));
+            Assert.Equal(new[] { "OwnOnly|60" }, Columns(own));
         }
     }
 }
