@@ -1,7 +1,7 @@
 -- Items: the item master's flavours (frmProductFlavor, frmSelectFlavor), system barcodes and the point of sale's fast
 -- moving keys (frmPOSFastMovingItems); the KOT's day of finished products and its reservation report (F7-Menu); the
 -- serial/IMEI checks of the voucher saves; the service window's later steps (services done, closing, report, search, a
--- serial's history); App Settings' grid designs from the master branch.
+-- serial's history); App Settings' grid designs from the master branch; the stock adjuster's Set to 0.
 SET sql_mode = 'MSSQL';
 
 -- A product's flavours (frmProductFlavor: the item master's Size/Flavor button and its Flag box on save).
@@ -344,6 +344,50 @@ BEGIN
     WHERE m.BranchID = 1;
   END IF;
   SELECT n;
+END//
+
+-- ---------- The stock adjuster's Set to 0 (Zero) and Load Non Entered Product Stock (frmStockAdjusters) ----------
+
+-- Products.LoadProductsByWarehouse: the branch's active batches with their stock in the warehouse (fnInvBatchStock): P
+-- those above zero, N those below, All every one; excessqty is the stock (Set to 0 saves minus it), shortfallqty its
+-- opposite, currentcostperitem the batch's purchase rate.
+CREATE PROCEDURE CmdSelectAllWithWarhouse([@BranchID] bigint, [@WarehouseID] bigint, [@Cndn] varchar(10))
+BEGIN
+  SELECT ProductBatchID, ProductID, ProductCode, ProductName, Barcode, UnitID, CAST(Stock AS double) AS CLOSINGSTOCK,
+         CAST(Stock AS double) AS excessqty, CAST(-Stock AS double) AS shortfallqty, CAST(Cost AS double) AS currentcostperitem
+  FROM (SELECT b.ProductBatchID, p.ProductID, p.ProductCode, p.ProductName, IFNULL(b.Barcode, '') AS Barcode,
+               IFNULL(p.UnitID, 0) AS UnitID, b.PurchaseRate AS Cost, fnInvBatchStock([@BranchID], b.ProductBatchID, [@WarehouseID]) AS Stock
+        FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+        WHERE b.BranchID = [@BranchID] AND p.IsActive AND b.IsActive) s
+  WHERE CASE [@Cndn] WHEN 'P' THEN Stock > 0 WHEN 'N' THEN Stock < 0 ELSE TRUE END
+  ORDER BY ProductName;
+END//
+
+-- Products.LoadProductsByWarehouseAndDate (Load Non Entered Product Stock with the date box ticked): the same, with the
+-- stock as it was at the end of that day (the opening stock and the lines of the active vouchers dated up to it).
+CREATE PROCEDURE CmdSelectAllWithWarhouseAndDate([@BranchID] bigint, [@WarehouseID] bigint, [@Cndn] varchar(10), [@TDate] datetime)
+BEGIN
+  SELECT ProductBatchID, ProductID, ProductCode, ProductName, Barcode, UnitID, CAST(Stock AS double) AS CLOSINGSTOCK,
+         CAST(Stock AS double) AS excessqty, CAST(-Stock AS double) AS shortfallqty, CAST(Cost AS double) AS currentcostperitem
+  FROM (SELECT b.ProductBatchID, p.ProductID, p.ProductCode, p.ProductName, IFNULL(b.Barcode, '') AS Barcode,
+               IFNULL(p.UnitID, 0) AS UnitID, b.PurchaseRate AS Cost,
+               IF([@WarehouseID] = 1, b.OpeningStock, 0)
+               + IFNULL((SELECT SUM(d.InwardsQty - d.OutwardsQty) FROM tblInvTransactionDetails d
+                         JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
+                         WHERE d.BranchID = [@BranchID] AND d.ProductBatchID = b.ProductBatchID AND d.WarehouseID = [@WarehouseID]
+                           AND m.IsActive AND DATE(m.TransactionDate) <= DATE([@TDate])), 0) AS Stock
+        FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID
+        WHERE b.BranchID = [@BranchID] AND p.IsActive AND b.IsActive) s
+  WHERE CASE [@Cndn] WHEN 'P' THEN Stock > 0 WHEN 'N' THEN Stock < 0 ELSE TRUE END
+  ORDER BY ProductName;
+END//
+
+-- Set to 0's save (frmStockAdjusters.Save1): the warehouse its excess comes from, then the one its shortage goes to, as
+-- the adjuster's own save takes them (Sp_GetShrtAndExcessLedger: the branch's first warehouse stands for both).
+CREATE PROCEDURE usp_Get_ExcessAndShortageWarehouses([BRANCHID] bigint)
+BEGIN
+  SELECT IFNULL(MIN(w.WarehouseID), 1) AS EXCESSWAREHOUSEID FROM tblWarehouse w WHERE w.BranchID = [BRANCHID];
+  SELECT IFNULL(MIN(w.WarehouseID), 1) AS SHORTAGEWAREHOUSEID FROM tblWarehouse w WHERE w.BranchID = [BRANCHID];
 END//
 
 DELIMITER ;

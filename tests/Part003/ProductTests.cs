@@ -130,5 +130,60 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { cake.ProductName + "|5|25" }, summary);
             Assert.Empty(otherDay);
         }
+
+        // The stock adjuster's Set to 0 (Zero) with Positive ticked (its confirmation answered Yes): a voucher (type PE) takes
+        // each batch with stock in the warehouse down by its stock, at its purchase rate; with neither box ticked nothing is
+        // saved.
+        [Fact]
+        public void SetToZeroSavesAVoucherTakingEachPositiveStockDown()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            var product = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", BasicUnitID = 1, OpeningStock = 4,
+                StdPurchasePrice = 3, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(product.SaveProducts() > 0);
+            string Lines() => string.Join(",", ZenbeVia.DB.ExecuteQuery("SELECT Quantity, StdSalesPrice FROM tblInvTransactionDetails WHERE VoucherType = 'PE' " +
+                "AND ProductBatchID = " + product.ProductBatchID).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + "@" + Convert.ToDouble(r[1])));
+            string before = null;
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                    {
+                        modal.DialogResult = DialogResult.Yes;   // the confirmation answered Yes
+                        modal.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmStockAdjusters();
+                    f.Show();
+                    ((ComboBox)f.GetType().GetField("cbWareHouse", Any).GetValue(f)).SelectedValue = 1L;
+                    f.GetType().GetMethod("btnSetToZero_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    before = Lines();
+                    ((CheckBox)f.GetType().GetField("ckbPositive", Any).GetValue(f)).Checked = true;
+                    f.GetType().GetMethod("btnSetToZero_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.Close();
+                }
+                catch (Exception ex) { error = ex; }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(120000));
+            Assert.Null(error);
+            Assert.Equal("", before);
+            Assert.Equal("-4@3", Lines());
+        }
     }
 }
