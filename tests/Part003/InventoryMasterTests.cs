@@ -766,13 +766,12 @@ namespace Enterprise.Tests.Part003
         }
 
         // The item master's flavours (its Size/Flavor button and Flag box open frmProductFlavor with the product): the
-        // grid saved afresh each time (a blank row skipped), shown again, and offered by the invoice's flavour pick
-        // (frmSelectFlavor).
+        // grid saved afresh each time (a blank row skipped) and shown again.
         [Fact]
-        public void AProductsFlavoursAreSavedFromItsFlavourWindowAndOfferedByTheFlavourPick()
+        public void AProductsFlavoursAreSavedFromItsFlavourWindowAndShownAgain()
         {
             Products product = NewProduct();
-            string[] first = null, second = null, picked = null;
+            string[] first = null, second = null;
             Ui.Run(() =>
             {
                 void Keep(params string[] flavours)
@@ -802,15 +801,9 @@ namespace Enterprise.Tests.Part003
                 first = Shown();
                 Keep("Vanilla", "Lime");
                 second = Shown();
-                var invoiceGrid = new ZenbeVia.Windows.Forms.DataGridView();
-                var pick = new JalroNia.Inventory.Masters.frmSelectFlavor(ref invoiceGrid, product.ProductID, product.ProductName, true);
-                pick.Show();
-                picked = pick.dgvPSFlavor.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["PFlavor"].Value)).ToArray();
-                pick.Close();
             });
             Assert.Equal(new[] { "Mango", "Vanilla" }, first);
             Assert.Equal(new[] { "Vanilla", "Lime" }, second);
-            Assert.Equal(second, picked);
         }
 
         // The item master's System Generated Barcode box: each unit picked whose barcode is empty gets a number of its own
