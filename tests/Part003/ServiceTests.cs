@@ -15,7 +15,7 @@ namespace Enterprise.Tests.Part003
     [CollectionDefinition("Branch switch", DisableParallelization = true)]
     public class BranchSwitch { }
 
-    // 003's sync client against the sync server's stand-in, started here on a free port.
+    // 003's sync client against the sync server's stand-in, started here on a free port; the service window's job cards.
     [Collection("Branch switch")]
     public class ServiceTests
     {
