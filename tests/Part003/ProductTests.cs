@@ -45,7 +45,7 @@ namespace Enterprise.Tests.Part003
             var product = new IxdeNex.Masters.Products
             {
                 ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", BasicUnitID = 1, CanSale = true,
-                StdSalesPrice = 5, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+                StdSalesPrice = 5, StdPurchasePrice = 3, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
             };
             Assert.True(product.SaveProducts() > 0);
             return product;
@@ -131,9 +131,9 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(otherDay);
         }
 
-        // The stock adjuster's Set to 0 (Zero) with Positive ticked (its confirmation answered Yes): a voucher (type PE) takes
-        // each batch with stock in the warehouse down by its stock, at its purchase rate; with neither box ticked nothing is
-        // saved.
+        // The stock adjuster's Set to 0 (Zero) with Positive ticked (its confirmation answered Yes), on a store of its own
+        // where a purchase brought 4: a voucher (type PE) takes each batch with stock in the store down by its stock, at its
+        // purchase rate; with neither box ticked nothing is saved.
         [Fact]
         public void SetToZeroSavesAVoucherTakingEachPositiveStockDown()
         {
@@ -141,13 +141,25 @@ namespace Enterprise.Tests.Part003
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
-            string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
-            var product = new IxdeNex.Masters.Products
+            var product = NewProduct();
+            long store = new IxdeNex.Masters.Warehouse
             {
-                ProductCode = code, ProductName = "ITEM " + code, ItemType = "Inventory", BatchCriteria = "None", BasicUnitID = 1, OpeningStock = 4,
-                StdPurchasePrice = 3, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
-            };
-            Assert.True(product.SaveProducts() > 0);
+                WarehouseName = "STORE " + product.ProductCode, ShortName = "S", WarehouseType = "Store", IsStockWarehouse = true, Remarks = "", NegativeStock = ""
+            }.Save();
+            Assert.True(store > 0);
+            long purchase = new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                TransactionDate = DateTime.Today, ActiveStatus = true, Address1 = "", PartyName = "", DeliveryDate = DateTime.Today, OrderDate = DateTime.Today,
+                DueDate = DateTime.Today, PurchaseInvoiceDate = DateTime.Today, QuotationDate = DateTime.Today, DespatchDate = DateTime.Today,
+                VoucherNumber = new Random().Next(100000, 999999).ToString(), VoucherPrefix = "", VoucherForm = "", VoucherType = ZenbeVia.General.PURCHASE,
+                FromWarehouseID = store, FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID)
+            }.SaveMaster();
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = purchase, VoucherType = ZenbeVia.General.PURCHASE, ProductBatchID = product.ProductBatchID, ProductID = product.ProductID,
+                Quantity = 4, UnitPrice = 3, UnitID = 1, NetAmount = 12, GrossValue = 12, NetValue = 12, ProductDescription = "", InvStatus = "",
+                WareHouseID = store, Specification = ""
+            }.SaveDetails() > 0);
             string Lines() => string.Join(",", ZenbeVia.DB.ExecuteQuery("SELECT Quantity, StdSalesPrice FROM tblInvTransactionDetails WHERE VoucherType = 'PE' " +
                 "AND ProductBatchID = " + product.ProductBatchID).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + "@" + Convert.ToDouble(r[1])));
             string before = null;
@@ -168,7 +180,7 @@ namespace Enterprise.Tests.Part003
                 {
                     var f = new JalroNia.Inventory.Transactions.frmStockAdjusters();
                     f.Show();
-                    ((ComboBox)f.GetType().GetField("cbWareHouse", Any).GetValue(f)).SelectedValue = 1L;
+                    ((ComboBox)f.GetType().GetField("cbWareHouse", Any).GetValue(f)).SelectedValue = store;
                     f.GetType().GetMethod("btnSetToZero_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
                     before = Lines();
                     ((CheckBox)f.GetType().GetField("ckbPositive", Any).GetValue(f)).Checked = true;
