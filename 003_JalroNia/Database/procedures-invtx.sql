@@ -359,7 +359,12 @@ BEGIN
          -- the temporary stock transfer's load (frmTempStockTransfer.LoadInvTransMaster): its stores, number and total; 'Y' for its
          -- voucher type (TransPrefix.TEMPST, STT)
          m.FromWarehouseID AS FromGoDownID, m.ToWarehouseID AS ToGodownID, m.VoucherNumber AS VoucherInt, m.GrandTotal AS TotalAmount,
-         IF(m.VoucherType = 'STT', 'Y', 'N') AS TempRecords
+         IF(m.VoucherType = 'STT', 'Y', 'N') AS TempRecords,
+         -- the branch transfer's load (frmBranchTransfer.LoadInvTransMaster): its id and the other branch (the one its To
+         -- branch box and the other side's warehouses are of, saved as RefBranchID); the stock journal's
+         -- (frmStockTransaction.LoadInvTransMaster): its id and its From store's id
+         m.InvTransactionMasterID AS InvoiceMasterID, m.RefBranchID AS BOBranchID, m.RefBranchID AS FromBranchID,
+         m.InvTransactionMasterID AS Inv_Trans_Master_ID, m.FromWarehouseID AS FromWarehouse
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID

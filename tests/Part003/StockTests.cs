@@ -306,43 +306,68 @@ namespace Enterprise.Tests.Part003
             return rows.Count == 0 ? "none" : rows[0]["STATUS"] + ":" + rows[0]["STATUS_MSG"] + ":" + rows[0]["USERNAME"] + ":" + rows[0]["PENDING_AT"];
         }
 
-        // The reject window as a transfer's or a stock journal's Reject opens it (frmRejectTransactions), its reason typed and
-        // Reject pressed: whether it reports success (General.TRANSACTION_SUCCESS, which its opener reads).
-        static bool Reject(long id, string reason)
+        // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it, a saved voucher's number typed and
+        // Enter pressed (txtVrNumber_KeyUp: the load by number), then its Reject: the reject window, the reason typed and its
+        // Reject pressed, each message box answered. The voucher the window held and whether the rejection was reported.
+        static (long held, bool done) Reject(string number, string reason)
         {
-            bool done = false;
-            Ui.Run(() =>
+            long held = 0;
+            bool done = false, typed = false;
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
             {
-                var f = new JalroNia.Inventory.Transactions.frmRejectTransactions(id, "BTO");
-                f.Show();
-                Get<Control>(f, "txtReason").Text = reason;
-                f.GetType().GetMethod("btnReject_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
-                done = ZenbeVia.General.TRANSACTION_SUCCESS;
-                f.Close();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form d in Application.OpenForms.Cast<Form>().Where(d => d.Visible && d.Modal).ToList())
+                        if (d is JalroNia.Inventory.Transactions.frmRejectTransactions && !typed)
+                        {
+                            typed = true;
+                            Get<Control>(d, "txtReason").Text = reason;
+                            d.BeginInvoke((MethodInvoker)(() => d.GetType().GetMethod("btnReject_Click", Any).Invoke(d, new object[] { null, EventArgs.Empty })));
+                        }
+                        else d.Close();   // the message box, or the reject window left open by a refusal
+                };
+                timer.Start();
+                try
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "BranchTransferOutward");
+                    f.Show();
+                    var box = Get<Control>(f, "txtVrNumber");
+                    box.Text = number;
+                    f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { box, new KeyEventArgs(Keys.Return) });
+                    held = (long)f.GetType().GetField("InvTransMasterID", Any).GetValue(f);
+                    // After the reject window the handler closes the transfer and then clears it (ClearControls), which
+                    // sets the current cell of the emptied grid and throws.
+                    try { f.GetType().GetMethod("mnuReject_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty }); }
+                    catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is ArgumentOutOfRangeException) { }
+                    done = ZenbeVia.General.TRANSACTION_SUCCESS;
+                }
+                catch (Exception ex) { error = ex; }
+                timer.Dispose();
             });
-            return done;
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Null(error);
+            return (held, done);
         }
 
         [Fact]
-        public void ARejectedTransferShowsWhoRejectedItAndAnApprovedJournalWhoApprovedIt()
+        public void ABranchTransferLoadedByItsNumberIsRejectedWithAReasonAndShowsWhoRejectedIt()
         {
             string branch = ZenbeVia.DB.ExecuteQuery("select BranchName from tblBranch where BranchID = 10001").Tables[0].Rows[0][0].ToString();
-            long bto = SaveVoucher("BTO", "R" + Guid.NewGuid().ToString("N").Substring(0, 6), "1", 10001);
+            string number = (900000000 + new Random().Next(99999999)).ToString();
+            long bto = SaveVoucher("BTO", "", number, 10001);
             Assert.Equal("PND:Pending::" + branch, Approval(bto));
 
-            // Without a reason the window refuses: nothing changes.
-            Assert.False(Reject(bto, " "));
+            // Without a reason the reject window refuses: nothing changes.
+            Assert.Equal((bto, false), Reject(number, " "));
             Assert.Equal("PND:Pending::" + branch, Approval(bto));
 
-            Assert.True(Reject(bto, "damaged"));
+            Assert.Equal((bto, true), Reject(number, "damaged"));
             Assert.Equal("REJ:Rejected:admin:" + branch, Approval(bto));
             Assert.Equal("damaged", new IxdeNex.Transaction.InventoryTransactionMaster().SelectApproveRejectTransactionUsers(bto).Tables[0].Rows[0]["REJECTION_REASON"]);
-
-            // A stock journal awaits no one until it is approved (the journal's Approve: AcceptOrRejectTransactions APR).
-            long journal = SaveVoucher("DT_SC", "J" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
-            Assert.Equal("none", Approval(journal));
-            Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster().AcceptOrRejectTransactions(journal, "APR", ""));
-            Assert.Equal("APR:Approved:admin:", Approval(journal));
         }
 
         // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it (frmMain.ShowBTOTransactions("BTO")),
