@@ -307,8 +307,9 @@ namespace Enterprise.Tests.Part003
         }
 
         // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it, a saved voucher's number typed and
-        // Enter pressed (txtVrNumber_KeyUp: the load by number), then its Reject: the reject window, the reason typed and its
-        // Reject pressed, each message box answered. The voucher the window held and whether the rejection was reported.
+        // Enter pressed (txtVrNumber_KeyUp: the load by number, which holds the voucher's id and then stops at a column the
+        // voucher table doesn't keep), then its Reject: the reject window, the reason typed and its Reject pressed, each message
+        // box answered. The voucher the window held and whether the rejection was reported (General.TRANSACTION_SUCCESS).
         static (long held, bool done) Reject(string number, string reason)
         {
             long held = 0;
@@ -337,10 +338,10 @@ namespace Enterprise.Tests.Part003
                     box.Text = number;
                     f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { box, new KeyEventArgs(Keys.Return) });
                     held = (long)f.GetType().GetField("InvTransMasterID", Any).GetValue(f);
-                    // After the reject window the handler closes the transfer and then clears it (ClearControls), which
-                    // sets the current cell of the emptied grid and throws.
-                    try { f.GetType().GetMethod("mnuReject_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty }); }
-                    catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is ArgumentOutOfRangeException) { }
+                    // The toolbar's Reject (shown once a voucher is loaded). After the reject window the handler closes the
+                    // transfer and then clears it (ClearControls), which sets the current cell of the emptied grid and throws.
+                    try { Get<ToolStripItem>(f, "mnuReject").PerformClick(); }
+                    catch (ArgumentOutOfRangeException) { }
                     done = ZenbeVia.General.TRANSACTION_SUCCESS;
                 }
                 catch (Exception ex) { error = ex; }
