@@ -951,7 +951,7 @@ BEGIN
          CAST(GREATEST(m.TotalDebit, m.TotalCredit) AS double), 0, m.AccTransactionMasterID
   FROM tblAccTransactionMaster m
   WHERE m.BranchID = [@In_BranchID] AND m.FinancialYearID = [@In_FinancialYearID] AND m.VoucherType = [@In_VoucherTypeID]
-    AND IFNULL(m.FormType, '') = IFNULL([@In_FormType], '') AND NOT m.IsPosted AND m.InvTransactionID = 0
+    AND IFNULL(m.FormType, '') = IFNULL([@In_FormType], '') AND NOT m.IsPosted AND m.InvTransactionID = 0 AND m.IsActive
   ORDER BY VoucherNo;
 END//
 

@@ -1329,7 +1329,7 @@ CREATE PROCEDURE sp_RptDailyBalanceDialog([A01] bigint, [A02] datetime, [A03] da
 BEGIN
   SELECT a.AccTransactionMasterID, a.VoucherType, a.VoucherNumber, a.TransactionDate
   FROM tblAccTransactionMaster a
-  WHERE a.BranchID = [A01] AND a.TransactionDate >= DATE([A02]) AND a.TransactionDate < DATE([A03])
+  WHERE a.BranchID = [A01] AND a.IsActive AND a.TransactionDate >= DATE([A02]) AND a.TransactionDate < DATE([A03])
   ORDER BY a.TransactionDate, a.AccTransactionMasterID;
 END//
 

@@ -222,11 +222,11 @@ BEGIN
 END//
 
 -- SyncFramework.DownloadNonActiveAccTransactions: when this branch last made a downloaded accounting voucher of another
--- branch inactive. An accounting voucher here keeps no active flag or change time (a delete removes it), so none has
--- been: the first day of 1900, the start of the server's deactivations.
+-- branch inactive (the server's deactivations after it, less ten minutes, come down next); the first day of 1900 before any.
 CREATE PROCEDURE Acc_SelectMaxModifiedDate_NonActiveAccTransactionMasters([@nBranchID] bigint)
 BEGIN
-  SELECT CAST('1900-01-01' AS datetime) AS MaxModifiedDate;
+  SELECT IFNULL(MAX(ModifiedOn), CAST('1900-01-01' AS datetime)) AS MaxModifiedDate FROM tblAccTransactionMaster
+  WHERE RefAccTransactionMasterID <> 0 AND RefBranchID <> [@nBranchID] AND NOT IsActive;
 END//
 
 -- The sync summary's analysis (frmSyncAnalysis, Options > Analysis: SyncFramework.GetSyncStatusCheckData), compared
@@ -490,6 +490,74 @@ BEGIN
   WHERE BranchID = [@BranchID] AND RefInvTransactionMasterID = 0 AND InvTransactionMasterID > vAfter
     AND Tot_SchemeDiscount + Tot_SGST + Tot_CGST + Tot_IGST + Tot_Cess + Tot_AdditionalCess + Tot_CalamityCess + Tot_TCS + Tot_TDS > 0
   ORDER BY InvTransactionMasterID LIMIT 500;
+END//
+
+DELIMITER ;
+
+DELIMITER //
+
+-- SyncFramework.UploadNonActiveAccTransactionMaster: the branch's own accounting vouchers deleted (AccTransactionMaster_Delete
+-- leaves them inactive) after the last one the server holds of them, in id order, all in one call; the other branches take
+-- them by the time the server stored them.
+CREATE PROCEDURE spg_Get_NonActiveAccTransactionMaster([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT AccTransactionMasterID, BranchID, VoucherType, FormType, VoucherPrefix, VoucherNumber, IsActive, ModifiedOn
+  FROM tblAccTransactionMaster
+  WHERE BranchID = [@BranchID] AND RefAccTransactionMasterID = 0 AND NOT IsActive AND AccTransactionMasterID > IFNULL([@MaxID], 0)
+  ORDER BY AccTransactionMasterID;
+END//
+
+-- SyncFramework.DownloadNonActiveAccTransactions (Download, before its stop): the other branches' deleted accounting vouchers,
+-- as the server gives them (a table parameter, its columns by position as spg_Get_NonActiveAccTransactionMaster gives them):
+-- the copies held here are deleted too (AccTrans_ClearLines), inactive with the origin's time of the delete.
+CREATE PROCEDURE spAcc_AccTransactionMasters_UpdateNonUsed([@dsAccTransactionMasterType] longtext)
+BEGIN
+  DECLARE vID bigint;
+  DROP TEMPORARY TABLE IF EXISTS tmpAccNonActive;
+  CREATE TEMPORARY TABLE tmpAccNonActive AS
+    SELECT m.AccTransactionMasterID AS ID, m.BranchID, j.ModifiedOn
+    FROM tblAccTransactionMaster m
+    JOIN JSON_TABLE([@dsAccTransactionMasterType], '$[*]' COLUMNS (
+           AccTransactionMasterID bigint PATH '$.c1', BranchID bigint PATH '$.c2', ModifiedOn datetime PATH '$.c8')) j
+      ON m.RefBranchID = j.BranchID AND m.RefAccTransactionMasterID = j.AccTransactionMasterID
+    WHERE m.RefAccTransactionMasterID <> 0 AND m.IsActive;
+  WHILE EXISTS (SELECT 1 FROM tmpAccNonActive) DO
+    SELECT MIN(ID) INTO vID FROM tmpAccNonActive;
+    CALL AccTrans_ClearLines(vID, (SELECT MIN(BranchID) FROM tmpAccNonActive WHERE ID = vID));
+    UPDATE tblAccTransactionMaster SET IsActive = FALSE,
+      ModifiedOn = IFNULL((SELECT MAX(ModifiedOn) FROM tmpAccNonActive WHERE ID = vID), NOW())
+    WHERE AccTransactionMasterID = vID;
+    DELETE FROM tmpAccNonActive WHERE ID = vID;
+  END WHILE;
+  DROP TEMPORARY TABLE tmpAccNonActive;
+END//
+
+-- SyncFramework.UploadModifiedServiceTransactionMaster: the branch's job cards sent again, between the bounds the step passes
+-- (MinID: 0, then the last row's ModifiedServiceTransactionMasterID; MaxID: the server's highest of those; each written with a
+-- leading 1, read here without it), in id order, with the columns of Get_ServiceTransactionMasterForUpLoad. The job card
+-- keeps no change time, so each one within the bounds goes.
+CREATE PROCEDURE Get_ModifiedServiceTransactionMaster([@BranchID] bigint, [@MinID] bigint, [@MaxID] bigint)
+BEGIN
+  DECLARE vAfter bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MinID] AS char), 2), '') AS signed), 0);
+  DECLARE vUpTo bigint DEFAULT IFNULL(CAST(NULLIF(SUBSTRING(CAST([@MaxID] AS char), 2), '') AS signed), 0);
+  SELECT ServiceTransID AS ModifiedServiceTransactionMasterID, ServiceTransID AS ServiceTransactionMasterID, BranchID,
+         FinancialYearID, JobNo, OrderDate, LedgerID, CustomerName, Address1, Address2, Phone, Mobile, ServiceID, ProductRemarks,
+         SerialNo, RecievedItems, Complaints, Status, ExpectedDeliveryDate, EntryUserID, UnitRate, AdvAmt, IsWarranty, Locked
+  FROM tblServiceMaster
+  WHERE BranchID = [@BranchID] AND ServiceTransID > vAfter AND ServiceTransID <= vUpTo
+  ORDER BY ServiceTransID LIMIT 500;
+END//
+
+-- SyncFramework.UploadBillwiseDetails (Get_BillwiseDetails, DBTables.SPNames.ProcBillwiseDetails): the branch's bill-wise
+-- settlements up to its highest (@MaxID: the step passes its own highest, BillwiseDetails of spAcc_GetMaxIDsForSyncReferenceTable,
+-- and stops when the last row's MAXID reaches it), in id order; BillwiseDetailsID is the id the server keeps of them.
+CREATE PROCEDURE ProcBillwiseDetails([@BranchID] bigint, [@MaxID] bigint)
+BEGIN
+  SELECT BillwiseDetailID AS BillwiseDetailsID, BranchID, AccTransactionDetailID, AdjustedAccTransactionDetailID, Amount,
+         BillwiseDetailID AS MAXID
+  FROM tblBillwiseDetails
+  WHERE BranchID = [@BranchID] AND BillwiseDetailID <= IFNULL([@MaxID], 0)
+  ORDER BY BillwiseDetailID;
 END//
 
 DELIMITER ;

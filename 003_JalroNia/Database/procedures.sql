@@ -272,7 +272,7 @@ BEGIN
      WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR Form = [@FORM])
        AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
     (SELECT IFNULL(MAX(VoucherNumber), 0) FROM tblAccTransactionMaster
-     WHERE BranchID = [@BRANCHID] AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
+     WHERE BranchID = [@BRANCHID] AND IsActive AND VoucherType = [@VOUCHERTYPE] AND (IFNULL([@FORM], '') = '' OR IFNULL(FormType, '') = [@FORM])
        AND (NOT IFNULL([@ISVOUCHERPREFIX], FALSE) OR IFNULL(VoucherPrefix, '') = IFNULL([@VOUCHERPREFIX], '')) AND FinancialYearID = [@FINANCIALYEARID]),
     (SELECT IFNULL(MAX(MVNo), 0) FROM tblEmpLeaveEntryMaster
      WHERE BranchID = [@BRANCHID] AND [@VOUCHERTYPE] = 'EmpLeaveEntryMaster' AND FinancialYearID = [@FINANCIALYEARID]),
@@ -487,7 +487,7 @@ BEGIN
     WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     DELETE FROM tblAccTransactionDetails WHERE AccTransactionMasterID = [@intAccTransactionMasterID] AND BranchID = [@intBranchID];
     SELECT [@intAccTransactionMasterID];
-  ELSEIF IFNULL([@intInvTransactionID], 0) = 0 AND EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@intBranchID] AND FinancialYearID = [@intFinalcialyearID]
+  ELSEIF IFNULL([@intInvTransactionID], 0) = 0 AND EXISTS (SELECT 1 FROM tblAccTransactionMaster WHERE BranchID = [@intBranchID] AND IsActive AND FinancialYearID = [@intFinalcialyearID]
       AND VoucherType = [@strVoucherType] AND IFNULL(FormType, '') = IFNULL([@strFormType], '')
       AND IFNULL(VoucherPrefix, '') = IFNULL([@strVoucherPrefix], '') AND VoucherNumber = [@intVoucherNumber]) THEN
     SELECT -100;

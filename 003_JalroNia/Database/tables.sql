@@ -706,6 +706,14 @@ ALTER TABLE tblAccTransactionMaster
   ADD RefBranchID bigint NOT NULL DEFAULT 0,
   ADD KEY (InvTransactionID);
 
+-- A voucher's active state and change time, as the inventory vouchers keep them: a delete (AccTransactionMaster_Delete)
+-- removes its lines and leaves it inactive, which the sync sends to the other branches (their copy: RefBranchID and
+-- RefAccTransactionMasterID name its origin).
+ALTER TABLE tblAccTransactionMaster
+  ADD IsActive boolean NOT NULL DEFAULT TRUE,
+  ADD ModifiedOn datetime NOT NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP,
+  ADD RefAccTransactionMasterID bigint NOT NULL DEFAULT 0;
+
 -- Bill-wise settlement: Amount of the bill line AdjustedAccTransactionDetailID settled by the line
 -- AccTransactionDetailID (AccTransactionMaster.SaveBillwiseDetails: AccTransactionMaster_SaveBillwiseByAccTransDetailID).
 CREATE TABLE tblBillwiseDetails (
