@@ -129,9 +129,10 @@ BEGIN
     UNION ALL SELECT 'InvServiceTransactionMaster', NULL, NULL, 'InvServiceTransactionMaster', NULL, NULL, 1004,
            (SELECT IFNULL(MAX(ServiceTransID), 0) FROM tblServiceMaster WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'AccTransactionMaster', 'Acc_TransactionMaster', NULL, 'AccTransactionMaster', NULL, NULL, NULL,
-           (SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster WHERE BranchID = [@nBranchID])
+           (SELECT IFNULL(MAX(AccTransactionMasterID), 0) FROM tblAccTransactionMaster WHERE BranchID = [@nBranchID] AND RefAccTransactionMasterID = 0)
     UNION ALL SELECT 'AccTransactionDetails', NULL, NULL, 'AccTransactionDetails', NULL, NULL, NULL,
-           (SELECT IFNULL(MAX(AccTransactionDetailID), 0) FROM tblAccTransactionDetails WHERE BranchID = [@nBranchID])
+           (SELECT IFNULL(MAX(d.AccTransactionDetailID), 0) FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m
+              ON m.AccTransactionMasterID = d.AccTransactionMasterID AND m.RefAccTransactionMasterID = 0 WHERE d.BranchID = [@nBranchID])
     UNION ALL SELECT 'BillwiseDetails', NULL, NULL, 'BillwiseDetails', NULL, NULL, NULL,
            (SELECT IFNULL(MAX(BillwiseDetailID), 0) FROM tblBillwiseDetails WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'Brands', 'INV_Brands', 'BRND', 'Brands', NULL, NULL, NULL,
@@ -326,7 +327,8 @@ BEGIN
          ReferenceNumber, Particulars, TotalDebit, TotalCredit, CommonNarration, Remarks, UserID, InvTransactionID, EmployeeID,
          CounterID, ReferenceDate, DueDate, CurrencyID, CurrencyRate, DrCr
   FROM tblAccTransactionMaster
-  WHERE BranchID = [@BranchID] AND IFNULL(RefBranchID, 0) IN (0, [@BranchID]) AND AccTransactionMasterID > IFNULL([@MaxID], 0)
+  WHERE BranchID = [@BranchID] AND IFNULL(RefBranchID, 0) IN (0, [@BranchID]) AND RefAccTransactionMasterID = 0
+    AND AccTransactionMasterID > IFNULL([@MaxID], 0)
   ORDER BY AccTransactionMasterID LIMIT 500;
 END//
 
@@ -338,6 +340,7 @@ BEGIN
          d.Debit, d.Credit, d.Narration, d.ChequeNumber, d.BankDate, d.CheckStatus
   FROM tblAccTransactionDetails d
   JOIN tblAccTransactionMaster m ON m.AccTransactionMasterID = d.AccTransactionMasterID AND IFNULL(m.RefBranchID, 0) IN (0, [@BranchID])
+    AND m.RefAccTransactionMasterID = 0
   WHERE d.BranchID = [@BranchID] AND d.AccTransactionDetailID > IFNULL([@MaxID], 0)
   ORDER BY d.AccTransactionDetailID LIMIT 500;
 END//

@@ -83,5 +83,59 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(prefix, copies.Rows[0]["VoucherPrefix"]);
             Assert.Equal(40m, Convert.ToDecimal(copies.Rows[0]["GrandTotal"]));
         }
+    
+
+        // An accounting voucher of branch 10001 deleted there: the sync button's upload (at 10001) sends the deletion, and
+        // its download at 10002 deletes the copy held there (made as the download of accounting vouchers, past the run's
+        // stop at the products, would: the origin's branch and id in RefBranchID / RefAccTransactionMasterID), lines and
+        // all, with the time of the delete.
+        [Fact]
+        public void AnAccountingVoucherDeletedAtOneBranchIsDeletedInAnothersCopy()
+        {
+            string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            long id = AccountingVoucherTests.Receipt("R" + name, AccountingVoucherTests.Ledger("Till " + name, 27),
+                AccountingVoucherTests.Ledger("Customer " + name, 26), 30);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblAccTransactionMaster (BranchID, FinancialYearID, TransactionDate, VoucherType, FormType, " +
+                "VoucherPrefix, VoucherNumber, TotalDebit, TotalCredit, RefBranchID, RefAccTransactionMasterID) SELECT BranchID, FinancialYearID, " +
+                "TransactionDate, VoucherType, FormType, VoucherPrefix, VoucherNumber, TotalDebit, TotalCredit, BranchID, AccTransactionMasterID " +
+                "FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + id);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblAccTransactionDetails (AccTransactionMasterID, BranchID, LedgerID, RelatedLedgerID, Debit, Credit) " +
+                "SELECT c.AccTransactionMasterID, d.BranchID, d.LedgerID, d.RelatedLedgerID, d.Debit, d.Credit FROM tblAccTransactionDetails d " +
+                "JOIN tblAccTransactionMaster c ON c.RefAccTransactionMasterID = d.AccTransactionMasterID WHERE d.AccTransactionMasterID = " + id);
+            Assert.Equal(1, new CydaVo.Transactions.AccTransactionMaster { AccTransactionMasterID = id }.Delete());
+
+            int port = FreePort();
+            long branch = ZenbeVia.General.BRANCHID;
+            string systemCode = ZenbeVia.General.SYSTEMCODE;
+            using (new SyncServerStandIn.SyncServer(port))
+            try
+            {
+                File.WriteAllText("SyncServer.txt", "http://127.0.0.1:" + port + "/SyncService.asmx");
+                ZenbeVia.General.BRANCHID = 10001;
+                ZenbeVia.General.SYSTEMCODE = "SYS10001";
+                var main = new ZenbeVia.SyncFramework();
+                Assert.True(main.IsServerConnected);
+                Assert.True(main.Upload());
+                ZenbeVia.General.BRANCHID = 10002;
+                ZenbeVia.General.SYSTEMCODE = "SYS10002";
+                Assert.False(new ZenbeVia.SyncFramework().Download());
+                DataTable copy = ZenbeVia.DB.ExecuteQuery("SELECT m.IsActive, m.ModifiedOn = o.ModifiedOn AS SameTime, " +
+                    "(SELECT COUNT(*) FROM tblAccTransactionDetails d WHERE d.AccTransactionMasterID = m.AccTransactionMasterID) AS LineCount " +
+                    "FROM tblAccTransactionMaster m JOIN tblAccTransactionMaster o ON o.AccTransactionMasterID = m.RefAccTransactionMasterID " +
+                    "WHERE m.RefAccTransactionMasterID = " + id).Tables[0];
+                Assert.Single(copy.Rows);
+                Assert.False(Convert.ToBoolean(copy.Rows[0]["IsActive"]));
+                Assert.True(Convert.ToBoolean(copy.Rows[0]["SameTime"]));
+                Assert.Equal(0L, Convert.ToInt64(copy.Rows[0]["LineCount"]));
+            }
+            finally
+            {
+                File.Delete("SyncServer.txt");
+                ZenbeVia.General.BRANCHID = branch;
+                ZenbeVia.General.SYSTEMCODE = systemCode;
+                // The copy goes, so that the branches' next downloads ask from where they did before.
+                ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblAccTransactionMaster WHERE RefAccTransactionMasterID = " + id);
+            }
+        }
     }
 }
