@@ -85,12 +85,16 @@ namespace Enterprise.Tests.Part003
         }
     
 
-        // An accounting voucher of branch 10001 deleted there: the sync button's upload (at 10001) sends the deletion, and
+        static long FirstLine(long master) => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery(
+            "SELECT MIN(AccTransactionDetailID) FROM tblAccTransactionDetails WHERE AccTransactionMasterID = " + master).Tables[0].Rows[0][0]);
+
+        // An accounting voucher of branch 10001 deleted there: the sync button's upload (at 10001) sends the deletion (and the
+        // branch's bill-wise settlements, the server then holding each), and
         // its download at 10002 deletes the copy held there (made as the download of accounting vouchers, past the run's
         // stop at the products, would: the origin's branch and id in RefBranchID / RefAccTransactionMasterID), lines and
         // all, with the time of the delete.
         [Fact]
-        public void AnAccountingVoucherDeletedAtOneBranchIsDeletedInAnothersCopy()
+        public void AnAccountingVoucherDeletedAtOneBranchIsDeletedInAnothersCopyAndSettlementsGoUp()
         {
             string name = Guid.NewGuid().ToString("N").Substring(0, 8);
             long id = AccountingVoucherTests.Receipt("R" + name, AccountingVoucherTests.Ledger("Till " + name, 27),
@@ -103,6 +107,12 @@ namespace Enterprise.Tests.Part003
                 "SELECT c.AccTransactionMasterID, d.BranchID, d.LedgerID, d.RelatedLedgerID, d.Debit, d.Credit FROM tblAccTransactionDetails d " +
                 "JOIN tblAccTransactionMaster c ON c.RefAccTransactionMasterID = d.AccTransactionMasterID WHERE d.AccTransactionMasterID = " + id);
             Assert.Equal(1, new CydaVo.Transactions.AccTransactionMaster { AccTransactionMasterID = id }.Delete());
+            // A bill-wise settlement of 12 at 10001: a second receipt's line settling a third's.
+            long bill = FirstLine(AccountingVoucherTests.Receipt("B" + name, AccountingVoucherTests.Ledger("Till B" + name, 27),
+                AccountingVoucherTests.Ledger("Customer B" + name, 26), 40));
+            long settling = FirstLine(AccountingVoucherTests.Receipt("S" + name, AccountingVoucherTests.Ledger("Till S" + name, 27),
+                AccountingVoucherTests.Ledger("Customer S" + name, 26), 12));
+            Assert.True(new CydaVo.Transactions.AccTransactionMaster().SaveBillwiseDetails(settling, bill, 12) > 0);
 
             int port = FreePort();
             long branch = ZenbeVia.General.BRANCHID;
@@ -116,6 +126,11 @@ namespace Enterprise.Tests.Part003
                 var main = new ZenbeVia.SyncFramework();
                 Assert.True(main.IsServerConnected);
                 Assert.True(main.Upload());
+                DataRow[] settlement = new JalroNia.SYNCSERVICE.SyncService { Url = "http://127.0.0.1:" + port + "/SyncService.asmx" }
+                    .Get_BillwiseDetails(10002, 0).Tables[0].Select("AccTransactionDetailID = " + settling);
+                Assert.Single(settlement);
+                Assert.Equal(bill, Convert.ToInt64(settlement[0]["AdjustedAccTransactionDetailID"]));
+                Assert.Equal(12m, Convert.ToDecimal(settlement[0]["Amount"]));
                 ZenbeVia.General.BRANCHID = 10002;
                 ZenbeVia.General.SYSTEMCODE = "SYS10002";
                 Assert.False(new ZenbeVia.SyncFramework().Download());
