@@ -494,7 +494,7 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
-        public void TheLedgersMonthTransactionsRunItsBalanceFromTheOpeningDownTheMonthsLines()
+        public void ALedgersMonthRowOpensTheMonthsTransactionsWithTheirRunningBalance()
         {
             long rent = Ledger(Fresh("Rent"), 15);   // Indirect Expenses
             DateTime day = FreshDay().AddYears(60);   // the month row gives a two-digit year, which the window reads as 20YY
@@ -504,12 +504,13 @@ namespace Enterprise.Tests.Part003
             Voucher("CP", 1, rent, day.AddDays(-1), 30);
             Voucher("CB", 1, rent, day.AddMonths(1), 500);   // after the month: not in it
 
-            // The window as a month's double-click in the ledger's month-wise balance opens it. Its columns, in the order
-            // the window writes them: the row's number, the amount on the debit side, the running balance.
+            // The window as a month's double-click in the ledger's month-wise balance opens it, without the opening balance
+            // (the statement's opener shows none). Its columns, in the order the window writes them: the row's number, the
+            // amount on the debit side, the running balance.
             string[][] rows = Reports.Run(r => r.MonthTransactions(rent, day, new[] { "Particulars", "Cost Centre", "Debit" }));
-            Assert.Equal(new[] { new[] { "", F(50) + " Dr" }, new[] { F(30), F(80) + " Dr" }, new[] { F(120), F(200) + " Dr" } },
+            Assert.Equal(new[] { new[] { F(30), F(30) + " Dr" }, new[] { F(120), F(150) + " Dr" } },
                 rows.Where(r => r[0] != "").Select(r => new[] { r[1], r[2] }));
-            Assert.Equal(F(200) + " Dr", rows.Last()[2]);   // the month's closing balance
+            Assert.Equal(F(150) + " Dr", rows.Last()[2]);   // the month's closing balance
         }
     }
 
@@ -646,13 +647,13 @@ namespace Enterprise.Tests.Part003
             return f;
         }, () => null, columns);
 
-        /// <summary>A ledger's month-wise balance as the all-branch cash book's double-click opens it (frmAccGroupMonthwiseRpt:
-        /// the ledger, the book's period, its opening balance shown), then the double-click on the day's month row, which opens
-        /// that month's transactions.</summary>
+        /// <summary>A ledger's month-wise balance as a ledger row's double-click in the income and expense statement opens it
+        /// (frmAccGroupMonthwiseRpt: the ledger, the statement's period), then the double-click on the day's month row, which
+        /// opens that month's transactions.</summary>
         public string[][] MonthTransactions(long ledgerID, DateTime day, string[] columns) => Show(() =>
         {
             var f = new JalroNia.Accounts.GridviewReports.frmAccGroupMonthwiseRpt { ledgerID = ledgerID, LedgerName = "Rent",
-                FromDate = day.AddMonths(-2), asonDate = day.AddMonths(2), ShowOpeningBal = true };
+                FromDate = day.AddMonths(-2), asonDate = day.AddMonths(2) };
             f.Show();
             var grid = (DataGridView)f.Controls.Find("dgvReport", true)[0];
             int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == day.Month.ToString()).Index;
