@@ -695,7 +695,7 @@ namespace Enterprise.Tests.Part003
         public void ThePartyWindowSavesACustomerOnlyWhenItsOpeningBalanceAndCreditBoxesHoldNumbers()
         {
             // Its captions, messages and default group and category are hidden (frmParties.Str): the user picks the group,
-            // a category and a route, and types the numbers whose boxes start empty.
+            // a category and a route, empties the form-type box, and types the numbers whose boxes start empty.
             string name = Fresh("Customer"), category = Fresh("Retail");
             Assert.True(new PartyCategory { PartyCategoryName = category, remarks = "" }.Save() > 0);
             new IxdeNex.Masters.SalesRoute { RouteName = Fresh("Route") }.Save();
@@ -713,6 +713,8 @@ namespace Enterprise.Tests.Part003
                     categories.SelectedIndex = -1;
                     categories.SelectedIndex = categories.FindStringExact(category);
                     Get<ComboBox>(form, "cbSalesRoute").SelectedIndex = 0;
+                    // The form-type box lists the series' form types by name, which the save converts to a number: left empty.
+                    Get<ComboBox>(form, "cbformType1").SelectedIndex = -1;
                     Get<TextBox>(form, "txtOpeningBalance").Text = opening;
                     Get<TextBox>(form, "txtCreditDay").Text = "30";
                     Get<TextBox>(form, "txtCreditAmount").Text = "1000";
