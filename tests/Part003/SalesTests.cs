@@ -178,6 +178,51 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // An invoice made from a delivery keeps the delivery's number as its reference; the invoice's Load of a delivery
+        // number (Create Invoice From Other Voucher) refuses a delivery that an invoice already carries, naming that invoice,
+        // and goes on to the delivery's load for a number no invoice carries.
+        [Fact]
+        public void ADeliveryAlreadyInvoicedIsRefusedByTheInvoicesLoad()
+        {
+            var product = NewProduct(10);
+            string delivery = (DateTime.Now.Ticks % 900000000 + 100000000).ToString();
+            long customer = new CydaVo.Masters.AccountLedgers
+            {
+                LedgerName = "Delivery party " + delivery, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true,
+                Editable = true, Deletable = true, IsCommon = true
+            }.Save();
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                Field<TextBox>(form, "txtRefNumber").Text = delivery;
+                var grid = Field<DataGridView>(form, "dgvInventory");
+                var data = Field<TextBox>(form, "txtData");
+                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                data.Text = product.ProductCode;
+                Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+                grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                grid.CurrentCell.Value = "1";
+                Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+                foreach (string typed in new[] { delivery, (long.Parse(delivery) + 1).ToString() })
+                {
+                    form = OpenInvoice();
+                    Call(form, "createInvoiceFromOtherVoucherToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Field<Control>(form, "txtDeliveryVNO").Text = typed;
+                    Call(form, "btnLoadDelivery_Click", null, EventArgs.Empty);
+                    form.Close();
+                }
+            });
+            var saved = ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(IFNULL(VoucherPrefix, ''), VoucherNumber) FROM tblInvTransactionMaster " +
+                "WHERE LedgerID = " + customer + " AND DeliveryNoteNumber = '" + delivery + "'").Tables[0];
+            Assert.True(saved.Rows.Count == 1, string.Join(" | ", said));
+            Assert.Equal(new[] { "Invoice : " + saved.Rows[0][0] }, said.Where(m => m.StartsWith("Invoice : ")).ToArray());
+            Assert.DoesNotContain(said, m => m.StartsWith("EXCEPTION"));
+        }
+
         // The KSA e-invoice of a saved invoice (the invoice window's Show EInvoice: frmShowEInvoice through EInvoice.KSA and
         // the UblSharp stand-in): the UBL XML with the invoice's number, its line (item, quantity, amount, tax) and totals,
         // and the QR (the TLV: seller, timestamp ...) embedded.
