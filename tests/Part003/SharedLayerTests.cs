@@ -286,6 +286,51 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("", check.GetDuplicateSerialVoucher(other, ZenbeVia.General.SALES_INVOICE, 0));
         }
 
+        // Inventory > Transactions > Service, its Service tab: a name typed in the line's code cell lists the branch's products
+        // whose name holds it; with non-stock items hidden from sales (as shipped), a service item (it keeps no stock) is left out.
+        [Fact]
+        public void TheServiceTabListsTheStockItemsNamedInItsCodeCell()
+        {
+            Products part = Product(25);
+            var service = new Products
+            {
+                ProductCode = part.ProductCode + "SV", ProductName = part.ProductName + " SERVICE", ItemType = "Service", BatchCriteria = "None",
+                CanSale = true, StdSalesPrice = 40, BasicUnitID = unit, IsActive = true, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(service.SaveProducts() > 0);
+            bool shown = ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales;
+            string[] listed = null, all = null;
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                    form.Show();
+                    T F<T>(string name) => (T)form.GetType().GetField(name, any).GetValue(form);
+                    F<TabControl>("tabControl1").SelectedTab = F<TabPage>("Service");
+                    DataGridView lines = F<DataGridView>("dgvInventory");
+                    string[] Typed(string text)
+                    {
+                        lines.CurrentCell = lines.Rows[0].Cells["PCode"];
+                        F<TextBox>("txtData").Text = "";
+                        F<TextBox>("txtData").Text = text;
+                        return F<DataGridView>("dgvProduct").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["product_id"].Value + "|" + r.Cells["product_code"].Value).ToArray();
+                    }
+                    ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = false;
+                    listed = Typed(part.ProductName.Substring(2).ToLower());
+                    ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = true;
+                    all = Typed(part.ProductName.Substring(2).ToLower());
+                    form.Close();
+                });
+            }
+            finally { ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = shown; }
+            Assert.Equal(new[] { part.ProductID + "|" + part.ProductCode }, listed);
+            Assert.Equal(new[] { part.ProductID + "|" + part.ProductCode, service.ProductID + "|" + service.ProductCode }, all);
+        }
+
         // App Settings' Set Master Branch Grid Design, in a branch other than the master: the master branch's layout of a
         // grid replaces the branch's own of that grid; the branch's other layouts stay.
         [Fact]

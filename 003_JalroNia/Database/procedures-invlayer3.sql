@@ -1,0 +1,22 @@
+-- INVENTORY LAYER (3): the shared product look-ups of the windows that open past the reasons once given for them.
+SET sql_mode = 'MSSQL';
+DELIMITER //
+
+-- Products.GetProductsForServiceTransactions (Inventory > Transactions > Service, its Service tab: a name typed in the
+-- line's code cell lists the matching products, frmServiceTransaction.txtData_TextChanged). The window passes the
+-- condition itself, " product_name like '%<typed text>" with its quotes doubled, which is completed here with "%'"
+-- and applied to the branch's active products under the names the window keeps (product_id, product_name,
+-- product_code, Maintain_Stock: a service item keeps no stock).
+CREATE PROCEDURE _Inventory_GetServicesinList_New([@BRANCHID] bigint, [@ProductNameOrCode] varchar(500), [@SearchByCode] boolean)
+BEGIN
+  SET @servicesList = CONCAT('SELECT product_id, product_name, product_code, Maintain_Stock FROM (',
+    'SELECT p.ProductID AS product_id, p.ProductName AS product_name, p.ProductCode AS product_code, ',
+    'IF(IFNULL(p.ItemType, '''') = ''Service'', 0, 1) AS Maintain_Stock FROM tblProducts p WHERE p.IsActive AND EXISTS ',
+    '(SELECT 1 FROM tblProductBatches b WHERE b.ProductID = p.ProductID AND b.IsActive AND b.BranchID = ', [@BRANCHID], ')',
+    ') s WHERE ', [@ProductNameOrCode], '%'' ORDER BY product_name');
+  PREPARE servicesList FROM @servicesList;
+  EXECUTE servicesList;
+  DEALLOCATE PREPARE servicesList;
+END//
+
+DELIMITER ;
