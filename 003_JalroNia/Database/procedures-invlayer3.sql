@@ -19,4 +19,23 @@ BEGIN
   DEALLOCATE PREPARE servicesList;
 END//
 
+-- BriterelERP_Products_Stock_SelectProductWiseSerialNoStockForPeriodClose (over 64 characters: created under its first 64,
+-- which the SQL Server stand-in calls). Products.SelectProductWiseSerialStockForPeriodClose (the period closing: the
+-- serial numbers of a batch in stock go into its opening line, whose save keeps them as the line's serials): the batch's
+-- serials that the branch's vouchers dated before the closing date brought in more often than they took out (a line
+-- that brings stock in counts one, one that takes it out minus one, as InvTransMaster_SelectCountofIMEI counts them).
+CREATE PROCEDURE BriterelERP_Products_Stock_SelectProductWiseSerialNoStockForPeri([@BranchID] bigint, [@ProductBatchID] bigint,
+  [@AsOnDate] datetime)
+BEGIN
+  SELECT s.SerialNo AS Serialno
+  FROM tblInvTransactionSerial s
+    JOIN tblInvTransactionDetails d ON d.InvTransactionDetailID = s.InvTransactionDetailID
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = s.InvTransactionMasterID
+  WHERE s.BranchID = [@BranchID] AND s.ProductBatchID = [@ProductBatchID] AND m.IsActive
+    AND m.TransactionDate < DATE([@AsOnDate])
+  GROUP BY s.SerialNo
+  HAVING SUM(CASE WHEN d.InwardsQty > 0 THEN 1 WHEN d.OutwardsQty > 0 THEN -1 ELSE 0 END) > 0
+  ORDER BY MIN(s.InvTransSerialID);
+END//
+
 DELIMITER ;

@@ -331,6 +331,22 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { part.ProductID + "|" + part.ProductCode, service.ProductID + "|" + service.ProductCode }, all);
         }
 
+        // The period closing's opening line of a batch carries the batch's serials in stock before the closing date
+        // (Products.SelectProductWiseSerialStockForPeriodClose, frmPeriodClosing.GetProductSerials): those bought and not
+        // sold; none before the vouchers' own day.
+        [Fact]
+        public void ThePeriodClosingCarriesTheSerialsInStock()
+        {
+            Products phone = Product(100);
+            string sold = "IM" + Fresh(), kept = "IM" + Fresh();
+            SaveInvoice(0, sold + "," + kept, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", "PI" + Fresh(), Ledger("Supplier"), Ledger("Purchase"), (phone, 2));
+            SaveInvoice(0, sold, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), Ledger("Customer"), Ledger("Sales"), (phone, 1));
+            string[] Serials(DateTime closing) => new Products().SelectProductWiseSerialStockForPeriodClose(closing, phone.ProductBatchID)
+                .Tables[0].Rows.Cast<DataRow>().Select(r => r["Serialno"].ToString()).ToArray();
+            Assert.Equal(new[] { kept }, Serials(DateTime.Today.AddDays(1)));
+            Assert.Empty(Serials(DateTime.Today));
+        }
+
         // App Settings' Set Master Branch Grid Design, in a branch other than the master: the master branch's layout of a
         // grid replaces the branch's own of that grid; the branch's other layouts stay.
         [Fact]
