@@ -38,4 +38,31 @@ BEGIN
   ORDER BY MIN(s.InvTransSerialID);
 END//
 
+-- Products.SelectProductWiseSerialStock (the stock reports' Serials panel): a product's serial numbers in stock in the
+-- branch, by warehouse (a line that brings the serial in counts one, one that takes it out minus one, in the line's
+-- warehouse), with the times each was taken out; only batch @ProductBatchID's when one is given. The grid stock report
+-- passes the product's code (as a number) in @SerialNoFrom and its id in @ProductID, the DevExpress one the product's id
+-- in @SerialNoFrom and the row's auto barcode in @ProductID: the product is @ProductID when its code is @SerialNoFrom,
+-- else @SerialNoFrom. Under the names each panel reads (ProductID, WarehouseID, SerialID, Serial, SerialTotalOuts;
+-- PSBarcode, PWID, WBarcode, Serial No, Status: each is in stock).
+CREATE PROCEDURE BriterelERP_Products_Select_ProductWiseSerialNoStock([@BranchID] bigint, [@ProductID] varchar(50),
+  [@SerialNoFrom] bigint, [@ProductBatchID] bigint)
+BEGIN
+  DECLARE pid bigint;
+  SET pid = IF(EXISTS(SELECT 1 FROM tblProducts WHERE CAST(ProductID AS char) = [@ProductID] AND ProductCode REGEXP '^[0-9]+$'
+                      AND CAST(ProductCode AS unsigned) = [@SerialNoFrom]), CAST([@ProductID] AS signed), [@SerialNoFrom]);
+  SELECT b.ProductID, d.WarehouseID, MIN(s.InvTransSerialID) AS SerialID, s.SerialNo AS Serial,
+         CAST(SUM(d.OutwardsQty > 0) AS signed) AS SerialTotalOuts, b.AutoBarcode AS PSBarcode, d.WarehouseID AS PWID,
+         b.AutoBarcode AS WBarcode, s.SerialNo AS `Serial No`, 'In Stock' AS Status
+  FROM tblInvTransactionSerial s
+    JOIN tblInvTransactionDetails d ON d.InvTransactionDetailID = s.InvTransactionDetailID
+    JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = s.InvTransactionMasterID
+    JOIN tblProductBatches b ON b.ProductBatchID = s.ProductBatchID
+  WHERE s.BranchID = [@BranchID] AND b.ProductID = pid AND m.IsActive
+    AND (IFNULL([@ProductBatchID], 0) = 0 OR s.ProductBatchID = [@ProductBatchID])
+  GROUP BY b.ProductID, b.AutoBarcode, d.WarehouseID, s.SerialNo
+  HAVING SUM(CASE WHEN d.InwardsQty > 0 THEN 1 WHEN d.OutwardsQty > 0 THEN -1 ELSE 0 END) > 0
+  ORDER BY d.WarehouseID, MIN(s.InvTransSerialID);
+END//
+
 DELIMITER ;

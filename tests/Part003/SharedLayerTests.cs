@@ -347,6 +347,42 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(Serials(DateTime.Today));
         }
 
+        // The stock report (grid), a product's row chosen and its Serials button pressed: the serials of the product in stock
+        // in each warehouse (two bought, one of them sold), with the times each was taken out. The grid reads the product's
+        // code as a number: a numeric code.
+        [Fact]
+        public void TheStockReportsSerialPanelShowsTheSerialsInStock()
+        {
+            string code = (600000000 + new Random().Next(99999999)).ToString(), sold = "SN" + Fresh(), kept = "SN" + Fresh();
+            var phone = new Products
+            {
+                ProductCode = code, ProductName = "PHONE " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true, CanPurchase = true,
+                StdPurchasePrice = 80, StdSalesPrice = 100, BasicUnitID = unit, IsActive = true, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(phone.SaveProducts() > 0);
+            SaveInvoice(0, sold + "," + kept, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", "PI" + Fresh(), Ledger("Supplier"), Ledger("Purchase"), (phone, 2));
+            SaveInvoice(0, sold, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), Ledger("Customer"), Ledger("Sales"), (phone, 1));
+            string[] serials = null;
+            Ui.Run(() =>
+            {
+                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockReportDialogue();
+                dialog.Show();
+                PurchaseTests.Get<CheckBox>(dialog, "chkProduct").Checked = true;
+                PurchaseTests.Get<ComboBox>(dialog, "cbProduct").SelectedValue = phone.ProductID;
+                PurchaseTests.Get<Button>(dialog, "btnShow").PerformClick();
+                var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockReports>().Single();
+                var grid = PurchaseTests.Get<DataGridView>(report, "dgvReport");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == phone.ProductName).Cells[1];
+                PurchaseTests.Get<Button>(report, "btnSerials").PerformClick();
+                serials = PurchaseTests.Get<DataGridView>(report, "dgvSerial").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["Serial"].Value + "|" + r.Cells["WarehouseID"].Value + "|" + r.Cells["SerialTotalOuts"].Value).ToArray();
+                report.Close();
+                dialog.Close();
+            });
+            Assert.Equal(new[] { kept + "|1|0" }, serials);
+        }
+
         // App Settings' Set Master Branch Grid Design, in a branch other than the master: the master branch's layout of a
         // grid replaces the branch's own of that grid; the branch's other layouts stay.
         [Fact]
