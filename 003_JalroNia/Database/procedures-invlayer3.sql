@@ -1,4 +1,5 @@
--- INVENTORY LAYER (3): the shared product look-ups of the windows that open past the reasons once given for them.
+-- INVENTORY LAYER (3): product look-ups of the service window's Service tab, and the serial numbers in stock that the period
+-- closing and the stock reports' Serials panel ask for (serials are kept by SaveProductSerials, procedures-invtx.sql).
 SET sql_mode = 'MSSQL';
 DELIMITER //
 
