@@ -286,6 +286,103 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("", check.GetDuplicateSerialVoucher(other, ZenbeVia.General.SALES_INVOICE, 0));
         }
 
+        // Inventory > Transactions > Service, its Service tab: a name typed in the line's code cell lists the branch's products
+        // whose name holds it; with non-stock items hidden from sales (as shipped), a service item (it keeps no stock) is left out.
+        [Fact]
+        public void TheServiceTabListsTheStockItemsNamedInItsCodeCell()
+        {
+            Products part = Product(25);
+            var service = new Products
+            {
+                ProductCode = part.ProductCode + "SV", ProductName = part.ProductName + " SERVICE", ItemType = "Service", BatchCriteria = "None",
+                CanSale = true, StdSalesPrice = 40, BasicUnitID = unit, IsActive = true, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(service.SaveProducts() > 0);
+            bool shown = ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales;
+            string[] listed = null, all = null;
+            const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                    form.Show();
+                    T F<T>(string name) => (T)form.GetType().GetField(name, any).GetValue(form);
+                    F<TabControl>("tabControl1").SelectedTab = F<TabPage>("Service");
+                    DataGridView lines = F<DataGridView>("dgvInventory");
+                    string[] Typed(string text)
+                    {
+                        lines.CurrentCell = lines.Rows[0].Cells["PCode"];
+                        F<TextBox>("txtData").Text = "";
+                        F<TextBox>("txtData").Text = text;
+                        return F<DataGridView>("dgvProduct").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["product_id"].Value + "|" + r.Cells["product_code"].Value).ToArray();
+                    }
+                    ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = false;
+                    listed = Typed(part.ProductName.Substring(2).ToLower());
+                    ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = true;
+                    all = Typed(part.ProductName.Substring(2).ToLower());
+                    form.Close();
+                });
+            }
+            finally { ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = shown; }
+            Assert.Equal(new[] { part.ProductID + "|" + part.ProductCode }, listed);
+            Assert.Equal(new[] { part.ProductID + "|" + part.ProductCode, service.ProductID + "|" + service.ProductCode }, all);
+        }
+
+        // The period closing's opening line of a batch carries the batch's serials in stock before the closing date
+        // (Products.SelectProductWiseSerialStockForPeriodClose, frmPeriodClosing.GetProductSerials): those bought and not
+        // sold; none before the vouchers' own day.
+        [Fact]
+        public void ThePeriodClosingCarriesTheSerialsInStock()
+        {
+            Products phone = Product(100);
+            string sold = "IM" + Fresh(), kept = "IM" + Fresh();
+            SaveInvoice(0, sold + "," + kept, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", "PI" + Fresh(), Ledger("Supplier"), Ledger("Purchase"), (phone, 2));
+            SaveInvoice(0, sold, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), Ledger("Customer"), Ledger("Sales"), (phone, 1));
+            string[] Serials(DateTime closing) => new Products().SelectProductWiseSerialStockForPeriodClose(closing, phone.ProductBatchID)
+                .Tables[0].Rows.Cast<DataRow>().Select(r => r["Serialno"].ToString()).ToArray();
+            Assert.Equal(new[] { kept }, Serials(DateTime.Today.AddDays(1)));
+            Assert.Empty(Serials(DateTime.Today));
+        }
+
+        // The stock report (grid), a product's row chosen and its Serials button pressed: the serials of the product in stock
+        // in each warehouse (two bought, one of them sold), with the times each was taken out. The grid reads the product's
+        // code as a number: a numeric code.
+        [Fact]
+        public void TheStockReportsSerialPanelShowsTheSerialsInStock()
+        {
+            string code = (600000000 + new Random().Next(99999999)).ToString(), sold = "SN" + Fresh(), kept = "SN" + Fresh();
+            var phone = new Products
+            {
+                ProductCode = code, ProductName = "PHONE " + code, ItemType = "Inventory", BatchCriteria = "None", CanSale = true, CanPurchase = true,
+                StdPurchasePrice = 80, StdSalesPrice = 100, BasicUnitID = unit, IsActive = true, MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
+            };
+            Assert.True(phone.SaveProducts() > 0);
+            SaveInvoice(0, sold + "," + kept, ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", "PI" + Fresh(), Ledger("Supplier"), Ledger("Purchase"), (phone, 2));
+            SaveInvoice(0, sold, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", "SI" + Fresh(), Ledger("Customer"), Ledger("Sales"), (phone, 1));
+            string[] serials = null;
+            Ui.Run(() =>
+            {
+                var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmStockReportDialogue();
+                dialog.Show();
+                PurchaseTests.Get<CheckBox>(dialog, "chkProduct").Checked = true;
+                PurchaseTests.Get<ComboBox>(dialog, "cbProduct").SelectedValue = phone.ProductID;
+                PurchaseTests.Get<Button>(dialog, "btnShow").PerformClick();
+                var report = Application.OpenForms.OfType<JalroNia.Inventory.Reports.GridviewReports.frmStockReports>().Single();
+                var grid = PurchaseTests.Get<DataGridView>(report, "dgvReport");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == phone.ProductName).Cells[1];
+                PurchaseTests.Get<Button>(report, "btnSerials").PerformClick();
+                serials = PurchaseTests.Get<DataGridView>(report, "dgvSerial").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["Serial"].Value + "|" + r.Cells["WarehouseID"].Value + "|" + r.Cells["SerialTotalOuts"].Value).ToArray();
+                report.Close();
+                dialog.Close();
+            });
+            Assert.Equal(new[] { kept + "|1|0" }, serials);
+        }
+
         // App Settings' Set Master Branch Grid Design, in a branch other than the master: the master branch's layout of a
         // grid replaces the branch's own of that grid; the branch's other layouts stay.
         [Fact]
