@@ -339,5 +339,43 @@ namespace Enterprise.Tests.Part003
             Assert.True(master.DeleteConvertedTransactions(grn));
             Assert.DoesNotContain(refused, LoadGrn(number));
         }
+
+        // The purchase order in transit as Inventory > Transactions > Purchase Order-Transit opens it (frmMain.mnuPurchaseOrderTransit_Click),
+        // a number typed and a status typed in its status box, Change Status pressed (btnChangeStatus_Click); then the status its number
+        // box shows for that number (GetInvoiceStatus, which its load by number runs).
+        static string ChangeStatus(string prefix, string number, string status)
+        {
+            string shown = null;
+            Ui.Run(() =>
+            {
+                Func<Form> open = () => new JalroNia.Inventory.Transactions.frmPurchaseOrderTransit("PO", "", "", "Record", "Pending");
+                var f = open();
+                f.Show();
+                Get<Control>(f, "txtVrPrefix").Text = prefix;
+                Get<Control>(f, "txtVrNumber").Text = number;
+                Get<Control>(f, "cbStatus").Text = status;
+                f.GetType().GetMethod("btnChangeStatus_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Close();
+                f = open();
+                f.Show();
+                Get<Control>(f, "txtVrPrefix").Text = prefix;
+                Get<Control>(f, "txtVrNumber").Text = number;
+                f.GetType().GetMethod("GetInvoiceStatus", Any).Invoke(f, null);
+                shown = Get<Control>(f, "cbStatus").Text;
+                f.Close();
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void ThePurchaseOrderInTransitChangesTheStatusOfTheOrderOfItsNumber()
+        {
+            string prefix = "S" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, prefix, "1") > 0);
+
+            Assert.Equal("Shipped", ChangeStatus(prefix, "1", "Shipped"));
+            // A number no order of the prefix has keeps no status.
+            Assert.Equal("", ChangeStatus(prefix, "2", "Shipped"));
+        }
     }
 }
