@@ -341,8 +341,9 @@ namespace Enterprise.Tests.Part003
         }
 
         // The purchase order in transit as Inventory > Transactions > Purchase Order-Transit opens it (frmMain.mnuPurchaseOrderTransit_Click),
-        // a number typed and a status typed in its status box, Change Status pressed (btnChangeStatus_Click); then the status its number
-        // box shows for that number (GetInvoiceStatus, which its load by number runs).
+        // a number typed and a status typed in its status box, Change Status pressed (btnChangeStatus_Click); then the status that the
+        // window's GetInvoiceStatus reads for that number in a new window (its load by number runs it after the load, which for a saved
+        // order stops first at its RowFilter, so it is run here by itself).
         static string ChangeStatus(string prefix, string number, string status)
         {
             string shown = null;
