@@ -341,42 +341,32 @@ namespace Enterprise.Tests.Part003
         }
 
         // The purchase order in transit as Inventory > Transactions > Purchase Order-Transit opens it (frmMain.mnuPurchaseOrderTransit_Click),
-        // a number typed and a status typed in its status box, Change Status pressed (btnChangeStatus_Click); then the status that the
-        // window's GetInvoiceStatus reads for that number in a new window (its load by number runs it after the load, which for a saved
-        // order stops first at its RowFilter, so it is run here by itself).
-        static string ChangeStatus(string prefix, string number, string status)
+        // a number typed and a status typed in its status box, Change Status pressed (btnChangeStatus_Click).
+        static void ChangeStatus(string prefix, string number, string status) => Ui.Run(() =>
         {
-            string shown = null;
-            Ui.Run(() =>
-            {
-                Func<Form> open = () => new JalroNia.Inventory.Transactions.frmPurchaseOrderTransit("PO", "", "", "Record", "Pending");
-                var f = open();
-                f.Show();
-                Get<Control>(f, "txtVrPrefix").Text = prefix;
-                Get<Control>(f, "txtVrNumber").Text = number;
-                Get<Control>(f, "cbStatus").Text = status;
-                f.GetType().GetMethod("btnChangeStatus_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
-                f.Close();
-                f = open();
-                f.Show();
-                Get<Control>(f, "txtVrPrefix").Text = prefix;
-                Get<Control>(f, "txtVrNumber").Text = number;
-                f.GetType().GetMethod("GetInvoiceStatus", Any).Invoke(f, null);
-                shown = Get<Control>(f, "cbStatus").Text;
-                f.Close();
-            });
-            return shown;
-        }
+            var f = new JalroNia.Inventory.Transactions.frmPurchaseOrderTransit("PO", "", "", "Record", "Pending");
+            f.Show();
+            Get<Control>(f, "txtVrPrefix").Text = prefix;
+            Get<Control>(f, "txtVrNumber").Text = number;
+            Get<Control>(f, "cbStatus").Text = status;
+            f.GetType().GetMethod("btnChangeStatus_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+            f.Close();
+        });
 
         [Fact]
         public void ThePurchaseOrderInTransitChangesTheStatusOfTheOrderOfItsNumber()
         {
             string prefix = "S" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Assert.True(SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, prefix, "1") > 0);
+            long order = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_ORDER, prefix, "1");
+            Assert.True(order > 0);
+            Func<string> status = () => Convert.ToString(ZenbeVia.DB.ExecuteQuery(
+                "SELECT TransactionStatus FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + order).Tables[0].Rows[0][0]);
 
-            Assert.Equal("Shipped", ChangeStatus(prefix, "1", "Shipped"));
-            // A number no order of the prefix has keeps no status.
-            Assert.Equal("", ChangeStatus(prefix, "2", "Shipped"));
+            // A number no order of the prefix has changes nothing; the order's own number takes the status.
+            ChangeStatus(prefix, "2", "Shipped");
+            Assert.NotEqual("Shipped", status());
+            ChangeStatus(prefix, "1", "Shipped");
+            Assert.Equal("Shipped", status());
         }
     }
 }
