@@ -250,24 +250,20 @@ END//
 -- Return takes Returned).
 CREATE PROCEDURE ServiceMaster_Report([@BranchID] bigint, [@Status] varchar(50), [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
-  SELECT JobNo, OrderDate AS `Date`, CustomerName AS Customer, Mobile, Service, SerialNo, Complaints, Status,
-         ExpectedDeliveryDate AS ExpectedDelivery, ServiceDoneDate AS DoneDate, CAST(UnitRate AS double) AS Rate,
-         CAST(AdvAmt AS double) AS Advance, CAST(ConsumedQtyAmount AS double) AS ConsumedAmount,
-         CAST(BilledRate AS double) AS BilledAmount, InvoiceDate
-  FROM (SELECT s.ServiceTransID, s.BranchID, s.JobNo, s.OrderDate, s.CustomerName, s.Mobile, s.Phone, s.SerialNo, s.ProductRemarks,
-           s.Complaints, s.Status, s.ExpectedDeliveryDate, s.UnitRate, s.AdvAmt, s.IsWarranty, s.ServiceID,
-           IFNULL(p.ProductID, 0) AS ProductID, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductName, '') AS Service,
-           IFNULL(b.Barcode, '') AS Barcode, w.ServiceDoneDate, IFNULL(w.ConsumedQtyAmount, 0) AS ConsumedQtyAmount,
-           w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
-    FROM tblServiceMaster s
-      LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
-      LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
-      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo) j
-  WHERE BranchID = [@BranchID] AND DATE(OrderDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
+  SELECT s.JobNo, s.OrderDate AS `Date`, s.CustomerName AS Customer, s.Mobile, IFNULL(p.ProductName, '') AS Service, s.SerialNo,
+         s.Complaints, s.Status, s.ExpectedDeliveryDate AS ExpectedDelivery, w.ServiceDoneDate AS DoneDate,
+         CAST(s.UnitRate AS double) AS Rate, CAST(s.AdvAmt AS double) AS Advance,
+         CAST(IFNULL(w.ConsumedQtyAmount, 0) AS double) AS ConsumedAmount, CAST(IFNULL(w.BilledRate, 0) AS double) AS BilledAmount,
+         w.InvoiceDate
+  FROM tblServiceMaster s
+    LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
+    LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo
+  WHERE s.BranchID = [@BranchID] AND DATE(s.OrderDate) BETWEEN DATE([@FromDate]) AND DATE([@ToDate])
     AND (IFNULL([@Status], '') IN ('', 'All')
-         OR ([@Status] = 'Issued Pending' AND Status IN ('Completed', 'Returned'))
-         OR ([@Status] <> 'Issued Pending' AND Status LIKE CONCAT([@Status], '%')))
-  ORDER BY JobNo;
+         OR ([@Status] = 'Issued Pending' AND s.Status IN ('Completed', 'Returned'))
+         OR ([@Status] <> 'Issued Pending' AND s.Status LIKE CONCAT([@Status], '%')))
+  ORDER BY s.JobNo;
 END//
 
 -- Search (the job, agent and invoice tabs' search boxes): the branch's jobs whose field picked holds the text (Code:
@@ -277,44 +273,37 @@ END//
 CREATE PROCEDURE ServiceMaster_Search([@BranchID] bigint, [@SearchIn] varchar(50), [@SearchString] varchar(200))
 BEGIN
   DECLARE t varchar(210) DEFAULT CONCAT('%', IFNULL([@SearchString], ''), '%');
-  SELECT JobNo, OrderDate AS `Date`, CustomerName AS Customer, Mobile, Service, SerialNo, ProductRemarks AS Item, Status
-  FROM (SELECT s.ServiceTransID, s.BranchID, s.JobNo, s.OrderDate, s.CustomerName, s.Mobile, s.Phone, s.SerialNo, s.ProductRemarks,
-           s.Complaints, s.Status, s.ExpectedDeliveryDate, s.UnitRate, s.AdvAmt, s.IsWarranty, s.ServiceID,
-           IFNULL(p.ProductID, 0) AS ProductID, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductName, '') AS Service,
-           IFNULL(b.Barcode, '') AS Barcode, w.ServiceDoneDate, IFNULL(w.ConsumedQtyAmount, 0) AS ConsumedQtyAmount,
-           w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
-    FROM tblServiceMaster s
-      LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
-      LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
-      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo) j
-  WHERE BranchID = [@BranchID] AND CASE [@SearchIn]
-      WHEN 'Code' THEN CAST(JobNo AS char) LIKE t OR ProductCode LIKE t
-      WHEN 'JobNo' THEN CAST(JobNo AS char) LIKE t
-      WHEN 'Barcode' THEN Barcode LIKE t OR SerialNo LIKE t
-      WHEN 'Product' THEN Service LIKE t
-      WHEN 'Attribute' THEN ProductRemarks LIKE t
-      WHEN 'Name' THEN CustomerName LIKE t
-      WHEN 'Mobile' THEN Mobile LIKE t OR Phone LIKE t
-      ELSE CAST(JobNo AS char) LIKE t OR CustomerName LIKE t OR Mobile LIKE t OR Phone LIKE t OR SerialNo LIKE t
-        OR Service LIKE t OR ProductRemarks LIKE t END
-  ORDER BY JobNo DESC;
+  SELECT s.JobNo, s.OrderDate AS `Date`, s.CustomerName AS Customer, s.Mobile, IFNULL(p.ProductName, '') AS Service, s.SerialNo,
+         s.ProductRemarks AS Item, s.Status
+  FROM tblServiceMaster s
+    LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
+    LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo
+  WHERE s.BranchID = [@BranchID] AND CASE [@SearchIn]
+      WHEN 'Code' THEN CAST(s.JobNo AS char) LIKE t OR IFNULL(p.ProductCode, '') LIKE t
+      WHEN 'JobNo' THEN CAST(s.JobNo AS char) LIKE t
+      WHEN 'Barcode' THEN IFNULL(b.Barcode, '') LIKE t OR s.SerialNo LIKE t
+      WHEN 'Product' THEN IFNULL(p.ProductName, '') LIKE t
+      WHEN 'Attribute' THEN s.ProductRemarks LIKE t
+      WHEN 'Name' THEN s.CustomerName LIKE t
+      WHEN 'Mobile' THEN s.Mobile LIKE t OR s.Phone LIKE t
+      ELSE CAST(s.JobNo AS char) LIKE t OR s.CustomerName LIKE t OR s.Mobile LIKE t OR s.Phone LIKE t OR s.SerialNo LIKE t
+        OR IFNULL(p.ProductName, '') LIKE t OR s.ProductRemarks LIKE t END
+  ORDER BY s.JobNo DESC;
 END//
 
 -- SelectServiceTransBySerialNo (the job tab's Show History): the jobs of every branch booked for that serial number.
 CREATE PROCEDURE ServiceMaster_SelectBySerialNo([@SerialNumber ] varchar(100))
 BEGIN
-  SELECT ServiceTransID AS ServiceTransMasterID, ProductID, BranchID, JobNo, OrderDate AS `Date`, CustomerName AS Customer,
-         Service, ProductRemarks AS Item, Complaints, Status, ServiceDoneDate AS DoneDate, CAST(BilledRate AS double) AS BilledAmount
-  FROM (SELECT s.ServiceTransID, s.BranchID, s.JobNo, s.OrderDate, s.CustomerName, s.Mobile, s.Phone, s.SerialNo, s.ProductRemarks,
-           s.Complaints, s.Status, s.ExpectedDeliveryDate, s.UnitRate, s.AdvAmt, s.IsWarranty, s.ServiceID,
-           IFNULL(p.ProductID, 0) AS ProductID, IFNULL(p.ProductCode, '') AS ProductCode, IFNULL(p.ProductName, '') AS Service,
-           IFNULL(b.Barcode, '') AS Barcode, w.ServiceDoneDate, IFNULL(w.ConsumedQtyAmount, 0) AS ConsumedQtyAmount,
-           w.ClosingRemarks, IFNULL(w.BilledRate, 0) AS BilledRate, w.InvoiceDate
-    FROM tblServiceMaster s
-      LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
-      LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
-      LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo) j WHERE SerialNo = [@SerialNumber ] AND SerialNo <> ''
-  ORDER BY OrderDate DESC, ServiceTransID DESC;
+  SELECT s.ServiceTransID AS ServiceTransMasterID, IFNULL(p.ProductID, 0) AS ProductID, s.BranchID, s.JobNo, s.OrderDate AS `Date`,
+         s.CustomerName AS Customer, IFNULL(p.ProductName, '') AS Service, s.ProductRemarks AS Item, s.Complaints, s.Status,
+         w.ServiceDoneDate AS DoneDate, CAST(IFNULL(w.BilledRate, 0) AS double) AS BilledAmount
+  FROM tblServiceMaster s
+    LEFT JOIN tblProductBatches b ON b.ProductBatchID = s.ServiceID
+    LEFT JOIN tblProducts p ON p.ProductID = b.ProductID
+    LEFT JOIN tblServiceJobWork w ON w.BranchID = s.BranchID AND w.JobNo = s.JobNo
+  WHERE s.SerialNo = [@SerialNumber ] AND s.SerialNo <> ''
+  ORDER BY s.OrderDate DESC, s.ServiceTransID DESC;
 END//
 
 -- ---------- App Settings' Set Master Branch Grid Design ----------

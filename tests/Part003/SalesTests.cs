@@ -66,6 +66,13 @@ namespace Enterprise.Tests.Part003
             return said;
         }
 
+        // A customer (Sundry Debtors, group 26) of that name, as the ledger window saves it.
+        static long NewCustomer(string name) => new CydaVo.Masters.AccountLedgers
+        {
+            LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
+            Deletable = true, IsCommon = true
+        }.Save();
+
         static IxdeNex.Masters.Products NewProduct(double price, string itemType = "Inventory")
         {
             string code = "S" + DateTime.Now.Ticks;
@@ -144,11 +151,7 @@ namespace Enterprise.Tests.Part003
         {
             var product = NewProduct(40);
             string name = "Invoice party " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            long customer = new CydaVo.Masters.AccountLedgers
-            {
-                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
-                Deletable = true, IsCommon = true
-            }.Save();
+            long customer = NewCustomer(name);
             string stock = "SELECT fnInvBatchStock(" + ZenbeVia.General.BRANCHID + ", " + product.ProductBatchID + ", 1)";
             double before = Convert.ToDouble(ZenbeVia.DB.ExecuteQuery(stock).Tables[0].Rows[0][0]);
             string total = null;
@@ -186,11 +189,7 @@ namespace Enterprise.Tests.Part003
         {
             var product = NewProduct(10);
             string delivery = (DateTime.Now.Ticks % 900000000 + 100000000).ToString();
-            long customer = new CydaVo.Masters.AccountLedgers
-            {
-                LedgerName = "Delivery party " + delivery, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true,
-                Editable = true, Deletable = true, IsCommon = true
-            }.Save();
+            long customer = NewCustomer("Delivery party " + delivery);
             var said = Run(() =>
             {
                 var form = OpenInvoice();
@@ -318,11 +317,7 @@ namespace Enterprise.Tests.Part003
                 {
                     new SalesTests();
                     string name = "Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8);
-                    long customer = new CydaVo.Masters.AccountLedgers
-                    {
-                        LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
-                        Deletable = true, IsCommon = true
-                    }.Save();
+                    long customer = NewCustomer(name);
                     long id = new AccTransactionMaster
                     {
                         VoucherType = "CB", FormType = "CB", VoucherPrefix = "R" + name.Substring(14), VoucherNumber = 1, TransactionDate = DateTime.Now,
@@ -645,11 +640,7 @@ namespace Enterprise.Tests.Part003
         {
             var product = NewProduct(35);
             string name = "Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            long customer = new CydaVo.Masters.AccountLedgers
-            {
-                LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26, IsActive = true, Editable = true,
-                Deletable = true, IsCommon = true
-            }.Save();
+            long customer = NewCustomer(name);
             string wrong = null, total = null, party = null;
             var said = Run(() =>
             {
