@@ -116,6 +116,17 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void ALedgerRowOfTheTrialBalanceOpensItsMonthwiseBalanceAndAGroupRowNothing()
+        {
+            string customer = Fresh("Customer");
+            long c = Ledger(customer, 26);   // Sundry Debtors
+            Voucher("CB", 1, c, FreshDay(), 120);
+
+            string[] opened = Reports.Run(r => r.TrialBalanceDoubleClick(DateTime.Today, new[] { customer, "Sundry Debtors" }));
+            Assert.Equal(new[] { c + " " + customer, "" }, opened);
+        }
+
+        [Fact]
         public void TheProfitAndLossSetsThePeriodsIncomeAgainstItsExpenses()
         {
             long income = Ledger(Fresh("Commission"), 13), expense = Ledger(Fresh("Rent"), 15);   // Indirect Incomes, Indirect Expenses
@@ -558,6 +569,33 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmTrialBalance>, columns);
+
+        /// <summary>The trial balance as TrialBalance opens it, then a double-click on each named row: the ledger id and name of
+        /// the month-wise balance (frmAccGroupMonthwiseRpt) it opened, or "" when none opened.</summary>
+        public string[] TrialBalanceDoubleClick(DateTime asOn, string[] rowNames)
+        {
+            string[] opened = null;
+            Show(() =>
+            {
+                var dlg = new JalroNia.Accounts.GridviewReports.frmTrailBalanceDlg();
+                dlg.Show();
+                Set<DateTimePicker>(dlg, "dtpAsOn", d => d.Value = asOn);
+                Click(dlg, "btnShow");
+                var f = Open<JalroNia.Accounts.GridviewReports.frmTrialBalance>();
+                var grid = (DataGridView)f.Controls.Find("dgvReport", true)[0];
+                opened = rowNames.Select(name =>
+                {
+                    int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["AcName"].Value) == name).Index;
+                    f.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(3, row) });
+                    var m = Application.OpenForms.OfType<JalroNia.Accounts.GridviewReports.frmAccGroupMonthwiseRpt>().FirstOrDefault();
+                    m?.Close();
+                    return m == null ? "" : m.ledgerID + " " + m.LedgerName;
+                }).ToArray();
+                return f;
+            }, () => null, new string[0]);
+            return opened;
+        }
 
         /// <summary>General > Reports > Profit and Loss a/c: the dialog on one day, at the first stock valuation, then Show.</summary>
         public string[][] ProfitAndLoss(DateTime day, string[] columns) => Show(() =>

@@ -140,7 +140,7 @@ namespace JalroNia.Accounts.GridviewReports
         /// </summary>
         void InitializeGrid()
         {
-            dgvReport.ColumnCount = 16;
+            dgvReport.ColumnCount = 17;
             this.dgvReport.Columns[0].Name = "AcCode";
             this.dgvReport.Columns[0].Visible = false;
 
@@ -190,6 +190,9 @@ namespace JalroNia.Accounts.GridviewReports
 
             this.dgvReport.Columns[15].Name = "CurrP_AccClosing";
             this.dgvReport.Columns["CurrP_AccClosing"].Visible = false;
+
+            this.dgvReport.Columns[16].Name = "LedgerID";
+            this.dgvReport.Columns[16].Visible = false;
 
             // Amount columns are right-aligned only for left-to-right languages. The Arabic branch
             // shows the name text columns in place of the usual name columns.
@@ -371,6 +374,7 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows[j].Cells["AcName"].Style.Padding = new Padding(20, 0, 0, 0);
                     dgvReport.Rows[j].Cells["CurrP_AccClosing"].Style.Padding = new Padding(20, 0, 0, 0);
                     dgvReport.Rows[j].Cells["SortOrder"].Value = ds.Tables[0].Rows[i]["SortOrder"].ToString();
+                    dgvReport.Rows[j].Cells["LedgerID"].Value = ds.Tables[0].Rows[i]["LedgerID"].ToString();
 
                     if (IsPeriodWise)
                     {
