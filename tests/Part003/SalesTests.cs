@@ -222,6 +222,48 @@ namespace Enterprise.Tests.Part003
             Assert.DoesNotContain(said, m => m.StartsWith("EXCEPTION"));
         }
 
+        // Pending List's "-----" item (Create Invoice From Other Voucher) shows the load panel, whose Delivery Quote Load takes
+        // a sales quotation (saved as the quotation window saves it) by its prefix and number: the invoice's header takes the
+        // quotation's customer, address, remarks and bill discount; its lines stop at the grid's Member cell (the grid has no
+        // such column), so only the first line's product is filled.
+        [Fact]
+        public void AQuotationLoadedByItsNumberFillsTheInvoicesHeaderAndItsFirstLinesProduct()
+        {
+            var product = NewProduct(40);
+            string prefix = "Q" + DateTime.Now.Ticks % 100000;
+            long id = new InventoryTransactionMaster
+            {
+                TransactionDate = Today, Address1 = "Main Street", PartyName = "Quoted customer", LedgerID = 1, VoucherNumber = "1",
+                VoucherPrefix = prefix, VoucherForm = "", VoucherType = "SalesQuotation", FromWarehouseID = 1, Remarks = "quoted",
+                OrderDate = Today, QuotationDate = Today, PurchaseInvoiceDate = Today, DeliveryDate = Today, DueDate = Today,
+                DespatchDate = Today, TotalGross = 80, BillDiscount = 5, GrandTotal = 75, PriceCategoryID = 1,
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID)
+            }.SaveMaster();
+            Assert.True(new InventoryTransactionsDetails
+            {
+                InvTransactionMasterID = id, VoucherType = "SalesQuotation", ProductBatchID = product.ProductBatchID, ProductID = product.ProductID,
+                Quantity = 2, UnitID = 1, UnitPrice = 40, RateWithTax = 40, GrossValue = 80, NetValue = 80, NetAmount = 80, ProductDescription = "",
+                WareHouseID = 1, TransDate = Today
+            }.SaveDetails() > 0);
+            string[] shown = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ToolStripMenuItem>(form, "createInvoiceFromOtherVoucherToolStripMenuItem").PerformClick();
+                bool panel = Field<Control>(form, "pnlLoadVoucher").Visible;
+                Field<Control>(form, "txtDeliveryQuotePref").Text = prefix;
+                Field<Control>(form, "txtDeliveryQuotVNO").Text = "1";
+                Call(form, "btnLoadDeliveryQuot_Click", null, EventArgs.Empty);
+                var line = Field<DataGridView>(form, "dgvInventory").Rows[0];
+                shown = new[] { panel.ToString(), Field<Control>(form, "txtPartyName").Text, Field<Control>(form, "txtAddress").Text,
+                    Field<Control>(form, "txtRemarks").Text, ZenbeVia.General.Val(Field<Control>(form, "txtBillDiscount").Text).ToString(),
+                    Convert.ToString(line.Cells["ProductID"].Value), Convert.ToString(line.Cells["Qty"].Value) };
+                form.Close();
+            });
+            Assert.DoesNotContain(said, m => m.StartsWith("EXCEPTION"));
+            Assert.Equal(new[] { "True", "Quoted customer", "Main Street", "quoted", "5", product.ProductID.ToString(), "" }, shown);
+        }
+
         // The KSA e-invoice of a saved invoice (the invoice window's Show EInvoice: frmShowEInvoice through EInvoice.KSA and
         // the UblSharp stand-in): the UBL XML with the invoice's number, its line (item, quantity, amount, tax) and totals,
         // and the QR (the TLV: seller, timestamp ...) embedded.
