@@ -107,8 +107,10 @@ BEGIN
     OR (NOT IFNULL([@IsInvTrans], TRUE) AND AccTransactionMasterID = [@VOUCHERID]));
 END//
 
--- PrintTrans.LoadInvData: a saved inventory voucher's header under the names the print and its designs read.
-CREATE PROCEDURE STSP_IV_GETTRANSMASTER_DATA([@ID] bigint, [@BranchID] bigint)
+-- PrintTrans.LoadInvData: a saved inventory voucher's header under the names the print and its designs read (the receipt
+-- print's LoadSVData and frmInvoicePrintDevExpress pass the id as @InvTransMasterID, with a @TransDate that picks nothing;
+-- the receipt print's PrintSalesViewDetails reads GrantTotal ... BalancePaid).
+CREATE PROCEDURE STSP_IV_GETTRANSMASTER_DATA([@ID] bigint, [@BranchID] bigint, [@InvTransMasterID] bigint, [@TransDate] datetime)
 BEGIN
   SELECT m.InvTransactionMasterID AS ID, m.VoucherType, m.Form AS FormType, IFNULL(m.VoucherPrefix, '') AS PreFix,
          m.VoucherNumber AS Voucher_No, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS Inv_Sale_No,
@@ -124,16 +126,18 @@ BEGIN
          m.GrandTotal, m.GrandTotal AS NetAmount, 0 AS FCAmount, IFNULL(m.[InOut], '') AS IN_OUT,
          IFNULL(m.TokenNumber, '') AS Sales_Booking_Number, IFNULL(m.Remarks, '') AS Remarks,
          (SELECT COUNT(*) FROM tblInvTransactionDetails d WHERE d.InvTransactionMasterID = m.InvTransactionMasterID) AS VouchersItemWiseTotalRows,
-         IFNULL(e.EmployeeName, '') AS SalesMan, IFNULL(m.CUSTOMER_TYPE, '') AS CUSTOMER_TYPE
+         IFNULL(e.EmployeeName, '') AS SalesMan, IFNULL(m.CUSTOMER_TYPE, '') AS CUSTOMER_TYPE, m.GrandTotal AS GrantTotal,
+         m.SRAmount AS TotReturnAMT, m.RoundAmount AS RoundAmt, m.BillDiscount AS DiscAmt, m.CashReturned AS BalancePaid
   FROM tblInvTransactionMaster m
   LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
   LEFT JOIN tblEmployee e ON e.EmployeeID = m.SalesManID
-  WHERE m.InvTransactionMasterID = [@ID] AND m.BranchID = [@BranchID];
+  WHERE m.InvTransactionMasterID = IFNULL([@ID], [@InvTransMasterID]) AND m.BranchID = [@BranchID];
 END//
 
--- PrintTrans.LoadInvData: the voucher's lines, in order, under the names the print reads (Tran, PRODUCT constants).
+-- PrintTrans.LoadInvData: the voucher's lines, in order, under the names the print reads (Tran, PRODUCT constants);
+-- LoadSVData reads each line's voucher type, amount and bill number.
 CREATE PROCEDURE STSP_IV_GETTRANSDETAILS_DATA([@InvTransMasterID] bigint, [@BranchID] bigint, [@KitchenID] int,
-  [@CommonKitchenProductGroupID] int)
+  [@CommonKitchenProductGroupID] int, [@TransDate] datetime)
 BEGIN
   SELECT d.InvTransactionDetailID AS ID, d.RowNumber, d.ProductBatchID, d.ProductID, p.ProductCode, p.ProductName,
          p.ProductName AS KOTName, IFNULL(b.Barcode, '') AS Barcode, CAST(IFNULL(b.AutoBarcode, 0) AS char) AS AutoBarcodeString,
@@ -141,8 +145,9 @@ BEGIN
          d.Free AS FreeQty, d.UnitPrice AS Rate, d.MRP AS MRPRate, d.GrossValue AS GrossAmount, d.DiscountAmt1 AS Discount,
          d.TotalDiscount AS TotDisc, d.DiscountPer1 AS TOTDISPER, d.NetValue, d.VatPercentage AS TaxPercentage,
          d.TotalVatAmount AS TaxAmount, d.NetAmount, IFNULL(d.Memo, '') AS Remarks, 1 AS NUMINPACKS, 0 AS CSTOCKVALUE,
-         d.WarehouseID
+         d.WarehouseID, m.VoucherType, d.NetAmount AS Amount, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS BillNumber
   FROM tblInvTransactionDetails d
+  JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
   JOIN tblProducts p ON p.ProductID = d.ProductID
   LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
   LEFT JOIN tblProductGroup g ON g.ProductGroupID = p.ProductGroupID

@@ -85,7 +85,7 @@ CREATE PROCEDURE spJobTracking_GetPartyNameByInvoice([@BranchID] bigint, [@Invoi
   [@FinancialYearID] bigint)
 BEGIN
   SELECT IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, IFNULL(m.Address1, '') AS Address, m.TransactionDate AS Date,
-         m.GrandTotal AS Amount
+         m.GrandTotal AS InvoiceAmount
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
   WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.VoucherNumber = [@InvoiceNumber]
     AND IFNULL(m.Form, '') = IFNULL([@FormType], '') AND m.FinancialYearID = [@FinancialYearID]
