@@ -309,8 +309,50 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("275", printed[1]);
         }
 
+        // The sales receipt's Print Receipt by a bill number of the day (frmSalesReceipt's printReceipt: PrintTrans of the
+        // sales view) prints that sale's bill number, its line's amount and its total through the design.
+        [Fact]
+        public void TheSalesReceiptsPrintReceiptPrintsTheSalesBillAndTotal()
+        {
+            string[] printed = InDomain.Run<SalesPrint, string[]>("JalroNia", p => p.PrintSalesReceipt());
+            Assert.True(printed[1].Contains(printed[0]), printed[1]);   // the bill's prefix and number
+            Assert.Contains("46", printed[1]);                           // the line's amount and the total
+        }
+
         public sealed class SalesPrint : InDomain
         {
+            public string[] PrintSalesReceipt()
+            {
+                try
+                {
+                    new SalesTests();
+                    long number = DateTime.Now.Ticks % 1000000000 + 2000000000;
+                    long id = SaveSale(NewProduct(20), 2, 20, 6, number);
+                    string bill = ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(VoucherPrefix, VoucherNumber) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0].ToString();
+                    new ZenbeVia.InvoiceDesginTemplates
+                    {
+                        VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FormType = "", TemplateName = "Receipt " + id, TemplateDesign = "<receipt>\n" +
+                            "C^0^0^66^10^0^0^1^^80^66^^False^^0^^1^False^0^^False\n**\n**IH\n**\n**PH\n" +
+                            "**\nBillNumber^^Courier^10^0^3^False^False^False^L^30^DT^~Amount^^Courier^10^32^3^False^False^False^L^12^DT^~\n**DT\n" +
+                            "**\n**PF\n**\nGrantTotal^^Courier^10^0^10^False^False^False^L^20^IF^~\n**IF\n**EO\n"
+                    }.Save();
+                    string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
+                    File.Delete(printer);
+                    ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                    var said = SalesTests.Run(() =>
+                    {
+                        var form = new frmSalesReceipt();
+                        form.Show();
+                        Field<RadioButton>(form, "rbtnBillNo").Checked = true;
+                        Field<Control>(form, "txtPrintReceipt").Text = number.ToString();
+                        Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                        form.Close();
+                    });
+                    return new[] { bill, File.Exists(printer) ? File.ReadAllText(printer) : "nothing printed: " + string.Join(" | ", said) };
+                }
+                catch (Exception e) { return new[] { "?", e.ToString() }; }
+            }
+
             public string[] PrintReceipt()
             {
                 try
@@ -433,7 +475,7 @@ namespace Enterprise.Tests.Part003
             string employee = ZenbeVia.DB.ExecuteQuery("SELECT ID FROM TempEmployee WHERE EmployeeName = 'Salesman'").Tables[0].Rows[0][0].ToString();
             var messages = new List<string>();
             string[] listed = null, finished = null;
-            string total = null;
+            string total = null, amount = null;
             var said = Run(() =>
             {
                 var form = new JalroNia.Inventory.Transactions.frmJobTracking();
@@ -452,9 +494,14 @@ namespace Enterprise.Tests.Part003
                 Call(form, "btnFinishJob_Click", null, EventArgs.Empty);
                 finished = Field<DataGridView>(form, "dgvFinishedJobs").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["InvNumber"].Value)).ToArray();
                 total = Field<Label>(form, "lblJobInvTotal").Text;
+                // The completion box: the invoice's number fills its amount, the upper limit of the amount saved.
+                Field<TextBox>(form, "txtInvoiceNumber_complete").Text = number.ToString();
+                Call(form, "txtInvoiceNumber_complete_KeyDown", null, new KeyEventArgs(Keys.Return));
+                amount = Field<TextBox>(form, "txtInvoiceAmount_complete").Text;
                 form.Close();
             });
             Assert.Empty(said);
+            Assert.Equal(46, ZenbeVia.General.Val(amount));
             Assert.Equal(new[] { "Data Saved", "This Invoice is Aleardy Assigned!", "Sales Invoice Not Created for this Invoice Number" }, messages.ToArray());
             Assert.Contains(listed, v => v.EndsWith(number.ToString()));
             Assert.Contains(finished, v => v.EndsWith(number.ToString()));
