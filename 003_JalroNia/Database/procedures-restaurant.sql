@@ -524,7 +524,7 @@ BEGIN
 END//
 
 -- Counter Wise-F.C Amount Summary: per counter and currency, what its bills were paid (Paid Amount in the currency);
--- then each bill (the details report).
+-- then each bill (the details report, its paid amount in the currency as Amount and PaidAmount).
 CREATE PROCEDURE uspHOTGetCounterWiseFCAmountSummary([@Branchid] bigint, [@FromDate] datetime, [@ToDate] datetime)
 BEGIN
   CALL uspHOTFillBills([@Branchid], [@FromDate], [@ToDate], FALSE, NULL, NULL);
@@ -533,7 +533,8 @@ BEGIN
   FROM tmpHotelBills h LEFT JOIN tblCurrency c ON c.CurrencyID = h.CurrencyID
   GROUP BY h.CounterName, c.CurrencyName ORDER BY h.CounterName, c.CurrencyName;
   SELECT h.CounterName AS Counter, h.BillNo AS OrderNo, IFNULL(c.CurrencyName, '') AS Currency, h.ExchangeRate,
-         h.CashAmt AS CashPaidAmount, (h.CashAmt + h.BankAmt) / h.ExchangeRate AS Amount
+         h.CashAmt AS CashPaidAmount, (h.CashAmt + h.BankAmt) / h.ExchangeRate AS Amount,
+         (h.CashAmt + h.BankAmt) / h.ExchangeRate AS PaidAmount
   FROM tmpHotelBills h LEFT JOIN tblCurrency c ON c.CurrencyID = h.CurrencyID
   ORDER BY h.CounterName, h.InvTransactionMasterID;
 END//

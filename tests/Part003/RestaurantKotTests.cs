@@ -44,7 +44,7 @@ namespace Enterprise.Tests.Part003
         }
 
         // Two of a dish (12.50) billed at a table from the KOT window's payment panel (cash 30 tendered): the Daily Summary
-        // Report's bill-wise, line-wise and hour-wise reports show the bill and its dish from that saved bill.
+        // Report's bill-wise, line-wise, hour-wise and F.C. reports show the bill and its dish from that saved bill.
         [Fact]
         public void TheDailySummaryReportsShowABillTheKotSaved()
         {
@@ -64,6 +64,10 @@ namespace Enterprise.Tests.Part003
             var hourly = Report("Product Wise Sales Summary Hourwise", "Particulars", "Column1", "Amount")
                 .Where(r => r[0] == "DISH " + code).Select(r => Num(r[1]) + "|" + Num(r[2]));
             Assert.Equal(new[] { "2|25" }, hourly);
+
+            var paid = Report("Counter Wise-F.C Amount Details", "OrderNo", "PaidAmount")
+                .Where(r => r[0] == billNo).Select(r => Num(r[1]));
+            Assert.Equal(new[] { "25" }, paid);
         }
         // Sales > Sales Invoice, its party search (frmLedgerList as btnPartySearch opens it, category PARTY): a customer
         // with its party's address and mobile is listed, with its balance (none yet).
