@@ -170,7 +170,8 @@ END//
 
 -- frmSalesReceipt: a bill picked from the buttons (the button's ID comes as @VoucherForm), or without one the day's
 -- sales returns; the columns in the order the window reads them (form, type, prefix, voucher, voucher, number,
--- number, amount, salesman, reference, -, party, sales account, party, round-off, discount %, cash received, return).
+-- number, amount, salesman, reference, -, party, sales account, party, round-off, discount %, cash received, return);
+-- the return panel's buttons read the number as DBTransactionNo and the id as InvSalesMasterID.
 CREATE PROCEDURE usp_InvSalesMaster_ListForTouchScreenToPrint([@TransactionDate] datetime, [@BranchID] bigint,
   [@VoucherForm] varchar(50), [@VoucherPrefix] varchar(50))
 BEGIN
@@ -179,7 +180,7 @@ BEGIN
          GrandTotal AS TransactionAmount, SalesManID AS SalesManLedgerID, IFNULL(MannualInvoiceNumber, '') AS Reference, 0 AS Unused,
          LedgerID, InventoryLedgerID AS AccountID, LedgerID AS PartyLedgerID, RoundAmount AS DiscountFixed, 0 AS DiscountPercent,
          CashReceived, SRAmount AS ReturnAmount, InvTransactionMasterID AS ID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
-         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID, VoucherNumber AS DBTransactionNo, InvTransactionMasterID AS InvSalesMasterID
   FROM tblInvTransactionMaster
   WHERE IsActive AND (CASE WHEN IFNULL([@VoucherForm], '') <> '' THEN InvTransactionMasterID = [@VoucherForm]
     ELSE BranchID = [@BranchID] AND VoucherType = 'SALES_RETURN' AND DATE(TransactionDate) = DATE([@TransactionDate]) END)

@@ -538,17 +538,23 @@ namespace Enterprise.Tests.Part003
         }
 
         // The sales receipt (Inventory > Transactions > Sales Receipt) shows the day's unpaid invoices as buttons (prefix and
-        // amount); a button picks its bill into the receipt, whose net total is then the bill's.
+        // amount); a button picks its bill into the receipt, whose net total is then the bill's. The day's sales returns
+        // show in the return panel as buttons with their number and amount.
         [Fact]
         public void TheSalesReceiptShowsTheDaysUnpaidInvoicesAndPicksOne()
         {
             long id = SaveSale(NewProduct(12), 5, 12, 9);   // 69, nothing received yet
-            string[] buttons = null;
+            long number = DateTime.Now.Ticks % 1000000000 + 1000000000;
+            long back = SaveSale(NewProduct(8), 1, 8, 0, number, ZenbeVia.General.VOUCHER_SALES_RETURN);
+            string[] buttons = null, returned = null;
             string picked = null, net = null;
             var said = Run(() =>
             {
                 var form = new frmSalesReceipt();
                 form.Show();
+                Call(form, "refreshReturnItems");
+                returned = Field<Panel>(form, "pnlReturn").Controls.OfType<Button>().Where(b => Convert.ToString(b.Tag) == back.ToString())
+                    .Select(b => b.Text.Replace(Environment.NewLine, "|")).ToArray();
                 Call(form, "refreshSalesViewItems");
                 var mine = Field<Panel>(form, "pnlSalesView").Controls.OfType<Button>().Single(b => Convert.ToString(b.Tag) == id.ToString());
                 buttons = mine.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
@@ -564,6 +570,7 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(buttons[1]));
             Assert.Equal(id.ToString(), picked);
             Assert.Equal(69, ZenbeVia.General.Val(net));
+            Assert.Equal(new[] { number + "|" + 8.ToString(ZenbeVia.General.AMOUNTFORMAT) }, returned);
         }
 
         // The sales receipt's Print Receipt (Inventory > Transactions > Sales Receipt): by a bill number of the day it finds
