@@ -104,10 +104,11 @@ BEGIN
   ORDER BY j.ID;
 END//
 
--- frmJobTracking.ShowSalesReturnInvoicesToPrint: the day's sales returns.
+-- frmJobTracking.ShowSalesReturnInvoicesToPrint: the day's sales returns, each with its tick box first (Sel, which the
+-- print reads as the grid's first cell).
 CREATE PROCEDURE spGetSalesReturnListForPrint([@BranchID] bigint, [@IsReprint] boolean, [@TransactionDate] datetime)
 BEGIN
-  SELECT m.InvTransactionMasterID AS SalesReturnInvMasterId, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
+  SELECT FALSE AS Sel, m.InvTransactionMasterID AS SalesReturnInvMasterId, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
          IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, m.GrandTotal AS Amount
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
   WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES_RETURN' AND DATE(m.TransactionDate) = DATE([@TransactionDate])

@@ -508,6 +508,27 @@ namespace Enterprise.Tests.Part003
             Assert.True(ZenbeVia.General.Val(total) >= 46);
         }
 
+        // Job tracking's sales return print: the day's sales return is listed with its tick box; ticked and printed, its
+        // print is recorded.
+        [Fact]
+        public void JobTrackingPrintsATickedSalesReturn()
+        {
+            long back = SaveSale(NewProduct(8), 1, 8, 0, 7, ZenbeVia.General.VOUCHER_SALES_RETURN);
+            Func<long> prints = () => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvPrintDetails WHERE InvTransactionMasterID = " + back).Tables[0].Rows[0][0]);
+            Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmJobTracking();
+                form.Show();
+                Call(form, "ShowSalesReturnInvoicesToPrint");
+                var row = Field<DataGridView>(form, "dgvSRPrint").Rows.Cast<DataGridViewRow>()
+                    .Single(r => Convert.ToString(r.Cells["SalesReturnInvMasterId"].Value) == back.ToString());
+                row.Cells[0].Value = true;
+                Call(form, "btnSReturnPrint_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal(1, prints());
+        }
+
         // The sales detail view (Inventory > Transactions > Sales-Detail View) lists the day's sales bookings with their
         // amounts; a booking picked shows its total to bill.
         [Fact]
