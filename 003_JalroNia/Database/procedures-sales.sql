@@ -85,7 +85,7 @@ CREATE PROCEDURE spJobTracking_GetPartyNameByInvoice([@BranchID] bigint, [@Invoi
   [@FinancialYearID] bigint)
 BEGIN
   SELECT IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, IFNULL(m.Address1, '') AS Address, m.TransactionDate AS Date,
-         m.GrandTotal AS Amount
+         m.GrandTotal AS InvoiceAmount
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
   WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.VoucherNumber = [@InvoiceNumber]
     AND IFNULL(m.Form, '') = IFNULL([@FormType], '') AND m.FinancialYearID = [@FinancialYearID]
@@ -104,10 +104,11 @@ BEGIN
   ORDER BY j.ID;
 END//
 
--- frmJobTracking.ShowSalesReturnInvoicesToPrint: the day's sales returns.
+-- frmJobTracking.ShowSalesReturnInvoicesToPrint: the day's sales returns, each with its tick box first (Sel, which the
+-- print reads as the grid's first cell).
 CREATE PROCEDURE spGetSalesReturnListForPrint([@BranchID] bigint, [@IsReprint] boolean, [@TransactionDate] datetime)
 BEGIN
-  SELECT m.InvTransactionMasterID AS SalesReturnInvMasterId, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
+  SELECT FALSE AS Sel, m.InvTransactionMasterID AS SalesReturnInvMasterId, CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) AS VoucherNumber,
          IFNULL(NULLIF(m.PartyName, ''), l.LedgerName) AS PartyName, m.GrandTotal AS Amount
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
   WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES_RETURN' AND DATE(m.TransactionDate) = DATE([@TransactionDate])
@@ -170,7 +171,8 @@ END//
 
 -- frmSalesReceipt: a bill picked from the buttons (the button's ID comes as @VoucherForm), or without one the day's
 -- sales returns; the columns in the order the window reads them (form, type, prefix, voucher, voucher, number,
--- number, amount, salesman, reference, -, party, sales account, party, round-off, discount %, cash received, return).
+-- number, amount, salesman, reference, -, party, sales account, party, round-off, discount %, cash received, return);
+-- the return panel's buttons read the number as DBTransactionNo and the id as InvSalesMasterID.
 CREATE PROCEDURE usp_InvSalesMaster_ListForTouchScreenToPrint([@TransactionDate] datetime, [@BranchID] bigint,
   [@VoucherForm] varchar(50), [@VoucherPrefix] varchar(50))
 BEGIN
@@ -179,7 +181,7 @@ BEGIN
          GrandTotal AS TransactionAmount, SalesManID AS SalesManLedgerID, IFNULL(MannualInvoiceNumber, '') AS Reference, 0 AS Unused,
          LedgerID, InventoryLedgerID AS AccountID, LedgerID AS PartyLedgerID, RoundAmount AS DiscountFixed, 0 AS DiscountPercent,
          CashReceived, SRAmount AS ReturnAmount, InvTransactionMasterID AS ID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
-         VoucherNumber AS VouchNumber, GrandTotal, BranchID
+         VoucherNumber AS VouchNumber, GrandTotal, BranchID, VoucherNumber AS DBTransactionNo, InvTransactionMasterID AS InvSalesMasterID
   FROM tblInvTransactionMaster
   WHERE IsActive AND (CASE WHEN IFNULL([@VoucherForm], '') <> '' THEN InvTransactionMasterID = [@VoucherForm]
     ELSE BranchID = [@BranchID] AND VoucherType = 'SALES_RETURN' AND DATE(TransactionDate) = DATE([@TransactionDate]) END)
