@@ -252,15 +252,16 @@ BEGIN
   WHERE BranchID = [@BRANCHID] AND Category = [@Category] AND TemplateName = [@TemplateName];
 END//
 
+-- The print template picker (frmStdPrintTemplate) reads DataStoreID and PrintFileName.
 CREATE PROCEDURE UFN_DATASTORE_SelectByCategory([@BRANCHID] bigint, [@Category] varchar(100))
 BEGIN
-  SELECT Id, Category, TemplateName, FileBinaryContent, IsDefault FROM tblDataStore
+  SELECT Id, Id AS DataStoreID, Category, TemplateName, TemplateName AS PrintFileName, FileBinaryContent, IsDefault FROM tblDataStore
   WHERE BranchID = [@BRANCHID] AND Category = [@Category] ORDER BY TemplateName;
 END//
 
 CREATE PROCEDURE UFN_DATASTORE_SelectByDefaultCategory([@BRANCHID] bigint, [@Category] varchar(100))
 BEGIN
-  SELECT Id, Category, TemplateName, FileBinaryContent, IsDefault FROM tblDataStore
+  SELECT Id, Id AS DataStoreID, Category, TemplateName, TemplateName AS PrintFileName, FileBinaryContent, IsDefault FROM tblDataStore
   WHERE BranchID = [@BRANCHID] AND Category = [@Category] AND IsDefault;
 END//
 

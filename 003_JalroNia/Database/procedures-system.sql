@@ -123,13 +123,31 @@ BEGIN
   END IF;
 END//
 
--- PopupReminders.GetExpiredEmpDocumentLists (the reminders panel): the branch's employee documents expired or
--- expiring within a month.
+-- PopupReminders.GetExpiredEmpDocumentLists (the reminders panel): a row for each employee of the branch with a document
+-- expired or expiring within 90 days, each kind's expiry as dd/mm/yyyy text ('//' for none), as the panel counts them:
+-- the passport from the employee window, the others from tblEmpDocuments by the panel's name of the kind (any other
+-- name is Other).
 CREATE PROCEDURE IP_EmpDocumentsReminder([@BranchID] bigint)
 BEGIN
-  SELECT e.EmployeeName AS Employee, d.DocumentName AS Document, d.DocumentNo, d.ExpiryDate
-  FROM tblEmpDocuments d JOIN tblEmployee e ON e.EmployeeID = d.EmployeeID
-  WHERE d.BranchID = [@BranchID] AND d.ExpiryDate <= CURDATE() + INTERVAL 30 DAY ORDER BY d.ExpiryDate;
+  WITH docs AS (
+    SELECT EmployeeID, 'Passport' AS Kind, DATE(PassportExpDate) AS Expiry FROM tblEmployee
+    WHERE BranchID = [@BranchID] AND IsActive AND PassportNo <> '' AND PassportExpDate IS NOT NULL
+    UNION ALL
+    SELECT EmployeeID, IF(DocumentName IN ('Residency', 'Insurance', 'Medical', 'Iqama/Permit', 'Passport', 'Driving',
+      'Iqama/Period', 'Gosi', 'Work Permit'), DocumentName, 'Other'), ExpiryDate FROM tblEmpDocuments WHERE BranchID = [@BranchID])
+  SELECT e.EmployeeName AS Employee,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Residency', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS ResExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Insurance', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS InsExpDtGreg,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Medical', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS MedExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Iqama/Permit', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS ResidenceExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Passport', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS PassExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Driving', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS DrivingExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Other', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS OtherExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Iqama/Period', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS IqamaPerExpDt,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Gosi', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS GosiExpDtGreg,
+    IFNULL(DATE_FORMAT(MAX(IF(d.Kind = 'Work Permit', d.Expiry, NULL)), '%d/%m/%Y'), '//') AS WPExpDt
+  FROM docs d JOIN tblEmployee e ON e.EmployeeID = d.EmployeeID
+  GROUP BY e.EmployeeID, e.EmployeeName HAVING MIN(d.Expiry) <= CURDATE() + INTERVAL 90 DAY ORDER BY e.EmployeeName;
 END//
 
 -- frmMain.btnSendMessage_Click: the message's id.
@@ -552,7 +570,7 @@ END//
 -- Vouchers.getLastVoucherNumber: the series' prefix and last number.
 CREATE PROCEDURE SP_GetlastVoucherNos([@BranchID] bigint, [@VoucherType] varchar(50), [@FormType] varchar(50), [@Prefix] varchar(20), [@isWithPrefix] boolean)
 BEGIN
-  SELECT IFNULL(LastVoucherPrefix, '') AS VoucherPrefix, LastVoucherNumber AS LastVoucherNumber FROM tblVouchers
+  SELECT IFNULL(LastVoucherPrefix, '') AS VoucherPrefix, IFNULL(LastVoucherPrefix, '') AS LastVoucherPrefix, LastVoucherNumber AS LastVoucherNumber FROM tblVouchers
   WHERE BranchID = [@BranchID] AND VoucherType = [@VoucherType] AND FormType = [@FormType] ORDER BY FinancialYearID DESC LIMIT 1;
 END//
 
@@ -779,7 +797,7 @@ END//
 -- CounterShift.LoadCounterShiftForCombo: the branch's shifts opened on a date.
 CREATE PROCEDURE SPS_CounterShift_FormLoad([@pBranchID] bigint, [@pDate] datetime)
 BEGIN
-  SELECT s.CounterShiftID, CONCAT(c.CounterName, ' ', DATE_FORMAT(s.OpenTime, '%H:%i')) AS ShiftName, s.OpenTime, s.CloseTime
+  SELECT s.CounterShiftID, s.CounterShiftID AS ShiftID, CONCAT(c.CounterName, ' ', DATE_FORMAT(s.OpenTime, '%H:%i')) AS ShiftName, s.OpenTime, s.CloseTime
   FROM tblCounterShift s LEFT JOIN tblCounter c ON c.CounterID = s.CounterID
   WHERE s.BranchID = [@pBranchID] AND DATE(s.OpenTime) = DATE([@pDate]) ORDER BY s.OpenTime;
 END//
