@@ -278,8 +278,21 @@ namespace Enterprise.Tests.Part003
                 list.Close();
             });
             Assert.Contains(form + ":SI:S/100", listed);
+            string prefix = null; long last = 0;   // the series' last prefix and number, as the party window's opening balance asks
+            new CydaVo.Masters.Vouchers().getLastVoucherNumber(form, "SI", "", false, ref prefix, ref last);
+            Assert.Equal("S/100", prefix + last);
             Assert.Equal(0, new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "SI" }.Save());
             Assert.True(new CydaVo.Masters.Vouchers { FormType = form + "2", VoucherType = "SR" }.Save() > 0);
+        }
+
+        // The main window's reminders panel: an employee saved with a passport expiring within 90 days is counted on the
+        // panel's Passport row.
+        [Fact]
+        public void RemindersPanelCountsPassportsDue()
+        {
+            string shown = InDomain.Run<SystemRunner, string>("JalroNia", r => r.Reminders("E" + Fresh(6)));
+            Assert.StartsWith("True|", shown);
+            Assert.Contains("Passport", shown.Split('|'));
         }
 
         // Company / Branches: a branch saved with its administrator is listed and its administrator logs in to it; a taken
@@ -573,6 +586,49 @@ namespace Enterprise.Tests.Part003
                 again.Dispose();
             }).ToArray();
             return shown;
+        }
+
+        // An employee saved through the employee window with a passport expiring in ten days; then the main window's
+        // reminders (as its load shows them when the setting is on): the panel's visibility and the kinds its grid lists.
+        public string Reminders(string name)
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Masters.frmEmployee();
+                form.Show();
+                SystemTests.Field<Control>(form, "txtEmpName").Text = name;
+                SystemTests.Field<Control>(form, "txtWageAmt").Text = "100";
+                SystemTests.Field<Control>(form, "txtPassNo").Text = "P" + name;
+                SystemTests.Field<DateTimePicker>(form, "dtpPassExpairy").Value = DateTime.Today.AddDays(10);
+                SystemTests.Field<CheckBox>(form, "chkIsActive").Checked = true;
+                SystemTests.Click(form, "btnSave_Click");
+                form.Close();
+            });
+            string result = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                var main = new JalroNia.frmMain("admin");
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(main, true);
+                var timer = new Timer { Interval = 250 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    main.ShowReminders();
+                    var grid = (DataGridView)main.GetType().GetField("dgvReminder", Any).GetValue(main);
+                    result = main.pnlRemainder.Visible + "|" + string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+                    main.Close();
+                };
+                timer.Start();
+                Application.Run(main);
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            return result;
         }
 
         // The user's type, whether the System menu is available, and whether the menus and the left toolbar came up enabled;
