@@ -295,6 +295,32 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("Passport", shown.Split('|'));
         }
 
+        // The counter shift report's Options dialog, as the report opens it: the shifts opened on its date are listed and
+        // the report's shift is picked.
+        [Fact]
+        public void CounterShiftDialogPicksTheReportsShift()
+        {
+            string till = "Till" + Fresh();
+            Assert.True(new JalroNia.General.Classes.Counter { CounterName = till, CashLedgerID = 1 }.Save() > 0);
+            long counter = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + till + "'")[0]["CounterID"]);
+            long shift = new JalroNia.General.Classes.CounterShift { CounterID = counter, isOpenCounter = true, OpeningCash = 50 }.Save();
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var dlg = new JalroNia.Accounts.GridviewReports.frmInvCounterShiftDlg();
+                dlg.dtpFrom.Value = DateTime.Today.AddDays(-1);
+                dlg.dtpFrom.Value = DateTime.Today;
+                dlg.CounterID = counter;
+                dlg.ShiftID = shift;
+                dlg.Show();
+                var picked = Field<ComboBox>(dlg, "cbShift");
+                shown = picked.SelectedValue + ":" + picked.Text;
+                dlg.Close();
+            });
+            new JalroNia.General.Classes.CounterShift { CounterShiftID = shift, CounterID = counter, ClosingCash = 50 }.Save();
+            Assert.StartsWith(shift + ":" + till + " ", shown);
+        }
+
         // Company / Branches: a branch saved with its administrator is listed and its administrator logs in to it; a taken
         // code is refused; the company profile saved is found again.
         [Fact]
