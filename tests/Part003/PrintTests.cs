@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -29,6 +30,29 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("12", text);
         }
     
+        // The print template picker a voucher's print opens (frmInvoicePrintDevExpress): the designs stored for the
+        // voucher's type and form are listed, and Select hands on the picked design's ID.
+        [Fact]
+        public void ThePrintTemplatePickerListsTheStoredDesignsAndHandsOnThePickedOne()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            string form = "P" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int id = new ZenbeVia.DataStore { Category = "SI" + form, TemplateName = "Layout " + form, contents = new byte[] { 1 } }.Upsert();
+            Assert.True(id > 0);
+            string listed = null;
+            Ui.Run(() =>
+            {
+                var picker = new JalroNia.Accounts.Transactions.frmStdPrintTemplate("SI", form, "");
+                picker.Show();
+                var grid = (DataGridView)picker.GetType().GetField("dgvDesign", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(picker);
+                listed = grid.Rows[0].Cells["TemplateName"].Value + ":" + grid.Rows[0].Cells["DataStoreID"].Value;
+                picker.GetType().GetMethod("btnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("Layout " + form + ":" + id, listed);
+            Assert.Equal("1" + id, ZenbeVia.General.PRINT_STD_TEMPLATE_ID_SELECTED.ToString());
+        }
+
         // The printer (stubs/Printer: a print queue that appends each job to a file). The ledger report's Ledger
         // Statement shows the statement in its document viewer and prints it with the viewer's PrintDirect; the job
         // lands in the printer's file. The template designer (System > Template Design) opens on the same printer
