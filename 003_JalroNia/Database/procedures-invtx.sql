@@ -339,7 +339,7 @@ BEGIN
          m.TransactionDate AS TransDate, m.TransactionDate AS Trans_Date, m.TransactionDate AS TransDateTime,
          m.LedgerID AS PartyLedgerID, m.Address1 AS Address, m.Address4 AS MobileNo, m.Address4 AS MobileNumber,
          IFNULL(l.LedgerName, '') AS LedgerName, IFNULL(p.PriceCategory, '') AS PriceCategory,
-         IFNULL(w.WarehouseName, '') AS WarehouseName, IFNULL(t.WarehouseName, '') AS ToWarehouse,
+         IFNULL(w.WarehouseName, '') AS WarehouseName, m.ToWarehouseID AS ToWarehouse,
          -- the KSA e-invoice's (EInvoice.GenerateEInvoice): 1200 simplified (B2C) else 1100 standard; the supplier's name and
          -- VAT number, the invoice's number, payment mode (its Payment_Mode names), e-invoice GUID, customer and totals
          IF(m.CUSTOMER_TYPE = 'B2C', '1200', '1100') AS E_IN_InvoiceType, m.CreatedOn AS E_IN_SubmitDateTime,
@@ -364,10 +364,18 @@ BEGIN
          -- branch box and the other side's warehouses are of, saved as RefBranchID); the stock journal's
          -- (frmStockTransaction.LoadInvTransMaster): its id and its From store's id
          m.InvTransactionMasterID AS InvoiceMasterID, m.RefBranchID AS BOBranchID, m.RefBranchID AS FromBranchID,
-         m.InvTransactionMasterID AS Inv_Trans_Master_ID, m.FromWarehouseID AS FromWarehouse
+         m.InvTransactionMasterID AS Inv_Trans_Master_ID, m.FromWarehouseID AS FromWarehouse,
+         -- and its manual number, total and stock mark (a device's verification is kept by no table: 0, none), its To store
+         -- by id above; the van load request's (frmVANItemLoadRequest.LoadInvTransMaster) number; the opening stock's
+         -- (frmOpeningStock.LoadInvTransMaster) id, store (To when warehouses are kept, else From), remarks and opening date
+         -- (its DeliveryDate); the branch transfer's purchase taken over (frmBranchTransfer.btnLoadPIITems_Click) address
+         m.MannualInvoiceNumber AS Mannual_Invoice_Number, m.GrandTotal AS Total_Price, m.StockUpdate AS AllowStockUpdate,
+         0 AS PDT_Verified, m.VoucherNumber AS InvoiceNumber, m.InvTransactionMasterID AS InventoryTransactionMasterId,
+         IF(m.ToWarehouseID > 0, m.ToWarehouseID, m.FromWarehouseID) AS WarehouseID, m.Remarks AS Narration, m.DeliveryDate AS OpDate,
+         m.Address1 AS InvoiceAddress
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
-    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID LEFT JOIN tblWarehouse t ON t.WarehouseID = m.ToWarehouseID
+    LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
     LEFT JOIN tblCompanyProfile cp ON cp.BranchID = m.BranchID
     LEFT JOIN tblInvTransactionMasterEInvoice e ON e.InvTransactionMasterID = m.InvTransactionMasterID AND e.BranchID = m.BranchID
   WHERE m.InvTransactionMasterID = pID AND m.BranchID = pBranchID;
@@ -426,7 +434,13 @@ BEGIN
             LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID WHERE m.InvTransactionMasterID = pID) AS B2CCustomerName,
          -- the take-away settlement's
          d.RateWithTax AS RATETAX, d.VatPercentage AS TAX, d.TotalVatAmount AS TAXAMT, d.GrossValue AS GROSS,
-         d.NetValue AS NET, d.NetAmount AS TAXINCLUDED
+         d.NetValue AS NET, d.NetAmount AS TAXINCLUDED,
+         -- the van load request's (frmVANItemLoadRequest.loadInvTransactionDetails): the product's code and name, the batch's
+         -- number, the rate with tax and the batch's stock in the line's warehouse
+         IFNULL(p.ProductCode, '') AS [product.ProductCode], IFNULL(p.ProductCode, '') AS [product.PCode],
+         IFNULL(p.ProductName, '') AS [product.Description], IFNULL(b.BatchNo, '') AS BatchNo, d.RateWithTax AS TaxInclusiveRate,
+         IFNULL((SELECT SUM(s.Quantity) FROM tblStock s WHERE s.BranchID = d.BranchID AND s.ProductBatchID = d.ProductBatchID
+                   AND s.WarehouseID = d.WarehouseID), 0) + IF(d.WarehouseID = 1, IFNULL(b.OpeningStock, 0), 0) AS Stock
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID

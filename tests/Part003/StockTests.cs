@@ -232,6 +232,48 @@ namespace Enterprise.Tests.Part003
                 .LoadInvTransactionMaster().Tables[0].Select("Remarks = '" + remarks + "'").Select(r => type + ":" + Convert.ToDouble(r["GrandTotal"]))).ToArray();
         }
 
+        // A voucher window as its menu item opens it, a number typed with Enter (txtVrNumber_KeyUp): its remarks, number, total
+        // and buttons (save/edit), then its first line's product, quantity, rate and stock where the grid has them.
+        static string[] Reopen(Func<Form> open, string number, string grid, string[] cells)
+        {
+            string[] shown = null;
+            Ui.Run(() =>
+            {
+                var f = open();
+                ShowDated(f);
+                var box = Get<TextBox>(f, "txtVrNumber");
+                box.Text = number;
+                f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { box, new KeyEventArgs(Keys.Return) });
+                var line = Get<DataGridView>(f, grid).Rows[0];
+                shown = new[] { Get<Control>(f, "txtRemarks").Text, box.Text, f.GetType().GetField("lblGrandTotal", Any)?.GetValue(f) is Control total ? total.Text : "",
+                    Get<ToolStripItem>(f, "btnSave").Enabled + "/" + Get<ToolStripItem>(f, "btnEdit").Enabled }
+                    .Concat(cells.Select(c => Convert.ToString(line.Cells[c].Value))).ToArray();
+                f.Close();
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void AStockCountAndAVanLoadRequestOpenAgainByTheirNumbers()
+        {
+            var p = NewProduct();
+            Purchase(p, 5);
+            string remarks = "SC " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Func<Form> count = () => new JalroNia.Inventory.Transactions.frmStockTransaction("DT_SC", "", "Record", "Pending");
+            string number = SaveFromWindow(count, "cbToGoDown", "dgvInventory", p, f => Get<Control>(f, "txtRemarks").Text = remarks)[0];
+            // Its lines stay out: the window writes them to cells its grid lacks (Quantity ...).
+            double total = ZenbeVia.General.Val(ZenbeVia.DB.ExecuteQuery("select GrandTotal from tblInvTransactionMaster where Remarks = '" + remarks + "'").Tables[0].Rows[0][0]);
+            Assert.Equal(new[] { remarks, number, total.ToString(ZenbeVia.General.GetNumericFormat()), "False/True" }, Reopen(count, number, "dgvInventory", new string[0]));
+            // A number with no voucher: nothing shown, nothing to edit.
+            var none = Reopen(count, "999999999", "dgvInventory", new string[0]);
+            Assert.Equal(("", "False/False"), (none[0], none[3]));
+
+            Func<Form> van = () => new JalroNia.Inventory.Transactions.frmVANItemLoadRequest();
+            number = SaveFromWindow(van, "cbToWarehouse", "dgvProductList", p, f => Get<Control>(f, "txtRemarks").Text = remarks)[0];
+            Assert.Equal(new[] { remarks, number, "", "False/True", p.ProductName, "2.0000", "12.0000", "5.0000" },
+                Reopen(van, number, "dgvProductList", new[] { "Product", "Qty", "SalesPrice", "Stock" }));
+        }
+
         [Fact]
         public void AStockAdjusterSavesTheExcessAndTheShortageOfItsCountsAsTwoVouchers()
         {
