@@ -589,11 +589,12 @@ BEGIN
   END IF;
 END//
 
--- LoadInvAccTransaction (and InventoryTransactionMaster.LoadInvAccTransaction): a voucher's rows with the ledger's name.
+-- LoadInvAccTransaction (and InventoryTransactionMaster.LoadInvAccTransaction): a voucher's rows with the ledger's name;
+-- the charges window's (frmInvAccTransaction.LoadDetails) row id and amount (its debit or credit).
 CREATE PROCEDURE InvTransAccountsSPBYInvtranmaster([@BranchID] bigint, [@InvTransactionMasterID] bigint)
 BEGIN
   SELECT a.InvTransAccountsID, a.InvTransactionMasterID, a.LedgerID, a.LedgerID AS LedgerIDOld, IFNULL(l.LedgerName, '') AS LedgerName,
-         a.Debit, a.Debit AS DrCr, a.Credit, a.Remarks
+         a.Debit, a.Debit AS DrCr, a.Credit, a.Remarks, a.InvTransAccountsID AS InvTransAccountId, a.Debit + a.Credit AS Amount
   FROM tblInvTransAccounts a LEFT JOIN tblAccLedger l ON l.LedgerID = a.LedgerID
   WHERE a.BranchID = [@BranchID] AND a.InvTransactionMasterID = [@InvTransactionMasterID] ORDER BY a.InvTransAccountsID;
 END//

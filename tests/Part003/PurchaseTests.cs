@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -75,6 +76,28 @@ namespace Enterprise.Tests.Part003
             var shown = Open();
             Assert.Equal(new[] { "Cash", MainWarehouse(), "Retail", "True" }, new[] { shown[0], shown[1], shown[2], shown[3] });
             Assert.True(long.Parse(shown[4]) > 0);
+        }
+
+        // An invoice's charges (extra ledger amounts, saved by InvAccTransactions) as its Additional Amount link opens them while
+        // the invoice is edited (frmPurchaseInvoice.lnkAddAmont_LinkClicked: frmInvAccTransaction by the invoice's ID): each row's
+        // ledger, debit, credit and id, and the total.
+        [Fact]
+        public void AnInvoicesChargesOpenAgainInTheChargesWindow()
+        {
+            long invoice = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "C" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            var ids = new[] { (3, 25.0, 0.0), (5, 15.0, 0.0) }.Select(c => new IxdeNex.Transaction.InvAccTransactions
+                { InvTransactionMasterID = invoice, LedgerID = c.Item1, Debit = c.Item2, Credit = c.Item3, Remarks = "" }.Save()).ToArray();
+            string[] shown = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmInvAccTransaction(invoice);
+                f.Show();
+                shown = Get<DataGridView>(f, "dgvTrans").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["LedgerName"].Value + "|" + r.Cells["Debit"].Value + "|" + r.Cells["Credit"].Value + "|" + r.Cells["InvTransAccountID"].Value)
+                    .Concat(new[] { Get<Control>(f, "txtTotal").Text }).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "Purchase Account|25.0000|0.0000|" + ids[0], "Staff Loans|15.0000|0.0000|" + ids[1], 40.ToString(ZenbeVia.General.GetCurrencyFormat()) }, shown);
         }
 
         [Fact]
