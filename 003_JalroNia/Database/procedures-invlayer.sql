@@ -231,14 +231,22 @@ END//
 
 -- InventoryTransactionMaster.LoadSalesRouteCreditLimit (the sales invoice's check, setting MaintainSalesRouteCreditLimit):
 -- the credit limit of the party's sales route and what the route's parties owe now (their ledgers' debits less credits in
--- the branch). No row when the party is on no route.
+-- the branch). No row when the party is on no route. The limit and the balance also under the names the GST sales invoice,
+-- the goods delivery, the substitute and the tax invoice read them by; the goods delivery's the route's sales this month.
 CREATE PROCEDURE AccLedger_SelectSalesRouteCreditLimit([@LedgerID] bigint, [@BranchID] bigint)
 BEGIN
-  SELECT r.SalesRouteID, r.RouteName, CAST(r.CreditLimit AS double) AS Sales_Credit_Limit,
-         CAST(IFNULL((SELECT SUM(d.Debit - d.Credit) FROM tblAccTransactionDetails d
-                      WHERE d.BranchID = [@BranchID]
-                        AND d.LedgerID IN (SELECT x.LedgerID FROM tblParty x WHERE x.SalesRouteID = r.SalesRouteID)), 0) AS double) AS CUR_BAL
+  SELECT r.SalesRouteID, r.RouteName, CAST(r.CreditLimit AS double) AS Sales_Credit_Limit, c.CUR_BAL,
+         CAST(r.CreditLimit AS double) AS CreditLimit, CAST(r.CreditLimit AS double) AS MaximumCreditSales,
+         CAST(r.CreditLimit AS double) AS maxCramount, c.CUR_BAL AS SalesRouteAmt, c.CUR_BAL AS OutstandingAmount, c.CUR_BAL AS Balance,
+         CAST(IFNULL((SELECT SUM(m.GrandTotal) FROM tblInvTransactionMaster m
+                      WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SALES' AND m.IsActive
+                        AND m.TransactionDate >= DATE_FORMAT(CURDATE(), '%Y-%m-01')
+                        AND m.LedgerID IN (SELECT x.LedgerID FROM tblParty x WHERE x.SalesRouteID = r.SalesRouteID)), 0) AS double) AS RouteMonthlySaleAmt
   FROM tblSalesRoute r
+    JOIN (SELECT CAST(IFNULL((SELECT SUM(d.Debit - d.Credit) FROM tblAccTransactionDetails d
+                      WHERE d.BranchID = [@BranchID]
+                        AND d.LedgerID IN (SELECT x.LedgerID FROM tblParty x WHERE x.SalesRouteID = rr.SalesRouteID)), 0) AS double) AS CUR_BAL,
+            rr.SalesRouteID FROM tblSalesRoute rr) c ON c.SalesRouteID = r.SalesRouteID
   WHERE r.SalesRouteID = (SELECT MAX(p.SalesRouteID) FROM tblParty p WHERE p.LedgerID = [@LedgerID] AND p.SalesRouteID > 0);
 END//
 
