@@ -397,9 +397,9 @@ BEGIN
 END//
 
 -- frmItems: the markup of the chosen group.
-CREATE PROCEDURE sp_GetProductGroupMarkUp([@ProductGroupID] bigint, [@BranchID] bigint)
+CREATE PROCEDURE sp_GetProductGroupMarkUp([@GroupID] bigint, [@BranchID] bigint)
 BEGIN
-  SELECT MarginPerc FROM tblProductGroup WHERE ProductGroupID = [@ProductGroupID];
+  SELECT MarginPerc AS MarkupPercentage FROM tblProductGroup WHERE ProductGroupID = [@GroupID];
 END//
 
 -- ---------- Product categories (frmProductCategory; ProductCategoryCombo) ----------
@@ -1679,16 +1679,27 @@ BEGIN
 END//
 
 -- ---------- Special prices of price schemes (frmSpecialPriceScheme) ----------
--- The batches a barcode or code can pick, as the window filters them (the barcode as a number when it is one).
+-- The batches a barcode or code can pick, as the window filters them (the barcode as a number when it is one). The
+-- alternate sets 1 and 2 are the batch's first two other units (tblProductUnits): their barcode, unit, price and how many
+-- base units they hold, with the base unit's purchase price (the window multiplies the two into the pack's price).
 CREATE PROCEDURE spGetProductBatchDetailsByBarcode([@Barcode] varchar(100), [@BranchID] bigint)
 BEGIN
   SELECT b.ProductBatchID, p.ProductName AS Productname, IF(b.Barcode REGEXP '^[0-9]+$', CAST(b.Barcode AS decimal(20,0)), b.AutoBarcode) AS Barcode,
-         0 AS AlternateBarcode1, 0 AS AlternateBarcode2, IF(p.ProductCode REGEXP '^[0-9]+$', CAST(p.ProductCode AS decimal(20,0)), 0) AS Code,
+         IF(a1.Barcode REGEXP '^[0-9]+$', CAST(a1.Barcode AS decimal(20,0)), 0) AS AlternateBarcode1,
+         IF(a2.Barcode REGEXP '^[0-9]+$', CAST(a2.Barcode AS decimal(20,0)), 0) AS AlternateBarcode2,
+         IF(p.ProductCode REGEXP '^[0-9]+$', CAST(p.ProductCode AS decimal(20,0)), 0) AS Code,
          IFNULL(p.UnitID, 0) AS PurchaseUnitID, IFNULL(u.UnitName, '') AS PurchaseUnitName, b.SalesRate AS SalesPrice,
-         b.PurchaseRate AS PurchasePrice, 0 AS AlternatePurchaseUnitID1, '' AS AlternatePurchaseUnitName1, 0 AS AlternateSalesPrice1,
-         0 AS AlternatePurchaseUnitID2, '' AS AlternatePurchaseUnitName2, 0 AS AlternateSalesPrice2
+         b.PurchaseRate AS PurchasePrice, IFNULL(a1.UnitID, 0) AS AlternatePurchaseUnitID1, IFNULL(u1.UnitName, '') AS AlternatePurchaseUnitName1,
+         IFNULL(a1.SPrice, 0) AS AlternateSalesPrice1, b.PurchaseRate AS AlternatePurchasePrice1, IFNULL(a1.MultiFactor, 0) AS AlternateQuantity1,
+         IFNULL(a2.UnitID, 0) AS AlternatePurchaseUnitID2, IFNULL(u2.UnitName, '') AS AlternatePurchaseUnitName2,
+         IFNULL(a2.SPrice, 0) AS AlternateSalesPrice2, b.PurchaseRate AS AlternatePurchasePrice2, IFNULL(a2.MultiFactor, 0) AS AlternateQuantity2
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
-  WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode]);
+    LEFT JOIN tblProductUnits a1 ON a1.ProductUnitID = (SELECT ProductUnitID FROM tblProductUnits WHERE ProductBatchID = b.ProductBatchID
+      AND UnitID <> IFNULL(p.UnitID, 0) ORDER BY ProductUnitID LIMIT 1) LEFT JOIN tblUnit u1 ON u1.UnitID = a1.UnitID
+    LEFT JOIN tblProductUnits a2 ON a2.ProductUnitID = (SELECT ProductUnitID FROM tblProductUnits WHERE ProductBatchID = b.ProductBatchID
+      AND UnitID <> IFNULL(p.UnitID, 0) ORDER BY ProductUnitID LIMIT 1, 1) LEFT JOIN tblUnit u2 ON u2.UnitID = a2.UnitID
+  WHERE b.BranchID = [@BranchID] AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode]
+    OR a1.Barcode = [@Barcode] OR a2.Barcode = [@Barcode]);
 END//
 
 -- The free item of a quantity scheme, by its barcode (the window sends "spGetProductDetailByBarcode <number>" as raw text).

@@ -36,7 +36,7 @@ DELIMITER //
 -- LoadProductComboForManufacture: the branch's finished goods (or raw materials) as flagged on the item master.
 CREATE PROCEDURE spla_Products_SelectForManufacture([BRANCHID] bigint, [isRawMaterial] boolean, [isFinishedGood] boolean)
 BEGIN
-  SELECT p.ProductID, p.ProductName AS PDescription, p.ProductCode, IFNULL(p.UnitID, 0) AS UnitID
+  SELECT p.ProductID, p.ProductName AS PDescription, p.ProductName, p.ProductCode, IFNULL(p.UnitID, 0) AS UnitID
   FROM tblProducts p
   WHERE p.BranchID = [BRANCHID] AND p.IsActive AND (NOT IFNULL([isRawMaterial], FALSE) OR p.isRawMaterial)
     AND (NOT IFNULL([isFinishedGood], FALSE) OR p.IsFinishedGood)
@@ -47,7 +47,7 @@ END//
 CREATE PROCEDURE _Inventory_GetProductsForManufactureList([BRANCHID] bigint, [isRawMaterial] boolean, [isFinishedGood] boolean,
   [ProductName] varchar(200))
 BEGIN
-  SELECT p.ProductID, p.ProductName AS PDescription, p.ProductCode AS PDisplayName
+  SELECT p.ProductID, p.ProductName AS PDescription, p.ProductCode AS PDisplayName, p.ProductName, p.ProductCode
   FROM tblProducts p
   WHERE p.BranchID = [BRANCHID] AND p.IsActive AND (NOT IFNULL([isRawMaterial], FALSE) OR p.isRawMaterial)
     AND (NOT IFNULL([isFinishedGood], FALSE) OR p.IsFinishedGood) AND p.ProductName LIKE CONCAT('%', IFNULL([ProductName], ''), '%')
@@ -109,8 +109,9 @@ END//
 -- LoadBillofDetails: the bill's lines, under the names the form's grids read.
 CREATE PROCEDURE InvBillOfMaterialsDetailsSELECT([@BranchID] bigint, [@BomMasterID] bigint)
 BEGIN
-  SELECT d.BomDetailID, d.MaterialStatus, p.ProductCode, p.ProductName AS PDescription, d.Qty, IFNULL(u.UnitName, '') AS Unit, d.PURate,
-         d.Total, d.ProductID, d.ProductBatchID, d.UnitID, IFNULL(p.HSNCode, '') AS HSNCode
+  SELECT d.BomDetailID, d.MaterialStatus, p.ProductCode, p.ProductName AS PDescription, p.ProductName, d.Qty, IFNULL(u.UnitName, '') AS Unit,
+         IFNULL(u.UnitCode, '') AS UnitCode, d.PURate, d.Total, d.ProductID, d.ProductBatchID, d.UnitID, IFNULL(p.HSNCode, '') AS HSNCode,
+         IFNULL(d.Barcode, '') AS Barcode
   FROM tblBillOfMaterialsDetails d JOIN tblProducts p ON p.ProductID = d.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
   WHERE d.BomMasterID = [@BomMasterID] ORDER BY d.BomDetailID;
 END//
