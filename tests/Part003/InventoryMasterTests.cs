@@ -160,6 +160,27 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheItemWindowTakesTheMarkupOfTheGroupLeft()
+        {
+            string name = Fresh("GRP ");
+            long id = new ProductGroup { GroupName = name, ShortName = "G", ParentGroupID = 1, GStatus = "E", IsEditable = true, IsDeletable = true, MarginPerc = 12.5 }.Save();
+            Assert.True(id > 0);
+            string markup = null;
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                var g = C<ComboBox>(f, "cbItemGroup");
+                g.SelectedIndex = g.FindStringExact(name);
+                Call(f, "CbItemGroup_Leave", null, EventArgs.Empty);
+                markup = C<TextBox>(f, "txtMarkupPerc").Text;
+                f.Close();
+            });
+            Assert.Equal(12.5, Convert.ToDouble(markup));
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = id }.Delete());
+        }
+
+        [Fact]
         public void UnitsAreSavedListedEditedAndAUnitInUseStays()
         {
             string name = Fresh("U");
