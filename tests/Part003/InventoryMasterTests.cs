@@ -413,11 +413,11 @@ namespace Enterprise.Tests.Part003
         }
 
         // A product with one batch, as the item master saves it.
-        static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0)
+        static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0, string code = null)
         {
             var product = new Products
             {
-                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
+                ProductCode = code ?? Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
                 StockMin = stockMin, StockMax = 20, OpeningStock = openingStock, StdPurchasePrice = 3, MfgDate = DateTime.Today,
                 ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
             };
@@ -589,6 +589,33 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Single(prices);
             Assert.Equal(7, Convert.ToDouble(prices[0]));
+        }
+
+        [Fact]
+        public void APriceSchemesItemEnteredByItsCodeTakesItsSecondOtherUnitAndThePacksPurchasePrice()
+        {
+            Products product = NewProduct(code: (DateTime.Now.Ticks % 10000000000).ToString());
+            string box = Fresh("BOX"), carton = Fresh("CTN");
+            foreach (var u in new[] { Tuple.Create(box, 6.0, 20.0), Tuple.Create(carton, 24.0, 70.0) })
+            {
+                long unit = new UnitofMeasures { UnitCode = u.Item1, UnitName = u.Item1, UnitType = GeneralConsts.PRIMARY_UNIT, MultipleFactor = 1, TotalUnitinBaseUnit = 1 }.Save();
+                Assert.True(new ProductUnits { ProductBatchID = product.ProductBatchID, UnitID = (int)unit, MultiFactor = u.Item2, SPrice = u.Item3, BarCode = "" }.Save() > 0);
+            }
+            string unitShown = "", special = "", packPrice = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<TextBox>(f, "txtBarcode").Text = product.ProductCode;
+                Call(f, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                unitShown = C<TextBox>(f, "txtUnit").Text;
+                special = C<TextBox>(f, "txtSpecialPrice").Text;
+                packPrice = f.Controls.Find("lblStdPurchasePrice", true)[0].Text;
+                f.Close();
+            });
+            Assert.Equal(carton, unitShown);
+            Assert.Equal(70, Convert.ToDouble(special));
+            Assert.Equal(3 * 24, Convert.ToDouble(packPrice));
         }
 
         [Fact]
