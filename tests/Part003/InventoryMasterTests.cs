@@ -181,6 +181,48 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AKitsMaterialsAreSavedFromItsWindowAndShownAgain()
+        {
+            // The window loads a kit's materials when its product list's choice changes: the kit is not the list's first
+            // product (a finished product named before it is).
+            string code = Fresh("KIT");
+            Products Finished(string name) => new Products
+            {
+                ProductCode = Fresh("K"), ProductName = name, ItemType = "KIT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1, IsFinishedGood = true,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Products kit = Finished("ITEM " + code), first = Finished("A" + code);
+            Assert.True(first.SaveProducts() > 0 && kit.SaveProducts() > 0);
+            Products part = NewProduct();
+            string product = "", material = "", unit = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmKitBillofMaterials(kit.ProductID, kit.ProductCode, 1, true);
+                f.Show();
+                product = C<ComboBox>(f, "cbProducts").Text;
+                C<TextBox>(f, "txtQty").Text = "1";
+                DataGridViewRow line = C<DataGridView>(f, "dgvRM").Rows[0];
+                line.Cells["RmItemName"].Value = part.ProductName;
+                line.Cells["RmQty"].Value = "2";
+                line.Cells["RmProductID"].Value = part.ProductID;
+                line.Cells["RmBatchID"].Value = part.ProductBatchID;
+                line.Cells["RmUnitID"].Value = 1;
+                Call(f, "BtnSave_Click", null, EventArgs.Empty);
+                f.Close();
+
+                f = new JalroNia.Inventory.Masters.frmKitBillofMaterials(kit.ProductID, kit.ProductCode, 1, true);
+                f.Show();
+                line = C<DataGridView>(f, "dgvRM").Rows[0];
+                material = Convert.ToString(line.Cells["RmItemName"].Value);
+                unit = Convert.ToString(line.Cells["RmUnit"].Value);
+                f.Close();
+            });
+            Assert.Equal(kit.ProductName, product);
+            Assert.Equal(part.ProductName, material);
+            Assert.Equal("NOS", unit);
+        }
+
+        [Fact]
         public void UnitsAreSavedListedEditedAndAUnitInUseStays()
         {
             string name = Fresh("U");
