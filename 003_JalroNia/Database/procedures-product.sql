@@ -35,7 +35,8 @@ BEGIN
   ORDER BY b.ProductBatchID;
 END//
 
--- Products.GetProductsForPurchaseTransactionsByCode (the purchase window), under the names frmPurchaseInvoice reads.
+-- Products.GetProductsForPurchaseTransactionsByCode (the purchase window), under the names frmPurchaseInvoice reads (and the
+-- kit's materials window: AvailableQuantity, ProductCode, ProductName, PRate, UnitCode).
 CREATE PROCEDURE _Products_GetForPurchaseTransactions_ByCode([@BRANCHID] bigint, [@Barcode] varchar(200),
   [@ProductCode] varchar(200), [@WarehouseID] varchar(20))
 BEGIN
@@ -44,7 +45,9 @@ BEGIN
          b.PurchaseRate AS PBPrice, b.MRP AS PBMRP, b.MRP, b.SalesRate, 1 AS PBQty, 1 AS PBUnitConversion,
          IFNULL(p.UnitID, 0) AS UnitID, IFNULL(p.UnitID, 0) AS PBUnit, IFNULL(u.UnitName, '') AS Unit, p.TaxPerc AS PBTaxRate,
          IFNULL(p.HSNCode, '') AS HSNCode, IFNULL(DATE_FORMAT(b.ExpiryDate, '%d/%m/%Y'), '') AS ExpiryDt,
-         fnInvBatchStock([@BRANCHID], b.ProductBatchID, IFNULL(NULLIF([@WarehouseID], ''), 1)) AS BatchQty
+         fnInvBatchStock([@BRANCHID], b.ProductBatchID, IFNULL(NULLIF([@WarehouseID], ''), 1)) AS BatchQty,
+         fnInvBatchStock([@BRANCHID], b.ProductBatchID, IFNULL(NULLIF([@WarehouseID], ''), 1)) AS AvailableQuantity,
+         p.ProductCode, p.ProductName, b.PurchaseRate AS PRate, IFNULL(u.UnitCode, '') AS UnitCode
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = p.UnitID
   WHERE b.BranchID = [@BRANCHID] AND b.IsActive AND p.IsActive
     AND ((IFNULL([@Barcode], '') <> '' AND (b.Barcode = [@Barcode] OR CAST(b.AutoBarcode AS char) = [@Barcode] OR p.ProductCode = [@Barcode]))
@@ -70,10 +73,12 @@ BEGIN
   SELECT 1;
 END//
 
--- Products.GetProductBatches: a product's batches in the branch with their stock in the warehouse.
+-- Products.GetProductBatches: a product's batches in the branch with their stock in the warehouse (ProductBarcode: the batch's
+-- barcode, else its auto barcode, as the kit's materials window takes it on).
 CREATE PROCEDURE BriterelERP_ProductsBatches_Select_BranchProductsBatches([@ProductID] bigint, [@BranchID] bigint, [@WarehouseID] bigint)
 BEGIN
-  SELECT b.ProductBatchID, b.ProductID, p.ProductCode, p.ProductName, IFNULL(b.Barcode, '') AS Barcode, b.AutoBarcode, b.SalesRate,
+  SELECT b.ProductBatchID, b.ProductID, p.ProductCode, p.ProductName, IFNULL(b.Barcode, '') AS Barcode, b.AutoBarcode,
+         IFNULL(NULLIF(b.Barcode, ''), CAST(b.AutoBarcode AS char)) AS ProductBarcode, b.SalesRate,
          b.PurchaseRate, b.MRP, b.ExpiryDate, fnInvBatchStock([@BranchID], b.ProductBatchID, IFNULL(NULLIF([@WarehouseID], 0), 1)) AS Stock,
          1 AS Trackqty, b.CreatedBy AS Created_by
   FROM tblProductBatches b JOIN tblProducts p ON p.ProductID = b.ProductID

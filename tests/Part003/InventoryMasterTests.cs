@@ -193,7 +193,7 @@ namespace Enterprise.Tests.Part003
             };
             Products kit = Finished("ITEM " + code), first = Finished("A" + code);
             Assert.True(first.SaveProducts() > 0 && kit.SaveProducts() > 0);
-            Products part = NewProduct();
+            Products part = NewProduct(openingStock: 5);
             string product = "", material = "", unit = "";
             Ui.Run(() =>
             {
@@ -201,12 +201,13 @@ namespace Enterprise.Tests.Part003
                 f.Show();
                 product = C<ComboBox>(f, "cbProducts").Text;
                 C<TextBox>(f, "txtQty").Text = "1";
-                DataGridViewRow line = C<DataGridView>(f, "dgvRM").Rows[0];
-                line.Cells["RmItemName"].Value = part.ProductName;
+                // The material's code typed in the line and entered.
+                var grid = C<DataGridView>(f, "dgvRM");
+                grid.CurrentCell = grid.Rows[0].Cells["RmItemCode"];
+                C<TextBox>(f, "txtRmData").Text = part.ProductCode;
+                Call(f, "TxtRmData_KeyDown", null, new KeyEventArgs(Keys.Return));
+                DataGridViewRow line = grid.Rows[0];
                 line.Cells["RmQty"].Value = "2";
-                line.Cells["RmProductID"].Value = part.ProductID;
-                line.Cells["RmBatchID"].Value = part.ProductBatchID;
-                line.Cells["RmUnitID"].Value = 1;
                 Call(f, "BtnSave_Click", null, EventArgs.Empty);
                 f.Close();
 
