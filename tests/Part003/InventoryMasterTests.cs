@@ -160,6 +160,70 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheItemWindowTakesTheMarkupOfTheGroupLeft()
+        {
+            string name = Fresh("GRP ");
+            long id = new ProductGroup { GroupName = name, ShortName = "G", ParentGroupID = 1, GStatus = "E", IsEditable = true, IsDeletable = true, MarginPerc = 12.5 }.Save();
+            Assert.True(id > 0);
+            string markup = null;
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                var g = C<ComboBox>(f, "cbItemGroup");
+                g.SelectedIndex = g.FindStringExact(name);
+                Call(f, "CbItemGroup_Leave", null, EventArgs.Empty);
+                markup = C<TextBox>(f, "txtMarkupPerc").Text;
+                f.Close();
+            });
+            Assert.Equal(12.5, Convert.ToDouble(markup));
+            Assert.NotEqual(0, new ProductGroup { ProductGroupID = id }.Delete());
+        }
+
+        [Fact]
+        public void AKitsMaterialsAreSavedFromItsWindowAndShownAgain()
+        {
+            // The window loads a kit's materials when its product list's choice changes: the kit is not the list's first
+            // product (a finished product named before it is).
+            string code = Fresh("KIT");
+            Products Finished(string name) => new Products
+            {
+                ProductCode = Fresh("K"), ProductName = name, ItemType = "KIT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1, IsFinishedGood = true,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Products kit = Finished("ITEM " + code), first = Finished("A" + code);
+            Assert.True(first.SaveProducts() > 0 && kit.SaveProducts() > 0);
+            Products part = NewProduct(openingStock: 5);
+            string product = "", material = "", unit = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmKitBillofMaterials(kit.ProductID, kit.ProductCode, 1, true);
+                f.Show();
+                product = C<ComboBox>(f, "cbProducts").Text;
+                C<TextBox>(f, "txtQty").Text = "1";
+                // The material's code typed in the line and entered.
+                var grid = C<DataGridView>(f, "dgvRM");
+                grid.CurrentCell = grid.Rows[0].Cells["RmItemCode"];
+                C<TextBox>(f, "txtRmData").Text = part.ProductCode;
+                Call(f, "TxtRmData_KeyDown", null, new KeyEventArgs(Keys.Return));
+                DataGridViewRow line = grid.Rows[0];
+                line.Cells["RmQty"].Value = "2";
+                Call(f, "BtnSave_Click", null, EventArgs.Empty);
+                f.Close();
+
+                f = new JalroNia.Inventory.Masters.frmKitBillofMaterials(kit.ProductID, kit.ProductCode, 1, true);
+                f.Show();
+                line = C<DataGridView>(f, "dgvRM").Rows[0];
+                material = Convert.ToString(line.Cells["RmItemName"].Value);
+                unit = Convert.ToString(line.Cells["RmUnit"].Value);
+                f.Close();
+            });
+            Assert.Equal(kit.ProductName, product);
+            Assert.Equal(part.ProductName, material);
+            Assert.Equal("NOS", unit);
+        }
+
+        [Fact]
         public void UnitsAreSavedListedEditedAndAUnitInUseStays()
         {
             string name = Fresh("U");
@@ -392,11 +456,11 @@ namespace Enterprise.Tests.Part003
         }
 
         // A product with one batch, as the item master saves it.
-        static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0)
+        static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0, string code = null)
         {
             var product = new Products
             {
-                ProductCode = Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
+                ProductCode = code ?? Fresh("T"), ProductName = Fresh("ITEM "), ItemType = "DEFAULT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = group,
                 StockMin = stockMin, StockMax = 20, OpeningStock = openingStock, StdPurchasePrice = 3, MfgDate = DateTime.Today,
                 ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
             };
@@ -568,6 +632,33 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Single(prices);
             Assert.Equal(7, Convert.ToDouble(prices[0]));
+        }
+
+        [Fact]
+        public void APriceSchemesItemEnteredByItsCodeTakesItsSecondOtherUnitAndThePacksPurchasePrice()
+        {
+            Products product = NewProduct(code: (DateTime.Now.Ticks % 10000000000).ToString());
+            string box = Fresh("BOX"), carton = Fresh("CTN");
+            foreach (var u in new[] { Tuple.Create(box, 6.0, 20.0), Tuple.Create(carton, 24.0, 70.0) })
+            {
+                long unit = new UnitofMeasures { UnitCode = u.Item1, UnitName = u.Item1, UnitType = GeneralConsts.PRIMARY_UNIT, MultipleFactor = 1, TotalUnitinBaseUnit = 1 }.Save();
+                Assert.True(new ProductUnits { ProductBatchID = product.ProductBatchID, UnitID = (int)unit, MultiFactor = u.Item2, SPrice = u.Item3, BarCode = "" }.Save() > 0);
+            }
+            string unitShown = "", special = "", packPrice = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<TextBox>(f, "txtBarcode").Text = product.ProductCode;
+                Call(f, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                unitShown = C<TextBox>(f, "txtUnit").Text;
+                special = C<TextBox>(f, "txtSpecialPrice").Text;
+                packPrice = f.Controls.Find("lblStdPurchasePrice", true)[0].Text;
+                f.Close();
+            });
+            Assert.Equal(carton, unitShown);
+            Assert.Equal(70, Convert.ToDouble(special));
+            Assert.Equal(3 * 24, Convert.ToDouble(packPrice));
         }
 
         [Fact]
