@@ -292,10 +292,12 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
--- AccountLedgers.SelectLedgerDetails (the voucher form's ledger code and group name of the chosen ledger).
+-- AccountLedgers.SelectLedgerDetails (the voucher form's ledger code and group name of the chosen ledger; the tax on
+-- expenses window reads the id and code as ledLedgerID, ledLedgerCode).
 CREATE PROCEDURE IFS_GetLedgerNameDetails([@pBranchID] bigint)
 BEGIN
-  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.AccGroupID, IFNULL(g.AccountGroupName, '') AS GroupName
+  SELECT l.LedgerID, l.LedgerCode, l.LedgerName, l.AccGroupID, IFNULL(g.AccountGroupName, '') AS GroupName,
+         l.LedgerID AS ledLedgerID, l.LedgerCode AS ledLedgerCode
   FROM tblAccLedger l LEFT JOIN AccGroups g ON g.AccGroupID = l.AccGroupID WHERE l.BranchID = [@pBranchID];
 END//
 
@@ -436,11 +438,14 @@ BEGIN
   SELECT ROW_COUNT();
 END//
 
--- Currencies.LoadCurrenciesByID (0: all): the branch's currencies with their countries.
+-- Currencies.LoadCurrenciesByID (0: all): the branch's currencies with their countries; the exchange rate window's
+-- picker sorts them by Status (1: the currency has an active rate saved, under "code name" as the window saves it) and Code.
 CREATE PROCEDURE ERP_CURRENCY_SELECT_BYID([@BranchID] bigint, [@CurrencyID] bigint)
 BEGIN
   SELECT c.CurrencyID, c.CurrencyName, IFNULL(c.CurrencyCode, c.Currency_ShortName) AS CurrencyCode, c.CurrencySymbol, c.SubUnit,
-         c.SubUnitSymbol, c.CountryID, IFNULL(n.CountryName, '') AS CountryName, c.ExchangeRate
+         c.SubUnitSymbol, c.CountryID, IFNULL(n.CountryName, '') AS CountryName, c.ExchangeRate,
+         IFNULL(c.CurrencyCode, c.Currency_ShortName) AS Code, EXISTS (SELECT 1 FROM tblExchangeRate r WHERE r.BranchID = c.BranchID
+           AND r.Status AND r.ToCurrency = CONCAT(IFNULL(c.CurrencyCode, c.Currency_ShortName), ' ', c.CurrencyName)) AS Status
   FROM tblCurrency c LEFT JOIN tblCountry n ON n.CountryID = c.CountryID
   WHERE c.BranchID = [@BranchID] AND (IFNULL([@CurrencyID], 0) = 0 OR c.CurrencyID = [@CurrencyID]) ORDER BY c.CurrencyID;
 END//
@@ -580,11 +585,14 @@ BEGIN
   FROM tblParty p LEFT JOIN tblAccLedger l ON l.LedgerID = p.LedgerID WHERE p.PartyID = [@i_PartyID];
 END//
 
--- Parties.LoadPartiesByLedgerID (the voucher windows; the party summary reads Id, code and Party)
+-- Parties.LoadPartiesByLedgerID (the voucher windows; the party summary reads Id, code and Party; the tax on expenses
+-- window gstno and SupplierName; the sales windows and the POS the credit limit and days under their own names)
 CREATE PROCEDURE sp_s_PartiesByLedgerID([@i_BranchID] bigint, [@i_LedgerID] bigint)
 BEGIN
   SELECT PartyID, PartyCode, PartyName, DisplayName, Address1, Address2, Address3, Address4, MobilePhone, Email, TaxNumber, CreditDays,
-         CreditAmount, PriceCategoryID, PartyCategoryID, StopCredit, PartyType, LedgerID, PartyID AS Id, PartyCode AS code, PartyName AS Party
+         CreditAmount, PriceCategoryID, PartyCategoryID, StopCredit, PartyType, LedgerID, PartyID AS Id, PartyCode AS code, PartyName AS Party,
+         TaxNumber AS gstno, PartyName AS SupplierName, CreditAmount AS CreditLimit, CreditAmount AS MAX_CREDIT_LIMIT,
+         CreditDays AS AllowableDaysForCredit, CreditDays AS CREDIT_DAYS
   FROM tblParty WHERE LedgerID = [@i_LedgerID];
 END//
 
@@ -686,10 +694,10 @@ BEGIN
   FROM tblPrivilageCard WHERE BranchID = [@BranchID] ORDER BY CardNumber;
 END//
 
--- PrivilageCard.LoadPrivilegeCardsForCombo and the grid loader.
+-- PrivilageCard.LoadPrivilegeCardsForCombo and the grid loader (which hides BranchID and ChangeID).
 CREATE PROCEDURE BriterelCardsLoadAll([@BranchID] bigint)
 BEGIN
-  SELECT CardsID, CardNumber, CardHolderName, CardType, PriceCategoryID FROM tblPrivilageCard WHERE BranchID = [@BranchID] ORDER BY CardNumber;
+  SELECT CardsID, CardNumber, CardHolderName, CardType, PriceCategoryID, BranchID, ChangeID FROM tblPrivilageCard WHERE BranchID = [@BranchID] ORDER BY CardNumber;
 END//
 
 CREATE PROCEDURE BriterelCardsLoadByCardNo([@BranchID] bigint, [@CardNo] varchar(50))
