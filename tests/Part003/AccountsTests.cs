@@ -61,9 +61,9 @@ namespace Enterprise.Tests.Part003
 
         static long Scalar(string sql) => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery(sql).Tables[0].Rows[0][0]);
 
-        static long Customer(string name) => new AccountLedgers
+        static long Customer(string name, string code = "") => new AccountLedgers
         {
-            LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+            LedgerName = name, LedgerCode = code, AliasName = "", remarks = "", AccGroupID = 26,
             IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true
         }.Save();
 
@@ -241,6 +241,7 @@ namespace Enterprise.Tests.Part003
             Assert.NotEqual("", row["Country Name"]);
 
             // Its rate to the branch's currency, from the exchange rates window.
+            List<string> loaded = null, picker = null;
             said = Run(() =>
             {
                 var form = new JalroNia.Accounts.Masters.frmCurrencyExchange();
@@ -252,8 +253,14 @@ namespace Enterprise.Tests.Part003
                 row.Cells[3].Value = DateTime.Today;
                 row.Cells[4].Value = true;
                 Click(form, "btnSave_Click");
+                // Load brings the saved rate back and fills the currency picker, sorted by its status and code.
+                Click(form, "btnLoad_Click");
+                loaded = Get<DataGridView>(form, "dgvExchange").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList();
+                picker = Get<DataGridView>(form, "dgvCurrency").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CurrencyName"].Value)).ToList();
             });
             Assert.Empty(said);
+            Assert.Contains("USD " + name + " 3.750000", loaded);
+            Assert.Contains(name, picker);
             Assert.Equal(3.75, new ExchangeRates { ToCurrency = "USD " + name }.GetCurrencyExchangeRate());
             // A second currency of that name is refused.
             Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
@@ -262,7 +269,7 @@ namespace Enterprise.Tests.Part003
         /// <summary>A customer as the party form saves it: its ledger under Sundry Debtors, then the party on it.</summary>
         static Parties Party(string name, string code, string type)
         {
-            long ledger = Customer(name);
+            long ledger = Customer(name, code);
             return new Parties { PartyName = name, PartyCode = code, DisplayName = name, LedgerID = ledger, PartyType = type, IsActive = true,
                 IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditDays = 30, CreditAmount = 1000 };
         }
@@ -291,6 +298,25 @@ namespace Enterprise.Tests.Part003
             party.MobilePhone = "555 0100";
             Assert.Equal(1, party.Edit());
             Assert.Equal("555 0100", new Parties().LoadPartiesByID(party.PartyID).Tables[0].Rows[0]["MobilePhone"]);
+        }
+
+        [Fact]
+        public void TaxOnExpensesShowsTheChosenLedgersCodeAndItsPartysNameAndTaxNumber()
+        {
+            string name = Fresh("Supplier"), code = Fresh("T").Replace(" ", "");
+            var party = Party(name, code, "Suppliers");
+            party.TaxNumber = "GST" + code;
+            Assert.Equal(1, party.Save());
+            string shown = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmTaxOnExpensesTransaction("DT_TOE_CP", "", "INSERT", "Record", "Pending", "Standard");
+                form.Show();
+                Get<ComboBox>(form, "cbLedger").SelectedValue = party.LedgerID;
+                shown = Get<TextBox>(form, "txtLedgerCode").Text + "|" + Get<TextBox>(form, "txtPartyName").Text + "|" + Get<TextBox>(form, "txtTaxNo").Text;
+            });
+            Assert.Empty(said);
+            Assert.Equal(code + "|" + name + "|GST" + code, shown);
         }
 
         [Fact]
