@@ -181,6 +181,27 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // A customer whose party keeps a credit limit of 100: once an invoice of 120 puts its balance past it, choosing it in a new
+        // invoice warns that the limit is exceeded.
+        [Fact]
+        public void ACustomerPastItsCreditLimitIsWarnedOfWhenChosen()
+        {
+            var product = NewProduct(40);
+            string name = "Credit party " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = NewCustomer(name);
+            Assert.Equal(1, new CydaVo.Masters.Parties { PartyName = name, PartyCode = "CL" + customer, DisplayName = name, LedgerID = customer,
+                PartyType = "Customers", IsActive = true, IsCommon = true, StartDate = Today, ExpiryDate = Today.AddYears(1), CreditAmount = 100 }.Save());
+            Assert.DoesNotContain("Credit Limit Exceeds", Run(() => SaveInvoice(customer, product, "3")));
+            Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ComboBox>(form, "cbParty").SelectedValue = customer;
+                form.Close();
+            });
+            Assert.Contains("Credit Limit Exceeds", said);
+        }
+
         // An invoice made from a delivery keeps the delivery's number as its reference; the invoice's Load of a delivery
         // number (Create Invoice From Other Voucher) refuses a delivery that an invoice already carries, naming that invoice,
         // and goes on to the delivery's load for a number no invoice carries.
