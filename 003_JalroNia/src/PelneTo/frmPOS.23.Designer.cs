@@ -1057,6 +1057,7 @@ namespace PelneTo
             this.lblVoucherNum.Name = "lblVoucherNum";
             this.lblVoucherNum.Location = new System.Drawing.Point(552, 1366);
             this.lblVoucherNum.Size = new System.Drawing.Size(130, 20);
+            this.lblVoucherNum.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.LblVoucherNum_MouseDoubleClick);
             this.Controls.Add(this.lblVoucherNum);
             this.lblVchrPrefix.Name = "lblVchrPrefix";
             this.lblVchrPrefix.Location = new System.Drawing.Point(688, 1366);
@@ -1913,6 +1914,7 @@ namespace PelneTo
             this.txtBarcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBarcode_KeyDown);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmPOS";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -300,6 +300,7 @@ namespace GarteFen.Transactions
             this.txtDiscPerc.Name = "txtDiscPerc";
             this.txtDiscPerc.Location = new System.Drawing.Point(8, 550);
             this.txtDiscPerc.Size = new System.Drawing.Size(130, 24);
+            this.txtDiscPerc.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TxtDiscPerc_KeyUp);
             this.Controls.Add(this.txtDiscPerc);
             this.chkShowOnlyCurrentCouterOrder.Name = "chkShowOnlyCurrentCouterOrder";
             this.chkShowOnlyCurrentCouterOrder.Text = "Show Only Current Couter Order";

@@ -466,6 +466,8 @@ namespace JalroNia.Accounts.Transactions
             this.lblProject.Size = new System.Drawing.Size(130, 20);
             this.Controls.Add(this.lblProject);
             this.txtVrNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtVrNumber_KeyUp);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -529,6 +531,7 @@ namespace JalroNia.Accounts.Transactions
             this.cbCostCentre.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbCostCentre_KeyDown);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmAccTransaction";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -450,6 +450,8 @@ namespace JalroNia.Accounts.Transactions
             this.cbJVDebitCredit.MarginChanged += new System.EventHandler(this.cbJVDebitCredit_MarginChanged);
             this.txtAmount.Leave += new System.EventHandler(this.txtAmount_Leave);
             this.txtVrNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtVrNumber_KeyUp);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -484,6 +486,7 @@ namespace JalroNia.Accounts.Transactions
             this.Load += new System.EventHandler(this.frmAccTransaction_Load);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmTaxOnExpensesTransaction";
             this.Text = "Tax On Expenses Transaction";
             this.ResumeLayout(false);

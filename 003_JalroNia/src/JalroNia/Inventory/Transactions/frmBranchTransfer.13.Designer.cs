@@ -649,6 +649,8 @@ namespace JalroNia.Inventory.Transactions
             this.btnLoadPIITems.Click += new System.EventHandler(this.btnLoadPIITems_Click);
             this.btnLoadBTI.Click += new System.EventHandler(this.btnLoadBTI_Click);
             this.btnOS.Click += new System.EventHandler(this.btnOS_Click);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.updnGridScroll.Scroll += new System.Windows.Forms.ScrollEventHandler(this.updnGridScroll_Scroll);
             this.chkAutoCalculation.CheckedChanged += new System.EventHandler(this.chkAutoCalculation_CheckedChanged);
             this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
@@ -678,6 +680,8 @@ namespace JalroNia.Inventory.Transactions
             this.chkDiscAmtReadOnly.CheckedChanged += new System.EventHandler(this.chkDiscAmtReadOnly_CheckedChanged);
             this.dgvInventory.ColumnHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvInventory_ColumnHeaderMouseDoubleClick);
             this.dgvInventory.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyUp);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
             this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
@@ -716,6 +720,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtVrNumber.TextChanged += new System.EventHandler(this.txtVrNumber_TextChanged);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmBranchTransfer";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -885,6 +885,8 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyUp);
             this.btnSpeedTest.Click += new System.EventHandler(this.btnSpeedTest_Click);
             this.btnPartySearch.Click += new System.EventHandler(this.btnPartySearch_Click);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
             this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
@@ -950,6 +952,7 @@ namespace JalroNia.Inventory.Transactions
             this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmDeliveryReturn";
             this.ResumeLayout(false);
             this.PerformLayout();

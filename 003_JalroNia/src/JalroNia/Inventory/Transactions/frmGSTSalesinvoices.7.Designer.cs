@@ -436,6 +436,8 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.updnGridScroll.Name = "updnGridScroll";
             this.updnGridScroll.Location = new System.Drawing.Point(8, 456);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.pnlAmountSummary.Controls.Add(this.btnPending);
             this.pnlAmountSummary.Controls.Add(this.btnPrivilageCard);
             this.pnlAmountSummary.Controls.Add(this.btnTender);

@@ -526,6 +526,8 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.txtCardAmt);
             this.updnGridScroll.Name = "updnGridScroll";
             this.updnGridScroll.Text = "updn Grid Scroll";
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.button1.Name = "button1";
             this.button1.Text = "button1";
             this.chkAutoCalculation.Name = "chkAutoCalculation";
@@ -568,6 +570,7 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.txtTaxOnDisc);
             this.chkVouhcerPrefixNo.Name = "chkVouhcerPrefixNo";
             this.chkVouhcerPrefixNo.Text = "Vouhcer Prefix No";
+            this.chkVouhcerPrefixNo.CheckedChanged += new System.EventHandler(this.ChkVouhcerPrefixNo_CheckedChanged);
             this.upDownButton1.Name = "upDownButton1";
             this.upDownButton1.Text = "Button1";
             this.chkShowRateBeforeTax.Name = "chkShowRateBeforeTax";
@@ -588,6 +591,8 @@ namespace JalroNia.Inventory.Transactions
             this.chkUseBarcode.CheckedChanged += new System.EventHandler(this.chkUseBarcode_CheckedChanged);
             this.txtSRAmount.TextChanged += new System.EventHandler(this.txtSRAmount_TextChanged);
             this.chkDiscAmtReadOnly.CheckedChanged += new System.EventHandler(this.chkDiscAmtReadOnly_CheckedChanged);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.lblpnlClose.Click += new System.EventHandler(this.lblpnlClose_Click);
             this.txtSalesmanInc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSalesmanInc_KeyDown);

@@ -333,6 +333,8 @@ namespace JalroNia.Inventory.Transactions
             this.btnRemoveLine.Click += new System.EventHandler(this.btnRemoveLine_Click);
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.Updwnbtn.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.Updwnbtn_UpClick);
+            this.Updwnbtn.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.Updwnbtn_DownClick);
             this.Updwnbtn.Scroll += new System.Windows.Forms.ScrollEventHandler(this.Updwnbtn_Scroll);
             this.dgvInventory.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellValueChanged);
             this.btnBarcode.Click += new System.EventHandler(this.btnBarcode_Click);
@@ -356,6 +358,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtData.TextChanged += new System.EventHandler(this.txtData_TextChanged);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmOpeningStock";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -837,6 +837,8 @@ namespace JalroNia.Inventory.Transactions
             this.Resize += new System.EventHandler(this.frmPurchaseInvoice_Resize);
             this.btnSizeClose.Click += new System.EventHandler(this.btnSizeClose_Click);
             this.dgvProduct.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProduct_CellContentClick);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.cbSizeTypes.Leave += new System.EventHandler(this.cbSizeTypes_Leave);
             this.dtpRefDate.ValueChanged += new System.EventHandler(this.dtpRefDate_ValueChanged);
@@ -892,6 +894,7 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.SelectionChanged += new System.EventHandler(this.dgvInventory_SelectionChanged);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmPurchaseEstimates";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1227,6 +1227,7 @@ namespace JalroNia.Inventory.Transactions
             this.tspSearch.Name = "tspSearch";
             this.tspSearch.Text = "Search";
             this.tsButtons.Items.Add(this.tspSearch);
+            this.tspSearch.Click += new System.EventHandler(this.tspSearch_Click);
             // 
             // toolStripButton1
             // 
@@ -1246,6 +1247,7 @@ namespace JalroNia.Inventory.Transactions
             this.MnuTempload.Name = "MnuTempload";
             this.MnuTempload.Text = "Tempload";
             this.btnLoad.DropDownItems.Add(this.MnuTempload);
+            this.MnuTempload.Click += new System.EventHandler(this.MnuTempload_Click);
             // 
             // pendingGoodsReceiptToolStripMenuItem
             // 
@@ -1315,6 +1317,7 @@ namespace JalroNia.Inventory.Transactions
             this.chkRound.Location = new System.Drawing.Point(538, 8);
             this.chkRound.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.chkRound);
+            this.chkRound.CheckedChanged += new System.EventHandler(this.chkRound_CheckedChanged);
             // 
             // txtRoundAmt
             // 
@@ -1550,6 +1553,7 @@ namespace JalroNia.Inventory.Transactions
             this.btnGRNPrint.Location = new System.Drawing.Point(538, 90);
             this.btnGRNPrint.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.btnGRNPrint);
+            this.btnGRNPrint.Click += new System.EventHandler(this.btnGRNPrint_Click);
             // 
             // btnLoadPO
             // 
@@ -1558,6 +1562,7 @@ namespace JalroNia.Inventory.Transactions
             this.btnLoadPO.Location = new System.Drawing.Point(644, 90);
             this.btnLoadPO.Size = new System.Drawing.Size(100, 24);
             this.pnlAmountSummary.Controls.Add(this.btnLoadPO);
+            this.btnLoadPO.Click += new System.EventHandler(this.btnLoadPO_Click);
             // 
             // txtOrderNo
             // 
@@ -1751,6 +1756,8 @@ namespace JalroNia.Inventory.Transactions
             this.cbColour.Location = new System.Drawing.Point(320, 8);
             this.cbColour.Size = new System.Drawing.Size(100, 24);
             this.cbColour.Visible = false;
+            this.cbColour.SelectedIndexChanged += new System.EventHandler(this.cbColour_SelectedIndexChanged);
+            this.cbColour.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbColour_KeyDown);
             // 
             // cbWarranty
             // 
@@ -1758,6 +1765,8 @@ namespace JalroNia.Inventory.Transactions
             this.cbWarranty.Location = new System.Drawing.Point(426, 8);
             this.cbWarranty.Size = new System.Drawing.Size(100, 24);
             this.cbWarranty.Visible = false;
+            this.cbWarranty.SelectedIndexChanged += new System.EventHandler(this.cbWarranty_SelectedIndexChanged);
+            this.cbWarranty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbWarranty_KeyDown);
         }
 
         private System.Windows.Forms.DataGridViewTextBoxColumn colBarcode;

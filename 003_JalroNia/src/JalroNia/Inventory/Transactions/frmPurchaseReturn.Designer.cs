@@ -600,6 +600,7 @@ namespace JalroNia.Inventory.Transactions
             this.ClientSize = new System.Drawing.Size(800, 600);
             this.Controls.Add(flow);
             this.Controls.Add(tsMain);
+            this.KeyPreview = true;
             this.Name = "frmPurchaseReturn";
         }
     }

@@ -587,6 +587,7 @@ namespace JalroNia.Inventory.Transactions
             this.lblSalesman.Name = "lblSalesman";
             this.lblSalesman.Size = new System.Drawing.Size(60, 20);
             this.lblSalesman.Text = "Salesman";
+            this.lblSalesman.Click += new System.EventHandler(this.lblSalesman_Click);
             this.dtpTransDate.Location = new System.Drawing.Point(5, 27);
             this.dtpTransDate.Name = "dtpTransDate";
             this.dtpTransDate.Size = new System.Drawing.Size(140, 20);
@@ -597,6 +598,7 @@ namespace JalroNia.Inventory.Transactions
             this.lblParty.Name = "lblParty";
             this.lblParty.Size = new System.Drawing.Size(50, 20);
             this.lblParty.Text = "Party";
+            this.lblParty.Click += new System.EventHandler(this.lblParty_Click);
             this.cbParty.Location = new System.Drawing.Point(453, 3);
             this.cbParty.Name = "cbParty";
             this.cbParty.Size = new System.Drawing.Size(290, 21);

@@ -369,9 +369,17 @@ namespace JalroNia.Inventory.Transactions
             this.chkSetDefaultCashPaid.CheckedChanged += this.chkSetDefaultCashPaid_CheckedChanged;
             this.chkShowProductInfoPopus.CheckedChanged += this.chkShowProductInfoPopus_CheckedChanged;
             this.chkInSearch.CheckedChanged += this.chkInSearch_CheckedChanged;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturns_FormClosing);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
+            this.Resize += new System.EventHandler(this.frmSalesReturns_Resize);
+            this.dgvInventory.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellEnter_1);
+            this.dgvInventory.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellValidated_1);
             this.ClientSize = new System.Drawing.Size(800, 600);
             this.Controls.Add(flow);
             this.Controls.Add(tsMain);
+            this.KeyPreview = true;
             this.Name = "frmSalesDiscount";
         }
     }

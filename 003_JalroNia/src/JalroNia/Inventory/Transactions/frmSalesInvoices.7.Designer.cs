@@ -342,6 +342,7 @@ namespace JalroNia.Inventory.Transactions
             this.chkTemporaryVATNumber.Name = "chkTemporaryVATNumber";
             this.chkTemporaryVATNumber.Text = "Temporary VATNumber";
             this.chkTemporaryVATNumber.Location = new System.Drawing.Point(168, 36);
+            this.chkTemporaryVATNumber.CheckedChanged += new System.EventHandler(this.ChkTemporaryVATNumber_CheckedChanged);
             // 
             // createInvoiceFromOtherVoucherToolStripMenuItem
             // 
@@ -1236,6 +1237,8 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.updnGridScroll.Name = "updnGridScroll";
             this.updnGridScroll.Location = new System.Drawing.Point(168, 400);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.pnlAmountSummary.Controls.Add(this.btnPending);
             this.pnlAmountSummary.Controls.Add(this.btnPrivilageCard);
             this.pnlAmountSummary.Controls.Add(this.btnTender);

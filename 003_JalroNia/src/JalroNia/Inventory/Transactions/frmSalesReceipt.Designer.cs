@@ -645,6 +645,7 @@ namespace JalroNia.Inventory.Transactions
             this.btnKeypad1.Click += new System.EventHandler(this.btnKeypad1_Click);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmSalesReceipt";
             this.Text = "Sales Receipt";
             this.ResumeLayout(false);

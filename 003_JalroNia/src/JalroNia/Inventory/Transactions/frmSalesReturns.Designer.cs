@@ -491,9 +491,17 @@ namespace JalroNia.Inventory.Transactions
             this.txtData.KeyPress += this.txtData_KeyPress;
             this.dgvInventory.SelectionChanged += this.dgvInventory_SelectionChanged;
             this.dgvProduct.KeyDown += this.dgvProduct_KeyDown;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturns_FormClosing);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
+            this.Resize += new System.EventHandler(this.frmSalesReturns_Resize);
+            this.dgvInventory.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellEnter_1);
+            this.dgvInventory.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellValidated_1);
             this.ClientSize = new System.Drawing.Size(800, 600);
             this.Controls.Add(flow);
             this.Controls.Add(tsMain);
+            this.KeyPreview = true;
             this.Name = "frmSalesReturns";
         }
     }

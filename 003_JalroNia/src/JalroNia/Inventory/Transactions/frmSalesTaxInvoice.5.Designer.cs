@@ -592,6 +592,8 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.updnGridScroll.Name = "updnGridScroll";
             this.updnGridScroll.Location = new System.Drawing.Point(328, 344);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.pnlPrivilage.Controls.Add(this.btnPrevilageReset);
             this.pnlPrivilage.Controls.Add(this.label11);
             this.pnlPrivilage.Controls.Add(this.label28);

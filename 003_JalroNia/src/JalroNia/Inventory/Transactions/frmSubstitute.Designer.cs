@@ -590,6 +590,8 @@ namespace JalroNia.Inventory.Transactions
             this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
             this.dgvProductBatches.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellContentClick);
             this.btnPartySearch.Click += new System.EventHandler(this.btnPartySearch_Click);
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
             this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
             this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
@@ -645,6 +647,7 @@ namespace JalroNia.Inventory.Transactions
             this.dgvProduct.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProduct_KeyDown);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmSubstitute";
             this.ResumeLayout(false);
             this.PerformLayout();

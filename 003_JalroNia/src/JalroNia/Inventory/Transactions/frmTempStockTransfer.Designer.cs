@@ -349,6 +349,8 @@ namespace JalroNia.Inventory.Transactions
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.Load += new System.EventHandler(this.frmStockTransaction_Load);
             this.btnBarcode.Click += new System.EventHandler(this.btnBarcode_Click);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.updnGridScroll.Scroll += new System.Windows.Forms.ScrollEventHandler(this.updnGridScroll_Scroll);
             this.btnMannaulInvNumber.Click += new System.EventHandler(this.btnMannaulInvNumber_Click);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmStockTransaction_KeyUp);
@@ -371,6 +373,7 @@ namespace JalroNia.Inventory.Transactions
             this.Resize += new System.EventHandler(this.frmStockTransaction_Resize);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.KeyPreview = true;
             this.Name = "frmTempStockTransfer";
             this.ResumeLayout(false);
             this.PerformLayout();
