@@ -14,6 +14,7 @@ namespace ZenbeVia.Windows.Forms
     {
         private string formCode = "";
         private bool closeOnEscape = true;
+        private bool closeOnEscapeRead;
         private bool closeFormIfOpened = true;
         private bool useCustomeFormDesign = true;
 
@@ -30,7 +31,7 @@ namespace ZenbeVia.Windows.Forms
         [DefaultValue(true)]
         public bool CloseOnEscape
         {
-            get { return closeOnEscape; }
+            get { closeOnEscapeRead = true; return closeOnEscape; }
             set { closeOnEscape = value; }
         }
 
@@ -93,13 +94,17 @@ namespace ZenbeVia.Windows.Forms
 
         /// <summary>
         /// Escape closes the form, after any control that uses Escape itself (a grid cancelling
-        /// an edit) and unless the form has a cancel button, which keeps Escape.
+        /// an edit) and unless the form has a cancel button, which keeps Escape. A form that
+        /// previews keys gets Escape in its own KeyDown first; when that handler reads
+        /// CloseOnEscape it takes Escape itself (the point of sale asks before it closes).
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Escape && closeOnEscape && CancelButton == null)
             {
-                Close();
+                closeOnEscapeRead = false;
+                if (KeyPreview) OnKeyDown(new KeyEventArgs(keyData));
+                if (!closeOnEscapeRead && !IsDisposed) Close();
                 return true;
             }
             return base.ProcessDialogKey(keyData);
