@@ -619,6 +619,47 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(said);
         }
 
+        // A new cash receipt's Down button (its up/down pair) steps back from the next number to the last receipt saved.
+        [Fact]
+        public void TheCashReceiptsDownButtonStepsBackToTheLastSavedReceipt()
+        {
+            var said = new List<string>();
+            long id = VoucherWindow("CB", "Dr", 1, Customer(Fresh("Customer")), 35, said);
+            string shown = null;
+            said.AddRange(Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "fm_cmR_nt", "RN");
+                form.Show();
+                Get<ScrollBar>(form, "upDownButton1").Value = 1;
+                shown = Get<Control>(form, "txtVrNumber").Text;
+            }));
+            Assert.Empty(said);
+            Assert.Equal(Scalar("SELECT VoucherNumber FROM tblAccTransactionMaster WHERE AccTransactionMasterID = " + id).ToString(), shown);
+        }
+
+        // F5 pressed in one of the cash receipt's boxes reaches the window's own KeyDown (the form previews keys), which saves.
+        [Fact]
+        public void F5SavesTheCashReceipt()
+        {
+            long customer = Customer(Fresh("Customer"));
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the main window loads them (the Add right enables Save)
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmAccTransaction("CB", "", "", "CB", "fm_cmR_nt", "RN");
+                form.Show();
+                Get<DateTimePicker>(form, "dtpTransDate").Value = DateTime.Now.AddHours(-5).Date;
+                Get<ComboBox>(form, "cbMasterAccount").SelectedValue = 1L;
+                Get<ComboBox>(form, "cbLedger").SelectedValue = customer;
+                Get<TextBox>(form, "txtAmount").Text = "60";
+                Click(form, "btnAdd_Click");
+                var box = Get<TextBox>(form, "txtNarration");
+                object[] key = { Message.Create(box.Handle, 0x100, (IntPtr)Keys.F5, IntPtr.Zero) };   // WM_KEYDOWN
+                typeof(Control).GetMethod("ProcessKeyMessage", Any).Invoke(box, key);
+            });
+            Assert.Empty(said);
+            Assert.Equal(-60, new AccountLedgers().GetLedgerBalance(customer));
+        }
+
         [Fact]
         public void AnOpeningBalanceFromTheWindowIsEnteredAgainstTheSuspenseAccount()
         {

@@ -120,6 +120,28 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("Salesman", salesmen);
         }
 
+        // The sales return as its menu opens it: its Load readies it for a new entry (Initialize: the next number, the cash
+        // party, the price category, the grid's rows).
+        [Fact]
+        public void TheSalesReturnOpensReadyForANewEntry()
+        {
+            string number = null, party = null;
+            int rows = 0;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmSalesReturns(ZenbeVia.General.VOUCHER_SALES_RETURN, "", "");
+                form.Show();
+                number = Field<Control>(form, "txtVrNumber").Text;
+                party = Field<ComboBox>(form, "cbParty").Text;
+                rows = Field<DataGridView>(form, "dgvInventory").Rows.Count;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.True(long.Parse(number) > 0);
+            Assert.Equal("Cash", party);
+            Assert.True(rows > 500);
+        }
+
         // The save's checks (Validate), with the window's own messages: no customer; a line without its quantity.
         [Fact]
         public void AnInvoiceWithoutACustomerOrWithALineWithoutQuantityIsRefused()
