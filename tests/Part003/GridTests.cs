@@ -22,6 +22,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("1003", picked);
         }
 
+        // A combo over bigint ids given an id as text or as int selects its item, and a value no item has (or
+        // that is no number) selects none; a date picker given a date as text in the culture's format takes
+        // it, and empty text resets it to today.
+        [Fact]
+        public void ACombosValueAndAPickersTextAreTakenInTheListsTypeAndTheCulture()
+        {
+            var date = new System.DateTime(2025, 3, 7);
+            string[] r = Program003.Run(p => p.ValuesGiven(new object[] { "2", 1, "9", "x" }, new[] { date.ToShortDateString(), date.AddDays(1).ToString(), "" }));
+            Assert.Equal(new[] { "1", "0", "-1", "-1", "2025-03-07", "2025-03-08", System.DateTime.Today.ToString("yyyy-MM-dd") }, r);
+        }
+
         // The month-wise sales report's pivot totals each party's sales by month, per party and
         // in all.
         [Fact]

@@ -185,6 +185,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Credit Sale of " + name + ", Balance is Dr: 0", name }, Restaurant003.Run(x => x.PickDebtor(name)));
         }
 
+        // A debtor's code typed in the party code box (Enter) selects the debtor in the party box (given its id as text).
+        [Fact]
+        public void ADebtorsCodeSelectsItInThePartyBox()
+        {
+            string name = "PARTY " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "Credit Sale of " + name + ", Balance is Dr: 0", name, name }, Restaurant003.Run(x => x.PickDebtor(name, "C" + name.Substring(6))));
+        }
+
         // The discount spread over the items asks a user's password: a wrong one is refused (the box keeps it), the right one
         // is taken (the box cleared).
         [Fact]
@@ -421,11 +429,12 @@ namespace Enterprise.Tests.Part003
             return pos;
         }
 
-        /// <summary>A debtor of this name picked in the point of sale's party box: the credit-sale note and the party name shown.</summary>
-        public string[] PickDebtor(string name)
+        /// <summary>A debtor of this name picked in the point of sale's party box, or its code typed in the party code box: the credit-sale note
+        /// and the party name shown (and by code the party box's text).</summary>
+        public string[] PickDebtor(string name, string code = null)
         {
             LogIn();
-            var party = new CydaVo.Masters.AccountLedgers { LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+            var party = new CydaVo.Masters.AccountLedgers { LedgerName = name, LedgerCode = code ?? "", AliasName = "", remarks = "", AccGroupID = 26,
                 IsActive = true, Editable = true, Deletable = true, IsCommon = true };
             party.LedgerID = party.Save();
             var r = new List<string>();
@@ -433,9 +442,15 @@ namespace Enterprise.Tests.Part003
             {
                 var pos = OpenPosWindow();
                 var parties = Field<ComboBox>(pos, "cbParty");
-                parties.SelectedIndex = parties.FindStringExact(name);
+                if (code == null) parties.SelectedIndex = parties.FindStringExact(name);
+                else
+                {
+                    Field<Control>(pos, "txtLedCode").Text = code;
+                    pos.GetType().GetMethod("txtLedCode_KeyDown", Any).Invoke(pos, new object[] { null, new KeyEventArgs(Keys.Return) });
+                }
                 r.Add(Field<Control>(pos, "lblCreditSaleInfo").Text.Trim());
                 r.Add(Field<Control>(pos, "txtPartyName").Text);
+                if (code != null) r.Add(parties.Text);
                 pos.Close();
             });
             return r.ToArray();

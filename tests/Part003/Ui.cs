@@ -189,6 +189,36 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
+        /// <summary>
+        /// A combo over ids 1 and 2 (bigint, as the procedures give them) given each value as SelectedValue, then a date picker
+        /// given each text: the index selected after each value, and the date (yyyy-MM-dd) after each text.
+        /// </summary>
+        public string[] ValuesGiven(object[] values, string[] texts)
+        {
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var ids = new System.Data.DataTable();
+                ids.Columns.Add("ID", typeof(long));
+                ids.Columns.Add("Name");
+                ids.Rows.Add(1L, "One");
+                ids.Rows.Add(2L, "Two");
+                var form = new Form();
+                var combo = new ZenbeVia.Windows.Forms.ComboBox();
+                var picker = new ZenbeVia.Windows.Forms.DateTimePicker();
+                form.Controls.Add(combo);
+                form.Controls.Add(picker);
+                combo.DataSource = ids;
+                combo.DisplayMember = "Name";
+                combo.ValueMember = "ID";
+                form.Show();
+                foreach (object value in values) { combo.SelectedValue = value; r.Add(combo.SelectedIndex.ToString()); }
+                foreach (string text in texts) { picker.Text = text; r.Add(picker.Value.ToString("yyyy-MM-dd")); }
+                form.Close();
+            });
+            return r.ToArray();
+        }
+
         public bool CheckRegistration()
         {
             bool registered = true;

@@ -442,6 +442,22 @@ namespace ZenbeVia.Windows.Forms
             get { return autoFocusToPreviousControl; }
             set { autoFocusToPreviousControl = value; }
         }
+        /// <summary>
+        /// A value is converted to the type of the list's value column before its item is looked
+        /// for, as the framework's binding does (an id given as text or int finds a bigint item).
+        /// A value that does not convert is looked for as it is.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                System.ComponentModel.PropertyDescriptor column = DataManager == null || value == null ? null : DataManager.GetItemProperties().Find(ValueMember, true);
+                try { if (column != null) value = Convert.ChangeType(value, column.PropertyType); }
+                catch (Exception) { }
+                base.SelectedValue = value;
+            }
+        }
         #endregion
         #region Events
         private void ComboBox_KeyPress(object sender, KeyPressEventArgs e)
@@ -854,6 +870,15 @@ namespace ZenbeVia.Windows.Forms
         {
             get { return autoFocusToNextControl; }
             set { autoFocusToNextControl = value; }
+        }
+        /// <summary>
+        /// Text is read as a date in the current culture, and empty text resets the date to now,
+        /// as the framework's picker does.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); }
         }
         #region Events
         private void DateTimePicker_KeyPress(object sender, KeyPressEventArgs e)
