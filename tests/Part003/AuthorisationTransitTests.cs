@@ -92,8 +92,8 @@ namespace Enterprise.Tests.Part003
         }
 
         // Inventory > Masters > More > Sent Intransit (frmMain.mnuStckTransferTransit_Click): a transfer saved to a new warehouse,
-        // then its number typed with Enter (txtVrNumber_KeyUp): the transfer is found again and shown (remarks, number, date, total)
-        // for edit or delete.
+        // then its number typed with Enter (txtVrNumber_KeyUp): the transfer is found again and shown (remarks, number, date, total,
+        // the store it goes to) for edit or delete.
         [Fact]
         public void ATransferInTransitIsShownAgainByItsNumber()
         {
@@ -120,15 +120,13 @@ namespace Enterprise.Tests.Part003
                 f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { box, new KeyEventArgs(Keys.Return) });
                 shown = new[] { Get<Control>(f, "txtRemarks").Text, box.Text, Get<Control>(f, "lblGrandTotal").Text, Get<DateTimePicker>(f, "dtpTransDate").Value.ToString("yyyy-MM-dd"),
                     Get<ToolStripItem>(f, "btnSave").Enabled + "/" + Get<ToolStripItem>(f, "btnEdit").Enabled + "/" + Get<ToolStripItem>(f, "btnDelete").Enabled,
-                    Convert.ToString(f.GetType().GetField("InvTransMasterID", Any).GetValue(f)) };
+                    Convert.ToString(f.GetType().GetField("InvTransMasterID", Any).GetValue(f)), to.Text };
                 f.Close();
             });
             var saved = ZenbeVia.DB.ExecuteQuery("select InvTransactionMasterID, GrandTotal from tblInvTransactionMaster where VoucherType = 'STT' and Remarks = '" + remarks + "'").Tables[0];
             Assert.Single(saved.Rows);
-            // Its stores are not compared: the load sets them by SelectedValue with the ids as text, which Mono's ComboBox matches
-            // against none of its (bigint) ids.
             Assert.Equal(new[] { remarks, number, ZenbeVia.General.Val(saved.Rows[0][1]).ToString(ZenbeVia.General.GetNumericFormat()), WorkDay.ToString("yyyy-MM-dd"),
-                "False/True/True", saved.Rows[0][0].ToString() }, shown);
+                "False/True/True", saved.Rows[0][0].ToString(), store }, shown);
         }
     }
 }
