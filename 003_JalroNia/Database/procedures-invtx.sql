@@ -441,6 +441,8 @@ BEGIN
          IFNULL(p.ProductName, '') AS [product.Description], IFNULL(b.BatchNo, '') AS BatchNo, d.RateWithTax AS TaxInclusiveRate,
          IFNULL((SELECT SUM(s.Quantity) FROM tblStock s WHERE s.BranchID = d.BranchID AND s.ProductBatchID = d.ProductBatchID
                    AND s.WarehouseID = d.WarehouseID), 0) + IF(d.WarehouseID = 1, IFNULL(b.OpeningStock, 0), 0) AS Stock
+         -- the KOT order edit window's (frmEditVoucher.loadInvTransactionDetailsByMasterID) item: the product's name
+         , IFNULL(p.ProductName, '') AS Description
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID

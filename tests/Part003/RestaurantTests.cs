@@ -86,6 +86,15 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "TakeAway|" + r[2] + "|B|Guest " + code, order.ToString() }, new[] { r[1], r[3] });
         }
 
+        // The order look-up's View (frmEditVoucher) opens a table's order with the lines the KOT saved: its dish, quantity and amount.
+        [Fact]
+        public void AnOrderOpensInItsEditWindowWithItsLines()
+        {
+            string code = Fresh("V");
+            Restaurant003.Run(x => x.OrderId(code));
+            Assert.Equal(new[] { "DISH " + code + "|2|25" }, Restaurant003.Run(x => x.EditWindowLines(code)));
+        }
+
         // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
         [Fact]
         public void AKitchenMessageIsSentWithTheOrdersDetails()
@@ -604,6 +613,28 @@ namespace Enterprise.Tests.Part003
             thread.Start();
             Assert.True(thread.Join(60000));
             return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
+        }
+
+        /// <summary>The order edit window of the table's seat A as the order look-up's View opens it: its lines (item|qty|amount).</summary>
+        public string[] EditWindowLines(string code)
+        {
+            LogIn();
+            var table = new GarteFen.Transactions.TouchSittingTables
+            {
+                TableID = Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT TableID FROM tblSittingTables WHERE TableNo = 'T" + code + "'").Tables[0].Rows[0][0]),
+                TableNumber = "T" + code, TokenNumber = "", EatType = ""
+            };
+            string[] lines = null;
+            Func<object, string> amount = v => Convert.ToDecimal(ZenbeVia.General.Val(v)).ToString("0.##");
+            Ui.Run(() =>
+            {
+                var edit = new GarteFen.Transactions.frmEditVoucher(table, "A");
+                edit.Show();
+                lines = Field<DataGridView>(edit, "dgvItems").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Item"].Value) != "")
+                    .Select(r => r.Cells["Item"].Value + "|" + amount(r.Cells["Qty"].Value) + "|" + amount(r.Cells["Amount"].Value)).ToArray();
+                edit.Close();
+            });
+            return lines;
         }
 
         /// <summary>
