@@ -373,6 +373,22 @@ BEGIN
          0 AS PDT_Verified, m.VoucherNumber AS InvoiceNumber, m.InvTransactionMasterID AS InventoryTransactionMasterId,
          IF(m.ToWarehouseID > 0, m.ToWarehouseID, m.FromWarehouseID) AS WarehouseID, m.Remarks AS Narration, m.DeliveryDate AS OpDate,
          m.Address1 AS InvoiceAddress
+         -- the KOT's bill loaded by its number (GarteFen frmTouchSales.LoadInvTransMaster, as its billing save writes it): its
+         -- id, coupon, card points and tips, extra amount, card, customer, mobile, table (id and number), number of the day
+         -- (its place among the day's vouchers of its type and form), F.C. amount, pay type, eat type, guests, cash, card,
+         -- tax and gross
+         , m.InvTransactionMasterID AS MLTransMasterID, m.CouponAmt AS CouponAmount,
+         IFNULL((SELECT c.CouponID FROM tblInvTransactionCouponDetails c WHERE c.InvTransactionMasterID = m.InvTransactionMasterID
+                   AND c.BranchID = m.BranchID ORDER BY c.InvTransCouponID LIMIT 1), '') AS ReceiptMLMasterID,
+         m.PrivilageAddAmount AS CardPoint, m.PrivilageRedeem AS RedeemedPoint, m.Card_Tip AS CardTipAmount, m.Cash_Tip AS CashTipAmount,
+         m.AdjustmentAmount AS AdvAmt, m.CreditCardDetails AS CardNumber, m.PartyName AS CustomerName, m.Address4 AS PhoneNo,
+         m.TableID AS TransShortName, IFNULL((SELECT t.TableNo FROM tblSittingTables t WHERE t.TableID = m.TableID), '') AS TransDescription,
+         (SELECT COUNT(*) FROM tblInvTransactionMaster x WHERE x.BranchID = m.BranchID AND x.VoucherType = m.VoucherType
+            AND IFNULL(x.Form, '') = IFNULL(m.Form, '') AND DATE(x.TransactionDate) = DATE(m.TransactionDate)
+            AND x.FinancialYearID = m.FinancialYearID AND x.InvTransactionMasterID <= m.InvTransactionMasterID) AS WarrantyPeriod,
+         m.ShortageAmount AS BillSundryAddAmt, m.GatePassNo AS PayModeName, m.InOut AS BillSundryCaption, m.InOut AS OrderCategoryID,
+         m.NoofGuest AS StatusName, m.CashReceived AS ReceivedAmount, m.BankAmt AS BankAmount, m.VatAmount AS InputNos,
+         m.TotalGross AS Amount
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID

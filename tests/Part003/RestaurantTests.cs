@@ -95,6 +95,18 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "DISH " + code + "|2|25" }, Restaurant003.Run(x => x.EditWindowLines(code)));
         }
 
+        // A bill the KOT saved (two of a dish at a table, cash 30 tendered) opened again by its number (F2 Billing, Enter in
+        // the bill number box): its table, gross, cash and number of the day show.
+        [Fact]
+        public void ABillIsOpenedAgainByItsNumberInTheKot()
+        {
+            string code = Fresh("R");
+            Restaurant003.Run(x => x.TakeOrder(code, false, 30));
+            string[] r = Restaurant003.Run(x => x.ReloadBill(code));
+            Assert.Equal(new[] { "T" + code, "25", "30" }, r.Take(3));
+            Assert.True(ZenbeVia.General.Val(r[3]) > 0);
+        }
+
         // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
         [Fact]
         public void AKitchenMessageIsSentWithTheOrdersDetails()
@@ -613,6 +625,27 @@ namespace Enterprise.Tests.Part003
             thread.Start();
             Assert.True(thread.Join(60000));
             return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
+        }
+
+        /// <summary>The table's bill opened again in the KOT by its number (F2 Billing, Enter): table, gross, cash, daily number.</summary>
+        public string[] ReloadBill(string code)
+        {
+            LogIn();
+            string number = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT m.VoucherNumber FROM tblInvTransactionMaster m JOIN tblSittingTables t "
+                + "ON t.TableID = m.TableID WHERE m.VoucherType = 'SALES' AND t.TableNo = 'T" + code + "'").Tables[0].Rows[0][0]);
+            string[] r = null;
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                Press(kot, "btnBilling_Click");   // F2 Billing: the bills' numbers
+                Field<Control>(kot, "txtBillNum").Text = number;
+                kot.GetType().GetMethod("txtBillNum_KeyUp", Any).Invoke(kot, new object[] { null, new KeyEventArgs(Keys.Return) });
+                Func<string, string> text = name => Field<Control>(kot, name).Text;
+                r = new[] { text("txtTableNoTbBill"), Convert.ToDecimal(ZenbeVia.General.Val(text("txtGrossTotal"))).ToString("0.##"),
+                    Convert.ToDecimal(ZenbeVia.General.Val(text("txtCashRcvd"))).ToString("0.##"), text("txtDailyVNo") };
+                kot.Close();
+            });
+            return r;
         }
 
         /// <summary>The order edit window of the table's seat A as the order look-up's View opens it: its lines (item|qty|amount).</summary>
