@@ -373,6 +373,18 @@ BEGIN
          0 AS PDT_Verified, m.VoucherNumber AS InvoiceNumber, m.InvTransactionMasterID AS InventoryTransactionMasterId,
          IF(m.ToWarehouseID > 0, m.ToWarehouseID, m.FromWarehouseID) AS WarehouseID, m.Remarks AS Narration, m.DeliveryDate AS OpDate,
          m.Address1 AS InvoiceAddress
+         -- the branch transfer's load by number (frmBranchTransfer.LoadInvTransMaster), as its save (SaveInvTranMaster_CurrentBranch)
+         -- keeps them: the To branch's store (saved as the vehicle), the agent (the employee), the reference number (saved as the
+         -- order number, which its order box shows too), dispatch, challan (the quotation's), origin (the purchase invoice's),
+         -- delivery note, receiver and gate pass; its reference date, which no table keeps, as the order date saved beside the
+         -- reference number; its approval (1 approved, 3 rejected, 2 open) and no device voucher (0: none keeps one)
+         , m.VehicleID AS ToBrWarehouseID, m.EmployeeID AS AgentID, m.TransactionDate AS InvoiceDate, m.OrderNumber AS ReferenceNo,
+         m.StockUpdate AS UpdateStock, m.OrderDate AS ReferenceDate, m.AdjustmentAmount AS AdditionalAmt, m.DespatchDate AS DispatchDate,
+         m.DespatchDocNumber AS DispatchNo, m.DriverID AS DispatchPersonID, m.OrderNumber AS OrderNo, m.QuotationNumber AS ChallanNo,
+         m.QuotationDate AS ChallanDate, m.PurchaseInvoiceNumber AS OriginNo, m.PurchaseInvoiceDate AS OriginDate,
+         m.DeliveryNoteNumber AS DeliveryNoteNo, m.DeliveryDate AS DeliveryNoteDate, m.DeliveryManID AS ReceivedByID, m.GatePassNo AS GrNo,
+         m.SalesManIncentive AS SalesmanInc, CASE m.TransactionStatus WHEN 'APR' THEN '1' WHEN 'REJ' THEN '3' ELSE '2' END AS IsApproved,
+         0 AS PDTInvTransMasterID
   FROM tblInvTransactionMaster m LEFT JOIN tblAccLedger l ON l.LedgerID = m.LedgerID
     LEFT JOIN tblPriceCategory p ON p.PriceCategoryID = m.PriceCategoryID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = m.FromWarehouseID
@@ -441,6 +453,8 @@ BEGIN
          IFNULL(p.ProductName, '') AS [product.Description], IFNULL(b.BatchNo, '') AS BatchNo, d.RateWithTax AS TaxInclusiveRate,
          IFNULL((SELECT SUM(s.Quantity) FROM tblStock s WHERE s.BranchID = d.BranchID AND s.ProductBatchID = d.ProductBatchID
                    AND s.WarehouseID = d.WarehouseID), 0) + IF(d.WarehouseID = 1, IFNULL(b.OpeningStock, 0), 0) AS Stock
+         -- the stock journal's (frmStockTransaction.loadInvTransactionDetails): the product's name
+         , IFNULL(p.ProductName, '') AS Product_Name
   FROM tblInvTransactionDetails d LEFT JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID
     LEFT JOIN tblProducts p ON p.ProductID = b.ProductID LEFT JOIN tblUnit u ON u.UnitID = d.UnitID
     LEFT JOIN tblWarehouse w ON w.WarehouseID = d.WarehouseID

@@ -233,8 +233,9 @@ namespace Enterprise.Tests.Part003
         }
 
         // A voucher window as its menu item opens it, a number typed with Enter (txtVrNumber_KeyUp): its remarks, number, total
-        // and buttons (save/edit), then its first line's product, quantity, rate and stock where the grid has them.
-        static string[] Reopen(Func<Form> open, string number, string grid, string[] cells)
+        // and buttons (save/edit), then its first line's product, quantity, rate and stock where the grid has them, and the text
+        // of the header's boxes asked for.
+        static string[] Reopen(Func<Form> open, string number, string grid, string[] cells, string[] boxes = null)
         {
             string[] shown = null;
             Ui.Run(() =>
@@ -247,7 +248,7 @@ namespace Enterprise.Tests.Part003
                 var line = Get<DataGridView>(f, grid).Rows[0];
                 shown = new[] { Get<Control>(f, "txtRemarks").Text, box.Text, f.GetType().GetField("lblGrandTotal", Any)?.GetValue(f) is Control total ? total.Text : "",
                     Get<ToolStripItem>(f, "btnSave").Enabled + "/" + Get<ToolStripItem>(f, "btnEdit").Enabled }
-                    .Concat(cells.Select(c => Convert.ToString(line.Cells[c].Value))).ToArray();
+                    .Concat(cells.Select(c => Convert.ToString(line.Cells[c].Value))).Concat((boxes ?? new string[0]).Select(b => Get<Control>(f, b).Text)).ToArray();
                 f.Close();
             });
             return shown;
@@ -261,9 +262,9 @@ namespace Enterprise.Tests.Part003
             string remarks = "SC " + Guid.NewGuid().ToString("N").Substring(0, 8);
             Func<Form> count = () => new JalroNia.Inventory.Transactions.frmStockTransaction("DT_SC", "", "Record", "Pending");
             string number = SaveFromWindow(count, "cbToGoDown", "dgvInventory", p, f => Get<Control>(f, "txtRemarks").Text = remarks)[0];
-            // Its lines stay out: the window writes them to cells its grid lacks (Quantity ...).
+            // Of its lines the first line's product shows: the window then writes to cells its grid lacks (Quantity ...).
             double total = ZenbeVia.General.Val(ZenbeVia.DB.ExecuteQuery("select GrandTotal from tblInvTransactionMaster where Remarks = '" + remarks + "'").Tables[0].Rows[0][0]);
-            Assert.Equal(new[] { remarks, number, total.ToString(ZenbeVia.General.GetNumericFormat()), "False/True" }, Reopen(count, number, "dgvInventory", new string[0]));
+            Assert.Equal(new[] { remarks, number, total.ToString(ZenbeVia.General.GetNumericFormat()), "False/True", p.ProductName }, Reopen(count, number, "dgvInventory", new[] { "Product" }));
             // A number with no voucher: nothing shown, nothing to edit.
             var none = Reopen(count, "999999999", "dgvInventory", new string[0]);
             Assert.Equal(("", "False/False"), (none[0], none[3]));
@@ -349,8 +350,7 @@ namespace Enterprise.Tests.Part003
         }
 
         // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it, a saved voucher's number typed and
-        // Enter pressed (txtVrNumber_KeyUp: the load by number, which holds the voucher's id and then stops at a column the
-        // voucher table doesn't keep), then its Reject: the reject window, the reason typed and its Reject pressed, each message
+        // Enter pressed (txtVrNumber_KeyUp: the load by number, which holds the voucher's id and shows its header), then its Reject: the reject window, the reason typed and its Reject pressed, each message
         // box answered. The voucher the window held and whether the rejection was reported (General.TRANSACTION_SUCCESS).
         static (long held, bool done) Reject(string number, string reason)
         {
@@ -411,6 +411,33 @@ namespace Enterprise.Tests.Part003
             Assert.Equal((bto, true), Reject(number, "damaged"));
             Assert.Equal("REJ:Rejected:admin:" + branch, Approval(bto));
             Assert.Equal("damaged", new IxdeNex.Transaction.InventoryTransactionMaster().SelectApproveRejectTransactionUsers(bto).Tables[0].Rows[0]["REJECTION_REASON"]);
+        }
+
+        // A transfer out as its save keeps it (frmBranchTransfer.SaveInvTranMaster_CurrentBranch; the window's own save stops
+        // first, above), opened again in the window by its number: its header (salesman, reference, dispatch, challan, origin,
+        // delivery note and gate pass numbers, incentive, extra amount) with Edit on (its salesman, set by id as text, finds no item
+        // under Mono); a number with no voucher shows nothing.
+        [Fact]
+        public void ABranchTransferOutOpensAgainByItsNumberWithItsHeader()
+        {
+            string number = (900000000 + new Random().Next(99999999)).ToString(), remarks = "BTO " + number;
+            long employee = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("select EmployeeID from tblEmployee where EmployeeCode = 'S1'").Tables[0].Rows[0][0]);
+            DateTime today = DateTime.Today;
+            Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster
+            {
+                VoucherType = "BTO", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = today, RefBranchID = 10001,
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, EmployeeID = employee, SalesManID = employee, VehicelID = 1, FromWarehouseID = 1,
+                OrderNumber = 77, DespatchDocumentNumber = "D5", QuotationNumber = 8, PurchaseInvoiceNumber = "P9", DeliveryNoteNumber = "N3",
+                GatePassNo = "G4", SalesManIncentive = 2, AdjustmentAmount = 6, StockUpdate = true, GrandTotal = 100, PartyName = "", Remarks = remarks,
+                OrderDate = today, QuotationDate = today, DueDate = today, DeliveryDate = today, PurchaseInvoiceDate = today, DespatchDate = today
+            }.SaveMaster() > 0);
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "BranchTransferOutward");
+            var boxes = new[] { "txtRefNo", "txtDespatchNo", "txtQuotationNo", "txtPINo", "txtDeliveryNo", "txtGatePassNo", "txtSalesmanInc", "txtAdditionalAmount" };
+            var shown = Reopen(open, number, "dgvInventory", new string[0], boxes);
+            Assert.Equal(new[] { remarks, number, "False/True", "77", "D5", "8", "P9", "N3", "G4", "2", "6" },
+                shown.Take(2).Concat(shown.Skip(3).Take(7)).Concat(shown.Skip(10).Select(v => ZenbeVia.General.Val(v).ToString())));
+            var none = Reopen(open, "999999999", "dgvInventory", new string[0], boxes);
+            Assert.Equal(("", "False/False"), (none[0], none[3]));
         }
 
         // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it (frmMain.ShowBTOTransactions("BTO")),
