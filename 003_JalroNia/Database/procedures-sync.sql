@@ -76,12 +76,14 @@ END//
 
 -- SyncFramework.Get_MaxIDs: this branch's highest id of each table it syncs, one row per name the steps look the table
 -- up by (TableName, Description, MasterName, SyncBaseName, ColumnName, TableCode, TransactionTypeID; the PDC and
--- product-update rows by TABLENAME and IDENTIFICATION); MaxID, ServerID1, ServerMaxID and VALUE1 all carry the id.
+-- product-update and privilege card issue rows by TABLENAME and IDENTIFICATION); MaxID, ServerID1, ServerMaxID, VALUE1 and VALUE
+-- all carry the id.
 -- @bSyncStatusCheck (false from the sync) changes nothing.
 CREATE PROCEDURE spAcc_GetMaxIDsForSyncReferenceTable([@nBranchID] bigint, [@bSyncStatusCheck] boolean)
 BEGIN
   SELECT r.TableName, r.Description, r.MasterName, r.SyncBaseName, r.ColumnName, r.TableCode, r.TransactionTypeID,
-         [@nBranchID] AS IDENTIFICATION, r.MaxID, r.MaxID AS ServerID1, r.MaxID AS ServerMaxID, r.MaxID AS VALUE1
+         [@nBranchID] AS IDENTIFICATION, r.MaxID, r.MaxID AS ServerID1, r.MaxID AS ServerMaxID, r.MaxID AS VALUE1,
+         r.MaxID AS VALUE
   FROM (
     SELECT 'Products' AS TableName, 'INV_Products' AS Description, 'PROD' AS MasterName, 'Products' AS SyncBaseName, 'ProductId' AS ColumnName,
            CAST(NULL AS signed) AS TableCode, CAST(NULL AS signed) AS TransactionTypeID,
@@ -183,6 +185,8 @@ BEGIN
            (SELECT IFNULL(MAX(FinancialYearID), 0) FROM tblFinancialYear WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'Branch', NULL, NULL, 'Branch', NULL, NULL, NULL, (SELECT IFNULL(MAX(BranchID), 0) FROM tblBranch)
     UNION ALL SELECT 'PrivilageCards', NULL, NULL, 'PrivilageCards', 'Card_ID', NULL, NULL,
+           (SELECT IFNULL(MAX(CardsID), 0) FROM tblPrivilageCard WHERE BranchID = [@nBranchID])
+    UNION ALL SELECT 'PRIVILEGECARDISSUES', NULL, NULL, NULL, NULL, NULL, NULL,
            (SELECT IFNULL(MAX(CardsID), 0) FROM tblPrivilageCard WHERE BranchID = [@nBranchID])
     UNION ALL SELECT 'SupplierProducts', NULL, NULL, 'SupplierProducts', NULL, NULL, NULL,
            (SELECT IFNULL(MAX(ProductSupplierID), 0) FROM tblProductSuppliers WHERE BranchID = [@nBranchID])
