@@ -96,7 +96,7 @@ namespace Enterprise.Tests.Part003
         }
 
         // A bill the KOT saved (two of a dish at a table, cash 30 tendered) opened again by its number (F2 Billing, Enter in
-        // the bill number box): its table, gross, cash and number of the day show.
+        // the bill number box): its table, gross, cash, number of the day and waiter show.
         [Fact]
         public void ABillIsOpenedAgainByItsNumberInTheKot()
         {
@@ -105,6 +105,7 @@ namespace Enterprise.Tests.Part003
             string[] r = Restaurant003.Run(x => x.ReloadBill(code));
             Assert.Equal(new[] { "T" + code, "25", "30" }, r.Take(3));
             Assert.True(ZenbeVia.General.Val(r[3]) > 0);
+            Assert.Equal("Waiter " + code, r[4]);
         }
 
         // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
@@ -657,7 +658,7 @@ namespace Enterprise.Tests.Part003
                 kot.GetType().GetMethod("txtBillNum_KeyUp", Any).Invoke(kot, new object[] { null, new KeyEventArgs(Keys.Return) });
                 Func<string, string> text = name => Field<Control>(kot, name).Text;
                 r = new[] { text("txtTableNoTbBill"), Convert.ToDecimal(ZenbeVia.General.Val(text("txtGrossTotal"))).ToString("0.##"),
-                    Convert.ToDecimal(ZenbeVia.General.Val(text("txtCashRcvd"))).ToString("0.##"), text("txtDailyVNo") };
+                    Convert.ToDecimal(ZenbeVia.General.Val(text("txtCashRcvd"))).ToString("0.##"), text("txtDailyVNo"), text("cbwaiter") };
                 kot.Close();
             });
             return r;

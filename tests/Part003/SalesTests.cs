@@ -267,8 +267,9 @@ namespace Enterprise.Tests.Part003
 
         // Pending List's "-----" item (Create Invoice From Other Voucher) shows the load panel, whose Delivery Quote Load takes
         // a sales quotation (saved as the quotation window saves it) by its prefix and number: the invoice's header takes the
-        // quotation's customer, address, remarks and bill discount; its lines stop at the grid's Member cell (the grid has no
-        // such column), so only the first line's product is filled.
+        // quotation's customer (its party box, which then fills in the party's own name and address over the quotation's), remarks
+        // and bill discount; its lines stop at the grid's Member cell (the grid has no such column), so only the first line's
+        // product is filled.
         [Fact]
         public void AQuotationLoadedByItsNumberFillsTheInvoicesHeaderAndItsFirstLinesProduct()
         {
@@ -276,7 +277,7 @@ namespace Enterprise.Tests.Part003
             string prefix = "Q" + DateTime.Now.Ticks % 100000;
             long id = new InventoryTransactionMaster
             {
-                TransactionDate = Today, Address1 = "Main Street", PartyName = "Quoted customer", LedgerID = 1, VoucherNumber = "1",
+                TransactionDate = Today, Address1 = "Main Street", PartyName = "Quoted customer", LedgerID = NewCustomer("Quoted " + prefix), VoucherNumber = "1",
                 VoucherPrefix = prefix, VoucherForm = "", VoucherType = "SalesQuotation", FromWarehouseID = 1, Remarks = "quoted",
                 OrderDate = Today, QuotationDate = Today, PurchaseInvoiceDate = Today, DeliveryDate = Today, DueDate = Today,
                 DespatchDate = Today, TotalGross = 80, BillDiscount = 5, GrandTotal = 75, PriceCategoryID = 1,
@@ -300,11 +301,11 @@ namespace Enterprise.Tests.Part003
                 var line = Field<DataGridView>(form, "dgvInventory").Rows[0];
                 shown = new[] { panel.ToString(), Field<Control>(form, "txtPartyName").Text, Field<Control>(form, "txtAddress").Text,
                     Field<Control>(form, "txtRemarks").Text, ZenbeVia.General.Val(Field<Control>(form, "txtBillDiscount").Text).ToString(),
-                    Convert.ToString(line.Cells["ProductID"].Value), Convert.ToString(line.Cells["Qty"].Value) };
+                    Convert.ToString(line.Cells["ProductID"].Value), Convert.ToString(line.Cells["Qty"].Value), Field<ComboBox>(form, "cbParty").Text };
                 form.Close();
             });
             Assert.DoesNotContain(said, m => m.StartsWith("EXCEPTION"));
-            Assert.Equal(new[] { "True", "Quoted customer", "Main Street", "quoted", "5", product.ProductID.ToString(), "" }, shown);
+            Assert.Equal(new[] { "True", "Quoted " + prefix, "", "quoted", "5", product.ProductID.ToString(), "", "Quoted " + prefix }, shown);
         }
 
         // The KSA e-invoice of a saved invoice (the invoice window's Show EInvoice: frmShowEInvoice through EInvoice.KSA and

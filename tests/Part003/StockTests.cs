@@ -263,8 +263,10 @@ namespace Enterprise.Tests.Part003
             Func<Form> count = () => new JalroNia.Inventory.Transactions.frmStockTransaction("DT_SC", "", "Record", "Pending");
             string number = SaveFromWindow(count, "cbToGoDown", "dgvInventory", p, f => Get<Control>(f, "txtRemarks").Text = remarks)[0];
             // Of its lines the first line's product shows: the window then writes to cells its grid lacks (Quantity ...).
-            double total = ZenbeVia.General.Val(ZenbeVia.DB.ExecuteQuery("select GrandTotal from tblInvTransactionMaster where Remarks = '" + remarks + "'").Tables[0].Rows[0][0]);
-            Assert.Equal(new[] { remarks, number, total.ToString(ZenbeVia.General.GetNumericFormat()), "False/True", p.ProductName }, Reopen(count, number, "dgvInventory", new[] { "Product" }));
+            var saved = ZenbeVia.DB.ExecuteQuery("select m.GrandTotal, w.WarehouseName from tblInvTransactionMaster m join tblWarehouse w on w.WarehouseID = m.ToWarehouseID where m.Remarks = '" + remarks + "'").Tables[0].Rows[0];
+            double total = ZenbeVia.General.Val(saved[0]);
+            Assert.Equal(new[] { remarks, number, total.ToString(ZenbeVia.General.GetNumericFormat()), "False/True", p.ProductName, saved[1].ToString() },
+                Reopen(count, number, "dgvInventory", new[] { "Product" }, new[] { "cbToGoDown" }));
             // A number with no voucher: nothing shown, nothing to edit.
             var none = Reopen(count, "999999999", "dgvInventory", new string[0]);
             Assert.Equal(("", "False/False"), (none[0], none[3]));
@@ -415,13 +417,13 @@ namespace Enterprise.Tests.Part003
 
         // A transfer out as its save keeps it (frmBranchTransfer.SaveInvTranMaster_CurrentBranch; the window's own save stops
         // first, above), opened again in the window by its number: its header (salesman, reference, dispatch, challan, origin,
-        // delivery note and gate pass numbers, incentive, extra amount) with Edit on (its salesman, set by id as text, finds no item
-        // under Mono); a number with no voucher shows nothing.
+        // delivery note and gate pass numbers, incentive, extra amount) with Edit on; a number with no voucher shows nothing.
         [Fact]
         public void ABranchTransferOutOpensAgainByItsNumberWithItsHeader()
         {
             string number = (900000000 + new Random().Next(99999999)).ToString(), remarks = "BTO " + number;
-            long employee = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("select EmployeeID from tblEmployee where EmployeeCode = 'S1'").Tables[0].Rows[0][0]);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (10001, 'A" + number + "', 'Agent " + number + "')");
+            long employee = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("select EmployeeID from tblEmployee where EmployeeCode = 'A" + number + "'").Tables[0].Rows[0][0]);
             DateTime today = DateTime.Today;
             Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster
             {
@@ -432,10 +434,10 @@ namespace Enterprise.Tests.Part003
                 OrderDate = today, QuotationDate = today, DueDate = today, DeliveryDate = today, PurchaseInvoiceDate = today, DespatchDate = today
             }.SaveMaster() > 0);
             Func<Form> open = () => new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "BranchTransferOutward");
-            var boxes = new[] { "txtRefNo", "txtDespatchNo", "txtQuotationNo", "txtPINo", "txtDeliveryNo", "txtGatePassNo", "txtSalesmanInc", "txtAdditionalAmount" };
+            var boxes = new[] { "cbSalesMan", "txtRefNo", "txtDespatchNo", "txtQuotationNo", "txtPINo", "txtDeliveryNo", "txtGatePassNo", "txtSalesmanInc", "txtAdditionalAmount" };
             var shown = Reopen(open, number, "dgvInventory", new string[0], boxes);
-            Assert.Equal(new[] { remarks, number, "False/True", "77", "D5", "8", "P9", "N3", "G4", "2", "6" },
-                shown.Take(2).Concat(shown.Skip(3).Take(7)).Concat(shown.Skip(10).Select(v => ZenbeVia.General.Val(v).ToString())));
+            Assert.Equal(new[] { remarks, number, "False/True", "Agent " + number, "77", "D5", "8", "P9", "N3", "G4", "2", "6" },
+                shown.Take(2).Concat(shown.Skip(3).Take(8)).Concat(shown.Skip(11).Select(v => ZenbeVia.General.Val(v).ToString())));
             var none = Reopen(open, "999999999", "dgvInventory", new string[0], boxes);
             Assert.Equal(("", "False/False"), (none[0], none[3]));
         }
