@@ -643,7 +643,7 @@ namespace Enterprise.Tests.Part003
             return new[] { before, after, Orders("T" + code, "SO").Rows.Count.ToString() };
         }
 
-        /// <summary>The table's bill opened again in the KOT by its number (F2 Billing, Enter): table, gross, cash, daily number.</summary>
+        /// <summary>The table's bill opened again in the KOT by its number (F2 Billing, Enter): table, gross, cash, daily number, waiter.</summary>
         public string[] ReloadBill(string code)
         {
             LogIn();
