@@ -151,6 +151,7 @@ namespace Enterprise.Tests.Part003
             {
                 var form = OpenInvoice();
                 var party = Field<ComboBox>(form, "cbParty");
+                party.SelectedIndex = -1;   // the window opens on Cash; a bound combo past its first item takes -1 on the second try
                 party.SelectedIndex = -1;
                 Call(form, "btnSave_Click", null, EventArgs.Empty);
                 party.SelectedValue = 1L;
