@@ -403,7 +403,7 @@ namespace Enterprise.Tests.Part003
         {
             string[] printed = InDomain.Run<SalesPrint, string[]>("JalroNia", p => p.PrintSalesReceipt());
             Assert.True(printed[1].Contains(printed[0]), printed[1]);   // the bill's prefix and number
-            Assert.Contains("46", printed[1]);                           // the line's amount and the total
+            Assert.Contains("46", printed[1].Replace(printed[0], ""));  // the line's amount and the total
         }
 
         public sealed class SalesPrint : InDomain
