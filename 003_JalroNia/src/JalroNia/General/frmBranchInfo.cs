@@ -95,9 +95,9 @@ namespace JalroNia.General
 				txtEmail.Text = ds.Tables[0].Rows[0]["Email"].ToString();
 				txtRemarks.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
 				txtCountry.Text = ds.Tables[0].Rows[0]["Country"].ToString();
-				// SelectedValue is set from the CompanyID column as it comes, so it compares equal
-				// to the combo's numeric company IDs.
-				cbCompany.SelectedValue = ds.Tables[0].Rows[0]["CompanyID"];
+				// SelectedValue is set from the CompanyID column converted to a string; the combo
+				// shows that company only if its values compare equal to that string.
+				cbCompany.SelectedValue = ds.Tables[0].Rows[0]["CompanyID"].ToString();
 				// The column text must parse as "True" or "False"; any other text throws a
 				// FormatException, and since this is the last assignment, every other field has
 				// already been filled.

@@ -28,14 +28,14 @@ namespace JalroNia.Inventory.Masters
                     // barcode or price, unlike slots 2 to 10.
                     if (i==0)
                     {
-                        cbUnit1.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit1.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit1.Text = "";
                         txtUnitRemarks1.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
                     }
 
                     if (i==1)
                     {
-                        cbUnit2.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit2.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit2.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarcode2.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks2.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -43,7 +43,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i==2)
                     {
-                        cbUnit3.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit3.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit3.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode3.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks3.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -51,7 +51,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 3)
                     {
-                        cbUnit4.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit4.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit4.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode4.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks4.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 4)
                     {
-                        cbUnit5.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit5.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit5.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode5.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks5.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -67,7 +67,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 5)
                     {
-                        cbUnit6.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit6.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit6.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode6.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks6.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -75,7 +75,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 6)
                     {
-                        cbUnit7.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit7.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit7.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode7.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks7.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -83,7 +83,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 7)
                     {
-                        cbUnit8.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit8.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit8.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode8.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks8.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 8)
                     {
-                        cbUnit9.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit9.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit9.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode9.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks9.Text = ds.Tables[0].Rows[i]["conversion"].ToString();
@@ -99,7 +99,7 @@ namespace JalroNia.Inventory.Masters
                     }
                     if (i == 9)
                     {
-                        cbUnit10.SelectedValue = ds.Tables[0].Rows[i]["UnitID"];
+                        cbUnit10.SelectedValue = ds.Tables[0].Rows[i]["UnitID"].ToString();
                         txtUnit10.Text = ds.Tables[0].Rows[i]["UnitQty"].ToString();
                         txtBarCode10.Text = ds.Tables[0].Rows[i]["Barcode"].ToString();
                         txtUnitRemarks10.Text = ds.Tables[0].Rows[i]["conversion"].ToString();

@@ -318,8 +318,7 @@ namespace JalroNia.Inventory.Transactions
                     InvTransMasterID = Int64.Parse(ds.Tables[0].Rows[0]["InvTransMasterID"].ToString());
                     cbPriceCategory.SelectedValue = ds.Tables[0].Rows[0]["PriceCategoryCode"].ToString();
                     cbEmployee.SelectedValue = ds.Tables[0].Rows[0]["EmployeeCode"].ToString();
-                    // The party as the column comes, so it compares equal to the combo's numeric ledger ids (a string never did).
-                    cbParty.SelectedValue = ds.Tables[0].Rows[0]["LedgerCode"];
+                    cbParty.SelectedValue = ds.Tables[0].Rows[0]["LedgerCode"].ToString();
 
                     dtpTransDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["TransDate"].ToString());
                     txtPartyName.Text = ds.Tables[0].Rows[0]["PartyName"].ToString();

@@ -192,9 +192,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dsOrder.Tables[0].Rows.Count > 0)
                 {
                     txtJobNo.Enabled = false;
-                    // The customer and the service are selected by their ids as the combos hold them (Int64): under Mono an Int32
-                    // matched no item, so an edit saved another service (or none) and ledger 0.
-                    cbCustomers.SelectedValue = dsOrder.Tables[0].Rows[0]["LEDGERID"];
+                    cbCustomers.SelectedValue = System.Convert.ToInt32(dsOrder.Tables[0].Rows[0]["LEDGERID"].ToString());
                     // The original date is kept so later checks can compare against it.
                     dtpOrderDate.Value = (System.Convert.ToDateTime(dsOrder.Tables[0].Rows[0]["TRANSDATE"].ToString()));
                     PrevTransDate = dtpOrderDate.Value.Date;
@@ -203,13 +201,12 @@ namespace JalroNia.Inventory.Transactions
                     txtAddress2.Text = dsOrder.Tables[0].Rows[0]["ADDRESS2"].ToString();
                     txtMobile.Text = dsOrder.Tables[0].Rows[0]["MOBILEPHONE"].ToString();
                     txtPhone.Text = dsOrder.Tables[0].Rows[0]["LANDPHONE"].ToString();
-                    cbService.SelectedValue = dsOrder.Tables[0].Rows[0]["SERVICEID"];
+                    cbService.SelectedValue = System.Convert.ToInt32(dsOrder.Tables[0].Rows[0]["SERVICEID"].ToString());
                     txtProductRemarks.Text = dsOrder.Tables[0].Rows[0]["PRODUCTREMARKS"].ToString();
                     txtSerialNo.Text = dsOrder.Tables[0].Rows[0]["SERIALNO"].ToString();
                     txtRecievedItems.Text = dsOrder.Tables[0].Rows[0]["ITEMSRECIEVED"].ToString();
                     txtComplaints.Text = dsOrder.Tables[0].Rows[0]["COMPLAINTS"].ToString();
-                    // Set as the date itself: Mono's picker takes a text only in its own display format (a date and time threw).
-                    dtpExpectedDeliveryDate.Value = Convert.ToDateTime(dsOrder.Tables[0].Rows[0]["EXPECTEDDELIVERYDATE"].ToString());
+                    dtpExpectedDeliveryDate.Text = (Convert.ToDateTime(dsOrder.Tables[0].Rows[0]["EXPECTEDDELIVERYDATE"].ToString())).ToString();
                     // The "0" prefix turns a null advance or price into 0 instead of failing the
                     // conversion.
                     txtAdvAmt.Text = (System.Convert.ToDouble("0" + dsOrder.Tables[0].Rows[0]["ADVAMT"].ToString())).ToString();
