@@ -22,7 +22,14 @@ namespace Enterprise.Tests.Part003
 
         static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
         static string Fresh(string what) => what + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-        static DateTime FreshDay() => new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));
+        static DateTime FreshDay()
+        {
+            DateTime day;   // a day that no voucher of the shared test database holds yet
+            do day = new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));
+            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblAccTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next",
+                new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
+            return day;
+        }
         static string F(double v) => v.ToString(ZenbeVia.General.GetNumericFormat());
 
         static long Ledger(string name, long group) => new AccountLedgers
