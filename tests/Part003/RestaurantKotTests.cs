@@ -53,8 +53,8 @@ namespace Enterprise.Tests.Part003
             string billNo = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(IFNULL(m.VoucherPrefix, ''), m.VoucherNumber) FROM tblInvTransactionMaster m "
                 + "JOIN tblSittingTables t ON t.TableID = m.TableID WHERE m.VoucherType = 'SALES' AND t.TableNo = 'T" + code + "'").Tables[0].Rows[0][0]);
 
-            var details = Report("Counter Wise Collection Details", "OrderNo", "TableNo", "TotalBillAmount", "CashPaidAmount")
-                .Where(r => r[1] == "T" + code).Select(r => r[0] + "|" + Num(r[2]) + "|" + Num(r[3]));
+            var bills = Report("Counter Wise Collection Details", "OrderNo", "TableNo", "TotalBillAmount", "CashPaidAmount");
+            var details = bills.Where(r => r[1] == "T" + code).Select(r => r[0] + "|" + Num(r[2]) + "|" + Num(r[3]));
             Assert.Equal(new[] { billNo + "|25|25" }, details);
 
             var lines = Report("Order History", "System No", "Product", "Sales Qty", "Unit Price")
@@ -65,9 +65,12 @@ namespace Enterprise.Tests.Part003
                 .Where(r => r[0] == "DISH " + code).Select(r => Num(r[1]) + "|" + Num(r[2]));
             Assert.Equal(new[] { "2|25" }, hourly);
 
-            var paid = Report("Counter Wise-F.C Amount Details", "OrderNo", "PaidAmount")
-                .Where(r => r[0] == billNo).Select(r => Num(r[1]));
-            Assert.Equal(new[] { "25" }, paid);
+            // The F.C. details list the day's bills as the collection details do (by counter, then as saved), so the bill's
+            // row stands where those showed its table: its number alone may be another bill's of the day.
+            int at = Array.FindIndex(bills, r => r[1] == "T" + code);
+            var paid = Report("Counter Wise-F.C Amount Details", "OrderNo", "PaidAmount");
+            Assert.Equal(bills.Length, paid.Length);
+            Assert.Equal(billNo + "|25", paid[at][0] + "|" + Num(paid[at][1]));
         }
         // Sales > Sales Invoice, its party search (frmLedgerList as btnPartySearch opens it, category PARTY): a customer
         // with its party's address and mobile is listed, with its balance (none yet).
