@@ -125,7 +125,11 @@ namespace Enterprise.Tests.Part003
             KotWindow.Run(x => x.PrintBillAgain(id, 2));
             Assert.Equal(before + 2, prints());
 
-            var rows = Report("Reprint Report", "Bill No", "Reprints").Where(r => r[0] == Convert.ToString(bill[1]) && r[1] != "").Select(r => Num(r[1]));
+            // the bill's row by its number and the time of its last print (another bill of the day can hold the same number)
+            DateTime last = Convert.ToDateTime(ZenbeVia.DB.ExecuteQuery("SELECT MAX(PrintTime) FROM tblInvPrintDetails WHERE InvTransactionMasterID = @id",
+                new object[,] { { "@id", id } }).Tables[0].Rows[0][0]);
+            var rows = Report("Reprint Report", "Bill No", "Last Printed", "Reprints").Where(r => r[0] == Convert.ToString(bill[1]) && Convert.ToDateTime(r[1]) == last)
+                .Select(r => Num(r[2]));
             Assert.Equal(new[] { (before + 1).ToString() }, rows);
         }
 
@@ -273,8 +277,8 @@ namespace Enterprise.Tests.Part003
         public int OrderUnderShift(string code, int daysAgo)
         {
             LogIn();
-            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime) VALUES (10001, 0, " + ZenbeVia.General.USERID + ", NOW() - INTERVAL " + daysAgo + " DAY)");
-            long shift = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MAX(CounterShiftID) FROM tblCounterShift").Tables[0].Rows[0][0]);
+            long shift = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime) VALUES (10001, 0, @user, "
+                + "NOW() - INTERVAL @days DAY); SELECT LAST_INSERT_ID()", new object[,] { { "@user", ZenbeVia.General.USERID }, { "@days", daysAgo } }).Tables[0].Rows[0][0]);
             ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
             ZenbeVia.General.IsMaintainshift = true;
             ZenbeVia.General.COUNTERSHIFTID = shift;
@@ -355,8 +359,8 @@ namespace Enterprise.Tests.Part003
             LogIn();
             string id = ZenbeVia.DB.ExecuteQuery("SELECT d.InvTransactionMasterID FROM tblInvTransactionDetails d JOIN tblProducts p ON p.ProductID = d.ProductID WHERE p.ProductCode = '" + code + "'").Tables[0].Rows[0][0].ToString();
             object waiter = ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM tblEmployee WHERE EmployeeCode = '" + code + "'").Tables[0].Rows[0][0];
-            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime) VALUES (10001, 0, " + ZenbeVia.General.USERID + ", NOW() - INTERVAL " + daysAgo + " DAY)");
-            long shift = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT MAX(CounterShiftID) FROM tblCounterShift").Tables[0].Rows[0][0]);
+            long shift = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("INSERT INTO tblCounterShift (BranchID, CounterID, UserID, OpenTime) VALUES (10001, 0, @user, "
+                + "NOW() - INTERVAL @days DAY); SELECT LAST_INSERT_ID()", new object[,] { { "@user", ZenbeVia.General.USERID }, { "@days", daysAgo } }).Tables[0].Rows[0][0]);
             ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
             ZenbeVia.General.COUNTERSHIFTID = shift;
             try

@@ -31,8 +31,10 @@ namespace Enterprise.Tests.Part003
             form.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
 
         // Runs the window's code on an STA thread; the texts of the message boxes it showed (each answered with its first button).
+        // The print's design list (frmPrintTemplates: every design of the voucher type saved before, the oldest first) is
+        // answered with the design of the name given, or with its first row.
         static List<string> said;
-        static List<string> Run(Action action)
+        static List<string> Run(Action action, string design = null)
         {
             said = new List<string>();
             var thread = new System.Threading.Thread(() =>
@@ -43,7 +45,15 @@ namespace Enterprise.Tests.Part003
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                     {
                         said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) ?? f.GetType().Name));
-                        if (f is JalroNia.Accounts.Transactions.frmPrintTemplates) { Call(f, "dgvDesign_CellClick", null, null); continue; }
+                        if (f is JalroNia.Accounts.Transactions.frmPrintTemplates)
+                        {
+                            var designs = Field<DataGridView>(f, "dgvDesign");
+                            var mine = designs.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["TITLE"].Value) == design).ToList();
+                            if (design != null && mine.Count != 1) { said.Add("no design " + design); f.Close(); continue; }
+                            if (design != null) designs.CurrentCell = mine[0].Cells["TITLE"];
+                            Call(f, "dgvDesign_CellClick", null, null);
+                            continue;
+                        }
                         if (f is JalroNia.General.frmPrintAuthorisation)
                         {   // the earlier prints it lists; the administrator's password typed and applied
                             said.Add(string.Join(";", Field<DataGridView>(f, "dgvPrintDetails").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
@@ -434,7 +444,7 @@ namespace Enterprise.Tests.Part003
                         Field<Control>(form, "txtPrintReceipt").Text = number.ToString();
                         Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
                         form.Close();
-                    });
+                    }, "Receipt " + id);
                     return new[] { bill, File.Exists(printer) ? File.ReadAllText(printer) : "nothing printed: " + string.Join(" | ", said) };
                 }
                 catch (Exception e) { return new[] { "?", e.ToString() }; }
@@ -469,7 +479,7 @@ namespace Enterprise.Tests.Part003
                     string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
                     File.Delete(printer);
                     ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
-                    var said = SalesTests.Run(() => new JalroNia.Accounts.Transactions.PrintTrans(id, "CB", "CB", false, false, DateTime.Today.ToShortDateString(), false, 1, false));
+                    var said = SalesTests.Run(() => new JalroNia.Accounts.Transactions.PrintTrans(id, "CB", "CB", false, false, DateTime.Today.ToShortDateString(), false, 1, false), "Receipt " + id);
                     return new[] { name, File.Exists(printer) ? File.ReadAllText(printer) : "nothing printed: " + string.Join(" | ", said) };
                 }
                 catch (Exception e) { return new[] { "?", e.ToString() }; }
@@ -497,7 +507,7 @@ namespace Enterprise.Tests.Part003
                 {
                     new JalroNia.Accounts.Transactions.PrintTrans(id, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), false, 1, false, "");
                     new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(id, 0, DateTime.Today, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "");
-                });
+                }, "Dot matrix " + id);
                 if (!File.Exists(printer)) return new[] { product.ProductName, "nothing printed: " + string.Join(" | ", said), "" };
                 string count = ZenbeVia.DB.ExecuteScalar_SP("sp_getPRINTCOUNT", new object[,] { { "VOUCHERID", id }, { "BRANCHID", ZenbeVia.General.BRANCHID },
                     { "@VchrType", ZenbeVia.General.VOUCHER_SALES_INVOICE }, { "@IsInvTrans", true }, { "@VchrForm", "" }, { "Prefix", "" } }).ToString();
@@ -558,8 +568,12 @@ namespace Enterprise.Tests.Part003
         public void AnInvoiceIsGivenToAnEmployeeOnceListedForPrintAndDeliveredWhenTheJobFinishes()
         {
             long number = 900000000 + new Random().Next(99999999);
-            SaveSale(NewProduct(20), 2, 20, 6, number);
-            string employee = ZenbeVia.DB.ExecuteQuery("SELECT ID FROM TempEmployee WHERE EmployeeName = 'Salesman'").Tables[0].Rows[0][0].ToString();
+            long id = SaveSale(NewProduct(20), 2, 20, 6, number);
+            string bill = ZenbeVia.DB.ExecuteQuery("SELECT CONCAT(VoucherPrefix, VoucherNumber) FROM tblInvTransactionMaster WHERE InvTransactionMasterID = @id",
+                new object[,] { { "@id", id } }).Tables[0].Rows[0][0].ToString();
+            string code = "J" + Guid.NewGuid().ToString("N").Substring(0, 8);   // an employee of its own: the finish takes all his jobs
+            string employee = ZenbeVia.DB.ExecuteQuery("INSERT INTO tblEmployee (BranchID, EmployeeCode, EmployeeName) VALUES (@branch, @code, @name); SELECT LAST_INSERT_ID()",
+                new object[,] { { "@branch", ZenbeVia.General.BRANCHID }, { "@code", code }, { "@name", "Employee " + code } }).Tables[0].Rows[0][0].ToString();
             var messages = new List<string>();
             string[] listed = null, finished = null;
             string total = null, amount = null;
@@ -591,8 +605,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(46, ZenbeVia.General.Val(amount));
             Assert.Equal(new[] { "Data Saved", "This Invoice is Aleardy Assigned!", "Sales Invoice Not Created for this Invoice Number" }, messages.ToArray());
             Assert.Contains(listed, v => v.EndsWith(number.ToString()));
-            Assert.Contains(finished, v => v.EndsWith(number.ToString()));
-            Assert.True(ZenbeVia.General.Val(total) >= 46);
+            Assert.Equal(new[] { bill }, finished);
+            Assert.Equal(46, ZenbeVia.General.Val(total));
         }
 
         // Job tracking's sales return print: the day's sales return is listed with its tick box; ticked and printed, its
