@@ -178,7 +178,9 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, new CydaVo.Masters.Parties { PartyName = name, PartyCode = "P" + name.Substring(5), DisplayName = name, LedgerID = ledger,
                 PartyType = "Customers", IsActive = true, IsCommon = true, Address1 = "1 Main Road", MobilePhone = "0500",
                 StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1) }.Save());
-            string number = (900000 + new Random().Next(99999)).ToString();
+            // A number no sale holds yet: the window finds the sales of a number whatever their prefix.
+            string number = ZenbeVia.DB.ExecuteQuery("SELECT IFNULL(MAX(VoucherNumber), 0) + 1 FROM tblInvTransactionMaster WHERE VoucherType = @type",
+                new object[,] { { "@type", "SALES" } }).Tables[0].Rows[0][0].ToString();
             DateTime today = DateTime.Today;
             Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster
             {

@@ -132,8 +132,12 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("", empty);
             Assert.Equal(10, Stock(bread));
             Assert.Equal(-25, Stock(flour));
+            // The window numbers every entry alike (its number comes from another series), so the voucher its number finds must be
+            // the one holding this entry's finished line.
             var saved = new InventoryTransactionMaster { VoucherNumber = vrNo, VoucherPrefix = "", VoucherType = "Inv$Transaction", VoucherForm = "" };
-            Assert.NotEmpty(saved.LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows);
+            object own = ZenbeVia.DB.ExecuteQuery("SELECT InvTransactionMasterID FROM tblInvTransactionDetails WHERE VoucherType = @type AND ProductBatchID = @batch",
+                new object[,] { { "@type", "Inv$Transaction" }, { "@batch", bread.ProductBatchID } }).Tables[0].Rows.Cast<DataRow>().Single()[0];
+            Assert.Equal(Convert.ToInt64(own), Convert.ToInt64(saved.LoadInvTransactionMasterByVouchNo(false).Tables[0].Rows.Cast<DataRow>().Single()["InvTransactionMasterID"]));
         }
 
         [Fact]
