@@ -123,7 +123,11 @@ namespace Enterprise.Tests.Part003
         public void DayCloseListsDaysWithVouchersAndClosesWithThePassword()
         {
             var rnd = new Random();
-            DateTime day = new DateTime(DateTime.Today.Year, 1, 1).AddDays(rnd.Next(DateTime.Today.DayOfYear));
+            DateTime day = DateTime.Today;   // a day of the year up to today that no voucher or close of the shared test database holds yet (if a hundred picks find one)
+            for (int i = 0; i < 100 && Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT (SELECT COUNT(*) FROM tblAccTransactionMaster WHERE TransactionDate >= @d " +
+                "AND TransactionDate < @n) + (SELECT COUNT(*) FROM tblInvTransactionMaster WHERE TransactionDate >= @d AND TransactionDate < @n) + " +
+                "(SELECT COUNT(*) FROM tblDayClose WHERE CloseDate = @d)", new object[,] { { "@d", day }, { "@n", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0; i++)
+                day = new DateTime(DateTime.Today.Year, 1, 1).AddDays(rnd.Next(DateTime.Today.DayOfYear));
             long master = new CydaVo.Transactions.AccTransactionMaster
             {
                 VoucherType = "CB", FormType = "CB", VoucherPrefix = "D" + Fresh(4), VoucherNumber = 1, TransactionDate = day,

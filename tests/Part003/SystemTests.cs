@@ -286,13 +286,13 @@ namespace Enterprise.Tests.Part003
         }
 
         // The main window's reminders panel: an employee saved with a passport expiring within 90 days is counted on the
-        // panel's Passport row.
+        // panel's Passport row (one more than the reminders counted before the save: other tests' employees count there too).
         [Fact]
         public void RemindersPanelCountsPassportsDue()
         {
-            string shown = InDomain.Run<SystemRunner, string>("JalroNia", r => r.Reminders("E" + Fresh(6)));
-            Assert.StartsWith("True|", shown);
-            Assert.Contains("Passport", shown.Split('|'));
+            string[] shown = InDomain.Run<SystemRunner, string>("JalroNia", r => r.Reminders("E" + Fresh(6))).Split('|');
+            Assert.Equal("True", shown[1]);
+            Assert.Contains("Passport:" + (int.Parse(shown[0]) + 1), shown);
         }
 
         // The counter shift report's Options dialog, as the report opens it: the shifts opened on its date are listed and
@@ -615,12 +615,15 @@ namespace Enterprise.Tests.Part003
         }
 
         // An employee saved through the employee window with a passport expiring in ten days; then the main window's
-        // reminders (as its load shows them when the setting is on): the panel's visibility and the kinds its grid lists.
+        // reminders (as its load shows them when the setting is on): the Passport count of the reminders before the save,
+        // the panel's visibility and the rows its grid lists (kind:count).
         public string Reminders(string name)
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();
             ZenbeVia.General.getGeneralValues();
+            DataSet before = new JalroNia.General.Classes.PopupReminders().GetExpiredEmpDocumentLists();
+            string passports = before.Tables.Count == 0 ? "0" : before.Tables[0].Select("Documents = 'Passport'").Select(r => Convert.ToString(r[1])).DefaultIfEmpty("0").Single();
             Ui.Run(() =>
             {
                 var form = new JalroNia.HR.Masters.frmEmployee();
@@ -645,7 +648,7 @@ namespace Enterprise.Tests.Part003
                     timer.Stop();
                     main.ShowReminders();
                     var grid = (DataGridView)main.GetType().GetField("dgvReminder", Any).GetValue(main);
-                    result = main.pnlRemainder.Visible + "|" + string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+                    result = passports + "|" + main.pnlRemainder.Visible + "|" + string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
                     main.Close();
                 };
                 timer.Start();
