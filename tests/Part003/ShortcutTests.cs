@@ -296,7 +296,7 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>The all-branch sales (code ALL_BRANCH_SALES_REPORT) and month-wise (MONTHWISE_REP) reports before and after
-        /// a sale: this branch's last row of today, and this month's row.</summary>
+        /// a sale: this branch's row of today (other branches' rows of the day are other tests'), and this month's row.</summary>
         public string[][] SalesReports(double cash, double credit)
         {
             LogIn();
@@ -309,7 +309,7 @@ namespace Enterprise.Tests.Part003
                     var all = new JalroNia.Inventory.Reports.GridviewReports.frmAllBranchSalesReport(ZenbeVia.General.SoftwareDate.Date, DateTime.Today);
                     all.Show();
                     string today = DateTime.Today.ToString("dd/MM/yyyy");
-                    seen.Add(Rows(Field<DataGridView>(all, "dgvReport")).Where(r => r.Contains("|" + today + "|")).ToArray());
+                    seen.Add(Rows(Field<DataGridView>(all, "dgvReport")).Where(r => r.Contains("|" + ZenbeVia.General.BRANCHNAME + "|" + today + "|")).ToArray());
                     all.Close();
                     var month = new JalroNia.Inventory.Reports.DevExpressReports.frmMonthwiseReport();
                     month.Show();
