@@ -24,9 +24,11 @@ namespace Enterprise.Tests.Part003
         static string Fresh(string what) => what + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
         static DateTime FreshDay()
         {
-            DateTime day;   // a day that no voucher of the shared test database holds yet
+            DateTime day;   // a day that no voucher of the shared test database holds yet (accounts or inventory), nor a cheque's bank date
             do day = new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));
-            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblAccTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next",
+            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT (SELECT COUNT(*) FROM tblAccTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next)" +
+                " + (SELECT COUNT(*) FROM tblInvTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next)" +
+                " + (SELECT COUNT(*) FROM tblAccTransactionDetails WHERE BankDate >= @Day AND BankDate < @Next)",
                 new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
             return day;
         }
