@@ -89,11 +89,29 @@ namespace Enterprise.Tests.Part003
             IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
         }.Save();
 
-        // A day of its own, long before the other tests' vouchers.
-        static DateTime Day() => DateTime.Today.AddDays(-400 - new Random().Next(1, 3000));
+        static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
 
-        // For the accounting vouchers, a day in years no other test's vouchers fall in.
-        static DateTime AccDay() => new DateTime(1900, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(0, 365 * 45));
+        // A day of its own, long before today, that no inventory voucher of the shared test database holds yet.
+        static DateTime Day()
+        {
+            DateTime day;
+            do day = DateTime.Today.AddDays(-400 - random.Next(1, 3000));
+            while (Count("tblInvTransactionMaster", day, day.AddDays(1)) > 0);
+            return day;
+        }
+
+        // For the accounting vouchers, a day in years long past whose month holds no accounting voucher yet.
+        static DateTime AccDay()
+        {
+            DateTime day;
+            do day = new DateTime(1900, 1, 1).AddDays(random.Next(0, 365 * 45));
+            while (Count("tblAccTransactionMaster", day.AddDays(1 - day.Day), day.AddDays(1 - day.Day).AddMonths(1)) > 0);
+            return day;
+        }
+
+        // The vouchers of a master table dated from..to (not including to).
+        static int Count(string table, DateTime from, DateTime to) => Convert.ToInt32(ZenbeVia.DB.ExecuteQuery(
+            "SELECT COUNT(*) FROM " + table + " WHERE TransactionDate >= @From AND TransactionDate < @To", new object[,] { { "@From", from }, { "@To", to } }).Tables[0].Rows[0][0]);
 
         static T Get<T>(object f, string name)
         {

@@ -17,6 +17,7 @@ namespace Enterprise.Tests.Part003
     public class InventoryReportGapTestsA
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
 
         public InventoryReportGapTestsA()
         {
@@ -26,10 +27,13 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.getGeneralValues();
         }
 
-        // A branch of its own (the transfers' other side), removed by the caller.
+        // A branch of its own (the transfers' other side) that no voucher of the shared test database names yet, removed by the caller.
         static long Branch()
         {
-            long id = 20000 + new Random().Next(1, 70000);
+            long id;
+            do id = 20000 + random.Next(1, 70000);
+            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE BranchID = @ID OR RefBranchID = @ID",
+                new object[,] { { "@ID", id } }).Tables[0].Rows[0][0]) > 0);
             ZenbeVia.DB.ExecuteQuery("INSERT INTO tblBranch (BranchID, CompanyID, BranchCode, BranchName) VALUES (" + id + ", 1, 'B" + id + "', 'Branch " + id + "')");
             return id;
         }
@@ -265,7 +269,10 @@ namespace Enterprise.Tests.Part003
         {
             Products tea = Product(10);
             long party = Ledger("Customer");
-            DateTime day = DateTime.Today.AddDays(-400 - new Random().Next(1, 3000));
+            DateTime day;   // a day that no inventory voucher of the shared test database holds yet
+            do day = DateTime.Today.AddDays(-400 - random.Next(1, 3000));
+            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next",
+                new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
             new Voucher { Type = ZenbeVia.General.SALES_INVOICE, Form = "SALES INVOICE", Party = party, Vat = 5, Date = day }.Save((tea, 10, 10));
             new Voucher { Type = ZenbeVia.General.SALES_INVOICE, Form = "SALES INVOICE", Party = party, Date = day }.Save((tea, 2, 10));
             new Voucher { Type = ZenbeVia.General.VOUCHER_SALES_RETURN, Form = "SALES RETURN", Party = party, Vat = 5, Date = day }.Save((tea, 1, 10));

@@ -198,7 +198,12 @@ namespace Enterprise.Tests.Part003
         {
             Products tea = Product(10);
             long party = Ledger("Party");
-            double rate = 7 + new Random().Next(1, 90) / 100.0;   // a rate of this test's own
+            var random = new Random(Guid.NewGuid().GetHashCode());
+            double rate;   // a rate of this test's own: no line of today holds it yet
+            do rate = 7 + random.Next(1, 90) / 100.0;
+            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionDetails d JOIN tblInvTransactionMaster m"
+                + " ON m.InvTransactionMasterID = d.InvTransactionMasterID WHERE d.VatPercentage = @Rate AND m.TransactionDate >= @Today",
+                new object[,] { { "@Rate", rate }, { "@Today", DateTime.Today } }).Tables[0].Rows[0][0]) > 0);
             Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, rate, (tea, 10, 10));
             Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, rate, (tea, 5, 10));
             Save(ZenbeVia.General.VOUCHER_SALES_RETURN, "SALES RETURN", party, true, rate, (tea, 2, 10));
