@@ -92,7 +92,7 @@ namespace Enterprise.Tests.Part003
         static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
 
         // A day of its own, long before today, that no inventory voucher of the shared test database holds yet.
-        static DateTime Day()
+        internal static DateTime Day()
         {
             DateTime day;
             do day = DateTime.Today.AddDays(-400 - random.Next(1, 3000));

@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Part003
 
         static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
         static string Fresh(string what) => what + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-        static DateTime FreshDay()
+        internal static DateTime FreshDay()
         {
             DateTime day;   // a day that no voucher of the shared test database holds yet (accounts or inventory), nor a cheque's bank date
             do day = new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));

@@ -269,10 +269,7 @@ namespace Enterprise.Tests.Part003
         {
             Products tea = Product(10);
             long party = Ledger("Customer");
-            DateTime day;   // a day that no inventory voucher of the shared test database holds yet
-            do day = DateTime.Today.AddDays(-400 - random.Next(1, 3000));
-            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next",
-                new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
+            DateTime day = AccountsInventoryReportTests.Day();   // a day that no inventory voucher of the shared test database holds yet
             new Voucher { Type = ZenbeVia.General.SALES_INVOICE, Form = "SALES INVOICE", Party = party, Vat = 5, Date = day }.Save((tea, 10, 10));
             new Voucher { Type = ZenbeVia.General.SALES_INVOICE, Form = "SALES INVOICE", Party = party, Date = day }.Save((tea, 2, 10));
             new Voucher { Type = ZenbeVia.General.VOUCHER_SALES_RETURN, Form = "SALES RETURN", Party = party, Vat = 5, Date = day }.Save((tea, 1, 10));

@@ -30,15 +30,7 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.getGeneralValues();
         }
 
-        static DateTime FreshDay()
-        {
-            DateTime day;   // a day that no voucher of the shared test database holds yet
-            do day = new DateTime(1950, 1, 1).AddDays(random.Next(0, 365 * 40));
-            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT (SELECT COUNT(*) FROM tblInvTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next)"
-                + " + (SELECT COUNT(*) FROM tblAccTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next)",
-                new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
-            return day;
-        }
+        static DateTime FreshDay() => AccountsReportTests.FreshDay();   // a day that no voucher of the shared test database holds yet
 
         // A customer's ledger (under Sundry Debtors), and its party on a route when one is given.
         static long Customer(string name, long route = 0)

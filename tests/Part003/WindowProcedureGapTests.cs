@@ -189,11 +189,7 @@ namespace Enterprise.Tests.Part003
         {
             Products tea = Product(10);
             long customer = Ledger("Customer");
-            var random = new Random(Guid.NewGuid().GetHashCode());
-            DateTime day;   // a day that no inventory voucher of the shared test database holds yet
-            do day = DateTime.Today.AddDays(-30 - random.Next(0, 3650));
-            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblInvTransactionMaster WHERE TransactionDate >= @Day AND TransactionDate < @Next",
-                new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
+            DateTime day = AccountsInventoryReportTests.Day();   // a day that no inventory voucher of the shared test database holds yet
             Save(day, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, 0, (tea, 3, 10));
             Save(day, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, 0, (tea, 2, 10));
             Save(day, ZenbeVia.General.SALES_RETURN, "SALES RETURN", customer, true, 0, (tea, 1, 10));
