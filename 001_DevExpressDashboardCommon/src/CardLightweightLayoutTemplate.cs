@@ -80,6 +80,9 @@ namespace DevExpress.DashboardCommon {
         public CardLightweightLayoutTemplate() {
             mainValue.Context = this;
             subValue.Context = this;
+            bottomValue.Context = this;
+            deltaIndicator.Context = this;
+            sparkline.Context = this;
         }
 
         /// <summary>
