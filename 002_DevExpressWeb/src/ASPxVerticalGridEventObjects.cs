@@ -246,8 +246,8 @@ namespace DevExpress.Web {
 		/// </summary>
 		public object CellValue { get { return GetValue(Row.FieldName); } }
 		public object GetValue(string fieldName) {
-			// Passes a one-element field name list for the cell's visible index.
-			return DataCell.DataProxy.GetValues(VisibleIndex, new string[] { fieldName });
+			// Reads the single field value for the cell's visible index.
+			return DataCell.DataProxy.GetRowValue(VisibleIndex, fieldName);
 		}
 		/// <summary>
 		/// Only data cells are passed in by the constructor, so DataCell is not null for objects

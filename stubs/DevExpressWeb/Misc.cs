@@ -125,6 +125,7 @@ public static class AssemblyInfo {
 namespace DevExpress.Web.Data {
 	public interface IWebDataProxy {
 		object GetValues(int visibleIndex, string[] fieldNames);
+		object GetRowValue(int visibleIndex, string fieldName);
 	}
 }
 namespace DevExpress.Web.Rendering {
