@@ -615,9 +615,9 @@ namespace CydaVo.Masters
 				     };
             try
             {
-                // Calls the general dropdown procedure with only the branch, unlike the
-                // DropDownList overload, which calls the customer procedure.
-                DS = DB.ExecuteQuery_SP("IFS_LoadAccountLedgersToDropDown", values);
+                // Calls the customer procedure with only the branch, like the DropDownList
+                // overload.
+                DS = DB.ExecuteQuery_SP("IFS_LoadCustomerAccountLedgersToDropDown", values);
                 if (DS.Tables.Count > 0)
                 {
                     cbtAccountLedgers.DataSource = DS.Tables[0];
