@@ -262,7 +262,8 @@ namespace CydaVo.Masters
 			for(int i=0;i<idcount;i++)
 			{
 			object[,] obj ={   
-				{"@AddressBookID",idarray[i] }
+				{"@DepartmentID",idarray[i] },
+				{"@BranchID",ZenbeVia.General.BRANCHID}
 			};
 			 
 				retvalue= System.Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("spDepartmentDelete",obj));
