@@ -252,7 +252,7 @@ namespace CydaVo.Masters
 			for(int i=0;i<idcount;i++)
 			{
 			object[,] obj ={   
-				{"@AddressBookID",idarray[i] },
+				{"@FinancialYearID",idarray[i] },
 				{"@BranchID",ZenbeVia.General.BRANCHID}
 			};
 			 
