@@ -1523,8 +1523,9 @@ namespace ZenbeVia
                 if (DS.Tables.Count > 0 && DS.Tables[0].Rows.Count > 0)
                 {
                     txtvoucherPrefix.Text = DS.Tables[0].Rows[0]["VOUCHERPREFIX"].ToString();
-                    updownVnum.Value = long.Parse(DS.Tables[0].Rows[0]["LASTVRNO"].ToString());
-                    updownVnum.Maximum = updownVnum.Value + 1;
+                    long lastNumber = long.Parse(DS.Tables[0].Rows[0]["LASTVRNO"].ToString());
+                    updownVnum.Maximum = lastNumber + 1;
+                    updownVnum.Value = lastNumber;
                 }
             }
             catch (Exception)

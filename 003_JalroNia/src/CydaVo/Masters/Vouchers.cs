@@ -259,12 +259,12 @@ namespace CydaVo.Masters
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     txtvoucherPrefix.Text = ds.Tables[0].Rows[0]["LastVoucherPrefix"].ToString();
-                    // Value is set before Maximum; if the new value exceeds the current Maximum,
-                    // NumericUpDown throws and Maximum is never raised.
-                    updownVnum.Value = long.Parse(ds.Tables[0].Rows[0]["LastVoucherNumber"].ToString());
+                    // Maximum is set before Value so a number above the current Maximum is accepted.
+                    long lastNumber = long.Parse(ds.Tables[0].Rows[0]["LastVoucherNumber"].ToString());
                     // Caps the control one above the last number, e.g. last number 41 allows at
                     // most 42.
-                    updownVnum.Maximum = (updownVnum.Value) + 1;
+                    updownVnum.Maximum = lastNumber + 1;
+                    updownVnum.Value = lastNumber;
                 }
             } catch (Exception ex)
             {
