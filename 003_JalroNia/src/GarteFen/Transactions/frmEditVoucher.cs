@@ -73,7 +73,7 @@ namespace GarteFen.Transactions
             this.dtSelectedVoucher = dtSelectedVoucher;
 
             Initialize();
-            LoadMasters();
+            if (btnSelected != null) LoadMasters();
         }
         /// <summary>
         /// Main entry point. LoadMasters reads the table, token and eat type from btnSelected, so
@@ -467,6 +467,7 @@ namespace GarteFen.Transactions
                 dgvItems.Rows[RowIndex].Cells["VatAmount"].Value = dblTaxAmount;
                 dgvItems.Rows[RowIndex].Cells["Amount"].Value = dblRateWithTax.ToString(Settings.MainSettings.AmountFormat);
                 pnlQty.Visible = false;
+                dgvItems.Rows[RowIndex].Cells["RatePlusTax"].Value = Settings.MainSettings.MaintainTaxes ? dblRate + dblRate * dblVatPer / 100 : dblRate;
                 dgvItems.CalculateAutoSummary();
                 // Clears the password after each change, so every later price change needs it
                 // typed again.
@@ -1074,8 +1075,7 @@ namespace GarteFen.Transactions
                     details.DiscountAmt1 = 0;
                     details.UnitID = Convert.ToInt32("" + dgvItems.Rows[i].Cells["UnitID"].Value.ToString());
 
-                    details.VatPercentage = 0;
-                    General.Val(dgvItems.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
+                    details.VatPercentage = General.Val(dgvItems.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
                     details.CSTPerc = 0;
                     details.CSTAmt = 0;
                     details.TotalVatAmount = General.Val(dgvItems.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
@@ -1280,6 +1280,8 @@ namespace GarteFen.Transactions
             try
             {
                 dgvItems.CurrentRow.Cells["Qty"].Value = "0";
+                dgvItems.CurrentRow.Cells["Gross"].Value = 0;
+                dgvItems.CurrentRow.Cells["VatAmount"].Value = 0;
                 dgvItems.CurrentRow.Cells["Amount"].Value = (Convert.ToDouble("0" + dgvItems.CurrentRow.Cells["Qty"].Value) * Convert.ToDouble("0" + dgvItems.CurrentRow.Cells["Rate"].Value)).ToString();
                 pnlQty.Visible = false;
                 dgvItems.CalculateAutoSummary();
