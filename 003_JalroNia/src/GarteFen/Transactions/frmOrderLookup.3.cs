@@ -231,9 +231,9 @@ namespace GarteFen.Transactions
             // as the token details and as the list of master IDs to inactivate.
             dtMasterIDsToInactive = ds.Tables[0];
             TSIInvTransactionMasterID = 0;
-            // For a TSI voucher, the first row is read before the row-count check below. An empty
-            // result therefore throws here, outside the try block, instead of returning false.
-            if (VoucherType == "TSI")
+            // For a TSI voucher, the first row is read only when the result holds a row. An empty
+            // result skips this block and returns false below.
+            if (VoucherType == "TSI" && ds.Tables[0].Rows.Count > 0)
             {
                 TSIInvTransactionMasterID = Convert.ToInt64(ds.Tables[0].Rows[0]["InvTransMasterID"].ToString());
                 IsTSIClicked = true;
