@@ -23,6 +23,7 @@ namespace GarteFen.Transactions {
             // found.
             ZenbeVia.General.SaveUserActions(@"Order No Clicked" + InOut + @" TokenNumber : " + TokenNumber, @"", @"", @"");
             ds = B.LoadInvTransactionMasterByTokenNumberAndDate(TokenNumber, InOut);
+            try {
             dtSelectedTOkenDetails = ds.Tables[0];
             // Holds the header rows until a detail load replaces it with its own list of master
             // rows.
@@ -37,7 +38,6 @@ namespace GarteFen.Transactions {
             // Finding Take Away Token
             long TakeAwayTokeID = 0;
 
-            try {
                 if ((ds.Tables.Count > 0))
                 {
                     if ((ds.Tables[0].Rows.Count > 0)) {
@@ -60,7 +60,7 @@ namespace GarteFen.Transactions {
                         }
 
                         lblName.Text = PartyName;
-                        lblTableNo.Tag = Convert.ToInt32("T." + ds.Tables[0].Rows[0]["TableCode"].ToString());
+                        lblTableNo.Tag = Convert.ToInt32(ds.Tables[0].Rows[0]["TableCode"].ToString());
                         lblType.Text = ds.Tables[0].Rows[0]["EatType"].ToString();
                         lblWaiter.Text = ds.Tables[0].Rows[0]["WaiterName"].ToString();
                         lblWaiter.Tag = ds.Tables[0].Rows[0]["Waiter"].ToString();
