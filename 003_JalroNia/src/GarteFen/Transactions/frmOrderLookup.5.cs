@@ -162,6 +162,8 @@ namespace GarteFen.Transactions
 
                 bool IsModificationDone = false;
                 int PrintCount = 0;
+                if (DS.Tables.Count > 0 && DS.Tables[0].Rows.Count > 0)
+                    PrintCount = Convert.ToInt32(DS.Tables[0].Rows[0]["PrintCount"].ToString());
                 // When a supervisor password is configured, any discount needs approval. Approval
                 // saves the bill without printing and replaces TSIInvTransactionMasterID with the
                 // new master ID.
@@ -337,7 +339,7 @@ namespace GarteFen.Transactions
                                                 }
                                                 else
                                                 {
-                                                    PrintVoucher(TSIInvTransactionMasterID);
+                                                    PrintVoucher(masterID);
                                                     ClearDetails();
                                                     IsTSIClicked = false;
                                                 }
