@@ -386,10 +386,10 @@ namespace GarteFen.Transactions
                 ITM.NoofGuest = Convert.ToInt32(lblCover.Text);
                 // A delivery man from the earlier order takes priority. Failing that, any order
                 // whose type is not "TAKEAWAY" falls back to the salesman. The comparison is made
-                // against the upper-cased type text.
+                // against the upper-cased type text with spaces removed.
                 if (PrevDeliveryManID > 0 && ITM.DeliveryManID == 0)
                     ITM.DeliveryManID = PrevDeliveryManID;
-                if (ITM.DeliveryManID == 0 && ITM.InOut.ToUpper() != "TAKEAWAY")
+                if (ITM.DeliveryManID == 0 && ITM.InOut.ToUpper().Replace(" ", "") != "TAKEAWAY")
                     ITM.DeliveryManID = ITM.SalesManID;
                 
              Result = ITM.SaveMaster();
