@@ -270,9 +270,13 @@ namespace GarteFen.Transactions
 
                 // The thread is not joined. The analysis dialog below opens at once, and
                 // SYNCSTATUS is reset while the refresh may still be running.
-                Thread DbRefreshThread;
-                DbRefreshThread = new System.Threading.Thread(new System.Threading.ThreadStart(DoDbRefresh));
-                DbRefreshThread.Start();
+                if (!blnDbRefreshStarted)
+                {
+                    blnDbRefreshStarted = true;
+                    Thread DbRefreshThread;
+                    DbRefreshThread = new System.Threading.Thread(new System.Threading.ThreadStart(DoDbRefresh));
+                    DbRefreshThread.Start();
+                }
 
                 General.SYNCSERVERCONNECTED = true;
                 JalroNia.General.frmSyncAnalysis objfrmSyncAnalysis = new JalroNia.General.frmSyncAnalysis(strMessage);
