@@ -742,10 +742,9 @@ namespace GarteFen.Transactions
             try
             {
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
-                // The dialog result is not checked, so SelectedPath is copied even when the dialog
-                // is dismissed.
-                dialog.ShowDialog();
-                txtImageLocation.Text = dialog.SelectedPath;
+                // SelectedPath is copied only when the dialog is confirmed with OK.
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    txtImageLocation.Text = dialog.SelectedPath;
             }
             catch (Exception ex)
             {
