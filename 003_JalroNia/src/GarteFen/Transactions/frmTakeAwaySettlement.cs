@@ -347,6 +347,8 @@ namespace GarteFen.Transactions
             }
             catch (Exception ec)
             {
+                if (OutputID <= 0)
+                    DB.RollbackTrans();
                 ErrorHandler.ErrorMessage("SettleBill");
                 ErrorHandler.ErrorMessage("frmTakeAwaySettlement->SettleBill:" + ec.Message);
                 ErrorHandler.ErrorMessage(ec.StackTrace);
@@ -367,13 +369,14 @@ namespace GarteFen.Transactions
             DB.BeginTrans("frmTakeAwaySettlement->Save");
             try
             {
-                // A failure here is ignored, and nonerr is never read, so the invoice is still
-                // built.
+                // A failure here stops the save, so no invoice is built and SettleBill rolls
+                // back.
                 nonerr = new IxdeNex.Transaction.InventoryTransactionMaster().UpdateKOTInvoiced(TSIInvtransactionMasterID, 1);
             }
             catch (Exception ex)
             {
             }
+            if (!nonerr) return returnval;
             long ID = SaveInvTranMaster(Vtype, TSIInvtransactionMasterID);
             if (ID > 0)
             {
@@ -630,8 +633,8 @@ namespace GarteFen.Transactions
         }
         /// <summary>
         /// Writes up to three lines on one shared detail object, and each helper overwrites the
-        /// ledgers and amount set before it. The result is the last save's result, so a failed
-        /// party line can still be followed by a nonzero result.
+        /// ledgers and amount set before it. A failed party line returns zero at once; otherwise
+        /// the result is the last save's result.
         /// </summary>
         private long SaveAccDetails(long MasterID)
         {
@@ -656,9 +659,10 @@ namespace GarteFen.Transactions
             // The party line always debits the order's ledger, or a card or bank ledger for card
             // orders, with the grand total against the default sales account.
             retrunVal2 = SavePartyAccountDetails(ref obj);
-            // A receipt line is added only when the party ledger is not a cash-in-hand ledger. It
-            // moves the grand total from the party ledger into the cash ledger.
-            if (!new AccountLedgers().IsCashInHandLedger(LEDGERID))
+            if (retrunVal2 <= 0) return 0;
+            // A receipt line is added only for a non-card order whose party ledger is not a
+            // cash-in-hand ledger. It moves the grand total from the party ledger into the cash ledger.
+            if (CASH_OR_CARD != "CARD" && !new AccountLedgers().IsCashInHandLedger(LEDGERID))
                 retrunVal2 = SaveCashRcvdDetails(ref obj);
             // The tax line is written only for a positive tax amount. If it fails, zero is
             // returned so the caller rolls back.
