@@ -66,7 +66,7 @@ namespace GarteFen.Transactions
             {
                 CardAmt = Convert.ToDouble(txtcardAmt.Text);
                 chkCrCard1.Checked = true;
-                cbBankAccount = cbBankAccountLedger;
+                cbBankAccount.SelectedValue = cbBankAccountLedger.SelectedValue;
             }
             lblTotal.Text = TotalAmt;
             txtDisc.Text = txtDiscAmt.Text;
@@ -154,9 +154,9 @@ namespace GarteFen.Transactions
             txt_cardAmt.Text = txtCardAmt.Text;
             // When cash was received, a card part puts the bank on the separate bank ledger. With
             // no cash and the card checked, the party ledger itself becomes the bank account.
-            if (Convert.ToDouble(txtCashRcvd.Text) > 0)
+            if (General.Val(txtCashRcvd.Text) > 0)
             {
-                if (chkCrCard1.Checked && Convert.ToDouble(txtCardAmt.Text) > 0)
+                if (chkCrCard1.Checked && General.Val(txtCardAmt.Text) > 0)
                 {
                     try
                     {
@@ -187,7 +187,7 @@ namespace GarteFen.Transactions
                 txtCardAmt.Enabled = cbBankAccount.Enabled = true;
                 // Card defaults to whatever the cash leaves unpaid, e.g. net 950 with cash 500
                 // gives 450.
-                txtCardAmt.Text = (Convert.ToDouble(lblNetTotal.Text) - Convert.ToDouble(txtCashRcvd.Text)).ToString();
+                txtCardAmt.Text = (General.Val(lblNetTotal.Text) - General.Val(txtCashRcvd.Text)).ToString();
             }
             else
             {
