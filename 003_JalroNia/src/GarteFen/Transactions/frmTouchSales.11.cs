@@ -35,6 +35,8 @@ namespace GarteFen.Transactions
                 object[,] prms = { { "VoucherMasterID", InvTransMasterID }, { "BranchID", General.BRANCHID } };
                 ds = DB.ExecuteQuery_SP("spReprintAuthorisationCount", prms);
                 int PrintedTimes = 0;
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+                    PrintedTimes = Convert.ToInt32(General.IsNull(ds.Tables[0].Rows[0][0]));
                 if (PrintedTimes >= 1 && MainSettings.ShowReprintAuthorisation)
                 {
                     if (AccountsSettings.SupervisorPassword != "")
