@@ -65,7 +65,7 @@ namespace GarteFen.Transactions
                     else
                     {
                         #region Split
-                        if (dgvItemToSplit.Rows[rowIndex].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(828087305 ^ 828019649)].Value != (object)"")
+                        if (Convert.ToString(dgvItemToSplit.Rows[rowIndex].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(828087305 ^ 828019649)].Value) != "")
                         {
                             int rowNr = dgvItems.FirstFreeRow;
                             activeItemGridRow = rowNr;
@@ -297,7 +297,7 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// This loop never ends by itself and sleeps between passes, so it must run on a background
-        /// thread. Only an exception stops it, and that exception is swallowed.
+        /// thread. An exception in one pass is swallowed and polling carries on.
         /// </summary>
         private void DoKitchenPrint()
         {
@@ -306,6 +306,8 @@ namespace GarteFen.Transactions
             {
                 while (true)
                 {
+                    try
+                    {
                     // Only tickets for the current branch are fetched.
                     object[,] ProcParams = { { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-688305429 << 5 ^ -550940132), General.BRANCHID } };
                     // The queue is polled again on every pass, and the previous DataSet is
@@ -334,6 +336,10 @@ namespace GarteFen.Transactions
                                 System.Threading.Thread.Sleep(1500);
                             }
                         }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
                     }
                     System.Threading.Thread.Sleep(3000);
                 }
