@@ -273,7 +273,7 @@ namespace GarteFen.Transactions
                 if (savedTranDetailID == 0)
                     return 0L;
             }
-            // The additional charge is always credited, whatever the voucher type.
+            // The additional charge is credited for a sale and debited for a return.
             if (General.Val(txtAdAmt1TbBill.Text) > 0)
             {
                 try
@@ -288,8 +288,16 @@ namespace GarteFen.Transactions
                 { }
                 long AdditionalAmountLedgerId = Convert.ToInt64(InventorySettings.DefaultAdditionalAmountAccount);
                 TD.Narration = "Additional Amount";
-                TD.Credit = General.Val(txtAdAmt1TbBill.Text);
-                TD.Debit = 0;
+                if (VOUCHERTYPE == General.VoucherTypeConst(General.VOUCHER_TYPE.SalesInvoice))
+                {
+                    TD.Credit = General.Val(txtAdAmt1TbBill.Text);
+                    TD.Debit = 0;
+                }
+                else if (VOUCHERTYPE == General.VoucherTypeConst(General.VOUCHER_TYPE.SalesReturn))
+                {
+                    TD.Debit = General.Val(txtAdAmt1TbBill.Text);
+                    TD.Credit = 0;
+                }
                 difference += (decimal)(TD.Debit - TD.Credit);
                 savedTranDetailID = TD.Save_SingleEntry(AdditionalAmountLedgerId, drLedgerId, TD.Debit, TD.Credit);
                 if (savedTranDetailID == 0)
@@ -406,8 +414,8 @@ namespace GarteFen.Transactions
                             }
                             else if (VOUCHERTYPE == General.VoucherTypeConst(General.VOUCHER_TYPE.SalesReturn))
                             {
-                                TD.Debit = Math.Abs((double)round_off);
-                                TD.Credit = 0;
+                                TD.Credit = Math.Abs((double)round_off);
+                                TD.Debit = 0;
                             }
                             difference += (decimal)(TD.Debit - TD.Credit);
                             savedTranDetailID = TD.Save_SingleEntry(RoundOffLedgerID, drLedgerId, TD.Debit, TD.Credit);
@@ -424,8 +432,8 @@ namespace GarteFen.Transactions
                             }
                             else if (VOUCHERTYPE == General.VoucherTypeConst(General.VOUCHER_TYPE.SalesReturn))
                             {
-                                TD.Debit = 0;
-                                TD.Credit = Math.Abs((double)round_off);
+                                TD.Debit = Math.Abs((double)round_off);
+                                TD.Credit = 0;
                             }
                             difference += (decimal)(TD.Debit - TD.Credit);
                             savedTranDetailID = TD.Save_SingleEntry(RoundOffLedgerID, drLedgerId, TD.Debit, TD.Credit);
