@@ -218,10 +218,10 @@ namespace GarteFen.Transactions
                 double df2 = Convert.ToDouble("0" + dgvItems.Rows[i].Cells[COL_ITEM_TAX_RATE].Value);
                 double df5 = df * df1;
                 double df11 = 0;
-                // Tax is added only for the INVOICE form type. For example, qty 2 at price 100
+                // Tax is added for INVOICE or when taxes are maintained. For example, qty 2 at price 100
                 // with a 5% rate gives tax 10 and amount 210. Otherwise the amount is just qty ×
                 // price.
-                if (FORMTYPE == "INVOICE")
+                if (FORMTYPE == "INVOICE" || Settings.MainSettings.MaintainTaxes)
                 {
                     df11 = (df5 * df2) / 100.0;
                 }
