@@ -174,7 +174,7 @@ namespace GarteFen.Transactions
                 if (ComboModelProductSearch)
                 {
                     ModelNo = txtCode2.Text;
-                    General.Val(txtRate2.Text).ToString(General.GetNumericFormat());
+                    dblRate = General.Val(txtRate2.Text);
                 }
                 else
                 {
@@ -301,12 +301,12 @@ namespace GarteFen.Transactions
 
                     }
                 }
-                // Only a row whose ProductGroupID is 0 is added to the bill. Any other group value
-                // shows the message below instead.
+                // Only a single matching row is added to the bill. Several matches show the
+                // message below instead.
                 if (dttable.Rows.Count > 0)
                 {
                     LastSelectedGroupID = Convert.ToInt32(dttable.Rows[0]["ProductGroupID"].ToString());
-                    if (Convert.ToInt32(dttable.Rows[0]["ProductGroupID"].ToString()) == 0)
+                    if (dttable.Rows.Count == 1)
                     {
                         DataTable dtProduct = GetProductDetails(Convert.ToInt32(dttable.Rows[0]["ProductID"].ToString()));
                         double dblQty = 1;
@@ -477,7 +477,7 @@ namespace GarteFen.Transactions
             }
             else if (dtProductsAll.Rows.Count < 2500 && txtPCode.Text.Length > 3)
             {
-                RefreshProductsView();
+                RefreshProductsViewByCode();
             }
             else if (dtProductsAll.Rows.Count < 3000 && txtPCode.Text.Length > 4)
             {
