@@ -326,7 +326,7 @@ namespace GarteFen.Transactions
             {
                 // Saves the checkbox state. A write failure is ignored, and the choice is then
                 // simply not kept.
-                StreamWriter fs = new StreamWriter(Environment.SpecialFolder.ApplicationData + "\\POSInname.txt");
+                StreamWriter fs = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\POSInname.txt");
                 fs.WriteLine(chkInsearch.Checked.ToString());
                 fs.Close();
             }
@@ -341,7 +341,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                StreamReader fs = new StreamReader(Environment.SpecialFolder.ApplicationData + "\\POSInname.txt");
+                StreamReader fs = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\POSInname.txt");
                 strValue = fs.ReadLine();
                 fs.Close();
                 // A missing or unreadable file leaves the checkbox at its current value.
@@ -642,7 +642,7 @@ namespace GarteFen.Transactions
             try
             {
                 // Saves the large-view choice. A write failure is ignored.
-                StreamWriter fs = new StreamWriter(Environment.SpecialFolder.ApplicationData + "\\TouchSalesViewSettings.txt");
+                StreamWriter fs = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TouchSalesViewSettings.txt");
                 fs.WriteLine(chkLargeView.Checked.ToString());
                 fs.Close();
             }
@@ -656,7 +656,7 @@ namespace GarteFen.Transactions
             try
             {
                 string strValue = "";
-                StreamReader fs = new StreamReader(Environment.SpecialFolder.ApplicationData + "\\TouchSalesViewSettings.txt");
+                StreamReader fs = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TouchSalesViewSettings.txt");
                 strValue = fs.ReadLine();
                 fs.Close();
                 // A missing file or a value that is not a boolean leaves large view unchanged.
