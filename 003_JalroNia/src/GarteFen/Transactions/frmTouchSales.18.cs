@@ -214,9 +214,9 @@ namespace GarteFen.Transactions
             if (!isEdit)
             {
                 // The settlement dialog sets SI_VoucherNuber; it is cleared before the dialog
-                // opens, so an empty or non-numeric value makes this conversion throw and a zero
-                // means nothing was chosen.
-                if (Convert.ToInt64("" + SI_VoucherNuber) > 0)
+                // opens, so an empty, non-numeric or zero value means nothing was chosen.
+                long settleVrNo;
+                if (long.TryParse("" + SI_VoucherNuber, out settleVrNo) && settleVrNo > 0)
                 {
                     if (SI_VoucherType == "4estWiBmcyVGrymqET1")
                     {
