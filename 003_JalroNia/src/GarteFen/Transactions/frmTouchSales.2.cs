@@ -239,14 +239,13 @@ namespace GarteFen.Transactions
                 objSR.Close();
 
 
-                // The file value is appended as text to "50" before parsing, so a file holding
-                // "20" gives 5020, not 70; an empty line gives 50 and leaves the default height
-                // untouched.
-                if (Convert.ToInt32(50 + strValue) > 50)
+                // The file value is parsed and added to 50, so a file holding "20" gives 70; an
+                // empty line leaves the default height untouched.
+                if (50 + Convert.ToInt32(strValue) > 50)
                 {
                     // Only a parsed value above 50 is applied, so a missing file, a non-numeric
                     // line or a result of 50 keeps ProductButtonHeight at its default of 50.
-                    ProductButtonHeight = Convert.ToInt32(50 + strValue);
+                    ProductButtonHeight = 50 + Convert.ToInt32(strValue);
                     btnAllProductTbBill.Height = ProductButtonHeight;
                     btnAllGroupsTbBill.Height = ProductButtonHeight;
                 }
