@@ -128,7 +128,7 @@ namespace GarteFen.Transactions
 
 
             chkAutoSeatSelect.Checked = true;
-            cbPriceCategory.SelectedIndex = 0;
+            if (cbPriceCategory.Items.Count > 0) cbPriceCategory.SelectedIndex = 0;
             // Sets the default cash ledger first; a counter-wise cash ledger then overrides it and
             // is locked when counters are enabled.
             cbParty.SelectedValue = Convert.ToInt64(AccountsSettings.DefaultCashLedgerID);
@@ -286,14 +286,16 @@ namespace GarteFen.Transactions
                      {"@UnitID",UnitID}
                  };
                 _DS = DB.ExecuteQuery_SP("ProductPriceCategoryPrice_Get", parameters);
-                // Only the first row's SalesPrice is used; no row, or any failure in the query or
-                // conversion, yields 0, so callers cannot tell a missing price from a zero price.
+                // Only the first row's SalesPrice is used; no row yields 0, and any failure in the
+                // query or conversion is reported to the user and also yields 0.
                 if (_DS.Tables[0].Rows.Count > 0) _Price = Convert.ToDouble(_DS.Tables[0].Rows[0]["SalesPrice"].ToString());
                 else
                     _Price = 0;
             }
             catch (Exception ex)
-            { }
+            {
+                General.ShowMessageBox("Unable to get the sales price.\n\r" + ex.Message, MessageBoxValidation.Title, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
             return _Price;
         }
         //*************Load Products by Product Group**************
@@ -430,8 +432,8 @@ namespace GarteFen.Transactions
                         {"@ClientID",General.BRANCHID},
                     };
                 _DSvoucher = DB.ExecuteQuery_SP("PriceCategory_ComboLoader", parameters);
-                // The combo is bound only when categories exist; ClearControls selects index 0,
-                // which assumes at least one category is loaded.
+                // The combo is bound only when categories exist; ClearControls selects index 0
+                // only when at least one category is loaded.
                 if (_DSvoucher.Tables[0].Rows.Count > 0)
                 {
                     cbPriceCategory.DataSource = _DSvoucher.Tables[0];
@@ -440,7 +442,9 @@ namespace GarteFen.Transactions
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                General.ShowMessageBox("Unable to load the price categories.\n\r" + ex.Message, MessageBoxValidation.Title, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
         }
         #endregion
 
