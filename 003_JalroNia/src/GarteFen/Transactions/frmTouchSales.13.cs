@@ -680,7 +680,7 @@ namespace GarteFen.Transactions
             }
             else
             {
-                pnlItem.Controls.Clear();
+                ClearItemPanel();
                 LoadProductList();
                 LoadProducts();
                 pnlGroup.Visible = false;

@@ -233,7 +233,7 @@ namespace GarteFen.Transactions
                 btnAllProductTbBill.Width = (pnlItem.Width / 5)-8;
             }
 
-            pnlItem.Controls.Clear();
+            ClearItemPanel();
             pnlItem.Controls.Add(btnAllGroupsTbBill);
 
             int SpareSpace = 0;
@@ -401,7 +401,7 @@ namespace GarteFen.Transactions
                     // the same group only shows the panel and does not retry the load.
                     LastSelectedGroupID = btnProdGroup.Value;
                 }
-                pnlItem.Controls.Clear();
+                ClearItemPanel();
 
                 LoadProductList(Convert.ToInt32(btnProdGroup.Value));
 
@@ -429,6 +429,21 @@ namespace GarteFen.Transactions
                 dgvDescription2.Rows[i].Cells[c71].Value = false;
             }
             txtSearchDescription2.Text = "";
+        }
+
+        private void ClearItemPanel()
+        {
+            Control[] oldControls = pnlItem.Controls.Cast<Control>().ToArray();
+            pnlItem.Controls.Clear();
+            foreach (Control ctl in oldControls)
+            {
+                if (!(ctl is TouchProductButton)) continue;
+                Image img = ctl.BackgroundImage;
+                Font fnt = ctl.Font;
+                ctl.Dispose();
+                if (img != null) img.Dispose();
+                if (fnt != null) fnt.Dispose();
+            }
         }
 
     
