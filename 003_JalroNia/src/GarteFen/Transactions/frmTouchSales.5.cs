@@ -568,8 +568,8 @@ namespace GarteFen.Transactions
                     {
                         ObjInv.CashAmt = ObjInv.CashAmt - ObjInv.CashReturned;
                     }
-                // Throws on an empty guest count, which also ends the save with 0.
-                ObjInv.NoofGuest = Convert.ToInt32(txtNoOfGuests.Text);
+                // An empty guest count is stored as 0.
+                ObjInv.NoofGuest = txtNoOfGuests.Text.Trim() == "" ? 0 : Convert.ToInt32(txtNoOfGuests.Text);
                 if (new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue)))
                 {
                     // A cash-in-hand party with no cash entered is treated as fully paid in cash
