@@ -15,18 +15,23 @@ namespace GarteFen.Transactions
 
         private void LoadbtnSave()
         {
+            bool transOpen = false, saleSaved = false;
             try
             {
                 // One transaction covers the save. The sale is committed before any kitchen order
                 // is written, so a failed KOT never undoes the sale.
                 DB.BeginTrans("");
+                transOpen = true;
                 if (!isEdit)
                 {
                     Int64 TransID = Save();
                     if (TransID > 0)
                     {                       
                         DB.CommitTrans();
+                        transOpen = false;
+                        saleSaved = true;
                         long genTransID=0;
+                        bool kotOpen = false;
                         string origFRMTYPE = VOUCHERTYPE;
                         string voucherno = new IxdeNex.Transaction.InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(TransID);
                         ZenbeVia.General.SaveUserActions("Sales Transaction saved voucher no - "+voucherno, "Save", FormCode, "");
@@ -50,6 +55,7 @@ namespace GarteFen.Transactions
                                 // It is committed only when both succeed, and rolled back
                                 // otherwise.
                                 DB.BeginTrans("");
+                                kotOpen = true;
                                 origFRMTYPE = VOUCHERTYPE;
                                 // VOUCHERTYPE is switched so that Save() writes the same items
                                 // again as a POS_KOT kitchen order. It is restored straight after,
@@ -81,6 +87,7 @@ namespace GarteFen.Transactions
                                     if (new IxdeNex.Transaction.InventoryTransactionMaster().UpdateKOTInvoiced(TransID, 1))
                                     {
                                         DB.CommitTrans();
+                                        kotOpen = false;
                                         Int64 OrederId=0;
                                         // A non-empty _AddItems_TakeAway_Delivery means items were
                                         // added to an existing take-away or delivery order. The
@@ -114,7 +121,8 @@ namespace GarteFen.Transactions
                                 }
                                 catch(Exception ex)
                                 {
-
+                                    if (kotOpen) DB.RollbackTrans();
+                                    ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 }
 
                             }
@@ -169,6 +177,8 @@ namespace GarteFen.Transactions
                     if (TransID > 0)
                     {
                         DB.CommitTrans();
+                        transOpen = false;
+                        saleSaved = true;
                         if (chkPrintAfterSave.Checked) PrintVoucher(TransID, true);
 
                         HoldSummaryUntilNextBill = true;
@@ -191,7 +201,15 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                if (transOpen) DB.RollbackTrans();
+                if (saleSaved)
+                {
+                    HoldSummaryUntilNextBill = true;
+                    ClearControls(true, true);
+                    GridContentClear(ref dgvItems);
+                    isEdit = false;
+                }
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void btnPartySearch_Click(object sender, EventArgs e)
@@ -214,6 +232,7 @@ namespace GarteFen.Transactions
         #region Private methods
         private void btnSaveSplitTables_Click(object sender, EventArgs e)
         {
+            bool transOpen = false;
             try
             {
                 // The split runs in one transaction: deactivating the source bills, then writing
@@ -221,10 +240,12 @@ namespace GarteFen.Transactions
                 if (ValidateSplit())
                 {
                     DB.BeginTrans("");
+                    transOpen = true;
                     Int64 TransID = Split();
                     if (TransID > 0)
                     {
                         DB.CommitTrans();
+                        transOpen = false;
                         ZenbeVia.General.SaveUserActions("Split " + VOUCHERTYPE + " : " + FORMTYPE + " : " + txtBillNum.Text, "Split", FormCode, "");
                         ClearControls(true, true);
                         isEdit = false;
@@ -247,7 +268,11 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                if (transOpen)
+                {
+                    DB.RollbackTrans();
+                    ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                }
             }
         }
         private Int64 Split()
@@ -363,16 +388,19 @@ namespace GarteFen.Transactions
         }
         private void btnSaveMerge_Click(object sender, EventArgs e)
         {
+            bool transOpen = false;
             try
             {
                 // ValidateMerge failing is always reported as a missing target table or take-away.
                 if (ValidateMerge())
                 {
                     DB.BeginTrans("");
+                    transOpen = true;
                     Int64 TransID = Merge();
                     if (TransID > 0)
                     {
                         DB.CommitTrans();
+                        transOpen = false;
                         ZenbeVia.General.SaveUserActions("Merge " + VOUCHERTYPE + " : " + FORMTYPE + " : " + txtBillNum.Text, "Merge", FormCode, "");
                         ClearControls(true, true);
                         #region Load Billing
@@ -393,7 +421,11 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                if (transOpen)
+                {
+                    DB.RollbackTrans();
+                    ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                }
             }
         }
         private void btnShowItemToMerge_Click(object sender, EventArgs e)
