@@ -58,7 +58,7 @@ namespace GarteFen.Transactions
                     this.cbwaiter.SelectedValue = dsMaster.Tables[0].Rows[0]["SalesManID"].ToString();
                     this.cbPriceCategory.SelectedValue = dsMaster.Tables[0].Rows[0]["UserID"].ToString();
                     txtCouponBalance.Text = txtPaymentCouponAmount.Text = txtCouponAmount.Text = dsMaster.Tables[0].Rows[0]["CouponAmount"].ToString();
-                    CouponID = Int32.Parse("-1" + dsMaster.Tables[0].Rows[0]["ReceiptMLMasterID"].ToString());
+                    CouponID = Int32.Parse("0" + dsMaster.Tables[0].Rows[0]["ReceiptMLMasterID"].ToString());
                     PrivlageCardID = Int32.Parse(dsMaster.Tables[0].Rows[0]["PrivilageCardID"].ToString());
                     txtAddPrevPoints.Text = General.Val(dsMaster.Tables[0].Rows[0]["CardPoint"].ToString()).ToString(General.GetNumericFormat());
                     txtRedeemPoints.Text = txtRedeeemAmt.Text = General.Val(dsMaster.Tables[0].Rows[0]["RedeemedPoint"].ToString()).ToString(General.GetNumericFormat());
@@ -98,7 +98,7 @@ namespace GarteFen.Transactions
                     txtDailyVNo.Text = dsMaster.Tables[0].Rows[0]["WarrantyPeriod"].ToString();
                     if (dsMaster.Tables[0].Rows[0]["VoucherType"].ToString() == "A4")
                     {
-                        IsInvoiceVoucher = System.Convert.ToBoolean(dsMaster.Tables[0].Rows[0]["MLTransMasterID"].ToString());
+                        IsInvoiceVoucher = true;
                     }
 
                     // The "0" prefix turns an empty or DBNull CurrencyID into 0. That case clears
