@@ -44,6 +44,7 @@ namespace GarteFen.Transactions
                 dgvItems.Rows[Rows].Cells["TransactionMasterID"].Value = ds.Tables[0].Rows[Rows - StartRow]["TransactionMasterID"].ToString();
                 dgvItems.Rows[Rows].Cells["BarCode"].Value = ds.Tables[0].Rows[Rows - StartRow]["BarCode"].ToString();
                 dgvItems.Rows[Rows].Cells["NonCheckWgt"].Value = ds.Tables[0].Rows[Rows - StartRow]["NonCheckWgt"].ToString();
+                dgvItems.Rows[Rows].Cells["Qty"].Value = ds.Tables[0].Rows[Rows - StartRow]["Qty"].ToString();
                 // The weight is copied only when NonCheckWgt reads exactly "True", the text a
                 // boolean column gives through ToString. Otherwise the Wgt cell keeps whatever it
                 // held before.
@@ -191,12 +192,12 @@ namespace GarteFen.Transactions
         {
             // Any column but the serial number copies the current row into the quick-edit boxes
             // and remembers its index for later description edits. An empty Qty cell has a null
-            // Value, and ToString on it throws.
+            // Value, which is copied as an empty string.
             if (dgvItems.Columns[e.ColumnIndex].Name != "SLNO")
             {
 
                 this.txtCodeTbBill.Text = dgvItems.CurrentRow.Cells["ItemCode"].FormattedValue.ToString();
-                this.txtQtyTbBill.Text = dgvItems.CurrentRow.Cells["Qty"].Value.ToString();
+                this.txtQtyTbBill.Text = System.Convert.ToString(dgvItems.CurrentRow.Cells["Qty"].Value);
                 this.txtDescription.Text = dgvItems.CurrentRow.Cells["Description"].FormattedValue.ToString();
                 this.activeItemGridRow = dgvItems.CurrentRow.Index;
             }
