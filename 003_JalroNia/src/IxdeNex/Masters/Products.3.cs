@@ -375,7 +375,7 @@ namespace IxdeNex.Masters
 
                 // Single quotes in the barcode are doubled so the value stays inside the SQL
                 // string literal. No other escaping is applied to this concatenated query.
-                ds = DB.ExecuteQuery("SELECT ProductAmount as StdSalesPrice from Products inner join product_Unit on Products.productid=product_Unit.productid where Unitid=13 and productbatchid =" + General.BRANCHID.ToString() + " and product_unit.Barcode='" + Autobarcode.Replace("'", "''") + "'");
+                ds = DB.ExecuteQuery("SELECT ProductAmount as StdSalesPrice from Products inner join product_Unit on Products.productid=product_Unit.productid where Unitid=13 and Products.BranchID =" + General.BRANCHID.ToString() + " and product_unit.Barcode='" + Autobarcode.Replace("'", "''") + "'");
 
                 // No matching row makes Rows[0] throw, which the catch turns into 0.
                 val = Convert.ToDouble(ds.Tables[0].Rows[0]["StdSalesPrice"].ToString());
