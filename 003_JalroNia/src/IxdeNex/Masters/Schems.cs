@@ -137,13 +137,14 @@ using System;
 
 
          /// <summary>
-         /// Unlike the other loaders this call passes no company parameter and has no try block, so
+         /// Unlike the other loaders this call has no try block, so
          /// a failure or an empty result set throws to the page.
          /// </summary>
          public void GridviewBind(ref System.Web.UI.WebControls.GridView dgv)
          {
              System.Data.DataSet ds = new System.Data.DataSet();
-             ds = ZenbeVia.DB.ExecuteQuery("erppro.be_icscheme_load");
+             Object[,] param ={{"pi_Companyid", ZenbeVia.General.BRANCHID}};
+             ds = ZenbeVia.DB.ExecuteQuery_SP("erppro.be_icscheme_load", param);
              dgv.DataSource = ds.Tables[0];
              dgv.DataBind();
          }
