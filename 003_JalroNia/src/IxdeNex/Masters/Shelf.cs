@@ -209,9 +209,10 @@ namespace IxdeNex.Masters
             {
                 object[,] objData ={
                                   
-                                  {"@Id", idarray[i]}
+                                  {"@ShelfID", idarray[i]},
+                                  {"@BranchID", General.BRANCHID}
                               };
-                DB.ExecuteNonQuery_SP("procLoadShelfeByShelfID", objData);
+                DB.ExecuteNonQuery_SP("procDeleteShelf", objData);
             }
 
         }
