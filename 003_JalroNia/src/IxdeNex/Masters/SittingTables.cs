@@ -153,6 +153,7 @@ namespace IxdeNex.Masters
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         /// <summary>
