@@ -213,8 +213,7 @@ namespace IxdeNex.Masters
         }
         
         /// <summary>
-        /// The web list shows the Odometer column as its text, unlike the desktop combo box, which
-        /// shows VehicleName.
+        /// The web list shows the VehicleName column as its text, like the desktop combo box.
         /// </summary>
         public void LoadVehiclesToDropdown(ref System.Web.UI.WebControls.DropDownList cbvehicle)
         {
@@ -228,7 +227,7 @@ namespace IxdeNex.Masters
                 if (ds.Tables.Count > 0)
                 {
                     cbvehicle.DataSource = ds.Tables[0];
-                    cbvehicle.DataTextField = "Odometer";
+                    cbvehicle.DataTextField = "VehicleName";
                     cbvehicle.DataValueField = "VehicleID";
                     cbvehicle.DataBind();
                 }
