@@ -137,7 +137,7 @@ namespace IxdeNex.Transaction
         }
 
         /// <summary>
-        /// Returns 1 Jan 1753 when the query yields no row or fails. Otherwise it returns the first
+        /// Returns 1 Jan 1753 when the query yields no row; a failed query throws. Otherwise it returns the first
         /// column of the first row.
         /// </summary>
         public DateTime GetClosedDate(string Category = "")
@@ -155,16 +155,16 @@ namespace IxdeNex.Transaction
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP(SP.InvAccTransactionsGetClosedDate, prams);
 
-                // A result with no tables makes Tables[0] throw, and the catch then leaves the
-                // default date in place.
+                // A failed query gives a result with no tables (ExecuteQuery_SP drops the error),
+                // so Tables[0] throws to the caller.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     closedDate = Convert.ToDateTime(ds.Tables[0].Rows[0][0].ToString());
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                
+                throw;
             }
 
             return closedDate;
