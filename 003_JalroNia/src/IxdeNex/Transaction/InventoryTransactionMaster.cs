@@ -599,7 +599,7 @@ namespace IxdeNex.Transaction
                     vbilldiscount = vbilldiscount - maxTaxableAmount;
                     // The filter is a strict less-than, so it excludes the discount row just added
                     // at the top rate. Only rates below the top rate are candidates.
-                    maxTaxPerc = TM.itemTaxDetails.Where(item => item.TaxPerc < maxTaxPerc).Max(item => item.TaxPerc);
+                    maxTaxPerc = TM.itemTaxDetails.Where(item => item.TaxPerc < maxTaxPerc).Select(item => item.TaxPerc).DefaultIfEmpty(0).Max();
                     maxTaxableAmount = TM.itemTaxDetails.Where(item => item.TaxPerc == maxTaxPerc).Sum(item => item.TaxableAmount);
                     maxTaxAmount = TM.itemTaxDetails.Where(item => item.TaxPerc == maxTaxPerc).Sum(item => item.TaxAmount);
 
