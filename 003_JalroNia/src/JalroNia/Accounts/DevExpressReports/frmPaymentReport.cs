@@ -68,12 +68,12 @@ namespace JalroNia.Accounts.DevExpressReports
             dGrid.Fields.Add("Group", PivotArea.FilterArea);
             dGrid.Fields.Add("Sub Group", PivotArea.FilterArea);
             dGrid.Fields.Add("Ledger", PivotArea.FilterArea);
-            dGrid.Fields.Add("CloBalDr", PivotArea.RowArea);
-            dGrid.Fields.Add("CloBalCr", PivotArea.RowArea);
-            dGrid.Fields.Add("CloBal", PivotArea.RowArea);
+            dGrid.Fields.Add("CloBalDr", PivotArea.DataArea);
+            dGrid.Fields.Add("CloBalCr", PivotArea.DataArea);
+            dGrid.Fields.Add("CloBal", PivotArea.DataArea);
             dGrid.Fields.Add("Month", PivotArea.FilterArea);
             dGrid.Fields.Add("Year", PivotArea.FilterArea);
-            dGrid.Fields.Add("Day", PivotArea.DataArea);
+            dGrid.Fields.Add("Day", PivotArea.RowArea);
             dGrid.Fields.Add("Voucher", PivotArea.ColumnArea);
             dGrid.Fields.Add("Period", PivotArea.ColumnArea);
 
