@@ -152,9 +152,9 @@ namespace JalroNia.Accounts.GridviewReports
             frmARAPAgingReportView frm = new frmARAPAgingReportView();
             if (chkRoute.Checked)
             {
-                // The value is turned into text before parsing. An unchecked filter sends -1
-                // instead.
-                frm.SalesRouteID = Convert.ToInt32("" + cbSalesRoute.SelectedValue);
+                // The value is turned into text before parsing. An unchecked filter, or one with no
+                // route selected, sends -1 instead.
+                frm.SalesRouteID = cbSalesRoute.SelectedValue == null ? -1 : Convert.ToInt32("" + cbSalesRoute.SelectedValue);
                 frm.RouteName = cbSalesRoute.Text;
             }
             else
