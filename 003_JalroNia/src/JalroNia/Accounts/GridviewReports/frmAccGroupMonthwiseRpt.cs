@@ -146,8 +146,8 @@ namespace JalroNia.Accounts.GridviewReports
                     if (opnBal - closebal > 0)
                     {
                         dgvReport.Rows[i].Cells[4].Value = (opnBal - closebal).ToString(ZenbeVia.General.GetNumericFormat());
-                        dgvReport.Rows[i].Cells[5].Value = "";
-                        dgvReport.Rows[i].Cells[6].Value = (opnBal - closebal).ToString(ZenbeVia.General.GetNumericFormat()) + " Dr";
+                        dgvReport.Rows[i].Cells[5].Value = (opnBal - closebal).ToString(ZenbeVia.General.GetNumericFormat()) + " Dr";
+                        dgvReport.Rows[i].Cells[6].Value = "";
                         
                         balance = balance + (opnBal - closebal);
                     }
