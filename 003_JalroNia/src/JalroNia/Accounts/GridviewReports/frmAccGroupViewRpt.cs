@@ -153,6 +153,7 @@ namespace JalroNia.Accounts.GridviewReports
             }
             catch (Exception)
             {
+                throw;
             }
             return dsSource;
         }
@@ -282,8 +283,9 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows[dgvReport.Rows.Count - 1].Cells[6].Value = (totalDr - totalCr).ToString(General.GetNumericFormat());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
