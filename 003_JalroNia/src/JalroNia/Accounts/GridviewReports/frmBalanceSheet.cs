@@ -66,6 +66,7 @@ namespace JalroNia.Accounts.GridviewReports
         {
             // Columns 5 to 8 are the right-hand side, filled from the first table. Column 4 is the
             // spacer, so a double-click there opens nothing.
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex >= 5)
             {
                 // Blank padding rows and the totals row never get a ledger id, so their null value
