@@ -71,9 +71,9 @@ namespace JalroNia.Accounts.GridviewReports
             frmBalanceSheet Rpt = new frmBalanceSheet();
             Rpt.AsOnDate = dtpAsOn.Value.Date;
             Rpt.ReportOf = Reportof;
-            Rpt.ClosingStock = Convert.ToDouble(txtClosingStock.Text);
-            // This throws NullReferenceException if no stock valuation method is selected.
-            Rpt.ValuationUsing = cbStockValueMethod.SelectedValue.ToString();
+            Rpt.ClosingStock = string.IsNullOrEmpty(txtClosingStock.Text.Trim()) ? 0 : Convert.ToDouble(txtClosingStock.Text);
+            // If no stock valuation method is selected, an empty string is passed on.
+            Rpt.ValuationUsing = Convert.ToString(cbStockValueMethod.SelectedValue);
             Rpt.Show();
             // The report form is shown before this dialog closes, so it stays open on its own.
             Close();
