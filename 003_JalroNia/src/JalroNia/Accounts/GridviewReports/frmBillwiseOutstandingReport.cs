@@ -341,8 +341,8 @@ namespace JalroNia.Accounts.GridviewReports
                     if (DebtorName != "")
                     {
                         // This row was added at the top of the pass but is reused for the previous
-                        // party's total, since the new party's rows follow below it.
-                        dgvReport.Rows[i].Cells[1].Value = "Party Bal.";
+                        // party's last address total, since the new party's rows follow below it.
+                        dgvReport.Rows[i].Cells[1].Value = "Address Bal.";
                         if (PartyBalTotal >= 0)
                             dgvReport.Rows[i].Cells[8].Value = PartyBalTotal.ToString(General.GetNumericFormat()) + " Dr";
                         else
