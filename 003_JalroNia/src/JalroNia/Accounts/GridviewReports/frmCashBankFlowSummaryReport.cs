@@ -122,7 +122,8 @@ namespace JalroNia.Accounts.GridviewReports
 			GenerateReport();
 			// The grid is rebuilt from scratch, so the current cell is reset to the top-left
 			// visible cell.
-			dgvReport.CurrentCell = dgvReport[dgvReport.FirstDisplayedScrollingColumnIndex, dgvReport.FirstDisplayedScrollingRowIndex];
+			if (dgvReport.FirstDisplayedScrollingRowIndex >= 0 && dgvReport.FirstDisplayedScrollingColumnIndex >= 0)
+				dgvReport.CurrentCell = dgvReport[dgvReport.FirstDisplayedScrollingColumnIndex, dgvReport.FirstDisplayedScrollingRowIndex];
 		}
 
 		private DataSet GetReport()

@@ -53,7 +53,7 @@ namespace JalroNia.Accounts.GridviewReports
             // Columns 0 to 3 form the left half and columns 5 to 9 the right half. Column 4 is the
             // separator, so a double-click on it opens nothing. The ledger id is taken from the
             // half that was clicked.
-            if (Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["LedgerID"].Value) > 0 && dgvReport.CurrentCell.ColumnIndex < 4)
+            if (ZenbeVia.General.Val(Convert.ToString(dgvReport.Rows[e.RowIndex].Cells["LedgerID"].Value)) > 0 && dgvReport.CurrentCell.ColumnIndex < 4)
             {
                 var objfrmCashFlowDetailedViewRpt = new frmCashFlowDetailedViewRpt();
                 objfrmCashFlowDetailedViewRpt.Type = this.ReportTYpe;
@@ -62,7 +62,7 @@ namespace JalroNia.Accounts.GridviewReports
                 objfrmCashFlowDetailedViewRpt.Month = _month;
                 objfrmCashFlowDetailedViewRpt.Show();
             }
-            else if (Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["LedgerID1"].Value) > 0 && dgvReport.CurrentCell.ColumnIndex > 4)
+            else if (ZenbeVia.General.Val(Convert.ToString(dgvReport.Rows[e.RowIndex].Cells["LedgerID1"].Value)) > 0 && dgvReport.CurrentCell.ColumnIndex > 4)
             {
                 var objfrmCashFlowDetailedViewRpt = new frmCashFlowDetailedViewRpt();
                 objfrmCashFlowDetailedViewRpt.Type = this.ReportTYpe;
@@ -81,7 +81,8 @@ namespace JalroNia.Accounts.GridviewReports
             GenerateReport();
             // After rebuilding, the current cell is set to the first visible cell so that
             // CurrentCell is not left unset for the double-click handler.
-            dgvReport.CurrentCell = dgvReport[dgvReport.FirstDisplayedScrollingColumnIndex, dgvReport.FirstDisplayedScrollingRowIndex];
+            if (dgvReport.FirstDisplayedScrollingRowIndex >= 0 && dgvReport.FirstDisplayedScrollingColumnIndex >= 0)
+                dgvReport.CurrentCell = dgvReport[dgvReport.FirstDisplayedScrollingColumnIndex, dgvReport.FirstDisplayedScrollingRowIndex];
         }
         #endregion
 
@@ -234,6 +235,7 @@ namespace JalroNia.Accounts.GridviewReports
 
                 // This closes the final group of the left half, whose subtotal the loop never
                 // writes. It is added to the half total whatever its sign.
+                if (!(dgvReport.Rows.Count > i)) dgvReport.Rows.Add();
                 dgvReport.Rows[i].Cells["Particulars"].Value = " Net Increase(or Decrease) in " + strAccGrpName;
                 dgvReport.Rows[i].Cells["Amount"].Value = groupClBal.ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[i].Cells["Particulars"].Style.ForeColor =  System.Drawing.Color.Green;
