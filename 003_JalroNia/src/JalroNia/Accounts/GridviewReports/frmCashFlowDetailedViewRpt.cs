@@ -235,7 +235,8 @@ namespace JalroNia.Accounts.GridviewReports
                         
                     }
 
-                    dgvReport.Rows[rows].Cells["Cash Flow"].Value = cash_flows.ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvReport.Rows[rows].Cells["Cash Flow"].Value = (Infl - Outfl).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvReport.Rows[rows].Cells["Cumm Flow"].Value = cash_flows.ToString(ZenbeVia.General.GetNumericFormat());
 
 
                 }
