@@ -76,9 +76,9 @@ namespace JalroNia.Accounts.GridviewReports
                     year++;
                 }
 
-                // The date string is parsed with the current culture, so the day/month/year order
-                // must match it for the right month name to appear.
-                datMonthStartDate = Convert.ToDateTime("1/" + month.ToString() + "/" + year);
+                // The first day of the month is built from its parts, so the month name shown
+                // does not depend on the current culture's date order.
+                datMonthStartDate = new DateTime(year, month, 1);
                 // Column 2 is headed "Month" but holds the year, and column 3, headed "Year",
                 // holds the month name; the double-click handler and the filter in
                 // LoadCashFlowToMonthView read these positions, not the headers.
