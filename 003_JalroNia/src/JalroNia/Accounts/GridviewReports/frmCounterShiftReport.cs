@@ -284,6 +284,7 @@ namespace JalroNia.Accounts.GridviewReports
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -293,6 +294,8 @@ namespace JalroNia.Accounts.GridviewReports
         /// </summary>
         void SetGridDisplay()
         {
+            if (!dgvReport.Columns.Contains("CounterName"))
+                return;
             dgvReport.Columns["CounterName"].Visible = false;
             // Hidden columns still keep the IDs and counter name that the double-click and Closing
             // Report handlers read.
@@ -396,8 +399,9 @@ namespace JalroNia.Accounts.GridviewReports
         {
             int iID = 0;
 
-            // Rows without a shift ID hold an empty string, which makes this conversion throw.
-            iID = Convert.ToInt32("" + dgvReport.CurrentRow.Cells["pkShiftID"].Value.ToString());
+            // Rows without a shift ID hold an empty string, which leaves iID at 0.
+            if (dgvReport.CurrentRow != null)
+                int.TryParse("" + dgvReport.CurrentRow.Cells["pkShiftID"].Value, out iID);
             // Only a positive shift ID opens the closing report.
             if (iID > 0)
             {
