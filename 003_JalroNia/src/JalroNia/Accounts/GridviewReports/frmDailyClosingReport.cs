@@ -134,6 +134,8 @@ namespace JalroNia.Accounts.GridviewReports
         /// </summary>
         private void BindGrid(DataSet dss)
         {
+            foreach (int r in new int[] { 1, 2, 3, 5, 6, 11 })
+                dgvReport.Rows[r].Cells[1].Value = "";
             // Only rows whose AssetDescription matches one of the two strings exactly are used. If
             // a description repeats, the last matching row wins.
             if (dss.Tables[0].Rows.Count > 0)
@@ -150,8 +152,7 @@ namespace JalroNia.Accounts.GridviewReports
                     }
                 }
             }
-            // Tables 1 to 4 use only their first row. An empty table leaves the cell as it was, so
-            // a value from an earlier Show can stay on screen.
+            // Tables 1 to 4 use only their first row. An empty table leaves the cell blank.
             if (dss.Tables[1].Rows.Count > 0)
             {
                 dgvReport.Rows[5].Cells[1].Value = General.Val(dss.Tables[1].Rows[0]["AMOUNT"]).ToString("N2");
