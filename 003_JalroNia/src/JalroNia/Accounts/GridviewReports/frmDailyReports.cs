@@ -19,6 +19,8 @@ namespace JalroNia.Accounts.GridviewReports
             this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
             this.btnOptions.Click += new EventHandler(this.btnOptions_Click);
             this.dgvReport.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvReport_CellDoubleClick);
+            base.Load += new EventHandler(this.frmCounterShiftReport_Load);
+            base.Shown += new EventHandler(this.frmCounterShiftReport_Shown);
             base.ReportCode = "RPT062";
             this.dgvReport.ControlCode = "CTRL066";
             this.dgvReport.GridViewCode = "GRD047";
@@ -33,10 +35,10 @@ namespace JalroNia.Accounts.GridviewReports
                 object[,] objArray = new object[,] { { "@BranchID", General.BRANCHID }, { "@FromDate", this.FromDate.Date }, { "@ToDate", this.ToDate.Date }, { "@CounterID", this.CounterID } };
                 return ZenbeVia.DB.ExecuteQuery_SP("SP_InvGridReport", objArray);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // A failure returns null instead of a DataSet. formatReport reads Tables[0]
-                // outside its try block.
+                // A failure is shown to the user and returns null instead of a DataSet.
+                System.Windows.Forms.MessageBox.Show(ex.Message, this.Text);
                 return null;
             }
         }
@@ -106,7 +108,7 @@ namespace JalroNia.Accounts.GridviewReports
         private void formatReport()
         {
             DataSet counterShifttReport = this.GetCounterShifttReport();
-            DataTable table = counterShifttReport.Tables[0];
+            DataTable table = (counterShifttReport != null && counterShifttReport.Tables.Count > 0) ? counterShifttReport.Tables[0] : null;
             DataTable objTable = new DataTable();
             objTable.Columns.Add("colCode");
             objTable.Columns.Add("colCloseDate");
@@ -192,6 +194,7 @@ namespace JalroNia.Accounts.GridviewReports
                             num11 += num16;
                             num12 += num4;
                             num13 += num5;
+                            num6 += num17;
                             num = 0.0;
                             num2 = 0.0;
                             num3 = 0.0;
@@ -234,7 +237,7 @@ namespace JalroNia.Accounts.GridviewReports
                     row = objTable.NewRow();
                     objTable.Rows.Add(row);
                     objTable.Rows[index]["colSales"] = table.Rows[i]["Particulars"].ToString() + " " + table.Rows[i]["ID"].ToString() + " (" + table.Rows[i]["DescriptionA"].ToString() + ", " + table.Rows[i]["Type"].ToString() + ")";
-                    // Throws if CloseDate is DBNull. The catch below then leaves the grid unbound.
+                    // Throws if CloseDate is DBNull. The catch below then binds an empty table.
                     objTable.Rows[index]["colCloseDate"] = Convert.ToDateTime(table.Rows[i]["CloseDate"]).ToString("dd-MMM-yyyy");
                     objTable.Rows[index]["colRemarks"] = Convert.ToDouble(table.Rows[i]["ClosingBalanceOfMonth"]).ToString(ZenbeVia.General.GetNumericFormat());
                     objTable.Rows[index]["colDifference"] = Convert.ToDouble(table.Rows[i]["OpeningBalanceOfMonth"]).ToString(ZenbeVia.General.GetNumericFormat());
@@ -286,8 +289,8 @@ namespace JalroNia.Accounts.GridviewReports
                 num11 += num16;
                 num12 += num4;
                 num13 += num5;
-                // num6 is added to only here, so the Net Total closing balance comes from num17 at
-                // this point alone.
+                // num6 also takes the last group's num17 here, so the Net Total closing balance
+                // covers every counter.
                 num6 += num17;
                 objTable.Rows[index]["colSales"] = "Net Total";
                 objTable.Rows[index]["colIssueCash"] = num8.ToString(ZenbeVia.General.GetNumericFormat());
@@ -298,12 +301,19 @@ namespace JalroNia.Accounts.GridviewReports
                 objTable.Rows[index]["colDifferenceShort"] = num11.ToString(ZenbeVia.General.GetNumericFormat());
                 objTable.Rows[index]["ClosingBalance"] = num6.ToString(ZenbeVia.General.GetNumericFormat());
                 this.GridBlue = this.GridBlue + index.ToString() + ";";
-                // The grid is bound only if the whole build succeeds. On any exception the
-                // previous data source stays.
+                // The grid is bound to the full report only if the whole build succeeds. On any
+                // exception an empty table with the same columns is bound instead.
                 this.dgvReport.DataSource = objTable;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                objTable.Rows.Clear();
+                this.GridRed = this.GridBlue = "";
+                this.dgvReport.DataSource = objTable;
+                if (table != null)
+                {
+                    System.Windows.Forms.MessageBox.Show(ex.Message, this.Text);
+                }
             }
         }
 
