@@ -93,12 +93,13 @@ namespace JalroNia.Accounts.GridviewReports
                     ledger = dsMain.Tables[0].Rows[i][StringTable.Get(33032)].ToString();
                     dgvReport.Rows[gridRow].Cells[1].Value = ledger;
                     // Only billed days list their items. GetProductDetails adds one grid row per
-                    // item and leaves gridRow on a fresh empty row. When no item is found, the
-                    // next day writes over the current row. The else branch moves on by exactly
-                    // one row so the next day lands on a new line.
+                    // item and leaves gridRow on a fresh empty row. When no row was added for
+                    // this day, the branch below moves on by exactly one row so the next day
+                    // lands on a new line.
+                    int rowBefore = gridRow;
                     if (BilledAmt > 0)
                         GetProductDetails(id, dtp);
-                    else
+                    if (gridRow == rowBefore)
                     {
                         dgvReport.Rows.Add();
                         gridRow = gridRow + 1;
