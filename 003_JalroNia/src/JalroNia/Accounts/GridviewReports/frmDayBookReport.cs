@@ -238,6 +238,7 @@ namespace JalroNia.Accounts.GridviewReports
         private void GenerateReport()
         {
             DataSet dsData = new DataSet();
+            dgvReport.GridViewCode = "DAYBOOK" + (IsSummarized ? "5" : "4");
             dsData = GetDayBookReport(this.FromDate, this.ToDate);
             FormatDayBookReport(dsData);
             this.WindowState = FormWindowState.Maximized;
