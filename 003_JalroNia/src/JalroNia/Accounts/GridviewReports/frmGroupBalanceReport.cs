@@ -150,6 +150,7 @@ namespace JalroNia.Accounts.GridviewReports
         {
             // Columns 0, 1 and 6 are hidden. The rest of the code addresses cells by name, so
             // these names must match the names used in FormatAccLedgerReport.
+            dgvReport.Rows.Clear();
             dgvReport.ColumnCount = 7;
             dgvReport.Columns[0].Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-694858977 ^ -694724741 );
             dgvReport.Columns[0].Visible = false;
