@@ -248,8 +248,11 @@ namespace JalroNia.Accounts.GridviewReports
 
                 dgvReport.Columns["Balance"].DefaultCellStyle.ForeColor = Color.Red;
 
-                dgvReport.Columns["VNo"].Width = 100;
-                dgvReport.Columns["TransactionNoInfo"].Width = 100;
+                if (!ShowSummary)
+                {
+                    dgvReport.Columns["VNo"].Width = 100;
+                    dgvReport.Columns["TransactionNoInfo"].Width = 100;
+                }
                 dgvReport.Columns["Balance"].Width = 100;
 
                 // The last grid row is the second blank row added in GetIncomeExpenseReport, so it
