@@ -179,13 +179,13 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows[j].Cells["Balance_Type"].Value = ds.Tables[0].Rows[i]["Balance_Type"].ToString();
                     dgvReport.Rows[j].Cells["LEDGERID"].Value = ds.Tables[0].Rows[i]["LEDGERID"].ToString();
 
-                    // balance_type is read from GroupName rather than Balance_Type, so the DEBIT
-                    // branches below apply only to a group literally named DEBIT.
-                    balance_type = ds.Tables[0].Rows[i]["GroupName"].ToString();
+                    // balance_type is read from Balance_Type, so the DEBIT branches below apply
+                    // to ledgers whose balance type is DEBIT.
+                    balance_type = ds.Tables[0].Rows[i]["Balance_Type"].ToString();
 
                     if (General.Val(ds.Tables[0].Rows[i]["op_balance_Dr"].ToString()) > 0)
                     {
-                        // In a DEBIT group the Dr amount is moved to the Cr column with a "(Dr) "
+                        // For a DEBIT ledger the Dr amount is moved to the Cr column with a "(Dr) "
                         // prefix, and the Cr case below swaps the other way. Such cells hold text,
                         // not a bare number.
                         if (balance_type == "DEBIT")
