@@ -179,9 +179,10 @@ namespace JalroNia.Accounts.GridviewReports
 
         private void InvokeSummary()
         {
-            // This also overwrites this form's own RelatedLedgerID, so later refreshes and the
-            // options form here use the selected row's related ledger.
-            RelatedLedgerID = Convert.ToInt64(dgvReport.CurrentRow.Cells["RelatedLedgerID"].FormattedValue.ToString());
+            // The selected row's related ledger is passed only to the drill-down window.
+            long rowRelatedLedgerID;
+            if (!long.TryParse(dgvReport.CurrentRow.Cells["RelatedLedgerID"].FormattedValue.ToString(), out rowRelatedLedgerID))
+                return;
             string action = dgvReport.CurrentRow.Cells["Action"].FormattedValue.ToString();
             frmLedgerReportView frm = new frmLedgerReportView(true);
             frm.LedgerID = LedgerID;
@@ -193,7 +194,11 @@ namespace JalroNia.Accounts.GridviewReports
             frm.CounterName = CounterName ;
             frm.CostCentreID = CostCentreID;
             frm.CostCentreName = CostCentreName ;
-            frm.RelatedLedgerID = RelatedLedgerID;
+            frm.ProjectID = ProjectID;
+            frm.ProjectName = ProjectName;
+            frm.HideCashSales = HideCashSales;
+            frm.ShowFCAmount = ShowFCAmount;
+            frm.RelatedLedgerID = rowRelatedLedgerID;
             frm.RelatedLedgerName = RelatedLedgerName;
             frm.ShowOpeningBal = false;
             frm.Show();
@@ -855,7 +860,7 @@ namespace JalroNia.Accounts.GridviewReports
         {
             if (e.KeyCode == Keys.I && e.Control)
             {
-                if (Convert.ToInt64(dgvReport.CurrentRow.Cells["TransactionID"].Value) > 0)
+                if (ZenbeVia.General.Val(dgvReport.CurrentRow.Cells["TransactionID"].Value) > 0)
                 {
                     long vNo = Convert.ToInt64(dgvReport.CurrentRow.Cells["TransactionID"].FormattedValue);
                     string Prefix = dgvReport.CurrentRow.Cells["CFormName"].Value.ToString();
