@@ -206,7 +206,7 @@ namespace JalroNia.Accounts.GridviewReports
             DataSet ds = new DataSet();
             ds = GeneratePDCReport();
 
-            // When the query returns no rows the grid is neither rebuilt nor cleared, so the rows
+            // When the query returns no rows the grid is not rebuilt, only emptied, so no rows
             // from the previous run stay on screen.
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -215,6 +215,10 @@ namespace JalroNia.Accounts.GridviewReports
                 InitializeGrid();
                 dgvReport.Rows.Clear();
                 FormatPDCReport(ds);
+            }
+            else
+            {
+                dgvReport.Rows.Clear();
             }
         }
 
