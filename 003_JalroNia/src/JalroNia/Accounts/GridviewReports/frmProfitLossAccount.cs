@@ -139,7 +139,7 @@ namespace JalroNia.Accounts.GridviewReports
                     {
                         // The month-wise ledger view opens with the report's own date range and no
                         // opening balance.
-                        if ( System.Convert.ToInt64("-" + dgvReport.Rows[e.RowIndex].Cells["LEDGERID"].Value)>0)
+                        if ( System.Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["LEDGERID"].Value)>0)
                         {
                             frmAccGroupMonthwiseRpt monthWise = new frmAccGroupMonthwiseRpt();
                             monthWise.ledgerID = System.Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["LEDGERID"].Value);
@@ -175,7 +175,7 @@ namespace JalroNia.Accounts.GridviewReports
                     }
                     else if (dgvReport.Rows[e.RowIndex].Cells["PR_TYPE"].Value.ToString() == "LEDGER")
                     {
-                        if (System.Convert.ToInt64("-" + dgvReport.Rows[e.RowIndex].Cells["PLID"].Value) > 0)
+                        if (System.Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["PLID"].Value) > 0)
                         {
                             frmAccGroupMonthwiseRpt monthWise = new frmAccGroupMonthwiseRpt();
                             monthWise.ledgerID = System.Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["PLID"].Value);
