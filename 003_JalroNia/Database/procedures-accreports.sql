@@ -624,8 +624,8 @@ END//
 -- SP_I_ProReport_PROFIT_ALL: each line of the branch's sales invoices (sales returns with their quantity and amounts negative)
 -- from FROMDATE to TODATE, party by party (PARTYNAME), with its quantity, rate, net amount with tax (TOTALNET), tax (TOTALVAT),
 -- the cost the window prices it at (BUYINGPRICE: the line's cost, else the batch's purchase rate; BASECOST the batch's purchase
--- rate) and the batch's stock in hand (CURSTOCKVALUE). No bill-level amounts (SUBTOTAL, DISCOUNTAMOUNT 0): the window adds
--- the party's last line's SUBTOTAL less DISCOUNTAMOUNT to its profit. Filters of -1, 0 or '' are off (product group, product,
+-- rate) and the batch's stock in hand (CURSTOCKVALUE). No bill-level amounts (SUBTOTAL, DISCOUNTAMOUNT 0): the window shows
+-- the party's last line's SUBTOTAL less DISCOUNTAMOUNT on its total row. Filters of -1, 0 or '' are off (product group, product,
 -- party, voucher form, salesman, warehouse, brand, colour); the others have no column here.
 CREATE PROCEDURE SP_I_ProReport_PROFIT_ALL([BRANCHID] bigint, [FROMDATE] datetime, [TODATE] datetime, [PRODUCTGROUPID] bigint,
   [PRODUCTID] bigint, [PARTYID] bigint, [FORMTYPE] varchar(100), [SALESMANID] bigint, [WAREHOUSEID] bigint, [STOCKVAL] varchar(50),

@@ -268,7 +268,6 @@ namespace JalroNia.Accounts.GridviewReports
                             if (InvoiceNo != "") // Insert Total Amount
                             {
                                 progressBar1.Value = i;
-                                TotProfit += SubTotQty;
                                 dgvReport.Rows[gridRow].Cells["Invoice No."].Value = "Total";
                                 dgvReport.Rows[gridRow].Cells[8].Value = SubTotQty.ToString(ZenbeVia.General.GetNumericFormat());
                                 dgvReport.Rows[gridRow].Cells[9].Value = TotalFifoRate.ToString(ZenbeVia.General.GetNumericFormat());
@@ -294,7 +293,7 @@ namespace JalroNia.Accounts.GridviewReports
                                 dgvReport.Rows[gridRow].DefaultCellStyle.ForeColor = Color.Red;
                                 dgvReport.Rows[gridRow].DefaultCellStyle.Font = new Font(this.Font.Name, this.Font.Size, FontStyle.Bold);
                               
-                                GrandTotalAmount += TotalNetAmount + SubTotQty;
+                                GrandTotalAmount += TotalNetAmount;
                                 GrandTotalVat += TotalVatAmount;
                                 GrandSubTotQty += SubTotQty;
                                 GrandTotalProfit += TotProfit;
@@ -431,7 +430,6 @@ namespace JalroNia.Accounts.GridviewReports
                 // The last customer's total is written after the loop, because a total is
                 // otherwise written only when the next party starts.
                 dgvReport.Rows.Add();
-                TotProfit += SubTotQty;
                 dgvReport.Rows[gridRow].Cells["Invoice No."].Value = "Total";
                 dgvReport.Rows[gridRow].Cells[8].Value = SubTotQty.ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[gridRow].Cells[9].Value = TotalFifoRate.ToString(ZenbeVia.General.GetNumericFormat());
@@ -468,7 +466,7 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 dgvReport.Rows[gridRow].DefaultCellStyle.ForeColor = Color.Red;
                 dgvReport.Rows[gridRow].DefaultCellStyle.Font = new Font(this.Font.Name, this.Font.Size, FontStyle.Bold);
-                GrandTotalAmount += TotalNetAmount + SubTotQty;
+                GrandTotalAmount += TotalNetAmount;
                 GrandTotalVat += TotalVatAmount;
                 GrandSubTotQty += SubTotQty;
                 GrandTotalProfit += TotProfit;
@@ -523,23 +521,23 @@ namespace JalroNia.Accounts.GridviewReports
             dgvReport.Columns[0].Width = 200;
             dgvReport.Columns[1].Name = "Invoice No.";
             dgvReport.Columns[1].Width = 150;
-            dgvReport.Columns[2].Name = "InDate";
+            dgvReport.Columns[2].Name = "Qty";
             dgvReport.Columns[2].Width = 70;
             dgvReport.Columns[3].Name = "Product Name";
             dgvReport.Columns[3].Width = 70;
-            dgvReport.Columns[4].Name = "Qty";
+            dgvReport.Columns[4].Name = "Unit";
             dgvReport.Columns[4].Width = 80;
             dgvReport.Columns[5].Name = "Batch No";
             dgvReport.Columns[5].Width = 80;
-            dgvReport.Columns[6].Name = "Unit";
+            dgvReport.Columns[6].Name = "Rate";
             dgvReport.Columns[6].Width = 80;
-            dgvReport.Columns[7].Name = "Rate";
+            dgvReport.Columns[7].Name = "InDate";
             dgvReport.Columns[7].Width = 80;
             dgvReport.Columns[8].Name = "Date";
             dgvReport.Columns[8].Width = 80;
-            dgvReport.Columns[9].Name = "Amount";
+            dgvReport.Columns[9].Name = "Fifo Rate";
             dgvReport.Columns[9].Width = 80;
-            dgvReport.Columns[10].Name = "Fifo Rate";
+            dgvReport.Columns[10].Name = "Amount";
             dgvReport.Columns[10].Width = 80;
             dgvReport.Columns[11].Name = "Profit";
             dgvReport.Columns[11].Width = 80;
