@@ -103,7 +103,7 @@ namespace JalroNia.Accounts.GridviewReports
                 // the form hidden.
                 this.Show();
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, lblReportTitle.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)
