@@ -66,9 +66,8 @@ namespace JalroNia.Accounts.GridviewReports
 
         private void btnShow_Click(object sender, EventArgs e)
         {
-            // A blank SelectedValue becomes "" and Convert.ToInt64 throws FormatException, so a
-            // checked box with no selection fails here.
-            if (this.chkAccGroup.Checked)
+            // A blank group SelectedValue is treated the same as an unchecked group box.
+            if (this.chkAccGroup.Checked && ("" + this.cbAccGroup.SelectedValue) != "")
                 this.AccGroupID = Convert.ToInt64("" + this.cbAccGroup.SelectedValue);
             else this.AccGroupID = -1;
 
