@@ -52,12 +52,12 @@ namespace JalroNia.Accounts.GridviewReports
                 {
                     long TransactionID = 0;
 
-                    // Both branches read colTransactionID, so isAccTrans has no effect on which ID
-                    // is taken here.
+                    // isAccTrans decides whether the accounting or the inventory ID column is read
+                    // here.
                     if (isAccTrans == true)
                         TransactionID = Convert.ToInt64("-" + dgvReport.CurrentRow.Cells["colTransactionID"].Value);
                     else
-                        TransactionID = Convert.ToInt64("-" + dgvReport.CurrentRow.Cells["colTransactionID"].Value);
+                        TransactionID = Convert.ToInt64("-" + dgvReport.CurrentRow.Cells["colInvTransactionID"].Value);
 
                     if (General.Val(TransactionID) > 0)
                     {
