@@ -107,7 +107,7 @@ namespace JalroNia.Accounts.GridviewReports
             //Show the Counter
             //
             if (chkCounter.Checked)
-                clsForm.CounterID = Convert.ToInt32("-1" + cbCounter.SelectedValue);
+                clsForm.CounterID = Convert.ToInt32(cbCounter.SelectedValue);
 
             //Transactions
             //
