@@ -82,6 +82,8 @@ namespace JalroNia.Accounts.Masters
         {
             if (txtName.Text != "")
                 ValidateButton();
+            else
+                btnSave.Enabled = false;
         }
         #endregion
 
@@ -344,7 +346,7 @@ namespace JalroNia.Accounts.Masters
                 if (backgroundWorker1.WorkerSupportsCancellation)
                     backgroundWorker1.CancelAsync();
                 RemarksClickCount = 0;
-                lblProgressMsg.Visible = false;
+                this.BeginInvoke((MethodInvoker)(() => lblProgressMsg.Visible = false));
             }
             catch (Exception)
             {
