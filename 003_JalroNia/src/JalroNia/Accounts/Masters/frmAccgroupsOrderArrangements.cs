@@ -26,7 +26,8 @@ namespace JalroNia.Accounts.Masters
             DataSet dset = new DataSet();
             dset = new AccountGroups().SelectAccgroupforDisplayOrder();
             // Adds all the empty rows at once, then fills them by index.
-            dgvAccgroups.Rows.Add(dset.Tables[0].Rows.Count);
+            if (dset.Tables[0].Rows.Count > 0)
+                dgvAccgroups.Rows.Add(dset.Tables[0].Rows.Count);
             for (int i = 0; i < dset.Tables[0].Rows.Count; i++)
             {
                 dgvAccgroups.Rows[i].Cells[SI.Name].Value = (i + 1).ToString();
