@@ -75,7 +75,7 @@ namespace JalroNia.Accounts.Masters
                     CultureInfo[] cultInfo = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
                     foreach (CultureInfo cul in cultInfo)
                     {
-                        RegionInfo region = new RegionInfo(cul.LCID);
+                        RegionInfo region = new RegionInfo(cul.Name);
                         // Several specific cultures share one region, so names are checked against
                         // the list to store each country only once.
                         if (!(cbCountries.Items.Contains(region.EnglishName)))
