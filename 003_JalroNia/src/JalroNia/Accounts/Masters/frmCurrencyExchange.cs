@@ -147,6 +147,9 @@ namespace JalroNia.Accounts.Masters
         private int Save()
         {
             int anyError = 0;
+            object[] savedIDs = new object[dgvExchange.Rows.Count];
+            for (int i = 0; i < savedIDs.Length; i++)
+                savedIDs[i] = dgvExchange.Rows[i].Cells["ExchRateID"].Value;
             try
             {
                 // Rows are read top down and the loop stops at the first row with no currency
@@ -180,6 +183,8 @@ namespace JalroNia.Accounts.Masters
 
             catch (Exception)
             {
+                for (int i = 0; i < savedIDs.Length; i++)
+                    dgvExchange.Rows[i].Cells["ExchRateID"].Value = savedIDs[i];
                 return 1;
             }
         }
@@ -207,7 +212,9 @@ namespace JalroNia.Accounts.Masters
             DataSet ds = new DataSet();
             // Same "0" prefix rule as in Save: with no selection this gives 0.
             int BaseCurrencyID = Convert.ToInt32("0" + cbCurrency.SelectedValue);
+            if (BaseCurrencyID == 0) return;
 
+            ClearControls();
             txtData.Text = "";
             // The first Rate cell is emptied before loading, so line 226 reads a value even when
             // nothing is loaded into it.
@@ -215,13 +222,14 @@ namespace JalroNia.Accounts.Masters
 
             ds = obj.LoadCurrecyExchangeRates(BaseCurrencyID);
 
-            // The grid holds only the 50 rows added on start and on clear, and it cannot add rows
-            // itself, so loaded rows must fit in those 50.
+            // The grid starts with the 50 rows added on start and on clear; a row is added for
+            // each loaded rate beyond them.
             if (ds.Tables[0].Rows.Count > 0)
             {
                 int j = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
+                    if (j >= dgvExchange.Rows.Count) dgvExchange.Rows.Add();
                     dgvExchange.Rows[j].Cells[0].Value = i + 1;
                     dgvExchange.Rows[j].Cells["CurrencyID"].Value = BaseCurrencyID;
                     dgvExchange.Rows[j].Cells[1].Value = ds.Tables[0].Rows[i]["ToCurrency"].ToString();
@@ -287,6 +295,7 @@ namespace JalroNia.Accounts.Masters
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
+                if (j >= dgvExchange.Rows.Count) dgvExchange.Rows.Add();
                 dgvExchange.Rows[j].Cells[0].Value = i + 1;
                 dgvExchange.Rows[j].Cells["CurrencyID"].Value = BaseCurrencyID;
                 dgvExchange.Rows[j].Cells[1].Value = dt.Rows[i]["CurrencyCode"].ToString() + " " + dt.Rows[i]["CurrencyName"].ToString();
@@ -318,7 +327,8 @@ namespace JalroNia.Accounts.Masters
                     validateCurrencyName(CurrencyName, dgvExchange.CurrentRow.Index);
                     dgvExchange.CurrentRow.Cells["CurrencyID"].Value = dgvCurrency.CurrentRow.Cells["CurrencyID"].Value.ToString();
                     pnlCurrency.Visible = false;
-                    dgvExchange.CurrentCell = dgvExchange["Rate", dgvExchange.CurrentCell.RowIndex + 1];
+                    if (dgvExchange.CurrentCell.RowIndex + 1 < dgvExchange.Rows.Count)
+                        dgvExchange.CurrentCell = dgvExchange["Rate", dgvExchange.CurrentCell.RowIndex + 1];
                 }
             }
 
