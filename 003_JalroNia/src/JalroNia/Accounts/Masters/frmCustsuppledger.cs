@@ -63,7 +63,6 @@ namespace JalroNia.Accounts.Masters
                             {
                                 break;
                             }
-                            DB.CommitTrans();
                         }
                     }
                 }
@@ -71,6 +70,7 @@ namespace JalroNia.Accounts.Masters
                 // the rollback keeps the earlier selection.
                 if (numRows > 0)
                 {
+                    DB.CommitTrans();
                     General.ShowMessageBox("Successfully Entered", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
                 else
@@ -80,6 +80,8 @@ namespace JalroNia.Accounts.Masters
             }
             catch (Exception ex)
             {
+                try { DB.RollbackTrans(); } catch { }
+                General.ShowMessageBox("Save failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
