@@ -43,6 +43,8 @@ namespace JalroNia.Accounts.Masters
         private void BtnImport_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
+            Excel._Application app = null;
+            Excel._Workbook workbook = null;
 
             try
             {
@@ -52,8 +54,8 @@ namespace JalroNia.Accounts.Masters
                 String FILENAME = "";
                 openFileDialog1.Filter = JalroNia.lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-670620116 - 474158460) ^ -1144029702);
                 if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) FILENAME = openFileDialog1.FileName;
-                Excel._Application app = new Excel.Application();
-                Excel._Workbook workbook = app.Workbooks.Open(FILENAME, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                app = new Excel.Application();
+                workbook = app.Workbooks.Open(FILENAME, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 Excel._Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];
                 Excel.Range range = worksheet.UsedRange;
 
@@ -86,12 +88,18 @@ namespace JalroNia.Accounts.Masters
                         }
                     }
                 }
-                if (workbook != null) workbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                if (app != null) app.Quit();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
             }
+            finally
+            {
+                if (workbook != null) { workbook.Close(false, Type.Missing, Type.Missing); System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook); }
+                if (app != null) { app.Quit(); System.Runtime.InteropServices.Marshal.ReleaseComObject(app); }
+            }
+            bool inTrans = false;
             try
             {
                 int cntFailed = 0;
@@ -101,6 +109,7 @@ namespace JalroNia.Accounts.Masters
                 // Every Save below runs inside this transaction, so the commit or rollback after
                 // the loop applies to all rows together.
                 ZenbeVia.DB.BeginTrans("");
+                inTrans = true;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     CydaVo.Masters.PrivilageCard Pc = new CydaVo.Masters.PrivilageCard();
@@ -150,16 +159,20 @@ namespace JalroNia.Accounts.Masters
                 if (Result == true)
                 {
                     ZenbeVia.DB.CommitTrans();
+                    inTrans = false;
                     ZenbeVia.General.ShowMessageBox(JalroNia.lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~19530913 ^ -18966816), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
                 else
                 {
                     ZenbeVia.DB.RollbackTrans();
+                    inTrans = false;
                     ZenbeVia.General.ShowMessageBox(JalroNia.lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-2076295498 - -108198359) ^ -1967499933) + strFail, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (inTrans) ZenbeVia.DB.RollbackTrans();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         #endregion Button Connection
