@@ -192,11 +192,10 @@ namespace JalroNia.Accounts.Masters
             try
             {
                 //save current row
-                if (dgvMaster.Rows.Count > 0)
+                if (dgvMaster.SelectedRows.Count > 0)
                 {
                     // Reads the selection before the reload so the same position can be restored
-                    // afterwards. If the grid has rows but none selected, SelectedRows[0] throws
-                    // and the whole refresh, including the reload, is skipped by the catch.
+                    // afterwards. If no row is selected, the first row is selected after the reload.
                     selectedIndex = dgvMaster.SelectedRows[0].Index;
                     fsrowIndex = dgvMaster.FirstDisplayedScrollingRowIndex;
                 }
@@ -743,7 +742,7 @@ namespace JalroNia.Accounts.Masters
                                         // The photo is read by column position, not by name, so it
                                         // depends on the column order of the result set; the bytes
                                         // are also kept in the photo_aray field.
-                                        photo_aray = (byte[])ds.Tables[0].Rows[0][35];
+                                        photo_aray = ds.Tables[0].Rows[0][35] as byte[];
                                         pt.PartyPhoto = photo_aray;
                                         pt.StartDate = Convert.ToDateTime(ds.Tables[0].Rows[0]["Start_Date"]);
                                         pt.ExpiryDate = Convert.ToDateTime(ds.Tables[0].Rows[0]["Expiry_Date"]);
@@ -759,11 +758,10 @@ namespace JalroNia.Accounts.Masters
                                         pt.BankDetails2 = ds.Tables[0].Rows[0]["BankDetails2"].ToString();
                                         pt.DocumentName1 = ds.Tables[0].Rows[0]["DocumentName1"].ToString();
                                         pt.DocumentName2 = ds.Tables[0].Rows[0]["DocumentName2"].ToString();
-                                        // A DBNull document cannot be cast to byte[], so a party
-                                        // without Document1 leaves Document2 unset as well, since
-                                        // the catch below ends the copying.
-                                        pt.Document1 = (byte[])ds.Tables[0].Rows[0]["Document1"];
-                                        pt.Document2 = (byte[])ds.Tables[0].Rows[0]["Document2"];
+                                        // A DBNull document gives null rather than stopping the
+                                        // copying.
+                                        pt.Document1 = ds.Tables[0].Rows[0]["Document1"] as byte[];
+                                        pt.Document2 = ds.Tables[0].Rows[0]["Document2"] as byte[];
                                     }
                             }
                             catch (Exception ex)
