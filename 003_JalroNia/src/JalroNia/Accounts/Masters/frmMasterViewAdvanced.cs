@@ -699,7 +699,7 @@ namespace JalroNia.Accounts.Masters
                             System.Data.DataSet ds = new System.Data.DataSet();
                             ds = party.LoadPartiesByID(Convert.ToInt64(party.PartyID));
                             // A conversion failure on any field below stops filling at that point.
-                            // The editor then opens with the fields set so far.
+                            // The user is told and the editor is not opened.
                             try
                             {
                                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -731,7 +731,8 @@ namespace JalroNia.Accounts.Masters
                                     {
                                         // The photo is read by column position 35, not by name. If
                                         // the cast fails, for example on a DBNull, photo_aray
-                                        // keeps whatever it held before, since it is a form field.
+                                        // stays null.
+                                        photo_aray = null;
                                         photo_aray = (byte[])ds.Tables[0].Rows[0][35];
                                     }
                                     catch (System.Exception ex1) 
@@ -773,6 +774,8 @@ namespace JalroNia.Accounts.Masters
                             }
                             catch (System.Exception ex1)
                             {
+                                General.ShowMessageBox("Could not load this Party!", "",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly,false);
+                                return;
                             }
                             frmParties frmP = new frmParties(party, partyType);
                             frmP.ShowDialog();
