@@ -551,7 +551,14 @@ namespace JalroNia.Accounts.Masters
                         // Only a positive opening balance posts a voucher. A zero or blank balance
                         // sets AccTransactionID to the ledger id instead.
                         if (double.Parse(Str(586915885 ^ 586917023) + txtOpeningBalance.Text) > 0)
+                        {
                                 AccTransactionID = Convert.ToInt32(insertAccTransactionMaster());
+                                if (AccTransactionID == 0)
+                                {
+                                    AccTransMasterID = 0;
+                                    return 0;
+                                }
+                        }
                         else 
                                 AccTransactionID = Convert.ToInt32(LedgerID);
                     }
