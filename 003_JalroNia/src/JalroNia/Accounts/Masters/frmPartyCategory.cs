@@ -79,8 +79,10 @@ namespace JalroNia.Accounts.Masters
             this.txtRemarks.Text = "";
 
             this.btnSave.Enabled = false;
-            // Resetting the ID to 0 keeps a later save from reusing the last created record's ID.
-            this.PartyCategoryID = 0;
+            // Resetting the ID to 0 keeps a later save from reusing the last created record's ID;
+            // in edit mode the ID is kept so the edit still targets the loaded record.
+            if (!this.isEdit)
+                this.PartyCategoryID = 0;
 
             InitializeForms();
         }
