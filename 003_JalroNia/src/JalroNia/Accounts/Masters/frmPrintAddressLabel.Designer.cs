@@ -88,7 +88,7 @@ namespace JalroNia.Accounts.Masters
                 }
                 else
                 {
-                    dgvDetails.Rows.Clear();
+                    dgvDetails.DataSource = null;
                 }
             }
             catch (Exception)
