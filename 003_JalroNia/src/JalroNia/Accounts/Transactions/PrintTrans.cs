@@ -293,14 +293,15 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception ex)
             {
+                throw;
                 
             }
         }
 
         /// <summary>
         /// Builds the voucher and prints it at once. Opening the layout, loading data and printing
-        /// all run inside one try that swallows every exception, so a bad path, a missing template
-        /// or a load failure just ends without any output or message.
+        /// all run inside one try that shows any exception in a message box, so a bad path, a
+        /// missing template or a load failure ends without output but reports the error.
         /// </summary>
         public PrintTrans(long TransMasterID, string VoucherType, string FormType, string KitchenPrinterName, bool IsInvTrans = false, bool IsSalesView = false, string transDate = "2014-1-1", bool ShowPreview = false, int KitchenID = 0, string KitchenName = "", int _CommonKitchenProductGroupID = 0)
         {
@@ -583,6 +584,7 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 
             }
 
