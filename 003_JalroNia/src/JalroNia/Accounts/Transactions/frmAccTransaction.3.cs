@@ -153,7 +153,7 @@ namespace JalroNia.Accounts.Transactions
                     obj.isDisplay = false;
                     long bdrgde = obj.Save();
                 }
-                else if (ZenbeVia.General.Val(dgvAccounts.Rows[j].Cells["Discount"].Value) > 0 & (VOUCHERTYPE == "CP" | VOUCHERTYPE == "BP" | VOUCHERTYPE == "BPV"))
+                else if (ZenbeVia.General.Val(dgvAccounts.Rows[j].Cells["Discount"].Value) > 0 & (VOUCHERTYPE == "CP" | VOUCHERTYPE == "BP" | VOUCHERTYPE == "CPV" | VOUCHERTYPE == "BPV"))
                 {
                     obj.LedgerID = Convert.ToInt64(dgvAccounts.Rows[j].Cells["dgvCmbAccounts"].Value);
                     obj.RelatedLedgerID = ZenbeVia.Settings.InventorySettings.defaultBillDiscReveivedAccount;
