@@ -96,10 +96,8 @@ namespace JalroNia.Accounts.Transactions
 
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
 
-            // Save is only turned on here, never off, so without the add right it keeps whatever
-            // state it already had.
-            if (UserRights.HasAddRight(FormCode))
-                btnSave.Enabled = true;
+            // Save follows the add right, so it is turned off for a user without it.
+            btnSave.Enabled = UserRights.HasAddRight(FormCode);
 
             dgvAccounts.Enabled = true;
 
