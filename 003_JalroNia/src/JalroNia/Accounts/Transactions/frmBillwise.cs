@@ -203,7 +203,10 @@ namespace JalroNia.Accounts.Transactions
                 // An empty result disposes the form during construction. The calling code then
                 // gets a disposed form.
                 if (objDset.Tables[0].Rows.Count == 0)
+                {
                     this.Dispose();
+                    return;
+                }
                 if (objDset.Tables.Count > 0)
                 {
                     // The rows are added in one call and then filled by index, so the grid row i
@@ -235,6 +238,8 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Could not load billwise transactions. " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                this.Dispose();
             }
 
         }
@@ -368,6 +373,8 @@ namespace JalroNia.Accounts.Transactions
             }
             else
             {
+                if (!Validate())
+                    return;
                 SaveBillwiseDetails();
                 this.Close();
             }
@@ -399,7 +406,7 @@ namespace JalroNia.Accounts.Transactions
                 // with "|". Rows with zero are still written. For example, two rows give
                 // "12^500|13^0|". Only rows whose amount parses above zero add their bill number
                 // to VrNumbers, for example "1045,".
-                if (Convert.ToDouble("0" + dgvBillwise.Rows[i].Cells["AmountToSet"].FormattedValue.ToString()) > 0)
+                if (ZenbeVia.General.Val(dgvBillwise.Rows[i].Cells["AmountToSet"].FormattedValue.ToString()) > 0)
                 {
                     VrNumbers = VrNumbers + dgvBillwise.Rows[i].Cells["BillNo"].Value + ",";
                 }
@@ -482,7 +489,7 @@ namespace JalroNia.Accounts.Transactions
         {
             // Checked hides the same-side rows and unchecked shows them. The totals are then
             // recalculated for the new set of visible rows.
-            FormatDebitCreditTransactions(chkDebitCreditTransactions.Checked);
+            FormatDebitCreditTransactions(!chkDebitCreditTransactions.Checked);
             dgvBillwise.CalculateAutoSummary();
         }
 
