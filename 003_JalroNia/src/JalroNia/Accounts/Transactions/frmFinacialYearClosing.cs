@@ -77,7 +77,7 @@ namespace JalroNia.Accounts.Transactions
 				FinYear.FStatus			= Status;
 				FinYear.Remarks			= "";
 				FinYear.VisibleOnStartUp = true;
-				// The current year is updated before the next is saved. If Save throws, that
+				// The current year is updated before the next is saved. If Save fails (0), that
 				// update stays and the method still returns false.
 				FinYear.Edit();
 				// Add New Finacial Year
@@ -97,13 +97,15 @@ namespace JalroNia.Accounts.Transactions
 					FinYear.FStatus			= "OPEN";
 					FinYear.Remarks			= "";
 					FinYear.VisibleOnStartUp = true;
-					FinYear.Save();
+					if(FinYear.Save() == 0)
+						throw new Exception("The next financial year was not saved.");
 				}
 				return true;
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
 				// Any exception from Edit or Save ends up here as false.
+				General.ShowMessageBox(ex.Message, Application.ProductName,MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,false);
 				return false;
 			}
 		}
@@ -112,8 +114,8 @@ namespace JalroNia.Accounts.Transactions
 		{
 			if(General.ShowMessageBox("Do you want to process the date?", Application.ProductName,MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,false) == DialogResult.Yes)
             {
-				ChangeFinacialYear("PROCESSED");
-				this.Close();
+				if(ChangeFinacialYear("PROCESSED"))
+					this.Close();
 
 			}
 		}
@@ -122,8 +124,8 @@ namespace JalroNia.Accounts.Transactions
 		{
 			if(General.ShowMessageBox("Do you want to close the Financial Year?", Application.ProductName,MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,false) == DialogResult.Yes)
             {
-				ChangeFinacialYear("CLOSED");
-				this.Close();
+				if(ChangeFinacialYear("CLOSED"))
+					this.Close();
 
 			}
 		}
