@@ -48,11 +48,10 @@ namespace JalroNia.Accounts.Transactions
             }
 
             tempDataSet = new DataSet();
-             // The dates are parsed back from the pickers' dd/MM/yyyy text using the current
-             // culture.
+             // The dates are taken from the pickers' values, whatever the regional settings.
              Params = new Object[,] {{"@BranchID",ZenbeVia.General.BRANCHID}
-            ,{"@FromDate",Convert.ToDateTime(dtpFromDate.Text)}
-            ,{"@ToDate",Convert.ToDateTime(dtpToDate.Text )}
+            ,{"@FromDate",dtpFromDate.Value.Date}
+            ,{"@ToDate",dtpToDate.Value.Date}
             ,{"@FinancialyearID",General.FINANCIALYEARID}
             ,{"@VoucherType",VoucherType }
         };
@@ -111,6 +110,7 @@ namespace JalroNia.Accounts.Transactions
                 DataGridViewCheckBoxCell chkCell1 = new DataGridViewCheckBoxCell();
                 // The boxes are read by position, so Cleared and Bounced must stay the first two
                 // columns.
+                dgvPDC.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 chkCell = (DataGridViewCheckBoxCell)dgvPDC.Rows[dgvPDC.CurrentRow.Index].Cells[0];
                 chkCell1 = (DataGridViewCheckBoxCell)dgvPDC.Rows[dgvPDC.CurrentRow.Index].Cells[1];
                 if (e.ColumnIndex == dgvPDC.Columns["Cleared"].Index)
@@ -261,15 +261,15 @@ namespace JalroNia.Accounts.Transactions
                             // carries the master ID under the name @AccTransactionDetailID.
                             ds = ZenbeVia.DB.ExecuteQuery_SP("Sp_PDCRetrieve", Params);
                             DsDetails = ZenbeVia.DB.ExecuteQuery_SP("Sp_PDCRetrieveDetails", Params);
-                            // This posting runs inside the transaction opened by the Save click,
-                            // and AccountPostign commits or rolls it back itself before the outer
-                            // loop reaches its own CommitTrans.
+                            // This posting runs inside the transaction opened by the Save click;
+                            // a failed posting throws, so the catch below rolls it back.
                             AccountPostign();
                         }
                     }
-                    catch (Exception )
+                    catch (Exception ex)
                     {
                         ZenbeVia.DB.RollbackTrans();
+                        MessageBox.Show(ex.Message, "PDC", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     }
 
@@ -286,14 +286,13 @@ namespace JalroNia.Accounts.Transactions
             // A result of -1 or 0 from Save both lead to a rollback.
             if (returnvalue > 0)
             {
-                ZenbeVia.DB.CommitTrans();
                 
                 ZenbeVia.General.SaveUserActions("Supplier ID >> " + returnvalue.ToString(), ZenbeVia.General.Action.Added, "", "");
                 
             }
             else
             {
-                ZenbeVia.DB.RollbackTrans() ;
+                throw new Exception("Account posting for the bounced cheque was not saved.");
             }
             return;
         }
@@ -499,7 +498,7 @@ namespace JalroNia.Accounts.Transactions
                     // The parse inside the try below overwrites this value; when that parse fails,
                     // this is the value written to the cell, so the cell is never left with the
                     // unconfirmed text.
-                    DateTime dtVouchDate = Convert.ToDateTime("  -  -");
+                    DateTime dtVouchDate = ZenbeVia.General.SoftwareDate;
                     try
                     {
                         // The mask is "00/00/0000" and the conversion uses the current culture, so
