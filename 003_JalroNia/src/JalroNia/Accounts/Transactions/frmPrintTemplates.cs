@@ -77,7 +77,7 @@ namespace JalroNia.Accounts.Transactions
 
         private void dgvDesign_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (!LoadFromInvDesign && dgvDesign.CurrentRow != null)
+            if (!LoadFromInvDesign && dgvDesign.CurrentRow != null && (e == null || e.RowIndex >= 0))
             {
                 General.PRINT_DESIGN = dgvDesign.CurrentRow.Cells["TitleCol"].FormattedValue.ToString();
                 this.Close();
@@ -101,8 +101,8 @@ namespace JalroNia.Accounts.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Reuses the click path. The handler ignores its arguments, so passing nulls is
-                // harmless.
+                // Reuses the click path. The handler reads CurrentRow when no event data is
+                // given, so passing nulls is harmless.
                 dgvDesign_CellClick(null, null);
             }
         }

@@ -134,7 +134,7 @@ namespace JalroNia.Accounts.Transactions
         }       
         private void dgvDesign_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (LoadFromInvDesign == false)
+            if (LoadFromInvDesign == false && (e == null || e.RowIndex >= 0))
             {
                 ZenbeVia.General.PRINT_STD_TEMPLATE_SELECTED = dgvDesign.CurrentRow.Cells["TemplateName"].FormattedValue.ToString();
                 // The ID is stored with a leading "1": stored ID 42 becomes 142, and an empty cell
@@ -160,7 +160,7 @@ namespace JalroNia.Accounts.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Safe with null arguments because the handler reads only CurrentRow.
+                // Safe with null arguments because the handler reads CurrentRow when no event data is given.
                 dgvDesign_CellClick(null, null);
             }
         }
@@ -214,9 +214,16 @@ namespace JalroNia.Accounts.Transactions
                     {
                         ZenbeVia.DataStore voDataStor = new ZenbeVia.DataStore();
                         voDataStor.Delete(DataStoreID);
-                        // Cleared first because the reload writes rows by index from 0.
-                        dgvDesign.Rows.Clear();
-                        GetAllDesignFiles(vtype, ftype, customerType);
+                        if (dgvDesign.DataSource != null)
+                        {
+                            ShowTemplates(vtype, ftype);
+                        }
+                        else
+                        {
+                            // Cleared first because the reload writes rows by index from 0.
+                            dgvDesign.Rows.Clear();
+                            GetAllDesignFiles(vtype, ftype, customerType);
+                        }
                     }
                 }
             }
