@@ -46,6 +46,12 @@ namespace JalroNia.Accounts.Transactions
                 cbMasterAccount.Select();
                 return;
             }
+            else if (cbLedger.SelectedIndex == -1)
+            {
+                General.ShowMessageBox("Please Select a Ledger from List", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                cbLedger.Select();
+                return;
+            }
             else if (cbCostCentre.Visible && cbCostCentre.SelectedIndex == -1)
             {
                 General.ShowMessageBox("Please ensure that valid CostCentre is selected", "Information", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly,false);
@@ -130,9 +136,9 @@ namespace JalroNia.Accounts.Transactions
                 // which is empty except for JV vouchers with the keep-narration option checked.
                 PreviousNarration = txtNarration.Text;
                 cbLedger.SelectedIndex = -1;
-                // Moves to the next row; if no row exists past this one the indexer throws and the
-                // remaining steps, including the temporary save, are skipped by the empty catch.
-                dgvAccounts.CurrentCell = dgvAccounts.Rows[rowindex + 1].Cells[0];
+                // Moves to the next row, when a row exists past this one.
+                if (rowindex + 1 < dgvAccounts.Rows.Count)
+                    dgvAccounts.CurrentCell = dgvAccounts.Rows[rowindex + 1].Cells[0];
 
                 CalculateTotal();
                 DisableCombo();

@@ -47,6 +47,17 @@ namespace JalroNia.Accounts.Transactions
                 cbMasterAccount.Select();
                 return;
             }
+            else if (cbLedger.SelectedIndex == -1)
+            {
+                General.ShowMessageBox("You have not selected a ledger!",
+                                     Application.CompanyName,
+                                     MessageBoxButtons.OK,
+                                     MessageBoxIcon.Information,
+                                     MessageBoxDefaultButton.Button1,
+                                     MessageBoxOptions.DefaultDesktopOnly, false);
+                cbLedger.Select();
+                return;
+            }
             else
             {
                 // In edit mode the selected grid row is overwritten in place; otherwise the line
@@ -113,9 +124,10 @@ namespace JalroNia.Accounts.Transactions
                     ClearEntryControls();
 
                     cbLedger.Select();
-                    // The cursor moves to the row after the one just written, so a row must exist
+                    // The cursor moves to the row after the one just written, when a row exists
                     // below it.
-                    dgvAccounts.CurrentCell = dgvAccounts.Rows[FirstRow + 1].Cells[0];
+                    if (FirstRow + 1 < dgvAccounts.Rows.Count)
+                        dgvAccounts.CurrentCell = dgvAccounts.Rows[FirstRow + 1].Cells[0];
                     // The total is recalculated from the whole debit column rather than adjusted
                     // by this amount, so edits and overwrites stay consistent.
                     txtTotAmount.Text = dgvAccounts.CalculateColumnSum("gridDebit").ToString(DecimalPoints);
@@ -360,7 +372,7 @@ namespace JalroNia.Accounts.Transactions
                         }
 
                         txtChequeNo.Text = dgvAccounts.CurrentRow.Cells["gridChequeNo"].FormattedValue.ToString();
-                        dtpChequeDate.Value = Convert.ToDateTime(dgvAccounts.CurrentRow.Cells["gridChequeDate"].Value);
+                        if (Convert.ToString(dgvAccounts.CurrentRow.Cells["gridChequeDate"].Value) != "") dtpChequeDate.Value = Convert.ToDateTime(dgvAccounts.CurrentRow.Cells["gridChequeDate"].Value);
                         cbDebitCredit.Text = dgvAccounts.CurrentRow.Cells["gridDC"].FormattedValue.ToString();
                         // Edit mode is set last, only after every field has loaded, so the next
                         // Add overwrites the current row.
