@@ -12,7 +12,7 @@ namespace JalroNia.Accounts.Transactions
     {
         /// <summary>
         /// Loads the saved lines of AccTransMasterID into dgvAccounts. Any error ends the load
-        /// silently, leaving rows already written in place.
+        /// with a message, leaving rows already written in place.
         /// </summary>
         void loadAccTransactionDetails(string strDrCr = "")
         {
@@ -189,6 +189,7 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception Ex)
             {
+                System.Windows.Forms.MessageBox.Show(Ex.Message);
             }
         }
   
