@@ -355,11 +355,11 @@ namespace JalroNia.Accounts.Transactions {
             // stops a voucher already inside a closed period from being moved out of it by
             // changing its date.
             if (isEdit) {
-                // PrevTransDate is compared without .Date, so any time part it carries counts
+                // PrevTransDate is compared by .Date, so any time part it carries is ignored
                 // here. For example, a closed date of the 31st and a PrevTransDate of the 31st at
                 // 10:00 still fail, because the closed date is the 31st at 00:00 or later by date
                 // only.
-                if (closeDate.Date >= PrevTransDate) {
+                if (closeDate.Date >= PrevTransDate.Date) {
                     General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-827944206 ^ -828165566), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1025599959 - 712121620 ^ 313463225), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
                 }
