@@ -365,8 +365,8 @@ namespace JalroNia.Dashboard
                     agg15.RangeStartValue = System.Convert.ToSingle((double)(Interval + Interval));
                     agg15.RangeEndValue = System.Convert.ToSingle(maxVal);
                     agg15.Visible = true;
-                    txt15.Text = ds.Tables[2].Rows[3]["CurrentYear"].ToString();
-                    lbl15.Text = ds.Tables[2].Rows[3]["Where"].ToString();
+                    txt15.Text = ds.Tables[0].Rows[3]["CurrentYear"].ToString();
+                    lbl15.Text = ds.Tables[0].Rows[3]["Where"].ToString();
                     lbl15.Visible = true;
                     txt15.Visible = true;
                     lbl15.BringToFront();
@@ -617,7 +617,7 @@ namespace JalroNia.Dashboard
                     agg12.MinValue = singleinterval;
                     agg12.MaxValue = maxVal;
                     agg12.ScaleLinesMajorStepValue = Interval;
-                    ValAgg8 = System.Convert.ToSingle(System.Convert.ToDouble(ds.Tables[0].Rows[2]["PreviousYear"].ToString()));
+                    ValAgg12 = System.Convert.ToSingle(System.Convert.ToDouble(ds.Tables[0].Rows[2]["PreviousYear"].ToString()));
                     agg12.Value = 0;
                     agg12.RangeEndValue = Interval + Interval;
                     agg12.RangeStartValue = System.Convert.ToSingle((double)(Interval + Interval));
