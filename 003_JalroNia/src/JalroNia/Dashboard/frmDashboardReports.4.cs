@@ -21,7 +21,7 @@ namespace JalroNia.Dashboard
         /// Tags each report row with a chart style. It then gives gauges agg1 to agg12 one shared
         /// scale derived from the largest Value, sets each gauge's reading and text from its own
         /// row, and colours the needle for the top and lowest figures. It needs at least twelve
-        /// rows, and failures after the tagging step are swallowed.
+        /// rows, and failures are shown to the user in a message box.
         /// </summary>
         public void loadGauge(string ChartHeader)
         {
@@ -75,7 +75,7 @@ namespace JalroNia.Dashboard
                             break;
                     }
                 }
-                // Any exception from here on is swallowed. Causes include a maximum that is not a
+                // Any exception from here on is shown to the user. Causes include a maximum that is not a
                 // number, a RangeValue3 that does not parse, fewer than twelve rows, or a missing
                 // column. Gauges set up before the failing row keep their new settings, and the
                 // rest keep whatever state they already had.
@@ -594,12 +594,14 @@ namespace JalroNia.Dashboard
                         this.txt12.ForeColor = Color.Red;
                     }
                 }
-                catch (Exception)
+                catch (Exception exception)
                 {
+                    System.Windows.Forms.MessageBox.Show(exception.Message);
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                System.Windows.Forms.MessageBox.Show(exception.Message);
             }
         }
     }
