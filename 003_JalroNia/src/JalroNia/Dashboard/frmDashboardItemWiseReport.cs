@@ -74,7 +74,11 @@ namespace JalroNia.Dashboard
             }
             catch (Exception ex)
             {
-
+                ZenbeVia.General.ShowMessageBox(ex.Message, "Compare Failed.",
+                             System.Windows.Forms.MessageBoxButtons.OK,
+                             System.Windows.Forms.MessageBoxIcon.Error,
+                             System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                             System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 

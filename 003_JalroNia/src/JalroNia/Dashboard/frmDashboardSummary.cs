@@ -46,6 +46,11 @@ namespace JalroNia.Dashboard
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "Compare Failed.",
+                             System.Windows.Forms.MessageBoxButtons.OK,
+                             System.Windows.Forms.MessageBoxIcon.Error,
+                             System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                             System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void formatReport(ZenbeVia.Windows.Forms.DataGridView dgv, DataSet ds)
@@ -147,7 +152,8 @@ namespace JalroNia.Dashboard
                 // The current branch is saved before it is overwritten so it can be restored after
                 // the voucher form returns.
                 TempBranchID = ZenbeVia.General.BRANCHID;
-
+                try
+                {
                 ZenbeVia.General.BRANCHID = TransBranchID;
 
                 // The total row and rows without a positive number open nothing, though the branch
@@ -162,8 +168,11 @@ namespace JalroNia.Dashboard
                     TR.ShowTransactionForm();
                 
                 }
-
+                }
+                finally
+                {
                 ZenbeVia.General.BRANCHID = TempBranchID;
+                }
 
 
 
