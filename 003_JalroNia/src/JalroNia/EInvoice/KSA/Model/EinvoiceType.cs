@@ -77,7 +77,7 @@ namespace JalroNia.EInvoice.KSA.Model
                                 ID = new IdentifierType
                                 {
                                     schemeID = "CRN",
-                                    Value ="1010010000”"
+                                    Value ="1010010000"
                                 }
                             }
                     },   
@@ -239,13 +239,14 @@ namespace JalroNia.EInvoice.KSA.Model
             // The header totals are derived from the lines and tax breakdown. The line amounts sum
             // to 1273 - 3.96 + 4.96 - 25 + 187.5 = 1436.5, used for both line extension and
             // tax-exclusive totals. 1436.5 plus the 292.20 tax total is 1728.7. The tax-inclusive
-            // amount is 1729, and 1729 minus the 1000 prepaid gives the 729 payable. Change a line
+            // amount is 1728.7, and 1728.7 minus the 1000 prepaid plus the 0.30 rounding gives the
+            // 729 payable. Change a line
             // amount and these totals must be recomputed by hand, since nothing here sums them.
             oInvoice.LegalMonetaryTotal = new MonetaryTotalType
             {
                 LineExtensionAmount = new AmountType { currencyID = "SAR", Value = 1436.5m },
                 TaxExclusiveAmount = new AmountType { currencyID = "SAR", Value = 1436.5m },
-                TaxInclusiveAmount = new AmountType { currencyID = "SAR", Value = 1729m },
+                TaxInclusiveAmount = new AmountType { currencyID = "SAR", Value = 1728.7m },
                 AllowanceTotalAmount = new AmountType { currencyID = "SAR", Value = 100 },
                 ChargeTotalAmount = new AmountType { currencyID = "SAR", Value = 100 },
                 PrepaidAmount = new AmountType { currencyID = "SAR", Value = 1000 },
@@ -376,7 +377,7 @@ namespace JalroNia.EInvoice.KSA.Model
                     },
                     Price = new PriceType
                     {
-                        PriceAmount = new AmountType { currencyID = "SAR", Value = 1273M },
+                        PriceAmount = new AmountType { currencyID = "SAR", Value = 1275M },
                         BaseQuantity = new QuantityType
                         {
                             unitCode = "PCE",
@@ -649,7 +650,7 @@ namespace JalroNia.EInvoice.KSA.Model
                                 {
                                     schemeID = "UN/ECE 5305",
                                     schemeAgencyID = "6",
-                                    Value = "S"
+                                    Value = "Z"
                                 },
                                 Percent = 0,
                                 TaxScheme = new TaxSchemeType
