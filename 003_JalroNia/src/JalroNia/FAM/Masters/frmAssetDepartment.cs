@@ -136,7 +136,7 @@ namespace JalroNia.FAM.Masters
                             // it on to the name box, so focus ends on the name box.
                             ClearControls();
                             txtAssetDepartmentName.Focus();
-                            // Save is disabled after a new entry, and this form never sets it back
+                            // Save is disabled after a new entry, and only Clear sets it back
                             // to enabled.
                             btnSave.Enabled = false;
                         }
@@ -231,7 +231,7 @@ namespace JalroNia.FAM.Masters
         private void BtnClear_Click(object sender, EventArgs e)
         {
             ClearControls();
-            btnSave.Enabled = false;
+            btnSave.Enabled = true;
         }
 
         private void BtnClose_Click(object sender, EventArgs e)
