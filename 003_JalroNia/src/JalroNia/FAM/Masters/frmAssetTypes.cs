@@ -107,8 +107,8 @@ namespace JalroNia.FAM.Masters
                             General.SaveUserActions("Asset Type " + txtAssetTypeName.Text + " Created", ":C:", this.FormCode, "");
                             ClearControls();
                             txtAssetTypeName.Focus();
-                            // Save stays disabled after a create and after Clear; nothing in this
-                            // class enables it again.
+                            // Save stays disabled after a create and after Clear until the code or
+                            // name field is edited.
                             btnSave.Enabled = false;
                         }
                         else
@@ -183,6 +183,11 @@ namespace JalroNia.FAM.Masters
         {
             ClearControls();
             btnSave.Enabled = false;
+        }
+
+        private void TxtAssetType_TextChanged(object sender, EventArgs e)
+        {
+            btnSave.Enabled = true;
         }
 
         private void BtnClose_Click(object sender, EventArgs e)
@@ -263,6 +268,7 @@ namespace JalroNia.FAM.Masters
             this.txtAssetTypeName.Name = "txtAssetTypeName";
             this.txtAssetTypeName.Size = new System.Drawing.Size(274, 22);
             this.txtAssetTypeName.TabIndex = 1;
+            this.txtAssetTypeName.TextChanged += new EventHandler(this.TxtAssetType_TextChanged);
             // 
             // lineSeprator1
             // 
@@ -360,6 +366,7 @@ namespace JalroNia.FAM.Masters
             this.txtAssetTypeCode.Name = "txtAssetTypeCode";
             this.txtAssetTypeCode.Size = new System.Drawing.Size(116, 22);
             this.txtAssetTypeCode.TabIndex = 0;
+            this.txtAssetTypeCode.TextChanged += new EventHandler(this.TxtAssetType_TextChanged);
             // 
             // frmAssetTypes
             // 
