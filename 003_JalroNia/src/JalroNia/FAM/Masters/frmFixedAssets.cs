@@ -199,9 +199,9 @@ namespace JalroNia.FAM.Masters
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
