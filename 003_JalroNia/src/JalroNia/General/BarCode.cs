@@ -78,7 +78,7 @@ namespace JalroNia.General
         }
         /// <summary>
         /// UnitType picks both the output file and the template. For example, 2 writes to
-        /// "Label_U2" and reads "Label_U2.fmt". 4 is the tag label and uses the plain Label.fmt.
+        /// "Label_U2.prn" and reads "Label_U2.fmt". 4 is the tag label and uses the plain Label.fmt.
         /// </summary>
         public BarCode(int UnitType)
         {
@@ -91,13 +91,15 @@ namespace JalroNia.General
                 if (UnitType == 4)
                 {
                     FileName = GetBarcodePrnTagFileName();
-                    if (FileName == "") FileName = ZenbeVia.General.PathLabel + "Label_Tag";
+                    if (FileName == "") FileName = ZenbeVia.General.PathLabel + "Label_Tag.prn";
                 }
                 else
                 {
                     // This appends the unit number even when the path came from Parameters2.txt. A
                     // configured "C:\x.prn" with unit 3 becomes "C:\x.prn3".
                     FileName = FileName + UnitType.ToString();
+                    // A default path gets the same name that the shell print in PrintLabel opens.
+                    if (FileName == ZenbeVia.General.PathLabel + "Label_U" + UnitType.ToString()) FileName = (UnitType == 2 || UnitType == 3) ? FileName + ".prn" : ZenbeVia.General.PathLabel + "Label.prn";
                 }
 
                 SW = new StreamWriter(FileName);
@@ -423,14 +425,14 @@ namespace JalroNia.General
                             // ProductName is shortened on the object itself. The ItemName2 and
                             // ItemName3 cases and later labels see the shortened value, not the
                             // full name.
-                            this.ProductName = ProductName.Substring(0, Convert.ToInt32("0,"+iLength));
+                            this.ProductName = ProductName.Substring(0, iLength);
                         }
                         ColData = ColData.Replace(FldNamesParts[m], ProductName);
                         break;
                     case "^ItemName2^":
                         if (iLength > 0 && ProductName.Length > iLength)
                         {
-                          this.ProductName =  ProductName.Substring(iLength, Convert.ToInt32("0," + iLength));
+                          this.ProductName =  ProductName.Substring(iLength, Math.Min(iLength, ProductName.Length - iLength));
                         }
                         else
                         {
@@ -444,7 +446,7 @@ namespace JalroNia.General
                     case "^ItemName3^":
                         if (iLength > 0 && ProductName.Length > iLength * 2)
                         {
-                            this.ProductName = ProductName.Substring(iLength * 2, Convert.ToInt32("0," + iLength));
+                            this.ProductName = ProductName.Substring(iLength * 2, Math.Min(iLength, ProductName.Length - iLength * 2));
                         }
                         else
                         {
@@ -517,7 +519,7 @@ namespace JalroNia.General
                     case "^Size^":
                         if (iLength > 0 && Size.Length > iLength)
                         {
-                            Size = Size.Substring(0, Convert.ToInt32("0,"+iLength));
+                            Size = Size.Substring(0, iLength);
                         }
                         ColData = ColData.Replace(FldNamesParts[m], Size.ToString());
                         break;
@@ -634,13 +636,13 @@ namespace JalroNia.General
                         ColData = ColData.Replace(FldNamesParts[m], SINo);
                         break;
                     case "^BatchNoQty^":
-                        ColData = ColData.Replace(FldNamesParts[m], SINo) + "," + ColData.Replace(FldNamesParts[m], InvQty.ToString(StrFmt));
+                        ColData = ColData.Replace(FldNamesParts[m], SINo + "," + InvQty.ToString(StrFmt));
                         break;
                     
                     case "^Batch^":
                         if (iLength > 0 && Batch.Length > iLength)
                         {
-                            Batch = Batch.Substring(0, Convert.ToInt32("-"+iLength));
+                            Batch = Batch.Substring(0, iLength);
                         }
                         ColData = ColData.Replace(FldNamesParts[m], Batch);
                         break;
@@ -651,7 +653,7 @@ namespace JalroNia.General
                         ColData = ColData.Replace(FldNamesParts[m], DateTime.Now.TimeOfDay.ToString(StrFmt));
                         break;
                     case "^ExpDays^":
-                        ColData = ExpDays.Substring(0,Convert.ToInt32("-"+iLength));
+                        ColData = ColData.Replace(FldNamesParts[m], (iLength > 0 && ExpDays.Length > iLength) ? ExpDays.Substring(0, iLength) : ExpDays);
                         break;
                     case "^Cost^":
                         ColData = ColData.Replace(FldNamesParts[m], Cost.ToString(StrFmt));
