@@ -122,7 +122,7 @@ namespace JalroNia.General.Classes
                         }
                         else
                         {
-                            if (Convert.ToDateTime(ZenbeVia.General.Convert_From_Hijri_To_Gregorian(data.Tables[0].Rows[i]["MedExpDt"].ToString())).Date <= DateTime.Today.AddDays(90))
+                            if (Convert.ToDateTime(ZenbeVia.General.Convert_From_Hijri_To_Gregorian(data.Tables[0].Rows[i]["ResidenceExpDt"].ToString())).Date <= DateTime.Today.AddDays(90))
                             {
                                 p3 = p3 + 1;
                             }
