@@ -162,7 +162,7 @@ namespace JalroNia.General.Classes
                 frm.Show();
 
             }
-            else if (FinancialYearID == General.FINANCIALYEARID && VoucherType == "SALES RETURN" )
+            else if (FinancialYearID == General.FINANCIALYEARID && (VoucherType == "SALES" || VoucherType == "SALES RETURN"))
             {
                 // A zero TransactionMasterID means the caller knows only the voucher number, so
                 // these forms are opened by VoucherNumber with the trailing flag true. Otherwise
