@@ -157,10 +157,9 @@ namespace JalroNia.General
                             else
                             {
                                 new PrintTrans(InvTransactionMasterID, "SalesInvoice" + "" + DevCode, this.FormType, DS.Tables[0].Rows[i]["DevicePath"].ToString(), true, false, DateTime.Today.ToShortDateString(), false, Convert.ToInt32(DS.Tables[0].Rows[i]["CopyPrint"].ToString()), DS.Tables[0].Rows[i]["Department"].ToString(),0);
-                                // The single-printer pass sits inside the per-row loop, so with N
-                                // kitchen rows that are not cover rows it runs N times and the
-                                // extra printer can receive the same Tables[2] copies more than
-                                // once.
+                                // The single-printer pass sits inside the per-row loop, so it
+                                // clears SinglePrint after its first run and the extra printer
+                                // receives the Tables[2] copies only once.
                                 if (SinglePrint)
                                 {
                                     bool Printed = false;
@@ -183,6 +182,7 @@ namespace JalroNia.General
                                             System.Threading.Thread.Sleep(500);
                                         }
                                     }
+                                    SinglePrint = false;
 
                                 }
 
