@@ -230,10 +230,9 @@ namespace JalroNia.General
             for (int newColumn = 1; newColumn < NoofColumns; newColumn++)
             {
 
-                // The offset adds newColumn times one label pitch on each pass, so it grows
-                // cumulatively. With width 38 and gap 2 the pitch is 40: column 1 gets 40 and
-                // column 2 gets 40 + 80 = 120.
-                plusval += newColumn * (System.Convert.ToInt32(VSb8aYHvXo(-1771582746 ^ -1771581868) + HGaps) + System.Convert.ToInt32(VSb8aYHvXo(1476130512 ^ 1476129378) + LabelWidth));
+                // The offset adds one label pitch on each pass. With width 38 and gap 2 the
+                // pitch is 40: column 1 gets 40 and column 2 gets 40 + 40 = 80.
+                plusval += (System.Convert.ToInt32(VSb8aYHvXo(-1771582746 ^ -1771581868) + HGaps) + System.Convert.ToInt32(VSb8aYHvXo(1476130512 ^ 1476129378) + LabelWidth));
 
                 TopLeft.X = float.Parse(FldLeft) + plusval;
                 WPEvt.Graphics.DrawString(FldText, T, Brushes.Black, TopLeft);

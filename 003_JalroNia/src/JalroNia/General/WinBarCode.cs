@@ -193,13 +193,13 @@ namespace JalroNia.General
 
             WPEvt.Graphics.DrawString(FldText, Fnt, Brushes.Black, pnt);
             int lft = 0;
-            // The first column is drawn above. Each further column adds i * (gap + width) to a
+            // The first column is drawn above. Each further column adds (gap + width) to a
             // running offset.
             for (int i = 1; i < NoofColumns; i++)
             {
-                // With width 38 and gap 2, column 1 is at +40 and column 2 is at +40 + 80 = 120.
+                // With width 38 and gap 2, column 1 is at +40 and column 2 is at +40 + 40 = 80.
                 // The "0" prefix makes an empty setting count as 0, and "038" parses as 38.
-                lft += (i * (Convert.ToInt32("0" + HGaps) + Convert.ToInt32("0" + LabelWidth)));
+                lft += (Convert.ToInt32("0" + HGaps) + Convert.ToInt32("0" + LabelWidth));
                 pnt.X = float.Parse(FldLeft) + lft;
                 WPEvt.Graphics.DrawString(FldText, Fnt, Brushes.Black, pnt);
             }
@@ -404,9 +404,10 @@ namespace JalroNia.General
             tempStr += tempStr;
             tempStr += tempStr;
 
-            // This test runs first, so any format containing "CUR" without "MULTY" is handled here
-            // and passed straight to double.ToString.
-            if (Format.IndexOf("CUR", 0) > -1 && Format.IndexOf("MULTY", 0) == -1)
+            // This test runs first, so any format containing "CUR" without "MULTY", other than the
+            // named currency tags handled below, is passed straight to double.ToString.
+            if (Format.IndexOf("CUR", 0) > -1 && Format.IndexOf("MULTY", 0) == -1
+                && !new[] { "CUR", "CUR(ZERO)", "CUR(NOZERO)", "CUR(DOT)", "NCUR", "NCUR(COME)", "CUR(NULL)" }.Contains(Format.ToUpper()))
             {
                 returnValue = Convert.ToDouble(ZenbeVia.General.Val(Value)).ToString(Format);
             }
@@ -521,7 +522,7 @@ namespace JalroNia.General
             else if (FldAlign == "C")
             {
                 returnValue = tempStr + returnValue + tempStr;
-                returnValue = returnValue.Substring((returnValue.Length / 2) - (Convert.ToInt32(FldLength) / 2), Convert.ToInt32(FldLength) / 2);
+                returnValue = returnValue.Substring((returnValue.Length / 2) - (Convert.ToInt32(FldLength) / 2), Convert.ToInt32(FldLength));
             }
             else
             {
