@@ -107,8 +107,9 @@ namespace JalroNia.General
         new InventoryTransactionMaster().ResetBranchDataForSync(this.dtpBranchResetDate.Value.Date);
         ZenbeVia.General.ShowMessageBox("BranchDataReset-SendBalanceData", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
   }
