@@ -409,7 +409,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
-                
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
                 
