@@ -166,11 +166,24 @@ namespace JalroNia.General
                             ZenbeVia.DB.RollbackTrans();
                         }
                     }
+                    else
+                    {
+                        ZenbeVia.DB.RollbackTrans();
+                    }
 
                 }
                 catch (Exception)
                 {
-
+                    try
+                    {
+                        ZenbeVia.DB.RollbackTrans();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    ZenbeVia.General.ShowMessageBox("Something went wrong while updating the Grid Design from Master Branch",
+                                                       "",
+                                                       MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 }
             }
         }
