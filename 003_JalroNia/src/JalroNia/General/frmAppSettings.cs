@@ -470,7 +470,7 @@ namespace JalroNia.General
                     CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
                     foreach (CultureInfo culture in cultures)
                     {
-                        RegionInfo info = new RegionInfo(culture.LCID);
+                        RegionInfo info = new RegionInfo(culture.Name);
                         // Several cultures share one region, so the check on the combo's own items
                         // keeps each country name to one entry and one saved row.
                         if (!(cbCountry.Items.Contains(info.EnglishName)))
