@@ -211,7 +211,8 @@ namespace JalroNia.General
             }
             // Only dAmount is written to the summary row here; its price difference total is left
             // as Calculate set it.
-            dgvPromotion.Rows[dgvPromotion.Rows.Count - 1].Cells["dAmount"].Value = totA;
+            if (dgvPromotion.Rows.Count > 0)
+                dgvPromotion.Rows[dgvPromotion.Rows.Count - 1].Cells["dAmount"].Value = totA;
             txtTotalPromotion.Text = (totS * NewPrice).ToString("n");
         }
         double GetBranchWiseTotalGross(int BranchID)
@@ -289,6 +290,7 @@ namespace JalroNia.General
                             else
                             {
                                 Saved = false;
+                                ZenbeVia.General.BRANCHID = BranchID;
                                 break;
                             }
                             ZenbeVia.General.BRANCHID = BranchID;
@@ -296,7 +298,7 @@ namespace JalroNia.General
                     }
 
                     BTOFromBRanch = false;
-                    for (int n = 0; n < dtDistinctBranches.Rows.Count; n++)
+                    for (int n = 0; Saved && n < dtDistinctBranches.Rows.Count; n++)
                     {
                         FromBranchID = 1;
                         FromBranchName = "ERP EXPORT";
@@ -320,6 +322,7 @@ namespace JalroNia.General
                             else
                             {
                                 Saved = false;
+                                ZenbeVia.General.BRANCHID = BranchID;
                                 break;
                             }
                             ZenbeVia.General.BRANCHID = BranchID;
