@@ -96,6 +96,8 @@ namespace JalroNia.General
                     {
                         return;
                     }
+                    e.Handled = true;
+                    e.SuppressKeyPress = true;
 
                     // Both ProductBatchID and UnitID are set before NextUnitID is read, because
                     // the next unit depends on the current batch and unit. A null cell value
@@ -112,6 +114,7 @@ namespace JalroNia.General
                         // UnitName and the standard prices are read after UnitID is switched, so
                         // they reflect the new unit.
                         dgvInventory.CurrentRow.Cells["UnitName"].Value = cbProductUnits.UnitName;
+                        txtData.Text = cbProductUnits.UnitName;
                         dgvInventory.CurrentRow.Cells["SalesPrice"].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
                         dgvInventory.CurrentRow.Cells["PurchasePrice"].Value = cbProductUnits.GetProductStandardUnitPurchasePrice;
                         
