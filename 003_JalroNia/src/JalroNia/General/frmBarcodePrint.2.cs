@@ -225,7 +225,7 @@ namespace JalroNia.General
                                 dgvInventory.CurrentRow.Cells["ProductName"].Value = dgvProduct.Rows[rowIndex].Cells["ItemName"].Value;
                                 dgvInventory.CurrentRow.Cells["ProductID"].Value = dgvProduct.Rows[rowIndex].Cells["ProductID"].Value;
                                 productID = Convert.ToInt64(dgvProduct.Rows[rowIndex].Cells["ProductID"].Value);
-                                LoadProductBatchGrid(productID);
+                                bool hasBatches = LoadProductBatchGrid(productID);
                                 // ProductName is written again after LoadProductBatchGrid, which
                                 // suggests that the call can change the row. The selected name is
                                 // reapplied so it wins.
@@ -233,7 +233,7 @@ namespace JalroNia.General
                                 // The batch panel is only shown, and the product list hidden, when
                                 // the product has at least one batch. Otherwise focus stays where
                                 // it was.
-                                if (dgvProductBatches.Rows.Count > 0)
+                                if (hasBatches)
                                 {
                                     pnlProductBatches.Visible = true;
                                     dgvProductBatches.Visible = true;

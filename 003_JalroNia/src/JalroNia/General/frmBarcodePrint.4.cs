@@ -82,10 +82,9 @@ namespace JalroNia.General
                 {
                     long pid = 0;
                     pid = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ProductID"].Value);
-                    // The return value is not used. The row count check below decides, so a stale
-                    // binding from an earlier product could still open the panel.
-                    LoadProductBatchGrid(pid);
-                    if (dgvProductBatches.Rows.Count > 0)
+                    // The return value decides, so a stale binding from an earlier product does
+                    // not open the panel.
+                    if (LoadProductBatchGrid(pid))
                     {
                         pnlProductBatches.Visible = true;
                         dgvProductBatches.Visible = true;
@@ -181,10 +180,10 @@ namespace JalroNia.General
                     dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_WHOLESALER].Value = dsBarcodePrintDetails.Tables[0].Rows[i]["Wholesaler"].ToString();
                     dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_GENERAL_DATA1].Value = dsBarcodePrintDetails.Tables[0].Rows[i]["GData1"].ToString();
                     dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_GENERAL_DATA2].Value = dsBarcodePrintDetails.Tables[0].Rows[i]["GData2"].ToString();
-                    // An empty or null Date or DTEXP fails Convert.ToDateTime, which ends the loop
-                    // at this row with the earlier rows already filled.
-                    dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_PRODUCT_DATE].Value = Convert.ToDateTime(dsBarcodePrintDetails.Tables[0].Rows[i]["Date"].ToString()).ToShortDateString();
-                    dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_EXPIRY_DATE].Value = Convert.ToDateTime(dsBarcodePrintDetails.Tables[0].Rows[i]["DTEXP"].ToString()).ToShortDateString();
+                    // An empty or null Date or DTEXP leaves that cell blank.
+                    DateTime dtVal;
+                    dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_PRODUCT_DATE].Value = DateTime.TryParse(dsBarcodePrintDetails.Tables[0].Rows[i]["Date"].ToString(), out dtVal) ? dtVal.ToShortDateString() : "";
+                    dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_EXPIRY_DATE].Value = DateTime.TryParse(dsBarcodePrintDetails.Tables[0].Rows[i]["DTEXP"].ToString(), out dtVal) ? dtVal.ToShortDateString() : "";
                     dgvInventory.Rows[i].Cells[ZenbeVia.Grid.Print_Barcode.GRID_COLUMN_SCHEMEPRICE].Value = dsBarcodePrintDetails.Tables[0].Rows[i]["SalesPrice"].ToString();
                 }
                 txtData.Visible = false;
