@@ -365,8 +365,9 @@ namespace JalroNia.General
 
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                General.ShowMessageBox(e.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
 
             }
