@@ -8,8 +8,8 @@ namespace JalroNia.General
     {
         /// <summary>
         /// Builds classic printer labels for grid rows from the first row up to the end row, or the
-        /// whole grid when no end row is given. Any exception is swallowed, so a failure prints
-        /// nothing further and shows no message.
+        /// whole grid when no end row is given. Any exception stops the pass, so a failure prints
+        /// nothing further, and its message is shown.
         /// </summary>
         private void PrintBarcode()
         {
@@ -99,8 +99,9 @@ namespace JalroNia.General
                     barCode.PrintLabel();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -97,6 +97,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -176,6 +177,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -235,6 +237,8 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(ex.Message);
 
             }
         }
