@@ -80,6 +80,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -157,6 +158,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -234,6 +236,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
     }
