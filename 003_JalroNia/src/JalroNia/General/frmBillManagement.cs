@@ -150,8 +150,9 @@ namespace JalroNia.General
         {
             // The amount is derived from the cut percentage and the listed total tax: percent ×
             // total / 100. For example 10 × 2500.00 / 100 = 250.
-            if (txtTaxCutPerc.Text != "")
-                txtRateAdjAmount.Text = (Convert.ToDouble(txtTaxCutPerc.Text) * Convert.ToDouble(txtTotalTaxAmt.Text) / 100).ToString();
+            double cutPerc, totalTax;
+            if (double.TryParse(txtTaxCutPerc.Text, out cutPerc) && double.TryParse(txtTotalTaxAmt.Text, out totalTax))
+                txtRateAdjAmount.Text = (cutPerc * totalTax / 100).ToString();
             else
                 txtRateAdjAmount.Text = "0";
         }
@@ -160,8 +161,9 @@ namespace JalroNia.General
         {
             // This is the inverse of the percentage handler: amount / total × 100. For example 250
             // / 2500 × 100 = 10.
-            if (txtRateAdjAmount.Text != "")
-                txtTaxCutPerc.Text = (Convert.ToDouble(txtRateAdjAmount.Text) / Convert.ToDouble(txtTotalTaxAmt.Text) * 100).ToString();
+            double adjAmount, totalTax;
+            if (double.TryParse(txtRateAdjAmount.Text, out adjAmount) && double.TryParse(txtTotalTaxAmt.Text, out totalTax))
+                txtTaxCutPerc.Text = (adjAmount / totalTax * 100).ToString();
             else
                 txtTaxCutPerc.Text = "0";
         }
@@ -186,10 +188,11 @@ namespace JalroNia.General
                 {
                     dsData = ZenbeVia.DB.ExecuteQuery_SP("SP_Inv_LoadFormTypes", objvalues);
 
-                    // Both combo boxes share one table but display different columns: NAME for
-                    // processing and VAL for searching.
+                    // Both combo boxes list the same rows, the search one from a copy of the table
+                    // so that a pick in one does not move the other. They display different
+                    // columns: NAME for processing and VAL for searching.
                     cbFormType.DataSource = dsData.Tables[0];
-                    cbFromTypeSearch.DataSource = dsData.Tables[0];
+                    cbFromTypeSearch.DataSource = dsData.Tables[0].Copy();
                     cbFormType.DisplayMember = "NAME";
                     cbFromTypeSearch.DisplayMember = "VAL";
                 }
