@@ -294,6 +294,7 @@ namespace JalroNia.General
                 this.txtRemarks.Text = ldsDetails.Tables[0].Rows[0]["Remarks"].ToString();
                 this.txtCountry.Text = ldsDetails.Tables[0].Rows[0]["Country"].ToString();
                 cbCompany.SelectedValue = ldsDetails.Tables[0].Rows[0]["CompanyID"].ToString();
+                this.txtCode.Text = ldsDetails.Tables[0].Rows[0]["BranchCode"].ToString();
                 // Convert.ToBoolean accepts only "True" or "False" text, ignoring case. Any other
                 // value throws, which leaves only this checkbox unset because it is the last field
                 // read.
