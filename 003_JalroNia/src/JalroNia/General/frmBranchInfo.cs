@@ -144,8 +144,9 @@ namespace JalroNia.General
 			}
 			catch (Exception ex)
 			{
-				// Any exception while building or saving the branch is reported as 0, the same
-				// result as a failed save, so the caller cannot tell the two apart.
+				// Any exception while building or saving the branch is shown to the user and
+				// reported as 0, the same result as a failed save.
+				ZenbeVia.General.ShowMessageBox("Error", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 				return 0;
 			}
 		}
@@ -197,7 +198,7 @@ namespace JalroNia.General
 			// selected; the remaining fields may be left empty.
 			if (txtCode.Text.Trim().Length > 0 && txtName.Text.Trim().Length > 0 && cbCompany.SelectedIndex >= 0)
 			{
-				// On a zero result nothing is logged and no message is shown to the user.
+				// On a zero result nothing is logged and no further message is shown here.
 				if (Save() != 0)
 				{
 					ZenbeVia.General.SaveUserActions("Branch Updated : " + txtName.Text, "Branch Informations", this.FormCode, "");
