@@ -49,7 +49,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
-
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
