@@ -52,7 +52,7 @@ namespace JalroNia.General
 		}
 
 		/// <summary>
-		/// Empties every input and disables Save, then returns focus to the first field.
+		/// Empties every input and keeps Save enabled, then returns focus to the first field.
 		/// </summary>
 		private void ClearControls()
 		{
@@ -76,7 +76,7 @@ namespace JalroNia.General
 			txtTaxRegNo4.Text = "";
 			txtFax.Text = "";
 			txtRemarks.Text = "";
-			btnSave.Enabled = false;
+			btnSave.Enabled = true;
 			InitializeForms();
 		}
 
