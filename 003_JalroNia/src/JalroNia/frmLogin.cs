@@ -394,7 +394,7 @@ MessageBoxOptions.DefaultDesktopOnly, false);
                                 dt = shift.LoadCounterShift();
                                 if (dt.Rows.Count > 0)
                                 {
-                                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("1" + dt.Rows[0]["COUNTERSHIFTID"].ToString());
+                                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64(dt.Rows[0]["COUNTERSHIFTID"].ToString());
                                 }
 
                             }

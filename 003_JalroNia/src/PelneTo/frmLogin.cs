@@ -86,7 +86,7 @@ namespace PelneTo
                     DataTable dt = new CounterShift().LoadCounterShift();
                     if (dt.Rows.Count > 0)
                     {
-                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("1" + dt.Rows[0]["COUNTERSHIFTID"].ToString());
+                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64(dt.Rows[0]["COUNTERSHIFTID"].ToString());
                     }
                 }
 

@@ -45,15 +45,14 @@ namespace JalroNia.General
                         dtShift = objCounterShift.LoadCounterShift();
                         if (dtShift.Rows.Count > 0)
                         {
-                            // The shift ID is the text "1" followed by the first row's ID, so
-                            // shift 7 becomes 17.
-                            General.COUNTERSHIFTID = Convert.ToInt64("1" + dtShift.Rows[0]["counter_shift_id"].ToString());
+                            // The shift ID is the first row's ID.
+                            General.COUNTERSHIFTID = Convert.ToInt64(dtShift.Rows[0]["counter_shift_id"].ToString());
                         }
                     }
                 }
                 if (General.ShowMessageBox("Restart the briterel for the complete effect of the Counter Seeting\r\nDo you want to close the application?", "Counter", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
-                    this.Close();
+                    Application.Exit();
                 }
             }
         }
