@@ -464,6 +464,7 @@ namespace Enterprise.Tests.Part003
             Assert.True(new JalroNia.General.Classes.Counter { CounterName = name }.Save() > 0);
             long id = Convert.ToInt64(Rows("sp_ProductCounter_Load", "BranchID", 10001L).Select("CounterName = '" + name + "'")[0]["CounterID"]);
             long was = ZenbeVia.General.COUNTERID, shift = 0;
+            DateTime date = ZenbeVia.General.SoftwareDate;   // a shift opened before five dates the working day back a day
             string[] report = null;
             ZenbeVia.General.COUNTERID = id;
             try
@@ -486,7 +487,7 @@ namespace Enterprise.Tests.Part003
                     shown.Close();
                 });
             }
-            finally { ZenbeVia.General.COUNTERID = was; ZenbeVia.General.COUNTERSHIFTID = 0; }
+            finally { ZenbeVia.General.COUNTERID = was; ZenbeVia.General.COUNTERSHIFTID = 0; ZenbeVia.General.SoftwareDate = date; }
             Assert.True(shift > 0);
             Assert.Contains("Counter Name." + name, report);
             Assert.Contains("Total Drawings. 100", report);

@@ -86,9 +86,10 @@ namespace JalroNia.General
             btnCloseCounter.Enabled = false;
             txtClosingCash.ReadOnly = true;
             txtOpeningCash.ReadOnly =false;
-            // This resets the counter to the machine's own counter every time the form returns to
-            // the open state, discarding any selection made through chkCounter.
-            cbCounter.SelectedValue = General.COUNTERID;
+            // This resets the counter to the machine's own counter when the form returns to the
+            // open state, unless a counter is being chosen through chkCounter.
+            if (!chkCounter.Checked)
+                cbCounter.SelectedValue = General.COUNTERID;
         }
 
         private void Set_CloseStatus()
@@ -209,8 +210,8 @@ namespace JalroNia.General
                     objCntShift.isOpenCounter = true;
                     objCntShift.Remarks = txtRemarks.Text;
                     objCntShift.EmployeeID = Convert.ToInt64("0" + cbEmployee.SelectedValue);
-                    // The shift date choice is passed to Save, but SoftwareDate below is still set
-                    // to today in either case.
+                    // The shift date choice is passed to Save, and SoftwareDate below follows the
+                    // same choice.
                     objCntShift.IsOpenOnPreviousDate = chkOpenWithPreviousDate.Checked;
                     CounterShiftID = objCntShift.Save();
                     // Save returns the new shift ID. Zero or less is treated as failure, and the
@@ -218,7 +219,7 @@ namespace JalroNia.General
                     if (CounterShiftID > 0)
                     {
                         General.COUNTERSHIFTID = CounterShiftID;
-                        General.SoftwareDate = DateTime.Today.Date;
+                        General.SoftwareDate = chkOpenWithPreviousDate.Checked ? DateTime.Today.Date.AddDays(-1) : DateTime.Today.Date;
                         Set_CloseStatus();
                         Close();
                     }
