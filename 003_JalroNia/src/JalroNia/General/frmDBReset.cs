@@ -161,6 +161,7 @@ namespace JalroNia.General
                 catch (Exception)
                 {
                     DB.RollbackTrans();
+                    return;
                 }
 
                 General.ShowMessageBox("Selected Reset Successfully Completed ", "",
