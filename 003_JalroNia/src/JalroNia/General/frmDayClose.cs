@@ -25,7 +25,8 @@ namespace JalroNia.General
             DataSet dsDayClose = new DataSet();
             dsDayClose = DB.ExecuteQuery_SP(SP.General.DayCloseSummury, Args);
             int i = 0;
-            // Rows are appended after any already in the grid; row index i tracks j one to one,
+            dgvDayClose.Rows.Clear();
+            // The grid is emptied before rows are added; row index i tracks j one to one,
             // starting at zero.
             if (dsDayClose.Tables[0].Rows.Count > 0)
             {
