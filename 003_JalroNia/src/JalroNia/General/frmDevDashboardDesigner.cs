@@ -65,10 +65,9 @@ namespace JalroNia.General
         private void dashboardDesigner1_DashboardSaving(object sender, DevExpress.DashboardWin.DashboardSavingEventArgs e)
         {
 
-            // The database path is taken for every save when the layout came from the database,
-            // and also for a plain Save of a file-loaded layout, so the file branch below only
-            // ever handles Save As.
-            if (FromDB || e.Command == DevExpress.DashboardWin.DashboardSaveCommand.Save)
+            // The database path is taken for every save when the layout came from the database;
+            // file-loaded layouts are handled by the file branch below.
+            if (FromDB)
             {
                 byte[] content;
                 MemoryStream mStream = new MemoryStream();
@@ -83,11 +82,12 @@ namespace JalroNia.General
                 drTemplate.TemplateName = TemplateName;
                 drTemplate.Category = "Dashboard";
                 drTemplate.contents = content;
-                // A DataStoreID of zero is what the file constructors set, so a Save of a
-                // file-loaded layout upserts with ID zero and an empty template name.
+                // A DataStoreID of zero is what the file constructors set; this branch only
+                // runs for database-loaded layouts.
                 drTemplate.DataStoreID = DatasoreID;
                 
                 drTemplate.Upsert();
+                e.Handled = true;
 
             }
             else if (filePath != "" && !FromDB)
