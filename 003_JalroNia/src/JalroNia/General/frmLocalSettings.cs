@@ -36,7 +36,15 @@ namespace JalroNia.General
 
         private void btnSaveBarcodePrint_Click(object sender, EventArgs e)
         {
-            SaveBarcodePrn();
+            try
+            {
+                SaveBarcodePrn();
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox("Barcode Printer Details could not be saved: " + ex.Message);
+                return;
+            }
 
             ZenbeVia.General.ShowMessageBox("Barcode Printer Details Saved to Local System Only.");
         }
@@ -184,6 +192,7 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
+                throw;
             }
 
             try
@@ -194,6 +203,7 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
+                throw;
             }
 
             try
@@ -206,6 +216,7 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -221,6 +232,7 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
+                throw;
             }
 
 
@@ -238,6 +250,7 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -264,13 +277,29 @@ namespace JalroNia.General
 
         private void btnSaveVoucher_Click(object sender, EventArgs e)
         {
-            SaveVoucherPrn();
+            try
+            {
+                SaveVoucherPrn();
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox("Voucher Printer Details could not be saved: " + ex.Message);
+                return;
+            }
             ZenbeVia.General.ShowMessageBox("Voucher Printer Details Saved to Local System Only.");
         }
 
         private void btnSyncUrlSave_Click(object sender, EventArgs e)
         {
-            SaveSyncUrl();
+            try
+            {
+                SaveSyncUrl();
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox("Sync servr Details could not be saved: " + ex.Message);
+                return;
+            }
             ZenbeVia.General.ShowMessageBox("Sync servr Details Saved to Local System Only.");
         }
 
@@ -333,8 +362,10 @@ namespace JalroNia.General
                 wtr.Close();
                
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Barcode Tag Printer Details could not be saved: " + ex.Message);
+                return;
             }
 
             ZenbeVia.General.ShowMessageBox("Barcode Tag Printer Printer Details Saved to Local System Only.");
