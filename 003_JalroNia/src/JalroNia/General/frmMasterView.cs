@@ -133,14 +133,19 @@ namespace JalroNia.General
         }
 
         /// <summary>
-        /// This is the opposite of HideDetailedColumns. It shows every column, including ones no
-        /// list hides by default.
+        /// This is the opposite of HideDetailedColumns. It shows every column except the users
+        /// list's password and pass key columns.
         /// </summary>
         private void ShowDetailedColumns()
         {
             for (int i = 0; i < dgvMaster.Columns.Count; i++)
             {
                 dgvMaster.Columns[i].Visible = true;
+            }
+            if (FormCode.ToUpper() == "USERS")
+            {
+                dgvMaster.Columns["Passwd"].Visible = false;
+                dgvMaster.Columns["PassKey"].Visible = false;
             }
 
         }
