@@ -99,9 +99,9 @@ namespace JalroNia.General
             txtPhone.Text = "";
             txtEmail.Text = "";
             txtVersion.Text = "";
-            txtProductSerial.Text = "";
+            txtProductSerial.Text = (ZenbeVia.General.PRODUCTSERIAL);
             txtSystemCode.Text = "";
-            lblGeneratedCode.Text = "";
+            GenerateCode();
             txtServiceMan.Text = "";
         }
         private void btnSave_Click(object sender, EventArgs e)
