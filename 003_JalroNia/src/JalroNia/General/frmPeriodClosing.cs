@@ -185,6 +185,8 @@ namespace JalroNia.General
                             return;
                         }
               }
+              else
+                  DB.RollbackTrans();
 
 
 
@@ -256,7 +258,7 @@ namespace JalroNia.General
                           }
                       }
                       catch (Exception Err)
-                      { }
+                      { throw; }
 
 
 
@@ -307,8 +309,9 @@ namespace JalroNia.General
 
                 catch (System.Exception ErrMan)
                 {
-                    // Any unhandled exception rolls back whichever transaction is open, and no
-                    // message is shown.
+                    // Any unhandled exception rolls back whichever transaction is open, and the
+                    // error message is shown.
+                    General.ShowMessageBox("Period closing failed: " + ErrMan.Message, "Period Closing", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     DB.RollbackTrans();
                 }
             }
