@@ -114,19 +114,22 @@ namespace JalroNia.General
                             object[,] fparamsRights = new object[7, 2] { { "@BRANCH_ID", ZenbeVia.General.BRANCHID }, { "@EMPLOYEE_ID", DiscAuthenticationEmpID }, { "@COUNTER_ID", ZenbeVia.General.COUNTERID }, { "@MENU_ID", "9192" + ActionName }, { "@TAB_ID", "tabPageValues" }, { "@FORM_CODE", FormCode }, { "@SYSTEM_NAME", System.Environment.MachineName } };
                             ZenbeVia.DB.ExecuteScalar_SP("SP_RG_UpdateOptions", fparamsRights);
                         }
-                        // A GST sales form sets neither FormType nor frmsales, so on this branch
-                        // frmsales stays null and the assignment below throws, which the catch
-                        // swallows, leaving the form open and nothing authorised.
+                        // A GST sales form sets neither FormType nor frmsales, so it is recognised
+                        // by frmGSTsales being set.
                         if (VoucherType == ZenbeVia.General.VoucherType.SALES.ToString())
                         {
                             if (FormType == "frmSalesTaxInvoice")
                             {
                                 frmtaxsales.IsAuthorised = true;
                             }
+                            else if (frmGSTsales != null)
+                            {
+                                frmGSTsales.IsAuthorised = true;
+                            }
                             else
                             {
                                 // Reached for every sales voucher not opened from the tax invoice
-                                // form.
+                                // or GST invoice form.
                                 frmsales.IsAuthorised = true;
                             }
                         }
