@@ -67,7 +67,7 @@ namespace JalroNia.General
         private void btnOK_Click(object sender, System.EventArgs e)
         {
             //Getting Working Counter ID
-            ZenbeVia.General.COUNTERID = Convert.ToInt64("-" + cbCounter.SelectedValue);
+            ZenbeVia.General.COUNTERID = Convert.ToInt64(cbCounter.SelectedValue);
             this.Close();
         }
         private void frmSalesCounter_Load(object sender, System.EventArgs e)
