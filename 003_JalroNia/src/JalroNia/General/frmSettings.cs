@@ -63,10 +63,8 @@ namespace JalroNia.General
             try
             {
                 var  index = 0;
-                // The array has twenty slots, so a machine with more than twenty installed
-                // printers throws IndexOutOfRange. The empty catch then skips the decimal-places
-                // source as well. Unused slots stay null and are still bound as list entries.
-                var names = new string[20];
+                // The array has one slot for each installed printer.
+                var names = new string[System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count];
                 foreach (
                     string printerName in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
                 {
@@ -149,16 +147,16 @@ namespace JalroNia.General
                                     {
                                         // Only these two tags are restored by item text. Every
                                         // other combo is restored by SelectedValue parsed as
-                                        // Int64, so a non-numeric or empty stored value throws
-                                        // here. The catch below then swallows it and leaves the
-                                        // remaining controls unloaded.
+                                        // Int64, so a non-numeric stored value throws here; an
+                                        // empty value is skipped. The catch below then swallows
+                                        // the error and leaves the remaining controls unloaded.
                                         if (((ComboBox) obj).Tag.ToString() == "SelectedStyle" ||
                                             ((ComboBox) obj).Tag.ToString() == "DefaultPrinter")
                                         {
                                             ((ComboBox) obj).SelectedItem =
                                                 objget.Tables[0].Rows[i]["SettValue"].ToString();
                                         }
-                                        else
+                                        else if (objget.Tables[0].Rows[i]["SettValue"].ToString() != "")
                                             ((ComboBox) obj).SelectedValue =
                                                 Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
                                     }
@@ -230,8 +228,9 @@ namespace JalroNia.General
                                 {
                                     if (((ComboBox)obj).Tag.ToString() == objget.Tables[0].Rows[i]["SettTag"].ToString())
                                     {
-                                        ((ComboBox)obj).SelectedValue =
-                                            Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
+                                        if (objget.Tables[0].Rows[i]["SettValue"].ToString() != "")
+                                            ((ComboBox)obj).SelectedValue =
+                                                Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
                                     }
                                 }
                             }
@@ -294,8 +293,9 @@ namespace JalroNia.General
                                 {
                                     if (((ComboBox)obj).Tag.ToString() == objget.Tables[0].Rows[i]["SettTag"].ToString())
                                     {
-                                        ((ComboBox)obj).SelectedValue =
-                                            Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
+                                        if (objget.Tables[0].Rows[i]["SettValue"].ToString() != "")
+                                            ((ComboBox)obj).SelectedValue =
+                                                Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
                                     }
                                 }
                             }
@@ -358,8 +358,9 @@ namespace JalroNia.General
                                 {
                                     if (((ComboBox)obj).Tag.ToString() == objget.Tables[0].Rows[i]["SettTag"].ToString())
                                     {
-                                        ((ComboBox)obj).SelectedValue =
-                                            Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
+                                        if (objget.Tables[0].Rows[i]["SettValue"].ToString() != "")
+                                            ((ComboBox)obj).SelectedValue =
+                                                Convert.ToInt64(objget.Tables[0].Rows[i]["SettValue"].ToString());
                                     }
                                 }
                             }
@@ -421,9 +422,7 @@ namespace JalroNia.General
                 {
                    var cb= ((ComboBox) obj);
                     string strValue;
-                    // An unselected combo is saved as an empty string. On the next load,
-                    // Convert.ToInt64 fails on that empty value for every combo other than the two
-                    // text-matched tags.
+                    // An unselected combo is saved as an empty string, which the next load skips.
                     if (cb.SelectedIndex == -1)
                     {
                         strValue="";
