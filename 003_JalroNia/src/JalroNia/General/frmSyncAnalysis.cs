@@ -184,7 +184,7 @@ namespace JalroNia.General
 
             catch (Exception)
             {
-
+                IsBranchToServerInSync = IsServerToBranchInSync = false;
 
             }
 
@@ -568,7 +568,7 @@ namespace JalroNia.General
             {
 
 
-                // A day whose fetch or comparison throws is left out of the list, and the scan
+                // A day whose fetch or comparison throws is listed as failed, and the scan
                 // continues with the next day.
                 try
                 {
@@ -627,6 +627,8 @@ namespace JalroNia.General
 
                 catch (Exception)
                 {
+                    txtMismatchDate.Text = txtMismatchDate.Text + FromDate.ToShortDateString() + " - check failed" + Environment.NewLine;
+                    SyncIssue = true;
                 }
 
 
