@@ -208,8 +208,14 @@ namespace JalroNia.General
 
                 // insert the new user roles
                 strUserRights = "";
-                if (InsertAllNodes(trUserRights))
+                if (!InsertAllNodes(trUserRights))
+                {
                     Cursor.Current = Cursors.Default;
+                    UserRights.LoadUserRightsByUserType();
+                    MessageBox.Show("Update failed", "User Rights", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                Cursor.Current = Cursors.Default;
 
                 UserRights.LoadUserRightsByUserType();
                 MessageBox.Show("Updated successfully", "User Rights", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -295,6 +301,7 @@ namespace JalroNia.General
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                     }
                 }
@@ -364,6 +371,7 @@ namespace JalroNia.General
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
             }
