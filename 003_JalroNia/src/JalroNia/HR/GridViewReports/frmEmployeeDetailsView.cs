@@ -215,12 +215,12 @@ namespace JalroNia.HR.GridViewReports
                             // from x gives the same position.
                             if (w != 0)
                             {
-                                e.Graphics.DrawString(str, font, brush, new RectangleF(x1, y, x + dgvReport.Columns[d].Width, y + this.dgvReport.ColumnHeadersHeight));
+                                e.Graphics.DrawString(str, font, brush, new RectangleF(x1, y, x + dgvReport.Columns[d].Width - x1, this.dgvReport.ColumnHeadersHeight));
                                 x += dgvReport.Columns[d].Width;
                             }
                             else
                             {
-                                e.Graphics.DrawString(str, font, brush, new RectangleF(x, y, x + dgvReport.Columns[d].Width, y + this.dgvReport.ColumnHeadersHeight));
+                                e.Graphics.DrawString(str, font, brush, new RectangleF(x, y, dgvReport.Columns[d].Width, this.dgvReport.ColumnHeadersHeight));
                                 x += dgvReport.Columns[d].Width;
                             }
                         }
@@ -595,7 +595,9 @@ namespace JalroNia.HR.GridViewReports
                 dgvReport.ClearSelection();
                 dgvReport.ColumnHeadersVisible = false;
                 dgvReport.RowHeadersVisible = false;
-                (dgvReport.Columns[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(0x34E)] as DataGridViewImageColumn).DefaultCellStyle.NullValue = null;
+                DataGridViewImageColumn imgCol = dgvReport.Columns[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(0x34E)] as DataGridViewImageColumn;
+                if (imgCol != null)
+                    imgCol.DefaultCellStyle.NullValue = null;
                 // Rows are sized to their content, so the photo row grows to fit the image.
                 dgvReport.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
 
