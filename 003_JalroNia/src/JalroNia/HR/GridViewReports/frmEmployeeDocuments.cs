@@ -54,8 +54,7 @@ namespace JalroNia.HR.GridViewReports
                 int vPosition;
                 cell = dgvReport.Columns["DOJ"].HeaderCell;
                 // A row index of -1 addresses the header cell. When the column is scrolled out of
-                // view, the rectangle is empty and its Left is 0, so the caption is drawn at the
-                // grid's left edge.
+                // view, the rectangle is empty, so nothing is drawn for that caption.
                 rectangle = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
                 widths = dgvReport.Columns[cell.ColumnIndex].Width
                         + dgvReport.Columns[cell.ColumnIndex + 1].Width
@@ -79,9 +78,12 @@ namespace JalroNia.HR.GridViewReports
 
                 // This overwrites the upper part of the header area that the grid has already
                 // drawn, so this must happen in Paint, after base drawing, and before DrawString.
-                e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
-                e.Graphics.DrawString("Document1", dgvReport.ColumnHeadersDefaultCellStyle.Font,
-                        Brushes.Black, rectangle.Left + 2, vPosition);
+                if (!rectangle.IsEmpty)
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
+                    e.Graphics.DrawString("Document1", dgvReport.ColumnHeadersDefaultCellStyle.Font,
+                            Brushes.Black, rectangle.Left + 2, vPosition);
+                }
                 cell = dgvReport.Columns["Issued1"].HeaderCell;
                 rectangle = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
                 widths = dgvReport.Columns[cell.ColumnIndex].Width
@@ -93,9 +95,12 @@ namespace JalroNia.HR.GridViewReports
                 textSize = e.Graphics.MeasureString("Document2", dgvReport.Font);
                 vPosition = Convert.ToInt32(headerBounds.Height / 2
                         - textSize.Height / 2f) + 2;
-                e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
-                e.Graphics.DrawString("Document2", dgvReport.ColumnHeadersDefaultCellStyle.Font,
-                        Brushes.Black, rectangle.Left + 2, vPosition);
+                if (!rectangle.IsEmpty)
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
+                    e.Graphics.DrawString("Document2", dgvReport.ColumnHeadersDefaultCellStyle.Font,
+                            Brushes.Black, rectangle.Left + 2, vPosition);
+                }
                 cell = dgvReport.Columns["Country2"].HeaderCell;
                 rectangle = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
                 widths = dgvReport.Columns[cell.ColumnIndex].Width
@@ -107,9 +112,12 @@ namespace JalroNia.HR.GridViewReports
                 textSize = e.Graphics.MeasureString("Document3", dgvReport.Font);
                 vPosition = Convert.ToInt32(headerBounds.Height / 2
                         - textSize.Height / 2f) + 2;
-                e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
-                e.Graphics.DrawString("Document3", dgvReport.ColumnHeadersDefaultCellStyle.Font,
-                        Brushes.Black, rectangle.Left + 2, vPosition);
+                if (!rectangle.IsEmpty)
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
+                    e.Graphics.DrawString("Document3", dgvReport.ColumnHeadersDefaultCellStyle.Font,
+                            Brushes.Black, rectangle.Left + 2, vPosition);
+                }
                 cell = dgvReport.Columns["Expiry2"].HeaderCell;
                 rectangle = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
                 widths = dgvReport.Columns[cell.ColumnIndex].Width
@@ -118,12 +126,15 @@ namespace JalroNia.HR.GridViewReports
                 headerBounds = new Rectangle(rectangle.Left, cell.ContentBounds.Y + 2, widths,
                         dgvReport.ColumnHeadersHeight);
                 headerBounds.Height = headerBounds.Height - 10;
-                textSize = e.Graphics.MeasureString("Document1", dgvReport.Font);
+                textSize = e.Graphics.MeasureString("Document4", dgvReport.Font);
                 vPosition = Convert.ToInt32(headerBounds.Height / 2
                         - textSize.Height / 2f) + 2;
-                e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
-                e.Graphics.DrawString("Document1", dgvReport.ColumnHeadersDefaultCellStyle.Font,
-                        Brushes.Black, rectangle.Left + 2, vPosition);
+                if (!rectangle.IsEmpty)
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
+                    e.Graphics.DrawString("Document4", dgvReport.ColumnHeadersDefaultCellStyle.Font,
+                            Brushes.Black, rectangle.Left + 2, vPosition);
+                }
                 cell = dgvReport.Columns["Document3"].HeaderCell;
                 rectangle = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
                 widths = dgvReport.Columns[cell.ColumnIndex].Width
@@ -132,12 +143,15 @@ namespace JalroNia.HR.GridViewReports
                 headerBounds = new Rectangle(rectangle.Left, cell.ContentBounds.Y + 2, widths,
                         dgvReport.ColumnHeadersHeight);
                 headerBounds.Height = headerBounds.Height - 10;
-                textSize = e.Graphics.MeasureString("Document2", dgvReport.Font);
+                textSize = e.Graphics.MeasureString("Document5", dgvReport.Font);
                 vPosition = Convert.ToInt32(headerBounds.Height / 2
                         - textSize.Height / 2f) + 2;
-                e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
-                e.Graphics.DrawString("Document2", dgvReport.ColumnHeadersDefaultCellStyle.Font,
-                        Brushes.Black, rectangle.Left + 2, vPosition);
+                if (!rectangle.IsEmpty)
+                {
+                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), headerBounds);
+                    e.Graphics.DrawString("Document5", dgvReport.ColumnHeadersDefaultCellStyle.Font,
+                            Brushes.Black, rectangle.Left + 2, vPosition);
+                }
             }
             catch (Exception)
             {
@@ -263,6 +277,7 @@ namespace JalroNia.HR.GridViewReports
                 // Row 0 is not data. It holds per-column labels painted as a normal row, so data
                 // starts at grid row 1 and i runs one ahead of j.
                 int i = 0;
+                dgvReport.Rows.Clear();
                 dgvReport.Rows.Add();
                 dgvReport.Rows[i].Cells["ColEmpName"].Value = "";
                 dgvReport.Rows[i].Cells["Node"].Value = "";
