@@ -156,14 +156,14 @@ namespace JalroNia.HR.GridViewReports
                     {
                         dgvReport.Rows.Add();
                         dgvReport.Rows[i].Cells[0].Value = ds.Tables[0].Rows[j]["EmployeeID"].ToString();
-                        dgvReport.Rows[i].Cells[1].Value = ds.Tables[0].Rows[j]["AttendanceDeviceID"].ToString();
+                        dgvReport.Rows[i].Cells[1].Value = ds.Tables[0].Rows[j]["description"].ToString();
                         dgvReport.Rows[i].Cells[2].Value = ds.Tables[0].Rows[j]["EmployeeID"].ToString();
                         // TDate is read back from text in the current culture, then shown as a
                         // two-digit day, short month name and four-digit year.
-                        dgvReport.Rows[i].Cells[3].Value = Convert.ToDateTime(ds.Tables[0].Rows[j]["TDate"].ToString()).ToString("dd-MMM-yyyy");
-                        dgvReport.Rows[i].Cells[4].Value = ds.Tables[0].Rows[j]["TTime"].ToString();
-                        dgvReport.Rows[i].Cells[5].Value = ds.Tables[0].Rows[j]["description"].ToString();
-                        dgvReport.Rows[i].Cells[6].Value = ds.Tables[0].Rows[j]["TimeStamp"].ToString();
+                        dgvReport.Rows[i].Cells[5].Value = Convert.ToDateTime(ds.Tables[0].Rows[j]["TDate"].ToString()).ToString("dd-MMM-yyyy");
+                        dgvReport.Rows[i].Cells[6].Value = ds.Tables[0].Rows[j]["TTime"].ToString();
+                        dgvReport.Rows[i].Cells[4].Value = ds.Tables[0].Rows[j]["AttendanceDeviceID"].ToString();
+                        dgvReport.Rows[i].Cells[3].Value = ds.Tables[0].Rows[j]["TimeStamp"].ToString();
                         dgvReport.Rows[i].Cells[7].Value = ds.Tables[0].Rows[j]["UserID"].ToString();
 
                         i = i + 1;
