@@ -48,7 +48,7 @@ namespace JalroNia.HR.Masters
 
         /// <summary>
         /// Fills every field from the first row returned for EmployeeID. When no row comes back,
-        /// the form is cleared and EmployeeID drops to 0.
+        /// the fields are cleared, the employee stays selected and EmployeeID drops to 0.
         /// </summary>
         private void LoadEmployeeEntry()
         {
@@ -94,12 +94,19 @@ namespace JalroNia.HR.Masters
                     dtpVacationExp.Text = ds.Tables[0].Rows[0]["VacationExpDate"].ToString();
                 }
                 else
+                {
+                    object selected = cbEmployee.SelectedValue;
+                    isload = false;
                     ClearControls();
+                    if (selected != null)
+                        cbEmployee.SelectedValue = selected;
+                    isload = true;
+                }
 
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -197,7 +204,7 @@ namespace JalroNia.HR.Masters
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -207,10 +214,10 @@ namespace JalroNia.HR.Masters
             if (isload)
             {
 
-                // Prefixing an empty string keeps a null SelectedValue from reaching Convert as
-                // null. An empty selection makes the conversion throw instead.
-                EmployeeID =Convert.ToInt64( "" + cbEmployee.SelectedValue);
-                LoadEmployeeEntry();
+                // Prefixing an empty string keeps a null SelectedValue from reaching the parse as
+                // null. An empty selection leaves EmployeeID at 0 and loads nothing.
+                if (long.TryParse("" + cbEmployee.SelectedValue, out EmployeeID))
+                    LoadEmployeeEntry();
             }
         }
 
