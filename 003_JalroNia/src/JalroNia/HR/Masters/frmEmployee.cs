@@ -21,6 +21,7 @@ namespace JalroNia.HR.Masters
         private long DesignationID;
         private long AccledID;
         private string PreviousName;
+        private bool loadFailed;
         private WebCam webcam;
         bool IsWebCamStarted;
         /// <summary>
@@ -138,8 +139,8 @@ namespace JalroNia.HR.Masters
             InitializeForms();
         }
         /// <summary>
-        /// Any exception stops the load silently. Fields after the failing line keep their
-        /// defaults, and the form stays open for editing.
+        /// Any exception stops the load and is reported. Fields after the failing line keep their
+        /// defaults, and saving the edit is refused.
         /// </summary>
         private void LoadEmployeeDetails(Employees obj)
         {
@@ -195,7 +196,7 @@ namespace JalroNia.HR.Masters
                 this.txtNormalWorkingHr.Text = obj.TotalWorkingHrs.ToString();
                 this.txtSalesTarget.Text = obj.SalesTarget.ToString();
                 // Any gender other than "MALE", including an empty one, selects the second item.
-                if (obj.Gender.ToString() == "MALE")
+                if (Convert.ToString(obj.Gender) == "MALE")
                     this.cboGender.SelectedIndex = 0;
                 else
                     this.cboGender.SelectedIndex = 1;
@@ -205,7 +206,8 @@ namespace JalroNia.HR.Masters
             }
             catch (Exception)
             {
-
+                loadFailed = true;
+                General.ShowMessageBox("Error: Employee details could not be loaded", "Briterel ERP", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -503,6 +505,11 @@ namespace JalroNia.HR.Masters
                 {
                     if (this.isEdit)
                     {
+                        if (this.loadFailed)
+                        {
+                            General.ShowMessageBox("Error: Employee details were not loaded completely, Employee Not Updated", "Briterel ERP", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         int result = this.Edit();
                         if (result > 0)
                         {                            
