@@ -255,8 +255,8 @@ namespace JalroNia.HR.Masters
                 dgvEmployeeLoanList.ClearSelection();
                 foreach (DataGridViewRow row in dgvEmployeeLoanList.Rows)
                 {
-                    // With an empty search box the loop changes no row, so rows hidden by an
-                    // earlier search stay as they are.
+                    // With an empty search box every row is shown again, including rows hidden by
+                    // an earlier search.
                     if (txtSearch.Text != "")
                     {
                         // Matching is a case-insensitive substring test on the displayed employee
@@ -274,6 +274,10 @@ namespace JalroNia.HR.Masters
                             dgvEmployeeLoanList.Rows[row.Index].Visible = false;
                         }
                         ISsearch = true;
+                    }
+                    else
+                    {
+                        dgvEmployeeLoanList.Rows[row.Index].Visible = true;
                     }
                 }
             }
