@@ -102,7 +102,7 @@ namespace JalroNia.HR.Masters
             try
             {
                 // On the first load the grid is empty, so both positions stay at 0.
-                if (dgvMaster.Rows.Count > 0)
+                if (dgvMaster.Rows.Count > 0 && dgvMaster.SelectedRows.Count > 0)
                 {
                     iRow = dgvMaster.SelectedRows[0].Index;
                     iFirtstRow = dgvMaster.FirstDisplayedScrollingRowIndex;
@@ -304,10 +304,10 @@ namespace JalroNia.HR.Masters
                         {
                             frmEmployee emp = new frmEmployee();
                             emp.MdiParent = GeneralClass.frmMdi;
-                            emp.ShowDialog();
-                            // Reloads through the refresh handler once the modal employee form has
+                            // Reloads through the refresh handler once the employee form has
                             // closed.
-                            btnRefresh_Click(null, null);
+                            emp.FormClosed += (s, a) => btnRefresh_Click(null, null);
+                            emp.Show();
                         }
                         else if (Action == (int)ActionToPerform.EDIT)
                         {
@@ -404,7 +404,7 @@ namespace JalroNia.HR.Masters
                             if (dgvMaster.SelectedRows.Count > 0)
                             {
                                 ValraTo.Masters.LeaveType lt = new ValraTo.Masters.LeaveType();
-                                lt.leaveTypeID = Convert.ToInt64(dgvMaster.SelectedRows[0].Cells["Designation_ID"].Value.ToString());
+                                lt.leaveTypeID = Convert.ToInt64(dgvMaster.SelectedRows[0].Cells["LeaveTypeID_Int"].Value.ToString());
                                 lt.LeaveTypeName = dgvMaster.SelectedRows[0].Cells["LeaveTypeName_Text"].Value.ToString();
                                 lt.LeaveDescription = dgvMaster.SelectedRows[0].Cells["LeaveDescrp_Text"].Value.ToString();
                                 lt.AffectOnBasic = Convert.ToBoolean(dgvMaster.SelectedRows[0].Cells["AffectOnBasic"].Value.ToString());
