@@ -328,11 +328,10 @@ namespace JalroNia.HR.Masters
 
                     if (Action == 0) //// For Add
                     {
-                        // MdiParent is set, and then the form is shown with ShowDialog. The grid
+                        // The form is shown with ShowDialog, owned by the MDI parent. The grid
                         // is refreshed through the refresh handler once the dialog closes.
                         frmEmployee frmEmployee = new frmEmployee();
-                        frmEmployee.MdiParent = (Form)GeneralClass.frmMdi;
-                        frmEmployee.ShowDialog();
+                        frmEmployee.ShowDialog((Form)GeneralClass.frmMdi);
                         btnRefresh_Click(null, null);
                     }
                     else if (Action == 1) // For Edit
@@ -358,13 +357,12 @@ namespace JalroNia.HR.Masters
                             objG8Fabrics.BloodGroup = dr["BloodGroup"].ToString();
                             objG8Fabrics.Nationality = dr["Nationality"].ToString();
                             objG8Fabrics.PassportNo = dr["PassportNo"].ToString();
-                            // Every date goes through Convert.ToDateTime on its string form, so an
-                            // employee row with an empty date such as ResignDate throws here and
-                            // the edit form does not open.
+                            // Every date goes through Convert.ToDateTime on its string form; an
+                            // empty ResignDate is taken as today, the employee window's own default.
                             objG8Fabrics.PassportExpDate = Convert.ToDateTime(dr["PassportExpDate"].ToString());
                             objG8Fabrics.VisaExpDate = Convert.ToDateTime(dr["VisaExpDate"].ToString());
                             objG8Fabrics.VisaDetails = dr["VisaDetails"].ToString();
-                            objG8Fabrics.ResignDate = Convert.ToDateTime(dr["ResignDate"].ToString());
+                            objG8Fabrics.ResignDate = dr["ResignDate"].ToString() != "" ? Convert.ToDateTime(dr["ResignDate"].ToString()) : DateTime.Today;
                             objG8Fabrics.DOB = Convert.ToDateTime(dr["DOB"].ToString());
                             objG8Fabrics.DOJ = Convert.ToDateTime(dr["DOJ"].ToString());
                             objG8Fabrics.Probotion_Period1 = dr["Probotion_Period1"].ToString();
@@ -375,7 +373,7 @@ namespace JalroNia.HR.Masters
                             objG8Fabrics.IsActive = Convert.ToBoolean(dr["IsActive"].ToString());
                             // ResignDate is assigned a second time from the same column, so this
                             // line leaves its value unchanged.
-                            objG8Fabrics.ResignDate = Convert.ToDateTime(dr["ResignDate"].ToString());
+                            objG8Fabrics.ResignDate = dr["ResignDate"].ToString() != "" ? Convert.ToDateTime(dr["ResignDate"].ToString()) : DateTime.Today;
                             objG8Fabrics.WageType = dr["WageType"].ToString();
                             objG8Fabrics.WageAmt = Convert.ToDouble(dr["WageAmt"].ToString());
                             objG8Fabrics.CL = Convert.ToDouble(dr["CL"].ToString());
