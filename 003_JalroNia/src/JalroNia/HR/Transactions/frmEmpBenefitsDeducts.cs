@@ -102,6 +102,8 @@ namespace JalroNia.HR.Transactions
                         Dispose();
                         Close();
                     }
+                    else
+                        System.Windows.Forms.MessageBox.Show("The record could not be updated", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
@@ -110,6 +112,8 @@ namespace JalroNia.HR.Transactions
                     {
                         ClearControls();
                     }
+                    else
+                        System.Windows.Forms.MessageBox.Show("The record could not be saved", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception)
