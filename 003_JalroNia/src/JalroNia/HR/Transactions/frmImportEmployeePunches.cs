@@ -125,7 +125,7 @@ namespace JalroNia.HR.Transactions
             //open an existing workbook in Excel
             var workbooks = excelApp.Workbooks.Open(txtFilePath.Text);
             //get a reference to the first sheet in the workbook
-            var worksheet = (Worksheet)workbooks.Sheets["Sheet1"];
+            var worksheet = (Worksheet)workbooks.Sheets[1];
             //get the range that contains the data
             var workSheetRange = worksheet.UsedRange;
             //load the entire used range into an array for speed
@@ -374,6 +374,8 @@ namespace JalroNia.HR.Transactions
                 //take the row count from datagrid, navigating for loop
                 for (int i = 0; i < dgvEmployeePunches.Rows.Count; i++)
                 {
+                    if (dgvEmployeePunches.Rows[i].IsNewRow)
+                        continue;
                     string EmpNo = dgvEmployeePunches.Rows[i].Cells["Emp No."].Value.ToString();
                     dateofPunch = ConvertToDateTime(dgvEmployeePunches.Rows[i].Cells["Date"].Value.ToString());
                     string _date = dgvEmployeePunches.Rows[i].Cells["Attend Time"].Value.ToString();
@@ -471,10 +473,11 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception)
             {
+                returnValue = 0;
             }
 
-            // An exception thrown by any row ends the loop. The value from the last completed row
-            // is returned, or 0 if no row finished.
+            // An exception thrown by any row ends the loop and 0 is returned. Rows completed
+            // before it stay stored.
             return returnValue;
             #endregion Saving Data
         }
@@ -522,6 +525,8 @@ namespace JalroNia.HR.Transactions
 
                 for (int i = 0; i < dgvEmployeePunches.Rows.Count; i++)
                 {
+                    if (dgvEmployeePunches.Rows[i].IsNewRow)
+                        continue;
                     dateofPunch = ConvertToDateTime(dgvEmployeePunches.Rows[i].Cells["Date"].Value.ToString());
                     string _date = dgvEmployeePunches.Rows[i].Cells["Attend Time"].Value.ToString();
                     punchIn = ConvertToDateTime(_date + " " + dgvEmployeePunches.Rows[i].Cells["Punch IN"].Value.ToString());
@@ -594,6 +599,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception)
             {
+                Result = false;
             }
 
             return Result;
