@@ -301,7 +301,7 @@ namespace JalroNia.HR.Transactions
         /// <summary>
         /// Insert acc trans master
         /// </summary>
-        /// <returns>result of the detail insert, 5 if the master was not saved, 0 on error</returns>
+        /// <returns>result of the detail insert, 5 if the master was not saved, 1 on error</returns>
         private long insertAccTransactionMaster()
         {
             try
@@ -360,7 +360,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception ex)
             {
-                return 0;
+                return 1;
             }
 
         }
@@ -416,7 +416,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception ex)
             {
-                return 0;
+                return 1;
             }
         }
 
@@ -520,9 +520,9 @@ namespace JalroNia.HR.Transactions
                         dgvJobWorks.CurrentCell.Value = txtData.Text;
                         DataView dv = new DataView();
                         dv = dtJobWroks.DefaultView;
-                        // This filter runs on the JobCode column even though the text is typed
+                        // This filter runs on the JobName column, matching the text typed
                         // into the JobName cell. The results are sorted by JobName.
-                        dv.RowFilter = "JobCode LIKE '%" + txtData.Text.Replace("'", "''") + "%'";
+                        dv.RowFilter = "JobName LIKE '%" + txtData.Text.Replace("'", "''") + "%'";
                         dv.Sort = "JobName";
                         dgvJobs.DataSource = dv.ToTable(true, new string[] { "JobID", "JobName", "JobCode", "Rate" });
                         dgvJobs.Columns["JobID"].Visible = false;
@@ -688,7 +688,7 @@ namespace JalroNia.HR.Transactions
                         objJobTrans.Save_Details();
                     }
                     else
-                        break;
+                        continue;
                 }
 
 
