@@ -347,6 +347,8 @@ namespace JalroNia.HR.Transactions
 
                     lblNoDays.Text = ds.Tables[0].Rows[0]["NoDays"].ToString();
 
+                    txtDescription.Text = ds.Tables[0].Rows[0]["Description"].ToString();
+
                     LoadLeaveDetails();
 
                     return true;
