@@ -114,6 +114,7 @@ namespace JalroNia.HR.Transactions
                     }
                     else
                     {
+                        System.Windows.Forms.MessageBox.Show("Leave entry could not be updated", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
                 }
                 else
@@ -126,6 +127,7 @@ namespace JalroNia.HR.Transactions
                     }
                     else
                     {
+                        System.Windows.Forms.MessageBox.Show("Leave entry could not be saved", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
                 }
             }
