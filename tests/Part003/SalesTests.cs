@@ -846,6 +846,28 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 0 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // The tender dialog of the sales windows (Tender, with the tender dialog on): its cash box cleared (the keypad's
+        // cancel) and Apply: the dialog accepts and writes the amounts back to the window.
+        [Fact]
+        public void TheTenderDialogAppliesAnEmptyCashBox()
+        {
+            string accepted = null, cash = null;
+            var shown = Run(() =>
+            {
+                ZenbeVia.Windows.Forms.NumericTextBox disc = new ZenbeVia.Windows.Forms.NumericTextBox { Text = "0" },
+                    cashRcvd = new ZenbeVia.Windows.Forms.NumericTextBox { Text = "50" }, card = new ZenbeVia.Windows.Forms.NumericTextBox { Text = "0" };
+                var party = new ZenleTo.AccLedgerCombo();
+                var tender = new frmTender("50", ref disc, ref cashRcvd, ref card, ref party);
+                tender.Show();
+                tender.Controls.Find("txtCashRcvd", true)[0].Text = "";
+                typeof(GarteFen.Transactions.frmTender).GetMethod("btnApply_Click", Any).Invoke(tender, new object[] { null, EventArgs.Empty });
+                accepted = tender.ReturnValue1;
+                cash = cashRcvd.Text;
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "Y", "" }, new[] { accepted, cash });
+        }
+
         // The cash tender (left toolbar > Cash Tender) shows the day's cash sales orders not yet invoiced as buttons (number,
         // amount, party); a button picks its order into the tender, whose grand total and cash received are the order's.
         [Fact]
