@@ -174,6 +174,21 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(0, KotWindow.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 3)));
             Assert.Equal(1, KotWindow.Run(x => x.OrderUnderShift("O" + Guid.NewGuid().ToString("N").Substring(0, 8), 0)));
         }
+
+        // Taxes kept (setting Taxes, on by default): a dish of 100 at 5% added in the KOT window, its quantity set to 2 on the
+        // line panel (Change Qty): the line keeps its tax, 2 x 100 + 5% = 210.
+        [Fact]
+        public void AQuantityChangedInTheKotKeepsItsLinesTax()
+        {
+            Assert.Equal("210", KotWindow.Run(x => x.AmountAfterQtyChange()));
+        }
+
+        // F9 Settlement closed without choosing a bill: nothing is settled and the KOT window carries on.
+        [Fact]
+        public void TheSettlementClosedWithoutABillSettlesNothing()
+        {
+            Assert.True(KotWindow.Run(x => x.CloseSettlement()));
+        }
     }
 
     /// <summary>The KOT window (GarteFen frmTouchSales) in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -212,6 +227,47 @@ namespace Enterprise.Tests.Part003
                 typeof(GarteFen.Transactions.frmTouchSales).GetField("InvTransMasterID", Any).SetValue(kot, billId);
                 for (int i = 0; i < times; i++)
                     typeof(GarteFen.Transactions.frmTouchSales).GetMethod("btnPrint_Click", Any).Invoke(kot, new object[] { null, EventArgs.Empty });
+                kot.Close();
+            });
+            return true;
+        }
+
+        /// <summary>
+        /// A dish of 100 at 5% tax added once in the KOT window as its start opens it; its line's quantity set to 2 on the line
+        /// panel and Change Qty: the line's amount.
+        /// </summary>
+        public string AmountAfterQtyChange()
+        {
+            LogIn();
+            var p = InventoryReportTests.Product(100);
+            ZenbeVia.DB.ExecuteNonQuery("UPDATE tblProducts SET TaxPerc = 5 WHERE ProductID = " + p.ProductID);
+            Assert.True(ZenbeVia.Settings.MainSettings.MaintainTaxes);
+            string amount = null;
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                T Field<T>(string name) => (T)typeof(GarteFen.Transactions.frmTouchSales).GetField(name, Any).GetValue(kot);
+                void Press(string handler, object sender) => typeof(GarteFen.Transactions.frmTouchSales).GetMethod(handler, Any).Invoke(kot, new object[] { sender, EventArgs.Empty });
+                Press("ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)p.ProductBatchID });
+                var items = Field<DataGridView>("dgvItems");
+                var line = items.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ProductBatchID"].Value) == p.ProductBatchID.ToString());
+                items.CurrentCell = line.Cells["Qty"];
+                Field<Control>("txtQty").Text = "2";
+                Press("btnChangeQty_Click", null);
+                amount = Convert.ToDecimal(ZenbeVia.General.Val(line.Cells["Amount"].Value)).ToString("0.##");
+                kot.Close();
+            });
+            return amount;
+        }
+
+        /// <summary>The KOT window as its start opens it, F9 Settlement pressed and its window closed without a bill chosen.</summary>
+        public bool CloseSettlement()
+        {
+            LogIn();
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                typeof(GarteFen.Transactions.frmTouchSales).GetMethod("btnSettlement_Click", Any).Invoke(kot, new object[] { null, EventArgs.Empty });
                 kot.Close();
             });
             return true;
