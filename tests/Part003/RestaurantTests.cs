@@ -148,6 +148,14 @@ namespace Enterprise.Tests.Part003
                 Restaurant003.Run(r => r.OtherMenu()));
         }
 
+        // An order whose guest count box is left empty is saved like any other.
+        [Fact]
+        public void AnOrderWithAnEmptyGuestCountIsSaved()
+        {
+            string[] r = Restaurant003.Run(x => x.TakeOrder(Fresh("G"), false, 0, guests: ""));
+            Assert.Equal(new[] { "stock 0", "cash 0", "orders 1", "net 25", "seat A", "kitchen SO" }, r);
+        }
+
         // An order with no waiter chosen is refused ("Select a Waiter"): nothing is saved.
         [Fact]
         public void AnOrderWithoutAWaiterIsRefused()
@@ -833,7 +841,7 @@ namespace Enterprise.Tests.Part003
         /// settled from the payment panel. The batch's stock, the cash ledger's change, the orders the table's
         /// look-up finds (and the first one's total and seat).
         /// </summary>
-        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false)
+        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false, string guests = null)
         {
             LogIn();
             int beforePayment = -1;
@@ -865,6 +873,7 @@ namespace Enterprise.Tests.Part003
                     Press(picker, "btnOK_Click");
                 }
                 Assert.True(Field<Control>(kot, "btnSave").Enabled);   // the user's add right, once a dish is in
+                if (guests != null) Field<Control>(kot, "txtNoOfGuests").Text = guests;
                 Press(kot, "btnSave_Click");
                 if (cash > 0)
                 {
