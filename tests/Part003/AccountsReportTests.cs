@@ -32,6 +32,14 @@ namespace Enterprise.Tests.Part003
                 new object[,] { { "@Day", day }, { "@Next", day.AddDays(1) } }).Tables[0].Rows[0][0]) > 0);
             return day;
         }
+        static DateTime FreshMonth()
+        {
+            DateTime first;   // the first day of a month that no accounting voucher of the shared test database holds yet
+            do first = new DateTime(1950, 1, 1).AddMonths(random.Next(0, 12 * 40));
+            while (Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM tblAccTransactionMaster WHERE TransactionDate >= @First AND TransactionDate < @Next",
+                new object[,] { { "@First", first }, { "@Next", first.AddMonths(1) } }).Tables[0].Rows[0][0]) > 0);
+            return first;
+        }
         static string F(double v) => v.ToString(ZenbeVia.General.GetNumericFormat());
 
         static long Ledger(string name, long group) => new AccountLedgers
@@ -532,6 +540,39 @@ namespace Enterprise.Tests.Part003
                 rows.Where(r => r[0] != "").Select(r => new[] { r[1], r[2] }));
             Assert.Equal(F(150) + " Dr", rows.Last()[2]);   // the month's closing balance
         }
+
+        [Fact]
+        public void ALedgersMonthwiseBalanceShowsADebitMonthInTheDebitColumn()
+        {
+            long rent = Ledger(Fresh("Rent"), 15);   // Indirect Expenses
+            DateTime day = FreshDay();
+            Voucher("CP", 1, rent, day, 120);   // debits the rent
+
+            string[][] rows = Reports.Run(r => r.MonthwiseBalance(rent, day, new[] { "Debit", "Credit", "Balance" }));
+            Assert.Equal(new[] { F(120) + " Dr", "", F(120) + " Dr" }, rows[0]);
+        }
+
+        [Fact]
+        public void TheBalanceSheetDialogShowsTheBalanceSheetWithTheClosingStockLeftEmpty()
+        {
+            string[][] rows = Reports.Run(r => r.BalanceSheetDialog(DateTime.Today, new[] { "GROUPNAME", "GROUPNAME1" }));
+            Assert.Equal(new[] { "T O T A L", "T O T A L" }, rows.Last());
+        }
+
+        [Fact]
+        public void TheCashFlowsDrillDownsShowEachLinesOwnFlowAndCloseTheGroupWithItsIncrease()
+        {
+            long customer = Ledger(Fresh("Customer"), 26);   // Sundry Debtors
+            DateTime month = FreshMonth();
+            Voucher("CB", 1, customer, month, 250);   // cash received from the customer
+            Voucher("CB", 1, customer, month.AddDays(1), 100);
+
+            string[][] lines = Reports.Run(r => r.CashFlowLines(customer, month, new[] { "Cash Flow", "Cumm Flow" }));
+            Assert.Equal(new[] { F(250), F(250) }, lines[0]);
+            Assert.Equal(new[] { F(100), F(350) }, lines[1]);
+            string[][] group = Reports.Run(r => r.CashFlowGroup(26, month, new[] { "Particulars", "Amount" }));
+            Assert.Contains(new[] { " Net Increase(or Decrease) in Sundry Debtors", F(350) }, group);
+        }
     }
 
     /// <summary>The accounts reports' windows in JalroNia's own domain, logged in as the administrator.</summary>
@@ -889,5 +930,43 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "showButton1");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmCounterShiftReport>, columns);
+
+        /// <summary>A ledger's month-wise balance (frmAccGroupMonthwiseRpt, as a ledger row of the group view opens it) over one day.</summary>
+        public string[][] MonthwiseBalance(long ledgerID, DateTime day, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmAccGroupMonthwiseRpt { ledgerID = ledgerID, LedgerName = "Rent", FromDate = day, asonDate = day };
+            f.Show();
+            return f;
+        }, () => null, columns);
+
+        /// <summary>The balance sheet's dialog as the shortcut BALANCE_SHEET opens it, a stock method picked, as on a day, the
+        /// closing stock box left empty, then Show.</summary>
+        public string[][] BalanceSheetDialog(DateTime asOn, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmBalanceSheetDlg("Cost", JalroNia.AccountsConst.BALANCE);
+            dlg.Show();
+            dlg.dtpAsOn.Value = asOn;
+            dlg.txtClosingStock.Text = "";
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmBalanceSheet>, columns);
+
+        /// <summary>Cashflow, a ledger's double-click in a group's month (frmCashFlowDetailedViewRpt): the ledger's lines of the month.</summary>
+        public string[][] CashFlowLines(long ledgerID, DateTime month, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmCashFlowDetailedViewRpt { Type = "Cash", LedgerID = (int)ledgerID, Year = month.Year, Month = month.Month };
+            f.Show();
+            return f;
+        }, () => null, columns);
+
+        /// <summary>Cashflow, a group's double-click in a month (frmCashBankFlowSummaryReport_DetailsView): the group's ledgers of the
+        /// month.</summary>
+        public string[][] CashFlowGroup(long groupID, DateTime month, string[] columns) => Show(() =>
+        {
+            var f = new JalroNia.Accounts.GridviewReports.frmCashBankFlowSummaryReport_DetailsView { ReportTYpe = "Cash", AccGroupID = groupID,
+                _year = month.Year, _month = month.Month };
+            f.Show();
+            return f;
+        }, () => null, columns);
     }
 }
