@@ -470,7 +470,7 @@ namespace Enterprise.Tests.Part003
             Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, DateTime.Today, tea, 3, 10);
             Sale(ZenbeVia.General.VOUCHER_SALES_RETURN, customer, DateTime.Today, tea, 1, 10);
 
-            string[][] rows = Reports.Run(r => r.Profit(customer, new[] { "Party Name", "Invoice No.", "Amount", "Fifo Rate", "Profit" }));
+            string[][] rows = Reports.Run(r => r.Profit(customer, new[] { "Party Name", "Invoice No.", "Fifo Rate", "Amount", "Profit" }));
             Assert.StartsWith("Story : " + name, rows[0][0]);
             Assert.Equal(new[] { F(24), F(30), F(6) }, rows[1].Skip(2));     // the sale: its cost, amount and profit
             Assert.Equal(new[] { F(-8), F(-10), F(-2) }, rows[2].Skip(2));   // the return
