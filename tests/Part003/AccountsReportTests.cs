@@ -84,6 +84,21 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheLedgerSummarysDrillDownLeavesTheSummarysOwnLines()
+        {
+            string name = Fresh("Customer");
+            long customer = Ledger(name, 26), bank = Ledger(Fresh("Current account"), 28);
+            DateTime day = FreshDay();
+            Voucher("CB", 1, customer, day, 250);      // against Cash
+            Voucher("BR", bank, customer, day, 70);    // against the bank
+
+            // A double-click on the summary's last (blank) row, then on the bank's row, then the summary's Refresh.
+            string[][] rows = Reports.Run(r => r.LedgerSummaryAfterDrillDown(customer, day, bank, new[] { "RelatedLedgerID" }));
+            Assert.Contains(new[] { "1" }, rows);
+            Assert.Contains(new[] { bank.ToString() }, rows);
+        }
+
+        [Fact]
         public void TheCashBookTotalsTheCashLedgersMovementsOfThePeriod()
         {
             long customer = Ledger(Fresh("Customer"), 26);
@@ -130,6 +145,17 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(rows, r => r[0] == "Sundry Debtors");   // the group's row
             string[] total = rows.Single(r => r[0] == "Grand Total :");
             Assert.Equal(total[1], total[2]);
+        }
+
+        [Fact]
+        public void TheTrialBalanceWithTheGroupBoxTickedAndNoGroupPickedListsEveryGroup()
+        {
+            string customer = Fresh("Customer");
+            long c = Ledger(customer, 26);
+            Voucher("CB", 1, c, FreshDay(), 90);
+
+            string[][] rows = Reports.Run(r => r.TrialBalanceOfNoGroup(DateTime.Today, new[] { "AcName", "PrevP_Credit", "Curr_Credit" }));
+            Assert.Contains(new[] { customer, "", F(90) }, rows);
         }
 
         [Fact]
@@ -343,6 +369,29 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { cheque + "1", F(600), "600" }, rows[0]);
             Assert.Equal(new[] { cheque + "2", F(150), "750" }, rows[1]);
             Assert.Equal("750.00", rows.Last()[1]);   // the Total row
+        }
+
+        [Fact]
+        public void ThePostDatedChequesReportRefreshedOnAPeriodWithoutChequesListsNone()
+        {
+            long bank = Ledger(Fresh("Current account"), 28), party = Ledger(Fresh("Party"), 26);
+            DateTime day = FreshDay(), empty = FreshDay();
+            string cheque = Fresh("C").Substring(2);
+            long id = new AccTransactionMaster
+            {
+                VoucherType = "BR", FormType = "BR", VoucherPrefix = cheque, VoucherNumber = 1, TransactionDate = day.AddDays(-10),
+                TotalDebit = 600, TotalCredit = 600, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "",
+                ReferenceNumber = "", Remarks = "", CommonNarration = ""
+            }.Save();
+            Assert.True(new AccTransactionDetails
+            {
+                AccTransactionMasterID = id, LedgerID = bank, RelatedLedgerID = party, ParticularsLedgerID = party, Amount = 600,
+                Narration = "", isDisplay = true, voucherType = "BR", ChequeNumber = cheque, BankDate = day
+            }.Save() > 0);
+
+            // The report on the cheque's day, then refreshed on a day without cheques.
+            string[][] rows = Reports.Run(r => r.PostDatedChequesRefreshed(day, empty, new[] { "ChequeNo", "Amount" }));
+            Assert.DoesNotContain(rows, r => r[0] == cheque);
         }
 
         [Fact]
@@ -620,6 +669,18 @@ namespace Enterprise.Tests.Part003
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmTrialBalance>, columns);
 
+        /// <summary>The trial balance dialog as on a day with its account group box ticked and no group picked, then Show.</summary>
+        public string[][] TrialBalanceOfNoGroup(DateTime asOn, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmTrailBalanceDlg();
+            dlg.Show();
+            Set<DateTimePicker>(dlg, "dtpAsOn", d => d.Value = asOn);
+            Set<CheckBox>(dlg, "chkAccGroup", c => c.Checked = true);
+            Set<ComboBox>(dlg, "cbAccGroup", c => c.SelectedIndex = -1);
+            Click(dlg, "btnShow");
+            return dlg;
+        }, Open<JalroNia.Accounts.GridviewReports.frmTrialBalance>, columns);
+
         /// <summary>The trial balance as TrialBalance opens it, then a double-click on each named row: the ledger id and name of
         /// the month-wise balance (frmAccGroupMonthwiseRpt) it opened, or "" when none opened.</summary>
         public string[] TrialBalanceDoubleClick(DateTime asOn, string[] rowNames)
@@ -798,6 +859,20 @@ namespace Enterprise.Tests.Part003
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmPDCReport>, columns);
 
+        /// <summary>The post-dated cheques as PostDatedCheques opens them, then its Refresh on another day.</summary>
+        public string[][] PostDatedChequesRefreshed(DateTime day, DateTime other, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmPDCDialoge();
+            dlg.Show();
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.rbReceipt.Checked = true;
+            Click(dlg, "btnShow");
+            var f = (JalroNia.Accounts.GridviewReports.frmPDCReport)Open<JalroNia.Accounts.GridviewReports.frmPDCReport>();
+            f.DateFrom = f.DateTo = other;
+            Click(f, "btnRefresh");
+            return f;
+        }, () => null, columns);
+
         /// <summary>General > Reports > Bank/CC Statement: the dialog on a bank ledger and one day, then Show.</summary>
         public string[][] BankStatement(long bankID, DateTime day, string[] columns) => Show(() =>
         {
@@ -830,6 +905,31 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "showButton1");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmLedgerReportView>, columns);
+
+        /// <summary>The ledger report dialog on a ledger and a day with Show Summary ticked, then Show; in the summary a
+        /// double-click on its last (blank) row, then on the first row against the related ledger (which opens its
+        /// lines in a window of their own), then the summary's Refresh.</summary>
+        public string[][] LedgerSummaryAfterDrillDown(long ledgerID, DateTime day, long relatedID, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmLedgerReport();
+            dlg.Show();
+            dlg.cbLedger.SelectedValue = ledgerID;
+            dlg.dtpFrom.Value = dlg.dtpTo.Value = day;
+            dlg.chkShowSummary.Checked = true;
+            Click(dlg, "showButton1");
+            Form f = Open<JalroNia.Accounts.GridviewReports.frmLedgerReportView>();
+            var grid = (DataGridView)f.Controls.Find("dgvReport", true)[0];
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
+            foreach (DataGridViewRow row in new[] { grid.Rows[grid.Rows.Count - 1],
+                grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["RelatedLedgerID"].Value) == relatedID.ToString()) })
+            {
+                grid.CurrentCell = row.Cells[column];
+                f.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(column, row.Index) });
+            }
+            Click(f, "btnRefresh");
+            return f;
+        }, () => null, columns);
 
         /// <summary>The left toolbar's Cash Book (as btnCashBook_Click_1 opens it), on one day without the opening balance.</summary>
         public string[][] CashBook(DateTime day, string[] columns) => Show(() =>
