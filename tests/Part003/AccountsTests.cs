@@ -266,6 +266,26 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(0, new Currencies { CurrecyName = name, CurrencyCode = "USD" }.Save());
         }
 
+        [Fact]
+        public void LoadingTheRatesOfAnotherBaseCurrencyAndSavingLeavesTheFirstOnesRateWhereItWas()
+        {
+            long first = new Currencies { CurrecyName = Fresh("Dinar"), CurrencyCode = "KWD" }.Save();
+            long second = new Currencies { CurrecyName = Fresh("Riyal"), CurrencyCode = "SAR" }.Save();
+            Assert.True(new ExchangeRates { BaseCurrencyID = (int)first, ToCurrency = "USD", Rate = 3.3, RateDate = DateTime.Today, CStatus = true }.Save() > 0);
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Masters.frmCurrencyExchange();
+                form.Show();
+                Get<ComboBox>(form, "cbCurrency").SelectedValue = first;
+                Click(form, "btnLoad_Click");
+                Get<ComboBox>(form, "cbCurrency").SelectedValue = second;
+                Click(form, "btnLoad_Click");
+                Click(form, "btnSave_Click");
+            });
+            Assert.Empty(said);
+            Assert.Single(new ExchangeRates().LoadCurrecyExchangeRates((int)first).Tables[0].Rows.Cast<DataRow>());
+        }
+
         /// <summary>A customer as the party form saves it: its ledger under Sundry Debtors, then the party on it.</summary>
         static Parties Party(string name, string code, string type)
         {
