@@ -136,6 +136,36 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { (billLine, 120.0) }, settled.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1]))));
         }
 
+        [Fact]
+        public void TheBillwiseWindowAsTheReturnsOpenItKeepsTheLinesSettlementWhenMoreThanTheBillHasLeftIsSet()
+        {
+            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = new AccountLedgers { LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 26,
+                IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long returns = new AccountLedgers { LedgerName = "Returns " + name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 10,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long bill = Post(0, customer, returns, 500);
+            long inventory = Fresh();
+            Post(inventory, returns, customer, 200);
+            long line = Convert.ToInt64(new AccTransactionMaster().SelectAccTransactionDetailsForBillwise(inventory).Tables[0].Rows.Cast<DataRow>()
+                .Single(r => Convert.ToDouble(r["Cr"]) > 0)["ID"]);
+            long billLine = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT AccTransactionDetailID FROM tblAccTransactionDetails WHERE Debit > 0 AND AccTransactionMasterID = " + bill).Tables[0].Rows[0][0]);
+
+            // The line settles 150 of the bill; 600 set against the bill of 500 is refused, and the 150 stays.
+            Assert.True(new AccTransactionMaster().SaveBillwiseDetails(line, billLine, 150) > 0);
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBillwise("", 200, customer.ToString(), "CR", name, line);
+                form.Show();
+                var grid = (DataGridView)form.GetType().GetField("dgvBillwise", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransDetailID"].Value) == billLine.ToString()).Cells["AmountToSet"].Value = "600";
+                form.GetType().GetMethod("saveButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Close();
+            });
+            var settled = ZenbeVia.DB.ExecuteQuery("SELECT AdjustedAccTransactionDetailID, Amount FROM tblBillwiseDetails WHERE Amount > 0 AND AccTransactionDetailID = " + line).Tables[0].Rows;
+            Assert.Equal(new[] { (billLine, 150.0) }, settled.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1]))));
+        }
+
         /// <summary>A posting of one line, ledger debited and related ledger credited, for an inventory voucher (0: none); its id.</summary>
         static long Post(long inventory, long ledger, long related, double amount)
         {
