@@ -217,6 +217,26 @@ namespace Enterprise.Tests.Part003
             });
         }
 
+        /// <summary>A fixed-asset master window kept open for two entries, each typed and saved with its Save button (the
+        /// department window's Clear between them).</summary>
+        public void AddTwoAssetMasters(string window, string code, string name, string code2, string name2)
+        {
+            Ui.Run(() =>
+            {
+                bool type = window == "type";
+                Form form = type ? (Form)new JalroNia.FAM.Masters.frmAssetTypes() : new JalroNia.FAM.Masters.frmAssetDepartment();
+                form.Show();
+                Set(form, type ? "txtAssetTypeCode" : "txtAssetDepartmentCode", code);
+                Set(form, type ? "txtAssetTypeName" : "txtAssetDepartmentName", name);
+                ((Button)Field(form, "btnSave")).PerformClick();
+                if (!type) ((Button)Field(form, "btnClear")).PerformClick();
+                Set(form, type ? "txtAssetTypeCode" : "txtAssetDepartmentCode", code2);
+                Set(form, type ? "txtAssetTypeName" : "txtAssetDepartmentName", name2);
+                ((Button)Field(form, "btnSave")).PerformClick();
+                form.Close();
+            });
+        }
+
         /// <summary>The asset window's Save of an asset of the type and department with these names.</summary>
         public void AddAsset(string code, string name, string type, string department, string cost, string monthlyDepreciation = null)
         {
@@ -424,6 +444,17 @@ namespace Enterprise.Tests.Part003
             string[] row = HrWindows.Run(w => w.AssetMaster("FAM_FA", "AssetCode", "AssetName", "AssetType", "AssetDepartment", "PurchaseCost")).Single(r => r[0] == asset);
             Assert.Equal(new[] { "Forklift", type, dept }, row.Skip(1).Take(3));
             Assert.Equal(25000, double.Parse(row[4]));
+        }
+
+        // Fixed Assets > Masters: the asset type and asset department windows save a second entry without being reopened.
+        [Fact]
+        public void AssetMasterWindowsSaveASecondEntry()
+        {
+            string type = Fresh("T"), type2 = Fresh("T"), dept = Fresh("D"), dept2 = Fresh("D");
+            HrWindows.Run(w => { w.AddTwoAssetMasters("type", type, "Type " + type, type2, "Type " + type2); w.AddTwoAssetMasters("department", dept, "Dept " + dept, dept2, "Dept " + dept2); return 0; });
+            Func<string, string, long> count = (sql, code) => Convert.ToInt64(ZenbeVia.DB.ExecuteQuery(sql + " = '" + code + "'").Tables[0].Rows[0][0]);
+            Assert.Equal(new long[] { 1, 1 }, new[] { type, type2 }.Select(c => count("SELECT COUNT(*) FROM tblFAMAssetTypes WHERE AssetTypesCode", c)));
+            Assert.Equal(new long[] { 1, 1 }, new[] { dept, dept2 }.Select(c => count("SELECT COUNT(*) FROM tblFAMAssetDepartment WHERE AssetDepartmentCode", c)));
         }
 
         [Fact]

@@ -370,6 +370,33 @@ namespace Enterprise.Tests.Part003
             Assert.True(ledgers > 0);
         }
 
+        // System > Bill Management: a form type picked to search by leaves the one picked to re-arrange as it was; the
+        // Rate Adjustment's total tax box emptied to type a new total leaves the cut at 0.
+        [Fact]
+        public void BillManagementSearchPickKeepsTheSeriesToRearrangeAndAnEmptiedTotalGivesNoCut()
+        {
+            string first = "B" + Fresh(6), second = "B" + Fresh(6);
+            foreach (string form in new[] { first, second })
+                Assert.True(new CydaVo.Masters.Vouchers { FormType = form, VoucherType = "SALES" }.Save() > 0);
+            string rearranged = null, cut = null;
+            YesRun(() =>
+            {
+                var bills = new JalroNia.General.frmBillManagement();
+                bills.Show();
+                var process = Field<ComboBox>(bills, "cbFormType");
+                var search = Field<ComboBox>(bills, "cbFromTypeSearch");
+                process.SelectedIndex = process.FindStringExact(first);
+                search.SelectedIndex = search.FindStringExact(second);
+                rearranged = process.Text;
+                Field<Control>(bills, "txtTotalTaxAmt").Text = "";
+                bills.GetType().GetMethod("txtRateAdjAmount_KeyUp", Any).Invoke(bills, new object[] { null, new KeyEventArgs(Keys.Back) });
+                cut = Field<Control>(bills, "txtTaxCutPerc").Text;
+                bills.Close();
+            });
+            Assert.Equal(first, rearranged);
+            Assert.Equal("0", cut);
+        }
+
         // System > Bill Management, Re-Arrangement: the series' bills in the dates are listed, refused with a wrong
         // password, then numbered again from the start number with their postings.
         [Fact]
