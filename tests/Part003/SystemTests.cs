@@ -225,7 +225,7 @@ namespace Enterprise.Tests.Part003
                 Assert.Equal(id, ZenbeVia.General.COUNTERID);
                 Assert.Equal(name, ZenbeVia.General.COUNTERNAME);
                 Assert.Equal("P" + name.Substring(5, 3), ZenbeVia.General.COUNTER_VR_PREFIX);
-                Assert.Equal("1" + shift, ZenbeVia.General.COUNTERSHIFTID.ToString());
+                Assert.Equal(shift, ZenbeVia.General.COUNTERSHIFTID);
             }
             finally { ZenbeVia.General.COUNTERID = was; ZenbeVia.General.COUNTERSHIFTID = 0; }
         }
@@ -353,6 +353,31 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.CompanyProfile.LoadCompanyProfile();
             Assert.Equal("TRN" + code, ZenbeVia.CompanyProfile.TaxRegNo);
             Assert.Equal("Branch " + code, ZenbeVia.CompanyProfile.RegisteredName);
+        }
+
+        // Company / Branches > Branch opened on a branch of a company listed after the first shows the branch's own code,
+        // not the next free one.
+        [Fact]
+        public void BranchWindowShowsTheCodeOfABranchOfAnotherCompany()
+        {
+            long company = 1000 + new Random().Next(1000000);
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblCompany (CompanyID, CompanyName) VALUES (" + company + ", 'Z" + Fresh() + "'); SELECT 1");
+            string code = "C" + Fresh(6);
+            long id = new JalroNia.General.Classes.Branch
+            {
+                CompanyID = company, BranchCode = code, BranchName = "Branch " + code, City = "Town", UserName = "adm" + Fresh(), Password = "pw",
+                FinancialYearFrom = new DateTime(DateTime.Today.Year, 1, 1), FinancialYearTo = new DateTime(DateTime.Today.Year, 12, 31)
+            }.Save();
+            Assert.True(id > 10001);
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var branch = new JalroNia.General.frmBranch(id);
+                branch.Show();
+                shown = Field<Control>(branch, "txtCode").Text + "|" + Field<ComboBox>(branch, "cbCompany").SelectedValue;
+                branch.Close();
+            });
+            Assert.Equal(code + "|" + company, shown);
         }
 
         // System > Application Settings opens with its lists filled (its settings load and save through hidden names).
