@@ -110,7 +110,7 @@ namespace Enterprise.Tests.Part003
         /// click on each box does), Save; then the saved number typed back and the view tab's Load. The employee's line
         /// as loaded back, the view's row of the employee, and the number the window showed next.
         /// </summary>
-        public string[] LeaveEntry(string employee)
+        public string[] LeaveEntry(string employee, string description = null)
         {
             var seen = new System.Collections.Generic.List<string>();
             Ui.Run(() =>
@@ -130,11 +130,13 @@ namespace Enterprise.Tests.Part003
                 }
                 var number = (NumericUpDown)Field(form, "btnUpDown");
                 decimal saved = number.Value;
+                if (description != null) Set(form, "txtDescription", description);
                 Click(form, "btnSave_Click");
                 string next = number.Value.ToString();
                 number.Value = saved;
                 line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["EmployeeName"].Value) == employee);
                 seen.Add(string.Join("|", new[] { "Morning", "AfterNoon", "NoDays" }.Select(c => Convert.ToString(line.Cells[c].Value))));
+                if (description != null) seen.Add(Field(form, "txtDescription").Text);
                 ((DateTimePicker)Field(form, "dtpRptFrom")).Value = DateTime.Now.AddHours(-5).Date;
                 Click(form, "btnLoad_Click_1");
                 seen.AddRange(((DataGridView)Field(form, "dgvRptMaster")).Rows.Cast<DataGridViewRow>()
@@ -304,6 +306,7 @@ namespace Enterprise.Tests.Part003
                 Func<string, DataTable> list = name => (DataTable)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 for (int i = 0; i < lines.Length; i++)
                 {
+                    if (lines[i] == null) continue;   // a row left empty
                     DataGridViewRow row = grid.Rows[i];
                     DataRow employee = list("dtEmployee").Select("EmployeeName = '" + lines[i][0] + "'")[0], job = list("dtJobWroks").Select("JobCode = '" + lines[i][1] + "'")[0];
                     row.Cells["EmployeeID"].Value = employee["EmployeeID"];
@@ -403,6 +406,15 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "True|True|2", "Yes|Yes|2", "1" }, seen);
         }
 
+        // A leave entry's description comes back with the entry when its number is typed back (not the cleared window's).
+        [Fact]
+        public void ALeaveEntryIsLoadedBackWithItsDescription()
+        {
+            string name = Fresh("Nurse ");
+            string[] seen = HrWindows.Run(w => { w.AddEmployee(null, name, "900"); return w.LeaveEntry(name, "Sick leave"); });
+            Assert.Equal("Sick leave", seen[1]);
+        }
+
         // Salary processing's Load: the month's employees with their wage, salary ledger and leave days (two, from a leave
         // entry saved after another one, which takes the next number), the one day of them that the employee's casual leave
         // covers, the month not processed; not in the hourly load.
@@ -499,6 +511,21 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { 3, 12.5, 37.5, 10, 2, 20 }, rows.Take(2).SelectMany(r => r.Skip(2).Select(v => ZenbeVia.General.Val(v))));   // qty, rate, amount
             Assert.Equal(57.5, ZenbeVia.General.Val(rows[2][1]));
             Assert.Equal(new[] { a, "Stitching", "37.5", b, "Ironing", "20" }, loaded.SelectMany(r => r.Take(2).Concat(new[] { ZenbeVia.General.Val(r[2]).ToString() })));
+        }
+
+        // A job work entry with an empty row between its lines saves the lines after it too, as its accounting entry does.
+        [Fact]
+        public void AJobWorkEntrySavesTheLinesAfterAnEmptyRow()
+        {
+            string a = Fresh("Emp "), b = Fresh("Emp "), stitch = Fresh("J");
+            HrWindows.Run(w => w.AddEmployee(null, a, "1000"));
+            HrWindows.Run(w => w.AddEmployee(null, b, "1000"));
+            HrWindows.Run(w => w.AddJobWork(stitch, "Stitching", "10"));
+
+            long ledger = Ledger(Fresh("Job works "), Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT AccGroupID FROM AccGroups WHERE LedgerType = 'JOBWRKS'").Tables[0].Rows[0][0]));
+            string[][] loaded = null;
+            HrWindows.Run(w => w.JobWorkLines(new[] { new object[] { a, stitch, "1" }, null, new object[] { b, stitch, "2" } }, ledger, out loaded));
+            Assert.Equal(new[] { a, b }, loaded.Select(r => r[0]));
         }
 
         static long Ledger(string name, long group)
