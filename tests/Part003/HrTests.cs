@@ -77,6 +77,28 @@ namespace Enterprise.Tests.Part003
             });
         }
 
+        /// <summary>The master view's Edit of the employee with this code (its row selected): the windows shown, and the wage the
+        /// employee window showed.</summary>
+        public string[] EditEmployee(string code)
+        {
+            string wage = null;
+            var shown = Ui.Run(() =>
+            {
+                var view = new frmMasterViewAdvanced("frmEmployee", "", 900, 450);
+                view.Show();
+                int row = Enumerable.Range(0, view.dgvMaster.RowCount).Single(h => view.dgvMaster.GetDataRow(h)["EmployeeCode"].ToString() == code);
+                view.dgvMaster.ClearSelection();
+                view.dgvMaster.SelectRow(row);
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) => { var f = Application.OpenForms.OfType<frmEmployee>().FirstOrDefault(x => x.Visible); if (f != null) wage = Field(f, "txtWageAmt").Text; };
+                timer.Start();
+                Click(view, "btnEdit_Click");
+                timer.Dispose();
+                view.Close();
+            });
+            return shown.Concat(new[] { wage }).ToArray();
+        }
+
         /// <summary>The leave type window's Save with this name.</summary>
         public void AddLeaveType(string name)
         {
@@ -404,6 +426,21 @@ namespace Enterprise.Tests.Part003
             string code = Fresh("E"), name = Fresh("Nurse ");
             string[] seen = HrWindows.Run(w => { w.AddEmployee(code, name, "900"); return w.LeaveEntry(name); });
             Assert.Equal(new[] { "True|True|2", "Yes|Yes|2", "1" }, seen);
+        }
+
+        // The employee list's Edit opens an active employee whose resign date is empty, with the employee's details.
+        [Fact]
+        public void AnEmployeeWithoutAResignDateIsOpenedForEdit()
+        {
+            string code = Fresh("E");
+            string[] seen = HrWindows.Run(w =>
+            {
+                w.AddEmployee(code, Fresh("Cook "), "900");
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tblEmployee SET ResignDate = NULL WHERE EmployeeCode = '" + code + "'");
+                return w.EditEmployee(code);
+            });
+            Assert.DoesNotContain(seen, f => f != null && f.Contains("MessageBox"));
+            Assert.Equal(900, ZenbeVia.General.Val(seen.Last()));
         }
 
         // A leave entry's description comes back with the entry when its number is typed back (not the cleared window's).
