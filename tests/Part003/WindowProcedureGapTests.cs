@@ -346,5 +346,23 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { "India", "PASSPORT P" + code, "40", "VISA V" + code }, rows.Single());
         }
+
+        // HR > Reports > Employee Documents' Refresh lists the same rows again, not them added to the ones shown.
+        [Fact]
+        public void TheEmployeeDocumentsReportsRefreshListsTheRowsOnce()
+        {
+            int[] counts = null;
+            Ui.Run(() =>
+            {
+                var report = new JalroNia.HR.GridViewReports.frmEmployeeDocuments();
+                report.Show();
+                var grid = Get<DataGridView>(report, "dgvReport");
+                int before = grid.Rows.Count;
+                Call(report, "btnRefresh_Click");
+                counts = new[] { before, grid.Rows.Count };
+                report.Close();
+            });
+            Assert.Equal(counts[0], counts[1]);
+        }
     }
 }
