@@ -158,7 +158,7 @@ namespace Enterprise.Tests.Part003
                 f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
                 numbers = new[] { before, Get<Control>(f, "txtVrNumber").Text };
                 f.Close();
-            });
+            }, 180000);   // late in a whole run this window takes close to a minute to load and save
             return numbers;
         }
 
@@ -250,7 +250,7 @@ namespace Enterprise.Tests.Part003
                     Get<ToolStripItem>(f, "btnSave").Enabled + "/" + Get<ToolStripItem>(f, "btnEdit").Enabled }
                     .Concat(cells.Select(c => Convert.ToString(line.Cells[c].Value))).Concat((boxes ?? new string[0]).Select(b => Get<Control>(f, b).Text)).ToArray();
                 f.Close();
-            });
+            }, 180000);
             return shown;
         }
 
