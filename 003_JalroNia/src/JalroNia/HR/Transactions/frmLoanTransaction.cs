@@ -27,7 +27,7 @@ namespace JalroNia.HR.Transactions
 
             // Two hundred blank rows are added up front so the load methods can write into Rows[i]
             // directly without adding rows. A result set longer than this fails part-way, and the
-            // surrounding catch hides that.
+            // surrounding catch reports that.
             dgvLoanTransaction.Rows.Add(200);
             GetNextVrNo();
         }
@@ -52,10 +52,10 @@ namespace JalroNia.HR.Transactions
                     { "BranchID", General.BRANCHID },
                     {"Date", dtpDate.Value}
                 };
+                // The grid is cleared first so that lines from an earlier load do not remain.
+                dgvLoanTransaction.ClearGridView();
                 ds = DB.ExecuteQuery_SP("pPHR_LoadLoanTransaction", prms);
-                // Rows are written from index 0 without clearing the grid first. If the grid
-                // already holds more lines, only the first n are overwritten and the rest keep
-                // their old values.
+                // Rows are written from index 0.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -69,6 +69,9 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception)
             {
+                General.ShowMessageBox("Error while loading loan details.", "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                    System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -148,8 +151,7 @@ namespace JalroNia.HR.Transactions
                 };
                         // Only the value from the last row is kept. btnSave_Click treats a
                         // positive value as success, -1 as a save error and -2 as a duplicate
-                        // voucher number. Any exception leaves the value from the row before it,
-                        // or 0 if no row was saved.
+                        // voucher number. Any exception makes the value -1.
                         loanTransaction = Convert.ToInt64(DB.ExecuteScalar_SP("pPHR_SaveLoanTransaction", prms));
                         
                     }
@@ -157,6 +159,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception)
             {
+                loanTransaction = -1;
             }
             return loanTransaction;
         }
@@ -271,7 +274,7 @@ namespace JalroNia.HR.Transactions
         {
             // A click on the row header area reports column index -1, and that index cannot be
             // used to look up a column name.
-            if (e.ColumnIndex > -1)
+            if (e.ColumnIndex > -1 && e.RowIndex > -1)
             {
                 if (dgvLoanTransaction.Columns[e.ColumnIndex].Name == "Remove")
                 {
@@ -312,7 +315,7 @@ namespace JalroNia.HR.Transactions
 
         /// <summary>
         /// Edit reopens the grid and Save for the voucher now shown. IsEdit stays true until an
-        /// edit save commits.
+        /// edit save commits or Clear is pressed.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -455,8 +458,10 @@ namespace JalroNia.HR.Transactions
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            // Clear fetches a fresh voucher number and empties the grid. It does not reset IsEdit
-            // or the button states.
+            // Clear fetches a fresh voucher number, empties the grid and resets IsEdit and the
+            // loaded voucher's master ID. It does not reset the button states.
+            IsEdit = false;
+            AccTransMasterID = 0;
             GetNextVrNo();
             dgvLoanTransaction.ClearGridView();
         }
