@@ -94,8 +94,8 @@ namespace JalroNia.HR.Transactions
         }
 
         /// <summary>
-        /// Runs the punch transaction procedure with the form's filters. Any exception is swallowed
-        /// and an empty DataSet is returned.
+        /// Runs the punch transaction procedure with the form's filters. Any exception is passed
+        /// on to the caller.
         /// </summary>
         private DataSet getSummaryReport()
         {
@@ -114,6 +114,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception)
             {
+                throw;
             }
 
             return dsReport;
