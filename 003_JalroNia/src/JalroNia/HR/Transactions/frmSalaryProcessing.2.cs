@@ -122,10 +122,10 @@ namespace JalroNia.HR.Transactions
                             dgvEmp.Rows[i].Cells[9].Value = "";
                             dgvEmp.Rows[i].Cells[10].Value = DS.Tables[0].Rows[n]["ChequeNumber"].ToString();
                             dgvEmp.Rows[i].Cells[14].Value = GetNoLeaveDays(Convert.ToInt64(DS.Tables[0].Rows[n]["EmployeeID"].ToString()));
-                            dgvEmp.Rows[i].Cells[12].Value = GetSalaryCut(i).ToString(General.GetCurrencyFormat());
-                            dgvEmp.Rows[i].Cells[19].Value = (General.Val(dgvEmp.Rows[i].Cells[6].Value) + General.Val(dgvEmp.Rows[i].Cells[11].Value) + General.Val(dgvEmp.Rows[i].Cells[7].Value) + General.Val(dgvEmp.Rows[i].Cells[16].Value)).ToString(General.GetCurrencyFormat());
-                            dgvEmp.Rows[i].Cells[20].Value = (General.Val(dgvEmp.Rows[i].Cells[12].Value) + General.Val(dgvEmp.Rows[i].Cells[13].Value) + General.Val(dgvEmp.Rows[i].Cells[14].Value)).ToString(General.GetCurrencyFormat());
                             dgvEmp.Rows[i].Cells[15].Value = General.Val(DS.Tables[0].Rows[n]["NoOfLeaveDays"]).ToString(General.GetNumericFormat());
+                            dgvEmp.Rows[i].Cells[12].Value = GetSalaryCut(i).ToString(General.GetCurrencyFormat());
+                            dgvEmp.Rows[i].Cells[19].Value = (General.Val(dgvEmp.Rows[i].Cells[6].Value) + General.Val(dgvEmp.Rows[i].Cells[11].Value) + General.Val(dgvEmp.Rows[i].Cells[7].Value)).ToString(General.GetCurrencyFormat());
+                            dgvEmp.Rows[i].Cells[20].Value = (General.Val(dgvEmp.Rows[i].Cells[12].Value) + General.Val(dgvEmp.Rows[i].Cells[13].Value) + General.Val(dgvEmp.Rows[i].Cells[14].Value)).ToString(General.GetCurrencyFormat());
                             dgvEmp.Rows[i].Cells[21].Value = DS.Tables[0].Rows[n]["LedgerID"].ToString();
                             dgvEmp.Rows[i].Cells[22].Value = "";
                             dgvEmp.Rows[i].Cells[23].Value = DS.Tables[0].Rows[n]["STType"].ToString();
