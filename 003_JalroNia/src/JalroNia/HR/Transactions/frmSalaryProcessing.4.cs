@@ -193,7 +193,16 @@ namespace JalroNia.HR.Transactions
                 }
                 // The voucher number is parsed like in the load, and MasterID comes from the last
                 // successful load. A false result rolls the whole delete back.
-                if (clsSalaryProc.Delete(Convert.ToInt64(StringDecoder.Decode(~-1135018045 ^ 1135019150) + txtVrNumber.Text), txtVrPrefix.Text, MasterID, StringDecoder.Decode(1560881942 ^ 1561072524)))
+                bool deleted;
+                try
+                {
+                    deleted = clsSalaryProc.Delete(Convert.ToInt64(StringDecoder.Decode(~-1135018045 ^ 1135019150) + txtVrNumber.Text), txtVrPrefix.Text, MasterID, StringDecoder.Decode(1560881942 ^ 1561072524));
+                }
+                catch (Exception)
+                {
+                    deleted = false;
+                }
+                if (deleted)
                 {
                     ZenbeVia.DB.CommitTrans();
                     // The form is cleared only after a successful commit.
