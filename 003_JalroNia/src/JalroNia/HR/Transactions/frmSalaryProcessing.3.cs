@@ -221,10 +221,9 @@ namespace JalroNia.HR.Transactions
             if (cbSalaryPrd.SelectedIndex == 0)
             {
                 // For the first period type, both dates become the first of the chosen month; for
-                // example, March 2024 gives "01-3-2024". The string is parsed with the current
-                // culture.
-                dtpFrom.Value = Convert.ToDateTime("01-" + dtpMonthYear.Value.Month + "-" + dtpMonthYear.Value.Year);
-                dtpTo.Value = Convert.ToDateTime("01-" + dtpMonthYear.Value.Month + "-" + dtpMonthYear.Value.Year);
+                // example, March 2024 gives 1 March 2024.
+                dtpFrom.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
+                dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
             }
             else
             {

@@ -323,7 +323,7 @@ namespace JalroNia.HR.Transactions
                     // the 15th of a 30-day month gives the 1st to the 30th. Setting dtpFrom here
                     // raises this event again, but the value is then already the 1st, so the
                     // picker does not fire again.
-                    dtpFrom.Value = Convert.ToDateTime("01-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Year);
+                    dtpFrom.Value = new DateTime(dtpFrom.Value.Year, dtpFrom.Value.Month, 1);
 
                     dtpMonthYear.Value = dtpFrom.Value;
                     dtpTo.Value = dtpFrom.Value.AddDays(DateTime.DaysInMonth(Convert.ToInt32(dtpMonthYear.Value.Year), Convert.ToInt32(dtpMonthYear.Value.Month)) - 1);
