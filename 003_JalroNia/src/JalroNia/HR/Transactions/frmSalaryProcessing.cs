@@ -88,11 +88,10 @@ namespace JalroNia.HR.Transactions
 
             dtpMonthYear.Value = SoftwareDate.Date;
             dtpDate.Value = SoftwareDate.Date;
-            // The period is built as a day-month-year string. Day 28 exists in every month, so the
-            // "To" date never fails to parse on short months. The parse depends on the current
-            // culture reading this order.
-            dtpFrom.Value = Convert.ToDateTime("01" + "-" + dtpMonthYear.Value.Month + "-" + dtpMonthYear.Value.Year);
-            dtpTo.Value = Convert.ToDateTime("28" + "-" + dtpMonthYear.Value.Month + "-" + dtpMonthYear.Value.Year);
+            // The period runs from the month's first day to its last, so it covers the whole month
+            // on short and long months.
+            dtpFrom.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
+            dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, DateTime.DaysInMonth(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month));
 
             disbleButton();
             // The next voucher number is fetched after the dates are set, as the last step of
