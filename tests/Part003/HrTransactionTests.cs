@@ -259,8 +259,8 @@ namespace Enterprise.Tests.Part003
                 w.SalesBill(to, salesman, 500);
                 return new[] { w.IncentiveProcess(from, to, "0", "0", name), w.IncentiveProcess(from, to, "5", "4", name) };
             });
-            Assert.Equal("1500|0|2|30|1530", lines[0]);
-            Assert.Equal("1500|500|4|20|2020", lines[1]);
+            Assert.Equal("1500|0|2|30|30", lines[0]);
+            Assert.Equal("1500|500|4|20|20", lines[1]);
         }
 
         // The employee window's save puts the employee's new ledger under the employees' account group, so that its ledger box

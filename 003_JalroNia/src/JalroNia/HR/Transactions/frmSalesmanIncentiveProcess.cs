@@ -154,9 +154,9 @@ namespace JalroNia.HR.Transactions
                             i1 = itotalamt1 * (iamt1 / 100);
 
                         dgvIncentive.Rows[i].Cells["IncentAmt"].Value = i1.ToString(General.GetNumericFormat());
-                        // Net adds total sales, incentive and special share. 10000 + 100 + 2000
-                        // gives 12100.
-                        dgvIncentive.Rows[i].Cells["NetAmt"].Value = (itotalamt1 + i1 + iperc1).ToString(General.GetNumericFormat());
+                        // Net is the incentive amount alone. A special share of 2000 at 5%
+                        // gives 100.
+                        dgvIncentive.Rows[i].Cells["NetAmt"].Value = (i1).ToString(General.GetNumericFormat());
 
 
                     }
