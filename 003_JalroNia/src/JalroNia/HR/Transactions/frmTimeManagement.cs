@@ -120,8 +120,10 @@ namespace JalroNia.HR.Transactions
                 emp.TransationDate = Convert.ToDateTime(dtpTransactionDate.Value);
                 DateTime dt = Convert.ToDateTime(dtpTransactionDate.Value);
                 emp.Remarks = txtRemarks.Text;
-                // CreatedBy is taken from the employee combo, not from cbDoneByEmployee.
-                emp.CreatedBy = Convert.ToInt64(cbEmployeeName.SelectedValue);
+                // CreatedBy is the user picked in cbDoneByEmployee, not the employee combo. The
+                // combo's value is the user name, so the ID is read from its row; with no pick it is
+                // the logged-in user, as clearControls means to preselect.
+                emp.CreatedBy = cbDoneByEmployee.SelectedItem is DataRowView ? Convert.ToInt64(((DataRowView)cbDoneByEmployee.SelectedItem)["UserID"]) : General.USERID;
                 emp.IsActive = true;
                 emp.ActionStatus = ((int)OperationalMode.New).ToString();
                 emp.VoucherForm = "";
@@ -260,6 +262,7 @@ namespace JalroNia.HR.Transactions
                     // The transaction begun in Save is ended here on both paths.
                     DB.CommitTrans();
                     IsEdit = false;
+                    clearControls();
                     txtEmpCode.Focus();
                 }
                 else
