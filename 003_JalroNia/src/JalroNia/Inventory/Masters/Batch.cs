@@ -114,7 +114,15 @@ namespace JalroNia.Inventory.Masters
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            long i = Save();
+            try
+            {
+                long i = Save();
+            }
+            catch (FormatException)
+            {
+                System.Windows.Forms.MessageBox.Show("Enter valid numeric values before saving.");
+                return;
+            }
             this.Hide();
         }
 
@@ -190,8 +198,8 @@ namespace JalroNia.Inventory.Masters
         }
         /// <summary>
         /// Builds the batch update from the grid row selected at call time and the edit fields.
-        /// Throws if no row is selected or if the auto barcode, prices or combo values don't
-        /// convert to numbers; btnSave_Click does not catch this.
+        /// An empty price is saved as 0. Throws if no row is selected or if the auto barcode or
+        /// combo values don't convert to numbers; btnSave_Click catches only the conversion errors.
         /// </summary>
         private long Save()
         {
@@ -203,9 +211,9 @@ namespace JalroNia.Inventory.Masters
             obj.BatchNo = txtBatch.Text;
             obj.WarehouseID = Convert.ToInt64(cbWarehouseCombo.SelectedValue);
             obj.BrandID = Convert.ToInt64(cbBrands.SelectedValue);
-            obj.StdPurchasePrice = Convert.ToDouble(txtPurchasePrice.Text);
-            obj.StdSalesPrice = Convert.ToDouble(txtSalePrice.Text);
-            obj.MRP = Convert.ToDouble(txtMrp.Text);
+            obj.StdPurchasePrice = General.Val(txtPurchasePrice.Text);
+            obj.StdSalesPrice = General.Val(txtSalePrice.Text);
+            obj.MRP = General.Val(txtMrp.Text);
             obj.Specification = txtSpecification.Text;
             // Stores the result in the field i as well as returning it; btnSave_Click's local i
             // shadows that field.
@@ -214,6 +222,11 @@ namespace JalroNia.Inventory.Masters
 
 
         private void dgvBatches_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            LoadControls();
+        }
+
+        private void dgvBatches_SelectionChanged(object sender, EventArgs e)
         {
             LoadControls();
         }
@@ -580,6 +593,7 @@ namespace JalroNia.Inventory.Masters
             this.dgvBatches.Size = new System.Drawing.Size(470, 205);
             this.dgvBatches.TabIndex = 199;
             this.dgvBatches.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBatches_CellClick);
+            this.dgvBatches.SelectionChanged += new System.EventHandler(this.dgvBatches_SelectionChanged);
             // 
             // cbBrands
             // 
