@@ -125,10 +125,11 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// The shared flag is not reset, so its last value carries into the next entry. isEdit is
-        /// also left unchanged.
+        /// reset, so the next Save adds a new brand.
         /// </summary>
         private void ClearControls()
         {
+            isEdit = false;
             txtShortName.Text = "";
             txtName.Text = "";
             txtRemarks.Text = "";
