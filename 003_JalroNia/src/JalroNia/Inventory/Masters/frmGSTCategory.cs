@@ -76,9 +76,9 @@ namespace JalroNia.Inventory.Masters
                 txtSSGSTPerc.Text = obj.SSGSTPerc.ToString();
                 txtSCGSTPerc.Text = obj.SCGSTPerc.ToString();
                 txtSIGSTPerc.Text = obj.SIGSTPerc.ToString();
-                txtSCessPerc.Text = obj.PCessPerc.ToString();
+                txtSCessPerc.Text = obj.SCessPerc.ToString();
                 txtSAddCessPerc.Text = obj.SAddCessPerc.ToString();
-                txtSCCessPerc.Text = obj.SCessPerc.ToString();
+                txtSCCessPerc.Text = obj.SCCessPerc.ToString();
 
 
                 txtPSGSTPerc.Text = obj.PSGSTPerc.ToString();
