@@ -37,13 +37,12 @@ namespace IxdeNex.Masters
                                       {"@isCommon", isCommon },
                                        { "@UserID", General.USERID} };
                // The scalar returned by the procedure is converted to an int; a failed call or a
-               // result that cannot be converted returns 0, so callers cannot tell a database
-               // failure from a zero result.
+               // result that cannot be converted throws to the caller, so only a duplicate gives 0.
                return Convert.ToInt32(DB.ExecuteScalar_SP("USP_STK_Add_GroupCategory", ObjParm));
            }
            catch (Exception ex)
            {
-               return 0;
+               throw;
            }
 
        }
@@ -65,7 +64,7 @@ namespace IxdeNex.Masters
            }
            catch (Exception ex)
            {
-               return 0;
+               throw;
            }
        }
        public int Delete()

@@ -124,13 +124,13 @@ namespace JalroNia.Inventory.Masters
 
             }
             catch(Exception ex)
-            { }
+            { throw; }
             return 0;
         }
 
         /// <summary>
-        /// A return of 0 means a duplicate name or a failure; the caller reports both as an
-        /// existing name.
+        /// A return of 0 means a duplicate name, which the caller reports as an existing name.
+        /// Failures are passed on to the caller.
         /// </summary>
         private int Edit()
         {
@@ -147,7 +147,7 @@ namespace JalroNia.Inventory.Masters
 
             }
             catch(Exception ex)
-            { }
+            { throw; }
             return 0;
         }
 
@@ -192,7 +192,7 @@ namespace JalroNia.Inventory.Masters
                 }
                 else
                 {
-                    // Save returns the new ID, or 0 when the name already exists or saving threw.
+                    // Save returns the new ID, or 0 when the name already exists.
                     // The ID is kept so it can be handed back to the product-group screen.
                     if ((this.GroupCategoryID = Save()) != 0) // Save Category
                     {
@@ -220,7 +220,7 @@ namespace JalroNia.Inventory.Masters
                 }
             }
             catch(Exception ex)
-            { }
+            { General.ShowErrorMessage(ex.Message, MultiLang.GetLangText(1030), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000)); }
         }
 
         /// <summary>
