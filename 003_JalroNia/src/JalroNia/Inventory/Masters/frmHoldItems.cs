@@ -229,7 +229,7 @@ namespace JalroNia.Inventory.Masters
         private void dgvHoldItems_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Header clicks come with a column index of -1 or a row index of -1.
-            if (e.ColumnIndex > -1)
+            if (e.ColumnIndex > -1 && e.RowIndex > -1)
             {
                 if (dgvHoldItems.Columns[e.ColumnIndex].Name == "Remove")
                 {
@@ -239,7 +239,9 @@ namespace JalroNia.Inventory.Masters
                     }
                     // A click on the Remove link takes the row's hidden HoldItemID, and the grid
                     // row goes only after the delete succeeds.
-                    int HoldItemID = Convert.ToInt32(dgvHoldItems.Rows[e.RowIndex].Cells["HoldItemID"].FormattedValue.ToString());
+                    int HoldItemID;
+                    if (!int.TryParse(dgvHoldItems.Rows[e.RowIndex].Cells["HoldItemID"].FormattedValue.ToString(), out HoldItemID))
+                        return;
 
                     if (DeleteHoldItem(HoldItemID))
                     {
