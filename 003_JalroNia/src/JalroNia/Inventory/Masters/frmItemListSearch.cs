@@ -132,20 +132,22 @@ namespace JalroNia.Inventory.Masters
 
         private void dgvReport_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (dgvReport.CurrentRow == null)
+                return;
             if (txtBarcode != null)
             {
-                txtBarcode.Text = dgvReport.CurrentRow.Cells["BARCODE"].Value.ToString();
+                txtBarcode.Text = "" + dgvReport.CurrentRow.Cells["BARCODE"].Value;
                 this.Close();
             }
             else if (txtData != null)
             {
                 if (SearchType == "BarCode")
                 {
-                    txtData.Text = dgvReport.CurrentRow.Cells["BARCODE"].Value.ToString();
+                    txtData.Text = "" + dgvReport.CurrentRow.Cells["BARCODE"].Value;
                 }
                 else
                 {
-                    txtData.Text = dgvReport.CurrentRow.Cells["ITEMNAME"].Value.ToString();
+                    txtData.Text = "" + dgvReport.CurrentRow.Cells["ITEMNAME"].Value;
                 }
                 this.Close();
             }
