@@ -226,6 +226,7 @@ namespace JalroNia.Inventory.Masters
             this.txtBarcode.Name = "txtBarcode";
             this.txtBarcode.Size = new System.Drawing.Size(142, 24);
             this.txtBarcode.TabIndex = 0;
+            this.txtBarcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBarcode_KeyDown);
             // 
             // dataGridView1
             // 
