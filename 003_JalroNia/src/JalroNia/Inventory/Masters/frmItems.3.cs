@@ -409,9 +409,9 @@ namespace JalroNia.Inventory.Masters
                 cbItemName.Select();
                 return false;
             }
-            else if ((txtManualBarcode.Text + txtBarcode2.Text + txtBarCode3.Text + txtBarCode4.Text + txtBarCode5.Text + txtBarCode6.Text + txtBarCode7.Text + txtBarCode8.Text + txtBarCode9.Text + txtBarCode10.Text).Trim().Length > 3)
+            else if ((txtManualBarcode.Text + txtBarcode2.Text + txtBarCode3.Text + txtBarCode4.Text + txtBarCode5.Text + txtBarCode6.Text + txtBarCode7.Text + txtBarCode8.Text + txtBarCode9.Text + txtBarCode10.Text).Trim().Length > 3 && !ValidateDuplicatebarcode())
             {
-                return (ValidateDuplicatebarcode());
+                return false;
             }
             else if (cbBrands.SelectedIndex < 0)
             {
