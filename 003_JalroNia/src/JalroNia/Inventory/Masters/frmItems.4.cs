@@ -119,7 +119,7 @@ namespace JalroNia.Inventory.Masters
 
             obj.BaseUnitRemarks = txtUnitRemarks1.Text;
 
-            obj.MinSalePrice = Convert.ToDouble(txtMinSalesPrice.Text);
+            obj.MinSalePrice = General.Val(txtMinSalesPrice.Text);
 
             // Unit 2 is stored only when a unit with ID above 0 is chosen. Otherwise all its
             // fields are cleared, so a barcode or price typed without a unit is discarded.
