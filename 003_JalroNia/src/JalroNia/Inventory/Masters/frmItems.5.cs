@@ -17,7 +17,7 @@ namespace JalroNia.Inventory.Masters
         /// <summary>
         /// Writes the form back over an existing product, then rebuilds its units and
         /// price-category rates. Returns the ProductBatchID on success and 0 on any failure. Msg is
-        /// set only for the duplicate-name and no-rows cases.
+        /// set for the duplicate-name and no-rows cases and to the error text on any exception.
         /// </summary>
         private Int64 Edit()
         {
@@ -159,6 +159,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
+                Msg = ex.Message;
                 return 0;
             }
         }
@@ -222,9 +223,8 @@ namespace JalroNia.Inventory.Masters
                 // entry either way.
                 InitializationProductCode();
 
-                // Any non-zero count, including -1, counts as success here. Edit treats only a
-                // positive count as success.
-                if (count != 0)
+                // Only a positive count counts as success here, as in Edit.
+                if (count > 0)
                 {
                     if (ZenbeVia.Settings.InventorySettings.UseProductImages)
                     {
@@ -264,10 +264,13 @@ namespace JalroNia.Inventory.Masters
                     
                     return obj.ProductBatchID;
                 }
+                if (count == -1)
+                    Msg = "Item name already exist\nEnter another name";
                 return 0;
             }
             catch (Exception ex)
             {
+                Msg = ex.Message;
                 return 0;
             }
         }
