@@ -95,14 +95,21 @@ namespace JalroNia.Inventory.Masters
                     else
                     {
                         DB.RollbackTrans();
-                        General.ShowErrorMessage("Error while saving Item Details", MultiLang.GetLangText(1040), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000));
+                        if (Msg != "")
+                            General.ShowMessageBox(Msg);
+                        else
+                            General.ShowErrorMessage("Error while saving Item Details", MultiLang.GetLangText(1040), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000));
                         General.SaveUserActions("Adding Item Details-> " + cbItemName.Text, "", FormCode, "");
                     }
 
                 }
             }
         }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                try { DB.RollbackTrans(); } catch (Exception) { }
+                General.ShowMessageBox(ex.Message);
+            }
         }
 
         /// <summary>
@@ -532,10 +539,10 @@ namespace JalroNia.Inventory.Masters
             try
             {
                
-                    if (dgvBatches.Rows.Count > 0)
+                    if (dgvBatches.Rows.Count > 0 && dgvBatches.SelectedRows.Count == 0)
                     {
-                        // The first batch row is always selected before the query, so the status
-                        // shown is for that row and not the one clicked.
+                        // The first batch row is selected only when no row is selected, so the
+                        // status shown is for the row the user clicked.
                         dgvBatches.Rows[0].Selected = true;
                     }
                     DataSet DS = new DataSet();
