@@ -463,7 +463,7 @@ namespace JalroNia.Inventory.Masters
 
         private void btnBatch_Click(object sender, EventArgs e)
         {
-            // With no selected search row, the batch form is opened with ProductID -1.
+            // With no selected search row, the loaded item's ProductID is used, or -1 if none.
             long ProductID = -1;
             try
             {
@@ -471,7 +471,8 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
-
+                if (obj.ProductID > 0)
+                    ProductID = obj.ProductID;
             }
             frmProductBatch frm = new frmProductBatch();
             frm.ProductID = ProductID;
