@@ -225,11 +225,12 @@ namespace JalroNia.Inventory.Masters
                 string IImagePath = Settings.InventorySettings.ProductImagePath;
                 // The file name is built from the branch and the product batch, so each batch in
                 // each branch has one image that a new save overwrites. Any failure, such as an
-                // empty picture box, is ignored.
+                // empty picture box, is reported to the user.
                 pbProduct.Image.Save(IImagePath + "\\ProductImage_" + ZenbeVia.General.BRANCHID + "_" + obj.ProductBatchID + ".jpg", ImageFormat.Jpeg);
             }
             catch (Exception x)
             {
+                ZenbeVia.General.ShowMessageBox("Could not save the product image: " + x.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             } 
 
         }
