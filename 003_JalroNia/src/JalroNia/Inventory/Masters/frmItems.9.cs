@@ -221,15 +221,15 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                // Prefixing "1" makes an empty box parse as 1 instead of throwing, so the test
-                // passes whenever the text is blank or all digits. The value used is therefore the
-                // typed digits with a leading 1, e.g. "5" becomes 15 and gives 1/15 = 0.066667.
-                if (Convert.ToInt32("1" + txtInvUnit5.Text) > 0)
+                // An empty box throws and is ignored by the catch, so the test passes only for a
+                // positive whole number. The value used is the typed digits, e.g. "5" gives
+                // 1/5 = 0.2.
+                if (Convert.ToInt32(txtInvUnit5.Text) > 0)
                 {
                     // The inverse goes to six decimal places so the small fraction keeps its
                     // precision; a non-numeric entry throws and is ignored by the empty catch,
                     // leaving txtUnit5 unchanged.
-                    txtUnit5.Text = Math.Round((Convert.ToDecimal(1 / Convert.ToDouble("1" + txtInvUnit5.Text))), 6).ToString();
+                    txtUnit5.Text = Math.Round((Convert.ToDecimal(1 / Convert.ToDouble(txtInvUnit5.Text))), 6).ToString();
                 }
             }
             catch (Exception)
@@ -244,9 +244,9 @@ namespace JalroNia.Inventory.Masters
             {
                 // Convert.ToInt32 rejects a decimal point, so a fractional entry throws here and
                 // the paired txtUnit6 is left as it was.
-                if (Convert.ToInt32("1" + txtInvUnit6.Text) > 0)
+                if (Convert.ToInt32(txtInvUnit6.Text) > 0)
                 {
-                    txtUnit6.Text = Math.Round((Convert.ToDecimal(1 / Convert.ToDouble("1" + txtInvUnit6.Text))), 6).ToString();
+                    txtUnit6.Text = Math.Round((Convert.ToDecimal(1 / Convert.ToDouble(txtInvUnit6.Text))), 6).ToString();
                 }
             }
             catch (Exception)
@@ -260,10 +260,10 @@ namespace JalroNia.Inventory.Masters
             try
             {
 
-                if (Convert.ToDouble("1" + txtUnit4.Text) > 0)
+                if (Convert.ToDouble(txtUnit4.Text) > 0)
                 {
                     double d = 0;
-                    d = (1 / Convert.ToDouble("1" + txtUnit4.Text));
+                    d = (1 / Convert.ToDouble(txtUnit4.Text));
                     // The inverse is rounded to only two places, unlike the six used in the other
                     // direction, so typing in one box and then the other does not round-trip
                     // exactly.
@@ -281,10 +281,10 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                if (Convert.ToDouble("1" + txtUnit5.Text) > 0)
+                if (Convert.ToDouble(txtUnit5.Text) > 0)
                 {
                     double d = 0;
-                    d = (1 / Convert.ToDouble("1" + txtUnit5.Text));
+                    d = (1 / Convert.ToDouble(txtUnit5.Text));
                     txtInvUnit5.Text = Math.Round(Convert.ToDecimal(d), 2).ToString();
                 }
 
@@ -299,10 +299,10 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                if (Convert.ToDouble("1" + txtUnit6.Text) > 0)
+                if (Convert.ToDouble(txtUnit6.Text) > 0)
                 {
                     double d = 0;
-                    d = (1 / Convert.ToDouble("1" + txtUnit6.Text));
+                    d = (1 / Convert.ToDouble(txtUnit6.Text));
                     txtInvUnit6.Text = Math.Round(Convert.ToDecimal(d), 2).ToString();
                 }
             }
