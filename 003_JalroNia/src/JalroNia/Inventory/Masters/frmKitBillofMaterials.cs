@@ -175,10 +175,10 @@ namespace JalroNia.Inventory.Masters
                         }
                         e.Handled = true;
                     }
-                    else if (ColName == "RmQty")
+                    else if (ColName == "RmQty" || ColName == "RmPURate")
                     {
-                        // The quantity is parsed and stored in the currency format, so non-numeric
-                        // text becomes the value Val returns.
+                        // The quantity or rate is parsed and stored in the currency format, so
+                        // non-numeric text becomes the value Val returns.
                         dgvRM.CurrentCell.Value = ZenbeVia.General.Val(txtRmData.Text).ToString(ZenbeVia.General.GetCurrencyFormat());
                         dgvRM.FocusToNextColumn();
                         e.Handled = true;
@@ -423,7 +423,16 @@ namespace JalroNia.Inventory.Masters
                 // The master and all detail lines are written inside one transaction. Any failed
                 // detail rolls the whole bill back, and the form closes only after a commit.
                 ZenbeVia.DB.BeginTrans();
-                if (Save())
+                bool saved;
+                try
+                {
+                    saved = Save();
+                }
+                catch (System.Exception)
+                {
+                    saved = false;
+                }
+                if (saved)
                 {
                     ZenbeVia.DB.CommitTrans();
                     ClearControls();
@@ -650,6 +659,7 @@ namespace JalroNia.Inventory.Masters
                 dSet = ObjBOM.LoadBillofMaster();
                 if (dSet.Tables[0].Rows.Count > 0)
                 {
+                    dgvRM.ClearGridView();
                     txtQty.Text = dSet.Tables[0].Rows[0]["Qty"].ToString();
                     cbUnit.SelectedValue = System.Convert.ToInt32(dSet.Tables[0].Rows[0]["UnitID"].ToString());
                     // The master ID is kept so that an edit and save updates this bill instead of
@@ -688,9 +698,10 @@ namespace JalroNia.Inventory.Masters
                 else
                 {
                     // When the product has no bill, the form is cleared, which also resets isEdit,
-                    // and the grid is enabled for new entry.
+                    // and the grid and Save are enabled for new entry.
                     ClearControls();
                     EnableControls();
+                    EnableButtons();
                 }
            }
             catch (System.Exception Ex)
@@ -712,6 +723,8 @@ namespace JalroNia.Inventory.Masters
         private void EnableControls()
         {
             dgvRM.Enabled = true;
+            txtQty.Enabled = true;
+            cbUnit.Enabled = true;
         }
         private void BtnEdit_Click(object sender, System.EventArgs e)
         {
