@@ -188,7 +188,15 @@ namespace JalroNia.Inventory.Masters
                 // fields unchanged.
                 DataTable dt = ds.Tables[0];
                 // An unknown code or batch returns no rows. The previous batch, unit and item name
-                // then stay in place.
+                // are then cleared, so Add cannot save against them.
+                if (dt.Rows.Count == 0)
+                {
+                    SPProductBatchID = 0;
+                    UnitID = 0;
+                    ItemName = "";
+                    lblItemName.Text = "";
+                    cbUnit.SelectedIndex = -1;
+                }
                 if (dt.Rows.Count > 0)
                 {
                     try
