@@ -290,7 +290,7 @@ namespace JalroNia.Inventory.Masters
         /// <summary>
         /// This constructor stores partyType and builds the caption from MultiLang text 230, a " -
         /// " and Title. Unlike the first overload, it sets no grid code before layout, applies no
-        /// size and wires no button handlers.
+        /// size and wires no add, edit or delete handler.
         /// </summary>
         public frmMasterView(string Form_Code, string partyType1, string Title = "")
         {
@@ -300,6 +300,13 @@ namespace JalroNia.Inventory.Masters
             // With an empty Title the caption still ends in " - ".
             this.Text = MultiLang.GetLangText(230) + " - " + Title;
             InitializeForm();
+
+            ZenbeVia.General.loadComboBoxFromGridColumns(dgvMaster, ref cbSearchType);
+
+            btnRefresh.Click += new EventHandler(btnRefresh_Click);
+            btnExportText.Click += new EventHandler(btnExportText_Click);
+
+            chkSummary.CheckedChanged += new EventHandler(chkSummary_CheckedChanged);
         }
 
         /// <summary>
@@ -325,9 +332,8 @@ namespace JalroNia.Inventory.Masters
                 // On the first load the grid is empty, so row 0 and scroll position 0 are used.
                 if (dgvMaster.Rows.Count > 0)
                 {
-                    // This assumes a row is selected whenever rows exist, because MultiSelect is
-                    // false and selection is restored after each load.
-                    SelRow = dgvMaster.SelectedRows[0].Index;
+                    // When rows exist but none is selected, row 0 is used.
+                    SelRow = dgvMaster.SelectedRows.Count > 0 ? dgvMaster.SelectedRows[0].Index : 0;
                     FristScrollingRowIndex = dgvMaster.FirstDisplayedScrollingRowIndex;
                 }
 
