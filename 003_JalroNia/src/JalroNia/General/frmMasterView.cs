@@ -362,7 +362,7 @@ namespace JalroNia.General
                     if (Action == (int) ActionToPerform.ADD)
                     {
                         frmUsers f = new frmUsers();
-                        f.MdiParent = GeneralClass.frmMdi;
+                        f.Owner = GeneralClass.frmMdi;
                         f.ShowDialog();
                         // ShowDialog blocks until the editor closes, so the reload sees what it
                         // saved.
@@ -387,7 +387,7 @@ namespace JalroNia.General
                         usr.PassKey = dgvMaster.SelectedRows[0].Cells["PassKey"].Value.ToString();
 
                         frmUsers f = new frmUsers(usr);
-                        f.MdiParent = GeneralClass.frmMdi;
+                        f.Owner = GeneralClass.frmMdi;
                         f.ShowDialog();
                         RefreshForm();
                     }
@@ -405,7 +405,7 @@ namespace JalroNia.General
                     if (Action == (int) ActionToPerform.ADD)
                     {
                         frmCounter frm = new frmCounter();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }
@@ -415,7 +415,7 @@ namespace JalroNia.General
                         ZenbeVia.Counter cntr = new ZenbeVia.Counter();
                         var CounterID = Convert.ToInt64(dgvMaster.SelectedRows[0].Cells["CounterID"].Value.ToString());
                         frmCounter frm = new frmCounter(CounterID);
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }
@@ -445,7 +445,7 @@ namespace JalroNia.General
                     if (Action == (int) ActionToPerform.ADD)
                     {
                         frmUserTypes frm = new frmUserTypes();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }
@@ -467,7 +467,7 @@ namespace JalroNia.General
                             userType.isDeletable = Convert.ToBoolean(dgvMaster.SelectedRows[0].Cells["isDeletable"].Value.ToString());
 
                             frmUserTypes frm = new frmUserTypes(userType);
-                            frm.MdiParent = GeneralClass.frmMdi;
+                            frm.Owner = GeneralClass.frmMdi;
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -503,7 +503,7 @@ namespace JalroNia.General
                     if (Action == (int) ActionToPerform.ADD)
                     {
                         frmRemainders frm = new frmRemainders();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }
@@ -527,7 +527,7 @@ namespace JalroNia.General
                                 Convert.ToInt32("" + dgvMaster.SelectedRows[0].Cells["Numberofdays"].Value);
 
                             frmRemainders frm = new frmRemainders(remainder);
-                            frm.MdiParent = GeneralClass.frmMdi;
+                            frm.Owner = GeneralClass.frmMdi;
                             frm.ShowDialog();
                             RefreshForm();
                         }

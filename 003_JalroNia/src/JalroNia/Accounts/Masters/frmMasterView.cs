@@ -323,7 +323,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmCostCentre frm = new frmCostCentre();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         // Waits for the entry form to close, so the refresh that follows shows the
                         // new record.
                         frm.ShowDialog();
@@ -379,7 +379,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAccGroups frm = new frmAccGroups();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -455,7 +455,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAccLedgers frm = new frmAccLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -558,7 +558,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmFinancialYear frm = new frmFinancialYear();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -652,7 +652,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmPartyCategory frm = new frmPartyCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -693,7 +693,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmParties frm = new frmParties(partyType,false);
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -845,7 +845,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmPrivilageCard frm = new frmPrivilageCard();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }
@@ -898,7 +898,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmBranchLedgers frm = new frmBranchLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }

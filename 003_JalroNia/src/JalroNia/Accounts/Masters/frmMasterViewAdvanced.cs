@@ -353,7 +353,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmCostCentre frmCC = new frmCostCentre();
-                        frmCC.MdiParent = GeneralClass.frmMdi;
+                        frmCC.Owner = GeneralClass.frmMdi;
                         frmCC.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -402,7 +402,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmAccGroups frmAccGr = new frmAccGroups();
-                        frmAccGr.MdiParent = GeneralClass.frmMdi;
+                        frmAccGr.Owner = GeneralClass.frmMdi;
                         frmAccGr.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -467,7 +467,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmAccLedgers frmLeg = new frmAccLedgers();
-                        frmLeg.MdiParent = GeneralClass.frmMdi;
+                        frmLeg.Owner = GeneralClass.frmMdi;
                         frmLeg.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -563,7 +563,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmFinancialYear frmFin = new frmFinancialYear();
-                        frmFin.MdiParent = GeneralClass.frmMdi;
+                        frmFin.Owner = GeneralClass.frmMdi;
                         frmFin.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -646,7 +646,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmPartyCategory frmParyCat = new frmPartyCategory();
-                        frmParyCat.MdiParent = GeneralClass.frmMdi;
+                        frmParyCat.Owner = GeneralClass.frmMdi;
                         frmParyCat.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -683,7 +683,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmParties frmParty = new frmParties(partyType, false);
-                        frmParty.MdiParent = GeneralClass.frmMdi;
+                        frmParty.Owner = GeneralClass.frmMdi;
                         frmParty.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -844,7 +844,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmPrivilageCard frmPriv = new frmPrivilageCard();
-                        frmPriv.MdiParent = GeneralClass.frmMdi;
+                        frmPriv.Owner = GeneralClass.frmMdi;
                         frmPriv.ShowDialog();
                         RefreshForm();
                     }
@@ -892,7 +892,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmBranchLedgers frmBranchLeg = new frmBranchLedgers();
-                        frmBranchLeg.MdiParent = GeneralClass.frmMdi;
+                        frmBranchLeg.Owner = GeneralClass.frmMdi;
                         frmBranchLeg.ShowDialog();
                         RefreshForm();
                     }
@@ -936,7 +936,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == 0)
                     {
                         frmUserLedgers frmUserLeg = new frmUserLedgers();
-                        frmUserLeg.MdiParent = GeneralClass.frmMdi;
+                        frmUserLeg.Owner = GeneralClass.frmMdi;
                         frmUserLeg.ShowDialog();
                         RefreshForm();
                     }

@@ -239,7 +239,7 @@ namespace JalroNia.FAM.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmFixedAssets objFixedAsets = new frmFixedAssets();
-                        objFixedAsets.MdiParent = GeneralClass.frmMdi;
+                        objFixedAsets.Owner = GeneralClass.frmMdi;
                         objFixedAsets.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -328,7 +328,7 @@ namespace JalroNia.FAM.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAssetTypes objAssetTypes = new frmAssetTypes();
-                        objAssetTypes.MdiParent = GeneralClass.frmMdi;
+                        objAssetTypes.Owner = GeneralClass.frmMdi;
                         objAssetTypes.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -368,7 +368,7 @@ namespace JalroNia.FAM.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAssetDepartment objAssetDepartment = new frmAssetDepartment();
-                        objAssetDepartment.MdiParent = GeneralClass.frmMdi;
+                        objAssetDepartment.Owner = GeneralClass.frmMdi;
                         objAssetDepartment.ShowDialog();
                         btnRefresh_Click(null, null);
                     }

@@ -473,7 +473,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmItems ifm = new frmItems();
-                        ifm.MdiParent = GeneralClass.frmMdi;
+                        ifm.Owner = GeneralClass.frmMdi;
                         ifm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -553,7 +553,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSchemes frm = new frmSchemes();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -599,7 +599,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmProductGroup frm = new frmProductGroup();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -680,7 +680,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmProductCategory frm = new frmProductCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -729,7 +729,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmSalesRoute frm = new frmSalesRoute();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -782,7 +782,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmBrands frm = new frmBrands();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -829,7 +829,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmPriceCategory frm = new frmPriceCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -877,7 +877,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmGroupCategory frm = new frmGroupCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -929,7 +929,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmSections frm = new frmSections();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -981,7 +981,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmUnitofMeasure frm = new frmUnitofMeasure();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1089,7 +1089,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmVehicle frm = new frmVehicle();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1146,7 +1146,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmWarehouse frm = new frmWarehouse();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1196,7 +1196,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         TaxCategory frm = new TaxCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1250,7 +1250,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmSalesManRoute frm = new frmSalesManRoute();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1351,7 +1351,7 @@ namespace JalroNia.Inventory.Masters
                     {
 
                         frmSittingTables frm = new frmSittingTables();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }

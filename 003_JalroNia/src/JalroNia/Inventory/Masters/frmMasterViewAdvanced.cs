@@ -96,23 +96,23 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 // Any exception raised while editing, such as a failed Convert on a DBNull cell,
-                // ends up in the empty catch below. The user then sees no message and the grid is
+                // ends up in the catch below, which shows its message to the user. The grid is
                 // not reloaded.
                 Action = Convert.ToInt32(ActionToPerform.EDIT);
                 PerformActions();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { General.ShowMessageBox(ex.Message, Strings.CAPTIONERROR, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
             try
             {
                 // Exceptions thrown during delete are caught here the same way as for edit.
-                // Nothing is shown to the user after them.
+                // Their message is shown to the user.
                 Action = Convert.ToInt32(ActionToPerform.DELETE);
                 PerformActions();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { General.ShowMessageBox(ex.Message, Strings.CAPTIONERROR, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
         private void btnRefresh_Click(object sender, EventArgs e)
         {
@@ -274,7 +274,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmItems mdiChildAdd = new frmItems();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         // ShowDialog blocks until the editor closes, so the refresh that follows
                         // picks up the record just added.
                         mdiChildAdd.ShowDialog();
@@ -357,7 +357,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSchemes mdiChildAdd = new frmSchemes();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -399,7 +399,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmProductGroup mdiChildAdd = new frmProductGroup();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -472,7 +472,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmProductCategory mdiChildAdd = new frmProductCategory();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -515,7 +515,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSalesRoute mdiChildAdd = new frmSalesRoute();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -566,7 +566,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmBrands mdiChildAdd = new frmBrands();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -605,7 +605,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmPriceCategory mdiChildAdd = new frmPriceCategory();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -647,7 +647,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmGroupCategory mdiChildAdd = new frmGroupCategory();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -687,7 +687,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSections mdiChildAdd = new frmSections();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -729,7 +729,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmUnitofMeasure mdiChildAdd = new frmUnitofMeasure();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -817,7 +817,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmVehicle mdiChildAdd = new frmVehicle();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -866,7 +866,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmWarehouse mdiChildAdd = new frmWarehouse();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -909,7 +909,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         TaxCategory mdiChildAdd = new TaxCategory();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -951,7 +951,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmGSTCategory mdiChildAdd = new frmGSTCategory();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1004,7 +1004,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSalesManRoute mdiChildAdd = new frmSalesManRoute();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1087,7 +1087,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSittingTables mdiChildAdd = new frmSittingTables();
-                        mdiChildAdd.MdiParent = GeneralClass.frmMdi;
+                        mdiChildAdd.Owner = GeneralClass.frmMdi;
                         mdiChildAdd.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
