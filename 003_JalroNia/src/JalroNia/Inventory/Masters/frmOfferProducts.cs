@@ -243,6 +243,7 @@ namespace JalroNia.Inventory.Masters
             cbProductBatch.SelectedIndex = -1;
             cbProductBatchOffer.SelectedIndex = -1;
             dgvOfferProducts.Rows.Clear();
+            Row = 0;
             dgvProductBatches.Visible=false;
             btnDelete.Enabled = false;
             try
@@ -266,7 +267,10 @@ namespace JalroNia.Inventory.Masters
                 if (dgvOfferProducts.Columns[e.ColumnIndex].Name == "RemoveCol")
                 {
                     dgvOfferProducts.Rows.RemoveAt(e.RowIndex);
-                    Row--;
+                    if (e.RowIndex < Row)
+                    {
+                        Row--;
+                    }
                 }
             }
             catch (Exception ex)
@@ -342,6 +346,7 @@ namespace JalroNia.Inventory.Masters
                     catch(Exception ex)
                     {
                         DB.RollbackTrans();
+                        General.ShowMessageBox("OfferProduct is not saved please try again!", "Briterel Pvt Ltd", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
                 else
@@ -408,6 +413,7 @@ namespace JalroNia.Inventory.Masters
                     catch (Exception ex)
                     {
                         DB.RollbackTrans();
+                        General.ShowMessageBox("OfferProduct is not saved please try again!", "Briterel Pvt Ltd", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
                 }
@@ -439,6 +445,9 @@ namespace JalroNia.Inventory.Masters
         {
             dgvOfferProducts.Rows.Clear();
             Row = 0;
+            IsEdit = false;
+            OfferProductMasterID = 0;
+            btnDelete.Enabled = false;
             try
             {
                 object[,] paramMaster =  
