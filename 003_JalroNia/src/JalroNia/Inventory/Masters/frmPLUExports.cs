@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Masters
                     ProductCode = dsProduct.Tables[0].Rows[i]["ProductCode"].ToString();
                     // Takes the five characters after the first one, so the barcode must have at
                     // least six characters; for "2123456" this gives "12345". A shorter barcode
-                    // throws, the catch closes the file and no message is shown.
+                    // throws, the catch closes the file and shows the error message.
                     Barcode = dsProduct.Tables[0].Rows[i]["Barcode"].ToString().Substring(1, 5);
                     ItemName = dsProduct.Tables[0].Rows[i]["ProductName"].ToString();
                     IsWeighable = dsProduct.Tables[0].Rows[i]["IsWeighable"].ToString();
@@ -227,9 +227,10 @@ namespace JalroNia.Inventory.Masters
 
                 General.ShowMessageBox("File has been successfully saved", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 sw.Close();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         /// <summary>
