@@ -37,7 +37,7 @@ namespace JalroNia.Inventory.Masters
                     if (dSet.Tables[0].Rows.Count > 0)
                     {
                         dgvProductDescriptions.Rows.Clear();
-                        dgvProductDescriptions.Rows.Add(50);
+                        dgvProductDescriptions.Rows.Add(Math.Max(50, dSet.Tables[0].Rows.Count));
                         for (int i = 0; i < dSet.Tables[0].Rows.Count; i++)
                         {
                             dgvProductDescriptions.Rows[i].Cells["Description"].Value = dSet.Tables[0].Rows[i]["Description"].ToString();
@@ -55,7 +55,13 @@ namespace JalroNia.Inventory.Masters
                 }
             }
 
-            catch (Exception ) { }
+            catch (Exception ex)
+            {
+                dgvProductDescriptions.Rows.Clear();
+                dgvProductDescriptions.Rows.Add(50);
+                cbProductGroup.SelectedIndex = -1;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
@@ -63,6 +69,8 @@ namespace JalroNia.Inventory.Masters
             object[,] param, param1;
             int id = 0;
             bool state = false;
+            if (cbProductGroup.SelectedIndex == -1 || cbProductGroup.SelectedValue == null)
+            { return; }
 
             param1 = new Object[,] { { "@GroupID", cbProductGroup.SelectedValue },
                                  {"@Branchid",General.BRANCHID}
