@@ -213,11 +213,11 @@ namespace JalroNia.Inventory.Masters
                 obj.IsDeletable = chkDelete.Checked;
                 obj.GStatus = cmbStatus.SelectedIndex != -1 ? cmbStatus.SelectedItem.ToString() : "E";
                 obj.Remarks = txtRemarks.Text;
-                obj.GroupCategoryID = Convert.ToInt32(cbGroupCategory.SelectedValue.ToString());
+                obj.GroupCategoryID = Convert.ToInt32(cbGroupCategory.SelectedValue);
                 // Unlike Save(), no "0" prefix is added here. An empty margin throws and makes
                 // Edit() return 0.
                 obj.MarginPerc = Convert.ToDouble(txtMargin.Text);
-                obj.SectionID = Convert.ToInt32(cbSection.SelectedValue.ToString());
+                obj.SectionID = Convert.ToInt32(cbSection.SelectedValue);
                 obj.ArabicName = txtArabic.Text;
                 try{
                     obj.KitchenID = Convert.ToInt32(cbKitchenName.SelectedValue.ToString());
