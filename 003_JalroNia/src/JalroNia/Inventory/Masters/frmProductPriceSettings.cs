@@ -145,7 +145,7 @@ namespace JalroNia.Inventory.Masters
 
                 
                 if(txtSearchItems.Text!="")
-                    dv.RowFilter = "Product= '"+txtSearchItems.Text.Replace("'", "''") +"'";
+                    dv.RowFilter += " AND Product= '"+txtSearchItems.Text.Replace("'", "''") +"'";
 
                 DataTable dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
@@ -336,8 +336,9 @@ namespace JalroNia.Inventory.Masters
                     ClearAll();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Price Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }          
         }
 
