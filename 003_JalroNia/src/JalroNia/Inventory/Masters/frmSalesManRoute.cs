@@ -104,13 +104,13 @@ namespace JalroNia.Inventory.Masters
 		{				
 			try
 			{
-				// Fails when either combo value is blank or when no weekday row is selected; this
-				// tests the highlighted row, not the checked boxes.
+				// Fails when either combo value is blank or when no weekday box is checked; this
+				// tests the checked boxes, not the highlighted row.
 				if (
 					(
 					!(!(cbSalesMan.SelectedValue.ToString().Trim() == "") &&
 					!(cbSalesRoute.SelectedValue.ToString().Trim() == "")) 
-					|| chlSDay.SelectedIndex == -1
+					|| getListItem() == ""
 					)
 					)
 				{
