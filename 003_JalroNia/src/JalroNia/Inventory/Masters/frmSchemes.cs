@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
@@ -91,9 +92,8 @@ namespace JalroNia.Inventory.Masters
         }
 
         /// <summary>
-        /// Copies the passed scheme into the controls and keeps its ID for saving. The dates go
-        /// through Convert.ToDateTime, so DateFrom and DateTo must be text that the current culture
-        /// can parse.
+        /// Copies the passed scheme into the controls and keeps its ID for saving. The dates are
+        /// parsed as dd/MM/yyyy text, the form in which the scheme list gives them.
         /// </summary>
         private void LoadItemDetails()
         {
@@ -102,8 +102,8 @@ namespace JalroNia.Inventory.Masters
             SchemeID = obj.SchemeID;
             txtSchemeName.Text = obj.SchemeName;
             cbSchemeType.Text = obj.SchemeType;
-            dtpFromDate.Value = Convert.ToDateTime(obj.DateFrom);
-            dtpToDate.Value = Convert.ToDateTime(obj.DateTo);
+            dtpFromDate.Value = DateTime.ParseExact(obj.DateFrom, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            dtpToDate.Value = DateTime.ParseExact(obj.DateTo, "dd/MM/yyyy", CultureInfo.InvariantCulture);
             cbProduct.SelectedValue = obj.ItemProductID;
             cbFreeProducts.SelectedValue = obj.FreeItemProductID;
             txtSchemeRate.Text = obj.SchemeRate.ToString();
@@ -181,6 +181,11 @@ namespace JalroNia.Inventory.Masters
             {
                 if (txtSchemeName.Text != "")
                 {
+                    if (string.IsNullOrWhiteSpace(txtQtyLimit.Text) || string.IsNullOrWhiteSpace(txtSchemeRate.Text) || string.IsNullOrWhiteSpace(txtFreeQty.Text) || string.IsNullOrWhiteSpace(txtDiscPerc.Text))
+                    {
+                        ZenbeVia.General.ShowMessageBox("Quantity, Rate and Discount cannot be empty!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        return;
+                    }
                     long LastRecordID = 0;
                     // This local object hides the field of the same name, so every save builds a
                     // fresh object from the controls rather than reusing the one passed to the
@@ -189,10 +194,10 @@ namespace JalroNia.Inventory.Masters
 
                     obj.SchemeCode = txtSchemeCode.Text;
                     obj.SchemeName = txtSchemeName.Text;
-                    // The dates are stored as the pickers' display text in dd/MM/yyyy form, e.g.
-                    // "05/03/2024", not as DateTime values.
-                    obj.DateFrom = dtpFromDate.Text;
-                    obj.DateTo = dtpToDate.Text;
+                    // The dates are passed as the current culture's short date text, which
+                    // Schems reads back with Convert.ToDateTime, not as DateTime values.
+                    obj.DateFrom = dtpFromDate.Value.ToShortDateString();
+                    obj.DateTo = dtpToDate.Value.ToShortDateString();
                     obj.SchemeType = cbSchemeType.Text;
                     obj.ItemProductID = Convert.ToInt64(cbProduct.SelectedValue);
                     obj.QtyLimit = Convert.ToDouble(txtQtyLimit.Text);
