@@ -127,16 +127,16 @@ namespace JalroNia.Inventory.Masters
                     if (rowcount > 0)
                     {
                         // A target row whose Quantity text is longer than two characters is
-                        // skipped without advancing addcnt, so the next flavour tries the same row
-                        // again; that row keeps its values and no copy is made into it.
-                        if (dgvInventory.Rows[currentrowindex + addcnt].Cells["Quantity"].FormattedValue.ToString().Length > 2)
-                            continue;
+                        // stepped over by advancing addcnt, so the flavour goes into the next row
+                        // below; that row keeps its values and no copy is made into it.
+                        while (dgvInventory.Rows[currentrowindex + addcnt].Cells["Quantity"].FormattedValue.ToString().Length > 2)
+                            addcnt++;
                         for (int n = 0; n < dgvInventory.Columns.Count; n++)
                         {
-                            // Each extra flavour row first copies every cell from the row just
-                            // above it, so the split line keeps the product, rate and other
+                            // Each extra flavour row first copies every cell from the invoice's
+                            // current row, so the split line keeps the product, rate and other
                             // columns before its Flavor and Quantity are overwritten.
-                            dgvInventory.Rows[currentrowindex + addcnt].Cells[n].Value = dgvInventory.Rows[currentrowindex - 1 + addcnt].Cells[n].Value;
+                            dgvInventory.Rows[currentrowindex + addcnt].Cells[n].Value = dgvInventory.Rows[currentrowindex].Cells[n].Value;
                         }
                     }
                     dgvInventory.Rows[currentrowindex + addcnt].Cells["Flavor"].Value = dgvPSFlavor.Rows[m].Cells["PFlavor"].Value.ToString();
