@@ -88,6 +88,8 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception)
             {
+                // The stored list could not be read, so saving the grid would replace it with nothing.
+                btnSaveLocation.Enabled = oDS != null && oDS.Tables.Count > 0 && oDS.Tables[0].Rows.Count == 0;
             }
         }
 
@@ -230,6 +232,8 @@ namespace JalroNia.Inventory.Masters
                 new IxdeNex.Masters.SittingTables().DeleteLocations();
                 for (int i = 0; i < dgvLocation.Rows.Count; i++)
                 {
+                    if (dgvLocation.Rows[i].Cells["Location"].Value == null)
+                        continue;
                     new IxdeNex.Masters.SittingTables().SaveLocation(dgvLocation.Rows[i].Cells["Location"].Value.ToString());
                 }
             }
