@@ -221,7 +221,7 @@ namespace JalroNia.Inventory.Masters
                         if (dataView.Rows.Count == 0)
                         {
                             dv.RowFilter = "";
-                            dv.RowFilter = "AlternateBarcode1 =" + txtBarcode.Text + " or AlternateBarcode2 =" + txtBarcode.Text;
+                            dv.RowFilter = "Convert(AlternateBarcode1, 'System.String') = '" + txtBarcode.Text.Replace("'", "''") + "' or Convert(AlternateBarcode2, 'System.String') = '" + txtBarcode.Text.Replace("'", "''") + "'";
                             dataView = dv.ToTable();
                         }
 
@@ -257,7 +257,7 @@ namespace JalroNia.Inventory.Masters
                             // This last step compares the raw text as a string, so a barcode that
                             // is not numeric can still be found. Single quotes are doubled so the
                             // text stays inside the filter literal.
-                            dv.RowFilter = "Barcode = '" + txtBarcode.Text.Replace("'", "''") + "'";
+                            dv.RowFilter = "Convert(Barcode, 'System.String') = '" + txtBarcode.Text.Replace("'", "''") + "'";
                             dataView = dv.ToTable();
                         }
 
@@ -466,7 +466,8 @@ namespace JalroNia.Inventory.Masters
                     // The ID is read from the hidden SpecialPriceID column. The grid row is
                     // removed only when the database delete reports success, so the grid and the
                     // table stay in step.
-                    int id = Convert.ToInt32(dgvPriceScheme.Rows[e.RowIndex].Cells["SpecialPriceID"].FormattedValue.ToString());
+                    int id;
+                    if (!int.TryParse(dgvPriceScheme.Rows[e.RowIndex].Cells["SpecialPriceID"].FormattedValue.ToString(), out id)) return;
                     if (DeleteSpecialPrice(id))
                     {
                         dgvPriceScheme.Rows.RemoveAt(e.RowIndex);
@@ -519,7 +520,8 @@ namespace JalroNia.Inventory.Masters
                         return;
                     }
                     // Same pattern as the price grid, keyed by the hidden QtyDiscountID column.
-                    int id = Convert.ToInt32(dgvBuyOneGet.Rows[e.RowIndex].Cells["QtyDiscountID"].FormattedValue.ToString());
+                    int id;
+                    if (!int.TryParse(dgvBuyOneGet.Rows[e.RowIndex].Cells["QtyDiscountID"].FormattedValue.ToString(), out id)) return;
                     if (DeleteBuyOneGet(id))
                     {
                         dgvBuyOneGet.Rows.RemoveAt(e.RowIndex);
@@ -542,7 +544,9 @@ namespace JalroNia.Inventory.Masters
                     DataSet ds = new DataSet();
                     // The barcode is passed as a number in a command string, so the text must
                     // parse as a 64-bit integer.
-                    ds = ZenbeVia.DB.ExecuteQuery("spGetProductDetailByBarcode "+ Convert.ToInt64( txtFreeBarcode.Text));
+                    long freeBarcode;
+                    if (!long.TryParse(txtFreeBarcode.Text, out freeBarcode)) return;
+                    ds = ZenbeVia.DB.ExecuteQuery("spGetProductDetailByBarcode "+ freeBarcode);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
                         FreeItemBatchId = Convert.ToInt64(ds.Tables[0].Rows[0]["ProductBatchID"].ToString());
@@ -1294,11 +1298,11 @@ namespace JalroNia.Inventory.Masters
         }
 
         /// <summary>
-        /// Writes rows from index 0 without clearing first. A shorter result leaves older rows
-        /// below it in place.
+        /// Clears the grid, then writes rows from index 0.
         /// </summary>
         private void LoadBuyOnetGetItemsBySchemeID()
         {
+            dgvBuyOneGet.ClearGridView();
             DataSet ds = new DataSet();
             try
             {
