@@ -61,7 +61,9 @@ namespace JalroNia.Inventory.Masters
                 dgvMasterItems.ClearSelection();
                 foreach (DataGridViewRow Row in dgvMasterItems.Rows)
                 {
-                    if (txtSearchMaster.Text != "")
+                    if (txtSearchMaster.Text == "")
+                        dgvMasterItems.Rows[Row.Index].Visible = true;
+                    else
                     {
                         if (Row.Cells["Name"].Value.ToString().ToUpper().Contains(txtSearchMaster.Text.ToUpper()))
                         {
@@ -105,7 +107,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Substitute rows are written into the pre-added blank rows starting at row 0. Rows beyond
-        /// the returned count keep whatever they held before.
+        /// the returned count are emptied.
         /// </summary>
         public void LoadSubstituteItemsByMasterID()
         {
@@ -121,6 +123,13 @@ namespace JalroNia.Inventory.Masters
                         dgvSubstituteItems.Rows[i].Cells["SubsProduct"].Value = dsMasterItems.Tables[0].Rows[i]["Name"].ToString();
                         dgvSubstituteItems.Rows[i].Cells["SubBarcode"].Value = dsMasterItems.Tables[0].Rows[i]["Barcode"].ToString();
                         dgvSubstituteItems.Rows[i].Cells["SubstituteID"].Value = dsMasterItems.Tables[0].Rows[i]["Substitutes"].ToString();                       
+                    }
+                    for (int i = dsMasterItems.Tables[0].Rows.Count; i < dgvSubstituteItems.Rows.Count; i++)
+                    {
+                        if (dgvSubstituteItems.Rows[i].IsNewRow) continue;
+                        dgvSubstituteItems.Rows[i].Cells["SubsProduct"].Value = null;
+                        dgvSubstituteItems.Rows[i].Cells["SubBarcode"].Value = null;
+                        dgvSubstituteItems.Rows[i].Cells["SubstituteID"].Value = null;
                     }
                 }
                 else
@@ -297,6 +306,7 @@ namespace JalroNia.Inventory.Masters
                     if (dgvProduct.Rows.Count > 0)
                     {
                         long ProductID = 0;
+                        SubProductBatchID = 0;
                         ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ID"].Value);
                         lblSubItem.Text = dgvProduct.CurrentRow.Cells["Name"].Value.ToString();
                         LoadProductBatchGrid(ProductID);
