@@ -166,8 +166,8 @@ namespace JalroNia.Inventory.Masters
                 {
                     if (isEdit)
                     {
-                        // Edit returns 0 both on a duplicate and on any exception, and both cases
-                        // reach the duplicate message.
+                        // Edit returns 0 on a duplicate, which reaches the duplicate message. Other
+                        // errors are shown by Edit and rethrown.
                         if (Edit() != 0)
                         {
                             Dispose();
@@ -230,7 +230,7 @@ namespace JalroNia.Inventory.Masters
                 obj.UnitType = cmbType.Text;
                 // Visibility of the secondary controls decides what is stored. A primary unit
                 // always saves factor 1, second unit 0 and total 1, whatever the hidden boxes
-                // hold. Any parse exception here makes Save return 0.
+                // hold. Any parse exception here is shown to the user and rethrown.
                 obj.MultipleFactor = txtMulFactor.Visible ? Double.Parse(txtMulFactor.Text) : 1;
                 obj.SecondUnitID = cmbSUnit.Visible ? long.Parse(cmbSUnit.SelectedValue.ToString()) : 0;
                 obj.DecimalPoints = Convert.ToInt32(txtPoints.Text);
@@ -239,7 +239,7 @@ namespace JalroNia.Inventory.Masters
 
                 return obj.Save();
             }
-            catch (Exception) { }
+            catch (Exception ex) { General.ShowMessageBox(ex.Message); throw; }
             finally { }
 
             return 0;
@@ -257,7 +257,7 @@ namespace JalroNia.Inventory.Masters
                 obj.Remarks = txtRemarks.Text;
                 obj.UnitType = cmbType.Text;
                 // Same rules as Save: hidden secondary fields give factor 1, second unit 0 and
-                // total 1. Any exception makes this return 0.
+                // total 1. Any exception is shown to the user and rethrown.
                 obj.MultipleFactor = txtMulFactor.Visible ? Double.Parse(txtMulFactor.Text) : 1;
                 obj.SecondUnitID = cmbSUnit.Visible ? long.Parse(cmbSUnit.SelectedValue.ToString()) : 0;
                 obj.DecimalPoints = Convert.ToInt32(txtPoints.Text);
@@ -265,7 +265,7 @@ namespace JalroNia.Inventory.Masters
 
                 return obj.Edit();
             }
-            catch (Exception) { }
+            catch (Exception ex) { General.ShowMessageBox(ex.Message); throw; }
             finally { }
 
             return 0;
