@@ -272,7 +272,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         // from the smallest value (or 0) to the largest with its grid, and each series drawn in the slots as it asks.
         private void DrawAxes(Graphics g, Rectangle bounds, ChartArea area, List<Series> shown)
         {
-            bool horizontal = shown.Any(s => s.ChartType == SeriesChartType.RangeBar);
+            bool horizontal = shown.Any(s => s.ChartType == SeriesChartType.RangeBar || s.ChartType == SeriesChartType.Bar);
             bool indexed = shown.Any(s => s.IsXValueIndexed || s.Points.Any(p => !string.IsNullOrEmpty(p.AxisLabel)));
             double minX = indexed ? 0 : shown.SelectMany(s => s.Points).Min(p => p.XValue);
             double maxX = indexed ? 0 : shown.SelectMany(s => s.Points).Max(p => p.XValue);
@@ -384,7 +384,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             // The series: columns (or bars) side by side in each slot, then areas, lines and bubbles over them.
             List<Series> columns = shown.Where(s => s.ChartType == SeriesChartType.Column || s.ChartType == SeriesChartType.BoxPlot
-                || s.ChartType == SeriesChartType.RangeBar).ToList();
+                || s.ChartType == SeriesChartType.RangeBar || s.ChartType == SeriesChartType.Bar).ToList();
             double share;
             string pointWidth = columns.Select(s => s["PointWidth"]).FirstOrDefault(w => w != null);
             if (pointWidth == null || !double.TryParse(pointWidth, NumberStyles.Float, CultureInfo.InvariantCulture, out share)) share = 0.8;

@@ -12,7 +12,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     /// <summary>How a series draws its points.</summary>
     public enum SeriesChartType
     {
-        Bubble, Line, Spline, Column, Area, Pie, Doughnut, RangeBar, BoxPlot, Radar, Funnel, Pyramid
+        Bubble, Line, Spline, Column, Bar, Area, Pie, Doughnut, RangeBar, BoxPlot, Radar, Funnel, Pyramid
     }
 
     /// <summary>The ways an axis may fit its labels (flags).</summary>
@@ -145,6 +145,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             base.InsertItem(index, item);
             Chart?.Invalidate();
+        }
+
+        /// <summary>The element of that name, or null where there is none.</summary>
+        public T FindByName(string name)
+        {
+            int i = IndexOf(name);
+            return i < 0 ? default(T) : this[i];
         }
 
         public int IndexOf(string name)

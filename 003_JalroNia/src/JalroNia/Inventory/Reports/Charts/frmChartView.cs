@@ -11,8 +11,7 @@ namespace JalroNia.Inventory.Reports.Charts
     public partial class frmChartView : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>
-        /// This is set true once Refresh has reloaded the form; loadIEChart checks it before adding
-        /// the second series.
+        /// This is set true once Refresh has reloaded the form.
         /// </summary>
         public bool Refrsh = false;
         public string VoucherType;
@@ -53,10 +52,10 @@ namespace JalroNia.Inventory.Reports.Charts
         {
             // LoadData, LoadCData and LoadPData each replace dsReport with a fresh table, so this
             // column is new for each load. If a load fails, the old table, which already has the
-            // column, is kept. Columns.Add then throws, and the catch still fills the statistics.
-            dsReport.Columns.Add("VouchersWithDate");
+            // column, is kept. Columns.Add then throws into the catch below.
             try
             {
+                dsReport.Columns.Add("VouchersWithDate");
                 // Each row gets an axis label made of a type prefix plus the YearMonth value, e.g.
                 // "SV " followed by the month for sales. Rows with any other VoucherType keep a
                 // null label.
@@ -103,6 +102,10 @@ namespace JalroNia.Inventory.Reports.Charts
                     }
                 }
                 lblHeader1.Text = ChartHeader;
+                if (this.chart1.Series.FindByName("Series2") != null)
+                {
+                    this.chart1.Series.Remove(this.chart1.Series["Series2"]);
+                }
                 this.chart1.DataSource = dsReport.DefaultView;
                 this.chart1.Series["Series1"].LegendText = ChartHeader;
                 this.chart1.Series["Series1"].XValueMember = "VouchersWithDate";
@@ -131,8 +134,9 @@ namespace JalroNia.Inventory.Reports.Charts
             catch (Exception ex)
             {
                 // The statistics are still filled when charting fails, so the side panel reflects
-                // whatever is in ds.
-                ShowDetails();
+                // whatever is in ds; a failed query leaves ds with no table to read.
+                if (ds.Tables.Count > 0)
+                    ShowDetails();
             }
         }
 
@@ -145,11 +149,11 @@ namespace JalroNia.Inventory.Reports.Charts
             object[,] arrPara = { { "@BranchID", BranchID }, { "@FromDate", FromDate }, { "@ToDate", ToDate } };
             // No salesman filter is passed for income/expense; only BranchID and the date range
             // are sent.
-            ds = DB.ExecuteQuery_SP("spChartViewIE", arrPara);
-            dsReport = ds.Tables[0];
-            dsReport.Columns.Add("VouchersWithDate");
             try
             {
+                ds = DB.ExecuteQuery_SP("spChartViewIE", arrPara);
+                dsReport = ds.Tables[0];
+                dsReport.Columns.Add("VouchersWithDate");
                 for (int i = 0; i < dsReport.Rows.Count; i++)
                 {
                     string vT = dsReport.Rows[i]["VoucherType"].ToString();
@@ -199,8 +203,8 @@ namespace JalroNia.Inventory.Reports.Charts
 
                 // A Series added without a name gets the next free default name from the chart
                 // collection, which is why it can be looked up as "Series2" below. It is only
-                // added while Refrsh is false, so repeat loads reuse the existing series.
-                if (!Refrsh)
+                // added while no Series2 exists, so repeat loads reuse the existing series.
+                if (chart1.Series.FindByName("Series2") == null)
                 {
                     chart1.Series.Add(series2);
                 }
@@ -245,10 +249,10 @@ namespace JalroNia.Inventory.Reports.Charts
 
         private void btnBar_Click(object sender, System.EventArgs e)
         {
-            chart1.Series["Series1"].ChartType = SeriesChartType.RangeBar;
+            chart1.Series["Series1"].ChartType = SeriesChartType.Bar;
             try
             {
-                chart1.Series["Series2"].ChartType = SeriesChartType.RangeBar;
+                chart1.Series["Series2"].ChartType = SeriesChartType.Bar;
             }
             catch (Exception ex)
             { }
