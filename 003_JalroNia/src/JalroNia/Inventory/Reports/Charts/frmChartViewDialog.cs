@@ -121,10 +121,10 @@ namespace JalroNia.Inventory.Reports.Charts
         private void btnShow_Click(object sender, EventArgs e)
         {
             frmChartView chartView = new frmChartView();
-            // Convert.ToDateTime reads the picker text with the current culture, so that culture
-            // must accept the dd/MM/yyyy layout the pickers display.
-            chartView.FromDate = Convert.ToDateTime(dtpFrom.Text);
-            chartView.ToDate = Convert.ToDateTime(dtpTo.Text);
+            // The picker values are read directly, so the current culture does not affect the
+            // dd/MM/yyyy layout the pickers display.
+            chartView.FromDate = dtpFrom.Value.Date;
+            chartView.ToDate = dtpTo.Value.Date;
             chartView.VoucherType = VoucherType;
             // Non-administrators always get their own branch, whatever the hidden branch controls
             // hold.
