@@ -27,6 +27,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             dGrid.Fields.Add("ACCOUNTGROUP", DevExpress.XtraPivotGrid.PivotArea.DataArea);
             dGrid.Fields.Add("SUBACCOUNTGROUP", DevExpress.XtraPivotGrid.PivotArea.ColumnArea);
             dGrid.Fields.Add("ISADMIN", DevExpress.XtraPivotGrid.PivotArea.ColumnArea);
+            dGrid.Fields.Add("REFNO", DevExpress.XtraPivotGrid.PivotArea.DataArea);
             // REFNO is shown with the currency number format.
             dGrid.Fields["REFNO"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             dGrid.Fields["REFNO"].CellFormat.FormatString = ZenbeVia.General.Currency_Format;
