@@ -127,7 +127,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                 {
                     dsresult = ZenbeVia.DB.ExecuteQuery_SP(XtraProperties.XtraProperties.USP_DailySummaryReport, values);
                 }
-                dGrid.DataSource = dsresult.Tables[0];
+                dGrid.DataSource = dsresult.Tables.Count > 0 ? dsresult.Tables[0] : null;
 
                 RestoreDesign();
             }
