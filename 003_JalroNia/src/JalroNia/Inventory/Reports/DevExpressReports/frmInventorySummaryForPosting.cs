@@ -75,11 +75,11 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             // General.Currency_Format to each of them.
             dGrid.Fields.Add("RTO", DevExpress.XtraPivotGrid.PivotArea.DataArea);
             dGrid.Fields.Add("Fitment", DevExpress.XtraPivotGrid.PivotArea.DataArea);
-            dGrid.Fields.Add("ChequeNo", DevExpress.XtraPivotGrid.PivotArea.DataArea);
-            dGrid.Fields.Add("EntryDate", DevExpress.XtraPivotGrid.PivotArea.DataArea);
+            dGrid.Fields.Add("ChequeNo", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
+            dGrid.Fields.Add("EntryDate", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
             dGrid.Fields.Add("Lubricant", DevExpress.XtraPivotGrid.PivotArea.DataArea);
             dGrid.Fields.Add("GrandTotal", DevExpress.XtraPivotGrid.PivotArea.DataArea);
-            dGrid.Fields.Add("Executive", DevExpress.XtraPivotGrid.PivotArea.DataArea);
+            dGrid.Fields.Add("Executive", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
 
 
             (this.dGrid.Fields["SalePrice"]).CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -105,12 +105,12 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             (this.dGrid.Fields["GrandTotal"]).CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             (this.dGrid.Fields["GrandTotal"]).CellFormat.FormatString = General.Currency_Format;
 
-            (this.dGrid.Fields["EntryDate"]).CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            (this.dGrid.Fields["EntryDate"]).CellFormat.FormatString = General.Currency_Format;
-            (this.dGrid.Fields["ChequeNo"]).CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            (this.dGrid.Fields["ChequeNo"]).CellFormat.FormatString = General.Currency_Format;
-            (this.dGrid.Fields["Executive"]).CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            (this.dGrid.Fields["Executive"]).CellFormat.FormatString = General.Currency_Format;
+            (this.dGrid.Fields["EntryDate"]).CellFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            (this.dGrid.Fields["EntryDate"]).CellFormat.FormatString = "d";
+            (this.dGrid.Fields["ChequeNo"]).CellFormat.FormatType = DevExpress.Utils.FormatType.None;
+            (this.dGrid.Fields["ChequeNo"]).CellFormat.FormatString = "";
+            (this.dGrid.Fields["Executive"]).CellFormat.FormatType = DevExpress.Utils.FormatType.None;
+            (this.dGrid.Fields["Executive"]).CellFormat.FormatString = "";
         }
         /// <summary>
         /// Re-queries the branch for the chosen day and rebinds the grid. It is called on load, on
@@ -133,7 +133,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             {
                 dGrid.DataSource = ds.Tables[1];
             }
-            ReportTitle = this.Text + " From " + dtpDateFrom.Value.ToShortDateString() + " To " + dtpTo.Value.ToShortDateString();
+            ReportTitle = this.Text + " From " + dtpTo.Value.ToShortDateString() + " To " + dtpTo.Value.ToShortDateString();
             // Reapplies the saved grid design after each rebind.
             RestoreDesign();
         }
