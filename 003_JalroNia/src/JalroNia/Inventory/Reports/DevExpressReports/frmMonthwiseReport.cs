@@ -26,7 +26,8 @@ namespace JalroNia.Inventory.Reports.DevExpressReports {
             };
 			acds = ZenbeVia.DB.ExecuteQuery_SP("MonthWiseSalesSummaryProc", paramArray);
 
-			// With no table or no rows, the grid keeps its previous data.
+			// With no table or no rows, the grid is left empty.
+			pdgvMonthSummary.DataSource = null;
 			if ((acds.Tables.Count > 0)) {
 				if (acds.Tables[0].Rows.Count > 0) {
 					pdgvMonthSummary.DataSource = acds.Tables[0];
