@@ -9,6 +9,8 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
 {
     public partial class frmStockAdjusterVarienceReport : ReportFormDevExp
     {
+        private bool gridFieldsSet;
+
         /// <summary>
         /// Default entry point: the report stays empty until Show is clicked.
         /// </summary>
@@ -37,6 +39,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             cbwarehouse.SelectedValue = WarehouseID;
             // Runs once here, so the grid is filled as the form opens.
             getReport();
+            btnShow.Click -= btnShow_Click;
             btnShow.Click += btnShow_Click;
             this.Text = "Stock Adjuster Variance Report";
         }
@@ -94,7 +97,11 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             // short date format.
             ReportTitle = this.Text + " - " + cbwarehouse.Text + " from : " + dtpDateFrom.Value.ToShortDateString() + " to : " + dtpTo.Value.ToShortDateString();
             // Fields are set up after the data source is bound.
-            SetGridFields();
+            if (!gridFieldsSet)
+            {
+                SetGridFields();
+                gridFieldsSet = true;
+            }
             // Runs last, so it sees the fields just added.
             RestoreDesign();
         }
