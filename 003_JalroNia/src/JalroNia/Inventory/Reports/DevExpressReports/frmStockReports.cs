@@ -593,9 +593,9 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
 
             ds = getStockReport();
 
-            // When the query returns no rows, the grid is not rebound and the title is not
-            // changed, so the previous result stays on screen.
-            if (ds.Tables[0].Rows.Count > 0)
+            // When the query returns no rows, the grid is rebound to the empty result and the
+            // title is updated, so the previous result does not stay on screen.
+            if (ds.Tables.Count > 0)
             {
                 DataView dv = new DataView();
                 dv = ds.Tables[0].DefaultView;
@@ -667,11 +667,16 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                     // Rows are grouped by supplier, and the group sums below are computed per
                     // supplier.
                     this.dgvMaster.Columns["Supplier"].GroupIndex = 1;
+                    this.dgvMaster.GroupSummary.Clear();
                     this.dgvMaster.GroupSummary.Add(DevExpress.Data.SummaryItemType.Sum, "InwardValue", dgvMaster.Columns["Inward Value"], "{0:" + ZenbeVia.General.Currency_Format + "}");
                     this.dgvMaster.GroupSummary.Add(DevExpress.Data.SummaryItemType.Sum, "Balance Value", dgvMaster.Columns["Balance Value"], "{0:" + ZenbeVia.General.Currency_Format + "}");
                     this.dgvMaster.GroupSummary.Add(DevExpress.Data.SummaryItemType.Sum, "Opening Value", dgvMaster.Columns["Opening Value"], "{0:" + ZenbeVia.General.Currency_Format + "}");
 
                     // The quantity total is formatted with the currency format string.
+                    this.dgvMaster.Columns["Balance Qty"].Summary.Clear();
+                    this.dgvMaster.Columns["Opening Value"].Summary.Clear();
+                    this.dgvMaster.Columns["Price List1"].Summary.Clear();
+                    this.dgvMaster.Columns["Product"].Summary.Clear();
                     this.dgvMaster.Columns["Balance Qty"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "SumBalance", "{0:" + ZenbeVia.General.Currency_Format + "}");
                     this.dgvMaster.Columns["Opening Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "SumOBV", "{0:" + ZenbeVia.General.Currency_Format + "}");
                     this.dgvMaster.Columns["Price List1"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "SumSRate", "{0:" + ZenbeVia.General.Currency_Format + "}");
