@@ -81,6 +81,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             {
                 components.Dispose();
             }
+            if (disposing && (tmrJobTrack != null))
+            {
+                tmrJobTrack.Enabled = false;
+                tmrJobTrack.Dispose();
+            }
             base.Dispose(disposing);
         }
 
