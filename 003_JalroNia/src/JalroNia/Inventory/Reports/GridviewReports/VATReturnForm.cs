@@ -91,6 +91,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         /// </summary>
         private void DgvReport_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
             if (dgvReport.Columns[e.ColumnIndex].Name != "Standard Rates Percentages")
             {
                 dgvReport.CurrentCell.ReadOnly = false;
