@@ -44,6 +44,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             // Every cell becomes editable when clicked, except in the column whose name matches
             // this key, which is locked on click.
+            if (e.ColumnIndex < 0) return;
             if (dgvReport.Columns[e.ColumnIndex].Name != DI.RID("2"))
             {
                 dgvReport.CurrentCell.ReadOnly = false;
