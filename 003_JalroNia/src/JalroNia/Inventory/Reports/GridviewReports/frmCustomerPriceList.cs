@@ -34,9 +34,6 @@ namespace JalroNia.Inventory.Reports.GridviewReports
      
             lblReportTitle.Text = this.CodeToString(AllItems);
           
-            // A blank row is appended after the query rows, so the count check below always
-            // passes, even when the procedure returns no rows.
-            dt.Rows.Add(dt.NewRow());
             if (dt.Rows.Count > 0)
             {
                 ISFirsttime = true;
