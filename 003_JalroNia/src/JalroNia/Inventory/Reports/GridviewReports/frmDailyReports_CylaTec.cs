@@ -858,6 +858,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     }
                 }
             }
+            PrintRowIndex = 0;
         }
 
         /// <summary>
