@@ -61,13 +61,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception l_objEx)
             {
+                MessageBox.Show(l_objEx.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void generateReport()
         {
             LoadReportData();
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 ShowReport();
         }
 
