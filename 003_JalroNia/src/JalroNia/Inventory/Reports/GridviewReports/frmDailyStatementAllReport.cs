@@ -54,9 +54,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
 
                 ds = DB.ExecuteQuery_SP("cp_threepartbyvouchertype", oValues);
+                if (ds.Tables.Count == 0) ds.Tables.Add();
             }
             catch (Exception ex)
-            { }
+            {
+                ds = new DataSet();
+                ds.Tables.Add();
+                MessageBox.Show(ex.Message);
+            }
         }
 
         void LoadAccReportData()
@@ -65,9 +70,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             {
                 object[,] oValues = { { "p_branchid", General.BRANCHID }, { "p_fromdate", DateFrom.Date }, { "p_todate", DateTo.Date }, {"p_vouchertype", VoucherType} };
                 ds = DB.ExecuteQuery_SP("cp_threepartbyacctype", oValues);
+                if (ds.Tables.Count == 0) ds.Tables.Add();
             }
             catch (Exception ex)
-            { }
+            {
+                ds = new DataSet();
+                ds.Tables.Add();
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -101,7 +111,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 gridRow++;
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         void generateReport()
@@ -176,7 +188,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 gridRow++;
             }
             catch (Exception ex)
-            { }
+            {
+                gridRow = dgvReport.Rows.Count;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -189,8 +204,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             VoucherType = "SL";
             LoadReportData();
-            // If a load throws, ds keeps the previous block's data, so that data passes this check
-            // again.
+            // If a load fails, ds holds one empty table, so the block is left out.
             if (ds.Tables[0].Rows.Count > 0)
                 SetReport("Sales");
 
