@@ -52,7 +52,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void LoadReportData()
         {
-            // Any query error is swallowed, which leaves ds as it was before the call.
+            // Any query error is shown to the user, and ds is left as it was before the call.
             try
             {
                 // Only the date parts are passed, so a range from one day to the same day covers
@@ -67,6 +67,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -74,9 +75,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             LoadReportData();
 
-            // If the query failed, ds has no tables and Tables[0] throws here. An empty result
+            // If the query failed, ds has no tables and no rows are added. An empty result
             // adds no rows and no total row.
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 ShowReport();
                 SetReportGrandTotal();
