@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         void dgvReport_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            DateTime SelectedDate = Convert.ToDateTime("a");
+            DateTime SelectedDate = DateTime.Today;
             try
             {
                 SelectedDate = Convert.ToDateTime(dgvReport.CurrentRow.Cells["Date"].FormattedValue.ToString());
@@ -228,7 +228,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             double Profit = 0;
             double ProfitPercentage = 0;
             PSales = General.Val(dgvReport.Rows[Rwno].Cells["After Profit"].Value);
-            Profit = General.Val(dgvReport.Rows[Rwno].Cells["Other Charges"].Value);
+            Profit = General.Val(dgvReport.Rows[Rwno].Cells["Profit"].Value);
             // A zero After Profit total would divide by zero, so the percentage is set to 100
             // instead.
             if (PSales != 0)
