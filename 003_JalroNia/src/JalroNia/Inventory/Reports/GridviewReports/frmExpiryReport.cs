@@ -112,8 +112,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         }
 
         /// <summary>
-        /// When the procedure returns no rows, the grid is left as it was, including any earlier
-        /// results.
+        /// When the procedure returns no rows, the grid is cleared of any earlier results.
         /// </summary>
         private void generateReport()
         {
@@ -124,6 +123,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 DataTable dt = new DataTable();
                 dt = ds.Tables[0];
                 formatStockReport(dt);
+            }
+            else
+            {
+                dgvReport.DataSource = null;
             }
 
         }
