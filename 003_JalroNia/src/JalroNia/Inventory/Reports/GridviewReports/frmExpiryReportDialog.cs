@@ -118,6 +118,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 				ckbSupplier.Checked = true;
 			}
 			cbStockValueMethod.SelectedValue = StockValueMethod;
+			// A method the list lacks, such as the batch default, keeps the list's first method.
+			if (cbStockValueMethod.SelectedIndex < 0 && cbStockValueMethod.Items.Count > 0) cbStockValueMethod.SelectedIndex = 0;
 		}
 
 		private void btnShow_Click(object sender, EventArgs e)
@@ -501,6 +503,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			Controls.Add(lblTitle);
 			KeyPreview = true;
 			Name = "frmExpiryReportDialog";
+			Load += new EventHandler(frmStockReportDialogue_Load);
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			ResumeLayout(false);
 			PerformLayout();
