@@ -644,6 +644,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			this.Name = "";
 			this.Text = "";
 			this.Load += new System.EventHandler(this.frmFOCDialog_Load);
+			this.Load += new System.EventHandler(this.frmInventoryRegisterReportDialog_Load);
 			this.pnlButtons.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
