@@ -96,10 +96,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             DataSet ret = new DataSet();
 
             // Only "BranchID" has no "@" prefix, unlike the date parameters. The branch comes from
-            // the global BRANCHID, not from this form's BranchID field.
+            // this form's BranchID field when set, otherwise from the global BRANCHID.
             object[,] arParams = new object[,]
              { 
-                  { "BranchID", ZenbeVia.General.BRANCHID },
+                  { "BranchID", BranchID != 0 ? (object)BranchID : ZenbeVia.General.BRANCHID },
                   { "@FromDate", FromDate.Date },
                   { "@ToDate", ToDate.Date }
              };
