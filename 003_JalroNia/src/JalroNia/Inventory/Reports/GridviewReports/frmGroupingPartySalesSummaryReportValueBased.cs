@@ -225,11 +225,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                         strSelectCols = strSelectCols + dgvReport.Columns[i].Name + ",";
                         strGroupingCols = strGroupingCols + dgvReport.Columns[i].Name + ",";
                     }
-                    // A hidden column goes only into the select list, prefixed with "case", and
-                    // stays out of the group by and order by lists.
+                    // A hidden column goes only into the select list, as an empty value under its
+                    // own name, and stays out of the group by and order by lists.
                     if (!dgvReport.Columns[i].Visible)
                     {
-                        strGroupingCols = strGroupingCols + " case " + dgvReport.Columns[i].Name + ",";
+                        strGroupingCols = strGroupingCols + " '' as " + dgvReport.Columns[i].Name + ",";
                     }
                 }
             }
