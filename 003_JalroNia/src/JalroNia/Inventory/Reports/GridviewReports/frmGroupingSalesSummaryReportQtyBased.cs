@@ -217,7 +217,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     // name, so the result keeps the same column set.
                     if (dgvReport.Columns[currentRequiredIndex].Visible == false)
                     {
-                        colNamesNot += "-Convert(VARCHAR(20),NULL)'" + dgvReport.Columns[currentRequiredIndex].Name + "'";
+                        colNamesNot += "Convert(VARCHAR(20),NULL)'" + dgvReport.Columns[currentRequiredIndex].Name + "',";
                     }
                 }
             }
