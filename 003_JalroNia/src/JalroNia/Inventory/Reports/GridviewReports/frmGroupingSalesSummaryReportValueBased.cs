@@ -197,10 +197,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 {
                     if (dgvReport.Columns[selectedIndex].Visible == true)
                     {
-                        GroupBY = GroupBY + dgvReport.Columns[selectedIndex].Name + ",";
+                        GroupBY = GroupBY + "[" + dgvReport.Columns[selectedIndex].Name + "],";
                         // Each visible column is selected under the alias Sort_<name> and also
                         // becomes a grouping key.
-                        SelectCols = SelectCols + dgvReport.Columns[selectedIndex].Name + " as [Sort_" + dgvReport.Columns[selectedIndex].Name + "],";
+                        SelectCols = SelectCols + "[" + dgvReport.Columns[selectedIndex].Name + "] as [Sort_" + dgvReport.Columns[selectedIndex].Name + "],";
                     }
                     if (dgvReport.Columns[selectedIndex].Visible == false)
                     {
