@@ -113,9 +113,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception)
             {
-                // On any database failure an empty DataSet comes back, so the caller's Tables[0]
-                // access throws and is swallowed there, leaving no month rows.
-                return ds;
+                // On any database failure the exception is passed on to the caller, which reports it.
+                throw;
             }
         }
         #endregion
@@ -144,9 +143,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     dgvReport.Rows[i].Cells["MonthCode"].Value = ds.Tables[0].Rows[i]["MonthCode"].ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion       
