@@ -258,6 +258,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // ToTable copies only the filtered rows, so totals are calculated over what is
                 // shown rather than the whole result.
                 dtable = dv.ToTable();
+                if (dtable.Rows.Count == 0)
+                    dgvReport.DataSource = dtable;
 
                 formatRegisterReport(dtable);
                 calculateSummary();
