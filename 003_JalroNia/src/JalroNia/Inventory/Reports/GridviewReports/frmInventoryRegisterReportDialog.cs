@@ -100,6 +100,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         public frmInventoryRegisterReportDialog(frmInventoryRegisterReport obj)
         {
             InitializeComponent();
+            cbProduct.RefreshProducts();
             RptView = obj;
 
             dtpFromDate.Value = RptView.FromDate;
@@ -134,6 +135,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         /// </summary>
         private void btnShow_Click(object sender, EventArgs e)
         {
+            double vatPerc;
+            if (chkVATPerc.Checked && !double.TryParse(txtVATPerc.Text, out vatPerc))
+            {
+                MessageBox.Show("Enter a valid VAT %.");
+                return;
+            }
             // The type chosen here is stored in the field, so a second Show keeps the first choice
             // even if the combo is changed later.
             if (VoucherType == "")
