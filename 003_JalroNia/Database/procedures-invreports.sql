@@ -241,7 +241,7 @@ END//
 
 -- The item-wise summaries (ITEMWISE SUMMARY REPORT > SALES, PURCHASE ...: frmItemwiseInventorySummaryReport): a row per
 -- product of the vouchers of the type in the period, grouped by product group (GroupName), with its quantity, free
--- quantity, cost (InvestedAmount), net amount and profit; filters of -1, 0 or '' are off.
+-- quantity, cost (InvestedAmount), net amount, profit and the batch's sales rate; filters of -1, 0 or '' are off.
 CREATE PROCEDURE SP_ERP_ITEMWISE_INVENTORY_SUMMARY([Branch] bigint, [fromDate] datetime, [toDate] datetime, [voucherType] varchar(100),
   [groupID] bigint, [brandID] bigint, [productID] bigint, [salesRouteID] bigint, [salesmanID] bigint, [warehouseID] bigint,
   [PartyID] bigint, [SupplierID] bigint, [groupCategoryID] bigint, [sectionID] bigint, [ProductCode] varchar(50),
@@ -251,8 +251,8 @@ BEGIN
     IF(SUM(d.Quantity) <> 0, SUM(d.NetAmount) / SUM(d.Quantity), 0) AS AspRate, CAST(0 AS decimal(18,4)) AS Unit,
     SUM(d.CostPerItem * d.Quantity) AS InvestedAmount, SUM(d.NetAmount) AS NetAmount,
     SUM(d.NetAmount - d.TotalVatAmount - d.CostPerItem * d.Quantity) AS ProfitAmount, MAX(IFNULL(b.Barcode, '')) AS BarCode,
-    MAX(b.PurchaseRate) AS CostPrice, MAX(b.PurchaseRate) AS LandedRate, MAX(br.BranchName) AS BranchName,
-    MAX(IFNULL(b.Location, '')) AS LocationName, '' AS SectionName
+    MAX(b.PurchaseRate) AS CostPrice, MAX(b.SalesRate) AS SalesRate, MAX(b.PurchaseRate) AS LandedRate,
+    MAX(br.BranchName) AS BranchName, MAX(IFNULL(b.Location, '')) AS LocationName, '' AS SectionName
   FROM tblInvTransactionDetails d
     JOIN tblInvTransactionMaster m ON m.InvTransactionMasterID = d.InvTransactionMasterID
     JOIN tblProductBatches b ON b.ProductBatchID = d.ProductBatchID

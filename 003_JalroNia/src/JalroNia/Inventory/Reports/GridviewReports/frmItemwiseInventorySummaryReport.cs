@@ -317,9 +317,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     dgvReport.Rows[r].Cells[12].Value = ds.Tables[0].Rows[i]["AspRate"].ToString();
                     q1 = General.Val(ds.Tables[0].Rows[i]["Quantity"]); q2 = General.Val(ds.Tables[0].Rows[i]["FreeQuantity"]); q3 = General.Val(ds.Tables[0].Rows[i]["ProfitAmount"]);
                     dgvReport.Rows[r].Cells[2].Value = q1.ToString(General.GetNumericFormat());
-                    // Column 11 receives the free quantity here, and the grand-total rows also put
-                    // free totals in column 11.
-                    dgvReport.Rows[r].Cells[11].Value = q2.ToString(General.GetNumericFormat());
+                    // Column 11 receives the sales rate here, and the grand-total rows put free
+                    // totals in column 3.
+                    dgvReport.Rows[r].Cells[11].Value = ds.Tables[0].Rows[i]["SalesRate"].ToString();
                     dgvReport.Rows[r].Cells[14].Value = ds.Tables[0].Rows[i]["BranchName"].ToString();
                     dgvReport.Rows[r].Cells[3].Value = General.Val(ds.Tables[0].Rows[i]["FreeQuantity"]).ToString(General.GetNumericFormat());
                     dgvReport.Rows[r].Cells[4].Value = General.Val(ds.Tables[0].Rows[i]["Unit"]).ToString(General.GetNumericFormat());
@@ -351,7 +351,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             int x = dgvReport.Rows.Count - 1;
             dgvReport.Rows[x].Cells[1].Value = "Grand Total";
             dgvReport.Rows[x].Cells[2].Value = TotQty.ToString(General.GetNumericFormat());
-            dgvReport.Rows[x].Cells[11].Value = TotFree.ToString(General.GetNumericFormat());
+            dgvReport.Rows[x].Cells[3].Value = TotFree.ToString(General.GetNumericFormat());
             dgvReport.Rows[x].Cells[7].Value = TotNetAmount.ToString(General.GetNumericFormat());
             dgvReport.SetRowBold(x);
             // The overall row is always the last row in the grid, which the Shown handler relies
@@ -364,7 +364,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             x = dgvReport.Rows.Count - 1;
             dgvReport.Rows[x].Cells[1].Value = "Report Grand Total";
             dgvReport.Rows[x].Cells[2].Value = GpTotQty.ToString(General.GetNumericFormat());
-            dgvReport.Rows[x].Cells[11].Value = GpTotFree.ToString(General.GetNumericFormat());
+            dgvReport.Rows[x].Cells[3].Value = GpTotFree.ToString(General.GetNumericFormat());
             dgvReport.Rows[x].Cells[7].Value = GpTotNtAmt.ToString(General.GetNumericFormat());
             dgvReport.SetRowBold(x);
             dgvReport.Rows[x].DefaultCellStyle.ForeColor = Color.Black;
