@@ -947,6 +947,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             cbToBranch.Name = "cbToBranch";
             cbToBranch.Size = new Size(238, 21);
             cbToBranch.TabIndex = 92;
+            cbToBranch.SelectedIndexChanged += cbToBranch_SelectedIndexChanged;
             chkToBranch.AutoFoucsToNextControl = true;
             chkToBranch.AutoSize = true;
             chkToBranch.ControlCode = null;
