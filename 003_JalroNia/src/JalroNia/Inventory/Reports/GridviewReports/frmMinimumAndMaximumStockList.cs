@@ -132,6 +132,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             {
                 components.Dispose();
             }
+            if (disposing && tmrAlert != null)
+            {
+                tmrAlert.Enabled = false;
+                tmrAlert.Tick -= new System.EventHandler(this.tmrAlert_Tick);
+            }
             base.Dispose(disposing);
         }
 
