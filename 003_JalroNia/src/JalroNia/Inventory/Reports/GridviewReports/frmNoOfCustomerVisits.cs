@@ -325,6 +325,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.cbMainRoute.AutoFoucsToNextControl = true;
             this.cbMainRoute.ControlCode = null;
             this.cbMainRoute.ControlValue = null;
+            this.cbMainRoute.Enabled = false;
             this.cbMainRoute.FormattingEnabled = true;
             this.cbMainRoute.HasControlKeyPressed = false;
             this.cbMainRoute.Location = new System.Drawing.Point(91, 155);
