@@ -87,9 +87,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                                   {"@DateTo", dtTo}
                 };
                 ds = DB.ExecuteQuery_SP("spACC_PendingPOReport", obj);
-                // An empty result leaves the grid bound to its previous data rather than clearing
-                // it.
-                if (ds.Tables[0].Rows.Count > 0)
+                // An empty result is bound too, so the grid never keeps rows from an earlier run.
+                if (ds.Tables.Count > 0)
                 {
                     dgvReport.DataSource = ds.Tables[0];
                 }
@@ -115,10 +114,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             lblReportTitle.Text = "Report from " + dtFrom.ToString("dd-MMM-yyyy") + " to " + dtTo.ToString("dd-MMM-yyyy") + "   For " + SupplierName;
             if (VoucherNo > 0) lblReportTitle.Text += "\n Voucher No : " + VoucherNo.ToString();
-            GetPendingPOReport();
-            // GetPendingPOReport already sizes the columns on success. This second call runs
-            // outside the try, so a missing column here is not caught.
-            InitializeGrid();
+            // GetPendingPOReport already sizes the columns on success. This second call only
+            // runs when that succeeded, so the columns it looks up exist.
+            if (GetPendingPOReport()) InitializeGrid();
         }
     }
 }
