@@ -67,17 +67,21 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                                       ,{ "@dtFrom",dtFrom}
                                       ,{ "@dtTo",dtTo} };
                 ds = DB.ExecuteQuery_SP("spPendingStockReport", args);
-                // When no rows come back the grid keeps its previous contents, and
-                // calculateSummary below then rewrites that grid's last row.
+                // When no rows come back the grid is bound to the empty result and no
+                // totals row is written.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     formatReport(ds.Tables[0]);
-                }
                 
-                // Relies on formatReport having appended an empty row; the last grid row is
-                // overwritten with the totals, so with no blank row a real order would be
-                // replaced.
-                calculateSummary();
+                    // Relies on formatReport having appended an empty row; the last grid row is
+                    // overwritten with the totals, so with no blank row a real order would be
+                    // replaced.
+                    calculateSummary();
+                }
+                else
+                {
+                    dgvReport.DataSource = ds.Tables[0];
+                }
                 return true;
             }
             catch (Exception)
