@@ -17,6 +17,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void btnShow_Click(object sender, EventArgs e)
         {
+            if (chkParty.Checked && cbParty.SelectedValue == null)
+                return;
             // An empty VoucherType means none was preset, so the combo text is used; a value set
             // by the caller before Show skips the combo entirely.
             if (VoucherType == "")
@@ -32,8 +34,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // Without the check, CustomerID stays -1 in the report form.
             if (chkParty.Checked)
             {
-                // Throws if the box is checked but no party is selected, since SelectedValue is
-                // then null.
+                // A party is always selected here, as the method returns earlier when SelectedValue
+                // is null.
                 objreport.CustomerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
                 objreport.CustomerName = cbParty.Text;
             }
