@@ -102,9 +102,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void tabProducts_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Nothing loads until a batch row exists, because every branch except the ledger reads
-            // the selected batch row. The ledger also relies on ProductBatchID, which is set only
-            // by an earlier tab visit or by the constructor.
+            // Nothing loads until a batch row exists, because every branch reads
+            // the selected batch row. The ledger also takes ProductBatchID from that row.
             if (dgvProductBatch.Rows.Count > 0)
             {
                 if (tabProducts.SelectedTab == tbPurchase)
@@ -172,10 +171,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 }
                 else if (tabProducts.SelectedTab == tbStockLedger)
                 {
-                    // The warehouse is taken from the combo whenever warehouses are maintained,
-                    // whether or not chkWarehouse is ticked.
-                    if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
+                    // The warehouse is taken from the combo only when chkWarehouse is ticked.
+                    ProductBatchID = Convert.ToInt64("" + dgvProductBatch.SelectedRows[0].Cells["ProductBatchID"].Value);
+                    if (chkWarehouse.Checked)
                         WarehouseID = Convert.ToInt64("" + cbWarehouse.SelectedValue);
+                    else
+                        WarehouseID = -1;
                     LoadStockLegderReprot();
                 }
             }
@@ -286,8 +287,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 data[5, 1] = dtpFromDate.Value.Date;
                 data[6, 0] = "@ToDate"; data[6, 1] = dtpToDate.Value.Date;
                 // With the warehouse box ticked, the combo value is read fresh. Otherwise the
-                // stored WarehouseID is used, which LoadProducts sets to -1 but the stock ledger
-                // branch of the tab handler can overwrite with the combo value.
+                // stored WarehouseID is used, which LoadProducts and the stock ledger branch of
+                // the tab handler set to -1.
                 data[7, 0] = "@WarehouseID"; data[7, 1] = (chkWarehouse.Checked ? Convert.ToInt64(cbWarehouse.SelectedValue) : WarehouseID);
 
                 DS = DB.ExecuteQuery_SP("SP_RPT_InventoryTranDetails", data);
