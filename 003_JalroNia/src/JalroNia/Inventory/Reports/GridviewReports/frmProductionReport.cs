@@ -280,8 +280,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 if (vNo != ds.Tables[0].Rows[i]["Vno"].ToString())
                 {
                     vNo = ds.Tables[0].Rows[i]["Vno"].ToString();
-                    dgvReport.Rows[gridRow].Cells[0].Value = vNo;
-                    dgvReport.Rows[gridRow].Cells[1].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["Vdate"].ToString()).ToString("dd-MMM-yyyy");
+                    dgvReport.Rows[gridRow].Cells[1].Value = vNo;
+                    dgvReport.Rows[gridRow].Cells[0].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["Vdate"].ToString()).ToString("dd-MMM-yyyy");
                     dgvReport.Rows.Add();
                     gridRow++;
                 }
