@@ -467,9 +467,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                         this.dgvReport.Columns["Avg Sell Price"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         this.dgvReport.Columns["Noscale"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         this.dgvReport.SetRowBold(dgvReport.Rows.Count - 1);
-                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Item"].Value = this.dgvReport.CalculateColumnSum("Total Amount").ToString("f2");
-                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Qty"].Value = this.dgvReport.CalculateColumnSum("Total Qty").ToString("f2");
-                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Total Amount"].Value = this.dgvReport.CalculateColumnSum("Sell Price").ToString("f2");
+                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Item"].Value = "Grand Total";
+                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Total Qty"].Value = this.dgvReport.CalculateColumnSum("Total Qty").ToString("f2");
+                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Total Amount"].Value = this.dgvReport.CalculateColumnSum("Total Amount").ToString("f2");
                         this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["CA"].Value = this.dgvReport.CalculateColumnSum("NoScale").ToString("f2");
                     }
                     this.dgvReport.LoadGridViewDesignSettings();
@@ -521,8 +521,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                         this.ISFirsttime = true;
                         this.SetDataTable(dtReport);
                         this.dgvReport.Columns["Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["System No"].Value = this.dgvReport.CalculateColumnSum("Amount").ToString("f2");
-                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Sales Qty"].Value = this.dgvReport.CalculateColumnSum("").ToString();
+                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Amount"].Value = this.dgvReport.CalculateColumnSum("Amount").ToString("f2");
+                        this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Sales Qty"].Value = this.dgvReport.CalculateColumnSum("Sales Qty").ToString("f2");
                         this.dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Unit Price"].Value = this.dgvReport.CalculateColumnSum("Unit Price").ToString("f2");
                         this.dgvReport.Columns["Sales Qty"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         this.dgvReport.Columns["Unit Price"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
