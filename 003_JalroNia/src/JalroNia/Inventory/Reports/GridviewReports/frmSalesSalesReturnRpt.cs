@@ -106,9 +106,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     dgvRptMaster.Rows[rIndex].Cells["MDate"].Value = "Total";
                     dgvRptMaster.Rows[rIndex].Cells["MSalesAmt"].Value = tSalesAmt.ToString(General.GetNumericFormat());
                     dgvRptMaster.Rows[rIndex].Cells["MCashAmt"].Value = tCashAmt.ToString(General.GetNumericFormat());
-                    // The credit total is sales minus cash, not a sum of the row credit values.
-                    // For example, sales 1000 and cash 600 show 400.
-                    dgvRptMaster.Rows[rIndex].Cells["MCreditAmt"].Value = (tSalesAmt - tCashAmt).ToString(General.GetNumericFormat());
+                    // The credit total is sales minus cash and bank, not a sum of the row credit values.
+                    // For example, sales 1000, cash 600 and bank 100 show 300.
+                    dgvRptMaster.Rows[rIndex].Cells["MCreditAmt"].Value = (tSalesAmt - tCashAmt - tBankAmt).ToString(General.GetNumericFormat());
                     dgvRptMaster.Rows[rIndex].Cells["MBankAmt"].Value = tBankAmt.ToString(General.GetNumericFormat());
                     dgvRptMaster.Rows[rIndex].Cells["MReturnAmt"].Value = tReturnAmt.ToString(General.GetNumericFormat());
                     dgvRptMaster.Rows[rIndex].Cells["MBalance"].Value = tBalance.ToString(General.GetNumericFormat());
@@ -148,7 +148,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     dgvRptDetails.Rows[rIndex].Cells["DDate"].Value = "Total";
                     dgvRptDetails.Rows[rIndex].Cells["DSalesAmt"].Value = tSalesAmt.ToString(General.GetNumericFormat());
                     dgvRptDetails.Rows[rIndex].Cells["DCashAmt"].Value = tCashAmt.ToString(General.GetNumericFormat());
-                    dgvRptDetails.Rows[rIndex].Cells["DCreditAmt"].Value = (tSalesAmt - tCashAmt).ToString(General.GetNumericFormat());
+                    dgvRptDetails.Rows[rIndex].Cells["DCreditAmt"].Value = (tSalesAmt - tCashAmt - tBankAmt).ToString(General.GetNumericFormat());
                     dgvRptDetails.Rows[rIndex].Cells["DBankAmt"].Value = tBankAmt.ToString(General.GetNumericFormat());
                     dgvRptDetails.Rows[rIndex].Cells["DReturnAmt"].Value = tReturnAmt.ToString(General.GetNumericFormat());
                     dgvRptDetails.Rows[rIndex].Cells["DBalance"].Value = tBalance.ToString(General.GetNumericFormat());
