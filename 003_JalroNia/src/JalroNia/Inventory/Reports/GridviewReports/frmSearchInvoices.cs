@@ -51,9 +51,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     TI.VoucherPrefix = VoucherPrefix;
                     TI.VoucherType = VoucherType;
                     TI.FinancialYearID = ZenbeVia.General.FINANCIALYEARID;
-                    // A non-numeric value throws FormatException, and a value beyond the Int64
-                    // range throws OverflowException. Neither is caught here.
-                    TI.VoucherNumber = Convert.ToInt64(txtSearchValue.Text);
+                    // A non-numeric value, or a value beyond the Int64 range, opens nothing.
+                    long voucherNumber;
+                    if (!long.TryParse(txtSearchValue.Text, out voucherNumber))
+                        return;
+                    TI.VoucherNumber = voucherNumber;
                     TI.ShowTransactionForm();
                 }
 
@@ -79,7 +81,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     TI.VoucherPrefix = VoucherPrefix;
                     TI.VoucherType = VoucherType;
                     TI.FinancialYearID = ZenbeVia.General.FINANCIALYEARID;
-                    TI.VoucherNumber = Convert.ToInt64(txtSearchValue.Text);
+                    long voucherNumber;
+                    if (!long.TryParse(txtSearchValue.Text, out voucherNumber))
+                        return;
+                    TI.VoucherNumber = voucherNumber;
                     TI.ShowTransactionForm();
 
 
