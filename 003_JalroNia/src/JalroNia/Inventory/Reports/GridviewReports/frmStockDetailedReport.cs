@@ -51,6 +51,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			}
 			base.MdiParent = General.objFrmMain;
 			btnOptions.Click += btnOptions_Click;
+			btnRefresh.Click += btnRefresh_Click;
 			dgvReport.CellDoubleClick += dgvReport_CellDoubleClick;
 			base.ReportCode = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-479540206 ^ 1938327752 ^ -1863704972);
 			base.FormCode = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(293006027 >> 1 ^ 145960907);
