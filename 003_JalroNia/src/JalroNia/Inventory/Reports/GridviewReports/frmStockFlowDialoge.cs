@@ -44,6 +44,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         public frmStockFlowDialoge()
         {
             InitializeComponent();
+            InitializeForm();
             // -1 marks a filter as unused; the same sentinel is passed to the procedure when a
             // checkbox is unchecked.
             ProductID = -1;
@@ -142,8 +143,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     General.ShowMessageBox(ZenbeVia.Configuration.Messages.NORECORD, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
