@@ -158,7 +158,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 FromWarehouseID = Convert.ToInt64("" + cbFromWareHouse.SelectedValue);
             // This site opens the report straight away, with no row check, and passes the extra
             // filters as properties after construction.
-            if (General.DBID_VALUE == "GK")
+            if (General.DBID_VALUE == "GCP")
             {
                 frmStockJournalReport sjr = new frmStockJournalReport(dtpDateFrom.Value.Date, dtpDateTo.Value.Date, FromWarehouseID, ToWarehouseID, VOUCHERTYPE, rbSummary.Checked, ProductID, ProductGpID, BrandID); 
 

@@ -101,9 +101,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         #region generate report
 	        private void generateReport()
             {
-                // Only the "NAHLACARTON" database takes the extended query, which also passes
+                // Only the "NAHLACARTON" and "GCP" databases take the extended query, which also passes
                 // voucher, employee and vehicle filters; every other database uses the plain one.
-                if(ZenbeVia.General.DBID_VALUE=="NAHLACARTON")
+                if(ZenbeVia.General.DBID_VALUE=="NAHLACARTON" || ZenbeVia.General.DBID_VALUE=="GCP")
                 {
                     getReportGarrirel();
                     // When the query returns no rows, formatting is skipped, because the totals
