@@ -197,9 +197,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // a data row. This runs only when the table has rows, so i is at least 1.
                 dgvReport.Rows[i-1].Cells["PRODUCT_NAME"].Value="Total";
                 dgvReport.Rows[i-1].Cells["QTY_OUT"].Value=toalQty.ToString();
-                // After the loop, rate holds the QTY_IN of the last table row, which is the blank
-                // row, so this cell shows 0 and not grandtotalQty.
-                dgvReport.Rows[i-1].Cells["QTY_IN"].Value=rate.ToString();
+                // The QTY_IN cell shows grandtotalQty, the sum of QTY_IN over all table rows.
+                dgvReport.Rows[i-1].Cells["QTY_IN"].Value=grandtotalQty.ToString();
                 dgvReport.Rows[i-1].Cells["Total"].Value=value.ToString();
                 dgvReport.Rows[i-1].Cells["COST"].Value=totalValue.ToString();
                 dgvReport.SetRowBold(i-1);
