@@ -79,9 +79,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             frm.ProductName1 = cbProduct.Text;
             if (chkWarehouse.Checked)
             {
-                // The "" + concatenation turns a null SelectedValue into an empty string, which
-                // Convert.ToInt64 rejects with a FormatException rather than returning 0.
-                frm.WarehouseID = Convert.ToInt64("" + cbWarehouse.SelectedValue);
+                // A null SelectedValue (empty warehouse combo) converts to 0 here rather than throwing.
+                frm.WarehouseID = Convert.ToInt64(cbWarehouse.SelectedValue);
                 frm.Warehouse = cbWarehouse.Text;
             }
             else frm.WarehouseID = -1;
