@@ -82,6 +82,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // The warehouse list is refreshed here, after the constructor has already set the
             // preset value, and before the caller's WarehouseID is applied.
             cbWareHouse.RefreshWarehouse(true);
+            if (ZenbeVia.General.PRESETWAREHOUSEID > 0) cbWareHouse.SelectedValue = ZenbeVia.General.PRESETWAREHOUSEID;
             if (this.WarehouseID != -1)
             {
                 cbWareHouse.SelectedValue = this.WarehouseID;
