@@ -8,7 +8,7 @@ DELIMITER //
 -- ---------- A product's stock ----------
 
 -- Products.GetAllBranchProductStock (the stock reports' branch-stock panel): the product's stock in each branch. The
--- DevExpress report passes the product's id and code; the grid report its code (as a number) and its unit's name: the
+-- DevExpress and grid reports pass the product's id and code: the
 -- product is the one of code @ProductCode, else of code @Barcode, else of id @Barcode.
 CREATE PROCEDURE BriterelERP_Branch_Products_Stock_SelectAllWarehouseWiseStock([@Barcode] bigint, [@ProductCode] varchar(100))
 BEGIN

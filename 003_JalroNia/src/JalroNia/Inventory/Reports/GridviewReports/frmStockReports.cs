@@ -274,9 +274,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 }
                 else  if (StockLevel == "BelowMinStock")
                 {
-                    // This condition checks MaxLevel, not MinLevel, so a product is listed as
-                    // below minimum only when it has a maximum level set.
-                    dv.RowFilter = "Stock<MinLevel and MaxLevel>0";
+                    // This condition checks MinLevel, so a product is listed as below minimum
+                    // only when it has a minimum level set.
+                    dv.RowFilter = "Stock<MinLevel and MinLevel>0";
                 }
                 else  if (StockLevel == "Positive")
                 {
@@ -354,7 +354,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // stored procedure includes every transaction, including those dated later than today.
             if (AsonDate >= DateTime.Today)
             {
-                AsonDate1 = Convert.ToDateTime("01-Jan-2030");
+                AsonDate1 = new DateTime(2030, 1, 1);
             }
             else
             {
@@ -737,9 +737,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     DataSet ds = new DataSet();
                     long productId = 0;
                     string barcode = "";
-                    productId = Convert.ToInt64(dgvReport.Rows[Rowindex].Cells[9].Value.ToString());
-                    // Cell 8 is the Unit column, and its value is sent as the barcode.
-                    barcode = dgvReport.Rows[Rowindex].Cells[8].Value.ToString();
+                    productId = Convert.ToInt64(dgvReport.Rows[Rowindex].Cells[15].Value.ToString());
+                    // Cell 15 is the ProductID column and cell 9 the product code, sent as the
+                    // DevExpress report sends them.
+                    barcode = dgvReport.Rows[Rowindex].Cells[9].Value.ToString();
                     string productName = dgvReport.Rows[Rowindex].Cells[1].Value.ToString();
                     lblBranchStokProductName.Text = productName;
 
