@@ -189,7 +189,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["clmSameEntityAmount"].Value = dgvReport.CalculateColumnSum("clmSameEntityAmount").ToString("n");
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["clmTaxAmount"].Value = dgvReport.CalculateColumnSum("clmTaxAmount").ToString("n0");
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["clmTaxNetAmount"].Value = dgvReport.CalculateColumnSum("clmTaxNetAmount").ToString("n0");
-                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["clmTaxNetTotal"].Value = "clmTaxNetAmount";
+                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["clmTaxNetTotal"].Value = dgvReport.CalculateColumnSum("clmTaxNetTotal").ToString("n0");
                 dgvReport.GridViewCode = VoucherType + "REP_TAX";
 
             }
