@@ -53,7 +53,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             frmTaxReport.ToDate = dtpDateTo.Value;
             frmTaxReport.IsSummarized = rbtnSummary.Checked ? true : false;
             // -1 stands for no single rate. The typed value is used only while the box is ticked.
-            frmTaxReport.VATPerc = chkVATPerc.Checked ? Convert.ToDouble(txtVatPercentage.Text) : -1;
+            frmTaxReport.VATPerc = chkVATPerc.Checked && !string.IsNullOrWhiteSpace(txtVatPercentage.Text) ? Convert.ToDouble(txtVatPercentage.Text) : -1;
             frmTaxReport.ColumnWise = chkColumnWise.Checked;
             frmTaxReport.Show();
             // The report stays open on its own after this dialog closes.
