@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return dsGetProdIssueReport;
         }
@@ -235,7 +235,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
