@@ -81,10 +81,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void generateReport()
         {
             dgvReport.DataSource = null;
+            dgvReport.Rows.Clear();
             DataSet ds = new DataSet();
             ds = getSummaryReport();
-            // Only the first table is read; when it has no rows the grid keeps whatever rows it
-            // held before, with its data source cleared.
+            // Only the first table is read; when it has no rows the grid is left empty, with its
+            // data source cleared.
             if (ds.Tables[0].Rows.Count > 0)
             {
                 // Rows are cleared before formatting because formatReport writes by a running
@@ -169,13 +170,13 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 int Row = 0;
                 Row = dgvReport.Rows.Count - 1;
 
-                // The label sits in the Qty column, one cell to the left of the summed Category
+                // The label sits in the Unit column, one cell to the left of the summed Qty
                 // value.
-                dgvReport.Rows[Row].Cells["Qty"].Value = "Total";
+                dgvReport.Rows[Row].Cells["Unit"].Value = "Total";
                 
-                // The total row sums the Category column, not Qty; Qty on this row holds the label
+                // The total row sums the Qty column; Unit on this row holds the label
                 // "Total".
-                dgvReport.Rows[Row].Cells["Category"].Value = dgvReport.CalculateColumnSum("Category").ToString(ZenbeVia.General.GetNumericFormat());
+                dgvReport.Rows[Row].Cells["Qty"].Value = dgvReport.CalculateColumnSum("Qty").ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.SetRowBold(Row);
             }
         }
