@@ -131,9 +131,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             generateReport();
             if (this.IsInput == false)
-                this.Text = this.lblReportTitle.Text = "VAT Input Summary Report";
-            else
                 this.Text = this.lblReportTitle.Text = "VAT Output Summary Report";
+            else
+                this.Text = this.lblReportTitle.Text = "VAT Input Summary Report";
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             ds = this.getTaxReport();
 
             // When the query returns no rows, the grid keeps showing the previous results.
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 try
                 {
@@ -358,9 +358,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.dgvReport.ControlCode = "FROGRD"; //set ControlCode for Print
             this.dgvReport.GridViewCode = "FROGRD100"; //set GridViewCode for Print
             if (this.IsInput == false)
-                this.Text = this.lblReportTitle.Text = "VAT Input Summary Report";
-            else
                 this.Text = this.lblReportTitle.Text = "VAT Output Summary Report";
+            else
+                this.Text = this.lblReportTitle.Text = "VAT Input Summary Report";
         }
 
         private DataTable getVatAmount()
