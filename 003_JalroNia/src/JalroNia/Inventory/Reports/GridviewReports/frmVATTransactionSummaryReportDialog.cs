@@ -27,7 +27,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             rpt.ToDate = dtpDateTo.Value;
             rpt.IsInput = rbtninput.Checked ? true : false;
             // Unticked filters send -1, the same "no filter" marker.
-            rpt.VATPerc = chkVATPerc.Checked ? Convert.ToDouble(txtVATPerc.Text) : -1;
+            rpt.VATPerc = chkVATPerc.Checked && !string.IsNullOrWhiteSpace(txtVATPerc.Text) ? Convert.ToDouble(txtVATPerc.Text) : -1;
             rpt.TaxcategoryID = chkTaxcategory.Checked ?Convert.ToInt32( cbTaxCategory.SelectedValue.ToString()):-1;
             rpt.Return = chkReturn.Checked ? true : false;
             rpt.Show();
