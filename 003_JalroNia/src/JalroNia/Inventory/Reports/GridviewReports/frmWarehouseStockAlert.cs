@@ -66,9 +66,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                                                 };
                 ds =ZenbeVia.DB.ExecuteQuery_SP("PaInventoryMasterGet", param);
               
-                // With no rows returned, the grid keeps whatever it showed before, including on a
+                // With no rows returned, the grid is bound to the empty result, including on a
                 // timer reload.
-                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+                if (ds.Tables.Count > 0)
                 {
                     SetDataSourceToGrid(ds.Tables[0]);
                 }
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvProductList.DataSource = dt;
 
                 // Every named column must be in the result. A missing name throws, and the catch
-                // skips every later step, including maximizing.
+                // skips every later step.
                 dgvProductList.Columns["Cost Price"].Visible = false;
                 dgvProductList.Columns["State"].Visible = false;
                 dgvProductList.Columns["Available Qty"].Visible = false;
@@ -105,7 +105,6 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // editable.
                 dgvProductList.Columns["Select"].ReadOnly = false;
                 dgvProductList.Columns["Item"].ReadOnly = false;
-                WindowState = FormWindowState.Maximized;
             }
             catch (Exception ex)
             {
@@ -116,6 +115,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void frmWarehouseStockAlert_Shown(object sender, EventArgs e)
         {
+            WindowState = FormWindowState.Maximized;
             FormatGrid();
         }
 
@@ -128,8 +128,6 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
             try
             {
-                WindowState = FormWindowState.Maximized;
-
                 // Sizes come from the outer form size. For example, a 1280×800 form gives a
                 // 1255×650 grid.
                 dgvProductList.Width = this.Width - 25;
@@ -342,6 +340,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (tmrWarehouseStock != null))
+            {
+                tmrWarehouseStock.Dispose();
             }
             base.Dispose(disposing);
         }
