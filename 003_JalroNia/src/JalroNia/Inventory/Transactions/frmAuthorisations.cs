@@ -150,13 +150,17 @@ namespace JalroNia.Inventory.Transactions
 
                         try
                         {
-                            // Only the STI path sets the tax-invoice screen. The GST and
-                            // counter-shift constructors never set frmsales, so this line throws
-                            // there, the empty catch swallows it, and the counter-shift block
-                            // below still runs.
+                            // Only the STI path sets the tax-invoice screen, and the GST path
+                            // sets frmGSTsales. The counter-shift constructor never sets frmsales,
+                            // so this line throws there, the empty catch swallows it, and the
+                            // counter-shift block below still runs.
                             if (FormType == "STI") //frmSalesTaxInvoice
                             {
                                 frmtaxsales.IsAuthorised = true;
+                            }
+                            else if (frmGSTsales != null)
+                            {
+                                frmGSTsales.IsAuthorised = true;
                             }
                             else
                             {
