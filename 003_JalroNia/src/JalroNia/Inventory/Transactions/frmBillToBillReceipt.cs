@@ -183,6 +183,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnSave_Click(object sender, System.EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 // Nothing is written unless the parsed amount is above zero. Empty, zero or
@@ -194,6 +195,7 @@ namespace JalroNia.Inventory.Transactions
                 // transaction. The details step reads AccTransactionMasterID, which only
                 // SaveAccMaster sets, so the master must be saved first.
                 ZenbeVia.DB.BeginTrans("");
+                inTrans = true;
                 {
                     // A result of 0 from SaveAccMaster means the save failed or threw, and the
                     // transaction is rolled back.
@@ -214,8 +216,11 @@ namespace JalroNia.Inventory.Transactions
                                         frmobj.btnRefresh_Click(null, null);
                                     this.Dispose();
                                     ZenbeVia.DB.CommitTrans();
+                                    inTrans = false;
                                     Clear();
                                 }
+                                else
+                                    ZenbeVia.DB.RollbackTrans();
 
                         }
                         else
@@ -229,8 +234,11 @@ namespace JalroNia.Inventory.Transactions
                 }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (inTrans)
+                    ZenbeVia.DB.RollbackTrans();
+                MessageBox.Show(ex.Message);
             }
         }
 
