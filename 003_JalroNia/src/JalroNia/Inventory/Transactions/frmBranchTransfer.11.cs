@@ -91,6 +91,7 @@ namespace JalroNia.Inventory.Transactions
                         // row i. Auto summary is off during the fill because CellValueChanged
                         // recalculates only while it is on, so each cell write would otherwise
                         // trigger a full row recalculation.
+                        dgvInventory.ClearGridView();
                         dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
                         dgvInventory.ShowAutoSummary = false;
                         for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -112,10 +113,9 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[i].Cells["PurchasePriceAmount"].Value = General.Val(ds.Tables[0].Rows[i]["PurchasePriceAmount"].ToString()).ToString(General.GetFloatFormat());
                             dgvInventory.Rows[i].Cells["Quantity"].Value = 0;
                             // Base quantity is RsQuantity times BaseQtyStock. For example 4 units
-                            // at a base stock factor of 12 gives 48. The "0" prefix turns an empty
-                            // cell into 0; a negative value would fail to parse and abandon the
-                            // load.
-                            dgvInventory.Rows[i].Cells["BaseQuantity"].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["RsQuantity"].Value.ToString()) * (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["BaseQtyStock"].Value.ToString())));
+                            // at a base stock factor of 12 gives 48. General.Val turns an empty
+                            // cell into 0.
+                            dgvInventory.Rows[i].Cells["BaseQuantity"].Value = (General.Val(dgvInventory.Rows[i].Cells["RsQuantity"].Value.ToString()) * (General.Val(dgvInventory.Rows[i].Cells["BaseQtyStock"].Value.ToString())));
                             dgvInventory.Rows[i].Cells["FOCQuantity"].Value = 0;
                             dgvInventory.Rows[i].Cells["BaseFOCQuantity"].Value = 0;
                             dgvInventory.Rows[i].Cells["SpecialDiscountAmount"].Value = dgvInventory.Rows[i].Cells["PurchasePriceAmount"].Value.ToString();
@@ -191,7 +191,11 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                try { DB.RollbackTrans(); }
+                catch (Exception) { }
+            }
         }
 
         private bool RefreshAllBranches(int BranchID)
@@ -240,9 +244,12 @@ namespace JalroNia.Inventory.Transactions
         private void btnLoadPIITems_Click(object sender, EventArgs e)
         {
             // The Conv_ fields are shared state read by CheckTheTransactionIsConverted, so all of
-            // them must be set before the check. Convert.ToInt64 throws on an empty or non-numeric
-            // voucher number, and this handler has no catch.
-            General.Conv_VoucherNumber = Convert.ToInt64(txtPIVno.Text);
+            // them must be set before the check. An empty or non-numeric voucher number ends the
+            // handler without loading.
+            long voucherNumber;
+            if (!long.TryParse(txtPIVno.Text, out voucherNumber))
+                return;
+            General.Conv_VoucherNumber = voucherNumber;
             General.Conv_Vouchertype = P.GeneralParameters.GPVoucherType.PI;
             General.Conv_VoucherPrefix = "";
             General.Conv_VoucherTypeTo = P.GeneralParameters.GPVoucherType.BT;
@@ -437,7 +444,10 @@ namespace JalroNia.Inventory.Transactions
         {
             // This conversion check passes an empty voucher form, whereas the purchase invoice
             // check passes the selected form type.
-            General.Conv_VoucherNumber = Convert.ToInt64(txtPIVno.Text);
+            long voucherNumber;
+            if (!long.TryParse(txtPIVno.Text, out voucherNumber))
+                return;
+            General.Conv_VoucherNumber = voucherNumber;
             General.Conv_Vouchertype = P.GeneralParameters.GPVoucherType.BTI;
             General.Conv_VoucherPrefix = "";
             General.Conv_VoucherTypeTo = P.GeneralParameters.GPVoucherType.BT;
@@ -492,11 +502,11 @@ namespace JalroNia.Inventory.Transactions
 
         private void chkAutoCalculation_CheckedChanged(object sender, EventArgs e)
         {
-            // Toggles auto summary on just long enough to recompute the summary, then leaves it
-            // off. While it is off, CellValueChanged no longer recalculates row amounts.
+            // Toggles auto summary on to recompute the summary, then leaves it matching the
+            // checkbox. While it is off, CellValueChanged no longer recalculates row amounts.
             dgvInventory.ShowAutoSummary = true;
             dgvInventory.CalculateAutoSummary();
-            dgvInventory.ShowAutoSummary = false;
+            dgvInventory.ShowAutoSummary = chkAutoCalculation.Checked;
             CalculateTotal();
         }
     }
