@@ -119,9 +119,11 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void btnPIImport_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt64 throws on empty or non-numeric text. This handler has no try, so the
-            // exception escapes, unlike btnLoadGR_Click.
-            General.Conv_VoucherNumber = Convert.ToInt64(txtPIVno.Text);
+            // Empty or non-numeric text ends the handler without importing, as in
+            // btnLoadGR_Click.
+            long lngVoucherNumber;
+            if (!Int64.TryParse(txtPIVno.Text, out lngVoucherNumber)) return;
+            General.Conv_VoucherNumber = lngVoucherNumber;
             General.Conv_Vouchertype = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-827944206 ^ -827932350);
             General.Conv_VoucherPrefix = String.Empty;
             General.Conv_VoucherTypeTo = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1312103534 ^ -1124826569 ^ -222172571);
