@@ -253,7 +253,7 @@ namespace JalroNia.Inventory.Transactions
             // may pick any positive ID except its own, which is checked next.
             if (ZenbeVia.General.BRANCHID == 1)
             {
-                if (Convert.ToInt32("" + cbBranch.SelectedValue) <= 1)
+                if (ZenbeVia.General.Val("" + cbBranch.SelectedValue) <= 1)
                 {
                     ZenbeVia.General.ShowMessageBox("Please Select Other Branch Other Than Main Branch", "Validation Error", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -261,13 +261,13 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                if (Convert.ToInt32("" + cbBranch.SelectedValue) <= 0 && !chkSkipNonMandatoryFields.Checked)
+                if (ZenbeVia.General.Val("" + cbBranch.SelectedValue) <= 0 && !chkSkipNonMandatoryFields.Checked)
                 {
                     ZenbeVia.General.ShowMessageBox("Please select a branch.", "Validation Error", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     cbBranch.Focus();
                     return false;
                 }
-                else if (Convert.ToInt32("" + cbBranch.SelectedValue) <= 0 && chkSkipNonMandatoryFields.Checked)
+                else if (ZenbeVia.General.Val("" + cbBranch.SelectedValue) <= 0 && chkSkipNonMandatoryFields.Checked)
                 {
                     cbBranch.Focus();
                     return false;
@@ -554,10 +554,9 @@ namespace JalroNia.Inventory.Transactions
                         cRetual = SaveInvTranMaster_RefBranch();
                         if (cRetual > 0)
                         {
-                            // This if has no braces, so its body is only the inner branch check.
-                            // When the receiving-branch details fail to save, control still
-                            // reaches the return of the current-branch master ID below.
-                            if (SaveInvTransDetails_RefBranch(cRetual) > 0)
+                            // When the receiving-branch details fail to save, 0 is returned.
+                            if (SaveInvTransDetails_RefBranch(cRetual) <= 0)
+                                return 0;
                               if (Convert.ToInt32("" + cbBranch.SelectedValue) != 1 && ZenbeVia.General.BRANCHID != 1)
                                 {
                                     long IBTMaster;
