@@ -246,7 +246,7 @@ namespace JalroNia.Inventory.Transactions
 				inm.VoucherForm = FORMTYPE;
 
 				inm.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
-				inm.TotalDiscount = dgvInventory.CalculateColumnSum("UnitID");
+				inm.TotalDiscount = dgvInventory.CalculateColumnSum("DiscountAmt");
 				inm.VatAmount = General.Val(lblTotTax.Text);
 				inm.GrandTotal = General.Val(lblGrandTotal.Text);
 
