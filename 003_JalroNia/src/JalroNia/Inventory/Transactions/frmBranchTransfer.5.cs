@@ -7,8 +7,8 @@ namespace JalroNia.Inventory.Transactions
     {
         /// <summary>
         /// Fills the transfer grid from the detail rows of one inventory transaction, then
-        /// recomputes the summary and totals. Any exception is swallowed. Rows written before the
-        /// failure stay in the grid, and auto summary stays off.
+        /// recomputes the summary and totals. Any exception is shown to the user. Rows written
+        /// before the failure stay in the grid, auto summary is turned back on and totals recomputed.
         /// </summary>
         private void loadInvTransactionDetails(string strDrCr = "", long PITransMasterID = 0)
         {
@@ -148,6 +148,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
