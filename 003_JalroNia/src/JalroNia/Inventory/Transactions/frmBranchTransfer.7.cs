@@ -45,7 +45,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dvProducts.RowFilter = "[PRODUCT_MASTER.PRODUCTCODE]='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "[PRODUCT_MASTER.PRODUCTCODE]='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
             }
 
             System.Data.DataTable dtProductTable = dvProducts.ToTable();
@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "[PRODUCT_MASTER].[UNO] LIKE '" + dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString() + "%'";
+                dvProducts.RowFilter = "[PRODUCT_MASTER].[UNO] LIKE '" + dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString().Replace("'", "''") + "%'";
                 dtProductTable = dvProducts.ToTable();
             }
 
@@ -91,14 +91,14 @@ namespace JalroNia.Inventory.Transactions
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "Alternative_ItemCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "Alternative_ItemCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                 dtProductTable = dvProducts.ToTable();
                 if (dtProductTable.Rows.Count > 0) IsAlternativeItemCode = true;
             }
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "Alternative_ItemCode LIKE '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProducts.RowFilter = "Alternative_ItemCode LIKE '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "%'";
                 dtProductTable = dvProducts.ToTable();
                 if (dtProductTable.Rows.Count > 0) IsAlternativeItemCode = true;
             }
@@ -109,7 +109,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "Alternative_ItemCode2='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "Alternative_ItemCode2='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                 dtProductTable = dvProducts.ToTable();
                 if (dtProductTable.Rows.Count > 0) IsAlternativeItemCode2 = true;
             }
@@ -117,7 +117,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "Alternative_ItemCode2 LIKE '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProducts.RowFilter = "Alternative_ItemCode2 LIKE '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "%'";
                 dtProductTable = dvProducts.ToTable();
                 if (dtProductTable.Rows.Count > 0) IsAlternativeItemCode2 = true;
             }
@@ -125,21 +125,21 @@ namespace JalroNia.Inventory.Transactions
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                 dtProductTable = dvProducts.ToTable();
             }
 
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "BarCode2='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "BarCode2='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                 dtProductTable = dvProducts.ToTable();
             }
 
             if (dtProductTable.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "Description2='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "Description2='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                 dtProductTable = dvProducts.ToTable();
             }
 
