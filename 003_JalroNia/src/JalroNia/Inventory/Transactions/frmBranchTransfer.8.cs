@@ -172,12 +172,12 @@ namespace JalroNia.Inventory.Transactions {
             }
 
             if (Validate()) {
-                // The flag is set before the transaction starts and is not cleared on failure
-                // here, so for a referenced transfer a failed save also blocks later attempts
-                // through the guard above.
+                // The flag is set before the transaction starts and is cleared again when the
+                // save fails, so a failed save can be retried.
                 IsSaveClicked = true;
 
                 if (!DB.BeginTrans("")) {
+                    IsSaveClicked = false;
                     General.ShowMessageBox("Saving failed. Could not start database transaction", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 } else if (!isEdit) {
                     Int64 FirstInvTransMasterId = Save();
@@ -213,12 +213,14 @@ namespace JalroNia.Inventory.Transactions {
                             isEdit = false;
                         } else {
                             DB.RollbackTrans();
+                            IsSaveClicked = false;
                             // Msg is cleared at the start of the click, so only a message set
                             // during this save attempt is shown.
                             if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                     } else {
                         DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 } else {
@@ -241,10 +243,12 @@ namespace JalroNia.Inventory.Transactions {
                             isEdit = false;
                         } else {
                             DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                     } else {
                         DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
