@@ -106,7 +106,7 @@ namespace JalroNia.Inventory.Transactions
                 //Save Accounts Transaction "MASTER" for destination branch
                 var strAccountsBranchID = Convert.ToInt32(ZenbeVia.General.BRANCHID);
                 long AccountMasterID = SaveAccMaster(InvTransMasterID, strAccountsBranchID, "IBTI", 1);
-                if (AccountMasterID > 0) return false;
+                if (AccountMasterID > 0) return true;
             }
             catch (Exception ex)
             {
