@@ -309,8 +309,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int OrderCardNo = System.Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                int OrderCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
 
@@ -529,7 +530,8 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void button1_Click_1(object sender, EventArgs e)
         {
-            for (int i = System.Convert.ToInt32(txtVrNumber.Text) - 50; i < System.Convert.ToInt32(txtVrNumber.Text); i++)
+            int LastVrNo = System.Convert.ToInt32(txtVrNumber.Text);
+            for (int i = LastVrNo - 50; i < LastVrNo; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 LoadInvTransMaster(false, true, 0, ZenbeVia.General.DataLoadedFrom.Manual);
