@@ -203,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
                 return 0;
             }
 
-            if (Invmaster > 1)
+            if (Invmaster > 0)
             {
               
                 Invdetails = SaveInvTransDetails(Invmaster);
@@ -212,7 +212,7 @@ namespace JalroNia.Inventory.Transactions
                     Result = Invmaster;
                 }
             }
-            // A master id of 1 or less, no rows saved, or a closed connection all make the result
+            // A master id of 0 or less, no rows saved, or a closed connection all make the result
             // 0.
             if (Invdetails == 0 || DB.DBConnectionCloseCount > 0) Result = 0;
 
