@@ -207,7 +207,7 @@ namespace JalroNia.Inventory.Transactions
                 // With a card amount this works out to the grand total less the card amount. For a
                 // 1000 total with 700 cash and 400 card, the balance is 100 and the party line is
                 // 700 - 100 = 600.
-                balanceAmt = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
+                balanceAmt = ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
                 TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text) - balanceAmt;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
@@ -592,13 +592,13 @@ namespace JalroNia.Inventory.Transactions
                 double rTaxAmount = 0, rTaxPercent = 0;
 
 
-                rTaxAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[colTaxAmount.Name].FormattedValue);
-                rDisc = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["ProdDescDiscount"].FormattedValue);
-                rQty = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["ProdDescQty"].FormattedValue);
-                rTaxPercent = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[colXTax.Name].FormattedValue);
-                if (dgvInventory.CurrentRow.Cells["ProdDescPcs"].Visible == true)
+                rTaxAmount = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells[colTaxAmount.Name].FormattedValue);
+                rDisc = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["ProdDescDiscount"].FormattedValue);
+                rQty = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["ProdDescQty"].FormattedValue);
+                rTaxPercent = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells[colXTax.Name].FormattedValue);
+                if (dgvInventory.Rows[Current_Row].Cells["ProdDescPcs"].Visible == true)
                 {
-                    rPcs = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["ProdDescPcs"].FormattedValue);
+                    rPcs = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["ProdDescPcs"].FormattedValue);
                 }
                 else
                 {
@@ -648,25 +648,25 @@ namespace JalroNia.Inventory.Transactions
                 // Tax is charged on the amount after discount. Continuing the example, 500 - 50 =
                 // 450 and 18% of that is 81, so the line amount is 531 and the rate is 53.1.
                 double rAssessableAmount = rTaxableAmount - rTaxAmount;
-                dgvInventory.CurrentRow.Cells[colAssessableAmount.Name].Value = ZenbeVia.General.GetFormattedValue(rAssessableAmount);
-                dgvInventory.CurrentRow.Cells["ProdDescDiscount"].Value = ZenbeVia.General.GetFormattedValue(rDisc);
-                dgvInventory.CurrentRow.Cells[colTaxAmount.Name].Value = ZenbeVia.General.GetFormattedValue(rTaxAmount);
+                dgvInventory.Rows[Current_Row].Cells[colAssessableAmount.Name].Value = ZenbeVia.General.GetFormattedValue(rAssessableAmount);
+                dgvInventory.Rows[Current_Row].Cells["ProdDescDiscount"].Value = ZenbeVia.General.GetFormattedValue(rDisc);
+                dgvInventory.Rows[Current_Row].Cells[colTaxAmount.Name].Value = ZenbeVia.General.GetFormattedValue(rTaxAmount);
 
                 double rMyTax = ZenbeVia.General.Round((rAssessableAmount) * rTaxPercent / 100, 4);
-                dgvInventory.CurrentRow.Cells["ProdCGSTTax"].Value = rMyTax.ToString("F4");
+                dgvInventory.Rows[Current_Row].Cells["ProdCGSTTax"].Value = rMyTax.ToString("F4");
 
                 double rAmount = ZenbeVia.General.Round(rAssessableAmount + rMyTax);
-                dgvInventory.CurrentRow.Cells[colTaxableAmount.Name].Value = ZenbeVia.General.GetFormattedValue(rTaxableAmount);
-                dgvInventory.CurrentRow.Cells[colAmount.Name].Value = rAmount.ToString(ZenbeVia.General.GetNumericFormat());
+                dgvInventory.Rows[Current_Row].Cells[colTaxableAmount.Name].Value = ZenbeVia.General.GetFormattedValue(rTaxableAmount);
+                dgvInventory.Rows[Current_Row].Cells[colAmount.Name].Value = rAmount.ToString(ZenbeVia.General.GetNumericFormat());
 
                 // A zero quantity gives a rate of 0 rather than a division by zero.
                 if (rQty != 0)
                 {
-                    dgvInventory.CurrentRow.Cells[colRate.Name].Value = (rAmount / rQty).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvInventory.Rows[Current_Row].Cells[colRate.Name].Value = (rAmount / rQty).ToString(ZenbeVia.General.GetNumericFormat());
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells[colRate.Name].Value = "0";
+                    dgvInventory.Rows[Current_Row].Cells[colRate.Name].Value = "0";
                 }
 
                 // Totals are recalculated on every edit for the first 15 rows, and for later rows
