@@ -364,9 +364,8 @@ namespace JalroNia.Inventory.Transactions {
                             cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsInvTransMaster.Tables[0].Rows[0]["DeliveryManID"].ToString());
                             txtGatePassNo.Text = DsInvTransMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                             dtpDueDate.Value = Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                            // This takes the vehicle from the combo box's current value, not from
-                            // the loaded row.
-                            cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                            // This takes the vehicle from the loaded row.
+                            cbVehicle.SelectedValue = Convert.ToInt32("0" + DsInvTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                             txtSalesmanInc.Text = DsInvTransMaster.Tables[0].Rows[0]["SalesmanInc"].ToString();
                             cbWarehouse.SelectedValue = DsInvTransMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
                             cbParty.SelectedValue = DsInvTransMaster.Tables[0].Rows[0]["AccLedgerID"].ToString();
