@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Transactions
                     txtAddress.Text = temp.Rows[0]["Address"].ToString();
                     if (cbPriceCategory.Visible)
                     {
-                        if (Convert.ToInt32("[PriceCategoryID]=" + temp.Rows[0]["PriceCategoryID"].ToString()) > 0)
+                        if (Convert.ToInt32(temp.Rows[0]["PriceCategoryID"].ToString()) > 0)
                             cbPriceCategory.SelectedValue = temp.Rows[0]["DefaultPriceCategoryID"].ToString();
                     }
 
