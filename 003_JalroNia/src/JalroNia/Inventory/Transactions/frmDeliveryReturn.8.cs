@@ -153,9 +153,9 @@ namespace JalroNia.Inventory.Transactions
         private void SetProductPanelSize()
         {
             pnlProductBatches.Height = 300;
-            if (pnlProductBatches.Bottom > this.Bottom)
+            if (pnlProductBatches.Bottom > pnlProductBatches.Parent.ClientSize.Height)
             {
-                pnlProductBatches.Height -= (pnlProductBatches.Bottom - this.Bottom);
+                pnlProductBatches.Height -= (pnlProductBatches.Bottom - pnlProductBatches.Parent.ClientSize.Height);
             }
             // The grids are 20 shorter than the panel, which leaves room for the product name
             // label.
