@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1834523978 ^ -1834524124)].Value = NextUnitPriceCategorySalesPrice;
                             }
-                            if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate)
+                            if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate && cbParty.SelectedValue != null)
                             {
                                 double rate = 0.0;
                                 rate = new IxdeNex.Masters.Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1211179915 ^ -1211179413)].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1981570283 ^ -1981570789)].Value.ToString());
