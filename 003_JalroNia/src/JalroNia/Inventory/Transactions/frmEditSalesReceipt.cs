@@ -123,7 +123,8 @@ namespace JalroNia.Inventory.Transactions
                         txtBillDisc.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["TransBillDiscount"].ToString()).ToString("0.00");
                         // The percentage is derived from the loaded amount: 12.50 on 250.00 shows
                         // 5.
-                        txtBillDiscPerc.Text = (Convert.ToDouble(txtBillDisc.Text) / Convert.ToDouble(txtNetTotal.Text) * 100).ToString();
+                        if (NetTotal != 0)
+                            txtBillDiscPerc.Text = (Convert.ToDouble(txtBillDisc.Text) / Convert.ToDouble(txtNetTotal.Text) * 100).ToString();
                         txtReturnAmount.Text = ReturnTotal.ToString("0.00");
                     }
                 }
@@ -297,7 +298,7 @@ namespace JalroNia.Inventory.Transactions
         private void txtBillDisc_Enter(object sender, EventArgs e)
         {
             this.ActiveTextbox = txtBillDisc;
-            if (Convert.ToDouble(txtBillDisc.Text) == 0)
+            if (txtBillDisc.Text != "" && Convert.ToDouble(txtBillDisc.Text) == 0)
                 txtBillDisc.Text = "";
         }
 
@@ -320,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
         void txtReturnAmount_Enter(object sender, EventArgs e)
         {
             this.ActiveTextbox = txtReturnAmount;
-            if (Convert.ToDouble(txtReturnAmount.Text) == 0)
+            if (txtReturnAmount.Text != "" && Convert.ToDouble(txtReturnAmount.Text) == 0)
                 txtReturnAmount.Text = "";
         }
 
@@ -633,6 +634,10 @@ namespace JalroNia.Inventory.Transactions
         private bool saveInvTransMaster()
         {
             bool Success = true;
+            tempBranchID = General.BRANCHID;
+            tempCounterID = General.COUNTERID;
+            tempFinancialYearID = General.FINANCIALYEARID;
+            tempUserID = General.USERID;
 
             try
             {
@@ -761,6 +766,13 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception)
             {
                 Success = false;
+            }
+            finally
+            {
+                General.BRANCHID = tempBranchID;
+                General.COUNTERID = tempCounterID;
+                General.FINANCIALYEARID = tempFinancialYearID;
+                General.USERID = tempUserID;
             }
 
             return Success;
