@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
         private void dgvValues_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only a click in the "Remove" column deletes a row; its cells show "X".
-            if (dgvValues.Columns[e.ColumnIndex].Name == "Remove")
+            if (e.RowIndex >= 0 && dgvValues.Columns[e.ColumnIndex].Name == "Remove")
             {
                 dgvValues.Rows.RemoveAt(e.RowIndex);
                 // After a removal the total is rebuilt from the grid rather than adjusted, and
