@@ -239,7 +239,7 @@ namespace JalroNia.Inventory.Transactions
                         // Matching rows must have the same batch and unit and show "3" in col_QTY.
                         // Each of them gets the special scheme price and the colSpecialScheme
                         // flag.
-                        if (Convert.ToInt64(dgvInventory.Rows[i].Cells["col_ITEMNAME_HIDDEN"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnit"].Value) == UnitID && dgvInventory.Rows[i].Cells["col_QTY"].FormattedValue == "3")
+                        if (Convert.ToInt64(dgvInventory.Rows[i].Cells["col_ITEMNAME_HIDDEN"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnit"].Value) == UnitID && Convert.ToString(dgvInventory.Rows[i].Cells["col_QTY"].FormattedValue) == "3")
                         {
                             dgvInventory.Rows[i].Cells["colRate"].Value = SpecailPrice4.ToString();
                             dgvInventory.Rows[i].Cells["colRate1"].Value = SpecailPrice4.ToString();
@@ -280,7 +280,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Only rows with the same batch and unit that show "0" in col_QTY add to the
                     // total.
-                    if (Convert.ToInt64(dgvInventory.Rows[i].Cells["col_ITEMNAME_HIDDEN"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnit"].Value) == UnitID && dgvInventory.Rows[i].Cells["col_QTY"].FormattedValue == "0")
+                    if (Convert.ToInt64(dgvInventory.Rows[i].Cells["col_ITEMNAME_HIDDEN"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnit"].Value) == UnitID && Convert.ToString(dgvInventory.Rows[i].Cells["col_QTY"].FormattedValue) == "0")
                     {
                         TotQty = TotQty + General.Val(dgvInventory.Rows[i].Cells["colQty"].Value);
                     }
@@ -294,7 +294,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells["col_QTY"].Value = "1";
                     for (int i = 0; i <= RowNumber; i++)
                     {
-                        if (Convert.ToInt64(dgvInventory.Rows[i].Cells["col_ITEMNAME_HIDDEN"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnit"].Value) == UnitID && dgvInventory.Rows[i].Cells["col_QTY"].FormattedValue == "3")
+                        if (Convert.ToInt64(dgvInventory.Rows[i].Cells["col_ITEMNAME_HIDDEN"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnit"].Value) == UnitID && Convert.ToString(dgvInventory.Rows[i].Cells["col_QTY"].FormattedValue) == "3")
                         {
                             dgvInventory.Rows[i].Cells["colQtyDiscPty"].Value = "1";
                         }
