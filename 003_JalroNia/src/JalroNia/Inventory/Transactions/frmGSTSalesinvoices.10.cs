@@ -82,6 +82,8 @@ namespace JalroNia.Inventory.Transactions
                      ZenbeVia.General.Round(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i]["BonusQuantity"].ToString()), 4).ToString();
                 dgvInventory.Rows[i].Cells["UnitID"].Tag =
        dsInvTransactionDetails.Tables[0].Rows[i]["UnitID"].ToString();
+                dgvInventory.Rows[i].Cells["UnitID"].Value =
+       dsInvTransactionDetails.Tables[0].Rows[i]["UnitID"].ToString();
                 dgvInventory.Rows[i].Cells["Unit"].Value =
                      dsInvTransactionDetails.Tables[0].Rows[i]["Unit"].ToString();
                 dgvInventory.Rows[i].Cells["UnitPrice"].Value =
