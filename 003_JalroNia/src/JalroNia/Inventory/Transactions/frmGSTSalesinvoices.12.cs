@@ -66,9 +66,10 @@ namespace JalroNia.Inventory.Transactions
             var view1 = dttable.DefaultView;
             var ShowAutoSummary = dgvInventory.ShowAutoSummary;
             // The grid's running summary is switched off while many cells are written. It is
-            // restored only at the end of the single-match path, so every earlier return leaves it
-            // off.
+            // restored when the method ends, whichever path returns.
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
             if (!UseProductCode)
                 view1.RowFilter = "ProductID=" + General.Val(dgvInventory.CurrentRow.Cells["BarcodeNumber"].Value.ToString());
             else
@@ -886,6 +887,9 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentRow.Cells["SGST2"].Value = 0;
                         dgvInventory.CurrentRow.Cells["CTotal"].Value = 0;
                         dgvInventory.CurrentRow.Cells["CGST1"].Value = 0;
+                        dgvInventory.CurrentRow.Cells["SGST"].Value = 0;
+                        dgvInventory.CurrentRow.Cells["CGST2"].Value = 0;
+                        dgvInventory.CurrentRow.Cells["SGST1"].Value = 0;
                     }
 
                     // When rates are entered exclusive of tax, A.R shows the inclusive figure. For
@@ -1066,6 +1070,11 @@ namespace JalroNia.Inventory.Transactions
                     btnDelete.Enabled = false;
                 }
 
+                dgvInventory.ShowAutoSummary = ShowAutoSummary;
+            }
+            }
+            finally
+            {
                 dgvInventory.ShowAutoSummary = ShowAutoSummary;
             }
         }
