@@ -524,11 +524,14 @@ namespace JalroNia.Inventory.Transactions
                 if (General.ShowMessageBox("You have entered some data, do you want to save?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
                     this.Focus();
+                    btnSave_Click(sender, e);
+                }
+                else
+                {
+                    this.Focus();
                     ClearControls(true, true);
                     isInvokingTrans = false;
                 }
-                else
-                    this.Focus();
             }
             else
             {
