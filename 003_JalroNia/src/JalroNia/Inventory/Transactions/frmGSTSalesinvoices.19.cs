@@ -103,7 +103,7 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int VNo = Convert.ToInt32("HQ" + txtOrderCardNo.Text);
+                int VNo = Convert.ToInt32(txtOrderCardNo.Text);
                 LoadOrderCardNo(VNo);
             }
         }
