@@ -309,7 +309,7 @@ namespace JalroNia.Inventory.Transactions
                     grosspricePerEach = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["AMOUNT"].FormattedValue);
                     grosspricePerEachPerc = (grosspricePerEach / TaxablePrice) * 100;
                     discount = (BillDiscount * grosspricePerEachPerc) / 100;
-                    discountPerc = (discount / grosspricePerEach) * 100;
+                    discountPerc = grosspricePerEach == 0 ? 0 : (discount / grosspricePerEach) * 100;
                     dgvInventory.Rows[i].Cells["DISCOUNT_PERCENT"].Value = discountPerc;
                     if (discountPerc == 0)
                         dgvInventory.Rows[i].Cells["DISCOUNT_PERCENT"].Value = "0.00";
