@@ -10,7 +10,7 @@ namespace JalroNia.Inventory.Transactions
     {
         /// <summary>
         /// Fills the inventory grid with the lines of the quotation named by the prefix and number
-        /// boxes; any failure is swallowed, which can leave the grid partly filled.
+        /// boxes; a failure is reported to the user and can leave the grid partly filled.
         /// </summary>
         private void loadQuotationDetails()
         {
@@ -97,7 +97,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
-
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                ZenbeVia.General.ShowMessageBox("Unable to load all the quotation details.");
             }
         }
 
@@ -320,6 +323,13 @@ namespace JalroNia.Inventory.Transactions
                     lblRedeemPoints.Text = "Redeem Points:" + btn.Text;
                     txtRedeem.Text = btn.Text;
                     RedeemAmt = ZenbeVia.General.Val(btn.ButtonValue.ToString());
+                    CalculateTotal();
+                }
+                else
+                {
+                    txtBillDiscount.Text = "0";
+                    lblRedeemPoints.Text = "";
+                    RedeemAmt = 0;
                     CalculateTotal();
                 }
             }
