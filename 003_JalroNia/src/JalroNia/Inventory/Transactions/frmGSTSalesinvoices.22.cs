@@ -31,8 +31,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 txtRefNumber.Text = StrPendingRefNo;
                 // The trailing comma makes Split yield a final empty element, so the loop below
-                // always sees one more entry than there are IDs. Convert.ToInt64 of an empty
-                // string throws, so the last pass throws unless the list already ended in a comma.
+                // always sees one more entry than there are IDs. Empty entries are skipped in the
+                // loop below.
                 // Each ID at index i is paired with the branch at the same index in
                 // StrPendingOrdListBranchIDs.
                 StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs + ',';
@@ -49,7 +49,7 @@ namespace JalroNia.Inventory.Transactions
                     i++;
                     // Only positive master IDs are loaded; zero or negative entries are skipped
                     // but still move i forward.
-                    if (Convert.ToInt64(str) > 0)
+                    if (str != "" && Convert.ToInt64(str) > 0)
                     {
                         // If the branch list is shorter or holds a non-number at this position,
                         // the order is loaded for the current branch instead.
