@@ -207,11 +207,11 @@ namespace JalroNia.Inventory.Transactions
                     InventoryTransactionMaster invTransObj = new InventoryTransactionMaster();
                     double creditLimitAmt = 0d;
                     double creditLimitUsedAmt = 0d;
-                    invTransObj.LedgerID = Convert.ToInt64("" + this.cbParty.SelectedValue);
+                    invTransObj.LedgerID = Convert.ToInt64(this.cbParty.SelectedValue);
                     SalesRouteDataSet = invTransObj.LoadSalesRouteCreditLimit();
                     // With no rows back, the limit stays 0 and the route check below is skipped. A
-                    // table with zero rows would throw on the row index.
-                    if (SalesRouteDataSet.Tables.Count > 0)
+                    // table with zero rows is treated the same way.
+                    if (SalesRouteDataSet.Tables.Count > 0 && SalesRouteDataSet.Tables[0].Rows.Count > 0)
                     {
                         creditLimitUsedAmt = General.Val(SalesRouteDataSet.Tables[0].Rows[0]["SalesRouteAmt"].ToString());
                         creditLimitAmt = General.Val("" + SalesRouteDataSet.Tables[0].Rows[0]["CreditLimit"].ToString());
