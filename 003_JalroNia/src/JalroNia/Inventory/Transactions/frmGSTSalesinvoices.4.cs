@@ -251,25 +251,25 @@ namespace JalroNia.Inventory.Transactions
                 invMaster.SalesManID = invMaster.EmployeeID;
                 invMaster.EmployeeIncentive = 0;
                 // With no warehouse chosen, the invoice goes to warehouse ID 1.
-                if (cbWarehouse.Text != "")  invMaster.FromWarehouseID = Convert.ToInt64("D" + cbWarehouse.SelectedValue);
+                if (cbWarehouse.Text != "")  invMaster.FromWarehouseID = Convert.ToInt64(cbWarehouse.SelectedValue);
                 else invMaster.FromWarehouseID =1;
                 invMaster.DespatchDate = dtpDespatch.Value;
                 invMaster.DespatchDocumentNumber = txtDespatchNo.Text;
-                invMaster.DriverID = Convert.ToInt64("E" + cbDriver.SelectedValue);
+                invMaster.DriverID = Convert.ToInt64(cbDriver.SelectedValue);
                 invMaster.OrderNumber = Convert.ToInt64(ZenbeVia.General.Val(txtOrderNo.Text));
                 invMaster.MannualInvoiceNumber = txtMannualInvoiceNumber.Text;
                 invMaster.OrderDate = dtpOrder.Value.Date;
-                invMaster.QuotationNumber = Convert.ToInt64("Q" + txtQuotationNo.Text);
+                invMaster.QuotationNumber = Convert.ToInt64(ZenbeVia.General.Val(txtQuotationNo.Text));
                 invMaster.QuotationDate = dtpQuotation.Value.Date;
                 invMaster.PurchaseInvoiceNumber = txtPINo.Text;
                 invMaster.PurchaseInvoiceDate = dtpPurchase.Value.Date;
                 invMaster.DeliveryNoteNumber = txtRefNumber.Text;
                 invMaster.DeliveryDate = dtpRefDate.Value.Date;
-                invMaster.DeliveryManID = Convert.ToInt64("D" + cbDeliveryman.SelectedValue);
+                invMaster.DeliveryManID = Convert.ToInt64(cbDeliveryman.SelectedValue);
                 invMaster.GatePassNo = txtGatePassNo.Text;
                 invMaster.DueDays = ZenbeVia.General.Val(txtDueDays.Text);
                 invMaster.DueDate = dtpDueDate.Value.Date;
-                invMaster.VehicelID = Convert.ToInt64("V" + cbVehicle.SelectedValue);
+                invMaster.VehicelID = Convert.ToInt64(cbVehicle.SelectedValue);
                 invMaster.SalesManIncentive = ZenbeVia.General.Val(txtSalesmanInc.Text);
                 invMaster.VoucherNumber = txtVrNumber.Text;
                 invMaster.VoucherPrefix = txtVrPrefix.Text;
@@ -333,7 +333,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     invMaster.CashAmt = invMaster.CashAmt - invMaster.CashReturned;
                 }
-                invMaster.CostCentreID = Convert.ToInt32("C" + cbCostCentre.SelectedValue);
+                invMaster.CostCentreID = Convert.ToInt32(cbCostCentre.SelectedValue);
                 if (rbCredit.Checked)
                 {
                     invMaster.CashOrCredit = "CR";
