@@ -306,8 +306,8 @@ namespace JalroNia.Inventory.Transactions
                 // Example: total 2000 at a setting of 2.5 gives 50.
                 if (ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0)
                     invMaster.SalesManIncentive = ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.General.Val(ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100);
-                invMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                invMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                invMaster.CashAmt = ZenbeVia.General.Val(txtCashRcvd.Text);
+                invMaster.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text);
                 invMaster.CouponAmt = ZenbeVia.General.Val(lblCouponAmt.Text);
                 // Credit is only derived when the party is not a cash or bank ledger. Otherwise it
                 // keeps its default.

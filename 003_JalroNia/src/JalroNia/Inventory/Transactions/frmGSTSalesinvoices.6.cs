@@ -323,7 +323,7 @@ namespace JalroNia.Inventory.Transactions
             if (stillRemainBal > 0)
             {
 
-                if (Convert.ToDouble(txtCardAmt.Text) > 0)
+                if (Val(txtCardAmt.Text) > 0)
                 {
 
                     // Card ledger precedence runs from the default bank account, to the credit
@@ -351,7 +351,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Cash counts only toward what the card left unpaid. Any excess over that
                 // remainder, which is change, is not posted.
-                if (stillRemainBal > 0 && Convert.ToDouble(txtCashRcvd.Text) > 0)
+                if (stillRemainBal > 0 && Val(txtCashRcvd.Text) > 0)
                 {
 
                     // A cash-in-hand party receives the cash on its own ledger. Otherwise the
