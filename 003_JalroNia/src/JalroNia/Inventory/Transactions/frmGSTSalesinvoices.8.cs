@@ -34,7 +34,7 @@ namespace JalroNia.Inventory.Transactions
                 double MyRate = 0;
                 double Divisor, PriceReducedCommon, RateDifference, TotalTaxPer;
                 DiscountAmt = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["txtDiscountAmount"].FormattedValue.ToString());
-                DiscountPercent = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["txtDiscountPercent"].Value.ToString());
+                DiscountPercent = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["txtDiscountPercent"].FormattedValue.ToString());
                 ItemCost = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["txtRQty"].FormattedValue.ToString());
                 TotDisc = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["txtTotDiscount"].FormattedValue.ToString());
                 SGSTPer = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["txtSGSTPer"].FormattedValue.ToString());
