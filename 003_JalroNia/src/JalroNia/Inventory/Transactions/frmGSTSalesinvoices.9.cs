@@ -187,11 +187,10 @@ namespace JalroNia.Inventory.Transactions
 					//Goods Delivered Controls
 					dtpDespatch.Value = Convert.ToDateTime(dsInvTransactionMaster.Tables[0].Rows[0]["DespatchDate"].ToString());
 					txtDespatchNo.Text = dsInvTransactionMaster.Tables[0].Rows[0]["DespatchDocNumber"].ToString();
-					// Prefixing "1" before Convert.ToInt32 keeps an empty column from throwing, so
+					// Parsing through Val before Convert.ToInt32 keeps an empty column from throwing, so
 					// the driver, cost centre, vehicle and delivery man lookups never fail on a
-					// blank ID. The value is shifted though: an ID of 5 becomes 15, and an empty
-					// ID becomes 1.
-					cbDriver.SelectedValue = Convert.ToInt32("1" + dsInvTransactionMaster.Tables[0].Rows[0]["DriverID"].ToString());
+					// blank ID. An empty ID becomes 0.
+					cbDriver.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["DriverID"].ToString()));
 					txtMannualInvoiceNumber.Text = dsInvTransactionMaster.Tables[0].Rows[0]["MannualInvoiceNumber"].ToString();
 					//Goods Delivered Controls
 
@@ -203,11 +202,11 @@ namespace JalroNia.Inventory.Transactions
 
 					txtDeliveryNo.Text = dsInvTransactionMaster.Tables[0].Rows[0]["DeliveryNote"].ToString();
 					dtpDelivery.Value = Convert.ToDateTime(dsInvTransactionMaster.Tables[0].Rows[0]["DeliveryDate"].ToString());
-					cbDeliveryman.SelectedValue = Convert.ToInt32("1" + dsInvTransactionMaster.Tables[0].Rows[0]["SalesManID"].ToString());
+					cbDeliveryman.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["SalesManID"].ToString()));
 
 					txtGatePassNo.Text = dsInvTransactionMaster.Tables[0].Rows[0]["GatePassNumber"].ToString();
 					dtpDueDate.Value = Convert.ToDateTime(dsInvTransactionMaster.Tables[0].Rows[0]["PaymentDueDate"].ToString());
-					cbVehicle.SelectedValue = Convert.ToInt32("1" + dsInvTransactionMaster.Tables[0].Rows[0]["EmployeeID"].ToString());
+					cbVehicle.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["EmployeeID"].ToString()));
 
 					txtVatNumber.Text = dsInvTransactionMaster.Tables[0].Rows[0]["VatNumber"].ToString();
 					txtSalesmanInc.Text = dsInvTransactionMaster.Tables[0].Rows[0]["IncentiveAmount"].ToString();
@@ -217,17 +216,16 @@ namespace JalroNia.Inventory.Transactions
 					// it.
 					isInvokingTrans = true;
 					cbWarehouse.SelectedValue = dsInvTransactionMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
-					cbCostCentre.SelectedValue = Convert.ToInt32("1" + dsInvTransactionMaster.Tables[0].Rows[0]["CostCenterID"].ToString());
+					cbCostCentre.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["CostCenterID"].ToString()));
 
 					// OldLedgerID always holds the stored party, even when sbLedgerID overrode the
 					// combo. The bill-wise lookup below keys on it.
 					OldLedgerID = Convert.ToInt64(dsInvTransactionMaster.Tables[0].Rows[0]["PartyLedgerID"].ToString());
 					txtCardAmt.Text = dsInvTransactionMaster.Tables[0].Rows[0]["FuelCardAmount"].ToString();
 					isPostedTransaction = Convert.ToBoolean(dsInvTransactionMaster.Tables[0].Rows[0]["IsPostedInAccounts"].ToString());
-					// The "1" prefix makes PrivilageCardID at least 1, even when the column is
-					// empty. So the PrivilageCardID > 0 test below is always true, and the card
-					// lookup runs for every invoice that loads.
-					PrivilageCardID = Convert.ToInt32("1" + dsInvTransactionMaster.Tables[0].Rows[0]["PrivilageCardID"].ToString());
+					// Val makes PrivilageCardID 0 when the column is empty, so the card lookup
+					// below runs only for an invoice linked to a card.
+					PrivilageCardID = Convert.ToInt32(ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["PrivilageCardID"].ToString()));
 					txtAddPrvAmount.Text = ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["PrvAmount"].ToString()).ToString();
 					txtRedeem.Text = ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["PrvCardCashedAmount"].ToString()).ToString();
 					if (PrivilageCardID > 0)
@@ -238,9 +236,9 @@ namespace JalroNia.Inventory.Transactions
 						LoadPrivilageCardDetails(txtGatePassNo.Text);
 					}
 
-					// This overwrites the voucher number set earlier with the "1"-prefixed parse.
-					// A stored number of 42 shows as 142, and an empty one shows as 1.
-					txtVrNumber.Text = (Convert.ToInt64("1" + dsInvTransactionMaster.Tables[0].Rows[0]["VoucherNumber"].ToString())).ToString();
+					// This overwrites the voucher number set earlier with its numeric parse.
+					// A stored number of 42 shows as 42, and an empty one shows as 0.
+					txtVrNumber.Text = (Convert.ToInt64(ZenbeVia.General.Val(dsInvTransactionMaster.Tables[0].Rows[0]["VoucherNumber"].ToString()))).ToString();
 					txtVrPrefix.Text = dsInvTransactionMaster.Tables[0].Rows[0]["VoucherPrefix"].ToString();
 
 					try
