@@ -247,14 +247,14 @@ namespace JalroNia.Inventory.Transactions
                                         if (ZenbeVia.General.Val(partyLastRate) > 0)
                                         {
                                             this.dgvInventory.CurrentRow.Cells["dgvtxtrate"].Value = partyLastRate;
-                                            this.dgvInventory.CurrentRow.Cells["dgvtxtAmount"].Value = ZenbeVia.General.Round(partyLastRate * (1 + (cgstTax + sgstTax + igstTax + cessTax + taxableAmount + totalTax) / 100));
+                                            this.dgvInventory.CurrentRow.Cells["dgvtxtAmount"].Value = ZenbeVia.General.Round(partyLastRate * (1 + (cgstTax + sgstTax + igstTax + cessTax) / 100));
                                             rateLoaded = true;
                                         }
                                     }
 
-                                    if ((cgstTax + sgstTax + igstTax + cessTax + taxableAmount + totalTax) > 0 && this.chkShowRateBeforeTax.Checked == true && !rateLoaded)
+                                    if ((cgstTax + sgstTax + igstTax + cessTax) > 0 && this.chkShowRateBeforeTax.Checked == true && !rateLoaded)
                                     {
-                                        double beforeTaxRate = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["dgvtxtAmount"].Value.ToString()) / (1 + (cgstTax + sgstTax + igstTax + cessTax + taxableAmount + totalTax) / 100);
+                                        double beforeTaxRate = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["dgvtxtAmount"].Value.ToString()) / (1 + (cgstTax + sgstTax + igstTax + cessTax) / 100);
                                         dgvInventory.CurrentRow.Cells["dgvTxttotalamt"].Value = beforeTaxRate.ToString(ZenbeVia.General.GetNumericFormat());
                                     }
 
@@ -556,7 +556,7 @@ namespace JalroNia.Inventory.Transactions
                                             double lastnote = ZenbeVia.General.Val(this.dgvInventory.CurrentRow.Cells["dgvtxtMRP"].Value);
 
                                             double c = ZenbeVia.General.Val(this.dgvInventory.CurrentRow.Cells["dgvtxtqty"].Value);
-                                            if (ZenbeVia.General.Val(this.txtData.Text) < lastnote)
+                                            if (ZenbeVia.General.Val(this.txtData.Text) > lastnote)
                                             {
                                                 ZenbeVia.General.ShowMessageBox("Please Enter Less than MRP !", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                                 this.txtData.Select();
