@@ -566,7 +566,15 @@ namespace JalroNia.Inventory.Transactions
             if (validate())
             {
                 DB.BeginTrans("");
-                long SalesBillID = Save();
+                long SalesBillID;
+                try
+                {
+                    SalesBillID = Save();
+                }
+                catch (Exception ex)
+                {
+                    SalesBillID = 0;
+                }
                 if (SalesBillID > 0)
                 {
                     DB.CommitTrans();
@@ -577,7 +585,16 @@ namespace JalroNia.Inventory.Transactions
                 else
                 {
                     DB.RollbackTrans();
+                    ClearSavedStatus();
                 }
+            }
+        }
+
+        private void ClearSavedStatus()
+        {
+            for (int i = 0; i < dgvInventory.Rows.Count; i++)
+            {
+                dgvInventory.Rows[i].Cells["Status"].Value = "";
             }
         }
 
