@@ -202,6 +202,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // The second argument always evaluates to 1, because "0" + 1 is "01".
                 ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("0" + 1));
@@ -317,7 +318,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                view.RowFilter = "Product='" + dgvInventory.CurrentRow.Cells["PCode"].Value.ToString() + "'";
+                view.RowFilter = "Code='" + dgvInventory.CurrentRow.Cells["PCode"].Value.ToString().Replace("'", "''") + "'";
             }
 
             dt = view.ToTable();
@@ -326,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before it is replaced, so every step runs against the full
                 // server result, not the previous subset.
                 view.RowFilter = "";
-                view.RowFilter = "Product='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                view.RowFilter = "Product='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = view.ToTable();
             }
 
@@ -336,9 +337,9 @@ namespace JalroNia.Inventory.Transactions
             if(dt.Rows.Count == 0)
             {
                 view.RowFilter = "";
-                // Input is joined straight into the RowFilter text. A quote or a LIKE wildcard in
-                // the cell changes the filter expression and can make ToTable throw.
-                view.RowFilter = "Product like'%" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "%'";
+                // Input is joined into the RowFilter text with its quotes doubled. A LIKE wildcard
+                // in the cell changes the filter expression and can make ToTable throw.
+                view.RowFilter = "Product like'%" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "%'";
                 dt = view.ToTable();
                 if (dt.Rows.Count > 0) bua = true;
             }
@@ -346,7 +347,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 view.RowFilter = "";
-                view.RowFilter = "Code like'%" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "%'";
+                view.RowFilter = "Code like'%" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "%'";
                 dt = view.ToTable();
                 if (dt.Rows.Count > 0) bua = true;
             }
@@ -358,7 +359,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 view.RowFilter = "";
-                view.RowFilter = "PCode like'%" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "%'";
+                view.RowFilter = "PCode like'%" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "%'";
                 dt = view.ToTable();
                 if (dt.Rows.Count > 0) bSupplierCode = true;
             }
