@@ -240,9 +240,8 @@ namespace JalroNia.Inventory.Transactions
                     }
                 case "Qty":
                     {
-                        // Text typed while in Qty is written into the Rate cell of the row, not
-                        // into Qty.
-                        dgvInventory.CurrentRow.Cells["Rate"].Value = txtData.Text;
+                        // Text typed while in Qty is written into the Qty cell of the row.
+                        dgvInventory.CurrentRow.Cells["Qty"].Value = txtData.Text;
                         break;
                     }
 
