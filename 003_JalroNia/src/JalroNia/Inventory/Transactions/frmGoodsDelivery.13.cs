@@ -595,10 +595,11 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Prefixing "0" makes an empty card number read as 0. Non-digit text makes
-                // Convert.ToInt32 throw, and nothing here catches it.
-                int OrderCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                // Prefixing "0" makes an empty card number read as 0. Non-digit text does not
+                // parse, and then no card is loaded.
+                int OrderCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
         void SetNewBillStartingFocus()
