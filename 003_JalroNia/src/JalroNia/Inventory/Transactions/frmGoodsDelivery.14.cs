@@ -145,8 +145,8 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 dsEmployee = oEmp.LoadEmployeeById();
-                                dgvInventory.Rows[SalesInvoiceDetailRow].Cells["dgtxtEmpID"].Value = dsEmployee.Tables[0].Rows[i]["EmpUserName"].ToString();
-                                dgvInventory.Rows[SalesInvoiceDetailRow].Cells["dgtxtEmpName"].Value = dsEmployee.Tables[0].Rows[i]["EmployeeName"].ToString();
+                                dgvInventory.Rows[SalesInvoiceDetailRow].Cells["dgtxtEmpID"].Value = dsEmployee.Tables[0].Rows[0]["EmpUserName"].ToString();
+                                dgvInventory.Rows[SalesInvoiceDetailRow].Cells["dgtxtEmpName"].Value = dsEmployee.Tables[0].Rows[0]["EmployeeName"].ToString();
                                 dgvInventory.Rows[SalesInvoiceDetailRow].Cells["dgtxtEmpName"].Tag = ds.Tables[0].Rows[i]["tdEmployeeID"].ToString();
                             }
                             catch (Exception work) { }
