@@ -235,13 +235,13 @@ namespace JalroNia.Inventory.Transactions
                     double Rate = General.Val(dgvInventory.Rows[RowCounter].Cells[this.ColumnUnitRate.Index].FormattedValue);
                     double CostRate = General.Val(dgvInventory.Rows[RowCounter].Cells[this.Cost.Index].FormattedValue);
                     // Either the rate or, when the rate is 0, the QCD value is multiplied by the
-                    // unit rate and compared with cost; any row exceeding cost stops the save.
-                    if (PriceWithoutDiscount * Rate > CostRate && PriceWithoutDiscount > 0)
+                    // unit rate and compared with cost; any row below cost stops the save.
+                    if (PriceWithoutDiscount * Rate < CostRate && PriceWithoutDiscount > 0)
                     {
                         General.ShowMessageBox("Selling Price is Less than  the Cost Price of Row No :" + (RowCounter + 1) + ", Cost Can't be Update", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
                     }
-                    else if (QCD * Rate > CostRate && PriceWithoutDiscount == 0)
+                    else if (QCD * Rate < CostRate && PriceWithoutDiscount == 0)
                     {
                         General.ShowMessageBox("Selling Price is Less than  the Cost Price of Row No :" + (RowCounter + 1) + ", Cost Can't be Update", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
