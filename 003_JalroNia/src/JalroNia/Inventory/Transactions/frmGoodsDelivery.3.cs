@@ -331,7 +331,7 @@ namespace JalroNia.Inventory.Transactions
 				// With card payment, the party amount is the cash minus the overpayment. Example:
 				// cash 60, card 50, total 100 gives overpayment 10 and party amount 50, so card
 				// plus party equals the total.
-				_tot = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
+				_tot = ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
 				TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text) - _tot;
 			}
 			TD.ParticularsLedgerID = TD.RelatedLedgerID;
