@@ -88,20 +88,19 @@ namespace JalroNia.Inventory.Transactions
                         //Do Nothing
                     }
                     DataSet dsEmp = new DataSet();
-                    // The employee ID is built by joining cbParty.RetunValue and column 32 as text
-                    // and then parsing the result as Int64. This line sits outside the inner try,
-                    // so a non-numeric result jumps to the outer catch and ends the whole load.
+                    // The employee ID is parsed from the column 32 text as Int64. This line sits
+                    // outside the inner try, so a non-numeric result jumps to the outer catch and
+                    // ends the whole load.
                     // Rows already added but not yet reached stay blank.
-                    emp.EmployeeID = Convert.ToInt64(cbParty.RetunValue + ds.Tables[0].Rows[I][32].ToString());
+                    emp.EmployeeID = Convert.ToInt64(ds.Tables[0].Rows[I][32].ToString());
                     try
                     {
                         dsEmp = emp.LoadEmployeeById();
-                        // The employee result is indexed by the grid row I, not by row 0. When
-                        // that result has fewer rows than I, the inner catch leaves the
-                        // descriptive name and short description empty for this line, and the load
-                        // carries on.
-                        dgvInventory.Rows[I].Cells[dgvInventory.Columns[clmntblInvDetailInvTransID_G.clmDescriptiveItemName].Index].Value = dsEmp.Tables[0].Rows[I][4].ToString();
-                        dgvInventory.Rows[I].Cells[dgvInventory.Columns[clmntblInvDetailInvTransID_G.clmShortDescription].Index].Value = dsEmp.Tables[0].Rows[I][5].ToString();
+                        // The employee result is read from its first row. When that result has no
+                        // rows, the inner catch leaves the descriptive name and short description
+                        // empty for this line, and the load carries on.
+                        dgvInventory.Rows[I].Cells[dgvInventory.Columns[clmntblInvDetailInvTransID_G.clmDescriptiveItemName].Index].Value = dsEmp.Tables[0].Rows[0][4].ToString();
+                        dgvInventory.Rows[I].Cells[dgvInventory.Columns[clmntblInvDetailInvTransID_G.clmShortDescription].Index].Value = dsEmp.Tables[0].Rows[0][5].ToString();
                         // The Tag on the short-description cell keeps the raw column-32 value that
                         // was used to build the employee ID.
                         dgvInventory.Rows[I].Cells[dgvInventory.Columns[clmntblInvDetailInvTransID_G.clmShortDescription].Index].Tag = ds.Tables[0].Rows[I][32].ToString();
