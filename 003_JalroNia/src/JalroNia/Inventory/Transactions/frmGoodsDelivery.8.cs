@@ -55,9 +55,10 @@ namespace JalroNia.Inventory.Transactions
 	            // RowFilter on this view.
 	            dvProduct = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["dgvtxtPCode"].FormattedValue.ToString(), unitname, productWarehouseId, VOUCHERTYPE, false).DefaultView;
 	            bool tAutoSummary = dgvInventory.ShowAutoSummary;
-	            // Turned off while the row is filled, and restored once the single-match fill
-	            // finishes.
+	            // Turned off while the row is filled, and restored when the method leaves.
 	            dgvInventory.ShowAutoSummary = false;
+	            try
+	            {
 	            if (UseProductCode == false)
 	            {
 	                dvProduct.RowFilter = "ProductID = " + General.Val(dgvInventory.CurrentRow.Cells["dgvtxtProductId"].Value.ToString());
@@ -211,7 +212,7 @@ namespace JalroNia.Inventory.Transactions
 
 	                // Unit conversion runs only for a plain product match. It does not run for a
 	                // unit-barcode hit, which already applied its rate, or for a renamed item.
-	                if (Convert.ToInt32(dt.Rows[0]["ConversionRate"].ToString()) > 0 && !isUnitBarcode && !renamedGridItem)
+	                if (General.Val(dt.Rows[0]["ConversionRate"].ToString()) > 0 && !isUnitBarcode && !renamedGridItem)
 	                {
 	                    // A barcode that differs from UnitBarcode identifies an alternate unit.
 	                    // That unit's name and rate are loaded and then applied to the price.
@@ -440,6 +441,11 @@ namespace JalroNia.Inventory.Transactions
 	                        dgvInventory.CurrentCell = dgvInventory["dgvtxtPName", dgvInventory.CurrentCell.RowIndex];
 	                    }
 	                }
+	            }
+	            }
+	            finally
+	            {
+	                dgvInventory.ShowAutoSummary = tAutoSummary;
 	            }
 	        }
 	    }
