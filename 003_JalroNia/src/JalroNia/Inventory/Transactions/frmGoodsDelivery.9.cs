@@ -115,7 +115,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     CreditLimit = General.Val(_dsParty.Tables[0].Rows[0]["CREDITLIMIT"].ToString());
 
-                    days = Convert.ToInt32(_dsParty.Tables[0].Rows[0]["CREDITDAYS"].ToString());
+                    days = (int)General.Val(_dsParty.Tables[0].Rows[0]["CREDITDAYS"].ToString());
 
                     if (CreditLimit > 0.0)
                     {
@@ -504,8 +504,8 @@ namespace JalroNia.Inventory.Transactions
                 sellPrice = pCost + ((pCost * marginPercentage) / 100.0);
             }
             sellPrice = General.Round(sellPrice);
-            // The result is written back into COSTSECTION, not into a price column.
-            this.dgvInventory.CurrentRow.Cells["COSTSECTION"].Value = sellPrice.ToString(General.GetNumericFormat());
+            // The result is written back into the price column it was read from.
+            this.dgvInventory.CurrentRow.Cells["DISP1CP"].Value = sellPrice.ToString(General.GetNumericFormat());
         }
         private void ShowProductInfoPopus()
         {
