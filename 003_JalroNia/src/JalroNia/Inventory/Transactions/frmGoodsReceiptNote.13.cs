@@ -51,8 +51,9 @@ namespace JalroNia.Inventory.Transactions
 
                 // Integer division, so a range like 10 to 18 in steps of 2 gives 4. The loop below
                 // then writes 5 rows (10, 12, 14, 16, 18), and count only sets the starting price.
-                // A step of zero throws here, and the catch below leaves the size grid empty.
-                count = (iSizeTo - iSizeFrm) / iSizeStep;
+                // A step of zero leaves count at 0 here, and the numeric loop below is skipped.
+                if (iSizeStep != 0)
+                    count = (iSizeTo - iSizeFrm) / iSizeStep;
                 // WEIGHT always yields the five fixed labels in the switch below, whatever the
                 // from/to text says.
                 if (cbSizeTypes.Text == "WEIGHT")//If 1KG,1.5KG,2KG
@@ -118,7 +119,7 @@ namespace JalroNia.Inventory.Transactions
                         rateMargin = rateMargin + margin;
                     }
                 }
-                else if (cbSizeTypes.Text != "Edit")
+                else if (cbSizeTypes.Text != "Edit" && iSizeStep != 0)
                 {
                     for (int i = iSizeFrm; i <= iSizeTo; i += iSizeStep)
                     {
