@@ -79,7 +79,7 @@ namespace JalroNia.Inventory.Transactions
 
                         //Save Inventory Transaction Master and Details ends
 
-                        if (InvTransMasterID > 1)
+                        if (InvTransMasterID > 0)
                         {
 
                             // Site-specific job-track details are written inside the same

@@ -79,7 +79,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     Msg = Msg + "Failed To Post Transaction Master" + System.Environment.NewLine;
                 }
-                if (invMasterID > 1)
+                if (invMasterID > 0)
                 {
 
                     //Saving Invoice Details
@@ -143,9 +143,8 @@ namespace JalroNia.Inventory.Transactions
                 Msg = Msg + "Invalid Transaction Number" + System.Environment.NewLine;
                 return 0;
             }
-            // Only IDs above 1 go on to detail saving, so a master ID of 1 is treated like a
-            // failed master.
-            if (invMasterID > 1)
+            // Only positive IDs go on to detail saving.
+            if (invMasterID > 0)
             {
 
                 //Saving Invoice Details

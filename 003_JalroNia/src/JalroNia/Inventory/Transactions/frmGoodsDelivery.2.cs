@@ -343,9 +343,8 @@ namespace JalroNia.Inventory.Transactions
                 return 0;
             }
 
-            // Details are written only when the master returned an ID above 1; an ID of exactly 1
-            // leaves TransactionDetailID at 0, which the final check turns into a result of 0.
-            if (TransactionMasterID > 1)
+            // Details are written only when the master returned a positive ID.
+            if (TransactionMasterID > 0)
             {
                 TransactionDetailID = SaveInvTransDetails(TransactionMasterID);
                 if (TransactionDetailID > 0)
@@ -354,8 +353,8 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
 
-            // Any run that did not save details, including a master ID of 1 or a negative one,
-            // ends with 0 rather than -1, so callers see -1 never and 0 for every failure.
+            // Any run that did not save details, including a negative master ID, ends with 0
+            // rather than -1, so callers see -1 never and 0 for every failure.
             if (TransactionDetailID == 0 || DB.DBConnectionCloseCount > 0)
                 Rslt = 0;
             return Rslt;

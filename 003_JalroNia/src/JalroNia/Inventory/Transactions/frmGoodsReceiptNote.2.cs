@@ -260,9 +260,8 @@ namespace JalroNia.Inventory.Transactions
                 Msg += VSb8aYHvXo(-201448498 ^ -201621058) + Environment.NewLine;
                 return 0;
             }
-            // Details are written only for a master ID above 1; an ID of exactly 1 keeps the
-            // result at -1 from the start and then 0 from the check below.
-            if (TranMasterId > 1)
+            // Details are written only for a positive master ID.
+            if (TranMasterId > 0)
             {
                 entrydetailid = SaveInvTransDetails(TranMasterId);
 

@@ -427,9 +427,8 @@ namespace JalroNia.Inventory.Transactions
                 {
                     long InvTransactionMasterID = Save();
 
-                    // A new save counts as successful only when the returned id is greater than 1,
-                    // while an edit accepts any id greater than 0.
-                    if (InvTransactionMasterID > 1)
+                    // A new save counts as successful when the returned id is greater than 0.
+                    if (InvTransactionMasterID > 0)
                     {
                         // Links to the source GRN and pending orders are written before commit so
                         // they are kept or dropped together with the invoice.

@@ -243,9 +243,9 @@ namespace JalroNia.Inventory.Transactions
                 General.ShowMessageBox("InvTransactionMasterID is 0:: SAVE INIVENTORY TRANSACTION MASTER!!!!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
 
-            // Only a master ID above 1 goes on to save the item lines. An ID of 0 or 1 leaves the
+            // Only a positive master ID goes on to save the item lines. An ID of 0 leaves the
             // details unsaved and the status at 0.
-            if (InvTransMasterID > 1)
+            if (InvTransMasterID > 0)
             {
 
                 InvTransDetailsSaveStatus = SaveInvTransDetails(InvTransMasterID);

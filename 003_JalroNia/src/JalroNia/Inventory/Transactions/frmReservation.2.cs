@@ -215,10 +215,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 General.ShowMessageBox("Cannot Update Transaction,Voucher Number Already Used", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            // Only an ID above 1 counts as a saved master here, so a master save returning 0 or 1
+            // Only a positive ID counts as a saved master here, so a master save returning 0
             // writes no item lines or receipt. The message above covers only the edit case; a
             // failed new save is silent here.
-            if (InvMasterID > 1)
+            if (InvMasterID > 0)
             {
                 InvTranDetailsID = SaveInvTransDetails(InvMasterID);
 

@@ -102,7 +102,7 @@ namespace JalroNia.Inventory.Transactions
                 InvTransMasterID = SaveInvTranMaster();
                 if (InvTransMasterID == 0) { Msg = Msg + "Invoice number could not be saved." + Environment.NewLine; }
 
-                if (InvTransMasterID > 1)
+                if (InvTransMasterID > 0)
                 {
                     InvTransDetailsID = SaveInvTransDetails(InvTransMasterID);
                     if (InvTransDetailsID > 0)
@@ -162,9 +162,9 @@ namespace JalroNia.Inventory.Transactions
                 return 0;
             }
 
-            // Details are saved only for a master ID above 1, so an ID of exactly 1 skips every
-            // later step and the final check then sets the result to 0.
-            if (InvTransMasterID > 1)
+            // Details are saved only for a positive master ID; any other skips every later step
+            // and the final check then sets the result to 0.
+            if (InvTransMasterID > 0)
             {
 
                 lblChecking.Text = "SaveGoods";
