@@ -94,11 +94,12 @@ namespace JalroNia.Inventory.Transactions
                 try
                 {
                     // Qty Tag may be null on rows not pulled from an order, in which case the
-                    // previous row's quantities stay in place.
+                    // order quantities are left blank for this row.
                     BilledProduct.PO_PITransDetailQtys = dgvInventory.Rows[i].Cells["Qty"].Tag.ToString();
                 }
                 catch (Exception ex)
                 {
+                    BilledProduct.PO_PITransDetailQtys = "";
                 }
                 ReturnValue = BilledProduct.SaveDetails();
                 // A row also fails when the framework reports closed connections, even if
