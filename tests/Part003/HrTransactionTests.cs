@@ -80,6 +80,41 @@ namespace Enterprise.Tests.Part003
             return seen;
         }
 
+        /// <summary>
+        /// HR > Transactions > Employee Loan Process: Load of this month, the Delete link on every line but the first employee's,
+        /// Save; that voucher stepped back to with the number's Down key, Edit, Clear; Load, the Delete link on every line but the
+        /// second employee's, Save. The numbers the two Saves were made under.
+        /// </summary>
+        public long[] LoanAfterEditAndClear(long loanAccount, string first, string second)
+        {
+            ZenbeVia.Settings.AccountsSettings.DefaultLoanAcc = loanAccount;
+            var numbers = new List<long>();
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmLoanTransaction();
+                form.Show();
+                var grid = (DataGridView)Field(form, "dgvLoanTransaction");
+                var number = (Control)Field(form, "txtVrNumber");
+                Action<string> saveOnly = name =>
+                {
+                    Call(form, "btnLoad_Click", null, EventArgs.Empty);
+                    foreach (string other in Lines(grid).Select(l => l.Split('|')[0]).Where(n => n != name).ToArray())
+                        Call(form, "dgvLoanTransaction_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Remove"].Index,
+                            grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Employee"].Value) == other).Index));
+                    numbers.Add(long.Parse(number.Text));
+                    Call(form, "btnSave_Click", null, EventArgs.Empty);
+                };
+                saveOnly(first);
+                number.Text = (numbers[0] + 1).ToString();
+                Call(form, "txtVrNumber_KeyUp", number, new KeyEventArgs(Keys.Down));
+                Call(form, "btnEdit_Click", null, EventArgs.Empty);
+                Call(form, "btnClear_Click", null, EventArgs.Empty);
+                saveOnly(second);
+                form.Close();
+            });
+            return numbers.ToArray();
+        }
+
         /// <summary>The ledger lines (ledger|debit|credit) of the branch's LR voucher with this number.</summary>
         public string[] Posting(long voucher) =>
             ZenbeVia.DB.ExecuteQuery("SELECT l.LedgerName, d.Debit, d.Credit FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster m " +
@@ -121,6 +156,11 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.DB.ExecuteQuery("SELECT DATE_FORMAT(d.InTime, '%H:%i'), DATE_FORMAT(d.OutTime, '%H:%i') FROM tblEmpInOutDetails d " +
                 "JOIN tblEmpInOutMaster m ON m.EmpInOutId = d.EmpInOutId JOIN tblEmployee e ON e.EmployeeID = d.EmpId WHERE m.BranchId = 10001 " +
                 "AND m.VoucherNumber = " + number + " AND e.EmployeeCode = '" + code + "'").Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).ToArray();
+
+        /// <summary>The creator (CreatedBy) and the logged-in user saved on the branch's time management entry of this number.</summary>
+        public long[] EntryCreator(long number) =>
+            ZenbeVia.DB.ExecuteQuery("SELECT CreatedBy FROM tblEmpInOutMaster WHERE BranchId = 10001 AND VoucherNumber = " + number).Tables[0].Rows
+                .Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).Concat(new[] { ZenbeVia.General.USERID }).ToArray();
 
         /// <summary>The employee window's Save of a salesman with his incentive percent; his id.</summary>
         public long AddSalesman(string name, string incentive)
@@ -229,6 +269,23 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { a + "|200|0", loans + "|0|200" }, HrTransactionWindows.Run(w => w.Posting(voucher)));
         }
 
+        // Employee Loan Process: Clear after a saved voucher was opened for Edit starts a new voucher: the next Load's recoveries are
+        // stored and posted under the new number, and the edited voucher's posting stays as it was.
+        [Fact]
+        public void AfterEditAndClearTheNextLoadIsSavedAsANewVoucher()
+        {
+            string a = Fresh("Emp "), b = Fresh("Emp ");
+            HrWindows.Run(w => w.AddEmployee(null, a, "900"));
+            HrWindows.Run(w => w.AddEmployee(null, b, "900"));
+            string[] shown;
+            HrWindows.Run(w => w.AddLoan(a, "1200", "6", out shown));
+            HrWindows.Run(w => w.AddLoan(b, "500", "4", out shown));
+            string loans = Fresh("Staff loans ");
+            long[] vouchers = HrTransactionWindows.Run(w => w.LoanAfterEditAndClear(w.Ledger(loans, 25), a, b));
+            Assert.Equal(new[] { a + "|200|0", loans + "|0|200" }, HrTransactionWindows.Run(w => w.Posting(vouchers[0])));
+            Assert.Equal(new[] { b + "|125|0", loans + "|0|125" }, HrTransactionWindows.Run(w => w.Posting(vouchers[1])));
+        }
+
         // HR > Transactions > Employee Time Management: an employee's in and out times saved under the entry's number, and the
         // next entry numbered after it; with the employee's code left out the window says so and saves nothing.
         [Fact]
@@ -243,6 +300,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(name, seen[1]);
             Assert.Equal(long.Parse(seen[0]) + 1, long.Parse(seen[2]));
             Assert.Equal(new[] { "09:30|18:15" }, HrTransactionWindows.Run(w => w.InOut(long.Parse(seen[0]), code)));
+        }
+
+        // Employee Time Management: the entry is saved as made by the done-by user, the logged-in one when none is picked, not by
+        // the employee whose times it holds.
+        [Fact]
+        public void TimeManagementSavesTheDoneByUserAsTheEntrysCreator()
+        {
+            string code = Fresh("T");
+            HrWindows.Run(w => w.AddEmployee(code, Fresh("Guard "), "700"));
+            long[] creator = HrTransactionWindows.Run(w => w.EntryCreator(long.Parse(w.TimeManagement(code)[0])));
+            Assert.Equal(creator[1], creator[0]);
         }
 
         // HR > Transactions > Incentive Process: a salesman's bills of the period totalled, with his incentive percent on them; with
