@@ -190,6 +190,21 @@ namespace Enterprise.Tests.Part003
             };
         }
 
+        /// <summary>HR > Transactions > Salary Processing as the menu opens it: the software date and the period it offers (dd/MM/yyyy).</summary>
+        public string[] SalaryPeriod()
+        {
+            string[] seen = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.HR.Transactions.frmSalaryProcessing("");
+                form.Show();
+                seen = new[] { ZenbeVia.General.SoftwareDate, ((DateTimePicker)Field(form, "dtpFrom")).Value, ((DateTimePicker)Field(form, "dtpTo")).Value }
+                    .Select(d => d.ToString("dd/MM/yyyy")).ToArray();
+                form.Close();
+            });
+            return seen;
+        }
+
         /// <summary>The benefit and deduction head window's Save of a head of this type.</summary>
         public void AddHead(string name, string type)
         {
@@ -467,6 +482,16 @@ namespace Enterprise.Tests.Part003
                 return w.LeaveEntry(name).Concat(w.SalaryCandidates(name)).ToArray();
             });
             Assert.Equal(new[] { "True|True|2", "Yes|Yes|2", "1", "3000|" + name + "|2", "1", "False", "0" }, seen);
+        }
+
+        // Salary processing opens on the software date's month, from its first day to its last.
+        [Fact]
+        public void SalaryProcessingOpensOnTheWholeMonth()
+        {
+            string[] seen = HrWindows.Run(w => w.SalaryPeriod());
+            DateTime today = DateTime.ParseExact(seen[0], "dd/MM/yyyy", null);
+            Assert.Equal(new DateTime(today.Year, today.Month, 1).ToString("dd/MM/yyyy"), seen[1]);
+            Assert.Equal(new DateTime(today.Year, today.Month, DateTime.DaysInMonth(today.Year, today.Month)).ToString("dd/MM/yyyy"), seen[2]);
         }
 
         [Fact]
