@@ -23,6 +23,13 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { name + "|6|2.5|9|4" }, rows);
         }
 
+        // The GST Rates view's Edit opens the rate in its editor (frmGSTCategory): each sales and purchase cess box shows its own rate.
+        [Fact]
+        public void AGstRateOpenedForEditShowsEachCessRateInItsOwnBox()
+        {
+            Assert.Equal("1|2|3|4|5|6", InventoryLookupWindows.Run(x => x.GstCessBoxes(1, 2, 3, 4, 5, 6)));
+        }
+
         // Inventory > Masters > Items > PLU export (frmPLUExports, Aclas; the item window shows the button for a weighing-scale
         // business with a PLU path and automatic codes): the weighing-scale items with their barcode, name, weighed flag, price.
         // The GST Rates view's Delete (answered Yes): a rate an item uses is refused with the window's message and stays; an
@@ -130,6 +137,27 @@ namespace Enterprise.Tests.Part003
             form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
 
         static void Set(Control form, string control, string text) => form.Controls.Find(control, true)[0].Text = text;
+
+        /// <summary>
+        /// The editor opened, as the GST Rates view's Edit opens it, for a rate of these sales cess, additional and compound cess
+        /// and purchase ones; the text of those six boxes.
+        /// </summary>
+        public string GstCessBoxes(double sCess, double sAdd, double sCompound, double pCess, double pAdd, double pCompound)
+        {
+            LogIn();
+            var rate = new IxdeNex.Masters.GSTCategory { TaxCategoryID = 1, TaxCategoryName = "GST", SCessPerc = sCess, SAddCessPerc = sAdd,
+                SCCessPerc = sCompound, PCessPerc = pCess, PAddCessPerc = pAdd, PCCessPerc = pCompound };
+            string text = null;
+            Ui.Run(() =>
+            {
+                var editor = new JalroNia.Inventory.Masters.frmGSTCategory(rate);
+                editor.Show();
+                text = string.Join("|", new[] { "txtSCessPerc", "txtSAddCessPerc", "txtSCCessPerc", "txtPCessPerc", "txtPAddCessPerc", "txtPCCessPerc" }
+                    .Select(b => editor.Controls.Find(b, true)[0].Text));
+                editor.Close();
+            });
+            return text;
+        }
 
         public string[] SaveGstRateAndList(string name)
         {
