@@ -112,6 +112,61 @@ namespace Enterprise.Tests.Part003
             }
         }
 
+        // A new product typed in the item window with the given brand, barcode and minimum sales price, then Save.
+        static void SaveNewItem(string code, long brand, string barcode, string minSalesPrice)
+        {
+            long category = new ProductCategory { ProductCategoryCode = Fresh("C"), ProductCategoryName = Fresh("CAT "), isCommon = false }.Save();
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<CheckBox>(f, "chkManual").Checked = true;
+                C<TextBox>(f, "txtCode").Text = code;
+                C<ComboBox>(f, "cbItemName").Text = "ITEM " + code;
+                C<ComboBox>(f, "cbItemGroup").SelectedValue = 1L;
+                C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                C<ComboBox>(f, "cbTaxCategory").SelectedValue = 1L;
+                C<ComboBox>(f, "cbCategory").SelectedValue = category;
+                if (brand > 0) C<ComboBox>(f, "cbBrands").SelectedValue = brand; else C<ComboBox>(f, "cbBrands").SelectedIndex = -1;
+                C<TextBox>(f, "txtManualBarcode").Text = barcode;
+                C<TextBox>(f, "txtMinSalesPrice").Text = minSalesPrice;
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void TheItemWindowRefusesAProductWithABarcodeButNoBrand()
+        {
+            string code = Fresh("IB");
+            SaveNewItem(code, 0, "B" + code, "0.00");
+            Assert.Empty(Rows(new Products().LoadProductsUsingProductCode(code)));
+        }
+
+        [Fact]
+        public void TheItemWindowSavesAProductWithAnEmptyMinimumSalesPrice()
+        {
+            string code = Fresh("IM");
+            SaveNewItem(code, new Brands { BrandName = Fresh("BRAND "), isCommon = false }.Save(), "", "");
+            Assert.Single(Rows(new Products().LoadProductsUsingProductCode(code)));
+        }
+
+        [Fact]
+        public void TheItemWindowsInverseUnitGivesItsFraction()
+        {
+            string unit = null;
+            Ui.Run(() =>
+            {
+                var f = new frmItems();
+                f.Show();
+                C<TextBox>(f, "txtInvUnit5").Text = "5";
+                Call(f, "txtInvUnit5_KeyUp", null, new KeyEventArgs(Keys.D5));
+                unit = C<TextBox>(f, "txtUnit5").Text;
+                f.Close();
+            });
+            Assert.Equal(0.2, Convert.ToDouble(unit));
+        }
+
         [Fact]
         public void AProductCodeIsTakenOnceSavedAndAnEditToATakenNameIsRefused()
         {
@@ -157,6 +212,24 @@ namespace Enterprise.Tests.Part003
             Assert.NotEqual(0, new ProductGroup { ProductGroupID = child }.Delete());
             Assert.NotEqual(0, new ProductGroup { ProductGroupID = id }.Delete());
             Assert.DoesNotContain(Rows(new ProductGroup().LoadProductGroup()), r => Convert.ToInt64(r["ProductGroupID"]) == id);
+        }
+
+        [Fact]
+        public void AGroupSavedWithNoCategoryIsEditedInItsWindow()
+        {
+            string name = Fresh("GRP ");
+            var group = new ProductGroup { GroupName = name, ShortName = "G", ParentGroupID = 1, GStatus = "E", IsEditable = true, IsDeletable = true };
+            group.ProductGroupID = group.Save();
+            Assert.True(group.ProductGroupID > 0);
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmProductGroup(group);
+                f.Show();
+                C<TextBox>(f, "txtGName").Text = name + " X";
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal(name + " X", Rows(new ProductGroup { ProductGroupID = group.ProductGroupID }.LoadProductGroupByID()).Single()["GroupName"].ToString());
         }
 
         [Fact]
@@ -224,6 +297,44 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AKitsWindowShowsOnlyTheChosenKitsMaterials()
+        {
+            string code = Fresh("KIT");
+            Products Kit(string name) => new Products
+            {
+                ProductCode = Fresh("K"), ProductName = name, ItemType = "KIT", BatchCriteria = "None", BasicUnitID = 1, ProductGroupID = 1, IsFinishedGood = true,
+                MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Products big = Kit("A" + code), small = Kit("B" + code), tea = NewProduct(), milk = NewProduct();
+            Assert.True(big.SaveProducts() > 0 && small.SaveProducts() > 0);
+            void Bill(Products kit, params Products[] parts)
+            {
+                var bom = new IxdeNex.Transaction.BillofMaterials { BomName = "INBUILT", ProductID = kit.ProductID, UnitID = 1, Qty = 1, Remarks = "" };
+                int id = bom.SaveMaster();
+                foreach (Products part in parts)
+                {
+                    bom.BomMasterID = id; bom.ProductID = part.ProductID; bom.ProductBatchID = (int)part.ProductBatchID; bom.UnitID = 1; bom.Qty = 1; bom.MaterialStatus = "RAW";
+                    Assert.True(bom.SaveDetails() > 0);
+                }
+            }
+            Bill(big, tea, milk);
+            Bill(small, tea);
+            string first = "", second = "";
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmKitBillofMaterials(big.ProductID, big.ProductCode, 1, true);
+                f.Show();
+                C<ComboBox>(f, "cbProducts").SelectedValue = small.ProductID;
+                var grid = C<DataGridView>(f, "dgvRM");
+                first = Convert.ToString(grid.Rows[0].Cells["RmItemName"].Value);
+                second = Convert.ToString(grid.Rows[1].Cells["RmItemName"].Value);
+                f.Close();
+            });
+            Assert.Equal(tea.ProductName, first);
+            Assert.Equal("", second);
+        }
+
+        [Fact]
         public void UnitsAreSavedListedEditedAndAUnitInUseStays()
         {
             string name = Fresh("U");
@@ -275,6 +386,28 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(brandName + " X", Rows(new Brands().LoadBrandsWind()).Single(r => Convert.ToInt64(r["BrandID"]) == brandId)["BrandName"].ToString());
             Assert.NotEqual(0, new Brands { BrandID = brandId }.Delete());
             Assert.DoesNotContain(Rows(new Brands().LoadBrandsWind()), r => Convert.ToInt64(r["BrandID"]) == brandId);
+        }
+
+        // Inventory > Masters > Brands: a brand opened for edit, then Clear: the name typed next is added as a new brand and the
+        // opened brand keeps its name.
+        [Fact]
+        public void ABrandTypedAfterClearIsAddedAndTheOpenedOneStays()
+        {
+            string name = Fresh("BRAND "), other = Fresh("BRAND ");
+            long id = new Brands { BrandName = name, BrandShortName = "B", isCommon = false }.Save();
+            Assert.True(id > 0);
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmBrands(new Brands { BrandID = id, BrandName = name, BrandShortName = "B", Remarks = "" });
+                f.Show();
+                Call(f, "btnClear_Click", null, EventArgs.Empty);
+                C<TextBox>(f, "txtName").Text = other;
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.Close();
+            });
+            DataRow[] brands = Rows(new Brands().LoadBrandsWind());
+            Assert.Equal(name, brands.Single(r => Convert.ToInt64(r["BrandID"]) == id)["BrandName"].ToString());
+            Assert.Single(brands, r => r["BrandName"].ToString() == other);
         }
 
         [Fact]
@@ -506,6 +639,31 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AMastersSubstitutesAloneAreShownAfterAnotherMastersWithMore()
+        {
+            Products first = NewProduct(), second = NewProduct();
+            string[] shown = null;
+            long kept = 0;
+            Ui.Run(() =>
+            {
+                var s = new JalroNia.Inventory.Masters.frmSubstituteItems();
+                s.Show();
+                Func<Products, Products, long> save = (master, sub) => (long)s.GetType().GetMethod("SaveSubstitueItem", Any).Invoke(s, new object[] { master.ProductBatchID, sub.ProductBatchID });
+                save(first, NewProduct());
+                save(first, NewProduct());
+                kept = save(second, NewProduct());
+                foreach (Products master in new[] { first, second })
+                {
+                    s.GetType().GetField("MasterProductBatchID", Any).SetValue(s, master.ProductBatchID);
+                    Call(s, "LoadSubstituteItemsByMasterID");
+                }
+                shown = C<DataGridView>(s, "dgvSubstituteItems").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["SubstituteID"].Value)).Where(v => v != "").ToArray();
+                s.Close();
+            });
+            Assert.Equal(new[] { kept.ToString() }, shown);
+        }
+
+        [Fact]
         public void TheWarehouseStockAlertListsABatchDownToItsMinimumAndKeepsItsOrder()
         {
             Products low = NewProduct(stockMin: 5, openingStock: 2), enough = NewProduct(stockMin: 5, openingStock: 9);
@@ -579,6 +737,29 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void ThePriceSettingsWindowsSearchLoadsTheNamedItemOfTheGroup()
+        {
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, IsEditable = true, IsDeletable = true }.Save();
+            Products product = NewProduct(group), other = NewProduct(group);
+            string[] loaded = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmProductPriceSettings();
+                f.Show();
+                C<CheckBox>(f, "chkProductGp").Checked = true;
+                C<ComboBox>(f, "cbProductGp").SelectedValue = group;
+                var categories = C<CheckedListBox>(f, "chkListBox");
+                for (int i = 0; i < categories.Items.Count; i++)
+                    categories.SetItemChecked(i, Convert.ToInt32(((DataRowView)categories.Items[i])["ID"]) == 1);
+                C<TextBox>(f, "txtSearchItems").Text = product.ProductName;
+                Call(f, "btnLoadItems_Click", null, EventArgs.Empty);
+                loaded = C<DataGridView>(f, "dgvPriceSettings").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["BatchID"].Value)).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { product.ProductBatchID.ToString() }, loaded);
+        }
+
+        [Fact]
         public void AListedPriceIsKeptForThePartyAndListedAgain()
         {
             Products product = NewProduct();
@@ -603,6 +784,32 @@ namespace Enterprise.Tests.Part003
             });
             Assert.True(party > 0);
             Assert.Equal("9.5", listed);
+        }
+
+        [Fact]
+        public void AnUnknownCodeLeavesNoListedPriceOnTheProductLookedUpBefore()
+        {
+            Products product = NewProduct();
+            string listed = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmListedProductPrices();
+                f.Show();
+                C<ComboBox>(f, "cbParty").SelectedIndex = 0;
+                foreach (string code in new[] { product.ProductCode, Fresh("NONE") })
+                {
+                    C<TextBox>(f, "txtProductCode").Text = code;
+                    Call(f, "TxtProductCode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                }
+                C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                C<TextBox>(f, "txtPrice").Text = "4";
+                Call(f, "BtnAdd_Click", null, EventArgs.Empty);
+                listed = string.Join(",", C<DataGridView>(f, "dgvListedProducts").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["ProductBatchID"].Value) == product.ProductBatchID.ToString())
+                    .Select(r => Convert.ToDouble(r.Cells["Price"].Value).ToString()));
+                f.Close();
+            });
+            Assert.Equal("", listed);
         }
 
         [Fact]
@@ -720,6 +927,30 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(free.ProductName, shown);
             Assert.Equal(free.ProductName, freeName);
+        }
+
+        [Fact]
+        public void AnotherQuantitySchemeLoadedShowsNoneOfTheFirstOnesOffers()
+        {
+            Func<string, long> scheme = code => new Schems { SchemeCode = code, SchemeName = "BUY 2 GET 1 " + code, SchemeType = "Free", SchemeStatus = "Active", QtyLimit = 2,
+                FreeQty = 1, DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString() }.Save();
+            long first = scheme(Fresh("QS")), second = scheme(Fresh("QS"));
+            Products product = NewProduct();
+            int shown = -1;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                f.Show();
+                C<ComboBox>(f, "cbQtyScheme").SelectedValue = first;
+                C<TextBox>(f, "txtQtyBarcode").Text = product.AutoBarcode.ToString();
+                Call(f, "txtQtyBarcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Call(f, "btnBuyOneGetFree_Click", null, EventArgs.Empty);
+                C<ComboBox>(f, "cbQtyScheme").SelectedValue = second;
+                Call(f, "btnLoadQtyScheme_Click", null, EventArgs.Empty);
+                shown = C<DataGridView>(f, "dgvBuyOneGet").Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["QPName"].Value) == product.ProductName);
+                f.Close();
+            });
+            Assert.Equal(0, shown);
         }
 
         [Fact]
