@@ -142,6 +142,29 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Amount In: " + first + "=300, " + second + "=0", "Amount Out: " + first + "=120, " + second + "=50" }, series);
         }
 
+        // INCOME/EXPENSE's Refresh: the same two series again, the month's income and expenses.
+        [Fact]
+        public void TheIncomeExpenseChartRefreshedKeepsItsTwoSeries()
+        {
+            DateTime month = FreshMonths();
+            long income = Ledger(13), expense = Ledger(15);
+            Voucher("CB", income, month.AddDays(2), 300);
+            Voucher("CP", expense, month.AddDays(4), 120);
+            string[] series = null;
+            Ui.Run(() =>
+            {
+                var view = new frmChartView { VoucherType = JalroNia.Inventory.Reports.Charts.CheckBox.JournalVoucherCC, BranchID = ZenbeVia.General.BRANCHID, FromDate = month, ToDate = month.AddMonths(1).AddDays(-1) };
+                view.Show();
+                view.GetType().GetMethod("btnRefresh_Click", Any).Invoke(view, new object[] { null, EventArgs.Empty });
+                var chart = (Chart)view.GetType().GetField("chart1", Any).GetValue(view);
+                using (var picture = new Bitmap(chart.Width, chart.Height)) chart.DrawToBitmap(picture, new Rectangle(Point.Empty, chart.Size));
+                series = chart.Series.Cast<Series>().Select(s => s.LegendText + ": " + string.Join(", ",
+                    s.Points.Select(p => p.AxisLabel + "=" + p.YValues[0].ToString("0.##", CultureInfo.InvariantCulture)))).ToArray();
+                view.Close();
+            });
+            Assert.Equal(new[] { "Amount In: JV " + Month(month) + "=300", "Amount Out: JV " + Month(month) + "=120" }, series);
+        }
+
         // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a chart.
         public sealed class ChartMenus : InDomain
         {
