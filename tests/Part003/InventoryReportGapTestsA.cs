@@ -262,6 +262,23 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "PURCHASE PURCHASE INVOICE|94.5|4.5" }, rows);
         }
 
+        // The same report on input tax (its dialog's default) is titled the input report.
+        [Fact]
+        public void TheVatTransactionSummaryOfInputTaxIsTitledInput()
+        {
+            string title = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmVATTransactionSummaryReportDialog();
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmVATTransactionSummaryReport>().Last();
+                title = report.Text;
+                report.Close();
+            });
+            Assert.Equal("VAT Input Summary Report", title);
+        }
+
         // TAX REPORTS > VAT RETURN REPORT (FTA): for a day of its own, each row its own category, so the totals count a sale
         // once: the 5% sales (less a return) and the zero-rated sale make the total sales, the 5% purchase the total purchase.
         [Fact]
