@@ -184,6 +184,35 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "2|20|22|2|20|16|4|-2|20", "2|20|22|2|20|16|4|-2" }, read(summary(false)));
         }
 
+        // DAYWISE SUMMARY WITH PROFIT: the totals row's Profit % is its profit of the amount without tax, and a double click
+        // on the day opens that day's profit breakdown.
+        [Fact]
+        public void TheDaywiseSummaryTotalsTheProfitPercentAndOpensTheDay()
+        {
+            Products tea = Product(10);
+            DateTime day = FreshDay(), opened = default(DateTime);
+            Save("SALES", "W" + Fresh(), 1, day, Customer("CUSTOMER " + Fresh()), m => m.BillDiscount = 2, L(tea, 2, 10, 0, 0, 7));
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmDaywiseSummaryProfitDialog();
+                dialog.Show();
+                dialog.dtpFromDate.Value = dialog.dtpToDate.Value = day;
+                dialog.chkTransactionProfit.Checked = true;
+                Press(dialog, "btnShow");
+                Form report = Newest<frmDaywiseSalesSummary>();
+                rows = Cells(report, "#Profit", "#Other Charges", "#Profit %");
+                Grid(report).CurrentCell = Grid(report).Rows[0].Cells["Date"];
+                report.GetType().GetMethod("dgvReport_CellDoubleClick", Any).Invoke(report, new object[] { Grid(report), new DataGridViewCellEventArgs(0, 0) });
+                var profit = Newest<frmDayWiseSummarywithProfit>();
+                opened = profit.Date;
+                profit.Close();
+                report.Close();
+            });
+            Assert.Equal("6|-2|30", rows.Last());
+            Assert.Equal(day, opened);
+        }
+
         // SALESMAN INCENTIVE: per salesman, his bills of the period, their total and the incentive they were saved with.
         [Fact]
         public void TheSalesmanIncentiveReportTotalsTheIncentiveOfASalesmansBills()
