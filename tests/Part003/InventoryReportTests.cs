@@ -335,6 +335,27 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { tea.ProductName + "|7|70", juice.ProductName + "|3|12" }.OrderBy(r => r), rows.OrderBy(r => r));
         }
     
+        // ITEMWISE SUMMARY REPORT > SALES: the product's row shows its sales rate under SalesRate.
+        [Fact]
+        public void TheItemwiseSalesSummaryShowsTheProductsSalesRate()
+        {
+            Products tea = Product(10);
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", Ledger("Customer"), true, (tea, 2, 12));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmItemwiseInventoryTransactionDialog("SALES");
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                Form report = Application.OpenForms.OfType<frmItemwiseInventorySummaryReport>().Last();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells[1].Value) == tea.ProductName)
+                    .Select(r => Dec(r.Cells["SalesRate"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "10" }, rows);
+        }
+    
         // Sales-Reports > Party Group Wise Sales (the pivot window): for the chosen supplier's products, the grand total of
         // the period's sales value and quantity.
         [Fact]
@@ -402,6 +423,48 @@ namespace Enterprise.Tests.Part003
                 .Select(r => Dec(r.Cells["WAREHOUSE_NAME"].Value).ToString("0.##") + "|" + Dec(r.Cells["STOCK_AMOUNT"].Value).ToString("0.##"))));
             Assert.Equal("48|60", expiring(DateTime.Today.AddYears(2)));
             Assert.Equal("", expiring(DateTime.Today.AddMonths(6)));
+        }
+    
+        // EXPIRY REPORT: refreshed for a period in which no batch expires, it shows no rows of the earlier period.
+        [Fact]
+        public void TheExpiryReportRefreshedForAnEmptyPeriodShowsNoRows()
+        {
+            Products tea = Product(10);   // its batch expires in a year
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", Ledger("Party"), false, (tea, 10, 8));
+
+            int[] rows = Report(new frmExpiryReport
+            {
+                ProductID = tea.ProductID, ProductGroupID = -1, BrandID = -1, ProductCategoryID = -1, WarehouseID = -1, SupplierID = -1,
+                SectionID = -1, Barcode = -1, FromDate = DateTime.Today, ToDate = DateTime.Today.AddYears(2), StockValueMethod = "FIFO"
+            }, f =>
+            {
+                int before = Rows(f).Count(r => !r.IsNewRow);
+                ((frmExpiryReport)f).ToDate = DateTime.Today.AddMonths(6);
+                ((frmExpiryReport)f).btnRefresh.PerformClick();
+                return new[] { before, Rows(f).Count(r => !r.IsNewRow) };
+            });
+            Assert.NotEqual(0, rows[0]);
+            Assert.Equal(0, rows[1]);
+        }
+    
+        // EXPIRY REPORT > Options: the dialog opened with the report's product and valuation keeps them, and its Show reports
+        // that product again.
+        [Fact]
+        public void TheExpiryReportOptionsKeepTheReportsProduct()
+        {
+            Products tea = Product(10);
+            long shown = 0;
+            Ui.Run(() =>
+            {
+                var dialog = new frmExpiryReportDialog { ProductID = tea.ProductID, StockValueMethod = "FIFO" };
+                dialog.Show();
+                Get<Button>(dialog, "btnShow").PerformClick();
+                var report = Application.OpenForms.OfType<frmExpiryReport>().Last();
+                shown = report.ProductID;
+                report.Close();
+                dialog.Close();
+            });
+            Assert.Equal(tea.ProductID, shown);
         }
     
         // INVENTORY SUMMARY: each book (voucher type and form) of the year's vouchers with the date it was first used.
@@ -635,6 +698,24 @@ namespace Enterprise.Tests.Part003
             string[] rows = ReportMenus.Run(m => m.Unsold(tea.ProductName, juice.ProductName));
             Assert.Equal(new[] { tea.ProductName + "|6|" + Convert.ToString(ZenbeVia.DB.ExecuteQuery(
                 "SELECT LedgerName FROM tblAccLedger WHERE LedgerID = " + supplier).Tables[0].Rows[0][0]) }, rows);
+        }
+
+        // The unsold products report's last row totals the listed products' quantities.
+        [Fact]
+        public void TheUnsoldReportTotalsTheQuantities()
+        {
+            Save(ZenbeVia.General.PURCHASE, "PURCHASE INVOICE", Ledger("Supplier"), false, (Product(10), 6, 8));
+            string total = null, sum = null;
+            Ui.Run(() =>
+            {
+                var report = new frmUnsoldProducts { FromDate = DateTime.Today, ToDate = DateTime.Today, FromDateSales = DateTime.Today, ToDateSales = DateTime.Today };
+                report.Show();
+                DataGridViewRow[] rows = Rows(report).Where(r => !r.IsNewRow).ToArray();
+                sum = rows.Take(rows.Length - 1).Sum(r => (double)Dec(r.Cells["Qty"].Value)).ToString(ZenbeVia.General.GetNumericFormat());
+                total = Convert.ToString(rows.Last().Cells["Qty"].Value);
+                report.Close();
+            });
+            Assert.Equal(sum, total);
         }
 
         // Sales-Reports > Pending Order Report: the dialog's type Sales Order; a sales order's lines with their quantity, amount
