@@ -147,6 +147,30 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Sales Return", "0.00", "0.00", "0.00", "10.00" }, rows[2]);
         }
 
+        // The same report's credit total, on a day of its own: a sale on credit and one paid by bank; the bank's is no credit.
+        [Fact]
+        public void TheSalesAndSalesReturnReportsCreditTotalLeavesOutBank()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            DateTime day = AccountsReportTests.FreshDay();
+            Save(day, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, 0, (tea, 2, 10));
+            var bank = Save(day, ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, false, 0, (tea, 3, 10));
+            ZenbeVia.DB.ExecuteQuery("UPDATE tblInvTransactionMaster SET CreditAmt = 0, BankAmt = GrandTotal WHERE InvTransactionMasterID = " + bank.InvTransactionMasterID);
+
+            string[][] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmSalesSalesReturnRpt { FromDate = day, ToDate = day };
+                report.Show();
+                rows = new[] { "dgvRptMaster", "dgvRptDetails" }.Select(g => Rows(Get<DataGridView>(report, g), g == "dgvRptMaster" ? "MDate" : "DDate", "Total",
+                    g == "dgvRptMaster" ? "MCreditAmt" : "DCreditAmt", g == "dgvRptMaster" ? "MBankAmt" : "DBankAmt").Single()).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { "20.00", "30.00" }, Amounts(rows[0]));
+            Assert.Equal(new[] { "20.00", "30.00" }, Amounts(rows[1]));
+        }
+
         // Sales-Reports > Monthly VAT Sales Statement: a sale's amount before VAT, its VAT and total.
         [Fact]
         public void TheMonthlyVatSalesStatementShowsASalesVat()
