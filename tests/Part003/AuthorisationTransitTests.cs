@@ -91,6 +91,21 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(new JalroNia.General.Classes.CounterShift().LoadCounterShift(counter).Rows);
         }
 
+        // The GST sales invoice's Edit with sales authorisation on (frmGSTSalesinvoices.btnEdit_Click): the authorisation window
+        // opened from it, given the administrator's password, marks the invoice authorised, so the edit goes on.
+        [Fact]
+        public void TheGstSalesInvoiceIsAuthorisedByAnAuthorisingPassword()
+        {
+            bool authorised = false;
+            Authorise(() =>
+            {
+                var gst = new JalroNia.Inventory.Transactions.frmGSTSalesinvoices();
+                new JalroNia.Inventory.Transactions.frmAuthorisations(gst, "Pending Approval-" + Fresh(), "GSTSALES-INVOICE").ShowDialog();
+                authorised = gst.IsAuthorised;
+            }, "admin");
+            Assert.True(authorised);
+        }
+
         // Inventory > Masters > More > Sent Intransit (frmMain.mnuStckTransferTransit_Click): a transfer saved to a new warehouse,
         // then its number typed with Enter (txtVrNumber_KeyUp): the transfer is found again and shown (remarks, number, date, total,
         // the store it goes to) for edit or delete.
