@@ -442,6 +442,23 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(("", "False/False"), (none[0], none[3]));
         }
 
+        // The branch transfer out as its menu item opens it, saved with no branch chosen (the box starts empty: RefreshCombo):
+        // the save is refused with its message, and nothing is saved.
+        [Fact]
+        public void ABranchTransferOutWithNoBranchIsRefused()
+        {
+            string remarks = "BTO " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "BranchTransferOutward");
+                ShowDated(f);
+                Get<Control>(f, "txtRemarks").Text = remarks;
+                f.GetType().GetMethod("btnSave_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Close();
+            });
+            Assert.Empty(ZenbeVia.DB.ExecuteQuery("select 1 from tblInvTransactionMaster where Remarks = '" + remarks + "'").Tables[0].Rows);
+        }
+
         // The branch transfer out as Inventory > Transactions > Branch Transfer Out opens it (frmMain.ShowBTOTransactions("BTO")),
         // a voucher number typed and Load PI Items pressed: whether it went on to load the voucher (isAnotherVocherLoaded).
         static bool LoadPurchaseItems(string number)
@@ -475,5 +492,9 @@ namespace Enterprise.Tests.Part003
             Assert.True(ZenbeVia.General.SaveConvertedTransactions() > 0);
             Assert.False(LoadPurchaseItems(number.ToString()));
         }
+
+        // Load PI Items pressed with the voucher number box left empty: nothing is loaded.
+        [Fact]
+        public void TheBranchTransferOutLoadsNothingForAnEmptyNumber() => Assert.False(LoadPurchaseItems(""));
     }
 }
