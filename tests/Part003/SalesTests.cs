@@ -949,5 +949,23 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { serial, "No power, fan noise", "40", "0501234567", service.ProductBatchID.ToString(), customer }, edited);
             Assert.Equal("", afterDelete);
         }
+
+        // The flavour window a sales line opens (frmFlavourSelection), its "Mango=2,Lime=3" shown: a click on the Remove
+        // column's header removes no flavour.
+        [Fact]
+        public void AClickOnTheFlavoursRemoveHeaderRemovesNothing()
+        {
+            string[] left = null;
+            Ui.Run(() =>
+            {
+                var f = new frmFlavourSelection("Mango=2,Lime=3", new TextBox(), new ZenbeVia.Windows.Forms.DataGridView(), 0);
+                f.Show();
+                var values = Field<DataGridView>(f, "dgvValues");
+                Call(f, "dgvValues_CellContentClick", values, new DataGridViewCellEventArgs(values.Columns["Remove"].Index, -1));
+                left = values.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "Mango=2", "Lime=3" }, left);
+        }
     }
 }
