@@ -22,6 +22,28 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.getGeneralValues();
         }
 
+        // The bill-to-bill receipt a sales receipt opens for a customer (frmBillToBillReceipt), an amount typed and Save pressed
+        // while its sales receipt is not saved (INV_SALERECEIPT_NEW_SAVE, which this database lacks): the receipt voucher it began
+        // is rolled back, neither kept nor left open.
+        [Fact]
+        public void ABillToBillReceiptWhoseSalesReceiptIsNotSavedKeepsNoVoucher()
+        {
+            long customer = new AccountLedgers
+            {
+                LedgerName = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8), LedgerCode = "", AliasName = "", remarks = "customer",
+                AccGroupID = 26, IsBillwiseApplicable = true, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+            }.Save();
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmBillToBillReceipt(customer, DateTime.Today, (JalroNia.Inventory.Transactions.frmSalesReceiptsNew)null);
+                f.Show();
+                ((Control)f.GetType().GetField("txtAmount", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text = "10";
+                f.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Dispose();
+            });
+            Assert.Empty(ZenbeVia.DB.ExecuteQuery("select 1 from tblAccTransactionDetails where RelatedLedgerID = " + customer).Tables[0].Rows);
+        }
+
         // A cash receipt's header as SaveMaster fills it: both totals hold the amount.
         static AccTransactionMaster Receipt(string prefix, double amount) => new AccTransactionMaster
         {
