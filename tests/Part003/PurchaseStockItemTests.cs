@@ -225,18 +225,29 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.DB.ExecuteQuery("update tblInvTransactionMaster set PurchaseInvoiceNumber = '" + reference + "', LedgerID = " + ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID + " where InvTransactionMasterID = " + id);
             var seen = new System.Collections.Generic.List<string>();
             bool passed = true;
-            Ui.Run(() =>
+            Exception error = null;
+            // Its own STA thread, so that Ui.Run's closer takes no message box before the watch; the watch closes from a copy of
+            // the open windows, as an earlier question (stock not updated, where documents are pending) may come first.
+            var thread = new System.Threading.Thread(() =>
             {
-                var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
-                ShowDated(f);
-                Get<Control>(f, "txtRefNo").Text = reference;
-                var watch = new Timer { Interval = 20 };
-                watch.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Visible && m.Modal) { seen.Add(Texts(m)); m.Close(); } };
-                watch.Start();
-                passed = (bool)f.GetType().GetMethod("Validate", Any, null, Type.EmptyTypes, null).Invoke(f, null);
-                watch.Dispose();
-                f.Close();
+                try
+                {
+                    var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
+                    ShowDated(f);
+                    Get<Control>(f, "txtRefNo").Text = reference;
+                    var watch = new Timer { Interval = 20 };
+                    watch.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().ToList()) if (m.Visible && m.Modal) { seen.Add(Texts(m)); m.Close(); } };
+                    watch.Start();
+                    passed = (bool)f.GetType().GetMethod("Validate", Any, null, Type.EmptyTypes, null).Invoke(f, null);
+                    watch.Dispose();
+                    f.Close();
+                }
+                catch (Exception ex) { error = ex; }
             });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Null(error);
             Assert.False(passed);
             Assert.Contains(seen, m => m.StartsWith("Operation failed"));   // the duplicate's title (TitleOperationFailed)
         }
