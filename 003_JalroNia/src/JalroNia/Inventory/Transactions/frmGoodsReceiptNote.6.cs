@@ -106,7 +106,13 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
