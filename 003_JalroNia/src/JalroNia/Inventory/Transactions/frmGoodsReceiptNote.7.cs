@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before the next one is set, so the new filter starts from
                 // the full result set.
                 dv.RowFilter = "";
-                dv.RowFilter = "ProductBatchID = " + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + " ";
+                dv.RowFilter = "ProductBatchID = " + General.Val(dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString()).ToString() + " ";
                 dt = dv.ToTable();
             }
 
@@ -111,8 +111,8 @@ namespace JalroNia.Inventory.Transactions
             else if (dt.Rows.Count == 1)
             {
 
-                dgvInventory.CurrentRow.Cells["ProductCodeItemCode"].Value = dt.Rows[0]["ProductName"].ToString();
-                dgvInventory.CurrentRow.Cells["ProductCodeName"].Value = dt.Rows[0]["ProductCode"].ToString();
+                dgvInventory.CurrentRow.Cells["ProductCodeItemCode"].Value = dt.Rows[0]["ProductCode"].ToString();
+                dgvInventory.CurrentRow.Cells["ProductCodeName"].Value = dt.Rows[0]["ProductName"].ToString();
                 dgvInventory.CurrentRow.Cells["ProductID"].Value = dt.Rows[0]["ProductID"].ToString();
                 dgvInventory.CurrentRow.Cells["AutoBarCode"].Value = dt.Rows[0]["ProductAutoBarcode"].ToString();
                 dgvInventory.CurrentRow.Cells["ProductSize"].Value = dt.Rows[0]["ProductSize"].ToString();
