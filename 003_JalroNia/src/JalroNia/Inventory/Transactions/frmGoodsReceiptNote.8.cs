@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions
             // General.Val turns non-numeric text into a number, so text that is not a number still
             // builds a valid numeric filter.
             if (!UseProductCode) dv.RowFilter = "[Unique Product Code]=" + General.Val(dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString()); 
-            else dv.RowFilter = "[Item Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].FormattedValue.ToString() + "'";
+            else dv.RowFilter = "[Item Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].FormattedValue.ToString().Replace("'", "''") + "'";
             DataTable dt = dv.ToTable();
 
             // This popup check runs only for the product-code path and only against the first
@@ -115,7 +115,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Item Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Item Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
@@ -125,7 +125,7 @@ namespace JalroNia.Inventory.Transactions
                 dv.RowFilter = "";
                 // A match on the TAX % column sets blnSel, the same as a Unique Product Code
                 // match.
-                dv.RowFilter = "[TAX %]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[TAX %]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0) blnSel = true;
             }
@@ -133,7 +133,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Unique Product Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Unique Product Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0) blnSel = true;
             }
@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Product Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Product Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0) blnUp = true;
             }
@@ -150,7 +150,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Print Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Print Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0) blnUp = true;
             }
@@ -159,21 +159,21 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Product Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Product Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Print Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Print Name]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "[Item Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dv.RowFilter = "[Item Code]='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
