@@ -226,13 +226,13 @@ namespace JalroNia.Inventory.Transactions
 					{
 						dgvTrans.Rows[dgvRow].Cells["Debit"].Value = txtAmount.Text;
 						dgvTrans.Rows[dgvRow].Cells["Credit"].Value = "";
-                       
+						dgvTotal = calculateTotal();
                     }
                     else
 					{
 						dgvTrans.Rows[dgvRow].Cells["Credit"].Value = txtAmount.Text;
 						dgvTrans.Rows[dgvRow].Cells["Debit"].Value = "";
-						dgvTotal = Convert.ToDouble(txtTotal.Text) + General.Val(txtAmount.Text);	
+						dgvTotal = calculateTotal();	
                     }
                   
                     dgvTrans.Rows[dgvRow].Cells["Remarks"].Value = txtRemarks.Text;
