@@ -896,7 +896,9 @@ namespace JalroNia.Inventory.Transactions
                     this.dgvInventory.Rows[i].Cells["Unit"].Tag = dtsInvTransDetail.Tables[0].Rows[i]["UnitId"].ToString();
                     this.dgvInventory.Rows[i].Cells["UnitPrice"].Value = dtsInvTransDetail.Tables[0].Rows[i]["UnitPrice"].ToString();
                     this.dgvInventory.Rows[i].Cells["Gross"].Value = dtsInvTransDetail.Tables[0].Rows[i]["Gross"].ToString();
-                    this.dgvInventory.Rows[i].Cells["DiscPerc"].Value = dtsInvTransDetail.Tables[0].Rows[i]["NetValue"].ToString();
+                    double lineGross = ZenbeVia.General.Val(dtsInvTransDetail.Tables[0].Rows[i]["Gross"].ToString());
+                    double lineDisc = ZenbeVia.General.Val(dtsInvTransDetail.Tables[0].Rows[i]["DiscountAmt"].ToString());
+                    this.dgvInventory.Rows[i].Cells["DiscPerc"].Value = (lineGross > 0.0 ? (100.0 * lineDisc) / lineGross : 0.0).ToString("#,##,##,##0.00");
                     this.dgvInventory.Rows[i].Cells["Discount"].Value = dtsInvTransDetail.Tables[0].Rows[i]["DiscountAmt"].ToString();
                     this.dgvInventory.Rows[i].Cells["VatAmount"].Value = dtsInvTransDetail.Tables[0].Rows[i]["VatAmount"].ToString();
                     this.dgvInventory.Rows[i].Cells["VatPerc"].Value = dtsInvTransDetail.Tables[0].Rows[i]["VatPerc"].ToString();
