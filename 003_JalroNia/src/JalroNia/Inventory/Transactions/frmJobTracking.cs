@@ -320,7 +320,7 @@ namespace JalroNia.Inventory.Transactions
 				},
 				{
 					"@TransactionDate",
-					this.dtpTransactionDate.Value
+					this.dateTimePicker1.Value
 				}
 			};
 			ds = DB.ExecuteQuery_SP("spGetSalesReturnListForPrint", (object[,])param);
@@ -411,7 +411,21 @@ namespace JalroNia.Inventory.Transactions
 			if (this.validate())
 			{
 				this.lblMessage.Text = "";
-				long result = this.AssignNewInvoice();
+				long result = 0L;
+				try
+				{
+					result = this.AssignNewInvoice();
+				}
+				catch (FormatException)
+				{
+					this.lblMessage.Text = "Invalid Invoice Number or Amount!";
+					return;
+				}
+				catch (OverflowException)
+				{
+					this.lblMessage.Text = "Invalid Invoice Number or Amount!";
+					return;
+				}
 				// Each recognised result clears the entry fields. A rejected invoice has to be
 				// typed again before it can be retried.
 				if (result > 0L)
@@ -875,7 +889,21 @@ namespace JalroNia.Inventory.Transactions
 					this.lblMessage.Text = "Amount Distribution is Exceed Invoice Amount!";
 					return;
 				}
-				long result = this.AssignNewTotalInvoice();
+				long result = 0L;
+				try
+				{
+					result = this.AssignNewTotalInvoice();
+				}
+				catch (FormatException)
+				{
+					this.lblMessage.Text = "Invalid Invoice Number or Amount!";
+					return;
+				}
+				catch (OverflowException)
+				{
+					this.lblMessage.Text = "Invalid Invoice Number or Amount!";
+					return;
+				}
 				if (result > 0L)
 				{
 					this.clear2();
