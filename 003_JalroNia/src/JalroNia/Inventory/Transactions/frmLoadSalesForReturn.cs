@@ -273,10 +273,10 @@ namespace JalroNia.Inventory.Transactions
                             // The default is the open quantity. For example, 10 - 4 = 6.
                             dgvInventory.Rows[j].Cells["QtyReturned"].Value = General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ReturnedQty"].Value);
                             // A typed QtyToReturn replaces the default only when it is above 0 and
-                            // no more than the invoiced Quantity. The bound is Quantity, not the
-                            // open quantity, so with 10 sold and 4 returned a typed 8 is still
-                            // taken. A blank, zero or negative entry keeps the default of 6.
-                            if (General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) <= General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) && General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) > 0)
+                            // no more than the open quantity, so with 10 sold and 4 returned a
+                            // typed 8 is not taken and the default of 6 stays. A blank, zero or
+                            // negative entry keeps the default of 6.
+                            if (General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) <= General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ReturnedQty"].Value) && General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) > 0)
                             {
                                 dgvInventory.Rows[j].Cells["QtyReturned"].Value = General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value);
                             }
@@ -308,11 +308,11 @@ namespace JalroNia.Inventory.Transactions
                                 double rate = 0;
                                 dgvInventory.Rows[j].Cells["ValuationPrice"].Value = dgvSalesInv.Rows[i].Cells["ValuationPrice"].Value;
                                 // The per-unit difference between the sale price and the valuation
-                                // price, multiplied by the invoiced Quantity. For example, (12 -
-                                // 10) * 5 = 10.
+                                // price, multiplied by the quantity being processed. For example,
+                                // (12 - 10) * 5 = 10.
                                 rate = General.Val(dgvSalesInv.Rows[i].Cells["UnitPrice"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ValuationPrice"].Value);
                                 dgvInventory.Rows[j].Cells["Discount1"].Value = rate.ToString();
-                                dgvInventory.Rows[j].Cells["Discount1"].Value = (rate * General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value)).ToString();
+                                dgvInventory.Rows[j].Cells["Discount1"].Value = (rate * General.Val(dgvInventory.Rows[j].Cells["QtyReturned"].Value)).ToString();
                             }
 
                             // The row is recalculated only after every input cell has been copied,
@@ -585,7 +585,7 @@ namespace JalroNia.Inventory.Transactions
                 double rateplustax = 0;
                 vatper = General.Val(dgvInventory.Rows[rno].Cells["VatPercentage"].FormattedValue.ToString());
                 rateplustax = General.Val(dgvInventory.Rows[rno].Cells["RatePlusTax"].FormattedValue.ToString());
-                if (rateplustax > 0 && dgvInventory.Columns[rno].Name == "RatePlusTax")
+                if (rateplustax > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "RatePlusTax")
                 {
                     double noTaxAmt = vatper / 100 + 1;
                     dgvInventory.Rows[rno].Cells["UnitPrice"].Value = Math.Round((rateplustax / noTaxAmt), 2).ToString();
@@ -600,14 +600,14 @@ namespace JalroNia.Inventory.Transactions
                 netval = qty * rate;
                 discamt = General.Val(dgvInventory.Rows[rno].Cells["Discount"].FormattedValue.ToString());
                 discper = General.Val(dgvInventory.Rows[rno].Cells["DiscPer1"].FormattedValue.ToString());
-                if (discper > 0 && dgvInventory.Columns[rno].Name != "Discount")
+                if (discper > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "Discount")
                 {
                     if ((discper * netval / 100) != discamt)
                     {
                         discamt = discper * netval / 100;
                     }
                 }
-                if (rate > 0 && dgvInventory.Columns[rno].Name == "Discount")
+                if (rate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Discount")
                 {
                     // If netval is 0, the division gives infinity or NaN.
                     discper = 100 * discamt / netval;
