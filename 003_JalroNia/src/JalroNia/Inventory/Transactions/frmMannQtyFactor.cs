@@ -62,8 +62,13 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnApply_Click(object sender, EventArgs e)
         {
+            double total = CalculateTotal();
+            if (double.IsInfinity(total) || double.IsNaN(total))
+            {
+                return;
+            }
             // Set first, because the grid cell below copies this text.
-            txtData.Text = CalculateTotal().ToString("g29");
+            txtData.Text = total.ToString("g29");
 
             // Needs a current row with QtyDesc and AutoVfyFactor columns.
             dgvInventory.CurrentRow.Cells["QtyDesc"].Value = txtData.Text;
