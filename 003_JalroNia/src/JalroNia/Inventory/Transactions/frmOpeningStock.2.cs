@@ -103,7 +103,9 @@ namespace JalroNia.Inventory.Transactions {
                                     // The batch grid is filtered by this product ID and, when
                                     // warehouses are maintained, by the selected warehouse.
                                     ProductID = Convert.ToInt64(dgvProduct.Rows[SelectedGridRowIndexOfProduct].Cells["ProductID1"].Value);
-                                    LoadProductBatchGrid(ProductID);
+                                    if (!LoadProductBatchGrid(ProductID)) {
+                                        dgvProductBatches.DataSource = null;
+                                    }
                                     // The name is written again after the batch grid loads, using
                                     // the text read before the load.
                                     dgvInventory.CurrentRow.Cells["ProductName"].Value = ProductName;
@@ -124,7 +126,7 @@ namespace JalroNia.Inventory.Transactions {
                             }
                             break;
                         case "UnitName":
-                            dgvInventory.CurrentCell.Value = ZenbeVia.General.Val(txtData.Text).ToString(ZenbeVia.General.GetCurrencyFormat());
+                            dgvInventory.CurrentCell.Value = txtData.Text;
                             dgvInventory.FocusToNextColumn();
                             e.Handled = true;
                             break;

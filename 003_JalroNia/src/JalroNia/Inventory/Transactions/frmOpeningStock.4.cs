@@ -137,7 +137,9 @@ namespace JalroNia.Inventory.Transactions {
                 if (dgvProduct.Rows.Count > 0) {
                     long _Id = 0;
                     _Id = Convert.ToInt64(dgvProduct.CurrentRow.Cells["PRODUCT_ID"].Value);
-                    LoadProductBatchGrid(_Id);
+                    if (!LoadProductBatchGrid(_Id)) {
+                        dgvProductBatches.DataSource = null;
+                    }
                     // The batch panel opens only when the product has at least one batch;
                     // otherwise the product list stays visible.
                     if (dgvProductBatches.Rows.Count > 0) {
