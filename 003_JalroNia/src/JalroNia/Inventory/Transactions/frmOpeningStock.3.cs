@@ -26,19 +26,18 @@ namespace JalroNia.Inventory.Transactions
             strWarehouse = dgvInventory.CurrentRow.Cells["ItemCode"].FormattedValue.ToString();
             if (strWarehouse == "") strWarehouse = dgvInventory.CurrentRow.Cells["Product"].FormattedValue.ToString();
             dvProducts = new Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells["Product"].FormattedValue.ToString(), strWarehouse, "OPSTOCK").DefaultView;
-            // The summary is switched off while cells are written. It is restored further down
+            // The summary is switched off while cells are written. It is switched off and restored
             // only on the path that fills the row.
             bool showAutoSummary = dgvInventory.ShowAutoSummary;
-            dgvInventory.ShowAutoSummary = false;
 
 
             if (!UseProductCode)
             {
-                dvProducts.RowFilter = "ProductName='" + General.Val(dgvInventory.CurrentRow.Cells["Product"].Value.ToString());
+                dvProducts.RowFilter = "ProductName='" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString().Replace("'", "''") + "'";
             }
             else
             {
-                dvProducts.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString() + "'";
+                dvProducts.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["ItemCode"].Value.ToString().Replace("'", "''") + "'";
             }
 
 
@@ -77,27 +76,27 @@ namespace JalroNia.Inventory.Transactions
             {
                 dvProducts.RowFilter = "";
 
-                dvProducts.RowFilter = "CLanguage='0x" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString() + "'";
+                dvProducts.RowFilter = "CLanguage='0x" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString().Replace("'", "''") + "'";
                 dt = dvProducts.ToTable();
             }
 
             if (dt.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "PLanguage='0x" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString() + "'";
+                dvProducts.RowFilter = "PLanguage='0x" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString().Replace("'", "''") + "'";
                 dt = dvProducts.ToTable();
             }
 
             if (dt.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "SearchKey='" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString() + "'";
+                dvProducts.RowFilter = "SearchKey='" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString().Replace("'", "''") + "'";
                 dt = dvProducts.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString() + "'";
+                dvProducts.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Product"].Value.ToString().Replace("'", "''") + "'";
                 dt = dvProducts.ToTable();
             }
 
@@ -132,6 +131,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
+                dgvInventory.ShowAutoSummary = false;
                 dgvInventory.CurrentRow.Cells["ItemCode"].Value = dt.Rows[0]["PLanguage"].ToString();
                 dgvInventory.CurrentRow.Cells["UnitName"].Value = dt.Rows[0]["UnitName"].ToString();
                 dgvInventory.CurrentRow.Cells["BarCode"].Value = dt.Rows[0]["BarCode"].ToString();
