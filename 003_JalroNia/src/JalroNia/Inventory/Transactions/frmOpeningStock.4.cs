@@ -62,10 +62,14 @@ namespace JalroNia.Inventory.Transactions {
                 // label is read from that summary, so CalculateTotal must come after
                 // CalculateAutoSummary.
                 dgvInventory.CalculateAutoSummary();
-                // Any failure, such as a null or non-numeric value in a numeric column, is
-                // swallowed and leaves the grid partly filled with the summary still off.
+                // Any failure, such as a null or non-numeric value in a numeric column, leaves the
+                // grid partly filled; the summary is turned back on and the error is shown.
                 CalculateTotal();
-            } catch (Exception) {
+            } catch (Exception ex) {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -212,8 +216,8 @@ namespace JalroNia.Inventory.Transactions {
                         if (myInfo.Tables[0].Rows.Count > dgvInventory.Rows.Count) {
                             // Grows the grid only when the store holds more products than there
                             // are rows, adding 10 spare rows on top; with 3 rows and 8 products it
-                            // adds 15 rows, giving 18. Rows beyond the product count keep their
-                            // old contents.
+                            // adds 15 rows, giving 18. Rows beyond the product count are cleared
+                            // after filling.
                             dgvInventory.Rows.Add((myInfo.Tables[0].Rows.Count - dgvInventory.Rows.Count) + 10);
                         }
                         for (int rCO = 0; rCO < myInfo.Tables[0].Rows.Count; rCO++) {
@@ -244,6 +248,13 @@ namespace JalroNia.Inventory.Transactions {
                             double Amount = UnitPrice * Quantity;
                             dgvInventory.Rows[rCO].Cells["AMOUNT"].Value = Amount.ToString(General.GetNumericFormat());
                             pb1.Value = rCO;
+                        }
+                        for (int rCO = myInfo.Tables[0].Rows.Count; rCO < dgvInventory.Rows.Count; rCO++) {
+                            if (dgvInventory.Rows[rCO].IsNewRow) continue;
+                            dgvInventory.Rows[rCO].HeaderCell.Value = null;
+                            foreach (DataGridViewCell oldCell in dgvInventory.Rows[rCO].Cells) {
+                                oldCell.Value = null;
+                            }
                         }
                         dgvInventory.ShowAutoSummary = true;
                         dgvInventory.CalculateAutoSummary();
