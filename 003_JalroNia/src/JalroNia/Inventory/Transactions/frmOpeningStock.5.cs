@@ -27,7 +27,7 @@ namespace JalroNia.Inventory.Transactions
             int NRow = dgvInventory.FirstFreeRow;
             for (int i = 0; i < NRow; i++)
             {
-                if (General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0)
                 {                   
                         General.ShowMessageBox("ENTER THE QUANTITY FOR THE LINE: " + (i + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                         return false;                   
@@ -39,7 +39,7 @@ namespace JalroNia.Inventory.Transactions
             // refused.
             for (int i = NRow; i < dgvInventory.Rows.Count; i++)
             {
-                if (dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString() != "")
+                if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() != "")
                 {
                     General.ShowMessageBox("INCONSISTANCY IN THE DATA IN LINE: " + (NRow + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                     return false;
@@ -288,6 +288,9 @@ namespace JalroNia.Inventory.Transactions
         {
             // The header, all detail lines and the quantity updates run inside one transaction, so
             // either the whole voucher is stored or none of it.
+            if (!ValidateControls())
+                return;
+
             if (!ZenbeVia.DB.BeginTrans(""))
             {
                 General.ShowMessageBox("Cannot begin transaction", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
@@ -591,6 +594,7 @@ namespace JalroNia.Inventory.Transactions
             // The serial count is taken from the StdSPrice cell and truncated to a whole number.
             int NoOfSerials = Convert.ToInt32(General.Val(dgvInventory.CurrentRow.Cells["StdSPrice"].FormattedValue.ToString()));
             Inventory.Masters.frmProductSerials frmPSerials = new JalroNia.Inventory.Masters.frmProductSerials(ref dgvInventory, dgvInventory.CurrentRow.Cells["ProductID"].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells["ProductDescription"].FormattedValue.ToString(), NoOfSerials, VOUCHERTYPE, InvTransMasterID);
+            frmPSerials.ShowDialog();
         }
 
          private void dgvInventory_KeyDown(object sender, KeyEventArgs e)
