@@ -39,8 +39,8 @@ namespace JalroNia.Inventory.Transactions
                 for (int j = 1; j <= h; j++)
                 {
                     // Row 1 of the sheet supplies the column names; a header cell that is empty or
-                    // repeated makes Columns.Add throw, and the first try block then ends with
-                    // whatever columns were added.
+                    // repeated makes Columns.Add throw, and the load then stops with an error
+                    // message.
                     dtExcel.Columns.Add(new DataColumn((string)data[1, j]));
                 }
 
@@ -58,10 +58,12 @@ namespace JalroNia.Inventory.Transactions
                 xlWorkbook.Close();
                 xlApp.Quit();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
             }
-            // This block always runs, even after a failed or cancelled load; with no rows in
+            // This block runs only after the workbook was read without error; with no rows in
             // dtExcel the loop is skipped and the completion message still shows.
             try
             {
@@ -101,9 +103,10 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 ZenbeVia.General.ShowMessageBox("Excel loading completed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                dgvInventory.ShowAutoSummary = true;
             }
 
 
