@@ -24,6 +24,7 @@ namespace JalroNia.Inventory.Transactions
         frmSalesTaxInvoice objFrmsalestax;
         frmPurchaseInvoice objFrmpurchase;
         bool ShowAllbranchSO = false;
+        bool GarvitorMastersShown = false;
 
         public frmPendingOrderList()
         {
@@ -49,7 +50,7 @@ namespace JalroNia.Inventory.Transactions
             To_VType = "SALES INVOICE";
             ShowAllbranchSO = ShowAllBranchPending;
             // This DBID value switches both the master list and the detail lines to the
-            // _GARVITOR/_Garvitor queries. The same check is made in CellEnter.
+            // _GARVITOR/_Garvitor queries. CellEnter follows whichever master loader was used.
             if (ZenbeVia.General.DBID_VALUE == "9007")
             {
                 ShowMasters_GARVITOR(Vouchertype, PartyLedgerID);
@@ -161,6 +162,7 @@ namespace JalroNia.Inventory.Transactions
         private void ShowMasters_GARVITOR(string vouchertype, Int64 PartyLedgerID)
         {
             InventoryTransactionMaster InvTransMaster = new InventoryTransactionMaster();
+            GarvitorMastersShown = true;
             // For any other voucher type dsDetails keeps its previous contents, which is an empty
             // DataSet when called from a constructor.
             if (vouchertype == "S_O")
@@ -182,7 +184,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // This must take the same branch the constructor took, or the detail query will not
             // match the master rows.
-            if (ZenbeVia.General.DBID_VALUE == "9007")
+            if (GarvitorMastersShown)
             {
                 ShowDetails_Garvitor();
             }
