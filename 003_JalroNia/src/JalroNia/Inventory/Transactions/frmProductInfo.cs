@@ -91,11 +91,11 @@ namespace JalroNia.Inventory.Transactions
                     this.lbldspStockMax.Visible = true;
                     this.lblDspItemType.Text = this.ds.Tables[0].Rows[0]["ItemType"].ToString();
                     this.lblDspItemType.Visible = true;
-                    // Convert.ToDateTime throws on DBNull, which ends the method through the outer
-                    // catch and leaves every later field, including the factor line, unset.
-                    this.lbldspManufacture.Text = Convert.ToDateTime(this.ds.Tables[0].Rows[0]["ManufacturingDate"]).ToString("dd/MM/yyyy");
+                    // An empty date is shown as blank text so the later fields, including the
+                    // factor line, are still filled.
+                    this.lbldspManufacture.Text = (this.ds.Tables[0].Rows[0]["ManufacturingDate"].ToString() == "") ? "" : Convert.ToDateTime(this.ds.Tables[0].Rows[0]["ManufacturingDate"]).ToString("dd/MM/yyyy");
                     this.lbldspManufacture.Visible = true;
-                    this.lbldspExpDate.Text = Convert.ToDateTime(this.ds.Tables[0].Rows[0]["ExpiryDate"]).ToString("dd/MM/yyyy");
+                    this.lbldspExpDate.Text = (this.ds.Tables[0].Rows[0]["ExpiryDate"].ToString() == "") ? "" : Convert.ToDateTime(this.ds.Tables[0].Rows[0]["ExpiryDate"]).ToString("dd/MM/yyyy");
                     this.lbldspExpDate.Visible = true;
                     this.lbldspBatchNo.Text = this.ds.Tables[0].Rows[0]["BatchCode"].ToString();
                     this.lbldspBatchNo.Visible = true;
