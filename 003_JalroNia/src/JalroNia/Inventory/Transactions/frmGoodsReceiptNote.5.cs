@@ -245,10 +245,10 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["PIDate"].ToString());
                     txtDeliveryNo.Text = DsMaster.Tables[0].Rows[0]["DeliveryNumber"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("1" + DsMaster.Tables[0].Rows[0]["DeliverymanID"].ToString());
+                    cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsMaster.Tables[0].Rows[0]["DeliverymanID"].ToString());
                     txtGatePassNo.Text = DsMaster.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("1" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
                     txtSalesmanInc.Text = DsMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     cbWarehouse.SelectedValue = DsMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
                     isPostedTransaction = Convert.ToBoolean(DsMaster.Tables[0].Rows[0]["IsPosted"].ToString());

@@ -44,19 +44,18 @@ namespace JalroNia.Inventory.Transactions
                         Prod.BrandID = Convert.ToInt64(dgvInventory.Rows[i].Cells["Manufacturer"].Value);
                         Prod.MfgDate = Convert.ToDateTime(dgvInventory.Rows[i].Cells["Mfgdate"].Value);
                         Prod.ExpiryDate = Convert.ToDateTime(dgvInventory.Rows[i].Cells["Expdate"].Value);
-                        Prod.BatchNo = dgvInventory.Rows[i].Cells["batchno"].Value.ToString();
-                        Prod.MannualBarcode = dgvInventory.Rows[i].Cells["a10"].Value.ToString();
+                        Prod.BatchNo = Convert.ToString(dgvInventory.Rows[i].Cells["batchno"].Value);
+                        Prod.MannualBarcode = Convert.ToString(dgvInventory.Rows[i].Cells["a10"].Value);
                         Prod.OpeningDate = System.DateTime.Today;
                         Prod.WarrantyPeriod = "";
                         Prod.PartNumber = "";
-                        // Prefixing "1" keeps Convert.ToInt64 from failing when nothing is
-                        // selected, but it also changes the number: a selected value of 25 becomes
-                        // 125, and no selection becomes 1.
-                        Prod.SupplierLedgerID = Convert.ToInt64("1" + cbParty.SelectedValue);
-                        // The warehouse ID is set only when a warehouse is chosen, using the same
-                        // "1" prefix as the supplier ID.
+                        // General.Val keeps Convert.ToInt64 from failing when nothing is
+                        // selected: no selection becomes 0.
+                        Prod.SupplierLedgerID = Convert.ToInt64(General.Val(cbParty.SelectedValue));
+                        // The warehouse ID is set only when a warehouse is chosen, read the same
+                        // way as the supplier ID.
                         if(cbWarehouse.Text != "")
-                            Prod.WarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                            Prod.WarehouseID = Convert.ToInt64(General.Val(cbWarehouse.SelectedValue));
                         Prod.IsActive = true;
                         Prod.Specification = dgvInventory.Rows[i].Cells["Srno"].FormattedValue.ToString();
 
@@ -181,13 +180,13 @@ namespace JalroNia.Inventory.Transactions
         #region CalculateTotal
 
         /// <summary>
-        /// Works out the bill figures from the grid summaries: the net amount from RoundingAmt, the
+        /// Works out the bill figures from the grid summaries: the net amount from ProdAmt, the
         /// tax from CGST and SGST, then adds the additional amount and subtracts the bill discount
         /// before rounding to a whole number.
         /// </summary>
         private void CalculateTotal()
         {
-            double totalAmt = General.Val(dgvInventory.GetSummaryValue("RoundingAmt"));
+            double totalAmt = General.Val(dgvInventory.GetSummaryValue("ProdAmt"));
             double TotalTaxAmt = General.Val(dgvInventory.GetSummaryValue("CGST")) +
                    General.Val(dgvInventory.GetSummaryValue("SGST"));
             double billDiscount = 0;
@@ -195,7 +194,7 @@ namespace JalroNia.Inventory.Transactions
             double totAdditionalAmount = General.Val(txtAdditionalAmount.Text);
             this.lblTotTax.Text = TotalTaxAmt.ToString(General.GetNumericFormat());
             txtNetAmount.Text = totalAmt.ToString(General.GetNumericFormat());
-            // With a summed RoundingAmt of 1000.40, an additional amount of 10 and a discount of
+            // With a summed ProdAmt of 1000.40, an additional amount of 10 and a discount of
             // 5, roundamt is 1005.40. The grand total becomes 1005 and the round-off shown is
             // -0.40.
             double roundamt = totalAmt + totAdditionalAmount - billDiscount;
@@ -366,9 +365,9 @@ namespace JalroNia.Inventory.Transactions
                     /////////*****Delivery Details************//////////
                     dtpDespatch.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = ds.Tables[0].Rows[0]["DespatchNo"].ToString();
-                    // The "1" prefix here works the same way as in CreateBatch: a DriverID of 7
-                    // selects the value 17.
-                    cbDriver.SelectedValue = Convert.ToInt32("1" + ds.Tables[0].Rows[0]["DriverID"].ToString());
+                    // General.Val here works the same way as in CreateBatch: an empty DriverID
+                    // selects the value 0.
+                    cbDriver.SelectedValue = Convert.ToInt32(General.Val(ds.Tables[0].Rows[0]["DriverID"]));
                     txtOrderNo.Text = ds.Tables[0].Rows[0]["orderNo"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["orderDate"].ToString());
                     txtQuotationNo.Text = ds.Tables[0].Rows[0]["QuotationNo"].ToString();
@@ -377,10 +376,10 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["PIDate"].ToString());
                     txtDeliveryNo.Text = ds.Tables[0].Rows[0]["DeliveryNoteNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DeliveryNoteDate"].ToString());
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("1" + ds.Tables[0].Rows[0]["DeliveryPersonID"].ToString());
+                    cbDeliveryman.SelectedValue = Convert.ToInt32(General.Val(ds.Tables[0].Rows[0]["DeliveryPersonID"]));
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("1" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32(General.Val(cbVehicle.SelectedValue));
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["salesManIncentive"].ToString();
                     //***Add Warehouse to Bill
 
