@@ -21,11 +21,12 @@ namespace JalroNia.Inventory.Transactions
     {
         private void btnBarcode_Click(object sender, EventArgs e)
         {
+            BarCode bc = null;
             try
             {
                 CreateBatch();
                 bool Success = false;
-                BarCode bc = new BarCode();
+                bc = new BarCode();
                 string PartyCode = GetPartyCode();
 
                 bool blnPrintAll = true;
@@ -128,8 +129,13 @@ namespace JalroNia.Inventory.Transactions
                     bc.EndPrinting();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (bc != null)
+                {
+                    bc.EndPrinting();
+                }
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -147,8 +153,6 @@ namespace JalroNia.Inventory.Transactions
                 sTemp = SR.ReadLine();
                 // Every placeholder is replaced on every template line, so a token can appear on
                 // any line and any number of times.
-                sTemp = sTemp.Replace("#P1", dgvInventory.Rows[Row].Cells[Constants.vc250].Value.ToString());
-                sTemp = sTemp.Replace("#P2", dgvInventory.Rows[Row].Cells[Constants.vc251].Value.ToString());
                 sTemp = sTemp.Replace("#P3", dgvInventory.Rows[Row].Cells[Constants.vc252].Value.ToString());
                 sTemp = sTemp.Replace(Constants.vc258, dgvInventory.Rows[Row].Cells[Constants.vc259].Value.ToString());
 
@@ -156,9 +160,9 @@ namespace JalroNia.Inventory.Transactions
                 sTemp = sTemp.Replace("#P7", dgvInventory.Rows[Row].Cells[Constants.vc254].Value.ToString());
                 sTemp = sTemp.Replace("#P8", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells[Constants.vc255].Value.ToString()));
                 sTemp = sTemp.Replace("#P9", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells[Constants.vc256].Value.ToString()));
-                // Replace runs in order, so "#P1" is substituted before "#P10" through "#P26". Any
-                // "#P10".."#P19" token in the template therefore becomes the "#P1" value followed
-                // by a digit before its own rule runs.
+                // Replace runs in order, so the longer "#P10" through "#P26" and "#P2722" tokens
+                // are substituted before "#P1" and "#P2", which would otherwise match their
+                // prefixes.
                 sTemp = sTemp.Replace("#P10", PartyCode);
                 sTemp = sTemp.Replace("#P19", "");
                 sTemp = sTemp.Replace("#P20", "");
@@ -186,6 +190,8 @@ namespace JalroNia.Inventory.Transactions
                     n = 1;
                 }
                 sTemp = sTemp.Replace("#P2722", n.ToString());
+                sTemp = sTemp.Replace("#P1", dgvInventory.Rows[Row].Cells[Constants.vc250].Value.ToString());
+                sTemp = sTemp.Replace("#P2", dgvInventory.Rows[Row].Cells[Constants.vc251].Value.ToString());
                 SW.WriteLine(sTemp);
                 sTemp = "";
             }
@@ -202,19 +208,20 @@ namespace JalroNia.Inventory.Transactions
         private void btnNew_Click(object sender, EventArgs e)
         {
             // Confirmation is asked only when the grand total is non-zero. Declining keeps the
-            // data, but the next voucher number is still fetched.
+            // data and its voucher number.
             if (ZenbeVia.General.Val(lblGrandTotal.Text) != 0)
             {
                 if (ZenbeVia.General.ShowMessageBox(Constants.vc265, Constants.vc266, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
                     ClearControls(true);
+                    GetNextVrNo();
                 }
             }
             else
             {
                 ClearControls(true);
+                GetNextVrNo();
             }
-            GetNextVrNo();
         }
 
         private void frmPurchaseInvoice_Shown(object sender, EventArgs e)
