@@ -185,6 +185,7 @@ namespace JalroNia.Inventory.Transactions
                     // new-entry row.
                     if (dgvSize.Rows[j].Cells["Text"].Value == null) break;
 
+                    dgvInventory.Rows.Insert(CurrPos + j, 1);
                     for (int k = 0; k < dgvInventory.Columns.Count; k++)
                     {
                         dgvInventory.Rows[CurrPos + j].Cells[k].Value = dgvInventory.Rows[CurrPos - 1 + j].Cells[k].Value;

@@ -162,7 +162,7 @@ namespace JalroNia.Inventory.Transactions
 
                 int x = 0;
                 // Size row 0 overwrites the current inventory row further down. Rows from 1 onward
-                // go into the inventory rows directly beneath it, and each one first copies every
+                // go into new inventory rows inserted directly beneath it, and each one first copies every
                 // cell from the row above, so batch, tax and quantity carry down.
                 for (int i = 1; i < dgvSize.Rows.Count; i++)
                 {
@@ -172,10 +172,11 @@ namespace JalroNia.Inventory.Transactions
                     {
                         break;
                     }
+                    dgvInventory.Rows.Insert(curRow + i, 1);
                     for (int p = 0; p < dgvInventory.Columns.Count; p++)
                     {
                         // This copies from curRow - 1 + i, which is the row just filled in the
-                        // previous pass. Any rows already there are overwritten, not shifted down.
+                        // previous pass. Any rows already there are shifted down, not overwritten.
                         dgvInventory.Rows[curRow + i].Cells[p].Value = dgvInventory.Rows[curRow - 1 + i].Cells[p].Value;
                     }
                     dgvInventory.Rows[curRow + i].Cells[nameof(Price)].Value = dgvSize.Rows[i].Cells["CRate"].Value.ToString();

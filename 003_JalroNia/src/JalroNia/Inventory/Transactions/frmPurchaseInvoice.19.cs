@@ -155,6 +155,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         break;
                     }
+                    dgvInventory.Rows.Insert(u + i, 1);
                     // copy previous values to next rows
                     for (int j = 0; j < dgvInventory.Columns.Count; j++)
                     {
