@@ -251,7 +251,7 @@ namespace JalroNia.Inventory.Transactions
 
                             xPCFRate = General.Val(dgvInventory.CurrentRow.Cells["PCFRate"].Value);
                             xPurchaseRate = General.Val(dgvInventory.CurrentRow.Cells["PurchaseRate"].Value);
-                            xExchangeRate = Convert.ToDouble(txtExchangeRate.Text);
+                            double.TryParse(txtExchangeRate.Text, out xExchangeRate);
                             // Converts the foreign-currency rate into the local Rate with the
                             // exchange rate. For example, a PCFRate of 10 at an exchange rate of
                             // 83 gives a Rate of 830.
