@@ -10,7 +10,7 @@ namespace JalroNia.Inventory.Transactions
     {
         /// <summary>
         /// Places one floating editor over the entered cell of dgvInventory, choosing the editor by
-        /// column name. The text box, the three pickers and the batch panel are hidden first, so
+        /// column name. The text box, the pickers and the batch panel are hidden first, so
         /// only the editor chosen here stays visible. Any exception is caught at the end and the
         /// method returns with no editor shown.
         /// </summary>
@@ -29,9 +29,11 @@ namespace JalroNia.Inventory.Transactions
                     if (!InventorySettings.AllowUpdateSalesPriceFromPurchase)
                     {
                         dgvInventory.Columns[int.Parse(e.ColumnIndex.ToString())].ReadOnly = true;
-                        // Returning here skips hiding the other editors, so a picker or the batch
-                        // panel opened for an earlier cell stays visible when a read-only Sales
-                        // Rate cell is entered.
+                        // The other editors are hidden before returning, so a picker or the batch
+                        // panel opened for an earlier cell does not stay visible when a read-only
+                        // Sales Rate cell is entered.
+                        pnlProductBatches.Visible = false;
+                        txtData.Visible = cbColour.Visible = cbWarranty.Visible = cbBrand.Visible = cbDummyCode.Visible = false;
                         return;
                     }
                     else
@@ -41,11 +43,10 @@ namespace JalroNia.Inventory.Transactions
 
 
                 }
-                // A read-only column leaves with only txtData hidden, before the other editors are
-                // hidden on the next lines.
-                if ((dgvInventory.Columns[int.Parse(e.ColumnIndex.ToString())].ReadOnly)) { txtData.Visible = false; return; }
+                // A read-only column leaves with every editor and the batch panel hidden.
+                if ((dgvInventory.Columns[int.Parse(e.ColumnIndex.ToString())].ReadOnly)) { pnlProductBatches.Visible = false; txtData.Visible = cbColour.Visible = cbWarranty.Visible = cbBrand.Visible = cbDummyCode.Visible = false; return; }
                 pnlProductBatches.Visible = false;
-                txtData.Visible = cbColour.Visible = cbWarranty.Visible = cbBrand.Visible = false;
+                txtData.Visible = cbColour.Visible = cbWarranty.Visible = cbBrand.Visible = cbDummyCode.Visible = false;
                 // This check cannot pass, because the same ReadOnly test already returned above;
                 // the hiding step sits between the two.
                 if ((dgvInventory.Columns[int.Parse(e.ColumnIndex.ToString())].ReadOnly))
