@@ -555,10 +555,10 @@ namespace JalroNia.Inventory.Transactions
             if (Convert.ToInt64(dgvInventory.Rows[row].Cells["PCode"].Value) > 0)
             {
                 dgvInventory.Rows[row].Cells["colBatchNo"].Value = txtBatchNo.Text;
-                // The manufacture column takes the expiry picker's date and the expiry column
-                // takes the manufacture picker's date.
-                dgvInventory.Rows[row].Cells["colMfd"].Value = dtpExpDate.Value.Date;
-                dgvInventory.Rows[row].Cells["colExp"].Value = dtpMfr.Value.Date;
+                // The manufacture column takes the manufacture picker's date and the expiry column
+                // takes the expiry picker's date.
+                dgvInventory.Rows[row].Cells["colMfd"].Value = dtpMfr.Value.Date;
+                dgvInventory.Rows[row].Cells["colExp"].Value = dtpExpDate.Value.Date;
                 dgvInventory.Rows[row].Cells["colExpDays"].Value = txtExpDays.Text;
                 dgvInventory.Rows[row].Cells["colMRP"].Value = txtMRP.Text;
 
