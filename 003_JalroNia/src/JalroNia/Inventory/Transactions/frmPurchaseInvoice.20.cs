@@ -138,10 +138,10 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.Rows[curRow].Cells["colExpiryDate"].Value = dsVTy.Tables[0].Rows[i]["TransDate"].ToString();
                             }
                             dgvInventory.Rows[curRow].Cells["colDiscountAmount"].Value = dsVTy.Tables[0].Rows[i]["DiscAmount"].ToString();
-                            // This replaces the stored DiscAmount with UnitRate multiplied by the
-                            // raw DiscountPer, with no division by 100. Example: rate 50 and
-                            // DiscountPer 10 give 500.
-                            dgvInventory.Rows[curRow].Cells["colDiscountAmount"].Value = (Convert.ToDouble(dsVTy.Tables[0].Rows[i]["UnitRate"].ToString()) * Convert.ToDouble(dsVTy.Tables[0].Rows[i]["DiscountPer"].ToString()));
+                            // This replaces the stored DiscAmount with UnitRate multiplied by
+                            // DiscountPer divided by 100. Example: rate 50 and
+                            // DiscountPer 10 give 5.
+                            dgvInventory.Rows[curRow].Cells["colDiscountAmount"].Value = (Convert.ToDouble(dsVTy.Tables[0].Rows[i]["UnitRate"].ToString()) * Convert.ToDouble(dsVTy.Tables[0].Rows[i]["DiscountPer"].ToString()) / 100);
                             dgvInventory.Rows[curRow].Cells["colNetAmount"].Value = dsVTy.Tables[0].Rows[i]["NetAmount"].ToString();
                             dgvInventory.Rows[curRow].Cells["colProfitPer"].Value = dsVTy.Tables[0].Rows[i]["GrossProfitPer"].ToString();
                             dgvInventory.Rows[curRow].Cells["colProductType"].Value = dsVTy.Tables[0].Rows[i]["ProductTypeID"].ToString();
