@@ -85,6 +85,10 @@ namespace JalroNia.Inventory.Transactions
 				for (int i = 0; i < firstFreeRow; i++)
 				{
 					num3 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colAmount"].FormattedValue);
+					if (num3 == 0.0 || num2 == 0.0)
+					{
+						continue;
+					}
 					num4 = num3 / num2 * 100.0;
 					num5 = num * num4 / 100.0;
 					num6 = num5 / num3 * 100.0;
