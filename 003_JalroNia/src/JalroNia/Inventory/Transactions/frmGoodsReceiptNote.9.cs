@@ -256,9 +256,9 @@ namespace JalroNia.Inventory.Transactions
                 if (isEdit == false)
                 {
                     long ID = Save();
-                    // A new receipt counts as saved only when the returned ID is above 1. An edit
-                    // accepts any ID above 0.
-                    if (ID > 1)
+                    // A new receipt counts as saved when the returned ID is above 0, as for an
+                    // edit.
+                    if (ID > 0)
                     {
                         // Order links are written inside the open transaction, before the commit.
                         if (this.StrPendingOrdListMasterIDs != "")

@@ -242,9 +242,9 @@ namespace JalroNia.Inventory.Transactions
                 Msg = Msg + ApplicationVariables.ApplicationLanguageManager.GetMessageFromResource("TitleTransaction") + Environment.NewLine;
                 return 0;
             }
-            // Only ids above 1 go on to detail lines; a result of 1 saves the header alone and
-            // leaves OutVal at -1 unless a later check sets it to 0.
-            if (TransResult > 1)
+            // Any positive id goes on to detail lines; otherwise OutVal stays at -1 unless a
+            // later check sets it to 0.
+            if (TransResult > 0)
             {
                 InventoryResult = SaveInvTransDetails(TransResult);
 

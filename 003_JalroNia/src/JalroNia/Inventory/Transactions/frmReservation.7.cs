@@ -329,10 +329,9 @@ namespace JalroNia.Inventory.Transactions
                     if (!isEdit)
                     {
                         long ID = Save();
-                        // This new-save path commits only when Save returns an ID above 1, so an
-                        // ID of exactly 1 is rolled back. The edit path below accepts any ID above
-                        // 0.
-                        if (ID > 1)
+                        // This new-save path commits when Save returns an ID above 0, as the edit
+                        // path below does.
+                        if (ID > 0)
                         {
 
                             // The save is not final until CommitTrans succeeds. Printing, logging

@@ -379,8 +379,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 Msg = Msg + "Master Not Updated" + Environment.NewLine;
             }
-            // Only master ids above 1 go on to the lines and accounts.
-            if (TRANS_MASTER_ID > 1)
+            // Only a positive master id goes on to the lines and accounts.
+            if (TRANS_MASTER_ID > 0)
             {
                 TRANS_DETAILS_ID = SaveInvTransDetails(TRANS_MASTER_ID);
                 if (TRANS_DETAILS_ID > 0)
