@@ -172,14 +172,15 @@ namespace JalroNia.Inventory.Transactions
                                                              .FormattedValue.ToString());
 
                     InvTD.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["CSTPerc"].FormattedValue.ToString();
-                    // The tag can be empty. If reading it throws, the value from the previous row
-                    // stays on the reused object.
+                    // The tag can be empty. If reading it throws, the row's linked quantities are
+                    // saved as empty.
                     try
                     {
                         InvTD.PO_PITransDetailQtys = dgvInventory.Rows[i].Cells["QtyInNumbers"].Tag.ToString();
                     }
                     catch (Exception)
                     {
+                        InvTD.PO_PITransDetailQtys = "";
                     }
 
                     InvTD.Memo = dgvInventory.Rows[i].Cells["Memo"].FormattedValue.ToString();
@@ -326,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
             // the fields it sets itself.
             TD.AccTransactionMasterID = MasterID;
             TD.AdjAmount = 0;
-            TD.BankDate = Convert.ToDateTime(("1"));
+            TD.BankDate = System.DateTime.Today;
             TD.CheckStatus = ("");
             TD.ChequeNumber = "" + ("");
             TD.CostCentreID = Convert.ToInt32("" + cbCostCentre.SelectedValue);
