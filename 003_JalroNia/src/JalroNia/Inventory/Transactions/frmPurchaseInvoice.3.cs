@@ -220,7 +220,8 @@ namespace JalroNia.Inventory.Transactions
             // Expense spreading and batch creation run before the header is written, so line costs
             // and batch data are settled before the details that use them are saved.
             SetCommonExpenseCost();
-            CreateBatch();
+            if (!CreateBatch())
+                return 0;
             if (ZenbeVia.Settings.InventorySettings.AllowUpdateSalesPriceFromPurchase && dgvInventory.Columns["cLocalSRate"].Visible)
             {
                 if (ZenbeVia.Settings.MainSettings.BusinessType != "HOSPITAL")

@@ -26,21 +26,21 @@ namespace JalroNia.Inventory.Transactions
         /// Creates a batch only for lines whose ProductBatchID is blank. The new IDs are written
         /// back to the grid, so calling this again skips lines that already have a batch.
         /// </summary>
-        private void CreateBatch()
+        private bool CreateBatch()
         {
             // Batches are not created here on a synchronized client that is not the sync server
             // and uses SQLSync or DataSync.
             if (MainSettings.MaintainSynchronization && !General.IsSyncServerDB
                 && (MainSettings.SyncMethod == "SQLSync" || MainSettings.SyncMethod == "DataSync"))
-                return;
+                return true;
 
             // A branch above 1 on the sync server that uses main-branch inventory also creates no
             // batches here.
             if (General.BRANCHID > 1 && General.IsSyncServerDB &&
-                General.UseMainBranchInventory) return;
+                General.UseMainBranchInventory) return true;
 
             // The try is outside the loop, so an exception on one line also skips every line after
-            // it, and the exception is discarded.
+            // it; the error is added to Msg and false is returned, so Save stops.
             try
             {
                 // Count - 1 leaves out the grid's last row, and the loop also stops at the first
@@ -95,7 +95,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                Msg = Msg + ex.Message + Environment.NewLine;
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -387,9 +390,10 @@ namespace JalroNia.Inventory.Transactions
                     LocalExpense = General.Val(dgvInventory.Rows[i].Cells["MRP"].FormattedValue.ToString());
                 }
 
-                // The shared charge is added only to lines with free quantity. Example: 20 over 8
-                // paid + 2 free = 2 per unit.
-                if (General.Val(dgvInventory.Rows[i].Cells["FreeQty"].FormattedValue.ToString()) > 0 && TotalLocalExpense != 0)
+                // The shared charge is added to every line with paid or free quantity. Example: 20
+                // over 8 paid + 2 free = 2 per unit.
+                if ((General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString())
+                    + General.Val(dgvInventory.Rows[i].Cells["FreeQty"].FormattedValue.ToString())) > 0 && TotalLocalExpense != 0)
                 {
                     LocalExpense += ((TotalLocalExpense * PercentValueOfTotal) /
                          (General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString())
