@@ -174,6 +174,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                ClearControls(false);
+                dgvInventory.ClearGridView();
+                InvTransMasterID = 0;
                 return false;
             }
         }
