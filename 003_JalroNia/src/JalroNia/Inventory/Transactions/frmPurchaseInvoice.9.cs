@@ -76,7 +76,7 @@ namespace JalroNia.Inventory.Transactions
                     Convert.ToDouble(dsInventory.Tables[0].Rows[i]["Quantity"].ToString()).ToString(NumericFormat);
                     // This reads the BonusQty cell before the loop sets it below, so the product
                     // uses whatever that cell holds at this point.
-                    dgvInventory.Rows[i].Cells["Subtotal"].Value = (General.Val(dgvInventory.Rows[i].Cells["BonusQty"].Value.ToString()) * General.Val(dgvInventory.Rows[i].Cells["Amount"].Value.ToString()));
+                    dgvInventory.Rows[i].Cells["Subtotal"].Value = (General.Val(Convert.ToString(dgvInventory.Rows[i].Cells["BonusQty"].Value)) * General.Val(dgvInventory.Rows[i].Cells["Amount"].Value.ToString()));
                     dgvInventory.Rows[i].Cells["UnitPrice"].Value = General.GetFormattedValue(Convert.ToDouble(dsInventory.Tables[0].Rows[i]["UnitPrice"].ToString()));
                     dgvInventory.Rows[i].Cells["UnitPrice1"].Value = General.GetFormattedValue(Convert.ToDouble(dsInventory.Tables[0].Rows[i]["UnitPrice"].ToString()));  
 
@@ -181,8 +181,10 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(ex.Message);
             }
         }
 
