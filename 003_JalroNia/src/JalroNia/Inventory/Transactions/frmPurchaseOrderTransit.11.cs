@@ -457,9 +457,9 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                // The grand total is divided by the redeem amount here. For example, a total of
-                // 1000 with 50 redeemed gives 20.
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                // The added amount is the privilege card percentage of the grand total. For
+                // example, a total of 1000 at 2 percent gives 20.
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // The new balance is previous balance plus added amount minus redeemed amount. For
                 // example, 620 plus 20 minus 50 gives 590.
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
@@ -509,10 +509,11 @@ namespace JalroNia.Inventory.Transactions
         {
             if(e.KeyCode == Keys.Enter)
             {
-                // The "0" prefix makes an empty card number become 0. A non-numeric entry still
-                // throws, and it is not caught here.
-                int OrderCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                // The "0" prefix makes an empty card number become 0. A non-numeric entry is
+                // ignored.
+                int OrderCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
         private void SetNewBillStartingFocus()
