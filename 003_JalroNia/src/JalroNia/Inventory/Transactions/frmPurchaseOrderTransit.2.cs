@@ -69,13 +69,13 @@ namespace JalroNia.Inventory.Transactions
                 double SRCreditLimit = 0.00;
                 double SRPointCredit = 0.00;
 
-                // The "1" is prefixed before conversion, so an empty selection gives 1 rather than
-                // a conversion failure. A selected value of 25 gives 125.
-                itm.LedgerID = Convert.ToInt64("1" + cbParty.SelectedValue);
+                // The selected value is converted as it stands, so a selected value of 25 gives
+                // 25.
+                itm.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
 
                 ds = itm.LoadSalesRouteCreditLimit();
-                // Rows[0] is read whenever a table exists, so an empty first table throws here.
-                if (ds.Tables.Count > 0)
+                // Rows[0] is read only when the first table has at least one row.
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
 
                     SRPointCredit = General.Val(ds.Tables[0].Rows[0]["PointCredit"].ToString());
@@ -123,11 +123,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (Int32 count = 0; count < lastrowindex; count++)
                 {
-                    // CurrentRow is read here, not Rows[count], so every pass takes the stock
-                    // figures from the selected row. Only the product, unit and quantity change
-                    // with count.
-                    double StockCheck = General.Val(dgvInventory.CurrentRow.Cells["qty"].FormattedValue);
-                    double newdrCount = General.Val(dgvInventory.CurrentRow.Cells["qty"].Tag);
+                    // Rows[count] is read here, so every pass takes the stock figures from its
+                    // own line, along with the product, unit and quantity.
+                    double StockCheck = General.Val(dgvInventory.Rows[count].Cells["qty"].FormattedValue);
+                    double newdrCount = General.Val(dgvInventory.Rows[count].Cells["qty"].Tag);
                     StockCheck = StockCheck - newdrCount;
 
                     double StockConversion = new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[count].Cells["ProductID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[count].Cells["Unit"].Value.ToString()));
@@ -137,7 +136,7 @@ namespace JalroNia.Inventory.Transactions
                     StockCheck = StockCheck * StockConversion;
                     double qty = General.Val(dgvInventory.Rows[count].Cells["Quantity"].FormattedValue);
 
-                    if (StockCheck > qty)
+                    if (qty > StockCheck)
                     {
                         General.ShowMessageBox("Quantity at Line no " + (count + 1) + " exceeds stock quantity!!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
 
@@ -309,29 +308,29 @@ namespace JalroNia.Inventory.Transactions
                 InvTransMaster.RoundAmount = Convert.ToDouble(txtRoundAmt.Text);
                 InvTransMaster.SalesManID = InvTransMaster.EmployeeID;
                 InvTransMaster.EmployeeIncentive = 0;
-                // Without a warehouse name, ID 1 is stored. Otherwise the same "1" prefix is used
+                // Without a warehouse name, ID 1 is stored. Otherwise the selected value is used
                 // as for the other combo IDs.
                 if (cbWarehouse.Text != "")
-                    InvTransMaster.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                    InvTransMaster.FromWarehouseID = Convert.ToInt64(cbWarehouse.SelectedValue);
                 else
                     InvTransMaster.FromWarehouseID = 1;
                 InvTransMaster.DespatchDate = dtpDespatch.Value;
                 InvTransMaster.DespatchDocumentNumber = txtDespatchNo.Text;
-                InvTransMaster.DriverID = Convert.ToInt64("1" + cbDriver.SelectedValue);
+                InvTransMaster.DriverID = Convert.ToInt64(cbDriver.SelectedValue);
                 InvTransMaster.OrderNumber = Convert.ToInt64(General.Val(txtRefNumber.Text));
                 InvTransMaster.MannualInvoiceNumber = txtMannualInvoiceNumber.Text;
                 InvTransMaster.OrderDate = dtpOrder.Value.Date;
-                InvTransMaster.QuotationNumber = Convert.ToInt64("1" + txtPoNumber.Text);
+                InvTransMaster.QuotationNumber = Convert.ToInt64(General.Val(txtPoNumber.Text));
                 InvTransMaster.QuotationDate = dtpQuotation.Value.Date;
                 InvTransMaster.PurchaseInvoiceNumber = txtPINo.Text;
                 InvTransMaster.PurchaseInvoiceDate = dtpPurchase.Value.Date;
                 InvTransMaster.DeliveryNoteNumber = txtDeliveryNo.Text;
                 InvTransMaster.DeliveryDate = dtpDelivery.Value.Date;
-                InvTransMaster.DeliveryManID = Convert.ToInt64("1" + cbDeliveryman.SelectedValue);
+                InvTransMaster.DeliveryManID = Convert.ToInt64(cbDeliveryman.SelectedValue);
                 InvTransMaster.GatePassNo = txtGatePassNo.Text;
                 InvTransMaster.DueDays = General.Val(txtDueDays.Text);
                 InvTransMaster.DueDate = dtpDueDate.Value.Date;
-                InvTransMaster.VehicelID = Convert.ToInt64("1" + cbVehicle.SelectedValue);
+                InvTransMaster.VehicelID = Convert.ToInt64(cbVehicle.SelectedValue);
                 InvTransMaster.SalesManIncentive = General.Val(txtSalesmanInc.Text);
                 InvTransMaster.VoucherNumber = txtVrNumber.Text;
                 InvTransMaster.VoucherPrefix = txtVrPrefix.Text;
