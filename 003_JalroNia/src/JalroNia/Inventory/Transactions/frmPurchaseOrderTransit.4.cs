@@ -298,7 +298,19 @@ namespace JalroNia.Inventory.Transactions
 					// The filter keeps only masters that no other master links to through
 					// LinkInvMasterID; if every loaded row is linked, the load fails and returns
 					// false.
-					defaultView.RowFilter = "InvMasterID not in (select LinkInvMasterID from InvTransactionMaster where LinkInvMasterID is not null)";
+					string linkedIDs = "";
+					DataSet dsLinked = DB.ExecuteQuery("select LinkInvMasterID from InvTransactionMaster where LinkInvMasterID is not null");
+					if (dsLinked.Tables.Count > 0)
+					{
+						foreach (DataRow linkRow in dsLinked.Tables[0].Rows)
+						{
+							linkedIDs += "," + linkRow["LinkInvMasterID"].ToString();
+						}
+					}
+					if (linkedIDs != "")
+					{
+						defaultView.RowFilter = "InvMasterID not in (" + linkedIDs.Substring(1) + ")";
+					}
 					table = defaultView.ToTable();
 					table.TableName = "InvTransactionMaster";
 					if (table != null && table.Rows.Count > 0)
