@@ -75,13 +75,12 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         dsEmp = objEmployees.LoadEmployeeById();
-                        // Rows[i] indexes the employee result with the detail row's index, so only
-                        // the first detail row reads row 0; a lookup that returns fewer rows than
-                        // i+1 throws and is swallowed by the catch below, leaving the employee
-                        // cells and the empCol tag blank for that row.
-                        dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsEmp.Tables[0].Rows[i]["Code"].ToString();
+                        // The employee result holds the single matching employee in row 0; a lookup
+                        // that returns no rows throws and is swallowed by the catch below, leaving
+                        // the employee cells and the empCol tag blank for that row.
+                        dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsEmp.Tables[0].Rows[0]["EmployeeCode"].ToString();
 
-                        dgvInventory.Rows[i].Cells["EmployeeName"].Value = dsEmp.Tables[0].Rows[i]["BaseUnit"].ToString();
+                        dgvInventory.Rows[i].Cells["EmployeeName"].Value = dsEmp.Tables[0].Rows[0]["EmployeeName"].ToString();
                         dgvInventory.Rows[i].Cells["empCol"].Tag = dsInvDetails.Tables[0].Rows[i]["SalesPerson"].ToString();
                     }
                     catch (Exception ex)
@@ -151,7 +150,11 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
 
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// Returns true only when Delete reports success; any exception is turned into false so
