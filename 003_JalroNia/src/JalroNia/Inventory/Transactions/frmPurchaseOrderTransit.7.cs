@@ -302,7 +302,7 @@ namespace JalroNia.Inventory.Transactions
                                 {
                                     int intRowIndex = dgvInventory.CurrentRow.Index;
                                     dgvInventory.Rows[i].Cells["clmQuantity"].Value = (System.Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["clmQuantity"].Value) + 1).ToString();
-                                    dgvInventory.Rows[i].Cells["clmProductCode"].Value = dgvInventory.Rows[i].Cells["clmClientBarcode"].Value + "," + strBatchID;
+                                    dgvInventory.Rows[i].Cells["clmProductCode"].Value = dgvInventory.Rows[i].Cells["clmProductCode"].Value + "," + strBatchID;
                                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, i];
                                     CalculateRowAmount();
                                     dgvInventory.ClearRow(intRowIndex);
