@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
         private void btnDelete_Click(object sender, EventArgs e)
         {            
             IxdeNex.Transaction.InventoryTransactionMaster TF = new IxdeNex.Transaction.InventoryTransactionMaster();
-            TF.TType = "OIT";
+            TF.TType = "POO";
             TF.InvTransactionMasterID = InvTransMasterID;
             string sEmode = "";
             // An empty edit-mode string means no other session holds the voucher. Otherwise the
