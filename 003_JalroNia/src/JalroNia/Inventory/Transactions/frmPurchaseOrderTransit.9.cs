@@ -160,7 +160,7 @@ namespace JalroNia.Inventory.Transactions
                 string filter = "";
                 if (!Settings.InventorySettings.ShowNonStockItemsinSales)
                 {
-                    filter = "MaintainStock<>'True'";
+                    filter = "MaintainStock='True'";
                     DataView dv = new DataView();
                     dv = dt.DefaultView;
                     dv.RowFilter = filter;
