@@ -380,6 +380,7 @@ namespace JalroNia.Inventory.Transactions
             SetUserRights();
             // dtTemp needs its columns before the load, in case loading writes rows into it.
             setdatatable();
+            LoadTransitStatus();
             // Marks the load as programmatic so handlers fired while the voucher is filled in can
             // tell it apart from user edits.
             isInvokingTrans = true;
