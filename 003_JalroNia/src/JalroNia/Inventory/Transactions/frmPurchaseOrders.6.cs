@@ -255,12 +255,12 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception exp)
             {
-
+                ZenbeVia.General.ShowMessageBox(exp.Message, "");
             }
         }
         private void PrintBarcode(int Row)
         {
-            StreamWriter rtbOutput = new StreamWriter("SProduct.prn");
+            StreamWriter rtbOutput = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\SProduct.prn");
             StreamReader rtbBarOutput = new StreamReader(System.Windows.Forms.Application.StartupPath + @"\BarcodePrintLayout\SingleProduct.prn");
 
 
@@ -272,6 +272,24 @@ namespace JalroNia.Inventory.Transactions
             while (!rtbBarOutput.EndOfStream)
             {
                 strLine = rtbBarOutput.ReadLine();
+
+                intNoOfLabels = Convert.ToInt32(dgvInventory.Rows[Row].Cells["dgvtPrintQty"].FormattedValue.ToString());
+                if (intNoOfLabels > 0)
+                {
+                    // Two labels fit across a roll, so the label count becomes rows, rounded up.
+                    // For example, 5 labels give 5 / 2 + 1 = 3 rows, and 4 labels give 2 rows.
+                    intNoOfLabels = intNoOfLabels / intLabelPerRoll + (intNoOfLabels % intLabelPerRoll > 0 ? 1 : 0);
+                }
+                else
+                {
+                    // Zero or negative print quantities still print one row, so the layout's count
+                    // field always gets a positive number.
+                    intNoOfLabels = 1;
+                }
+
+                // The "0000" token in the layout line is the print count, replaced with the row
+                // count worked out above.
+                strLine = strLine.Replace("0000", intNoOfLabels.ToString());
                 // Each layout token is first filled with the row's value. The second pass below
                 // blanks any token that is still present, so no placeholder text reaches the
                 // printer.
@@ -296,23 +314,6 @@ namespace JalroNia.Inventory.Transactions
                 strLine = strLine.Replace("BBBB", "");
                 strLine = strLine.Replace("QRCODETYPEHERE8085", "");
 
-                intNoOfLabels = Convert.ToInt32(dgvInventory.Rows[Row].Cells["dgvtPrintQty"].FormattedValue.ToString());
-                if (intNoOfLabels > 0)
-                {
-                    // Two labels fit across a roll, so the label count becomes rows, rounded up.
-                    // For example, 5 labels give 5 / 2 + 1 = 3 rows, and 4 labels give 2 rows.
-                    intNoOfLabels = intNoOfLabels / intLabelPerRoll + (intNoOfLabels % intLabelPerRoll > 0 ? 1 : 0);
-                }
-                else
-                {
-                    // Zero or negative print quantities still print one row, so the layout's count
-                    // field always gets a positive number.
-                    intNoOfLabels = 1;
-                }
-
-                // The "0000" token in the layout line is the print count, replaced with the row
-                // count worked out above.
-                strLine = strLine.Replace("0000", intNoOfLabels.ToString());
                 rtbOutput.WriteLine(strLine);
                 strLine = "";
             }
@@ -320,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
             rtbOutput.Close();
             rtbBarOutput.Close();
             ProcessStartInfo StartInfo = new ProcessStartInfo(System.Windows.Forms.Application.StartupPath + @"\SProduct.prn");
-            StartInfo.UseShellExecute = false;
+            StartInfo.UseShellExecute = true;
             StartInfo.CreateNoWindow = true;
             Process.Start(StartInfo);
         }
