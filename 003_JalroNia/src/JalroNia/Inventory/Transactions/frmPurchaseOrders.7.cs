@@ -37,9 +37,8 @@ namespace JalroNia.Inventory.Transactions
             }
             else if (ColumnName == "RateDiffPercent")
             {
-                // The typed rate difference percent is written into the RateDiff cell. The current
-                // cell is not updated here.
-                dgvInventory.CurrentRow.Cells["RateDiff"].Value = txtData.Text;
+                // The typed rate difference percent is written into the current cell.
+                dgvInventory.CurrentCell.Value = txtData.Text;
             }
             else if (ColumnName == "PreRate2")
             {
