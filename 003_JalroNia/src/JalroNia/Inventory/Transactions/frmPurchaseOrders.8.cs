@@ -526,12 +526,13 @@ namespace JalroNia.Inventory.Transactions
                         break;
                     }
 
+                    dgvInventory.Rows.Insert(CurrentRowIndex + i, 1);
                     for (int j = 0; j < dgvInventory.Columns.Count; j++)
                     {
                         // Each new line starts as a copy of every cell in the line above it. The
                         // current line is only overwritten after the loop, so all generated lines
-                        // inherit its original product details. This assumes the grid already has
-                        // enough rows below the current one.
+                        // inherit its original product details. A new line is inserted for each
+                        // size, so the lines already below the current one are kept.
                         dgvInventory.Rows[CurrentRowIndex + i].Cells[j].Value = dgvInventory.Rows[CurrentRowIndex - 1 + i].Cells[j].Value;
                     }
 
