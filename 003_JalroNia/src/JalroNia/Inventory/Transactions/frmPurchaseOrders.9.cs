@@ -276,8 +276,8 @@ namespace JalroNia.Inventory.Transactions
                                 {
 
                                     // The incoming ColourID is compared with the grid's
-                                    // dgeColourID column.
-                                    if ((ds.Tables[0].Rows[drsi]["ColourID"].ToString() == dgvInventory.Rows[bO].Cells["dgeColourID"].Value.ToString()))
+                                    // ColourID column.
+                                    if ((ds.Tables[0].Rows[drsi]["ColourID"].ToString() == Convert.ToString(dgvInventory.Rows[bO].Cells["ColourID"].Value)))
                                     {
 
                                         // A merged row keeps every source master ID as a
