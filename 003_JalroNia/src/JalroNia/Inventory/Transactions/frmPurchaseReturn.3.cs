@@ -321,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
             decimal MaxVatRowPer = default(decimal);
             decimal TotGrossAmt = default(decimal);
             TotGrossAmt = General.ValDecimal(dgvInventory.GetSummaryValue("colTaxAmt"));
-            decDiscountAmt = Convert.ToDecimal("" + txtBillDiscount.Text);
+            decDiscountAmt = General.ValDecimal(txtBillDiscount.Text);
             if (decDiscountAmt <= 0)
                 return decimal.Zero;
 
