@@ -83,7 +83,7 @@ namespace JalroNia.Inventory.Transactions {
                     cbParty.SelectedValue = (dsInvTransMaster.Tables[0].Rows[0]["LedgerID"].ToString());
                     if (LoadVType == "PI")
                         cbCreditAccount.SelectedValue = (dsInvTransMaster.Tables[0].Rows[0]["CreditAccID"].ToString());
-                    if (LoadVType == "PI")
+                    if (LoadVType == "PI" || LoadVType == "PR")
                         dtpTransDate.Value = System.Convert.ToDateTime(dsInvTransMaster.Tables[0].Rows[0]["TransDate"].ToString());
                     txtPartyName.Text = dsInvTransMaster.Tables[0].Rows[0]["LedgerName"].ToString();
                     txtAddress.Text = dsInvTransMaster.Tables[0].Rows[0]["Address1"].ToString();
