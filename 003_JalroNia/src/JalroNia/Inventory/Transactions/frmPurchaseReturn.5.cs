@@ -64,7 +64,7 @@ namespace JalroNia.Inventory.Transactions
 
             dvProducts = new Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells["colAutoBarcode"].FormattedValue.ToString(), autobarcode, WarehouseID.ToString().ToString()).DefaultView;
             // The grid's auto summary is switched off while cells are written, so totals are not
-            // recomputed per cell. It is restored only on the single-match path.
+            // recomputed per cell. It is restored on every exit.
             bool doShowAutoSummary = dgvInventory.ShowAutoSummary;
 
             dgvInventory.ShowAutoSummary = false;
@@ -89,6 +89,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch == true && txtData.Text.Trim() != "")
                     {
+                        dgvInventory.ShowAutoSummary = doShowAutoSummary;
                         ShowProductSearchPopupWindow(txtData.Text.Trim());
                         return;
                     }
@@ -96,6 +97,7 @@ namespace JalroNia.Inventory.Transactions
                 else if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch == true && ZenbeVia.Settings.InventorySettings.EnableMultiWarehouseBilling == true &&
                     ZenbeVia.General.LastSelectedWarehouseIDOfItemPopupsSearch == 0 && txtData.Text.Trim() != "")
                 {
+                    dgvInventory.ShowAutoSummary = doShowAutoSummary;
                     ShowProductSearchPopupWindow(txtData.Text.Trim());
                     return;
                 }
@@ -128,12 +130,13 @@ namespace JalroNia.Inventory.Transactions
             // conversion factor. More than one match is ambiguous, so nothing is filled.
             if (dtProducts.Rows.Count == 0)
             {
-                dtProducts = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["clmBarCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                dtProducts = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["clmBarCode"].FormattedValue.ToString(), WarehouseID.ToString());
 
                 if (dtProducts.Rows.Count == 1)
                     UOMConversion = General.Val(dtProducts.Rows[0]["Conversion"].ToString());
                 else if (dtProducts.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = doShowAutoSummary;
                     return;
                 }
             }
@@ -142,6 +145,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch == true && txtData.Text.Trim() != "")
                 {
+                    dgvInventory.ShowAutoSummary = doShowAutoSummary;
                     ShowProductSearchPopupWindow(txtData.Text.Trim());
                     return;
                 }
@@ -278,6 +282,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory["clmProductCode", dgvInventory.CurrentCell.RowIndex];
                 }
             }
+            dgvInventory.ShowAutoSummary = doShowAutoSummary;
         }
         #endregion
 
