@@ -26,6 +26,21 @@ namespace JalroNia.Inventory.Transactions
             {                
                 int R = 0;
                 R = dgvInventory.CurrentRow.Index;
+                int n = 0;
+                while (n < dgvSize.Rows.Count && (n == 0 || dgvSize.Rows[n].Cells["SlNo"].Value != null))
+                {
+                    if (dgvSize.Rows[n].Cells["SizeCode"].Value == null || dgvSize.Rows[n].Cells["Size"].Value == null || dgvSize.Rows[n].Cells["Quantity"].Value == null || dgvSize.Rows[n].Cells["SlNo"].Value == null)
+                    {
+                        MessageBox.Show("Size details are incomplete.", "Size", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                    n++;
+                }
+                if (n == 0 || R + n > dgvInventory.Rows.Count)
+                {
+                    MessageBox.Show("Not enough rows in the grid to apply the sizes.", "Size", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 int s = 0;
                 // Row 0 is skipped here and written into row R after the loop. Row R must keep its
                 // original values until every copy is done. The loop stops at the first size row
@@ -60,9 +75,9 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentCell = dgvInventory.Rows[R + s +1].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
                 dgvInventory.CalculateAutoSummary();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Size", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         #endregion
