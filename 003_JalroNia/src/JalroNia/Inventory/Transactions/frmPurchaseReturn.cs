@@ -80,8 +80,8 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Copies a return from another branch into the current one as a new voucher, then deletes
         /// the source. Returns the new master ID, or 0 when loading, validation, saving or deleting
-        /// fails. On success the return happens inside the try, so the BRANCHID restore below runs
-        /// only on the fall-through paths.
+        /// fails. The BRANCHID captured on entry is restored on every path, including the returns
+        /// inside the try.
         /// </summary>
         public long ChangeToMainBranch(long InvTransMasterID, int BranchID, string FormType, string VoucherPrefix, string VoucherType)
         {
@@ -127,6 +127,10 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception E)
             {
 
+            }
+            finally
+            {
+                ZenbeVia.General.BRANCHID = CurrentBranchId;
             }
             // Puts back the branch ID captured on entry, since the load or save steps may have
             // changed the global value.
