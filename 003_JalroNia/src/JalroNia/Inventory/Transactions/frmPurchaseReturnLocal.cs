@@ -159,7 +159,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
             }
 
 
