@@ -92,6 +92,7 @@ namespace JalroNia.Inventory.Transactions
                     // filter reads them.
                     InvTransactionMasterID = Convert.ToInt64("0" + ds.Tables[0].Rows[0]["InvTransactionMasterID"].ToString());
                     LedgerID = Convert.ToInt64("0" + ds.Tables[0].Rows[0]["LedgerID"].ToString());
+                    PartyAccTransactionID = 0;
                     lblTotalAmount.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["NetAmount"]).ToString(ZenbeVia.General.GetCurrencyFormat());
                     lblName.Text = ds.Tables[0].Rows[0]["ShopName"].ToString();
                     lblAddress.Text = ds.Tables[0].Rows[0]["Address"].ToString() + Environment.NewLine +
@@ -371,7 +372,7 @@ namespace JalroNia.Inventory.Transactions
             ZenbeVia.General.getLastVoucherNumber("", transMaster.VoucherType, "", false, ref Prefix, ref Vnumber);
             transMaster.VoucherNumber = Vnumber;
             transMaster.VoucherPrefix = Prefix;
-            transMaster.TotalCredit = ZenbeVia.General.Val(txtCashAmount.Text);
+            transMaster.TotalCredit = ZenbeVia.General.Val(txtBankAmount.Text);
             transMaster.ReferenceDate = Convert.ToDateTime(lblDate.Text);
             transMaster.Remarks = "Sales Receipt :" + txtVrPrefix.Text + "." + txtVoucherNumber.Text;
             transMaster.CommonNarration = "Counter :" + ZenbeVia.General.COUNTERNAME + ", User :" + ZenbeVia.General.LOGGED_USERNAME;
