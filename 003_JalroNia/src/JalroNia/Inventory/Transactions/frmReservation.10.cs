@@ -162,9 +162,10 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Return)
             {
                 // The typed card number is appended to a fixed digit prefix before parsing. Empty
-                // text still parses, but a long or non-numeric entry makes the conversion throw.
-                Int32 i = Convert.ToInt32("220228" + txtOrderCardNo.Text);
-                LoadOrderCardNo(i);
+                // text still parses; a long or non-numeric entry does not, and loads nothing.
+                Int32 i;
+                if (Int32.TryParse("220228" + txtOrderCardNo.Text, out i))
+                    LoadOrderCardNo(i);
             }
         }
 
@@ -372,10 +373,10 @@ namespace JalroNia.Inventory.Transactions
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            // Re-saves the 50 vouchers before the current number. The loop bound reads txtVrNumber
-            // again on each pass, and the body overwrites it, so the upper limit moves with every
-            // iteration.
-            for (Int32 i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            // Re-saves the 50 vouchers before the current number. The upper limit is read once
+            // before the loop, because the body overwrites txtVrNumber.
+            Int32 lastVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for (Int32 i = lastVrNumber - 50; i < lastVrNumber; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 LoadInvTransMaster(false, true, 0, "", "", "");
