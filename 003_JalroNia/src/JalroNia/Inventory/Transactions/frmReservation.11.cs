@@ -31,7 +31,8 @@ namespace JalroNia.Inventory.Transactions
                 this.dgvInventory.ShowAutoSummary = false;
                 // All rows are added in one call before filling. The loop then writes rows by
                 // index, starting from 0.
-                this.dgvInventory.Rows.Add(dsQuot.Tables[0].Rows.Count);
+                if (dsQuot.Tables[0].Rows.Count > 0)
+                    this.dgvInventory.Rows.Add(dsQuot.Tables[0].Rows.Count);
                 for (int i = 0; i < dsQuot.Tables[0].Rows.Count; i++)
                 {
                     dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
@@ -94,6 +95,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                this.dgvInventory.ShowAutoSummary = true;
+                this.dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
 
