@@ -117,9 +117,9 @@ namespace JalroNia.Inventory.Transactions
            {
                CydaVo.Transactions.AccTransactionMaster AM = new CydaVo.Transactions.AccTransactionMaster();
 
-               // Both ids are taken one lower than stored. The cash row is linked only when some
+               // The party id is used as stored and the cash id is taken one lower than stored. The cash row is linked only when some
                // cash was received, so on a zero receipt only the grid rows below are linked.
-               if (General.Val(txtCashRcvd.Text) > 0) AM.SaveBillwiseDetails((long)(PartyAccTransDetailID - 1), (long)(PartyCashRcvdTransDetailID - 1), General.Val(txtCashRcvd.Text));  
+               if (General.Val(txtCashRcvd.Text) > 0) AM.SaveBillwiseDetails((long)(PartyAccTransDetailID), (long)(PartyCashRcvdTransDetailID - 1), General.Val(txtCashRcvd.Text));  
                if (DsBillWiseTrans != null)
                {
                    if (DsBillWiseTrans.Tables[0].Rows.Count > 0)
