@@ -148,9 +148,8 @@ namespace JalroNia.Inventory.Transactions {
                     txtGatePassNo.Text = dsInvTransMaster.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = System.Convert.ToDateTime(dsInvTransMaster.Tables[0].Rows[0]["GatePassDate"].ToString());
 
-                    // This re-reads the vehicle combo's own value rather than a column from the
-                    // row.
-                    cbVehicle.SelectedValue = System.Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    // The vehicle is read from the row in the same way as the driver.
+                    cbVehicle.SelectedValue = System.Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = dsInvTransMaster.Tables[0].Rows[0]["VehicleIncharge"].ToString();
 
                     cbWarehouse.SelectedValue = dsInvTransMaster.Tables[0].Rows[0]["ToLocation"].ToString();

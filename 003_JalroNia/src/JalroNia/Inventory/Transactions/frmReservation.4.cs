@@ -171,9 +171,9 @@ namespace JalroNia.Inventory.Transactions
                     txtGatePassNo.Text = dsInvTransMaster.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(
                                                dsInvTransMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    // This re-reads the combo's own current value instead of a column from the
-                    // row.
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    // The vehicle is read from the row in the same way as the driver.
+                    cbVehicle.SelectedValue = Convert.ToInt32(
+                                               "0" + dsInvTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = dsInvTransMaster.Tables[0].Rows[0]["SalesmanInc"].ToString();
 
                     #endregion
