@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Transactions
             dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[(int)TransactionColumnIndex.Barcode].FormattedValue.ToString(), UOMConversion, Warehouse, VOUCHERTYPE,false).DefaultView;
             bool tmpval = dgvInventory.ShowAutoSummary;
             // The auto summary is turned off while cells are filled one by one. It is restored
-            // only on the single-match path before that path returns.
+            // before the method returns.
             dgvInventory.ShowAutoSummary = false;
             
             if (!UseProductCode)
@@ -120,6 +120,7 @@ namespace JalroNia.Inventory.Transactions
                 else if (dtFind.Rows.Count > 1)
                 {
                     // An ambiguous unit barcode leaves the row unfilled.
+                    dgvInventory.ShowAutoSummary = tmpval;
                     return;
                 }
 
@@ -138,7 +139,7 @@ namespace JalroNia.Inventory.Transactions
                 // scans are merged into the existing row further down.
                 if (chkDuplicationMessage.Checked && !chkAutoIncrement.Checked)
                     if (CheckDuplicateItem(dtFind.Rows[0][Barcode.BARCODE_BARCODE].ToString(), dtFind.Rows[0][Barcode.CONVERSION_KEY].ToString()))
-                        return;
+                    { dgvInventory.ShowAutoSummary = tmpval; return; }
 
                 // From here on, dtFind holds exactly one row, and all grid cells are filled from
                 // it.
@@ -283,31 +284,33 @@ namespace JalroNia.Inventory.Transactions
                                 if (BatchNo == "")
                                 {
                                     int rw = dgvInventory.CurrentRow.Index;
-                                    dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value) + 1).ToString();
+                                    dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value) + (BillItemCount > 0 ? BillItemCount : 1)).ToString();
 
                                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, i];
                                     CalculateRowAmount();
                                     dgvInventory.ClearRow(rw);
                                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, rw];
                                     txtData.Text = "";
+                                    dgvInventory.ShowAutoSummary = tmpval;
                                     return;
                                 }
                                 else
                                 {
 
                                     // Batches merged into one row are kept as a ",%"-separated
-                                    // list in BatchNo. The check is a substring test, so a batch
-                                    // number contained inside another one also counts as present.
-                                    if (dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.BatchNo].FormattedValue.ToString().IndexOf(BatchNo) == -1)
+                                    // list in BatchNo. The check matches whole entries of that
+                                    // list only.
+                                    if ((",%" + dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.BatchNo].FormattedValue.ToString() + ",%").IndexOf(",%" + BatchNo + ",%") == -1)
                                     {
                                         int rw = dgvInventory.CurrentRow.Index;
-                                        dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value) + 1).ToString();
+                                        dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.Qty].Value) + (BillItemCount > 0 ? BillItemCount : 1)).ToString();
 
                                         dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.BatchNo].Value = dgvInventory.Rows[i].Cells[(int)TransactionColumnIndex.BatchNo].Value + ",%" + BatchNo;
                                         dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, i];
                                         CalculateRowAmount();
                                         dgvInventory.ClearRow(rw);
                                         dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, rw];
+                                        dgvInventory.ShowAutoSummary = tmpval;
                                         return;
 
                                     }
@@ -319,6 +322,7 @@ namespace JalroNia.Inventory.Transactions
                                         General.ShowMessageBox("Product duplicated at SNo: " + (i + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         dgvInventory.ClearRow(dgvInventory.CurrentRow.Index);
                                         txtData.Text = "";
+                                        dgvInventory.ShowAutoSummary = tmpval;
                                         return;
                                     }
                                 }
@@ -372,6 +376,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
+            dgvInventory.ShowAutoSummary = tmpval;
 
         }
 
