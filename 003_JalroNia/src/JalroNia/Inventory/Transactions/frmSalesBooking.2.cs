@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
 
             #region Save Tax Ledger Details...
 
-            if (General.Val(lblTotTax.Text) > 0)
+            if (lRes > 0 && General.Val(lblTotTax.Text) > 0)
             {
                 lRes = SaveTaxAccountDetails(ref objDetail);
             }
@@ -589,11 +589,11 @@ namespace JalroNia.Inventory.Transactions
 
                         double denom = 0;
                         denom = (dDisAmt / qty);
-                        // With a line discount, the per-unit discount (Discount / qty) is kept
-                        // outside the tax extraction and only the remainder of the rate is divided
-                        // by (1 + VAT/100). A qty of 0 makes denom infinite or NaN; the outer
+                        // With a line discount, the rate is divided by (1 + VAT/100) and the
+                        // per-unit discount (Discount / qty) is added back outside the tax
+                        // extraction. A qty of 0 makes denom infinite or NaN; the outer
                         // catch does not stop the NaN reaching GrossRate.
-                        dTotAmt = denom + Math.Round((UnitCost - denom) / vatPlus, 3);
+                        dTotAmt = denom + Math.Round(UnitCost / vatPlus, 3);
                         dgvInventory.Rows[Current_Row].Cells["GrossRate"].Value = dTotAmt.ToString();
                     }
                     else if (dVatPer > 0)
