@@ -260,6 +260,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                InvTransMasterID = 0;
+                ClearControls(false);
+                MessageBox.Show(ex.Message);
                 return false;
             }
         }
