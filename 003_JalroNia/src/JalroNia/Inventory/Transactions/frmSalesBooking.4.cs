@@ -59,6 +59,7 @@ namespace JalroNia.Inventory.Transactions
                     // The flavour form gets the inventory grid by reference so that it can write
                     // the chosen flavour into the current row.
                     Masters.frmSelectFlavor Frm = new Masters.frmSelectFlavor(ref dgvInventory, Convert.ToInt64(dgvInventory.CurrentRow.Cells["NProdID"].FormattedValue), ProductName);
+                    Frm.ShowDialog();
 
                 }
 
@@ -146,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
 
             bool IsAutoTotal = dgvInventory.ShowAutoSummary;
             // Auto summary is switched off while the row's cells are written one by one. It is put
-            // back to its earlier state at the end of the single-match branch.
+            // back to its earlier state on every path out of the lookup.
             dgvInventory.ShowAutoSummary = false;
             // Lookup order: first the NSl match on the numeric value typed in NItemCode (or an
             // NItemCode match on the NItemName text), then an NItemName match on the NSl text,
@@ -178,6 +179,7 @@ namespace JalroNia.Inventory.Transactions
                     RetailConversion = General.Val(DataTable.Rows[0]["NConv"].ToString());
                 else if (DataTable.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = IsAutoTotal;
                     return;
                 }
             }
@@ -186,6 +188,7 @@ namespace JalroNia.Inventory.Transactions
             if (DataTable.Rows.Count > 1)
             {
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(DataTable.Rows[0]["NProdID"].ToString()), DataTable.Rows[0]["NItemName"].ToString() + "-" + DataTable.Rows[0]["NBarcode"].ToString());
+                dgvInventory.ShowAutoSummary = IsAutoTotal;
             }
             else if (DataTable.Rows.Count == 1)
             {
@@ -303,6 +306,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
+                dgvInventory.ShowAutoSummary = IsAutoTotal;
 
                 if (DataTable.Rows.Count > 1)
                 {
