@@ -276,7 +276,7 @@ namespace JalroNia.Inventory.Transactions
                         return;
                     }
                     // Row arithmetic in this block is overflow-checked, so an overflow throws and
-                    // is swallowed by the outer catch.
+                    // is reported by the outer catch.
                     checked
                     {
                         switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
@@ -404,8 +404,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
