@@ -253,15 +253,14 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 long warehouseid = -1;
-                // The "-1" prefix turns an empty or null cell into -1 and a stored id such as 42
-                // into -142, so any non-empty value becomes negative and the productid > 0 check
-                // below never passes for a non-empty id either.
-                long productid = Convert.ToInt64("-1" + this.dgvInventory.CurrentRow.Cells["iproductidDataGridViewTextBoxColumn1"].Value.ToString());
-                long unitid = Convert.ToInt64("-1" + this.dgvInventory.CurrentRow.Cells["iunitconversionmasteridDataGridViewTextBoxColumn1"].Value.ToString());
+                // An empty cell gives 0 for the product and -1 for the unit, and a stored id is
+                // read as is, so the productid > 0 check below passes only for a real product.
+                long productid = Convert.ToInt64("0" + this.dgvInventory.CurrentRow.Cells["iproductidDataGridViewTextBoxColumn1"].Value.ToString());
+                long unitid = IdOrMinusOne(this.dgvInventory.CurrentRow.Cells["iunitconversionmasteridDataGridViewTextBoxColumn1"].Value);
 
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    warehouseid = Convert.ToInt64("-1" + cbWarehouse.SelectedValue);
+                    warehouseid = IdOrMinusOne(cbWarehouse.SelectedValue);
                 }
                 if (productid > 0)
                 {
@@ -273,15 +272,19 @@ namespace JalroNia.Inventory.Transactions
             }
         }
 
+        private static long IdOrMinusOne(object value)
+        {
+            string text = Convert.ToString(value);
+            return text == "" ? -1 : Convert.ToInt64(text);
+        }
+
         private void btnPartySummary_Click(object sender, EventArgs e)
         {
             try
             {
-                // Same "-1" prefix as the product summary: no selection gives -1 and a selected id
-                // such as 15 gives -115, so the AccountLedgerID > 0 check only passes when the
-                // text itself fails to parse into a negative number, which it never does for
-                // digits.
-                long AccountLedgerID = Convert.ToInt64("-1" + this.cbParty.SelectedValue);
+                // No selection gives 0 and a selected id is read as is, so the
+                // AccountLedgerID > 0 check passes only when a party is selected.
+                long AccountLedgerID = Convert.ToInt64("0" + this.cbParty.SelectedValue);
                 if (AccountLedgerID > 0)
                 {
                     Accounts.GridviewReports.frmPartySummaryReport apartysumary = new Accounts.GridviewReports.frmPartySummaryReport(AccountLedgerID);
