@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
             //By Name or Barcode
             if (!UseProductCode)
             {
-                Dv.RowFilter = "Name = " + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString());
+                Dv.RowFilter = "Name ='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
             }
             else
             {
