@@ -513,7 +513,7 @@ namespace JalroNia.Inventory.Transactions
                     for (int cols = 0; cols < dgvInventory.Columns.Count; cols++)
                     {
                         if (dgvInventory.Columns[cols].Name != "ColPrint")
-                            dgvInventory.Rows[rows].Cells[1].ReadOnly = true;
+                            dgvInventory.Rows[rows].Cells[cols].ReadOnly = true;
                     }
                 }
 
