@@ -80,11 +80,11 @@ namespace JalroNia.Inventory.Transactions
                             if (UserRights.HasShowRight("PRODUCT_INFO"))
                             {
                                 // The ID passed to the product info form is read from the
-                                // SalesDetailID cell, and it must be positive for the form to
+                                // ProductID cell, and it must be positive for the form to
                                 // open.
-                                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["SalesDetailID"].Value) > 0)
+                                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value) > 0)
                                 {
-                                    long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["SalesDetailID"].Value);
+                                    long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value);
                                     frmProductInfo frmProductInfo = new frmProductInfo(ProductID);
                                     frmProductInfo.ShowDialog();
                                 }
@@ -468,9 +468,11 @@ namespace JalroNia.Inventory.Transactions
                 dv.RowFilter = "LedgerID=1";
                 long CashDtlID = 0;
                 // The filter keeps rows whose LedgerID is 1, and the first matching row supplies
-                // the detail ID passed to the bill-wise form. When no row matches, Rows[0] throws
-                // and the catch below skips the form, but the bill-wise data is still reloaded.
-                CashDtlID = Convert.ToInt64(dv.ToTable().Rows[0]["AccTransDetailID"].ToString());
+                // the detail ID passed to the bill-wise form. When no row matches, the form opens
+                // with a detail ID of 0.
+                DataTable cashTable = dv.ToTable();
+                if (cashTable.Rows.Count > 0)
+                    CashDtlID = Convert.ToInt64(cashTable.Rows[0]["AccTransDetailID"].ToString());
 
                 JalroNia.Accounts.Transactions.frmBillwise frmBillwise = new JalroNia.Accounts.Transactions.frmBillwise(dueDays, ZenbeVia.General.Val(lblGrandTotal.Text), cbParty.SelectedValue.ToString(), "CREDIT", cbParty.Text, CashDtlID);
                 frmBillwise.ShowDialog();
