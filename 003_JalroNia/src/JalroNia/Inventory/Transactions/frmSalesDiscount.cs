@@ -390,14 +390,14 @@ namespace JalroNia.Inventory.Transactions
         private void CalculateTotal()
         {
             // The bill total is the sum of the NetAmount column, so it is before tax. The bill
-            // discount and additional amount are read but do not enter the total.
+            // discount is subtracted and the additional amount added to give the grand total.
             double Total = General.Val(dgvInventory.GetSummaryValue("NetAmount"));
             double TotalTax = General.Val(dgvInventory.GetSummaryValue("TaxAmount"));
             double Discount, AdditionalAmt;
             Discount = General.Val(txtBillDiscount.Text);
             AdditionalAmt = General.Val(txtAdditionalAmount.Text);
             txtNetAmount.Text = (Total).ToString("f");
-            double GTotal = Total;
+            double GTotal = Total - Discount + AdditionalAmt;
             // Example: if the rounding setting gives 100.00 for 99.60, the grand total is 100.00
             // and the round amount is +0.40.
             double RoundedTotal = ZenbeVia.General.RoundAmount(GTotal);
