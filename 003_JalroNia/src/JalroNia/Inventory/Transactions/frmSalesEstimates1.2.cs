@@ -28,10 +28,10 @@ namespace JalroNia.Inventory.Transactions
             ITD.VoucherType = VOUCHERTYPE;
             for (int i = 0; i < dgvInventory.Rows.Count; i++)
             {
-                // Rows are read only up to the first one with no batch. The grid is filled with
-                // blank rows, so any lines placed after a gap are never saved.
+                // Rows with no batch are skipped. The grid is filled with blank rows, so lines
+                // placed after a gap are still saved.
                 if (dgvInventory.Rows[i].Cells["ProductBatchID"].FormattedValue.ToString() == "")
-                    break;
+                    continue;
                 ITD.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 ITD.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
                 ITD.Quantity = General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
@@ -171,6 +171,8 @@ namespace JalroNia.Inventory.Transactions
             TD.ProjectSiteID = 0;
 
             DetailID = SavePartyAccountDetails(ref TD);
+            if (DetailID == 0)
+                return 0;
             // A tax ledger line is written only when the bill's total tax is above zero. The
             // returned ID then belongs to the tax line.
             if (General.Val(lblTotTax.Text) > 0)
@@ -235,8 +237,8 @@ namespace JalroNia.Inventory.Transactions
         {
             dtpTransDate.Value = General.SoftwareDate;
             dtpRefDate.Value = General.SoftwareDate;
-            // A fixed 500 blank rows are added up front, and both the save loop and the row
-            // numbering stop at the first blank row.
+            // A fixed 500 blank rows are added up front. The save loop skips blank rows, and the
+            // row numbering stops at the first blank row.
             dgvInventory.Rows.Add(500);
             dgvInventory.CurrentCell = dgvInventory.Rows[0].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
             InitializeFormControls();

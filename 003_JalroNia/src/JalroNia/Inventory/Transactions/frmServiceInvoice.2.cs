@@ -117,10 +117,10 @@ namespace JalroNia.Inventory.Transactions
             // Rows from FirstFreeRow onward are never read.
             for (int i = 0, loopTo = this.dgvInventory.FirstFreeRow; i < loopTo; i++)
             {
-                // The first row with an empty ProductBatchID ends the save, so filled rows below a
-                // blank row are not written.
+                // Rows with an empty ProductBatchID are skipped, so filled rows below a blank row
+                // are still written.
                 if (dgvInventory.Rows[i].Cells["ProductBatchID"].FormattedValue.ToString() == "")
-                    break;
+                    continue;
                 IT.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 IT.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
                 IT.Quantity = General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());

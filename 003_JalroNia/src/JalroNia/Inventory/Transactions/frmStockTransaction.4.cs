@@ -301,10 +301,10 @@ namespace JalroNia.Inventory.Transactions
             ObjDetails.VoucherType = VOUCHERTYPE;
             for (int i = 0; i < dgvInventory.Rows.Count; i++)
             {
-                // Line saving stops at the first row with an empty batch id, so filled rows placed
-                // after a blank row are not saved.
+                // Rows with an empty batch id are skipped, so filled rows placed after a blank
+                // row are still saved.
                 if (dgvInventory.Rows[i].Cells["ProductBatchID"].FormattedValue.ToString() == "")
-                    break;
+                    continue;
 
                 ObjDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 ObjDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
