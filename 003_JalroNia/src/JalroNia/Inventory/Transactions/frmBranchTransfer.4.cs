@@ -329,9 +329,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsMaster.Tables[0].Rows[0]["ReceivedByID"].ToString());
                     txtGatePassNo.Text = dsMaster.Tables[0].Rows[0]["GrNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    // This re-selects the combo box's current value rather than a value from the
-                    // dataset.
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + dsMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = dsMaster.Tables[0].Rows[0]["SalesmanInc"].ToString();
                     cbWarehouse.SelectedValue = dsMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
                     string approval = "1";

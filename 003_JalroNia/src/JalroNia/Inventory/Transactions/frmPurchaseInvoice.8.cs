@@ -106,9 +106,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = System.Convert.ToInt32("0" + dsLoadSalInvNumbers.Tables[0].Rows[0]["DELIVERYMAN"].ToString());
                         txtGatePassNo.Text = dsLoadSalInvNumbers.Tables[0].Rows[0]["GATEPASSNO"].ToString();
                         dtpDueDate.Value = System.Convert.ToDateTime(dsLoadSalInvNumbers.Tables[0].Rows[0]["DUEDATE"].ToString());
-                        // This reuses the combo's own current value rather than a column from the
-                        // row, so the vehicle is not taken from the loaded invoice.
-                        cbVehicle.SelectedValue = System.Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = System.Convert.ToInt32("0" + dsLoadSalInvNumbers.Tables[0].Rows[0]["VEHICLEID"].ToString());
                         txtSalesmanInc.Text = dsLoadSalInvNumbers.Tables[0].Rows[0]["SALESMANINCENTIVE"].ToString();
                         cbWarehouse.SelectedValue = dsLoadSalInvNumbers.Tables[0].Rows[0]["WAREHOUSEID"].ToString();
                         isPostedTransaction = System.Convert.ToBoolean(dsLoadSalInvNumbers.Tables[0].Rows[0]["POSTED"].ToString());

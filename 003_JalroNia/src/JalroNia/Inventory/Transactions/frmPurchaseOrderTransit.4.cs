@@ -376,7 +376,7 @@ namespace JalroNia.Inventory.Transactions
 					cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dataSet.Tables[0].Rows[0]["Deliveryman"].ToString());
 					txtGatePassNo.Text = dataSet.Tables[0].Rows[0]["GatePassNo"].ToString();
 					dtpDueDate.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["DueDate"].ToString());
-					cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+					cbVehicle.SelectedValue = Convert.ToInt32("0" + dataSet.Tables[0].Rows[0]["VehicleID"].ToString());
 					txtSalesmanInc.Text = dataSet.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
 					cbWarehouse.SelectedValue = dataSet.Tables[0].Rows[0]["GodownID"].ToString();
 					cbParty.SelectedValue = dataSet.Tables[0].Rows[0]["LedgerID"].ToString();

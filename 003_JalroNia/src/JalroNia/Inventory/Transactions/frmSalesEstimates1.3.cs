@@ -66,7 +66,7 @@ namespace JalroNia.Inventory.Transactions
                     OldLedgerID = Convert.ToInt64(resDs.Tables[0].Rows[0]["LedgerID"].ToString());
 
                     txtRemarks.Text = resDs.Tables[0].Rows[0]["Narration"].ToString();
-                    txtBillDiscount.Text = resDs.Tables[0].Rows[0]["LedgerGroupID"].ToString();
+                    txtBillDiscount.Text = resDs.Tables[0].Rows[0]["BillDiscount"].ToString();
                     txtAdditionalAmount.Text = resDs.Tables[0].Rows[0]["AdditionalAmount"].ToString();
                     txtSRAmount.Text = resDs.Tables[0].Rows[0]["SRAmount"].ToString();
 
@@ -98,7 +98,7 @@ namespace JalroNia.Inventory.Transactions
                     //Gatepass Details
                     txtGatePassNo.Text = resDs.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(resDs.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + resDs.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = resDs.Tables[0].Rows[0]["EmployeeIncentivePerc"].ToString();
 
                     // Edit, delete and print are enabled only for a stored voucher, and each one
@@ -173,7 +173,7 @@ namespace JalroNia.Inventory.Transactions
                 // is turned back on and calculated once at the end.
                 dgvInventory.ShowAutoSummary = false;
                 // All rows are added in one call, so grid row i matches dataset row i in the loop.
-                dgvInventory.Rows.Add(resDs.Tables[0].Rows.Count);
+                if (resDs.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(resDs.Tables[0].Rows.Count);
 
                 for (int intLoop = 0; intLoop < resDs.Tables[0].Rows.Count; intLoop++)
                 {
@@ -228,7 +228,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception e)
             {
-
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
             }
         }
 

@@ -373,7 +373,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + lds.Tables[0].Rows[0]["CarrierManID"].ToString());
                     txtGatePassNo.Text = lds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(lds.Tables[0].Rows[0]["FinalDueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + lds.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = lds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
 
 
