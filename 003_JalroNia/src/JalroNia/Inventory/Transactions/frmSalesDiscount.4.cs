@@ -83,7 +83,7 @@ namespace JalroNia.Inventory.Transactions
 
             Dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), WarehouseCode, WarehouseMasID, VOUCHERTYPE, false).DefaultView;
             // The auto summary is switched off while cells are filled one by one, and the saved
-            // setting is put back at the end of the single-match path.
+            // setting is put back when the lookup finishes.
             var blnAutoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             //By Name or Barcode
@@ -169,6 +169,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else if (ProdTable.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = blnAutoSummary;
                     return;
                 }
             }
@@ -398,6 +399,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory["ProductCode", dgvInventory.CurrentCell.RowIndex];
                 }
             }
+            dgvInventory.ShowAutoSummary = blnAutoSummary;
         }
     }
 }

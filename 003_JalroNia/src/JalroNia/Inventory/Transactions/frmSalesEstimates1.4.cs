@@ -41,8 +41,8 @@ namespace JalroNia.Inventory.Transactions
             dvStockProduct = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[DgvInventoryIndexOf.PRODUCTCODE].FormattedValue.ToString(),
                 ProductBatch, WarehouseID, VOUCHERTYPE, false).DefaultView;
 
-            // The auto summary is switched off while many cells are written, and is restored only
-            // on the single-match path. On the other paths it stays off.
+            // The auto summary is switched off while many cells are written, and is restored
+            // when the lookup finishes.
             bool OldShowAutoSummaryValue = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
 
@@ -222,6 +222,7 @@ namespace JalroNia.Inventory.Transactions
                 }
 
             }
+            dgvInventory.ShowAutoSummary = OldShowAutoSummaryValue;
         }
 
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)
