@@ -980,7 +980,8 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
                     // For DBIDs that never set nla_Stdsalesprice, the net rate is written as 0.
-                    dgvInventory.CurrentRow.Cells[psNetRate.Name].Value = nla_Stdsalesprice;
+                    if (!IsLastSupplierDefaulted || !dgvInventory.Columns[psNetRate.Name].Visible)
+                        dgvInventory.CurrentRow.Cells[psNetRate.Name].Value = nla_Stdsalesprice;
                     int ColumnIndex = dgvInventory.GetNextVisibleColumn(psWarehouseStockDetails.Name, dgvInventory.Columns[psBatchName.Name].Index);
                     // With auto-increment and a positive rate, focus skips the row's editable
                     // columns and goes to the next free row.
