@@ -417,7 +417,7 @@ namespace JalroNia.Inventory.Transactions
 					{ 
                         // A PriceCategoryID of 0 or less leaves the current price category
                         // selection unchanged.
-                        if (System.Convert.ToInt32("" + dt.Rows[0]["PriceCategoryID"].ToString()) >0)
+                        if (System.Convert.ToInt32("0" + dt.Rows[0]["PriceCategoryID"].ToString()) >0)
 						cbPriceCategory.SelectedValue = dt.Rows[0]["PriceCategoryID"].ToString();
 
 						if (ZenbeVia.General.DBID_VALUE == "33A6352D-9316-E611-80DC-00155DE9E511")
