@@ -187,7 +187,7 @@ namespace JalroNia.Inventory.Transactions
                                 cbProductUnits.UnitID = UnitID;
 
                                 dgvInventory.CurrentRow.Cells["UnitCombo"].Value = UnitID;
-                                dgvInventory.CurrentRow.Cells["UnitID"].Value = cbProductUnits.UnitName;
+                                dgvInventory.CurrentRow.Cells["UnitID"].Value = UnitID;
                                 dgvInventory.CurrentRow.Cells["OriginalRate"].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
                                 dgvInventory.CurrentRow.Cells["OriginalRateExclTax"].Value = dgvInventory.CurrentRow.Cells["OriginalRate"].Value;
                                 dgvInventory.CurrentRow.Cells["PurchasePrice"].Value = cbProductUnits.GetProductStandardUnitPurchasePrice;
