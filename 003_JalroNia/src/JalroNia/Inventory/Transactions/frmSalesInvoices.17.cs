@@ -547,16 +547,15 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 long WarehouseID = -1;
-                // The ID is built by putting a minus sign in front of the cell text, so it is
-                // greater than zero only when the cell already holds a negative number. An empty
-                // cell gives "-", which makes Convert throw and lands in the catch below.
-                long ProductID = Convert.ToInt64("-" + dgvInventory.CurrentRow.Cells["ColumnPartyAccountID"].Value.ToString());
-                long PartyID = Convert.ToInt64("-" + dgvInventory.CurrentRow.Cells["ColumnproductID"].Value.ToString());
+                // The ID is built by putting a "0" in front of the cell text, so an empty cell
+                // gives zero and no report opens.
+                long ProductID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["ColumnproductID"].Value.ToString());
+                long PartyID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["ColumnPartyAccountID"].Value.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
                     // The warehouse ID stays -1 unless warehouses are maintained. When they are,
-                    // it gets the same "-" prefix as the IDs above.
-                    WarehouseID = Convert.ToInt64("-" + cbWarehouse.SelectedValue);
+                    // it gets the same "0" prefix as the IDs above.
+                    WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 }
                 if (ProductID > 0)
                 {
@@ -573,10 +572,10 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                // Prefixing "-" negates the selected value: 12 becomes -12, so the report opens
-                // only when the party ID is negative. When nothing is selected, "-" alone fails to
-                // convert, and the catch below silences it.
-                long PartyID = Convert.ToInt64("-" + cbParty.SelectedValue);
+                // Prefixing "0" keeps the selected value: 12 becomes 012, so the report opens
+                // only when the party ID is positive. When nothing is selected, "0" alone gives
+                // zero and no report opens.
+                long PartyID = Convert.ToInt64("0" + cbParty.SelectedValue);
                 if (PartyID > 0)
                 {
                     Accounts.GridviewReports.frmPartySummaryReport frm = new JalroNia.Accounts.GridviewReports.frmPartySummaryReport(PartyID);
