@@ -19,9 +19,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // The company code is put in front of the typed digits before converting. A blank
-                // or non-numeric entry makes Convert.ToInt32 throw.
-                int orderCardNo = Convert.ToInt32(General.COMPANYID_CODE + txtOrderCardNo.Text);
+                // The company code is put in front of the typed digits before converting. An entry
+                // that does not convert is ignored.
+                int orderCardNo;
+                if (!int.TryParse(General.COMPANYID_CODE + txtOrderCardNo.Text, out orderCardNo)) return;
                 LoadOrderCardNo(orderCardNo);
             }
         }
@@ -64,9 +65,9 @@ namespace JalroNia.Inventory.Transactions
                 double AdditionalAmt = 0;
                 AdditionalAmt = General.Val(txtAdditionalAmount.Text);
                 Result = General.Val(txtNetAmount.Text);
-                // The button path leaves out rounding and coupon, so its amount can differ from
-                // the one Tender passes to the dialog.
-                frmTender frmTend = new frmTender(((Result + AdditionalAmt)).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty);
+                // The button path adds rounding and takes off the coupon, the same as the amount
+                // Tender passes to the dialog.
+                frmTender frmTend = new frmTender(((Result + AdditionalAmt + General.Val(txtRoundAmt.Text) - General.Val(lblCouponAmt.Text))).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty);
                 frmTend.ShowDialog();
             }
         }
@@ -271,7 +272,8 @@ namespace JalroNia.Inventory.Transactions
             // Each of the 50 vouchers below the current number is loaded and saved again in turn.
             // The text box is overwritten on each pass, but the loop end was read from it once,
             // before the loop began.
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            int lastVrNo = Convert.ToInt32(txtVrNumber.Text);
+            for (int i = lastVrNo - 50; i < lastVrNo; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 LoadInvTransMaster();
