@@ -72,7 +72,7 @@ namespace JalroNia.Inventory.Transactions
             dsPartyMaster = new CydaVo.Masters.Parties().LoadActiveParties();
             RefreshCombo();
             cbCreditAccount.refreshAccountLedgers();
-            this.cbCreditAccount.SelectedValue = Convert.ToInt32("32"+ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
+            this.cbCreditAccount.SelectedValue = Convert.ToInt32(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
         }
         private void txtLedgerCode_TextChanged(object sender, EventArgs e)
         {
@@ -251,7 +251,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 System.Data.DataSet ds = new System.Data.DataSet();
-                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("1"+cbWarehouse.SelectedValue));
+                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue));
 
                 string filterText = "";
                 System.Data.DataTable dtbl = new System.Data.DataTable();
@@ -317,7 +317,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductBatchDetailsToGrid();
 
-                long paramProductID = Convert.ToInt64("08" + dgvInventory.CurrentRow.Cells["PRODUCTID"].FormattedValue);
+                long paramProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["PRODUCTID"].FormattedValue);
 
                 object[,] parm = new object[,] { { "@ProductID", paramProductID }, { "@BranchId", ZenbeVia.General.BRANCHID } };
                 int counter = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("Upsp_ProductIDforcount", parm));
