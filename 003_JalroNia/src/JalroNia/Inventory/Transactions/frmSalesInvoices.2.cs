@@ -78,12 +78,12 @@ namespace JalroNia.Inventory.Transactions
             }
 
 
-            if (CUSTOMER_TYPE == "B2C" && txtVatNumber.Text.Length != 15 && ZenbeVia.Settings.MainSettings.CountryID == 1)
+            if (CUSTOMER_TYPE == "B2C" && txtVatNumber.Text.Length > 0 && ZenbeVia.Settings.MainSettings.CountryID == 1)
             {
                 ZenbeVia.General.ShowMessageBox("For B2C customers Customer VAT number shold not be set", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            else if (CUSTOMER_TYPE == "B2B" && txtVatNumber.Text.Length > 0 && ZenbeVia.Settings.MainSettings.CountryID == 1)
+            else if (CUSTOMER_TYPE == "B2B" && txtVatNumber.Text.Length == 0 && ZenbeVia.Settings.MainSettings.CountryID == 1)
             {
                 ZenbeVia.General.ShowMessageBox("For B2B customers Customer VAT Number is mandatory", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
@@ -493,12 +493,12 @@ namespace JalroNia.Inventory.Transactions
 
                         // A non-zero cRate is used. When cRate is 0, the rate before tax (cRate2)
                         // is used instead.
-                        if (rt * qty > purrate && rt > 0)
+                        if (rt * qty < purrate && rt > 0)
                         {
                             ZenbeVia.General.ShowMessageBox("You are reducing the price of Row " + (cn + 1) + " below purchase rate", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return false;
                         }
-                        if (rtbtax * qty > purrate && rt == 0)
+                        if (rtbtax * qty < purrate && rt == 0)
                         {
                             ZenbeVia.General.ShowMessageBox("You are reducing the price of Row " + (cn + 1) + " below purchase rate", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return false;
