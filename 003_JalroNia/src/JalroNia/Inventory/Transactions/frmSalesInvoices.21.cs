@@ -182,10 +182,10 @@ namespace JalroNia.Inventory.Transactions
                         }
                         // Matches the barcode exactly or ignoring case, or any part of the item
                         // code or of the text shown in Item_Delete. A blank BarCode or ItemCode
-                        // cell throws, and the catch below ends the search without a message.
-                        if (dgvInventory.Rows[i].Cells["BarCode"].Value.ToString() == txtFindBarcode.Text
-                        || dgvInventory.Rows[i].Cells["BarCode"].Value.ToString().ToUpper() == txtFindBarcode.Text.ToUpper()
-                        || dgvInventory.Rows[i].Cells["ItemCode"].Value.ToString().ToUpper().Contains(txtFindBarcode.Text.ToUpper())
+                        // cell is read as empty text, so the search goes on past it.
+                        if (Convert.ToString(dgvInventory.Rows[i].Cells["BarCode"].Value) == txtFindBarcode.Text
+                        || Convert.ToString(dgvInventory.Rows[i].Cells["BarCode"].Value).ToUpper() == txtFindBarcode.Text.ToUpper()
+                        || Convert.ToString(dgvInventory.Rows[i].Cells["ItemCode"].Value).ToUpper().Contains(txtFindBarcode.Text.ToUpper())
                         || dgvInventory.Rows[i].Cells["Item_Delete"].FormattedValue.ToString().ToUpper().Contains(txtFindBarcode.Text.ToUpper()))
                         {
                             // The user is asked at each match; answering No keeps searching the
