@@ -403,7 +403,7 @@ namespace JalroNia.Inventory.Transactions
 
                     try
                     {
-                        dgvInventory.Rows[i].Cells["ItemName"].Value = General.listItemSelected[j].WarehouseName;
+                        dgvInventory.Rows[i].Cells["WarehouseID"].Value = General.listItemSelected[j].WarehouseID;
                         dgvInventory.Rows[i].Cells["ItemCodeSale"].Tag = General.listItemSelected[j].WarehouseID.ToString();
                     }
                     catch (Exception)
