@@ -79,18 +79,17 @@ namespace JalroNia.Inventory.Transactions
                         BillDiscount_TaxAmt = BillDiscount * MaxTaxPerc / 100;
                         BillDiscount_TaxAmt = Math.Round(BillDiscount_TaxAmt, Settings.MainSettings.decimalPoints, MidpointRounding.AwayFromZero);
                     }
-                    else if ((BillDiscount > BillDiscount_StdRateTaxAmt) && (BillDiscount > 0 && BillDiscount_StdRateTaxAmt > 0))
+                    else if ((BillDiscount > BillDiscount_NetAmt) && (BillDiscount > 0))
                     {
-                        General.ShowMessageBox("Discount amount should not exceed ! Taxable amount after discount not be Less than zero. Only allowed amount is " + BillDiscount_StdRateTaxAmt.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        General.ShowMessageBox("Discount amount should not exceed ! Taxable amount after discount not be Less than zero. Only allowed amount is " + BillDiscount_NetAmt.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         BillDiscount = 0;
                         txtBillDiscount.Text = "0.00";
                         BillDiscount_NetAmt = 0;
                     }
                     else
                     {
-                        // A discount that is too large but not above the SROrgTaxAmt summary
-                        // zeroes both the net amount and its tax, while the discount itself is
-                        // left as typed.
+                        // Any other case zeroes both the net amount and its tax, while the
+                        // discount itself is left as typed.
                         BillDiscount_NetAmt = 0;
                         BillDiscount_TaxAmt = 0;
                     }
