@@ -359,6 +359,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                InvTransMasterID = 0;
                 return false;
             }
         }
