@@ -299,8 +299,9 @@ namespace JalroNia.Inventory.Transactions
                     return 0L;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             ZenbeVia.General.BRANCHID = branchID;
             return savedMasterID;
