@@ -718,7 +718,8 @@ namespace JalroNia.Inventory.Transactions
         {
             // The quotation is loaded only when the entered number is positive. The steps after
             // the load always run, so the screen ends up in new-order state either way.
-            if (Convert.ToInt64(FrameworkLangAdapter.Text + txtSQNo.Text) > 0L)
+            long sqNo;
+            if (long.TryParse(FrameworkLangAdapter.Text + txtSQNo.Text, out sqNo) && sqNo > 0L)
             {
                 LoadInvTransMaster(true);
             }
