@@ -249,6 +249,11 @@ namespace JalroNia.Inventory.Transactions
                         {
                             returnValue = InvTransMasterID;
                         }
+                        else
+                        {
+                            Msg = Msg + "Receipt Saving Failed " + System.Environment.NewLine;
+                            returnValue = 0;
+                        }
                     }
                     else
                     {
