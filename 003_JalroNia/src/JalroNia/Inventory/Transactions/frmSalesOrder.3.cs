@@ -292,7 +292,7 @@ namespace JalroNia.Inventory.Transactions
                     // The MSP lookup reads ColProductStdUnitID before it is overwritten with "0.0"
                     // further down, so on a fresh grid it converts whatever that cell holds. An
                     // empty or non-numeric value makes Convert.ToInt32 throw, and the outer catch
-                    // silently abandons every remaining line.
+                    // abandons every remaining line and reports the error.
                     Double mspPrice = new IxdeNex.Masters.Products().GetProductPriceCategoryMSP(Convert.ToInt64(dgvInventory.Rows[counter].Cells["ColProductID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[counter].Cells["ColProductStdUnitID"].Value));
 
                     // The price-category MSP wins when it is positive. Otherwise the stored MSP
@@ -342,9 +342,9 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ShowMessageBox("Could not load all lines of this voucher. " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
