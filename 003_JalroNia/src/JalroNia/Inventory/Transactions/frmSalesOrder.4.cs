@@ -100,10 +100,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 DataSet ds = new DataSet();
 
-                // The warehouse value is prefixed with "1" before conversion, so no selection
-                // gives 1 and a value of 5 gives 15, not 5. A non-numeric value throws, and the
-                // method then returns false.
-                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("1" + cbWarehouse.SelectedValue));
+                // The warehouse value is converted as it is, so no selection gives 0. A
+                // non-numeric value throws, and the method then returns false.
+                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue));
 
                 if (ds.Tables.Count > 0)
                 {
@@ -200,10 +199,9 @@ namespace JalroNia.Inventory.Transactions
                 int PartyID = 0;
                 if (chkShowSelectedPartyDetailsOnly.Checked) 
                 {
-                     // The party value is prefixed with "10" before conversion, so no selection
-                     // gives 10 and a value of 7 gives 107. While the box is unchecked, PartyID
-                     // stays 0.
-                     PartyID = Convert.ToInt32("10" + this.cbParty.SelectedValue);
+                     // The party value is converted as it is, so no selection gives 0. While the
+                     // box is unchecked, PartyID stays 0.
+                     PartyID = Convert.ToInt32(this.cbParty.SelectedValue);
                 }
 
                 object[,] Params = { { "@BranchID", General.BRANCHID }, { "@ProductID", ProductID }, { "@PartyID", PartyID}, { "@Option", 0 }};

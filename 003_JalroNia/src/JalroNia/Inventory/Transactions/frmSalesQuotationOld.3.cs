@@ -303,9 +303,9 @@ namespace JalroNia.Inventory.Transactions
                 DataSet ds = new DataSet();
 
                 IxdeNex.Masters.Products ProductList = new IxdeNex.Masters.Products();
-                // The warehouse id is prefixed with the digit 1 as text before conversion, so
-                // warehouse 7 is passed as 17; a null selection yields "1" and passes 1.
-                ds = ProductList.GetProductBatches(ProductID, Convert.ToInt64(  "1"  +  cbWarehouse.SelectedValue)); 
+                // The warehouse id is prefixed with "0" as text before conversion, so a null
+                // selection passes 0.
+                ds = ProductList.GetProductBatches(ProductID, Convert.ToInt64(  "0"  +  cbWarehouse.SelectedValue)); 
                 if (ds.Tables.Count > 0)
                 {
                     // The batch grid is shown only when at least one batch exists; an empty or

@@ -23,9 +23,8 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 DataSet ds = new DataSet ();
-                // Prefixing "1" keeps the string non-empty, so a null SelectedValue converts to
-                // warehouse ID 1, the same default used in LoadProductDetailsByAutoBarcode.
-                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("1" + cbWarehouse.SelectedValue));
+                // Prefixing "0" keeps the string non-empty, so a null SelectedValue converts to 0.
+                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue));
                 // Returns true only when at least one batch row exists, so the caller can tell
                 // whether the batch panel has anything to show.
                 if (ds.Tables.Count > 0)
@@ -119,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
             // cbWarehouse.
             long WarehouseID=1;
             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse == true)
-                WarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
             dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["ccolbarcode"].FormattedValue.ToString(), BatchNo, WarehouseID, VOUCHERTYPE, false).DefaultView;
             // Auto summary is turned off while the row's cells are changed one by one and put back
             // at the end of the single-match path.

@@ -101,7 +101,7 @@ namespace JalroNia.Inventory.Transactions
 
             long WarehouseID = 1;
             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
-                WarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
 
             dv = new Products().GetProductsForServiceTransactionsByCode
                 (dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].FormattedValue.ToString(),
@@ -237,9 +237,8 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 System.Data.DataSet dsProducts = new System.Data.DataSet();
-                // The same "1" prefix is applied to the warehouse value here, and it is applied
-                // whether or not warehouses are maintained.
-                dsProducts = new Products().GetProductBatches(ProductID, Convert.ToInt64("1" + cbWarehouse.SelectedValue));
+                // The warehouse value is applied here whether or not warehouses are maintained.
+                dsProducts = new Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue));
 
                 String MyFilerString = "";
                 System.Data.DataTable dtProducts = new System.Data.DataTable();

@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
                 InvMaster.SalesManID =InvMaster.EmployeeID;
                 InvMaster.EmployeeIncentive = 0;
                 if (cbWarehouse.Text != "")
-                    InvMaster.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                    InvMaster.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 else
                     InvMaster.FromWarehouseID = 1;
               
@@ -245,7 +245,7 @@ namespace JalroNia.Inventory.Transactions
                 // from the combo whenever it has text.
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    InvDetails.WareHouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                    InvDetails.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 }
                 else
                     InvDetails.WareHouseID = 1;

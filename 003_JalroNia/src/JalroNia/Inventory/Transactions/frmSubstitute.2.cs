@@ -198,10 +198,10 @@ namespace JalroNia.Inventory.Transactions {
         TM.RoundAmount = Convert.ToDouble(txtRoundAmt.Text);
         TM.SalesManID = TM.EmployeeID;
         TM.EmployeeIncentive = 0;
-        // An empty warehouse text stores 0. Otherwise the "1"-prefixed value is used, which keeps
+        // An empty warehouse text stores 0. Otherwise the "0"-prefixed value is used, which keeps
         // the conversion from failing when nothing is selected.
         if (cbWarehouse.Text != "")
-          TM.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+          TM.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
         else
           TM.FromWarehouseID = 0;
 
@@ -286,7 +286,7 @@ namespace JalroNia.Inventory.Transactions {
         TD.InvStatus = "";
         // When warehouses are not maintained, every line goes to warehouse 1.
         if (InventorySettings.MaintainWarehouse) {
-          TD.WareHouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+          TD.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
         }
         else
 
