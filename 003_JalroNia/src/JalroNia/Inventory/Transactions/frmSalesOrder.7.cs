@@ -127,8 +127,8 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 // Selected items go into consecutive rows starting at the current row. If a row
-                // index runs past the grid, the outer catch ends the loop and the remaining items
-                // are dropped.
+                // index runs past the grid, the outer catch ends the loop, the remaining items
+                // are dropped and the user is told.
                 i = dgvInventory.CurrentRow.Index;
 
                 for (int j = 0; j < General.listItemSelected.Count; j++)
@@ -166,6 +166,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox("Some selected items could not be added to the bill. " + ex.Message, "Items not added", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
 
