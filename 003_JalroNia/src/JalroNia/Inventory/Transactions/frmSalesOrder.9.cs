@@ -94,9 +94,9 @@ namespace JalroNia.Inventory.Transactions
                     {
                     }
                 }
-                else if (e.KeyCode == Keys.Q)
+                else if (e.KeyCode == Keys.Q && e.Control)
                 {
-                    // Q opens the quantity factor dialog only from the "Product Name" column.
+                    // Ctrl+Q opens the quantity factor dialog only from the "Product Name" column.
                     var dtc = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
 
                     if (dtc != dgvInventory.Columns["Product Name"].Name)
@@ -139,10 +139,9 @@ namespace JalroNia.Inventory.Transactions
                     cbProductUnits.UnitID = Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit ID"].Value.ToString());
                     var NextUnit = cbProductUnits.NextUnitID;
 
-                    // Nothing changes when the next unit equals "Product Unit ID", so the cycle
-                    // stops on that unit. Note that this compares against the product unit, not
-                    // the current "Unit ID".
-                    if (Convert.ToInt32(dgvInventory.CurrentRow.Cells["Product Unit ID"].Value.ToString()) !=
+                    // Nothing changes when the next unit equals the current "Unit ID", so a
+                    // product with a single unit keeps that unit.
+                    if (Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit ID"].Value.ToString()) !=
                         NextUnit)
                     {
                         cbProductUnits.UnitID = NextUnit;
@@ -195,10 +194,10 @@ namespace JalroNia.Inventory.Transactions
                             }
                         }
 
-                        // "Price Level Discount" is only written when non-zero, so a stale value
-                        // from an earlier unit can remain.
-                        if (dblDiscount != 0)
-                            dgvInventory.CurrentRow.Cells["Price Level Discount"].Value = dblDiscount;
+                        // "Discount(%)" and "Price Level Discount" are written for every unit, so
+                        // no value from an earlier unit remains.
+                        dgvInventory.CurrentRow.Cells["Discount(%)"].Value = dblDiscount;
+                        dgvInventory.CurrentRow.Cells["Price Level Discount"].Value = dblDiscount;
 
                         var PriceSetFromOtherRates = false;
                         double dblTax = 0;
@@ -304,9 +303,8 @@ namespace JalroNia.Inventory.Transactions
                                         dgvProduct.Rows[index].Cells["Total Quantity"].Value;
                                     proId = Convert.ToInt64(dgvProduct.Rows[index].Cells["productid"].Value);
                                     LoadProductBatchGrid(proId);
-                                    // Note that "Product ID" receives the product name text here,
-                                    // not proId.
-                                    dgvInventory.CurrentRow.Cells["Product ID"].Value = textValue;
+                                    // "Product ID" receives the numeric proId.
+                                    dgvInventory.CurrentRow.Cells["Product ID"].Value = proId;
                                     // If the product has batches, focus moves to the batch grid
                                     // and the product list hides; otherwise the list stays
                                     // visible.
@@ -388,6 +386,7 @@ namespace JalroNia.Inventory.Transactions
                                             ZenbeVia.General.GetNumericFormat()),
                                         "Insufficient Quantity", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
                                         MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                                    return;
                                 }
                             }
 
