@@ -221,12 +221,12 @@ namespace JalroNia.Inventory.Transactions
 
                         double taxAmountBeforeTancation = 0;
                         double rateBeforeTax = 0;
-                        taxAmountBeforeTancation = Convert.ToDouble("1" + dgvInventory.CurrentRow.Cells["dgvtxtVatRate"].Value.ToString());
+                        taxAmountBeforeTancation = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["dgvtxtVatRate"].Value.ToString());
                         if (taxAmountBeforeTancation > 0)
                         {
                             if (chkShowRateBeforeTax.Checked)
                             {
-                                rateBeforeTax = Convert.ToDouble("1" + dgvInventory.CurrentRow.Cells["dgvtxtRate"].Value.ToString()) / (1 + (taxAmountBeforeTancation / 100));
+                                rateBeforeTax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["dgvtxtRate"].Value.ToString()) / (1 + (taxAmountBeforeTancation / 100));
                                 dgvInventory.CurrentRow.Cells["dgvtxtPriceCatSalesPriceWOTax"].Value = General.GetFormattedValue(rateBeforeTax);
                             }
                         }
