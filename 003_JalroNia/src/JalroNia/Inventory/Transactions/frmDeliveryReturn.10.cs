@@ -268,16 +268,16 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Any positive redeem value becomes the bill discount. The added privilege amount is grand
-        /// total divided by the redeem value, e.g. 1000 / 50 = 20, and the new balance is old
-        /// balance + 20 − 50.
+        /// Any positive redeem value becomes the bill discount. The added privilege amount is the
+        /// privilege card percentage of the grand total, e.g. 1000 at 2% = 20, and the new balance
+        /// is old balance + 20 − 50.
         /// </summary>
         private void txtRedeem_TextChanged(object sender, EventArgs e)
         {
             if (ZenbeVia.General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
             }
         }

@@ -542,11 +542,11 @@ namespace JalroNia.Inventory.Transactions
             if (General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                // The added card amount is the grand total divided by the redeem value. For
-                // example, 1500 / 50 gives 30. The card balance is the previous balance plus the
+                // The added card amount is the privilege card percentage of the grand total. For
+                // example, 1500 at 2% gives 30. The card balance is the previous balance plus the
                 // added amount minus the redeemed amount. The method runs only when the redeem
-                // value is above 0, so the division never has a zero divisor.
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) / General.Val(txtRedeem.Text)).ToString();
+                // value is above 0.
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (General.Val(txtPrevOldBalance.Text) + General.Val(txtAddPrvAmount.Text) - General.Val(txtRedeem.Text)).ToString();
             }
         }

@@ -122,14 +122,14 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtRedeem_TextChanged(object sender, EventArgs e)
         {
-            // Only a positive redeem value reaches the division below, so the divisor is never
-            // zero.
+            // Only a positive redeem value is applied.
             if (General.Val(txtRedeem.Text) > 0)
             {
                 // The redeemed amount is applied as the bill discount, which overwrites any
                 // discount typed earlier.
                 txtBillDiscount.Text = txtRedeem.Text;
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) / General.Val(txtRedeem.Text)).ToString();
+                // The added amount is the privilege card percentage of the grand total.
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // New card balance is previous plus added minus redeemed, e.g. 175 + 40 - 50 gives
                 // 165.
                 txtPBalance.Text = (General.Val(txtPrevOldBalance.Text) + General.Val(txtAddPrvAmount.Text) - General.Val(txtRedeem.Text)).ToString();

@@ -304,10 +304,11 @@ namespace JalroNia.Inventory.Transactions
             switch (this.dgvInventory.Columns[this.dgvInventory.CurrentCell.ColumnIndex].Name)
             {
                 case "Item":
+                case "BarCode":
                 case "Narration":
-                    break;
-                default:
                     return;
+                default:
+                    break;
             }
 
             if (ZenbeVia.General.Val(this.dgvInventory.CurrentRow.Cells[this.dgvInventory.CurrentCell.ColumnIndex].FormattedValue.ToString()) == 0)
@@ -548,9 +549,9 @@ namespace JalroNia.Inventory.Transactions
             if(ZenbeVia.General.Val(txtRedeem.Text)>0){
                 txtBillDiscount.Text = txtRedeem.Text;
 
-                // Here the added amount is recomputed as grand total divided by redeem. For
-                // example 1000 / 100 gives 10. The check above keeps the divisor above zero.
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                // Here the added amount is recomputed as the grand total times the configured
+                // percentage. For example a total of 1000 at 2% adds 20.
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
 
             }
