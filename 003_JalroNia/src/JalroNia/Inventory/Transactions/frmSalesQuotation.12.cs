@@ -70,8 +70,8 @@ namespace JalroNia.Inventory.Transactions
             if (e.Control)
             {
                 // CurrentRow is read before the grid's Enabled check, so a grid with no current
-                // row throws here.
-                if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductId"].Value) > 0 && dgvInventory.Enabled == true)
+                // row is skipped first.
+                if (dgvInventory.CurrentRow != null && Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductId"].Value) > 0 && dgvInventory.Enabled == true)
                 {
                     if (!pnlBatchUnitDetails.Visible)
                     {
