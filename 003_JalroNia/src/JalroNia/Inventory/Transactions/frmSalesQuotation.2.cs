@@ -207,9 +207,9 @@ namespace JalroNia.Inventory.Transactions
 
 
 
-                // Details are written only when the master returns an ID above 1, so a master ID
-                // of exactly 1 leaves RetVal at -1 and InsInvTransDetails at 0.
-                if (InsInvTranMaster > 1)
+                // Details are written only when the master returns an ID above 0, so a master ID
+                // of 0 or less leaves RetVal at -1 and InsInvTransDetails at 0.
+                if (InsInvTranMaster > 0)
             {
                 InsInvTransDetails = SaveInvTransDetails(InsInvTranMaster);
 
@@ -221,7 +221,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Any zero from the detail save, or any connection close during the whole
                 // sequence, turns the result into 0 even when a master ID was set above; callers
-                // see 0 as failure and -1 as the master step not returning an ID above 1.
+                // see 0 as failure and -1 as the master step not returning an ID above 0.
                 if (InsInvTransDetails == 0 || DB.DBConnectionCloseCount > 0)
                 RetVal = 0;
             return RetVal;
