@@ -174,7 +174,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 double num3 = 0.0;
-                num3 = ((Convert.ToDouble(this.txtCashRcvd.Text) + Convert.ToDouble(this.txtCardAmt.Text)) - ZenbeVia.General.Val(this.lblGrandTotal.Text));
+                num3 = ((ZenbeVia.General.Val(this.txtCashRcvd.Text) + ZenbeVia.General.Val(this.txtCardAmt.Text)) - ZenbeVia.General.Val(this.lblGrandTotal.Text));
                 TD.Amount = ZenbeVia.General.Val(this.txtCashRcvd.Text) - num3;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
