@@ -68,10 +68,10 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["SerialNo"].Value = ds.Tables[0].Rows[i]["SerialNo"].ToString();
 
                     DataSet dsEmployee = new DataSet();
-                    // A "1" is put in front of the id before it is converted, so an empty
-                    // RepEmployeeID becomes 1 instead of failing to parse, and "25" becomes 125.
+                    // A "0" is put in front of the id before it is converted, so an empty
+                    // RepEmployeeID becomes 0 instead of failing to parse, and "25" stays 25.
                     // The same prefix is applied to the warehouse value in LoadProductBatchGrid.
-                    objEmployee.EmployeeID =Convert.ToInt64("1"+ds.Tables[0].Rows[i]["RepEmployeeID"].ToString());
+                    objEmployee.EmployeeID =Convert.ToInt64("0"+ds.Tables[0].Rows[i]["RepEmployeeID"].ToString());
                     // A row whose rep employee cannot be loaded keeps the empty rep cells set
                     // above, and loading carries on with the next row.
                     try
@@ -339,7 +339,7 @@ namespace JalroNia.Inventory.Transactions
                 // Batches are listed for the selected warehouse only. The method returns true only
                 // when at least one batch is found. When there are none, or on error, the batch
                 // grid is cleared or left as it was and false is returned.
-                ds = new Products().GetProductBatches(ProductID,Convert.ToInt64("1"+this.cbWarehouse.SelectedValue));
+                ds = new Products().GetProductBatches(ProductID,Convert.ToInt64("0"+this.cbWarehouse.SelectedValue));
                 string query = "";
                 DataTable dt = new DataTable();
                 dt = ds.Tables[0];
