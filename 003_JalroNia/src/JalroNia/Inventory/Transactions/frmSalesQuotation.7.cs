@@ -344,7 +344,7 @@ namespace JalroNia.Inventory.Transactions
 				else if (TaxPer > 0 && chkShowRateBeforeTax.Checked && IsRateManaullyEntered)
 				{
 					double TaxAmount = 0;
-					TaxAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["AMOUNT"].Value.ToString()) * (1 + (TaxPer / 100));
+					TaxAmount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["AMOUNT"].Value.ToString()) * (TaxPer / 100) / (1 + (TaxPer / 100));
 					dgvInventory.CurrentRow.Cells["TAX_AMOUNT"].Value = TaxAmount.ToString(ZenbeVia.General.GetNumericFormat());
 				}
 				// This backs the pre-tax rate out of AMOUNT. For example, 105 at 5% gives 100.
