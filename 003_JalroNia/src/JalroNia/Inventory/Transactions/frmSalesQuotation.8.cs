@@ -504,10 +504,9 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Works out MSP from the row's quantity, not from MRP: the quantity is divided by the unit
-        /// conversion, and the margin percentage is then added on top. Example: Qty 10,
-        /// UnitConversion 2, Margin 20 gives 5 + 5*20/100 = 6. MRP is read but never used in the
-        /// result.
+        /// Works out MSP from the row's MRP per unit: the MRP is divided by the unit conversion,
+        /// and the margin percentage is then added on top. Example: MRP 10, UnitConversion 2,
+        /// Margin 20 gives 5 + 5*20/100 = 6.
         /// </summary>
         private void CalculateMarginPerRow()
         {
@@ -517,13 +516,13 @@ namespace JalroNia.Inventory.Transactions
             Margin = General.Val(dgvInventory.CurrentRow.Cells["dgvtxtMargin"].Value);
             MRP = General.Val(dgvInventory.CurrentRow.Cells["dgvtxtMRP"].Value);
             // A unit conversion of zero or blank is treated as 1, so the division below never
-            // divides by zero and the quantity stays as entered.
+            // divides by zero and the MRP stays as entered.
             if (UQty == 0) UQty = 1;
-            Qty = Qty / UQty;
+            MRP = MRP / UQty;
             // A zero quantity gives an MSP of 0 whatever the margin is.
             if (Qty != 0)
             {
-                MSP = Qty + ((Qty * Margin) / 100);
+                MSP = MRP + ((MRP * Margin) / 100);
             }
             else
             {
