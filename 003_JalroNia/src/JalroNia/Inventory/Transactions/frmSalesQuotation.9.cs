@@ -111,15 +111,14 @@ namespace JalroNia.Inventory.Transactions
             {
                 int InventoryIDCriteria = -1;
 
-                // Only "Description" or "Desc" search by name, only lowercase "code" searches by
-                // code, and only "Barcode" searches by barcode. Any other value, including the
-                // default "Code", opens no popup, and the shared selection list is then checked as
-                // it stands.
+                // Only "Description" or "Desc" search by name, "Code" or "code" search by code,
+                // and only "Barcode" searches by barcode. Any other value opens no popup, and the
+                // shared selection list is then checked as it stands.
                 if (SearchCriteria == "Description" || SearchCriteria == "Desc")
                 {
                     new JalroNia.Inventory.Masters.frmItemPopupSelection((txtData.Text), "", "", VOUCHERTYPE, InventoryIDCriteria, chkInSearch.Checked).ShowDialog();
                 }
-                else if (SearchCriteria == "code")
+                else if (SearchCriteria == "Code" || SearchCriteria == "code")
                 {
                     new JalroNia.Inventory.Masters.frmItemPopupSelection("", (txtData.Text), "", VOUCHERTYPE, InventoryIDCriteria, chkInSearch.Checked).ShowDialog();
                 }
@@ -343,7 +342,7 @@ namespace JalroNia.Inventory.Transactions
 
             switch (colName)
             {
-                case "ITEM":
+                case "QTY":
                 case "DISCPERC":
                 case "BATCHNAME":
                 case "MRP":
