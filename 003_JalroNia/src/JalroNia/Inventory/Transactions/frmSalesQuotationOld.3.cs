@@ -61,11 +61,8 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["Unitprice"].Value = ds.Tables[0].Rows[i]["Unitprice"].ToString();
                     dgvInventory.Rows[i].Cells["Discount"].Value = ds.Tables[0].Rows[i]["Discount"].ToString();
                     dgvInventory.Rows[i].Cells["GrossAmount"].Value = ds.Tables[0].Rows[i]["GrossAmount"].ToString();
-                    // The cell named VATPercentage receives gross amount grossed up by the VAT
-                    // rate and rounded to 2 places, not the rate itself; e.g. gross 200 at 5 gives
-                    // 200 * 1.05 = 210.00. A non-numeric gross or VAT value throws here and the
-                    // catch below stops filling the remaining rows.
-                    dgvInventory.Rows[i].Cells["VATPercentage"].Value =Math.Round( Convert.ToDouble(ds.Tables[0].Rows[i]["GrossAmount"].ToString()) * (1+Convert.ToDouble(ds.Tables[0].Rows[i]["VATPercentage"].ToString())/100),2);
+                    // The cell named VATPercentage receives the saved VAT rate as text.
+                    dgvInventory.Rows[i].Cells["VATPercentage"].Value = ds.Tables[0].Rows[i]["VATPercentage"].ToString();
                     dgvInventory.Rows[i].Cells["VATAmount"].Value = ds.Tables[0].Rows[i]["VATAmount"].ToString();
                     dgvInventory.Rows[i].Cells["Amount"].Value = ds.Tables[0].Rows[i]["Amount"].ToString();
                     // Code, name and unit are left blank; only the ids are loaded from the saved
@@ -80,7 +77,7 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
             }
             catch(Exception ex){
-
+                dgvInventory.ShowAutoSummary = true;
             }
         }
         private bool DeleteInvTransaction()
