@@ -94,7 +94,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Set Product Price Category Rates
 
-                productPrice = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductNameColumn"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitColumn"].Value));
+                productPrice = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dtProducts.Rows[0]["ProductID"]), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitColumn"].Value));
                 // A price of zero means the category has no price for this product and unit. In
                 // that case the rate and discount cells keep their earlier values.
                 if (productPrice != 0)
@@ -102,7 +102,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells["RateColumn"].Value = productPrice;
                     double prodiscount = 0;
 
-                    prodiscount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductNameColumn"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitColumn"].Value));
+                    prodiscount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dtProducts.Rows[0]["ProductID"]), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitColumn"].Value));
                     dgvInventory.CurrentRow.Cells["DiscPerColumn"].Value = prodiscount;
                 }
 
@@ -115,7 +115,7 @@ namespace JalroNia.Inventory.Transactions
                 double rate = 0;
                 double disc = 0;
 
-                disc = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["DiscPerColumn"].Value.ToString());
+                disc = Convert.ToDouble("0" + Convert.ToString(dgvInventory.CurrentRow.Cells["DiscPerColumn"].Value));
 
                 if (disc > 0)
                 {
