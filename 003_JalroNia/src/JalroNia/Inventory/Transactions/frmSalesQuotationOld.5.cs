@@ -212,7 +212,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     string col = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
 
-                    if (col != "Qty")
+                    if (col != "Quantity")
                     {
                         return;
                     }
@@ -286,7 +286,7 @@ namespace JalroNia.Inventory.Transactions
                                     pName = dgvProduct.Rows[rowIndex].Cells["ProductName"].Value.ToString();
                                     dgvInventory.CurrentRow.Cells["ProductName"].Value = dgvProduct.Rows[rowIndex].Cells["ProductAutoBarcode"].Value;
                                     dgvInventory.CurrentRow.Cells["ProductID"].Value = dgvProduct.Rows[rowIndex].Cells["ProductID"].Value;
-                                    pPID = Convert.ToInt64(dgvProduct.Rows[rowIndex].Cells["ProductBatchID"].Value);
+                                    pPID = Convert.ToInt64(dgvProduct.Rows[rowIndex].Cells["ProductID"].Value);
                                     LoadProductBatchGrid(pPID);
                                     dgvInventory.CurrentRow.Cells["ProductName"].Value = pName;
                                     // The batch panel opens only if the product has batches.
