@@ -85,10 +85,10 @@ namespace JalroNia.Inventory.Transactions
 
             cbParty.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Customers;
             cbParty.refreshAccountLedgers();
-            InitializeSummaryColumns();
 
             txtVrNumber.Text = VoucherNo.ToString ();
             dgvInventory.GridViewCode = VoucherType + FormType;
+            InitializeSummaryColumns();
             // The voucher number must be in the text box before loading, since the header is
             // located by it.
             LoadInvTransMaster();
@@ -243,10 +243,9 @@ namespace JalroNia.Inventory.Transactions
                     // point.
                     InvMaster.LedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
                     InvMaster.OrderNumber = 0;
-                    // The empty-string prefix turns a null Text into "", but Convert.ToInt32 still
-                    // throws on blank or non-numeric input, which lands in the catch below and
-                    // makes the whole save return 0.
-                    InvMaster.OrderNumber                    =Convert.ToInt32 ("" + txtRefNo.Text);
+                    // General.Val turns blank or non-numeric input into 0, so the reference number
+                    // does not stop the save.
+                    InvMaster.OrderNumber                    =Convert.ToInt32 (General.Val("" + txtRefNo.Text));
                     InvMaster.PurchaseInvoiceNumber = "";
                     InvMaster.QuotationNumber  = 0;
                     InvMaster.ReferalAgentID = 0;
@@ -279,9 +278,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception Ex)
             {
-                // Any failure while building or saving the header, including a non-numeric
-                // reference number or an empty party selection, turns into 0, which callers treat
-                // as "not saved".
+                // Any failure while building or saving the header, including an empty party
+                // selection, turns into 0, which callers treat as "not saved".
                 MasterID = 0;
             }
 
