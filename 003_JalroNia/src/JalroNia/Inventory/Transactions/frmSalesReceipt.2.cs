@@ -515,12 +515,12 @@ namespace JalroNia.Inventory.Transactions
                                 false, 1, false, "", false, false, false, 0);
                 }
 
-                // This restore is skipped if any print throws, because the catch does not reset
-                // BRANCHID.
+                // If any print throws, the catch restores BRANCHID instead.
                 ZenbeVia.General.BRANCHID = tempBranchID;
             }
             catch (Exception)
             {
+                ZenbeVia.General.BRANCHID = tempBranchID;
                  
             }
         }
