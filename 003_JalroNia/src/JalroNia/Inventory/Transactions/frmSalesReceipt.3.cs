@@ -159,6 +159,7 @@ namespace JalroNia.Inventory.Transactions
         {
             int i = 0;
             bool saveAccSuccess;
+            bool globalsSwitched = false;
             System.Data.DataSet ds;
             try
             {
@@ -194,12 +195,13 @@ namespace JalroNia.Inventory.Transactions
                     // so the ledger reposting in SaveAccounts runs under that voucher's context;
                     // they are put back on both the failure and the success path below.
                     tempBranchID = General.BRANCHID;
-                    General.BRANCHID = TransBranchID;
                     tempCounterID = General.COUNTERID;
-                    General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
                     tempFinancialYearID = General.FINANCIALYEARID;
-                    General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
                     tempUserID = General.USERID;
+                    globalsSwitched = true;
+                    General.BRANCHID = TransBranchID;
+                    General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
+                    General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
                     General.USERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["UserID"].Value.ToString());
                     // A sales invoice ("SI") gets a share of the bill discount only when it is the
                     // sole selected voucher; with several vouchers its share is zero while other
@@ -262,7 +264,16 @@ namespace JalroNia.Inventory.Transactions
                     return 1;
                 else return 0;
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                if (globalsSwitched)
+                {
+                    General.BRANCHID = tempBranchID;
+                    General.COUNTERID = tempCounterID;
+                    General.FINANCIALYEARID = tempFinancialYearID;
+                    General.USERID = tempUserID;
+                }
+            }
             return 0;
         }
         #endregion
@@ -401,7 +412,7 @@ namespace JalroNia.Inventory.Transactions
             PartyDetailID = SavePartyAccountDetails(ref TD,ds);
             // The tax line is read from the third row, so it is posted only when more than two
             // rows come back; its id then replaces the party id as the return value.
-            if (ds.Tables[0].Rows.Count > 2) PartyDetailID = SaveTaxAccountDetails(ref TD,ds);
+            if (PartyDetailID > 0 && ds.Tables[0].Rows.Count > 2) PartyDetailID = SaveTaxAccountDetails(ref TD,ds);
             
             return PartyDetailID;
         }
@@ -458,7 +469,7 @@ namespace JalroNia.Inventory.Transactions
             ActiveTextbox = txtBillDisc;
             // A zero discount is cleared on entry so keypad input starts from empty;
             // ValidateControls sets it back to "0" if it is left empty.
-            if (Convert.ToDouble(txtBillDisc.Text) == 0) txtBillDisc.Text = "";
+            if (txtBillDisc.Text != "" && Convert.ToDouble(txtBillDisc.Text) == 0) txtBillDisc.Text = "";
         }
 
         /// <summary>
