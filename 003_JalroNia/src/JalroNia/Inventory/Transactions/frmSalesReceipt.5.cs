@@ -22,9 +22,11 @@ namespace JalroNia.Inventory.Transactions
                 double totalReturn = 0;
                 double totalCollectionDiscount = 0;
 
-                // The grid is unbound first, so a failed query or an exception swallowed below
-                // leaves it empty rather than showing the previous day.
+                // The grid is unbound and the totals are cleared first, so a failed query or an
+                // exception swallowed below leaves them empty rather than showing the previous day.
                 dgvCollectionReport.DataSource = null;
+                txtTotalCollectionDiscount.Text = "0.00";
+                txtTotalCollectionAmount.Text = "0.00";
                 DataSet dsCollectionReport = new DataSet();
                 DateTime transactionDate = dtpReportDate.Value;
                 // Round-tripping through the short date string drops the time of day, so the
@@ -103,10 +105,11 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtBillDiscPerc_TextChanged(object sender, EventArgs e)
         {
-            if (txtBillDiscPerc.Text != "")
+            double discPerc;
+            if (txtBillDiscPerc.Text != "" && double.TryParse(txtBillDiscPerc.Text, out discPerc))
             {
                 // A percentage over 100 is reset to "0". That re-fires this handler, which then
-                // sets the discount to 0.00. Non-numeric text is not caught here.
+                // sets the discount to 0.00. Non-numeric text is ignored.
                 if (Convert.ToDouble(txtBillDiscPerc.Text) > 100)
                     txtBillDiscPerc.Text = "0";
                 else if (Convert.ToDouble(txtBillDiscPerc.Text) == 0)

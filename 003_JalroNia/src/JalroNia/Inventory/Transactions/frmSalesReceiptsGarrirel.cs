@@ -240,7 +240,8 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtBillDiscPerc_TextChanged(object sender, EventArgs e)
         {
-            if (txtBillDiscPerc.Text != "")
+            double discPerc;
+            if (txtBillDiscPerc.Text != "" && double.TryParse(txtBillDiscPerc.Text, out discPerc))
             {
                 // Percentages are capped at 100, so "150" becomes "100". Setting Text raises this
                 // event again, and the second pass leaves "100" as it is.
