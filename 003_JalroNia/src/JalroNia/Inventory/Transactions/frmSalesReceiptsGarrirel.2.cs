@@ -265,6 +265,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (int i = 0; i < dgvSelectedVouchers.Rows.Count; i++)
                 {
+                    if (dgvSelectedVouchers.Rows[i].Cells["SelectVouIDCol"].Value.ToString() == "Total" || dgvSelectedVouchers.Rows[i].Cells["SelectVouIDCol"].Value.ToString() == "VATTotal")
+                    {
+                        break;
+                    }
                     SelectedVoucherID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["VoucherIDCol"].Value.ToString());
                     TransBranchID = Convert.ToInt32(dgvSelectedVouchers.Rows[i].Cells["BranchIDCol"].Value.ToString());
                     PartyLedgerID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["PartyLedgerIDCol"].Value.ToString());
@@ -351,6 +355,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                SavedID = 0;
             }
 
             return SavedID;
