@@ -233,9 +233,9 @@ namespace JalroNia.Inventory.Transactions
                 ITD.ProductBatchID = Convert.ToInt64(DS.Tables[0].Rows[i]["ItemBatchID"].ToString());
                 ITD.ProductID = Convert.ToInt64(DS.Tables[0].Rows[i]["ItemID"].ToString());
                 ITD.Quantity = General.Val(DS.Tables[0].Rows[i]["Quantity"].ToString());
-                // The unit number and the quantity text are joined as strings before conversion,
-                // not added. A fractional quantity therefore makes Convert.ToInt64 throw.
-                ITD.QtyInNumbers = Convert.ToInt64((Int32)Inventory_Items_Unit.Numbers + DS.Tables[0].Rows[i]["Quantity"].ToString());
+                // The unit number (0 for numbers) is added to the quantity as a number, not
+                // joined as text. A fractional quantity is rounded by Convert.ToInt64.
+                ITD.QtyInNumbers = Convert.ToInt64((Int32)Inventory_Items_Unit.Numbers + ITD.Quantity);
                 ITD.BarcodeQty = 0;
                 ITD.Free = General.Val(DS.Tables[0].Rows[i]["Free"].ToString());
                 ITD.CostPerItem = General.Val(DS.Tables[0].Rows[i]["CostPerItem"].ToString());
