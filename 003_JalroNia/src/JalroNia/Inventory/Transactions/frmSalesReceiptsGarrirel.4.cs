@@ -30,6 +30,7 @@ namespace JalroNia.Inventory.Transactions
             Int64 SelReceiptMasterID = 0;
             Int64 SubAccountTransID = 0;
             bool isCashSaved;
+            bool isContextSwitched = false;
             string SelInvNos = "";
             try
             {
@@ -65,15 +66,16 @@ namespace JalroNia.Inventory.Transactions
                     FIn1 = ZenbeVia.DB.ExecuteQuery_SP("spGetInvTransMasterDetails", p);
                     // The global branch, counter, financial year and user are switched to the
                     // invoice's own values so the conversion and discount update run under that
-                    // invoice's context. They are restored further down; an early return or
-                    // exception leaves them switched.
+                    // invoice's context. They are restored further down, and also on an early
+                    // return or exception.
                     tempBranchID = ZenbeVia.General.BRANCHID; 
-                    ZenbeVia.General.BRANCHID = TransBranchID;
                     tempCounterID = ZenbeVia.General.COUNTERID;
-                    ZenbeVia.General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
                     tempFinancialYearID = ZenbeVia.General.FINANCIALYEARID;
-                    ZenbeVia.General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
                     tempUserID = ZenbeVia.General.USERID;
+                    isContextSwitched = true;
+                    ZenbeVia.General.BRANCHID = TransBranchID;
+                    ZenbeVia.General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
+                    ZenbeVia.General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
                     ZenbeVia.General.USERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["UserID"].Value.ToString());
 
                     // A row flagged "Y" takes the bill discount only when it is settled on its
@@ -112,7 +114,7 @@ namespace JalroNia.Inventory.Transactions
                         // Cash, credit and delivery modes first copy the order into a new sales
                         // invoice; a zero ID aborts the whole settlement.
                         TempInvTransMasterID = SaveSalesOrderToSalesInvoice(InvTransactionMasterID);
-                        if (TempInvTransMasterID == 0) return 0;
+                        if (TempInvTransMasterID == 0) { RestoreGlobalContext(); return 0; }
                     }
 
                     
@@ -132,6 +134,7 @@ namespace JalroNia.Inventory.Transactions
                         // settlement stops.
                         if (Convert.ToDouble(FIn1.Tables[0].Rows[0][0].ToString()) == 0)
                         {
+                            RestoreGlobalContext();
                             return 0;
                         }
 
@@ -152,11 +155,12 @@ namespace JalroNia.Inventory.Transactions
                     ZenbeVia.General.COUNTERID = tempCounterID;
                     ZenbeVia.General.FINANCIALYEARID = tempFinancialYearID;
                     ZenbeVia.General.USERID = tempUserID;
+                    isContextSwitched = false;
                     // Ledger posting happens only when a cash amount was entered; an empty field
                     // counts as success.
                     if (txtCashRcvd.Text != "")
                     {
-                        isCashSaved = SaveAccounts_Receipt(PartyLedgerID);
+                        isCashSaved &= SaveAccounts_Receipt(PartyLedgerID);
 
                         // Looks up the party of the receipt already linked to the invoice, used
                         // below to decide which ledger receives the payment.
@@ -182,12 +186,12 @@ namespace JalroNia.Inventory.Transactions
                             // When the linked receipt belongs to a different party, the payment
                             // goes to that party's ledger; otherwise to the invoice's own party.
                             if ((SelReceiptMasterID > 0) && (SubAccountTransID > 0) && (SubAccountTransID != PartyLedgerID))
-                                isCashSaved = SaveAccounts_Payment(SubAccountTransID, AmtForLedgering);
+                                isCashSaved &= SaveAccounts_Payment(SubAccountTransID, AmtForLedgering);
                             else
                             if ((SelReceiptMasterID > 0) && (SubAccountTransID > 0) && (SubAccountTransID != PartyLedgerID) && (AmtForLedgering != ZenbeVia.General.Val (TransGrandTotal)))
-                                isCashSaved = SaveAccounts_Payment(SubAccountTransID, ZenbeVia.General.Val(TransGrandTotal));
+                                isCashSaved &= SaveAccounts_Payment(SubAccountTransID, ZenbeVia.General.Val(TransGrandTotal));
                             else
-                                isCashSaved = SaveAccounts_Payment(PartyLedgerID, AmtForLedgering);
+                                isCashSaved &= SaveAccounts_Payment(PartyLedgerID, AmtForLedgering);
 
                         }
                     }
@@ -218,7 +222,7 @@ namespace JalroNia.Inventory.Transactions
                         PrintVoucher(TempInvTransMasterID, false, "");
                 }
 
-                // isCashSaved reflects only the last row's posting.
+                // isCashSaved is false if any row's posting failed.
                 if (isCashSaved)
                 {
                     if (this.rbEditedInvoices.Checked)
@@ -238,6 +242,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception exp)
             {
+                if (isContextSwitched) RestoreGlobalContext();
+                TempInvTransMasterID = 0;
             }
             return TempInvTransMasterID;
         }
@@ -270,9 +276,9 @@ namespace JalroNia.Inventory.Transactions
                         {
                             INVTransID = SaveSalesAccDetails(SelectedReceiptsTransID, 0);
                      
-                            // The accounting detail result is replaced; the caller needs the
-                            // inventory master ID.
-                            INVTransID = VoucherMasterID;
+                            // A successful accounting detail result is replaced; the caller needs
+                            // the inventory master ID.
+                            if (INVTransID > 0) INVTransID = VoucherMasterID;
                         }
                         #endregion
                         #endregion
@@ -314,6 +320,13 @@ namespace JalroNia.Inventory.Transactions
 
             }
             catch (Exception exp) { }
+        }
+        private void RestoreGlobalContext()
+        {
+            ZenbeVia.General.BRANCHID = tempBranchID;
+            ZenbeVia.General.COUNTERID = tempCounterID;
+            ZenbeVia.General.FINANCIALYEARID = tempFinancialYearID;
+            ZenbeVia.General.USERID = tempUserID;
         }
         #endregion
 
@@ -525,11 +538,13 @@ namespace JalroNia.Inventory.Transactions
             if (Convert.ToInt64(ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID) != Convert.ToInt64(PartyLedgerID))
             {
                 if (new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(PartyLedgerID) == false)
+                {
                     insertedTranID = SaveCashRcvdDetails(ref tmpAccTransactionDetails);
-                if (insertedTranID == 0) return 0;
+                    if (insertedTranID == 0) return 0;
+                }
             }
 
-            return insertedTranID;
+            return (insertedTranID > 0) ? insertedTranID : AccTransactionMasterID;
         }
         #endregion
 
