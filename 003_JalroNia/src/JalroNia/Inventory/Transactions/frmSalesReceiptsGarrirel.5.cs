@@ -294,7 +294,7 @@ namespace JalroNia.Inventory.Transactions
                 else if (value == "<-")
                 {
                     if ((ActiveTextbox.Text != "" && Convert.ToDouble(ActiveTextbox.Text) != 0) || ActiveTextbox.Text.Contains("."))
-                        ActiveTextbox.Text += "";
+                        ActiveTextbox.Text = ActiveTextbox.Text.Substring(0, ActiveTextbox.Text.Length - 1);
 
                 }
                 else if (ActiveTextbox.Name == "txtTenderedAmount")
