@@ -130,6 +130,7 @@ namespace JalroNia.Inventory.Transactions
                         { 
                             dgvSelectedVouchers.Rows.Add(1);
                             int iRowIndex = dgvSelectedVouchers.Rows.Count - 1;
+                            dgvSelectedVouchers.Rows[iRowIndex].Tag = ActiveButton;
 
                             dgvSelectedVouchers.Rows[iRowIndex].Cells["ClmnDisplayName"].Value = dsResult.Tables[0].Rows[0]["Displayname"];
                             dgvSelectedVouchers.Rows[iRowIndex].Cells["ClmnName"].Value = dsResult.Tables[0].Rows[0]["Name"];
@@ -172,11 +173,12 @@ namespace JalroNia.Inventory.Transactions
                         {
                             for (int i = 0; i < dgvSelectedVouchers.Rows.Count; i++)
                             {
-                                if (dgvSelectedVouchers.Rows[i].Cells["ClmnDisplayName"].Value.ToString() == ActiveButton.Text.Split(new string[]{Environment.NewLine}, StringSplitOptions.None)[0])
+                                if (ReferenceEquals(dgvSelectedVouchers.Rows[i].Tag, ActiveButton))
                                 {
                                     dgvSelectedVouchers.Rows.RemoveAt(i);
                                     updateControls();
                                     ActiveButton.BackColor = GetDeselectedColor(ActiveButton.BackColor);
+                                    break;
                                 }
                             }
 
