@@ -371,6 +371,7 @@ namespace JalroNia.Inventory.Transactions
             txtBillDisc.Text = "0.00";
             txtRoundAmount.Text = "0.00";
             txtGrandTotal.Text = "0.00";
+            txtCashRcvd.Text = "0.00";
             txtBalanceToPay.Text = "0.00";
             txtTotal.Text = "0.00";
             txtInvoiceNumber.Text = "";
@@ -473,10 +474,10 @@ namespace JalroNia.Inventory.Transactions
                 };
                 DB.ExecuteQuery_SP("SP_POS_UPD_JOBTRACK", args);
                 UpdateSalesOrderIDToSalesInvoiceIDInJobTrack(SO_ID, conv_inv_mid);
-                // PrintVoucher is called inside the loop, once per selected row, always with the
-                // same invoice ID.
-                PrintVoucher(conv_inv_mid, false, "");
             }
+            // PrintVoucher is called once after the loop, when at least one row was processed.
+            if (dgvSelectedVouchers.Rows.Count > 0)
+                PrintVoucher(conv_inv_mid, false, "");
         }
 
         /// <summary>
@@ -552,7 +553,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtRoundAmount_Enter(object sender, EventArgs e)
         {
-            ActiveTextbox = txtBillDisc;
+            ActiveTextbox = txtRoundAmount;
         }
 
 

@@ -603,7 +603,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void txtRoundAmount_Enter(object sender, EventArgs e)
         {
-            ActiveTextbox = txtBillDisc;
+            ActiveTextbox = txtRoundAmount;
         }
 
         /// <summary>
