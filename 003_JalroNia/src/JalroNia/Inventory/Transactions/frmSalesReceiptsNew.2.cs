@@ -64,7 +64,7 @@ namespace JalroNia.Inventory.Transactions
                                         {
                                             // The first line of a button's caption holds the bill
                                             // number, which is matched against RefBillNumber here
-                                            // and against VoucherID in the empty-text branch.
+                                            // and in the empty-text branch.
                                             if (dgvSelectedVouchers.Rows[i].Cells["RefBillNumber"].Value.ToString() == ActiveButton.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0])
                                             {
                                                 // After RemoveAt the next row moves into index i and
@@ -96,7 +96,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             for (int i = 0; i < dgvSelectedVouchers.Rows.Count; i++)
                             {
-                                if (dgvSelectedVouchers.Rows[i].Cells["VoucherID"].Value.ToString() == ActiveButton.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0])
+                                if (dgvSelectedVouchers.Rows[i].Cells["RefBillNumber"].Value.ToString() == ActiveButton.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0])
                                 {
                                     dgvSelectedVouchers.Rows.RemoveAt(i);
                                     updateControls();
@@ -223,21 +223,30 @@ namespace JalroNia.Inventory.Transactions
                                             { "@BranchID",General.BRANCHID}
                                         };
 
-                        ds = DB.ExecuteQuery_SP("X_PrintPreviewVoucherNew", Param);
+                        try
+                        {
+                            ds = DB.ExecuteQuery_SP("X_PrintPreviewVoucherNew", Param);
 
-                        // Discount and rounding are percentages of the gross amount returned by
-                        // the stored procedure. For example, DiscPerc 5 on a gross of 200 gives
-                        // 10; a zero or negative DiscPerc gives 0. RoundPerc uses its absolute
-                        // value, so -2 on 200 gives 4.
-                        TransBillDiscount = DiscPerc > 0 ? (DiscPerc / 100) * Convert.ToDouble(ds.Tables[0].Rows[0]["TGrossAmount"].ToString()) : 0;
-                        TransRoundAmount = Math.Abs(RoundPerc) > 0 ? (Math.Abs(RoundPerc) / 100) * Convert.ToDouble(ds.Tables[0].Rows[0]["TGrossAmount"].ToString()) : 0;
+                            // Discount and rounding are percentages of the gross amount returned by
+                            // the stored procedure. For example, DiscPerc 5 on a gross of 200 gives
+                            // 10; a zero or negative DiscPerc gives 0. RoundPerc uses its absolute
+                            // value, so -2 on 200 gives 4.
+                            TransBillDiscount = DiscPerc > 0 ? (DiscPerc / 100) * Convert.ToDouble(ds.Tables[0].Rows[0]["TGrossAmount"].ToString()) : 0;
+                            TransRoundAmount = Math.Abs(RoundPerc) > 0 ? (Math.Abs(RoundPerc) / 100) * Convert.ToDouble(ds.Tables[0].Rows[0]["TGrossAmount"].ToString()) : 0;
 
-                        // The grand total and VAT come from the order as stored, not from the
-                        // discount and rounding worked out above.
-                        TransGrandTotal = Convert.ToDouble(ds.Tables[0].Rows[0]["TNetAmount"].ToString());
-                        TotalVAT = General.Val(ds.Tables[0].Rows[0]["TTaxAmount"].ToString());
-                        // Insert Sales order to Sales
-                        CreatedID = SaveSalesOrderToSalesInvoice(RefVoucherID);
+                            // The grand total and VAT come from the order as stored, not from the
+                            // discount and rounding worked out above.
+                            TransGrandTotal = Convert.ToDouble(ds.Tables[0].Rows[0]["TNetAmount"].ToString());
+                            TotalVAT = General.Val(ds.Tables[0].Rows[0]["TTaxAmount"].ToString());
+                            // Insert Sales order to Sales
+                            CreatedID = SaveSalesOrderToSalesInvoice(RefVoucherID);
+                        }
+                        catch
+                        {
+                            IsBilltoBillOrPrint = false;
+                            ZenbeVia.DB.RollbackTrans();
+                            throw;
+                        }
 
                         IsBilltoBillOrPrint = false;
 
@@ -437,9 +446,9 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Returns 1 on success or when the grid is empty, and 0 only when the receipt insert
+        /// Returns 1 on success or when the grid is empty, and 0 when the receipt insert
         /// reports no rows. If an exception is caught or the accounts step returns false, it also
-        /// returns 1. The transaction opened here is neither committed nor rolled back in this
+        /// returns 0. The transaction opened here is neither committed nor rolled back in this
         /// method.
         /// </summary>
         private long Save()
@@ -465,13 +474,15 @@ namespace JalroNia.Inventory.Transactions
                         else
                             return 0;
                     }
+                    else
+                        Success = 0;
 
                 }
 
             }
             catch (Exception ex)
             {
-
+                Success = 0;
             }
             return Success;
 
