@@ -25,6 +25,8 @@ namespace JalroNia.Inventory.Transactions
             long SalesAccMasterID = 0;
             bool retValue;
             string selectedInv;
+            bool contextSwitched = false;
+            bool allRowsPosted = true;
             try
             {
                 retValue = true;
@@ -63,12 +65,13 @@ namespace JalroNia.Inventory.Transactions
                     // the invoice's context. They are restored before the accounts are posted, so
                     // receipts go under the logged-in session.
                     tempBranchID = General.BRANCHID;
-                    General.BRANCHID = TransBranchID;
                     tempCounterID = General.COUNTERID;
-                    General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
                     tempFinancialYearID = General.FINANCIALYEARID;
-                    General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
                     tempUserID = General.USERID;
+                    contextSwitched = true;
+                    General.BRANCHID = TransBranchID;
+                    General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
+                    General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
                     General.USERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["UserID"].Value.ToString());
 
 
@@ -110,7 +113,10 @@ namespace JalroNia.Inventory.Transactions
                         // earlier rows stay saved and printed.
                         SalesTransID2 = SaveSalesOrderToSalesInvoice(InvTransactionMasterID);
                         if (SalesTransID2 == 0)
+                        {
+                            RestoreSessionContext();
                             return 0;
+                        }
                     }
 
                     DataGridViewCheckBoxCell CheckCell = new DataGridViewCheckBoxCell();
@@ -118,8 +124,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // Only rows with EditFlag ticked get their cash received, discount and
                     // round-off written back, both on the source and on the new invoice. The cast
-                    // fails if the cell value is null, and the catch then returns the current
-                    // SalesTransID2.
+                    // fails if the cell value is null, and the catch then returns 0.
                     if ((bool)CheckCell.Value)
                     {
                         object[,] Params = { {"TransID",            InvTransactionMasterID},
@@ -133,7 +138,10 @@ namespace JalroNia.Inventory.Transactions
                         // A zero first cell from the update procedure is taken as failure and
                         // stops the run.
                         if (System.Convert.ToDouble(Ds.Tables[0].Rows[0][0].ToString()) == 0)
+                        {
+                            RestoreSessionContext();
                             return 0;
+                        }
 
                         if (SalesTransID2 > 0)
                         {
@@ -154,6 +162,7 @@ namespace JalroNia.Inventory.Transactions
                     General.COUNTERID = tempCounterID;
                     General.FINANCIALYEARID = tempFinancialYearID;
                     General.USERID = tempUserID;
+                    contextSwitched = false;
 
                     // A receipt is posted per invoice, each using the full cash and bank amounts
                     // typed on the form, not the invoice's share.
@@ -163,6 +172,7 @@ namespace JalroNia.Inventory.Transactions
 
                         // Looks up the ledger of an earlier receipt voucher for this invoice so a
                         // payment can be booked against that ledger instead of the party.
+                        VoucherLedgerID = 0;
                         if (SalesAccMasterID > 0)
                         {
                             DataSet Dstemp = new DataSet();
@@ -193,6 +203,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         retValue = true;
                     }
+                    allRowsPosted = allRowsPosted && retValue;
 
 
                     // Removes this invoice's amount from the stored outstanding sales balance
@@ -220,9 +231,8 @@ namespace JalroNia.Inventory.Transactions
                 }//for loop ends Here.........
                 
 
-                // Only the last row's accounts result decides the return value; an earlier failure
-                // is overwritten.
-                if (retValue)
+                // Every row's accounts result decides the return value; any failure returns 0.
+                if (allRowsPosted)
                 {
                     if (rbEditedInvoices.Checked)
                     {
@@ -244,10 +254,19 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception eX)
             {
-                // Any exception returns the ID reached so far, which callers cannot tell apart
-                // from success when it is non-zero.
-                return SalesTransID2;
+                // Any exception restores the session context and returns 0 as a failure.
+                if (contextSwitched)
+                    RestoreSessionContext();
+                return 0;
             }
+        }
+
+        private void RestoreSessionContext()
+        {
+            General.BRANCHID = tempBranchID;
+            General.COUNTERID = tempCounterID;
+            General.FINANCIALYEARID = tempFinancialYearID;
+            General.USERID = tempUserID;
         }
         #endregion "	INVENTORY TRANSACTION	"
 
@@ -255,8 +274,7 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Copies an order into a new sales invoice: master, details, then account master and
         /// details. Returns the new master ID, or 0 when the master or details save fails. A failed
-        /// account master or details save also returns 0, and a failed account details save is
-        /// ignored.
+        /// account master or details save also returns 0.
         /// </summary>
         private long SaveSalesOrderToSalesInvoice(long m_TransID)
         {
@@ -278,9 +296,11 @@ namespace JalroNia.Inventory.Transactions
                         intRetValue2 = SaveSalesAccMaster(intRetValue);
                         if (intRetValue2 > 0)
                         {
-                            // The account details result is overwritten at once, so the invoice
-                            // master ID is returned even if this step fails.
+                            // A failed account details save returns 0; otherwise the invoice
+                            // master ID is returned.
                             informationElement = SaveSalesAccDetails(intRetValue2, 0);
+                            if (informationElement <= 0)
+                                return 0;
                             informationElement = intRetValue;
                             return informationElement;
                         }
