@@ -309,9 +309,10 @@ namespace JalroNia.Inventory.Transactions
                         txtReceivedAmt.Text = (Convert.ToDouble(txtReceivedAmt.Text) +
                                             Convert.ToDouble(dgvSelectedVouchers.Rows[iRow].Cells["ReceivedAmount"].Value.ToString())).ToString(General.GetNumericFormat());
 
-                        // InvoiceNoNew is parsed as a number here, so the value must be numeric at
-                        // this point; only rows where it is zero add to the total.
-                        if (Convert.ToDouble(dgvSelectedVouchers.Rows[iRow].Cells["InvoiceNoNew"].Value.ToString()) == 0)
+                        // Opening stock rows are skipped; for the others InvoiceNoNew is parsed
+                        // as a number, and only rows where it is zero add to the total.
+                        if (dgvSelectedVouchers.Rows[iRow].Cells["InvoiceNoNew"].Value.ToString() != "OpStk" &&
+                            Convert.ToDouble(dgvSelectedVouchers.Rows[iRow].Cells["InvoiceNoNew"].Value.ToString()) == 0)
                             txtTotal.Text = txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) +
                                                                 Convert.ToDouble(dgvSelectedVouchers.Rows[iRow].Cells["GrandTotal"].Value.ToString())).ToString(General.GetNumericFormat());
 
