@@ -24,7 +24,7 @@ namespace JalroNia.Inventory.Transactions
                 // row's party. If the query returns no tables or rows, this indexing throws and
                 // the empty catch hides it, so the toggle silently does nothing.
                 if (dgvSelectedVouchers.Rows.Count >= 1)
-                    if (dgvSelectedVouchers.Rows[0].Cells["dgvSelectedCustomerID"].Value.ToString() != ds.Tables[0].Rows[0]["LedgerID"].ToString())
+                    if (dgvSelectedVouchers.Rows[0].Cells["dgvSelectedLedgerID"].Value.ToString() != ds.Tables[0].Rows[0]["LedgerID"].ToString())
                     {
                         ZenbeVia.General.ShowMessageBox("Selected vouchers must be of the same party in page", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return;
@@ -49,8 +49,8 @@ namespace JalroNia.Inventory.Transactions
                             dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedVoucherDate"].Value = ds.Tables[0].Rows[0]["VoucherDate"];
                             dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedDue"].Value = ds.Tables[0].Rows[0]["Due"];
                             dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedTaxable"].Value = ds.Tables[0].Rows[0]["Taxable"];
-                            dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedTax"].Value = ds.Tables[0].Rows[0]["Gross"];
-                            dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedGross"].Value = ds.Tables[0].Rows[0]["Taxable"];
+                            dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedTax"].Value = ds.Tables[0].Rows[0]["Tax"];
+                            dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedGross"].Value = ds.Tables[0].Rows[0]["Gross"];
                             dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedNet"].Value = ds.Tables[0].Rows[0]["Net"];
                             dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedChequeDate"].Value = ds.Tables[0].Rows[0]["Printed"];
                             dgvSelectedVouchers.Rows[NR].Cells["dgvSelectedGSTTypeID"].Value = ds.Tables[0].Rows[0]["GSTTypeID"];
