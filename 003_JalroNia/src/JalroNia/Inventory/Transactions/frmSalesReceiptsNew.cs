@@ -264,11 +264,12 @@ namespace JalroNia.Inventory.Transactions
         #region GENERAL DISCOUNT-------------------------
         private void txtBillDiscPerc_TextChanged(object sender, EventArgs e)
         {
-            if (txtBillDiscPerc.Text != "") //Check whether it is empty or not
+            double perc;
+            if (txtBillDiscPerc.Text != "" && double.TryParse(txtBillDiscPerc.Text, out perc)) //Check whether it is empty or not
             {
-                if (Convert.ToDouble(txtBillDiscPerc.Text) > 100)
+                if (perc > 100)
                     txtBillDiscPerc.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1994914334 ^ -1994913700); //Make value 100 if it exceeded 100
-                else if (Convert.ToDouble(txtBillDiscPerc.Text) == 0) // Make Bill Discount zero when input is zero
+                else if (perc == 0) // Make Bill Discount zero when input is zero
                     txtBillDisc.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1799207278 ^ -1799208384);
             }
         }
