@@ -131,10 +131,10 @@ namespace JalroNia.Inventory.Transactions
                         cbEmployee.SelectedValue = Ds.Tables[0].Rows[0]["EmployeeID"].ToString();
                         cbParty.SelectedValue = Ds.Tables[0].Rows[0]["LedgerID"].ToString();
                         cbDebitLedger.SelectedValue = Ds.Tables[0].Rows[0]["ReferenceLedgerID"].ToString();
-                        // The "1" prefix means an empty value still parses: an empty CostCentreID
-                        // gives 1 and "5" gives 15.
-                        cbCostCentre.SelectedValue = Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["CostCentreID"].ToString());
-                        if (Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["CostCentreID"].ToString()) == 0)
+                        // The "0" prefix means an empty value still parses: an empty CostCentreID
+                        // gives 0 and "5" stays 5.
+                        cbCostCentre.SelectedValue = Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["CostCentreID"].ToString());
+                        if (Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["CostCentreID"].ToString()) == 0)
                         {
                             cbCostCentre.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCostCenterID;
                             if (ZenbeVia.General.PRESET_COSTCENTER_ID > 0)
@@ -147,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
                         // loading.
                         try
                         {
-                            cbProject.SelectedValue = Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["ProjectID"].ToString());
+                            cbProject.SelectedValue = Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["ProjectID"].ToString());
                         }
                         catch (Exception ex)
                         {
@@ -179,7 +179,7 @@ namespace JalroNia.Inventory.Transactions
 
                         dtpDespatch.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Date_Despatch"].ToString());
                         txtDespatchNo.Text = Ds.Tables[0].Rows[0]["No_Despatch"].ToString();
-                        cbDriver.SelectedValue = Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["Driver"].ToString());
+                        cbDriver.SelectedValue = Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["Driver"].ToString());
                         txtOrderNo.Text = Ds.Tables[0].Rows[0]["No_Order"].ToString();
                         dtpOrder.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Date_Order"].ToString());
                         txtQuotationNo.Text = Ds.Tables[0].Rows[0]["No_Quotation"].ToString();
@@ -188,7 +188,7 @@ namespace JalroNia.Inventory.Transactions
                         dtpPurchase.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Date_PI"].ToString());
                         txtSalesInvoiceNumber.Text = txtDeliveryNo.Text = Ds.Tables[0].Rows[0]["No_DC"].ToString();
                         dtpDelivery.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Date_DC"].ToString());
-                        cbDeliveryman.SelectedValue = Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["Deliveryman"].ToString());
+                        cbDeliveryman.SelectedValue = Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["Deliveryman"].ToString());
                         txtGatePassNo.Text = Ds.Tables[0].Rows[0]["No_GP"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Date_Due"].ToString());
                         cbVehicle.SelectedValue = Convert.ToInt32("1" + cbVehicle.SelectedValue);
