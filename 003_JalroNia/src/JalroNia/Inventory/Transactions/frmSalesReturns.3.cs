@@ -75,9 +75,8 @@ namespace JalroNia.Inventory.Transactions
                     catch (Exception ex) { }
                     try
                     {
-                        // Desc1 is read from row 0 of the result, not from rowIndex, so every grid
-                        // row gets the first row's value.
-                        dgvInventory.Rows[rowIndex].Cells["Desc1"].Value = dsInvTrans.Tables[0].Rows[0]["Desc1"].ToString();
+                        // Desc1 is read from the same result row as the other cells.
+                        dgvInventory.Rows[rowIndex].Cells["Desc1"].Value = dsInvTrans.Tables[0].Rows[rowIndex]["Desc1"].ToString();
                     }
                     catch (Exception ex) { }
                     // A loaded return has no link to an order or delivery, so these IDs and the
@@ -94,7 +93,12 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
             }
             catch (Exception ex)
-            { }
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
+            }
         }
     
         private void GetNextSIVrNo()
