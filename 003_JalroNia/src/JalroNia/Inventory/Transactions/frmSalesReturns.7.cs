@@ -298,6 +298,7 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.InventorySettings.EnableMultiWarehouseBilling)
                     WarehouseID = 0;
 
+                SearchCriteria = SearchCriteria.ToUpperInvariant();
                 if (SearchCriteria == "BARCODE" || SearchCriteria == "CODE")
                 {
                     new JalroNia.Inventory.Masters.frmItemPopupSelection(txtData.Text, "", "", VOUCHERTYPE, WarehouseID, chkInSearch.Checked).ShowDialog();
