@@ -22,8 +22,7 @@ namespace JalroNia.Inventory.Transactions
         private bool Validate()
         {
             #region KSA - Check Registered Name, Tax Number and Invoice Date
-            // Any exception thrown while reading the company profile or settings is swallowed, and
-            // validation then carries on with the remaining checks as if these had passed.
+            // Any exception thrown while reading the company profile or settings fails validation.
             try
             {
                 if (MainSettings.MaintainTaxes && MainSettings.CountryID == 1)
@@ -34,8 +33,7 @@ namespace JalroNia.Inventory.Transactions
                       MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
                     }
-                    // A null TaxRegNo throws here and is swallowed by the catch below, so the tax
-                    // number length check is then skipped.
+                    // A null TaxRegNo throws here and the catch below then fails validation.
                     if (CompanyProfile.RegisteredName.Length< 3 || CompanyProfile.TaxRegNo.Length!=15)
                     {
                         General.ShowMessageBox("Invalid Tax Number Entered !", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
@@ -60,6 +58,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                return false;
             }
             #endregion
 
@@ -437,7 +436,7 @@ namespace JalroNia.Inventory.Transactions
                 invMaster.StockUpdate = AllowStockUpdate;
                 invMaster.IsInvoiced = false;
                 invMaster.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
-                invMaster.CashAmt = System.Convert.ToDouble(txtCashPaid.Text);
+                invMaster.CashAmt = System.Convert.ToDouble(General.Val(txtCashPaid.Text));
                 // Cash is capped at the grand total. For example, with a total of 100 and 120
                 // paid, CashAmt becomes 100.
                 if (invMaster.CashAmt > System.Convert.ToDouble(lblGrandTotal.Text)) invMaster.CashAmt = System.Convert.ToDouble(lblGrandTotal.Text);
