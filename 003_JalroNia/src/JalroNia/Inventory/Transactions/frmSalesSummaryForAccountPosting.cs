@@ -65,8 +65,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // This blank row becomes the totals row filled in below. It must be added before
                 // binding, so that it is the grid's last row.
-                DataRow dr = ds.Tables[0].NewRow();
-                ds.Tables[0].Rows.Add(dr); 
+                DataTable _dtBound = rdSales.Checked == true ? ds.Tables[0] : ds.Tables[1];
+                DataRow dr = _dtBound.NewRow();
+                _dtBound.Rows.Add(dr); 
                 if(rdSales.Checked==true)
                 {
                     dgvCashSales.DataSource = ds.Tables[0]; 
