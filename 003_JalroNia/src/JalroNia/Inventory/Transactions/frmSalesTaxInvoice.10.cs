@@ -148,18 +148,17 @@ namespace JalroNia.Inventory.Transactions
                 UID = Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value);
                 // Only rows before RowNumber are summed, so the current row's own quantity counts
                 // only if it sits below RowNumber. A row joins the total only when its PID and UID
-                // match the current row's product batch and unit and it is already flagged "Y".
+                // match the current row's product batch and unit.
                 for (var i = 0; i < RowNumber; i++)
                 {
                     if (Convert.ToInt64(dgvInventory.Rows[i].Cells["PID"].Value) == PID &&
-                        Convert.ToInt32(dgvInventory.Rows[i].Cells["UID"].Value) == UID &&
-                        dgvInventory.Rows[i].Cells["IsLessQty"].FormattedValue == "Y")
+                        Convert.ToInt32(dgvInventory.Rows[i].Cells["UID"].Value) == UID)
                         QTY += General.Val(
                             dgvInventory.Rows[i].Cells["QOut"]
                                 .Value); //add the product qty if they pruduct batches are same
                 }
 
-                // Example: with QtyLimit 10 and earlier flagged rows of 4 and 6, QTY is 10, so the
+                // Example: with QtyLimit 10 and earlier matching rows of 4 and 6, QTY is 10, so the
                 // current row gets flagged "Y" and receives Freeqty.
                 if (QTY >= QtyLimit)
                 {
@@ -471,7 +470,7 @@ namespace JalroNia.Inventory.Transactions
                 btnEdit.Enabled = btnPrint.Enabled = btnDelete.Enabled = false;
                 // Records the machine, user and time as the lock holder. Other sessions later show
                 // these parts when refused.
-                im.EditRemarks = Environment.MachineName + " : " + General.LOGGED_USERNAME + " : " +
+                im.EditRemarks = Environment.MachineName + ";" + General.LOGGED_USERNAME + ";" +
                                  DateTime.Now.ToString();
                 im.UpdateTransactionEditMode();
             }
