@@ -637,9 +637,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Leading "0" makes an empty card number load ID 0 instead of throwing. Non-digit
-                // text still throws, and nothing here catches it.
-                int OrderCardID = Convert.ToInt32("0" + txtOrderCardNo.Text);
+                // Leading "0" makes an empty card number load ID 0 instead of throwing. Text that
+                // is not a whole number loads nothing.
+                int OrderCardID;
+                if (!int.TryParse("0" + txtOrderCardNo.Text, out OrderCardID)) return;
                 LoadOrderCardNo(OrderCardID);
             }
         }
