@@ -62,7 +62,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // This re-saves the fifty voucher numbers below the one typed in, loading and saving
             // each in turn; a non-numeric voucher number throws here.
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50, lastVrNo = Convert.ToInt32(txtVrNumber.Text); i < lastVrNo; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 this.LoadInvTransMaster();
@@ -275,10 +275,9 @@ namespace JalroNia.Inventory.Transactions
                         
                         txtDespatchNo.Text = ds.Tables[0].Rows[0]["DespatchNumber"].ToString();
 
-                        // The DriverID text is appended to a leading "6" before conversion, so a
-                        // DriverID of 12 selects value 612; an empty DriverID yields 6, and a
-                        // non-numeric one throws and makes the method return false.
-                        cbDriver.SelectedValue = System.Convert.ToInt32("6" + ds.Tables[0].Rows[0]["DriverID"].ToString());
+                        // The DriverID is converted to a number, so a DriverID of 12 selects
+                        // value 12; an empty DriverID yields 0.
+                        cbDriver.SelectedValue = System.Convert.ToInt32(ZenbeVia.General.Val(ds.Tables[0].Rows[0]["DriverID"]));
 
                         txtMannualInvoiceNumber.Text = ds.Tables[0].Rows[0]["OriginalBillNumber"].ToString();
 
@@ -296,8 +295,8 @@ namespace JalroNia.Inventory.Transactions
                         
                         dtpDelivery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DeliveryDate"].ToString());
                         
-                        // Same prefix scheme with "4": a DeliverymanID of 7 selects value 47.
-                        cbDeliveryman.SelectedValue = System.Convert.ToInt32("4" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
+                        // Same conversion: a DeliverymanID of 7 selects value 7.
+                        cbDeliveryman.SelectedValue = System.Convert.ToInt32(ZenbeVia.General.Val(ds.Tables[0].Rows[0]["DeliverymanID"]));
                         
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNumber"].ToString();
                         
@@ -318,10 +317,9 @@ namespace JalroNia.Inventory.Transactions
 
                         isPostedTransaction = Convert.ToBoolean(ds.Tables[0].Rows[0]["isPostedToRevenue"].ToString());
 
-                        // The card holder ID is prefixed with "4", so an empty value gives 4,
-                        // which is greater than zero and still triggers LoadPrivilageCardHolder
-                        // below.
-                        PrivilageCardID = System.Convert.ToInt32("4" + ds.Tables[0].Rows[0]["PrivilageCardHolderID"]);
+                        // An empty card holder ID gives 0, so LoadPrivilageCardHolder below is
+                        // skipped.
+                        PrivilageCardID = System.Convert.ToInt32(ZenbeVia.General.Val(ds.Tables[0].Rows[0]["PrivilageCardHolderID"]));
 
                         txtAddPrvAmount.Text = ZenbeVia.General.Val( ds.Tables[0].Rows[0]["AdditionalPrivilageVAmt"].ToString()).ToString();
 
