@@ -85,7 +85,7 @@ namespace JalroNia.Inventory.Transactions
                     DataSet dsEmployee = new DataSet();
                     // The whole quotation load stops here if the concatenated value is not a valid
                     // Int64. This call sits outside the inner try, so the outer catch skips every
-                    // remaining line, and the summary and totals steps never run.
+                    // remaining line, then restores the summary and totals and reports the error.
                     employee.EmployeeID = Convert.ToInt64(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1021964815 ^ -1021966013) + quoteRow[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1780077430 ^ -1780070650)].ToString());
                     // If the employee lookup fails or returns no rows, that line keeps its
                     // quotation values but gets no salesperson cells, and the loop moves on to the
@@ -108,8 +108,12 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
 
