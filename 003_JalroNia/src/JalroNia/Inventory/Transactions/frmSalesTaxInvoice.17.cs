@@ -126,8 +126,8 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 dsEmp = EmpMaster.LoadEmployeeById();
-                                dgvInventory.Rows[RowIdx].Cells[ApplicationCommon.Strings.Get(-271917555 ^ -271916927)].Value = dsEmp.Tables[0].Rows[i][ApplicationCommon.Strings.Get(-1981570283 ^ -1981560655)].ToString();
-                                dgvInventory.Rows[RowIdx].Cells[ApplicationCommon.Strings.Get(968539812 ^ 968551554)].Value = dsEmp.Tables[0].Rows[i][ApplicationCommon.Strings.Get(~-474947215 ^ 474943170)].ToString();
+                                dgvInventory.Rows[RowIdx].Cells[ApplicationCommon.Strings.Get(-271917555 ^ -271916927)].Value = dsEmp.Tables[0].Rows[0][ApplicationCommon.Strings.Get(-1981570283 ^ -1981560655)].ToString();
+                                dgvInventory.Rows[RowIdx].Cells[ApplicationCommon.Strings.Get(968539812 ^ 968551554)].Value = dsEmp.Tables[0].Rows[0][ApplicationCommon.Strings.Get(~-474947215 ^ 474943170)].ToString();
                                 dgvInventory.Rows[RowIdx].Cells[ApplicationCommon.Strings.Get(1726384292 << 5 ^ -590264666)].Tag = dsGDetails.Tables[0].Rows[i][ApplicationCommon.Strings.Get(671120384 ^ 671094668)].ToString();
                             }
                             catch (Exception exc)
