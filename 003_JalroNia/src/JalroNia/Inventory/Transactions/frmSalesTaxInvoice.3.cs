@@ -85,7 +85,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     General.ShowMessageBox("You Have Overdue In Your Previous Bill. Advance Payment will be Applied Upon Saving", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
-            if (ZenbeVia.Settings.MainSettings.MaintainSalesRouteCreditLimit)
+            if (ZenbeVia.Settings.MainSettings.MaintainSalesRouteCreditLimit && cbParty.SelectedIndex != -1)
             {
                 DataSet ds = new DataSet();
                 InventoryTransactionMaster obj = new InventoryTransactionMaster();
