@@ -146,9 +146,6 @@ namespace JalroNia.Inventory.Transactions
                 ITD.TotalProfit = (ITD.UnitPrice - ITD.CostPerItem) * ITD.Quantity;
                 ITD.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colRateWithTax"].FormattedValue.ToString());
                 if (ITD.RateWithTax == 0) ITD.RateWithTax = ITD.UnitPrice;
-                // This overwrites the line above, so RateWithTax is always saved as UnitPrice
-                // whatever the grid column holds.
-                ITD.RateWithTax = ITD.UnitPrice;
                 ITD.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colDiscPer"].FormattedValue.ToString());
                 ITD.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colDiscAmt"].FormattedValue.ToString());
                 ITD.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["colUnitID"].Value.ToString());
