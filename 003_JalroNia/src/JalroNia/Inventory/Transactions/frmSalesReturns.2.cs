@@ -191,7 +191,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["Deliveryman"].ToString());
                         txtGatePassNo.Text = Ds.Tables[0].Rows[0]["No_GP"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["Date_Due"].ToString());
-                        cbVehicle.SelectedValue = Convert.ToInt32("1" + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + Ds.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = Ds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                         txtCashPaid.Text = Ds.Tables[0].Rows[0]["CashPaid"].ToString();
                         if (InvTransMasterID > 0)

@@ -147,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DeliveryManID"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNumber"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                        cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesManIncentive"].ToString();
 
                         // This flag is set before the warehouse and cost centre are assigned, so
