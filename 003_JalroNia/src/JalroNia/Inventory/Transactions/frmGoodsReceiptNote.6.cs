@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
                 // All rows are added in one call before the loop, so row i in the grid lines up
                 // with row i of the result table. The loop then indexes grid rows directly instead
                 // of adding them one at a time.
-                dgvInventory.Rows.Add(dsInvTransactionDetails.Tables[0].Rows.Count);
+                if (dsInvTransactionDetails.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(dsInvTransactionDetails.Tables[0].Rows.Count);
 
                 for (int i = 0; i < dsInvTransactionDetails.Tables[0].Rows.Count; i++)
                 {

@@ -22,7 +22,7 @@ namespace JalroNia.Inventory.Transactions {
                 dgvInventory.ShowAutoSummary = false;
                 // Adds exactly one row per detail line and fills from index 0, which assumes the
                 // grid starts empty; existing rows would be overwritten from the top.
-                dgvInventory.Rows.Add(myInfo.Tables[0].Rows.Count);
+                if (myInfo.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(myInfo.Tables[0].Rows.Count);
                 for (int rCO = 0; rCO < myInfo.Tables[0].Rows.Count; rCO++) {
                     dgvInventory.Rows[rCO].HeaderCell.Value = (rCO + 1).ToString();
                     dgvInventory.Rows[rCO].Cells["ITEM"].Value = myInfo.Tables[0].Rows[rCO]["PRODUCT_NAME"].ToString();

@@ -116,7 +116,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = false;
                 // As in the saved-order load, rows are added up front and written from index 0, so
                 // the grid must be empty when this runs.
-                dgvInventory.Rows.Add(dsInvDetails.Tables[0].Rows.Count);
+                if (dsInvDetails.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(dsInvDetails.Tables[0].Rows.Count);
                 for (int i = 0; i < dsInvDetails.Tables[0].Rows.Count; i++)
                 {
 

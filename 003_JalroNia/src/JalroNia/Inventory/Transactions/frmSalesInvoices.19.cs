@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Transactions
 
                 dgvInventory.ShowAutoSummary = false;
 
-                dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                if (ds.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
 

@@ -249,7 +249,7 @@ namespace JalroNia.Inventory.Transactions
                 // All rows are added in one call before filling, so row index counter lines up
                 // with data row counter. This assumes the grid was cleared first, as
                 // LoadInvTransMaster does.
-                dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                if (ds.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
 
                 for (int counter = 0; counter < ds.Tables[0].Rows.Count; counter++)
                 {

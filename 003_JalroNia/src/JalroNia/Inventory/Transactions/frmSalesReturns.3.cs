@@ -31,7 +31,7 @@ namespace JalroNia.Inventory.Transactions
                 // Adds every row in one call before filling them, so row N of the grid lines up
                 // with row N of the result table; this assumes the grid starts empty and that the
                 // result holds at least one table.
-                dgvInventory.Rows.Add(dsInvTrans.Tables[0].Rows.Count);
+                if (dsInvTrans.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(dsInvTrans.Tables[0].Rows.Count);
                 for (int rowIndex = 0; rowIndex < dsInvTrans.Tables[0].Rows.Count; rowIndex++)
                 {
                     dgvInventory.Rows[rowIndex].HeaderCell.Value = (rowIndex + 1).ToString();

@@ -45,7 +45,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = false;
                 // One grid row is added per quotation line in a single call, and the loop then
                 // fills rows by index, starting at 0.
-                dgvInventory.Rows.Add(dsQuotation.Tables[0].Rows.Count);
+                if (dsQuotation.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(dsQuotation.Tables[0].Rows.Count);
                 for (int rowIndex = 0; rowIndex < dsQuotation.Tables[0].Rows.Count; rowIndex++)
                 {
                     var gridRow = dgvInventory.Rows[rowIndex];

@@ -38,7 +38,7 @@ namespace JalroNia.Inventory.Transactions
                 // Adds all rows in one call so that rows[i] lines up with table row i; auto
                 // summary stays off meanwhile so totals are not recomputed for every cell
                 // assignment.
-                dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                if (ds.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
 
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
@@ -114,12 +114,12 @@ namespace JalroNia.Inventory.Transactions
                     if (dgvInventory.Columns["UnitRate"].Visible == true)
                     {
                         double mCalRate = 0;
-                        // The unit rate is SalGross minus the Batch cell value times the displayed
-                        // SalQty. For example, a gross of 100, a Batch of 5 and a quantity of 4
+                        // The unit rate is SalGross minus the SalVAT cell value times the displayed
+                        // SalQty. For example, a gross of 100, a VAT of 5 and a quantity of 4
                         // give 100 - 20 = 80.
                         double mMRP = (General.Val(dgvInventory.Rows[i].Cells["SalGross"].Value));
-                        double mVAt = (General.Val(dgvInventory.Rows[i].Cells["Batch"].Value));
-                            // Multiplication binds first here, so only the Batch value is scaled
+                        double mVAt = (General.Val(dgvInventory.Rows[i].Cells["SalVAT"].Value));
+                            // Multiplication binds first here, so only the VAT value is scaled
                             // by the quantity.
                             mCalRate = mMRP - mVAt * General.Val(dgvInventory.Rows[i].Cells["SalQty"].FormattedValue.ToString());
                         dgvInventory.Rows[i].Cells["UnitRate"].Value = mCalRate.ToString(General.GetNumericFormat());

@@ -33,7 +33,7 @@ namespace JalroNia.Inventory.Transactions
                 // Adds all rows in one call and then fills them by index from 0, so the grid is
                 // expected to be empty before loading. Otherwise the values land on rows that
                 // already exist.
-                dgvInventory.Rows.Add(dsInvTransactionDetails.Tables[0].Rows.Count);
+                if (dsInvTransactionDetails.Tables[0].Rows.Count > 0) dgvInventory.Rows.Add(dsInvTransactionDetails.Tables[0].Rows.Count);
 
                 for (int i = 0; i < dsInvTransactionDetails.Tables[0].Rows.Count; i++)
                 {
