@@ -68,7 +68,7 @@ namespace JalroNia.Inventory.Transactions
             Rate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
             Gross = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Gross"].FormattedValue.ToString());
             QTY = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["QTY"].FormattedValue.ToString());
-            if (Gross > 0)
+            if (Gross > 0 && QTY != 0)
             {
                 if (!((Gross / QTY) == Rate))
                 {
