@@ -151,6 +151,7 @@ namespace JalroNia.Inventory.Transactions
         
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 // Saving needs a positive grand total and cash at least equal to it; otherwise the
@@ -163,6 +164,7 @@ namespace JalroNia.Inventory.Transactions
                     frmSalesInvoices frm = new frmSalesInvoices("CR", "", "", "CR", "Sales");
                     // The discount and cash passed here come from the text boxes, so they must be
                     // recalculated before saving or the invoice gets stale figures.
+                    inTrans = true;
                     SIInvtransMasterID = frm.SaveSalesBookingToSalesInvoice(InvTransactionMasterID, System.Convert.ToDouble(txtBillDisc.Text), System.Convert.ToDouble(txtCashRcvd.Text), cbPartyID);
 
                     // A returned ID above zero means the invoice was saved; only then is the
@@ -176,6 +178,7 @@ namespace JalroNia.Inventory.Transactions
                             printReceipt();
 
                         DB.CommitTrans();
+                        inTrans = false;
 
                         // Clearing and refreshing after the commit drops the converted booking
                         // from the list and resets the totals for the next one.
@@ -186,12 +189,20 @@ namespace JalroNia.Inventory.Transactions
                     else
                     {
                         DB.RollbackTrans();
+                        inTrans = false;
                         General.SaveUserActions("Failed to Save Sales Invoices with voucher number " + VoucherNumber, "Save", this.FormCode, "");
                         General.ShowMessageBox("Save Sales Invoices", "Sales Invoices could not be saved", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                if (inTrans)
+                {
+                    DB.RollbackTrans();
+                    General.ShowMessageBox("Save Sales Invoices", "Sales Invoices could not be saved: " + ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                }
+            }
         }
         private void txtBillDisc_TextChanged(object sender, EventArgs e)
         {
@@ -225,6 +236,8 @@ namespace JalroNia.Inventory.Transactions
                 // this relies on the text just written, not on a stored double.
                 if (txtRoundOff.Text != "")
                     txtGrandTotal.Text = (System.Convert.ToDouble(txtGrandTotal.Text) + System.Convert.ToDouble(txtRoundOff.Text)).ToString("F");
+
+                txtCashRcvd_TextChanged(txtCashRcvd, EventArgs.Empty);
             }
             catch (Exception) { }
         }
