@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Transactions
                 IT.InventoryLedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount);
                 IT.LedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
                 IT.OrderNumber = 0;
-				IT.OrderNumber = Convert.ToInt32("OBL" + txtRefNo.Text);
+				IT.OrderNumber = Convert.ToInt32(General.Val(txtRefNo.Text));
 				IT.PurchaseInvoiceNumber = "";
                 IT.QuotationNumber = 0;
                 IT.ReferalAgentID = 0;
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Transactions
                 IT.VatAmount = General.Val(lblTotTax.Text);
                 IT.GrandTotal = General.Val(this.lblGrandTotal.Text);
                 IT.FinancialYearID = Convert.ToInt32(General.FINANCIALYEARID);
-                IT.CardOrderNo = Convert.ToInt32("OBL" + this.txtOrderCardNo.Text);
+                IT.CardOrderNo = Convert.ToInt32(General.Val(this.txtOrderCardNo.Text));
                 IT.IsInvoiced = false;
                 retVal = IT.SaveMaster();
             }
