@@ -74,10 +74,10 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                // When the percentage cell is the current cell, the percentage is rederived from
+                // When the discount amount cell is the current cell, the percentage is rederived from
                 // the amount. A zero qty skips this, because rowTotal would be zero and the
                 // division would give NaN or infinity.
-                if (qty > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "DisPer")
+                if (qty > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "discount")
                 {
                     DisPer = (100 * Discount) / rowTotal;
                 }
@@ -98,18 +98,18 @@ namespace JalroNia.Inventory.Transactions
                 double totRate = NetAmt + vatAmt;
 
                 // "rate" is overwritten three times in this method. Only the final value (gross /
-                // unitRate, or "0" when unitRate is zero) is kept, and the zero check avoids a
+                // qty, or "0" when qty is zero) is kept, and the zero check avoids a
                 // division by zero.
                 dgvInventory.Rows[Current_Row].Cells["rate"].Value = rowTotal.ToString("F2");
                 dgvInventory.Rows[Current_Row].Cells["nettotalAmt"].Value = totRate.ToString("F2");
 
-                if (unitRate == 0)
+                if (qty == 0)
                 {
                     dgvInventory.Rows[Current_Row].Cells["rate"].Value = "0";
                 }
                 else
                 {
-                    dgvInventory.Rows[Current_Row].Cells["rate"].Value = (totRate / unitRate).ToString("F2");
+                    dgvInventory.Rows[Current_Row].Cells["rate"].Value = (totRate / qty).ToString("F2");
                 }
 
                 // The summary row must be refreshed before CalculateTotal, which reads the NetAmt
