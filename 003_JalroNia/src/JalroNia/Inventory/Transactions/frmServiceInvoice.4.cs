@@ -79,6 +79,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception Ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(Ex.Message);
             }
         }
 
