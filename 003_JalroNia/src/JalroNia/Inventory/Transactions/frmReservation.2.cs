@@ -516,9 +516,9 @@ namespace JalroNia.Inventory.Transactions
                 Acctrans.ReferenceNumber = txtMannualInvoiceNumber.Text.Trim();
                 Acctrans.Remarks = "";
                 Acctrans.DrCr = "Dr";
-                // The receipt debits only the cash received. Card amounts are not part of this
-                // total.
-                Acctrans.TotalDebit = General.Val(txtCashRcvd.Text); ;
+                // The receipt debits only the cash kept: the cash received less the change handed
+                // back, as the master stores it. Card amounts are not part of this total.
+                Acctrans.TotalDebit = General.Val(txtCashRcvd.Text) - Math.Max(0, General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text));
                 Acctrans.TotalCredit = 0;
                 Acctrans.TotDiscount = 0;
                 Acctrans.TransactionDate = dtpTransDate.Value;

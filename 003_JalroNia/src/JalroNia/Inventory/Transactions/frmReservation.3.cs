@@ -37,7 +37,7 @@ namespace JalroNia.Inventory.Transactions
                    TD.LedgerID = Convert.ToInt64(General.COUNTERWISECASHLEDGERID);
                }
                TD.RelatedLedgerID = Convert.ToInt64(cbParty.SelectedValue);
-               TD.Amount = General.Val(txtCashRcvd.Text);
+               TD.Amount = General.Val(txtCashRcvd.Text) - Math.Max(0, General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text));
                TD.ParticularsLedgerID = TD.RelatedLedgerID;
                ret = TD.Save();
                PartyAccTransDetailID = ret;
@@ -50,7 +50,7 @@ namespace JalroNia.Inventory.Transactions
                    TD.LedgerID = Convert.ToInt64(General.COUNTERWISECASHLEDGERID);
                }
                TD.RelatedLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
-               TD.Amount = General.Val(txtCashRcvd.Text);
+               TD.Amount = General.Val(txtCashRcvd.Text) - Math.Max(0, General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text));
                TD.ParticularsLedgerID = TD.RelatedLedgerID;
                ret = TD.Save();
                PartyAccTransDetailID = ret;
