@@ -572,6 +572,24 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "0|70|20|50" }, rows);
         }
 
+        // Job Track's Save with an amount that is not a number: the window says so and stays open, as with an empty amount.
+        [Fact]
+        public void JobTrackRefusesAnAmountThatIsNotANumber()
+        {
+            string said = null;
+            Ui.Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmJobTracking();
+                form.Show();
+                Get<TextBox>(form, "txtInvoiceNumber").Text = "1";
+                Get<TextBox>(form, "txtAmount").Text = "ten";
+                form.GetType().GetMethod("btnSave_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                said = Get<Control>(form, "lblMessage").Text;
+                form.Close();
+            });
+            Assert.Equal("Invalid Invoice Number or Amount!", said);
+        }
+
         // Sales-Reports > Job Tracking Report > Only Jobtarck: the invoices given to an employee in job tracking, those not
         // delivered under Assigned, those of a finished job under Finished.
         [Fact]

@@ -100,6 +100,30 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Purchase Account|25.0000|0.0000|" + ids[0], "Staff Loans|15.0000|0.0000|" + ids[1], 40.ToString(ZenbeVia.General.GetCurrencyFormat()) }, shown);
         }
 
+        // A charge line edited in the charges window (all ledgers shown, its row clicked, the amount changed, Add): the total is
+        // the new amount, not the old total with the new amount added on top.
+        [Fact]
+        public void AnEditedChargeReplacesItsAmountInTheTotal()
+        {
+            long invoice = SaveVoucher(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "C" + Guid.NewGuid().ToString("N").Substring(0, 6), "1");
+            new IxdeNex.Transaction.InvAccTransactions { InvTransactionMasterID = invoice, LedgerID = 3, Debit = 0, Credit = 25, Remarks = "" }.Save();
+            string total = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmInvAccTransaction(invoice);
+                f.Show();
+                Get<CheckBox>(f, "chkShowAllLedgers").Checked = true;
+                var grid = Get<DataGridView>(f, "dgvTrans");
+                grid.CurrentCell = grid.Rows[0].Cells["LedgerName"];
+                f.GetType().GetMethod("dgvTrans_CellClick", Any).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+                Get<Control>(f, "txtAmount").Text = "30";
+                f.GetType().GetMethod("btnAdd_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                total = Get<Control>(f, "txtTotal").Text;
+                f.Close();
+            });
+            Assert.Equal(30.ToString(ZenbeVia.General.GetCurrencyFormat()), total);
+        }
+
         [Fact]
         public void ThePurchaseWindowsOpenFromTheirMenuItemsWithTheirLists()
         {
