@@ -846,6 +846,40 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 0 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // The same receipt split between cash and card: the card part is a bank receipt of its own, whose total is the card
+        // amount (as its line), and the customer's balance is then nil.
+        [Fact]
+        public void ACreditInvoicesAmountReceivedInCashAndCardGivesTheBankReceiptTheCardAmount()
+        {
+            var product = NewProduct(35);
+            long customer = NewCustomer("Receipt party " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string remarks = null;
+            long bankAccount = ZenbeVia.Settings.AccountsSettings.DefaultBankAccID;   // the bank ledger of the card part (setting BankAccountID)
+            ZenbeVia.Settings.AccountsSettings.DefaultBankAccID = new CydaVo.Masters.AccountLedgers { LedgerName = "Bank " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28, IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            var said = Run(() =>
+            {
+                SaveInvoice(customer, product, "2");
+                var sale = ZenbeVia.DB.ExecuteQuery("SELECT IFNULL(VoucherPrefix, ''), VoucherNumber FROM tblInvTransactionMaster WHERE LedgerID = " + customer).Tables[0].Rows[0];
+                var receipt = new frmRecieptSalesAmount();
+                receipt.Show();
+                Field<Control>(receipt, "txtVrPrefix").Text = sale[0].ToString();
+                Field<Control>(receipt, "txtVoucherNumber").Text = sale[1].ToString();
+                Call(receipt, "btnShow_Click", null, EventArgs.Empty);
+                Field<Control>(receipt, "txtCashAmount").Text = "40";
+                Field<Control>(receipt, "txtBankAmount").Text = "30";
+                Call(receipt, "btnSave_Click", null, EventArgs.Empty);
+                remarks = "Sales Receipt :" + sale[0] + "." + sale[1];
+                receipt.Close();
+            });
+            ZenbeVia.Settings.AccountsSettings.DefaultBankAccID = bankAccount;
+            Assert.Contains("**Receipt created sucessfully**", said);
+            var bank = ZenbeVia.DB.ExecuteQuery("SELECT a.TotalCredit, (SELECT MAX(d.Debit) FROM tblAccTransactionDetails d WHERE d.AccTransactionMasterID = " +
+                "a.AccTransactionMasterID) FROM tblAccTransactionMaster a WHERE a.VoucherType = 'bnk_rct' AND a.Remarks = '" + remarks + "'").Tables[0];
+            Assert.Equal(new[] { "30 30" }, bank.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + Convert.ToDouble(r[1])).ToArray());
+            Assert.Equal("Dr: 0 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
+        }
+
         // The tender dialog of the sales windows (Tender, with the tender dialog on): its cash box cleared (the keypad's
         // cancel) and Apply: the dialog accepts and writes the amounts back to the window.
         [Fact]
