@@ -931,6 +931,51 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(69, ZenbeVia.General.Val(cash));
         }
 
+        // The cash tender's button of a picked order, clicked again, takes the order back out of the tender.
+        [Fact]
+        public void TheCashTenderUnpicksAnOrderWhenItsButtonIsClickedAgain()
+        {
+            long id = SaveSale(NewProduct(20), 2, 20, 0, 8, ZenbeVia.General.VOUCHER_SALES_ORDER);   // 40
+            new InventoryTransactionMaster().UpdateInvTransactionMasterInvoiced(id, false);
+            int picked = -1, left = -1;
+            string grand = null;
+            var shown = Run(() =>
+            {
+                var form = new frmSalesReceiptsGarrirel();
+                form.Show();
+                var mine = Field<Panel>(form, "pnlVouchers").Controls.OfType<Button>().Single(b => Convert.ToString(b.Tag) == id.ToString());
+                var grid = Field<DataGridView>(form, "dgvSelectedVouchers");
+                Call(form, "ActiveButton_Click", mine, EventArgs.Empty);
+                picked = grid.Rows.Count;
+                Call(form, "ActiveButton_Click", mine, EventArgs.Empty);
+                left = grid.Rows.Count;
+                grand = Field<TextBox>(form, "txtGrandTotal").Text;
+                form.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { 1, 0 }, new[] { picked, left });
+            Assert.Equal(0, ZenbeVia.General.Val(grand));
+        }
+
+        // The cash tender's keypad, after the round-off box is entered, types into the round-off, not the bill discount.
+        [Fact]
+        public void TheCashTendersKeypadTypesIntoTheRoundOffBoxEntered()
+        {
+            string round = null, discount = null;
+            var shown = Run(() =>
+            {
+                var form = new frmSalesReceiptsGarrirel();
+                form.Show();
+                Call(form, "txtRoundAmount_Enter", null, EventArgs.Empty);
+                Call(form, "btnKeypad5_Click", null, EventArgs.Empty);
+                round = Field<TextBox>(form, "txtRoundAmount").Text;
+                discount = Field<TextBox>(form, "txtBillDisc").Text;
+                form.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "5", "0.00" }, new[] { round, discount });
+        }
+
         // A service job (Inventory > Transactions > Service) booked from its window: the service (an item of type Service,
         // its rate), the customer's mobile, the item's serial number and complaints; one without a mobile is refused with
         // the window's message. Found again by its job number (its service and customer selected), edited, found with the
