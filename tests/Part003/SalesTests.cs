@@ -659,6 +659,35 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(34.5, ZenbeVia.General.Val(total));
         }
 
+        // In the sales detail view, a bill discount given after the cash received is entered brings the change to give
+        // (balance to pay) down to the new grand total's: 34.50 less 4.50 is 30.00, so 50.00 received leaves 20.00.
+        [Fact]
+        public void ADiscountGivenAfterTheCashInTheSalesViewUpdatesTheChange()
+        {
+            long number = 800000000 + new Random().Next(99999999);
+            long booking = SaveSale(NewProduct(10), 3, 10, 4.5, number, "Sales Booking");
+            string grand = null, balance = null;
+            var said = Run(() =>
+            {
+                var form = new frmSalesView();
+                form.Show();
+                Call(form, "btnView_Click", null, EventArgs.Empty);
+                var grid = Field<DataGridView>(form, "dgvSalesView");
+                var mine = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["tmInvTransactionMasterID"].Value) == booking);
+                grid.ClearSelection();
+                mine.Selected = true;
+                Call(form, "dgvSalesView_CellClick", null, null);
+                Field<TextBox>(form, "txtCashRcvd").Text = "50";
+                Field<TextBox>(form, "txtBillDisc").Text = "4.5";
+                grand = Field<TextBox>(form, "txtGrandTotal").Text;
+                balance = Field<TextBox>(form, "txtBalanceToPay").Text;
+                form.Close();
+            });
+            Assert.Empty(said);
+            Assert.Equal(30, ZenbeVia.General.Val(grand));
+            Assert.Equal(20, ZenbeVia.General.Val(balance));
+        }
+
         // The sales receipt (Inventory > Transactions > Sales Receipt) shows the day's unpaid invoices as buttons (prefix and
         // amount); a button picks its bill into the receipt, whose net total is then the bill's. The day's sales returns
         // show in the return panel as buttons with their number and amount.
