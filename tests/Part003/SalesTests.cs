@@ -214,6 +214,32 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // Under the KSA e-invoice in country 1, a customer without a VAT number counts as B2C; its invoice is saved (a B2C
+        // customer only must not carry a VAT number).
+        [Fact]
+        public void AB2CCustomersInvoiceWithoutAVatNumberIsSavedUnderTheKSAEInvoice()
+        {
+            var product = NewProduct(40);
+            long customer = NewCustomer("B2C party " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            bool ksa = ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice;
+            int country = ZenbeVia.Settings.MainSettings.CountryID;
+            string company = ZenbeVia.CompanyProfile.RegisteredName, trn = ZenbeVia.CompanyProfile.TaxRegNo;
+            ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice = true;
+            ZenbeVia.Settings.MainSettings.CountryID = 1;
+            ZenbeVia.CompanyProfile.RegisteredName = "Test Trading";
+            ZenbeVia.CompanyProfile.TaxRegNo = "300000000000003";
+            List<string> shown;
+            try { shown = Run(() => SaveInvoice(customer, product, "3")); }
+            finally
+            {
+                ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice = ksa; ZenbeVia.Settings.MainSettings.CountryID = country;
+                ZenbeVia.CompanyProfile.RegisteredName = company; ZenbeVia.CompanyProfile.TaxRegNo = trn;
+            }
+            var saved = ZenbeVia.DB.ExecuteQuery("SELECT GrandTotal FROM tblInvTransactionMaster WHERE LedgerID = " + customer).Tables[0];
+            Assert.True(saved.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(120, Convert.ToDouble(saved.Rows[0][0]));
+        }
+
         // A customer whose party keeps a credit limit of 100: once an invoice of 120 puts its balance past it, choosing it in a new
         // invoice warns that the limit is exceeded.
         [Fact]
