@@ -121,13 +121,13 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.ShowAutoSummary = false;
             if (!UseProductCode)
             {
-                // Val turns the cell text into a number, so "0123" is matched as "123". This
-                // filter string has no closing quote.
-                dataView.RowFilter = "ProductCode like '" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString());
+                // Val turns the cell text into a number, so "0123" is matched as "123". The
+                // number is enclosed in quotes in the filter string.
+                dataView.RowFilter = "ProductCode like '" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString()) + "'";
             }
             else
             {
-                dataView.RowFilter = "ProductCode like N'" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "ProductCode like N'" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
             }
 
             dtwd = dataView.ToTable();
@@ -138,7 +138,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtwd.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = "ProductName like N'" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "ProductName like N'" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
                 dtwd = dataView.ToTable();
             }
             // A match by auto or manual barcode marks the row as a barcode line. The Rate column
@@ -147,14 +147,14 @@ namespace JalroNia.Inventory.Transactions
             if (dtwd.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = "AutoBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "AutoBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
                 dtwd = dataView.ToTable();
                 if (dtwd.Rows.Count > 0) IsBarcodeAndQty = true;
             }
             if (dtwd.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = "ManualBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "ManualBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
                 dtwd = dataView.ToTable();
                 if (dtwd.Rows.Count > 0) IsBarcodeAndQty = true;
             }
@@ -165,21 +165,21 @@ namespace JalroNia.Inventory.Transactions
             if (dtwd.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = "AlternateBarCode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "AlternateBarCode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
                 dtwd = dataView.ToTable();
                 if (dtwd.Rows.Count > 0) IsWeighingBarCode = true;
             }
             if (dtwd.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = "AutoBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "AutoBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
                 dtwd = dataView.ToTable();
                 if (dtwd.Rows.Count > 0) IsWeighingBarCode = true;
             }
             if (dtwd.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = "AutoBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString() + "'";
+                dataView.RowFilter = "AutoBarcode like '" + dgvInventory.CurrentRow.Cells["AutoBarCode"].Value.ToString().Replace("'", "''") + "'";
                 dtwd = dataView.ToTable();
             }
 
