@@ -666,10 +666,10 @@ namespace JalroNia.Inventory.Transactions
             DataView dv = new DataView();
             dv = Ds.Tables[0].DefaultView;
             // The first non-party account line of the transaction is taken as the sales account.
-            // With no such line, Rows[0] throws.
+            // With no such line, the sales account ID stays 0.
             dv.RowFilter = " IsPartyAccount = 0 ";
             Int64 SalesAccountID = 0;
-            SalesAccountID = Convert.ToInt64(dv.ToTable().Rows[0]["AccountLedgerID"].ToString());
+            if (dv.Count > 0) SalesAccountID = Convert.ToInt64(dv.ToTable().Rows[0]["AccountLedgerID"].ToString());
 
             JalroNia.Accounts.Transactions.frmBillwise frmBW = new JalroNia.Accounts.Transactions.frmBillwise(BillwiseString, ZenbeVia.General.Val(lblGrandTotal.Text), cbParty.SelectedValue.ToString(), "SAL", cbParty.Text,SalesAccountID);
             frmBW.ShowDialog();
