@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions
 
 
 
-            if (DetailID != 0 && MasterID1 != 0) { }
+            if ((DetailID != 0 || chkNonInventoryService.Checked == true) && MasterID1 != 0) { }
             else
             {
                 RetValue = 0;
@@ -155,7 +155,7 @@ namespace JalroNia.Inventory.Transactions
 
                 
                 IM.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
-                IM.TotalDiscount = dgvInventory.CalculateColumnSum(dgvTxtDiscPercentage.Name);
+                IM.TotalDiscount = dgvInventory.CalculateColumnSum(dgvTxtDiscAmount.Name);
                 IM.VatAmount = General.Val(lblTotTax.Text);
                 IM.GrandTotal = General.Val(lblGrandTotal.Text);
 
