@@ -32,14 +32,14 @@ namespace JalroNia.Inventory.Transactions
                 //Rate			
                 MRPRate = General.Val(dgvInventory.CurrentRow.Cells[colMRPRate.Name].FormattedValue.ToString());
                 // When the MRP cell itself was just edited, its entered value is treated as
-                // tax-inclusive and stored back as the tax-exclusive rate, e.g. 118 at 18% becomes
+                // tax-inclusive and stored in the Rate cell as the tax-exclusive rate, e.g. 118 at 18% becomes
                 // 100.00. Any other edit rebuilds the MRP cell from Rate times the tax factor
                 // instead.
                 if (MRPRate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == colMRPRate.Name)
                 {
                     // Tax factor from the IGST percent, e.g. 5% gives 1.05.
                     double TaxFactor = 1 + ((IGSTPercent) / 100);
-                    dgvInventory.CurrentRow.Cells[colMRPRate.Name].Value = Math.Round(MRPRate / TaxFactor, 2).ToString();
+                    dgvInventory.CurrentRow.Cells[colRate.Name].Value = Math.Round(MRPRate / TaxFactor, 2).ToString();
                 }
                 else
                 {
