@@ -200,6 +200,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else
                     {
+                        DB.RollbackTrans();
                         return;
                     }
                 }
@@ -253,8 +254,10 @@ namespace JalroNia.Inventory.Transactions
                     General.ShowMessageBox("Error Occured while Saving Service Details", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DB.RollbackTrans();
+                General.ShowMessageBox("Error Occured while Saving Service Details " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -290,6 +293,12 @@ namespace JalroNia.Inventory.Transactions
         {
             string isWty = "0";
             if (chkIsWarrantAgentTransfer.Checked) isWty = "1";
+            long agentJobNo;
+            if (cbAgents.SelectedValue == null || !long.TryParse(txtJobNoAgent.Text, out agentJobNo))
+            {
+                General.ShowMessageBox("Please Select the Agent and Job Number! ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
             // UpdateServicesForAgentTransfer returns a positive id on success. It runs without the
             // transaction used by the service save.
             Double InvoiceIDAfterSave = Obj.UpdateServicesForAgentTransfer(Convert.ToInt64(txtJobNoAgent.Text), Convert.ToInt64(cbAgents.SelectedValue.ToString())
