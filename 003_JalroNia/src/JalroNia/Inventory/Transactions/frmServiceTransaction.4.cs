@@ -249,12 +249,27 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // UpdateToClosed must return a positive ID. That ID is then passed to Save for
                     // the accounting entries.
-                    SaveID = Obj.UpdateToClosed(Convert.ToInt64("0" + txtJobNoinvoice.Text), cbClosingRemarks.Text, Convert.ToDouble(txtInvoiceUnitRate.Text), dtpInvoiceDate.Value.Date, Convert.ToInt32(cbInvoiceCustomers.SelectedValue), txtInvoiceRemarks.Text, txtInvoiceRemarks2.Text);
+                    try
+                    {
+                        SaveID = Obj.UpdateToClosed(Convert.ToInt64("0" + txtJobNoinvoice.Text), cbClosingRemarks.Text, Convert.ToDouble(txtInvoiceUnitRate.Text), dtpInvoiceDate.Value.Date, Convert.ToInt32(cbInvoiceCustomers.SelectedValue), txtInvoiceRemarks.Text, txtInvoiceRemarks2.Text);
+                    }
+                    catch (Exception)
+                    {
+                        SaveID = -1;
+                    }
      
 
                     if (SaveID > 0)
                     {
-                        long Sucess = Save(SaveID);
+                        long Sucess = -1;
+                        try
+                        {
+                            Sucess = Save(SaveID);
+                        }
+                        catch (Exception)
+                        {
+                            Sucess = -1;
+                        }
                         // Commit happens only when the job update, the account master and the
                         // account details have all succeeded.
                         if (Sucess > 0)
@@ -277,10 +292,12 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            ZenbeVia.General.ShowMessageBox("Couldn't save.", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            return;
                         }
 
-                        // This runs on both the committed and the rolled-back path, so the form is
-                        // cleared even when the accounting entries fail.
+                        // This runs only on the committed path. A failed save returns above and
+                        // keeps the entry on screen.
                         ClearInvoiceControlls();
                     }
                     else
@@ -419,7 +436,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else if (e.KeyCode == Keys.Return)
             {
-                if (dgvAgentSearchResult.Visible)
+                if (dgvAgentSearchResult.Visible && dgvAgentSearchResult.Rows.Count > 0)
                 {
                     txtJobNoAgent.Text = dgvAgentSearchResult.Rows[0].Cells["JobNo"].FormattedValue.ToString();
                     LoadAgentDetails();
