@@ -83,12 +83,11 @@ namespace JalroNia.Inventory.Transactions
 
                 Result = ObjAccTransactionMaster.Save();
                 // Save() returning -100 makes this loop set the voucher number again and retry.
-                // The number is re-read from txtJobNoinvoice each time, so it stays the same on
-                // every pass, and the loop ends only when Save() returns something other than
-                // -100.
+                // The number is moved to the next one on each pass, and the loop ends when
+                // Save() returns something other than -100.
                 while (Result == -100)
                 {
-                    ObjAccTransactionMaster.VoucherNumber = System.Convert.ToInt64(General.Val(txtJobNoinvoice.Text));
+                    ObjAccTransactionMaster.VoucherNumber = ObjAccTransactionMaster.VoucherNumber + 1;
                     Result = ObjAccTransactionMaster.Save();
                 }
             }
@@ -200,11 +199,10 @@ namespace JalroNia.Inventory.Transactions
 
                 Result = ObjAccTransactionMaster.Save();
                 // The retry works the same way as in SaveAccMaster. Save() is called again with
-                // the voucher number read again from txtJobNoinvoice, until it returns something
-                // other than -100.
+                // the next voucher number, until it returns something other than -100.
                 while (Result == -100)
                 {
-                    ObjAccTransactionMaster.VoucherNumber = System.Convert.ToInt64(General.Val(txtJobNoinvoice.Text));
+                    ObjAccTransactionMaster.VoucherNumber = ObjAccTransactionMaster.VoucherNumber + 1;
                     Result = ObjAccTransactionMaster.Save();
                 }
             }
