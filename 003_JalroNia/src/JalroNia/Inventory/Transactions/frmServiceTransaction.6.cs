@@ -117,7 +117,7 @@ namespace JalroNia.Inventory.Transactions
             { dv.RowFilter = "BarcodeID=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["BarcodeID"].Value.ToString()); }
             else
             {
-                dv.RowFilter = "Itemcode='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString()
+                dv.RowFilter = "Itemcode='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString().Replace("'", "''")
                     + "' and IsSalesitem = 1";
             }
             DataTable dt = dv.ToTable();
@@ -126,19 +126,19 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Product_Code='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString() + "' and IsSalesitem = 1";
+                dv.RowFilter = "Product_Code='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString().Replace("'", "''") + "' and IsSalesitem = 1";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Itemcode='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString() + "' and IsSalesitem = 1";
+                dv.RowFilter = "Itemcode='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString().Replace("'", "''") + "' and IsSalesitem = 1";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "product_NAME='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString() + "' and IsSalesitem = 1";
+                dv.RowFilter = "product_NAME='" + dgvInventory.CurrentRow.Cells[ZenbeVia.TransactionColumnTypes.Code].Value.ToString().Replace("'", "''") + "' and IsSalesitem = 1";
                 dt = dv.ToTable();
             }
             #endregion
