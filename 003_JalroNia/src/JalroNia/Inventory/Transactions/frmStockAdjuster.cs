@@ -25,7 +25,7 @@ namespace JalroNia.Inventory.Transactions
         private int ExcessGodownID = 1;
         private int ShortageGodownID = 1;
         /// <summary>
-        /// These are loaded once in Load and used as the voucher numbers for every save made on
+        /// These are loaded once in Load and advanced after each committed save made on
         /// this form.
         /// </summary>
         private long ExcessVrNo = 1;
@@ -238,6 +238,7 @@ namespace JalroNia.Inventory.Transactions
                     // Each voucher is committed or rolled back on its own. A stored excess voucher
                     // stays committed even if the shortage voucher that follows fails.
                     DB.CommitTrans();
+                    ExcessVrNo++;
                     // The grid is cleared only after a voucher succeeds. When both kinds of row
                     // exist, the shortage rows have already been copied into their table by this
                     // point.
@@ -255,6 +256,7 @@ namespace JalroNia.Inventory.Transactions
                 if (ShortageStatus > 0)
                 {
                     DB.CommitTrans();
+                    ShortageVrNo++;
                     this.dgvStockAdjuster.Rows.Clear();
                 }
                 else
@@ -343,8 +345,8 @@ namespace JalroNia.Inventory.Transactions
                     // Prefixing "0" turns a null selection into "0" and so into 0. A value of 7
                     // becomes "07", which is still 7.
                     objResult.ToWarehouseID = Convert.ToInt64("0" + this.cbWareHouse.SelectedValue);
-                    // The voucher numbers come from the lookup in Load and are not changed after a
-                    // save.
+                    // The voucher numbers come from the lookup in Load and are advanced after each
+                    // committed save.
                     objResult.VoucherNumber = ExcessVrNo.ToString();
                     objResult.VoucherPrefix = "";
                     objResult.VoucherType = "Excess Stock";
@@ -421,7 +423,6 @@ namespace JalroNia.Inventory.Transactions
                 Details.MarginAmt = 0;
                 Details.StdSalesPrice = General.Val(dt.Rows[i]["SalesPrice"].ToString());
                 Details.Specification = "";
-                Details.CostPerItem = 0;
                 Details.TotalProfit = 0;
                 Details.BarcodeQty = 0;
                 long WareHouse = 0;
