@@ -43,21 +43,21 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before each new one, so every pass starts from the full
                 // fetched set and not from the last empty result.
                 dvProductDetails.RowFilter = "";
-                dvProductDetails.RowFilter = ZenbeVia.General.ItemName + dgvInventory.CurrentRow.Cells[ProductColumn.Name].Value.ToString() + "'";
+                dvProductDetails.RowFilter = ZenbeVia.General.ItemName + dgvInventory.CurrentRow.Cells[ProductColumn.Name].Value.ToString().Replace("'", "''") + "'";
                 dr = dvProductDetails.ToTable();
             }
             //Search instead like %Product Name%
             if (dr.Rows.Count == 0)
             {
                 dvProductDetails.RowFilter = "";
-                dvProductDetails.RowFilter = ZenbeVia.General.ItemNameLike + dgvInventory.CurrentRow.Cells[ProductColumn.Name].Value.ToString() + "%'";
+                dvProductDetails.RowFilter = ZenbeVia.General.ItemNameLike + dgvInventory.CurrentRow.Cells[ProductColumn.Name].Value.ToString().Replace("'", "''") + "%'";
                 dr = dvProductDetails.ToTable();
             }
             //Search instead like %Product Code%
             if (dr.Rows.Count == 0)
             {
                 dvProductDetails.RowFilter = "";
-                dvProductDetails.RowFilter = ZenbeVia.General.ItemCodeLike + dgvInventory.CurrentRow.Cells[ProductColumn.Name].Value.ToString() + "%'";
+                dvProductDetails.RowFilter = ZenbeVia.General.ItemCodeLike + dgvInventory.CurrentRow.Cells[ProductColumn.Name].Value.ToString().Replace("'", "''") + "%'";
                 dr = dvProductDetails.ToTable();
             }
 
@@ -358,9 +358,9 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.ShowMessageBox("Do you want to clear all fields", MessageHead.CONFIRMATION, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 ClearControls();
+                // The next voucher number is fetched only after the fields are cleared.
+                GetNextVrNo();
             }
-            // The next voucher number is fetched even when the user declines to clear.
-            GetNextVrNo();
         }
         private void ClearControls()
         {
