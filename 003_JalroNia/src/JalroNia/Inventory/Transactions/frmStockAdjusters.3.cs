@@ -74,8 +74,8 @@ namespace JalroNia.Inventory.Transactions
 
                 if (!isEdit)
                 {
-                    Int64 InvTransMasterID = Save();
-                    // Save returns a positive ID only if at least one voucher got both a master
+                    Int64 InvTransMasterID = TrySave();
+                    // Save returns a positive ID only if every voucher it posts got both a master
                     // and a saved detail line; anything else rolls back.
                     if (InvTransMasterID > 0)
                     {
@@ -92,7 +92,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    Int64 InvTransMasterID = Save();
+                    Int64 InvTransMasterID = TrySave();
                     if (InvTransMasterID > 0)
                     {
                         ZenbeVia.DB.CommitTrans();
@@ -110,8 +110,8 @@ namespace JalroNia.Inventory.Transactions
 		/// <summary>
 		/// Posts up to two vouchers from the same grid. Excess quantities go from the adjustment
 		/// store into the chosen warehouse (EXC). Shortage quantities go from the chosen warehouse
-		/// into the loss store (SHT). It returns the ID of the last voucher that fully saved, or -1
-		/// if none did.
+		/// into the loss store (SHT). It returns the ID of the last voucher saved, or -1
+		/// if any voucher failed.
 		/// </summary>
 		private Int64 Save()
 		{
@@ -143,6 +143,14 @@ namespace JalroNia.Inventory.Transactions
 					{
 						VoucherMasterID = InvtransId;
 					}
+					else
+					{
+						return -1;
+					}
+				}
+				else
+				{
+					return -1;
 				}
 			}
 			//Shortage
@@ -158,9 +166,29 @@ namespace JalroNia.Inventory.Transactions
 					{
 						VoucherMasterID = InvtransId;
 					}
+					else
+					{
+						return -1;
+					}
+				}
+				else
+				{
+					return -1;
 				}
 			}
 			return VoucherMasterID;
+		}
+
+		private Int64 TrySave()
+		{
+			try
+			{
+				return Save();
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
 		}
 
 		/// <summary>
