@@ -304,10 +304,10 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            // The success message appears whatever the outcome. It also appears when neither box
-            // was checked, when the user declined, or when a save was rolled back.
+            // The success message appears only when the last save attempted returned a voucher ID.
             progressBar1.Visible = false; lblCount.Visible = false;
-            General.ShowMessageBox("Stock Adjustement Transaction Saved Sucessfully","Success",MessageBoxButtons .OK ,MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            if (result > 0)
+                General.ShowMessageBox("Stock Adjustement Transaction Saved Sucessfully","Success",MessageBoxButtons .OK ,MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
         private long Save1()
         {
@@ -362,6 +362,7 @@ namespace JalroNia.Inventory.Transactions
                 // skipped, so some of these added rows stay empty at the end.
                 this.dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
                 progressBar1.Visible = true;
+                progressBar1.Minimum = 0;
                 progressBar1.Maximum = ds.Tables[0].Rows.Count;
                 progressBar1.Value = 0;
                 for (int count = 0; count < ds.Tables[0].Rows.Count; count++)
