@@ -26,9 +26,9 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (Ds.Tables[0].Rows.Count > 0)
                     {
-                        // Rows are added in one call and then filled by index. This assumes the
-                        // grid starts empty; otherwise rows 0..n-1 would overwrite rows already
-                        // shown.
+                        // The grid is cleared first, then rows are added in one call and filled
+                        // by index.
+                        dgvInventory.Rows.Clear();
                         dgvInventory.Rows.Add(Ds.Tables[0].Rows.Count);
                         for (int k = 0; k < Ds.Tables[0].Rows.Count; k++)
                         {
@@ -93,8 +93,9 @@ namespace JalroNia.Inventory.Transactions
                     General.ShowMessageBox("No records to display", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             // This runs after the try block, so txtData is hidden on every path, including an
             // empty result.
