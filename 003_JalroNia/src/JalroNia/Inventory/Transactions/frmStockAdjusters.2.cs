@@ -317,10 +317,10 @@ namespace JalroNia.Inventory.Transactions
                     // numeric.
                     ItemID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[2].Value);
                     txtData.Text = dgvProduct.CurrentRow.Cells[0].Value.ToString();
-                    LoadProductBatchGrid(ItemID);
+                    bool hasBatches = LoadProductBatchGrid(ItemID);
                     // The batch list takes focus only when there are batches; otherwise the
                     // product list stays visible.
-                    if (dgvProductBatches.Rows.Count > 0)
+                    if (hasBatches)
                     {
                         pnlProductBatches.Visible = true; dgvProductBatches.Visible = true;
                         dgvProductBatches.Focus(); dgvProduct.Visible = false;

@@ -353,12 +353,12 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentRow.Cells[ColumnKeys.PRODUCT].Value = dgvProduct.Rows[selectedDgvIndex].Cells[ColumnKeys.PRODUCTNAME].Value;
                             dgvInventory.CurrentRow.Cells[ColumnKeys.PRODUCTID].Value = dgvProduct.Rows[selectedDgvIndex].Cells[ColumnKeys.PRODUCTID].Value;
                             productId = Convert.ToInt64(dgvProduct.Rows[selectedDgvIndex].Cells[ColumnKeys.PRODUCTID].Value);
-                            LoadProductBatchGrid(productId);
+                            bool hasBatches = LoadProductBatchGrid(productId);
                             dgvInventory.CurrentRow.Cells[ColumnKeys.PRODUCT].Value = productName;
                             // The batch panel opens only when the product has batches in the
                             // selected warehouse. If there are none, or the batch query failed,
                             // the product list stays visible and the line is left without a batch.
-                            if (dgvProductBatches.Rows.Count > 0)
+                            if (hasBatches)
                             {
                                 pnlProductBatches.Visible = true;
                                 dgvProductBatches.Visible = true;
