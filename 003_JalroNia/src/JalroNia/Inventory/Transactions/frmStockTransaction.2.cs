@@ -67,21 +67,21 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared first so each fallback matches the full result set, not
                 // the rows left by the last filter.
                 dvGetProducts.RowFilter = "";
-                dvGetProducts.RowFilter = " ProductCode ='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString().Replace("'", "''") + "'";
+                dvGetProducts.RowFilter = " ProductCode ='" + dgvInventory.CurrentRow.Cells[Cols.Code].FormattedValue.ToString().Replace("'", "''") + "'";
                 dtProd = dvGetProducts.ToTable();
             }
 
             if (dtProd.Rows.Count == 0)
             {
                 dvGetProducts.RowFilter = "";
-                dvGetProducts.RowFilter = " HSNCode ='" + dgvInventory.CurrentRow.Cells[Cols.HSNCODE].Value.ToString().Replace("'", "''") + "'";
+                dvGetProducts.RowFilter = " HSNCode ='" + dgvInventory.CurrentRow.Cells[Cols.HSNCODE].FormattedValue.ToString().Replace("'", "''") + "'";
                 dtProd = dvGetProducts.ToTable();
             }
 
             if (dtProd.Rows.Count == 0)
             {
                 dvGetProducts.RowFilter = "";
-                dvGetProducts.RowFilter = " OldProductCode ='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString().Replace("'", "''") + "'";
+                dvGetProducts.RowFilter = " OldProductCode ='" + dgvInventory.CurrentRow.Cells[Cols.Code].FormattedValue.ToString().Replace("'", "''") + "'";
                 dtProd = dvGetProducts.ToTable();
             }
 
@@ -165,9 +165,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 dgvInventory.CurrentRow.Cells[Cols.Qty].Value = AddQty;
             }
-            dgvInventory.CurrentRow.Cells[Cols.MFGDATE].Value = General.Val(dtProd.Rows[0]["IsMfgDateMandatory"].ToString()).ToString("dd/MM/yyyy");
-            dgvInventory.CurrentRow.Cells[Cols.EXPDATE].Value = General.Val(dtProd.Rows[0]["IsExpDateMandatory"].ToString()).ToString("dd/MM/yyyy");
-            dgvInventory.CurrentRow.Cells[Cols.SlNo].Value = General.Val(dtProd.Rows[0]["IsSerialNoMandatory"].ToString()).ToString("dd/MM/yyyy");
+            dgvInventory.CurrentRow.Cells[Cols.MFGDATE].Value = General.Val(dtProd.Rows[0]["IsMfgDateMandatory"].ToString()).ToString();
+            dgvInventory.CurrentRow.Cells[Cols.EXPDATE].Value = General.Val(dtProd.Rows[0]["IsExpDateMandatory"].ToString()).ToString();
+            dgvInventory.CurrentRow.Cells[Cols.SlNo].Value = General.Val(dtProd.Rows[0]["IsSerialNoMandatory"].ToString()).ToString();
             dgvInventory.CurrentRow.Cells[Cols.BarCodePrice].Value = (General.Val(dtProd.Rows[0]["Price1"].ToString())).ToString(Settings.InventorySettings.SalePriceDecimal);
 
             // A unit barcode hit keeps whatever cost and sale rate the row already holds. Only
