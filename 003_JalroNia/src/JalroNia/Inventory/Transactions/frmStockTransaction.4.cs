@@ -169,9 +169,17 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The master id is returned only when every detail line saved, so a partial set of
                 // lines never gets committed by the caller.
-                if (SaveInvTransDetails(masterid) > 0)
+                try
                 {
-                    RetVal = masterid;
+                    if (SaveInvTransDetails(masterid) > 0)
+                    {
+                        RetVal = masterid;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    RetVal = -1;
+                    Msg += "Error In Details Save : " + ex.Message + Environment.NewLine;
                 }
 
                 //ILR Sale , Update Converted ILRSTIN and ILRSTRET    
@@ -290,6 +298,7 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception ex)
             {
                 RetVal = 0;
+                Msg += "Error In Invoice Master Save : " + ex.Message + Environment.NewLine;
             }
             return RetVal;
         }
