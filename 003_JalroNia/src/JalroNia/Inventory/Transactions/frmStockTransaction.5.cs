@@ -26,8 +26,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 // For this database and voucher type, the prefix is the short name of the source
                 // warehouse. Parsing ignores the leading spaces, so they do not change the ID that
-                // is read.
-                VoucherPrefix = new IxdeNex.Masters.Warehouse().GetWarehouseShortname(Convert.ToInt32("  " + cbFromGoDown.SelectedValue));
+                // is read. A blank selection reads as zero.
+                VoucherPrefix = new IxdeNex.Masters.Warehouse().GetWarehouseShortname(Convert.ToInt32(ZenbeVia.General.Val("  " + cbFromGoDown.SelectedValue)));
                 txtVrPrefix.Text = VoucherPrefix;
             }
             //We need to store the VoucherNo due to call in ClearControls
@@ -139,10 +139,10 @@ namespace JalroNia.Inventory.Transactions
                                 btnEdit.Enabled = btnDelete.Enabled = false;
                                 lblApprovalStatus.Text = "Approved Voucher";
                             }
-                            // This check runs after the approval check and also matches when
-                            // GatePassNo is "NA", so in that case the final label is "Disabled
+                            // This check only runs when the approval check did not match, so a
+                            // "NA" voucher without stock update is labelled "Disabled
                             // Trasaction".
-                            if (GatePassNo == "NA")
+                            else if (GatePassNo == "NA")
                             {
                                 btnEdit.Enabled = btnDelete.Enabled = false;
                                 lblApprovalStatus.Text = "Disabled Trasaction";
