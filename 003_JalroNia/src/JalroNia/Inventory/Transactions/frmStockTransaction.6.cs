@@ -347,9 +347,8 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.Rows[iRows].Cells["ExpiryDate"].Value = "";
                                     dgvInventory.Rows[iRows].Cells["PackSize"].Value = dsLoadReqDetails.Tables[0].Rows[iRows]["PackSize"].ToString();
                                     dgvInventory.Rows[iRows].Cells["Qty"].Value = ZenbeVia.General.Val(dsLoadReqDetails.Tables[0].Rows[iRows]["Qty"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
-                                    // The tax id column receives the request's VAT amount, not an
-                                    // id.
-                                    dgvInventory.Rows[iRows].Cells["PrdTaxID"].Value = ZenbeVia.General.Val(dsLoadReqDetails.Tables[0].Rows[iRows]["VATAmount"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                                    // The VAT amount column receives the request's VAT amount.
+                                    dgvInventory.Rows[iRows].Cells["VATAmount"].Value = ZenbeVia.General.Val(dsLoadReqDetails.Tables[0].Rows[iRows]["VATAmount"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                                     dgvInventory.Rows[iRows].Cells["CSTAmount"].Value = ZenbeVia.General.Val(dsLoadReqDetails.Tables[0].Rows[iRows]["CSTAmount"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                                     dgvInventory.Rows[iRows].Cells["VATPercentage"].Value = ZenbeVia.General.Val(dsLoadReqDetails.Tables[0].Rows[iRows]["VATPercent"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                                     dgvInventory.Rows[iRows].Cells["CSTPercentage"].Value = ZenbeVia.General.Val(dsLoadReqDetails.Tables[0].Rows[iRows]["CSTPercent"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
