@@ -74,7 +74,11 @@ namespace JalroNia.Inventory.Transactions
                         xlWorkBook.Close(Type.Missing, Type.Missing, Type.Missing);
                     if (xlApp != null) xlApp.Quit();
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 #endregion Read EXEL Data
 
                 string strStock = "", strPPrice = "";
@@ -112,7 +116,12 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 ZenbeVia.General.ShowMessageBox("EXEL file Imported Successfully", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
         private void btnRemoveLine_Click(object sender, EventArgs e)
