@@ -156,12 +156,12 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.CurrentRow.Cells["ProductName"].Value =
                                         dgvProduct.Rows[rowIndex].Cells["ProductName"].Value;
                                     productId = Convert.ToInt64(dgvProduct.Rows[rowIndex].Cells["ProductID"].Value);
-                                    LoadProductBatchGrid(productId);
+                                    bool batchesLoaded = LoadProductBatchGrid(productId);
                                     dgvInventory.CurrentRow.Cells["Description"].Value = productName;
                                     // The batch panel opens only when LoadProductBatchGrid
                                     // actually bound rows. The product list is hidden so Down and
                                     // Enter then act on the batches.
-                                    if (dgvProductBatches.Rows.Count > 0)
+                                    if (batchesLoaded)
                                     {
                                         pnlProductBatches.Visible = true;
                                         dgvProductBatches.Visible = true;
@@ -224,11 +224,9 @@ namespace JalroNia.Inventory.Transactions
                                 Double unitQty = new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["ProductBatchID"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value.ToString()));
 
                                 actualQty = actualQty * unitQty;
-                                // The quantity already in the row is added to the typed quantity
-                                // in base units, so the check is against what this row would hold
-                                // in total. For example, 2 typed in a unit of 12 with 6 already in
-                                // the cell gives 30, and an open order of 24 triggers the prompt.
-                                actualQty = actualQty + General.Val(dgvInventory.CurrentRow.Cells["Quantity"].FormattedValue);
+                                // The typed quantity in base units replaces what the row holds,
+                                // so it alone is checked. For example, 3 typed in a unit of 12
+                                // gives 36, and an open order of 24 triggers the prompt.
                                 if (actualQty > General.Val(dgvInventory.CurrentRow.Cells["OpenSalesOrderQuantity"].FormattedValue))
                                 {
                                     // The user may go past the open sales order quantity. No is
@@ -258,7 +256,7 @@ namespace JalroNia.Inventory.Transactions
                             // If there is none, it goes to the first writable column of the next
                             // row.
                             var rowIndex1 = dgvInventory.GetNextVisibleColumn("Button", dgvInventory.CurrentCell.ColumnIndex);
-                            dgvInventory.CurrentCell.Value = ZenbeVia.General.Val(txtData.Text).ToString(ZenbeVia.General.GetCurrencyFormat());
+                            dgvInventory.CurrentCell.Value = txtData.Text;
                             
                             if (rowIndex1 != -1)
                             {
