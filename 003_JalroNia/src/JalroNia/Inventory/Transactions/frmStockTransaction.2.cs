@@ -196,9 +196,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.CurrentCell.RowIndex + 1];
             }
-            // Save is enabled only for users with add rights on this form. Otherwise its state is
-            // left unchanged.
-            if (UserRights.HasAddRight(FormCode))
+            // Save is enabled only for users with add rights on this form in an open financial
+            // year. Otherwise its state is left unchanged.
+            if (UserRights.HasAddRight(FormCode) && General.FINACIALYEARSTATUS != "CLOSED")
                 btnSave.Enabled = true;
 
             dgvInventory.ShowAutoSummary = showAutoSummary;

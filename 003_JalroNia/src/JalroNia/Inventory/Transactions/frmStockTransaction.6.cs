@@ -371,8 +371,9 @@ namespace JalroNia.Inventory.Transactions
                                 // After filling, the cursor moves to the first free row so the
                                 // user can keep adding items below the loaded ones.
                                 dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.FirstFreeRow];
-                                // Save is enabled only for users with add rights on this form.
-                                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                                // Save is enabled only for users with add rights on this form in
+                                // an open financial year.
+                                if (ZenbeVia.UserRights.HasAddRight(FormCode) && ZenbeVia.General.FINACIALYEARSTATUS != "CLOSED")
                                     this.btnSave.Enabled = true;
                             }
                 }

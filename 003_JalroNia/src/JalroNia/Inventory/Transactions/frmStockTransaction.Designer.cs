@@ -219,7 +219,7 @@ namespace JalroNia.Inventory.Transactions
 
             GetNextVrNo();
 
-            if (ZenbeVia.UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
+            if (ZenbeVia.UserRights.HasAddRight(this.FormCode) && ZenbeVia.General.FINACIALYEARSTATUS != "CLOSED") btnSave.Enabled = true;
         }
 
         private void lblApprovalStatus_Click(object sender, EventArgs e)

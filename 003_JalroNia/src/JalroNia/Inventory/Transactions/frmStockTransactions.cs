@@ -276,9 +276,9 @@ namespace JalroNia.Inventory.Transactions
             GetNextVrNo();
             isEdit = false;
             btnEdit.Enabled = btnDelete.Enabled = btnPrint.Enabled = false;
-            // Save is enabled only for users with add rights. Edit, delete and print stay off
-            // until the new voucher exists.
-            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            // Save is enabled only for users with add rights in an open financial year. Edit,
+            // delete and print stay off until the new voucher exists.
+            if (UserRights.HasAddRight(FormCode) && General.FINACIALYEARSTATUS != "CLOSED") btnSave.Enabled = true;
             EnableControls();
             txtData.Visible = false;
             pnlProductBatches.Visible = false;
