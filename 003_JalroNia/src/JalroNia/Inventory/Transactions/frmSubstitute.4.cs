@@ -87,10 +87,9 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("000" + dsInvMaster.Tables[0].Rows[0]["DeliveryBoyID"].ToString());
                         txtGatePassNo.Text = dsInvMaster.Tables[0].Rows[0]["BillNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                        // This reparses the combo's current value instead of reading a column, so
-                        // the vehicle shown is whatever was selected before the load, not the
-                        // saved one.
-                        cbVehicle.SelectedValue = Convert.ToInt32("000" + cbVehicle.SelectedValue);
+                        // The saved vehicle is read from the row; the "000" prefix lets an empty
+                        // value parse as 0.
+                        cbVehicle.SelectedValue = Convert.ToInt32("000" + dsInvMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = dsInvMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                         cbWarehouse.SelectedValue = dsInvMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
                         isPostedTransaction = Convert.ToBoolean(dsInvMaster.Tables[0].Rows[0]["isPosted"].ToString());
