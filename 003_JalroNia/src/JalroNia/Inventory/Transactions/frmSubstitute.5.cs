@@ -185,6 +185,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                 {
+                    dgvInventory.ShowAutoSummary = ShowAutoSummaryState;
                     ShowProductSearchPopupWindow("Code"); return;
                 }
             }
@@ -211,6 +212,7 @@ namespace JalroNia.Inventory.Transactions
                     UC = ZenbeVia.General.Val(dt.Rows[0]["UnitConversion"].ToString());
                 else if (dt.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = ShowAutoSummaryState;
                     return;
                 }
             }
@@ -218,6 +220,7 @@ namespace JalroNia.Inventory.Transactions
             { 
                 if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                 {
+                    dgvInventory.ShowAutoSummary = ShowAutoSummaryState;
                     ShowProductSearchPopupWindow("Code"); return;
                 } 
             }
@@ -228,6 +231,7 @@ namespace JalroNia.Inventory.Transactions
                 LoadBatchGridToShowMultiProducts(
                     Convert.ToInt64(dt.Rows[0]["ItemLocationMasterID"].ToString()),
                     dt.Rows[0]["ItemCode"].ToString() + " GRNDate " + dt.Rows[0]["Barcode"].ToString());
+                dgvInventory.ShowAutoSummary = ShowAutoSummaryState;
             }
             else
                 if (dt.Rows.Count == 1)
@@ -236,7 +240,10 @@ namespace JalroNia.Inventory.Transactions
                 // current row untouched.
                 if (chkDuplicationMessage.Checked)
                     if (CheckDuplicateItem(dt.Rows[0][DbT.AutoBarcode].ToString(), dt.Rows[0][DbT.UnitID].ToString()))
+                    {
+                        dgvInventory.ShowAutoSummary = ShowAutoSummaryState;
                         return;
+                    }
                 dgvInventory.CurrentRow.Cells[HC.ProductCode].Value = dt.Rows[0]["ItemCode"].ToString();
                 dgvInventory.CurrentRow.Cells[HC.BarCode].Value = dt.Rows[0][DbT.BarCode].ToString();
                 dgvInventory.CurrentRow.Cells[HC.ItemLocationMasterID].Value = dt.Rows[0]["ItemLocationMasterID"].ToString();
@@ -344,6 +351,7 @@ namespace JalroNia.Inventory.Transactions
                     // value was typed into, so it can be entered again.
                     dgvInventory.CurrentRow.Cells[HC.AutoBarcode].Value = "";
                     dgvInventory.CurrentRow.Cells[HC.ProductCode].Value = "";
+                    dgvInventory.ShowAutoSummary = ShowAutoSummaryState;
                     if (!UseProductCode)
                     {
                         dgvInventory.CurrentCell = dgvInventory[HC.BarCode, dgvInventory.CurrentCell.RowIndex];
