@@ -203,10 +203,10 @@ namespace JalroNia.Inventory.Transactions
                 // The redeemed amount is also copied into the bill discount, so redeeming lowers
                 // the bill by the same figure.
                 this.txtBillDiscount.Text = this.txtRedeem.Text;
-                // Sets the added amount to the grand total divided by the redeemed amount, not a
-                // percentage of it. For example, a total of 500 with 50 redeemed gives 10. The
+                // Sets the added amount to the grand total times the configured percentage over
+                // 100. For example, a total of 500 at 2 percent gives 10. The
                 // balance below reads this new value.
-                this.txtAddPrvAmount.Text = (General.Val(this.lblGrandTotal.Text) / General.Val(this.txtRedeem.Text)).ToString();
+                this.txtAddPrvAmount.Text = ((General.Val(this.lblGrandTotal.Text)) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 this.txtPBalance.Text = ((General.Val(this.txtPrevOldBalance.Text)) + (General.Val(this.txtAddPrvAmount.Text)) - (General.Val(this.txtRedeem.Text))).ToString();
             }
         }
