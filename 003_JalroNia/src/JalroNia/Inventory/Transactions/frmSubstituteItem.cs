@@ -141,6 +141,10 @@ namespace JalroNia.Inventory.Transactions
                     {
                         this.objslsTaxInvoice.LoadProductDetailsByAutoBarcode(false);
                     }
+                    else if (this.Formtype == "SALSGSTINV")
+                    {
+                        this.frmGSTSales.LoadProductDetailsByAutoBarcode(false);
+                    }
                     else
                     {
                         this.objsls.LoadProductDetailsByAutoBarcode(false);
@@ -198,6 +202,10 @@ namespace JalroNia.Inventory.Transactions
                             this.dgvSubProducts.CurrentCell = null;
                             this.dgvSubProducts.Rows[row.Index].Visible = false;
                         }
+                    }
+                    else
+                    {
+                        this.dgvSubProducts.Rows[row.Index].Visible = true;
                     }
                 }
             }
