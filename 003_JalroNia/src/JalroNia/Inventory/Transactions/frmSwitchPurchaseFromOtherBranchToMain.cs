@@ -73,6 +73,9 @@ namespace JalroNia.Inventory.Transactions
                 // Each row gets its own transaction, so a failed row is rolled back alone and the
                 // rows already committed stay moved.
                 DB.BeginTrans("");
+                bool transOpen = true;
+                try
+                {
                 AID = Convert.ToInt64(dgvSwitch.Rows[i].Cells["AID"].Value.ToString());
                 CounterNo = Convert.ToInt32(dgvSwitch.Rows[i].Cells["CounterNo"].Value.ToString());
                 VoucherCode = dgvSwitch.Rows[i].Cells["VoucherCode"].Value.ToString();
@@ -103,6 +106,7 @@ namespace JalroNia.Inventory.Transactions
                     else
                     { frmBranchTransfer.ConvertPurchaseReturnToBTO(ChangeToMainResult, CounterNo, BranchID, ZenbeVia.Settings.InventorySettings.defaultWareHouse, BranchCode); }
                     DB.CommitTrans();
+                    transOpen = false;
 
                     ZenbeVia.General.SaveUserActions("AID : " + CounterNo.ToString() + " VoucherCode : " + VoucherCode + " SettingAID : " + AID.ToString() + " NewID :" + ChangeToMainResult.ToString(),// --Message
                                                        ((short)ZenbeVia.Settings.GeneralObjectTypes.Purchase_Invoice_Modification).ToString(),  //--ObjectType
@@ -111,7 +115,15 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
+                    transOpen = false;
                     DB.RollbackTrans();
+                }
+                }
+                catch
+                {
+                    // A row that throws is rolled back like one that returns 0, and the next
+                    // row goes on.
+                    if (transOpen) DB.RollbackTrans();
                 }
 
                 progressBar1.PerformStep();
