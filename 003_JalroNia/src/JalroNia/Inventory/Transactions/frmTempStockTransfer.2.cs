@@ -144,7 +144,8 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.CurrentRow.Cells["PRODUCTID"].Value = dgvProduct.Rows[dgvProductRowIndex].Cells["PRODUCTID"].Value;
                                     dgvInventory.CurrentRow.Cells["DESCRIPTION"].Value = dgvProduct.Rows[dgvProductRowIndex].Cells["PRODUCTNAME"].Value;
                                     ProductID = Convert.ToInt64(dgvProduct.Rows[dgvProductRowIndex].Cells["ProductID"].Value);
-                                    LoadProductBatchGrid(ProductID);
+                                    if (!LoadProductBatchGrid(ProductID))
+                                        dgvProductBatches.DataSource = null;
                                     // The code is written after the batch grid is loaded from the
                                     // chosen product.
                                     dgvInventory.CurrentRow.Cells["CODE"].Value = strProduct;
@@ -192,6 +193,7 @@ namespace JalroNia.Inventory.Transactions
                                     General.ShowMessageBox("Total Stock of " + dgvInventory.CurrentRow.Cells["DESCRIPTION"].FormattedValue.ToString() + " is only "
                                         + (dblQtyFromTextBox - General.Val(dgvInventory.CurrentRow.Cells["TOTALQTY"].FormattedValue)).ToString(General.GetNumericFormat()), "Briterel ERP",
                                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                                    return;
                                 }
                             }
 
