@@ -39,10 +39,9 @@ namespace JalroNia.Inventory.Transactions
             if (General.ShowMessageBox("Do you want to clear ?", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
                 this.ClearControls();
+                // The next voucher number is fetched only when the user answers Yes.
+                GetNextVrNo();
             }
-            // The next voucher number is fetched even when the user answers No, so the number is
-            // refreshed in both cases.
-            GetNextVrNo();
         }
 
         private void ClearControls(bool ClearMannualInviceNumber = true)
@@ -261,9 +260,16 @@ namespace JalroNia.Inventory.Transactions
             long returnID = SaveInvTranMaster();
             if (returnID > 0)
             {
-                if (SaveInvTransDetails(returnID) > 0)
+                try
                 {
-                    returnvalue = returnID;
+                    if (SaveInvTransDetails(returnID) > 0)
+                    {
+                        returnvalue = returnID;
+                    }
+                }
+                catch (Exception)
+                {
+                    returnvalue = -1;
                 }
             }
             return returnvalue;
@@ -382,9 +388,10 @@ namespace JalroNia.Inventory.Transactions
                 objInvTransDetails.ProductDescription = dgvInventory.Rows[icount].Cells["ProductDescription"].FormattedValue.ToString();
                 objInvTransDetails.ModelNo = dgvInventory.Rows[icount].Cells["PartNumber"].FormattedValue.ToString();
                 // The same details object is reused for every row, and each row's fields are
-                // overwritten before its save. returnvalue keeps only the last row's result, so
-                // Save succeeds or fails on that value alone.
+                // overwritten before its save. A row that fails to save stops the loop, and its
+                // result is returned so Save fails.
                 returnvalue = objInvTransDetails.SaveDetails();
+                if (returnvalue <= 0) break;
 
                 // Stock reminders are cleared only when the stock alert list was loaded into this
                 // form. Both procedures run inside the open transaction, so a rollback also undoes
