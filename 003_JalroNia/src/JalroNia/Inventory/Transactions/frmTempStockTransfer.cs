@@ -176,9 +176,10 @@ namespace JalroNia.Inventory.Transactions
                 btnLoadList.Enabled = false;
             }
 
-            // This sets btnEdit.Enabled after SetUserRights has already run inside InitializeForm,
-            // so it takes precedence over the edit-right and closed-year checks for this screen.
+            // This sets btnEdit.Enabled, then SetUserRights runs again so the edit-right and
+            // closed-year checks still apply for this screen.
             btnEdit.Enabled = true;
+            SetUserRights();
         }
         private void InitializeForm()
         {
