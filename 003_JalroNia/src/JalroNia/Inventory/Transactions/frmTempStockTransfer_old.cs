@@ -167,7 +167,15 @@ namespace JalroNia.Inventory.Transactions
 
                 // A positive result is the new master ID; zero or -1 means the header or the lines
                 // failed to save, and the transaction is rolled back.
-                long chk = AcceptAndSaveStockTransfer();
+                long chk;
+                try
+                {
+                    chk = AcceptAndSaveStockTransfer();
+                }
+                catch (Exception)
+                {
+                    chk = -1;
+                }
                 if (chk > 0)
                 {
                     if (ZenbeVia.DB.CommitTrans())
@@ -305,8 +313,8 @@ namespace JalroNia.Inventory.Transactions
 
 
         /// <summary>
-        /// Saves one detail row for each filled grid line and returns the result of the last save,
-        /// so only the last row's result reaches the caller.
+        /// Saves one detail row for each filled grid line and returns the first failing save result,
+        /// or the result of the last save when every row succeeds.
         /// </summary>
         long SaveStockTransferInvTransDetails(long MasterID)
         {
@@ -357,6 +365,8 @@ namespace JalroNia.Inventory.Transactions
                 objItem.ProductDescription = dgvInventory.Rows[i].Cells[Translate("fp-kO`Fk")].FormattedValue.ToString();
                 objItem.WareHouseID = whid;
                 res = objItem.SaveDetails();
+                if (res <= 0)
+                    return res;
 
                 // The stored procedure runs only for rows where this cell holds a value, and it
                 // runs inside the same transaction as the detail save.
