@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else
                     {
-                        if (dgvItemToSplit.Rows[i].Cells[0].Value != "")
+                        if (!string.IsNullOrEmpty(Convert.ToString(dgvItemToSplit.Rows[i].Cells[0].Value)))
                         {
                             int rowId = dgvItems.FirstFreeRow;
                             activeItemGridRow = rowId;
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnNumDeleteTbBill_Click_1(object sender, EventArgs e)
         {
-            if (ActiveTextBox.Text.Length > 0) ActiveTextBox.Text = ActiveTextBox.Text.Substring(1);
+            if (ActiveTextBox.Text.Length > 0) ActiveTextBox.Text = ActiveTextBox.Text.Substring(0, ActiveTextBox.Text.Length - 1);
         }
 
         /// <summary> 
