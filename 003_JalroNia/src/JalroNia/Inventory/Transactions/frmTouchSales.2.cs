@@ -302,7 +302,7 @@ namespace JalroNia.Inventory.Transactions
                 IM.SRAmount = General.Val(0);
                 // GrandTotal below is copied from TotalGross with no bill discount taken off.
                 // BillDiscount is stored separately.
-                IM.TotalGross = Convert.ToDouble(dgvItemToMerge.GetSummaryValue("Quantity"));
+                IM.TotalGross = SumMergeAmount();
                 IM.TotalDiscount = General.Val(0);
                 IM.VatAmount = General.Val(0);
                 IM.GrandTotal = General.Val(IM.TotalGross);
@@ -323,6 +323,18 @@ namespace JalroNia.Inventory.Transactions
 
         }
 
+
+        private double SumMergeAmount()
+        {
+            double total = 0;
+            for (int i = 0; i < dgvItemToMerge.Rows.Count; i++)
+            {
+                if (dgvItemToMerge.Rows[i].Cells["ProductID"].FormattedValue.ToString() == "")
+                    break;
+                total += General.Val(dgvItemToMerge.Rows[i].Cells["Amount"].FormattedValue.ToString());
+            }
+            return total;
+        }
 
         private long SaveMergeInvTransDetails(long MasterID)
         {
@@ -515,7 +527,7 @@ namespace JalroNia.Inventory.Transactions
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
 
             ID = TD.Save();
-            PartyCashRcvdTransDetailID = ID + 1;
+            PartyCashRcvdTransDetailID = ID;
 
             return ID;            
         }
