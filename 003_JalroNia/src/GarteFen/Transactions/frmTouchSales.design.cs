@@ -26,7 +26,7 @@ namespace GarteFen.Transactions
               dgvItems.ShowAutoSummary = false;
                // Rows.Add(n) appends n blank rows at the end of the grid. The loop writes by
                // absolute index from StartRow, so the grid must already hold StartRow rows or the
-               // indexing throws and the empty catch ends the load.
+               // indexing throws and the catch ends the load.
                dgvItems.Rows.Add(ds.Tables[0].Rows.Count);
                 int Rows = 0;
             Rows = StartRow;
@@ -85,6 +85,9 @@ namespace GarteFen.Transactions
             }
             catch (System.Exception ex)
             {
+                dgvItems.ShowAutoSummary = true;
+                dgvItems.CalculateAutoSummary();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -190,6 +193,8 @@ namespace GarteFen.Transactions
 
         private void dgvItems_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             // Any column but the serial number copies the current row into the quick-edit boxes
             // and remembers its index for later description edits. An empty Qty cell has a null
             // Value, which is copied as an empty string.
@@ -210,8 +215,7 @@ namespace GarteFen.Transactions
             {
                 CalculateTotal();
             }
-            // A header click gives ColumnIndex -1. The earlier lookups index Columns with it
-            // before this guard is reached.
+            // A header click gives ColumnIndex -1; such clicks return at the top.
             if (e.ColumnIndex > -1)
             {
                 if (dgvItems.Columns[e.ColumnIndex].Name == "Delete")

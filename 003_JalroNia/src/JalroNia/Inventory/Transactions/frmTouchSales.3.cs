@@ -49,7 +49,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                dgvItems.ShowAutoSummary = true;
+                dgvItems.CalculateAutoSummary();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -88,7 +90,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                dgvItems.ShowAutoSummary = true;
+                dgvItems.CalculateAutoSummary();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -128,7 +132,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                dgvItems.ShowAutoSummary = true;
+                dgvItems.CalculateAutoSummary();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -190,6 +196,8 @@ namespace JalroNia.Inventory.Transactions
 
         private void dgvItems_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             // Clicking the delete column does not move activeItemGridRow, so the row picked for a
             // description stays the same after a delete.
             if (dgvItems.Columns[e.ColumnIndex].Name != "DeleteRow")
@@ -204,8 +212,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 calculate();
             }
-            // ColumnIndex is -1 for a row header click; the checks above index Columns before this
-            // guard.
+            // ColumnIndex is -1 for a row header click; such clicks return at the top.
             if (e.ColumnIndex > -1)
             {
                 if (dgvItems.Columns[e.ColumnIndex].Name == "DeleteRow")
