@@ -114,9 +114,16 @@ namespace JalroNia.Inventory.Transactions
             dgvItems.CurrentCell.Value = txtGridItemData.Text;
             // "0" is prefixed so an empty or null cell parses as zero instead of throwing; a value
             // like "-2" becomes "0-2" and throws, and so does any other text that isn't a plain
-            // number. Example: price "12.5", quantity "3" gives "012.5" * "03" = 37.5.
-            dgvItems.CurrentRow.Cells["txtAmount"].Value = (Convert.ToDouble("0" + dgvItems.CurrentRow.Cells["txtPrice"].Value)
-                * Convert.ToDouble("0" + dgvItems.CurrentRow.Cells["Quantity"].Value)).ToString();
+            // number; that throw is caught and the amount keeps its last value. Example: price
+            // "12.5", quantity "3" gives "012.5" * "03" = 37.5.
+            try
+            {
+                dgvItems.CurrentRow.Cells["txtAmount"].Value = (Convert.ToDouble("0" + dgvItems.CurrentRow.Cells["txtPrice"].Value)
+                    * Convert.ToDouble("0" + dgvItems.CurrentRow.Cells["Quantity"].Value)).ToString();
+            }
+            catch (Exception)
+            {
+            }
             // The grid's summary row has to be refreshed before calculate() runs, so that it works
             // from the new line amount.
             dgvItems.CalculateAutoSummary();
