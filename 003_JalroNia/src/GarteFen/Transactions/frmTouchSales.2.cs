@@ -417,9 +417,8 @@ namespace GarteFen.Transactions
             frmKeyBoard.Controls.Add(pnlKeyboard);
             frmPendingOrder.Controls.Add(pnlPendingOrder);
 
-            // The split form only grows by 40 in height from its current size, while the other
-            // popups are sized from their panel's height.
-            frmSplit.Height += 40;
+            // The split form, like the other popups, is sized from its panel's height.
+            frmSplit.Height = pnlSplit.Height + 40;
             frmSplit.Width = pnlSplit.Width + 20;
 
             frmMerge.Height = pnlMerge.Height + 40;

@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions
             frmMerge.Controls.Add(pnlMerge);
             frmTable.Controls.Add(gpbTables);
             frmPendingOrder.Controls.Add(pnlPendingOrder);
-            frmSplit.Height = frmSplit.Height + 40;
+            frmSplit.Height = pnlSplit.Height + 40;
             frmSplit.Width = pnlSplit.Width + 20;
             frmMerge.Height = pnlMerge.Height + 40;
             frmMerge.Width = pnlMerge.Width + 20;
