@@ -286,9 +286,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 btnAllProductTbBill.Width = (pnlItem.Width / 6) - 8;
             }
-            pnlItem.Controls.Clear();
+            ClearItemPanel();
 
-            pnlItem.Controls.Add(btnAllGroupsTbBill);
+            pnlItem.Controls.Add(btnAllProductTbBill);
 
 
             for (int Counter = 0; Counter < Convert.ToInt32(dtProducts.Rows.Count); Counter++)
@@ -339,6 +339,19 @@ namespace JalroNia.Inventory.Transactions
 
         }
 
+        private void ClearItemPanel()
+        {
+            foreach (TouchProductButton b in pnlItem.Controls.OfType<TouchProductButton>().Where(c => (Control)c != btnAllProductTbBill).ToList())
+            {
+                Font f = b.Font;
+                Image img = b.BackgroundImage;
+                b.Dispose();
+                f.Dispose();
+                if (img != null) img.Dispose();
+            }
+            pnlItem.Controls.Clear();
+        }
+
         private void ProductGroupButtons_Click(object sender, EventArgs e)
         {
             try
@@ -354,7 +367,7 @@ namespace JalroNia.Inventory.Transactions
                 // The ID is stored before reloading, so a click on another group always triggers a
                 // reload.
                 LastSelectedGroupID = tb.Value;//Store the Last GroupID
-                pnlItem.Controls.Clear();
+                ClearItemPanel();
                 LoadProductList(Convert.ToInt32(tb.Value));
                 LoadProducts();
             }
