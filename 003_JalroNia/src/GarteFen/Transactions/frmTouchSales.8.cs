@@ -281,10 +281,12 @@ namespace GarteFen.Transactions
             bool actv = false;
             IxdeNex.Transaction.InventoryTransactionMaster objClass = new IxdeNex.Transaction.InventoryTransactionMaster();
             // Each source bill listed in dtMargeTableMasterIDs is deactivated by its MASTERID.
-            // actv keeps only the result of the last call, and no row means no split.
+            // actv is false if any call fails, and no row means no split.
             for (int i = 0; i < dtMargeTableMasterIDs.Rows.Count; i++)//deactivate tables
             {
                 actv = objClass.InActivateSplit_Merge(Convert.ToInt64(dtMargeTableMasterIDs.Rows[i]["MASTERID"]), 1);
+                if (!actv)
+                    break;
             }
             if (actv)
             {
@@ -377,6 +379,8 @@ namespace GarteFen.Transactions
                 // Merge deactivates by MERGEID, while Split uses MASTERID. The table must have
                 // been loaded with the MergeID query results.
                 actv = objClass.InActivateSplit_Merge(Convert.ToInt64(dtMargeTableMasterIDs.Rows[i]["MERGEID"]), 1);
+                if (!actv)
+                    break;
             }
             if (actv)
             {

@@ -13,6 +13,7 @@ namespace JalroNia.Inventory.Transactions
     {
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool isTransOpen = false;
             try
             {
                 if (Validate())
@@ -20,6 +21,7 @@ namespace JalroNia.Inventory.Transactions
                     // Save, Split and Merge all write inside this transaction. Commit happens only
                     // when a positive ID comes back; any other result rolls everything back.
                     DB.BeginTrans("");
+                    isTransOpen = true;
                     if (!isEdit)
                     {
                         Int64 ID = Save();
@@ -29,6 +31,7 @@ namespace JalroNia.Inventory.Transactions
                             // PrintVoucher lands in the catch after the bill is already committed,
                             // so the saved bill stays.
                             DB.CommitTrans();
+                            isTransOpen = false;
                             
                             General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), this.FormCode, "");
                             if (chkPrintAfterSave.Checked)
@@ -53,6 +56,7 @@ namespace JalroNia.Inventory.Transactions
                         if (ID > 0)
                         {
                             DB.CommitTrans();
+                            isTransOpen = false;
                             ClearControls(true);
                             isEdit = false;
                         }
@@ -65,6 +69,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                if (isTransOpen)
+                    DB.RollbackTrans();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -87,15 +94,18 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnSaveSplitTables_Click(object sender, EventArgs e)
         {
+            bool isTransOpen = false;
             try
             {
                 if (ValidateSplit())
                 {
                     DB.BeginTrans("");
+                    isTransOpen = true;
                     Int64 ID = Split();
                     if (ID > 0)
                     {
                         DB.CommitTrans();
+                        isTransOpen = false;
                         General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), this.FormCode, "");
 
                         ClearControls(true);
@@ -119,6 +129,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                if (isTransOpen)
+                    DB.RollbackTrans();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -138,8 +151,10 @@ namespace JalroNia.Inventory.Transactions
                 for (int i = 0; i < dtMargeTableMasterIDs.Rows.Count; i++)
                 {
                     IsSucess = vh.InActivateSplit_Merge(Convert.ToInt64(dtMargeTableMasterIDs.Rows[i]["InvTransMasterID"]), 1);
+                    if (!IsSucess)
+                        break;
                 }
-                // IsSucess holds the result returned for the last row in the loop. If the table
+                // IsSucess is false if any row in the loop failed to inactivate. If the table
                 // has no rows it stays false, and nothing new is saved.
                 if (IsSucess)
                 {
@@ -236,6 +251,8 @@ namespace JalroNia.Inventory.Transactions
                 for (int i = 0; i < dtMargeTableMasterIDs.Rows.Count; i++)
                 {
                     IsSucess = vh.InActivateSplit_Merge(Convert.ToInt64(dtMargeTableMasterIDs.Rows[i]["InvTransMasterID"]), 1);
+                    if (!IsSucess)
+                        break;
                 }
                 if (IsSucess)
                 {
@@ -249,15 +266,18 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnSaveMerge_Click(object sender, EventArgs e)
         {
+            bool isTransOpen = false;
             try
             {
                 if (ValidateMerge())
                 {
                     DB.BeginTrans("");
+                    isTransOpen = true;
                     Int64 ID = Merge();
                     if (ID > 0)
                     {
                         DB.CommitTrans();
+                        isTransOpen = false;
                         General.SaveUserActions("Insert  Action Performed in" + VOUCHERTYPE + " VouchNo :" + FORMTYPE + "  Bill No :" + txtBillNum.Text, General.BRANCHID.ToString(), this.FormCode, "");
 
                         ClearControls(true);
@@ -273,13 +293,16 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    // Shown only when ValidateMerge returns false. Transaction or save failures
-                    // roll back without any message.
+                    // Shown only when ValidateMerge returns false. A merge that returns no ID
+                    // rolls back without any message.
                     General.ShowMessageBox("Please Select Items & Set Selected Quantities to Equal not Greater.", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
             catch (Exception ex)
             {
+                if (isTransOpen)
+                    DB.RollbackTrans();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
