@@ -138,9 +138,10 @@ namespace JalroNia.Inventory.Transactions
                     dgvProductList.Rows[i].Cells["UnitID"].Value = dt.Rows[i]["UnitID"].ToString(); 
                     dgvProductList.Rows[i].Cells["BatchNo"].Value = dt.Rows[i]["BatchNo"].ToString();
                     dgvProductList.Rows[i].Cells["Brand"].Value = dt.Rows[i]["Brand"].ToString();
-                    // ExpiryDate must parse as a date. If one row fails, the exception is
-                    // swallowed and the grid stays filled only up to that row.
-                    dgvProductList.Rows[i].Cells["ExpiryDate"].Value = Convert.ToDateTime(dt.Rows[i]["ExpiryDate"].ToString()).ToShortDateString();
+                    // An ExpiryDate that does not parse as a date is shown blank, so the
+                    // remaining rows still load.
+                    DateTime expiryDate;
+                    dgvProductList.Rows[i].Cells["ExpiryDate"].Value = DateTime.TryParse(dt.Rows[i]["ExpiryDate"].ToString(), out expiryDate) ? expiryDate.ToShortDateString() : "";
                     dgvProductList.Rows[i].Cells["ProductDescription"].Value = "";
                     dgvProductList.Rows[i].Cells["Cost"].Value = General.Val(dt.Rows[i]["PurchasePricePerBaseUnit"].ToString()).ToString(General.GetNumericFormat());
                     dgvProductList.Rows[i].Cells["SalesPrice"].Value = General.Val(dt.Rows[i]["SalesPricePerBaseUnit"].ToString()).ToString(General.GetNumericFormat());
@@ -550,6 +551,11 @@ namespace JalroNia.Inventory.Transactions
                 // Rows whose Qty evaluates to zero are skipped. This is what keeps the hundreds of
                 // pre-added blank rows out of the voucher.
                 if (General.Val(dgvProductList.Rows[i].Cells["Qty"].FormattedValue) == 0) continue;
+                if (Convert.ToString(dgvProductList.Rows[i].Cells["ProductBatchID"].Value) == "")
+                {
+                    this.Msg += "Select a Product for " + VoucherType + " Voucher, Row No : " + (i + 1).ToString();
+                    return 0;
+                }
                 InvTransDetails.ProductBatchID = Convert.ToInt64(dgvProductList.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 InvTransDetails.ProductID = Convert.ToInt64(dgvProductList.Rows[i].Cells["ProductID"].Value.ToString());
                 InvTransDetails.Quantity = General.Val(dgvProductList.Rows[i].Cells["Qty"].FormattedValue.ToString());
@@ -737,7 +743,7 @@ namespace JalroNia.Inventory.Transactions
                     cbToWarehouse.SelectedValue = TheDataset.Tables[0].Rows[0]["ToWarehouseID"].ToString();
                     txtRemarks.Text = TheDataset.Tables[0].Rows[0]["Remarks"].ToString();
                     dtpTransDate.Value = Convert.ToDateTime(TheDataset.Tables[0].Rows[0]["TransactionDate"].ToString());
-                    txtVrNumber.Text = Convert.ToInt64("0" + TheDataset.Tables[0].Rows[0]["InvoiceNumber"].ToString()).ToString();
+                    GetNextVrNo();
                     if (InvTransMasterID > 0)
                     {
                         // Only adding is offered. Edit, Delete and Print stay off because the
@@ -814,7 +820,8 @@ namespace JalroNia.Inventory.Transactions
                     dgvProductList.Rows[i].Cells["ProductDescription"].Value = TheDataset.Tables[0].Rows[i]["ProductDescription"].ToString();
                     dgvProductList.Rows[i].Cells["Unit"].Value = TheDataset.Tables[0].Rows[i]["UnitName"].ToString();
                     dgvProductList.Rows[i].Cells["UnitID"].Value = TheDataset.Tables[0].Rows[i]["UnitID"].ToString();
-                    dgvProductList.Rows[i].Cells["ExpiryDate"].Value = Convert.ToDateTime(TheDataset.Tables[0].Rows[i]["ExpiryDate"].ToString()).ToShortDateString();
+                    DateTime expiryDate;
+                    dgvProductList.Rows[i].Cells["ExpiryDate"].Value = DateTime.TryParse(TheDataset.Tables[0].Rows[i]["ExpiryDate"].ToString(), out expiryDate) ? expiryDate.ToShortDateString() : "";
                     dgvProductList.Rows[i].Cells["BatchNo"].Value = TheDataset.Tables[0].Rows[i]["BatchNo"].ToString();
                     dgvProductList.Rows[i].Cells["Qty"].Value = TheDataset.Tables[0].Rows[i]["Qty"].ToString();
                     dgvProductList.Rows[i].Cells["Cost"].Value = TheDataset.Tables[0].Rows[i]["UnitPrice"].ToString();
@@ -1085,7 +1092,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Single quotes are doubled so the value stays one string literal inside the
                 // RowFilter expression.
-                dv.RowFilter = " P.Description= '" + dgvProductList.CurrentRow.Cells["PCode"].Value.ToString().Replace("'", "''") + "'";
+                dv.RowFilter = "PCode= '" + dgvProductList.CurrentRow.Cells["PCode"].Value.ToString().Replace("'", "''") + "'";
             }
 
             DataTable dt = dv.ToTable();
@@ -1146,7 +1153,8 @@ namespace JalroNia.Inventory.Transactions
                 dgvProductList.CurrentRow.Cells["BatchNo"].Value = dt.Rows[0]["BatchNo"].ToString();
                 dgvProductList.CurrentRow.Cells["Brand"].Value = dt.Rows[0]["Brand"].ToString();
 
-                dgvProductList.CurrentRow.Cells["ExpiryDate"].Value = Convert.ToDateTime(dt.Rows[0]["ExpiryDate"].ToString()).ToShortDateString();
+                DateTime expiryDate;
+                dgvProductList.CurrentRow.Cells["ExpiryDate"].Value = DateTime.TryParse(dt.Rows[0]["ExpiryDate"].ToString(), out expiryDate) ? expiryDate.ToShortDateString() : "";
                 dgvProductList.CurrentRow.Cells["Unit"].Value = dt.Rows[0]["UnitName"].ToString();
                 // With the default-quantity setting on, an empty Qty becomes 1.
                 if (ZenbeVia.Settings.InventorySettings.SetDefaultQty)
@@ -1357,7 +1365,7 @@ namespace JalroNia.Inventory.Transactions
                 else if (e.KeyCode == Keys.Return)
                 {
                     // Enter commits the overlay to the cell. On code columns it also triggers the
-                    // lookup. PCode passes true, so the lookup filters on description first.
+                    // lookup. PCode passes true, so the lookup filters on the product code first.
                     string columnValue = dgvProductList.Columns[dgvProductList.CurrentCell.ColumnIndex].Name;
                     switch (columnValue)
                     {
