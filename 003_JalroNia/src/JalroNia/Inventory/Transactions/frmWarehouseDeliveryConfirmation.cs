@@ -16,6 +16,8 @@ namespace JalroNia.Inventory.Transactions
             InitializeComponent();
         }
 
+        private string lastFilterKey = null;
+
         private long GetWarehouseID()
         {
             long WarehsID = 0;
@@ -60,16 +62,20 @@ namespace JalroNia.Inventory.Transactions
 
                 DataSet ds = DB.ExecuteQuery_SP("Briterel_proc_WarehouseDeliveryNonDeliveryInvoiceList", prm);
 
+                string filterKey = dtpTransactionDate.Value.Date.ToString("yyyyMMdd") + "|" + chkDatewise.Checked + "|" + prm[2, 1];
+                bool filterChanged = filterKey != lastFilterKey;
+                lastFilterKey = filterKey;
+
                 DataView dv = new DataView();
                 dv = ds.Tables[0].DefaultView;
                 dv.RowFilter = "IsDelivered=0";
                 DataTable tb = new DataTable();
                 tb = dv.ToTable();
 
-                // The grid is rebound only when its row count changes, so timer refreshes keep the
-                // current scroll and selection. A change that keeps the count the same is not
-                // shown.
-                if (dgvNonDelivered.Rows.Count != tb.Rows.Count)
+                // The grid is rebound when its row count or the filter changes, so timer refreshes
+                // keep the current scroll and selection. A change that keeps the count and filter
+                // the same is not shown.
+                if (filterChanged || dgvNonDelivered.Rows.Count != tb.Rows.Count)
                 {
                     dgvNonDelivered.DataSource = tb;
                     dgvNonDelivered.Columns["IsDelivered"].Visible = false;
@@ -83,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
                 dv.RowFilter = "IsDelivered=1";
                 tb = dv.ToTable();
 
-                if (dgvDelivered.Rows.Count != tb.Rows.Count)
+                if (filterChanged || dgvDelivered.Rows.Count != tb.Rows.Count)
                 {
                     dgvDelivered.DataSource = tb;
                     dgvDelivered.Columns["IsDelivered"].Visible = false;
@@ -200,11 +206,11 @@ namespace JalroNia.Inventory.Transactions
                 else if (txtInvoiceNumber.Text.Contains("PI-"))
                 {
                     InvPrefix = "";
-                    // The prefix is everything before the first "I", and the number starts four
-                    // characters after that "I".
-                    int findstr = txtInvoiceNumber.Text.IndexOf("I");
+                    // The prefix is everything before the "I" of the first "PI-", and the number
+                    // starts four characters after that "I".
+                    int findstr = txtInvoiceNumber.Text.IndexOf("PI-", StringComparison.Ordinal) + 1;
                     InvPrefix = txtInvoiceNumber.Text.Substring(0, findstr);
-                    InvoiceNo = txtInvoiceNumber.Text.Substring((findstr + 1) + 3);
+                    InvoiceNo = txtInvoiceNumber.Text.Substring(Math.Min((findstr + 1) + 3, txtInvoiceNumber.Text.Length));
                 }
             }
 
