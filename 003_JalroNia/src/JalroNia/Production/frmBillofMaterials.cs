@@ -370,7 +370,8 @@ namespace JalroNia.Production
             // previous state once the row is filled.
             Boolean showsummary = dgvRM.ShowAutoSummary;
             dgvRM.ShowAutoSummary = false;
-            dv.RowFilter = "ProductID =" + dgvRM.CurrentRow.Cells["RmItemCode"].Value.ToString() + " AND ProductBatchID=" + dgvRM.CurrentRow.Cells["RmBatchID"].FormattedValue.ToString();
+            string rmBatchID = dgvRM.CurrentRow.Cells["RmBatchID"].FormattedValue.ToString();
+            dv.RowFilter = "ProductCode ='" + dgvRM.CurrentRow.Cells["RmItemCode"].FormattedValue.ToString().Replace("'", "''") + "'" + (rmBatchID != "" ? " AND ProductBatchID=" + rmBatchID : "");
             System.Data.DataTable dtbl = dv.ToTable();
             // Only the first matching row is used when the code matches more than one product or
             // batch.
@@ -404,6 +405,7 @@ namespace JalroNia.Production
             else if (dtbl.Rows.Count == 0)
             {
                 dgvRM.CurrentRow.Cells["RmItemCode"].Value = "";
+                dgvRM.ShowAutoSummary = showsummary;
                 dgvRM.CurrentCell = dgvRM["RmItemName", dgvRM.CurrentCell.RowIndex];
             }
         }
@@ -420,7 +422,8 @@ namespace JalroNia.Production
             dv = new Products().GetProductsForSalesTransactionsByCode(dgvBy.CurrentRow.Cells["ByBarcode"].FormattedValue.ToString(), dgvBy.CurrentRow.Cells["ByItemCode"].FormattedValue.ToString(), WarehouseID, "", false).DefaultView;
             Boolean showsummary = dgvBy.ShowAutoSummary;
             dgvBy.ShowAutoSummary = false;
-            dv.RowFilter = "ProductID =" + dgvBy.CurrentRow.Cells["ByItemCode"].Value.ToString() + " AND ProductBatchID=" + dgvBy.CurrentRow.Cells["ByBatchID"].FormattedValue.ToString();
+            string byBatchID = dgvBy.CurrentRow.Cells["ByBatchID"].FormattedValue.ToString();
+            dv.RowFilter = "ProductCode ='" + dgvBy.CurrentRow.Cells["ByItemCode"].FormattedValue.ToString().Replace("'", "''") + "'" + (byBatchID != "" ? " AND ProductBatchID=" + byBatchID : "");
             System.Data.DataTable dtbl = dv.ToTable();
             if (dtbl.Rows.Count >= 1)
             {
@@ -448,6 +451,7 @@ namespace JalroNia.Production
             else if (dtbl.Rows.Count == 0)
             {
                 dgvBy.CurrentRow.Cells["ByUnit"].Value = "";
+                dgvBy.ShowAutoSummary = showsummary;
                 dgvBy.CurrentCell = dgvBy["ByUnit", dgvBy.CurrentCell.RowIndex];
             }
         }
@@ -827,7 +831,16 @@ namespace JalroNia.Production
             if (ValidateControls())
             {
                 DB.BeginTrans();
-                if (Save())
+                bool saved = false;
+                try
+                {
+                    saved = Save();
+                }
+                catch (Exception)
+                {
+                    saved = false;
+                }
+                if (saved)
                 {
                     DB.CommitTrans();
                     ClearControls();
@@ -920,7 +933,8 @@ namespace JalroNia.Production
                     bomObj.PURate = General.Val(dgvBy.Rows[i].Cells[4].Value);
                     bomObj.Total = General.Val(dgvBy.Rows[i].Cells[5].Value);
                     bomObj.MaterialStatus = "ByProduct";
-                    bomObj.SaveDetails();
+                    if (bomObj.SaveDetails() <= 0)
+                        return false;
                 }
 
                 return true;
@@ -979,6 +993,8 @@ namespace JalroNia.Production
                 Dset = bomObj.LoadBillofMaster();
                 if (Dset.Tables[0].Rows.Count > 0)
                 {
+                    dgvRM.ClearGridView();
+                    dgvBy.ClearGridView();
                     this.txtQty.Text = Dset.Tables[0].Rows[0]["Qty"].ToString();
                     this.txtBillofMaterial.Text = Dset.Tables[0].Rows[0]["BillofMaterial"].ToString();
                     cbUnit.SelectedValue = System.Convert.ToInt32(Dset.Tables[0].Rows[0]["UnitID"].ToString());
