@@ -47,7 +47,7 @@ namespace JalroNia.Production
                     // Clearing the filter first ensures each new filter applies to the full
                     // returned set, not to the previous filtered view.
                     dvProductBatches.RowFilter = "";
-                    dvProductBatches.RowFilter = "Product_Code = '" + ProductCode.ToString();
+                    dvProductBatches.RowFilter = "Product_Code = '" + ProductCode.ToString() + "'";
                     dtProduct = dvProductBatches.ToTable();
                 }
             }
@@ -386,7 +386,7 @@ namespace JalroNia.Production
             try
             {
                 DataSet dsProductBatches = new DataSet();
-                dsProductBatches = new Products().GetProductBatches(ProductID, Convert.ToInt64("WarehouseID=" + cbWarehouse.SelectedValue));
+                dsProductBatches = new Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue));
                 if (dsProductBatches.Tables.Count > 0)
                 {
                     if (dsProductBatches.Tables[0].Rows.Count > 0)
