@@ -46,7 +46,7 @@ namespace JalroNia.Production
                 if (tblProducts.Rows.Count == 0)
                 {
                     dvproducts.RowFilter = "";
-                    dvproducts.RowFilter = "ProductCode='" + barcode;
+                    dvproducts.RowFilter = "ProductCode='" + barcode + "'";
                     tblProducts = dvproducts.ToTable();
 
                 }
