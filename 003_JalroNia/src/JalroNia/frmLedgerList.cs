@@ -188,9 +188,11 @@ namespace JalroNia
         {
             DataView dvPersonMaster = new DataView();
             dvPersonMaster = ds.Tables[0].DefaultView;
-            // Doubling quotes keeps the typed text inside the LIKE literal. The second clause
-            // matches Code numerically against the same text.
-            dvPersonMaster.RowFilter = "LedgerIDHAF LIKE '%" + txtLedgerCode.Text.Replace("'", "''") + "%' or convert(Code, System.Int32) = " + txtLedgerCode.Text.Replace("'", "''");
+            // Doubling quotes keeps the typed text inside the LIKE literal, which LedgerIDHAF is
+            // compared with as text. The second clause, added only for numeric text, matches Code
+            // numerically against the same text.
+            int code;
+            dvPersonMaster.RowFilter = "convert(LedgerIDHAF, System.String) LIKE '%" + txtLedgerCode.Text.Replace("'", "''") + "%'" + (int.TryParse(txtLedgerCode.Text, out code) ? " or convert(Code, System.Int32) = " + code : "");
             dvPersonMaster.Sort = "Code";
             dgvLedgerList.DataSource =
                 dvPersonMaster.ToTable(true, new string[] { "LedgerID", "Code", "LedgerName", "BRANCHID",
@@ -209,7 +211,8 @@ namespace JalroNia
         {
             DataView dvPersonMaster = new DataView();
             dvPersonMaster = ds.Tables[0].DefaultView;
-            dvPersonMaster.RowFilter = "LedgerName LIKE '%" + txtLedgerName.Text.Replace("'", "''") + "%' or convert(Code, System.Int32) = " + txtLedgerName.Text.Replace("'", "''");
+            int code;
+            dvPersonMaster.RowFilter = "LedgerName LIKE '%" + txtLedgerName.Text.Replace("'", "''") + "%'" + (int.TryParse(txtLedgerName.Text, out code) ? " or convert(Code, System.Int32) = " + code : "");
             dvPersonMaster.Sort = "LedgerName";
             dgvLedgerList.DataSource =
                 dvPersonMaster.ToTable(true, new string[] { "LedgerID", "Code", "LedgerName", "BRANCHID",
@@ -226,9 +229,10 @@ namespace JalroNia
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Name-and-address mode applies only when DBID_VALUE is "0". Close() does not
-                // leave the handler, so the ledger ID block below still runs.
-                if (LoadNameAndAddressOnly && ZenbeVia.General.DBID_VALUE.Trim() == "0")
+                // Name-and-address mode applies only when DBID_VALUE is "0"; the contact fields go
+                // to the sales or GST sales invoice that was given. Close() does not leave the
+                // handler, so the ledger ID block below still runs.
+                if (LoadNameAndAddressOnly && objSales != null && ZenbeVia.General.DBID_VALUE.Trim() == "0")
                 {
                     //Load Name & Address to sub module screen.
                     objSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
@@ -237,6 +241,16 @@ namespace JalroNia
                     objSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
                     objSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
                     objSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
+                    Close();
+                }
+                if (LoadNameAndAddressOnly && objGSTSales != null && ZenbeVia.General.DBID_VALUE.Trim() == "0")
+                {
+                    objGSTSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
+                    objGSTSales.txtAddress.Text = dgvLedgerList.CurrentRow.Cells["Address"].FormattedValue.ToString();
+                    objGSTSales.txtMobileNo.Text = dgvLedgerList.CurrentRow.Cells["MobileNo"].FormattedValue.ToString();
+                    objGSTSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
+                    objGSTSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
+                    objGSTSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
                     Close();
                 }
 
@@ -304,7 +318,7 @@ namespace JalroNia
         {
             if (dgvLedgerList.Rows.Count > 0)
             {
-                if (LoadNameAndAddressOnly && ZenbeVia.General.DBID_VALUE.Trim() == "0")
+                if (LoadNameAndAddressOnly && objSales != null && ZenbeVia.General.DBID_VALUE.Trim() == "0")
                 {
                     //Load Name & Address to sub module screen.
                     objSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
@@ -313,6 +327,16 @@ namespace JalroNia
                     objSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
                     objSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
                     objSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
+                    Close();
+                }
+                if (LoadNameAndAddressOnly && objGSTSales != null && ZenbeVia.General.DBID_VALUE.Trim() == "0")
+                {
+                    objGSTSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
+                    objGSTSales.txtAddress.Text = dgvLedgerList.CurrentRow.Cells["Address"].FormattedValue.ToString();
+                    objGSTSales.txtMobileNo.Text = dgvLedgerList.CurrentRow.Cells["MobileNo"].FormattedValue.ToString();
+                    objGSTSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
+                    objGSTSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
+                    objGSTSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
                     Close();
                 }
 
@@ -367,8 +391,12 @@ namespace JalroNia
                 {
                     Int64 LedgerID = 0;
                     LedgerID = Convert.ToInt64(dgvLedgerList.Rows[0].Cells["LedgerID"].Value);
-                    this.Combo.refreshAccountLedgers();
-                    this.Combo.SelectedValue = LedgerID;
+                    if (this.Combo != null)
+                    {
+                        this.Combo.refreshAccountLedgers();
+                        this.Combo.SelectedValue = LedgerID;
+                    }
+                    if (txt != null) txt.Text = LedgerID.ToString();
 
                     Close();
                 }
@@ -385,8 +413,12 @@ namespace JalroNia
                 {
                     Int64 LedgerID = 0;
                     LedgerID = Convert.ToInt64(dgvLedgerList.CurrentRow.Cells["LedgerID"].Value);
-                    this.Combo.refreshAccountLedgers();
-                    this.Combo.SelectedValue = LedgerID;
+                    if (this.Combo != null)
+                    {
+                        this.Combo.refreshAccountLedgers();
+                        this.Combo.SelectedValue = LedgerID;
+                    }
+                    if (txt != null) txt.Text = LedgerID.ToString();
 
                     Close();
                 }
