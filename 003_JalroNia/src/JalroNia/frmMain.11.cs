@@ -138,7 +138,7 @@ namespace JalroNia
         #region Sychronization
 
         /// <summary>
-        /// Calls SyncCompleted(true) only when pending objects exist. Zero pending objects leaves
+        /// Calls SyncCompleted(true) only when no pending objects exist. Pending objects leave
         /// the status unchanged.
         /// </summary>
         private void SyncServerDb()
@@ -152,7 +152,7 @@ namespace JalroNia
             {
                 Thread.Sleep(100);
 
-                if (Convert.ToInt32(DB.ExecuteScalar_SP("CheckPendingObjects", CheckOBJParms)) > 0)
+                if (Convert.ToInt32(DB.ExecuteScalar_SP("CheckPendingObjects", CheckOBJParms)) == 0)
                 {
                     SyncCompleted(true);
                     return;
@@ -219,9 +219,8 @@ namespace JalroNia
                 return;
             try
             {
-                // Commit or rollback happens only when LoadBranch returns at least one row. With
-                // no rows, or after an exception, neither runs and the transaction begun here is
-                // left open.
+                // Commit happens only when LoadBranch returns at least one row and the refresh
+                // succeeds. With no rows, or after an exception, the transaction is rolled back.
                 DB.BeginTrans("");
 
                 DataSet ds = new DataSet();
@@ -255,8 +254,8 @@ namespace JalroNia
                         {
                             // The branch key is built as text: "1000" followed by the row's
                             // ServerID, so ServerID 7 gives 10007. A non-numeric or very long
-                            // ServerID makes Convert.ToInt32 throw, which lands in the outer catch
-                            // with the transaction still open.
+                            // ServerID makes Convert.ToInt32 throw, which lands in the outer catch,
+                            // where the transaction is rolled back.
                             int BranchID = Convert.ToInt32("1000" + ds.Tables[0].Rows[i]["ServerID"].ToString());
                             blnRetVal = new IxdeNex.Masters.Products().RefreshAllBranches(BranchID, true);
                             if (!blnRetVal)
@@ -281,9 +280,15 @@ namespace JalroNia
                         DB.RollbackTrans();
                     }
                 }
+                else
+                {
+                    DB.RollbackTrans();
+                }
             }
             catch (Exception ex)
             {
+                DB.RollbackTrans();
+                ZenbeVia.General.ShowMessageBox("Failed to refresh branch: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         public void SetLastSyncDownloadedTime()
