@@ -229,7 +229,7 @@ namespace JalroNia
             }
             catch (Exception e2) { }
             // The timer is stopped again and not restarted here. Restarting is left to the
-            // callers: the tick handler and the panel button.
+            // callers: the tick handler, the panel button and the grids' row handlers.
             tmrBTO.Stop();
             if (!FoundPendingBTO)
             {
@@ -389,6 +389,8 @@ namespace JalroNia
                     CurrentBranchName = ZenbeVia.General.BRANCHNAME;
 
                     //Get Branch Details:- BranchName and BranchId
+                    try
+                    {
                     ZenbeVia.General.BRANCHID = Convert.ToInt64("2" + dgvPendingBTO.CurrentRow.Cells["TransToBranchID"].FormattedValue.ToString());
                     ZenbeVia.General.BRANCHNAME = dgvPendingBTO.CurrentRow.Cells["FromBranchCode"].FormattedValue.ToString();
 
@@ -403,14 +405,19 @@ namespace JalroNia
                     // The dialog is modal, so the globals stay switched to the source branch only
                     // while it is open.
                     F1.ShowDialog();
-                    // This restore is not in a finally block. If ShowDialog or anything before it
-                    // throws after the swap, the globals keep the source branch's values.
+                    }
+                    finally
+                    {
+                    // This restore is in a finally block, so the globals get this branch's values
+                    // back even if ShowDialog or anything before it throws after the swap.
                     ZenbeVia.General.BRANCHID = nBranchID;
                     ZenbeVia.General.BRANCHNAME = CurrentBranchName;
+                    }
 
                     // The refresh runs after the restore, so the lists are queried again for this
                     // branch.
                     this.ShowPendingBTOAndOtherTrans();
+                    tmrBTO.Start();
                 }
             }
             catch (Exception e1) { }

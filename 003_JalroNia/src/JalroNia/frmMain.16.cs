@@ -403,6 +403,7 @@ namespace JalroNia
             frm.ShowDialog();
             // Reload the pending grids so an order that was just accepted no longer appears.
             ShowPendingBTOAndOtherTrans();
+            tmrBTO.Start();
         }
 
         /// <summary>
@@ -425,6 +426,7 @@ namespace JalroNia
             // closed.
             frm.ShowDialog();
             ShowPendingBTOAndOtherTrans();
+            tmrBTO.Start();
         }
 
         private void Mnu_kitchens_Click(object sender, EventArgs e)

@@ -30,6 +30,7 @@ namespace JalroNia
             // This runs after the modal form closes, so the pending and rejected grids reload and
             // show any change made in it.
             ShowPendingBTOAndOtherTrans();
+            tmrBTO.Start();
         }
 
         private void mnuGoodsRequest_Click(object sender, EventArgs e)
@@ -65,6 +66,7 @@ namespace JalroNia
             // The grids reload only after the accept dialog returns, so a transfer handled there
             // drops out of the pending list.
             ShowPendingBTOAndOtherTrans();
+            tmrBTO.Start();
         }
 
         private void mnuM_BenefitsAndDeducts_Click(object sender, EventArgs e)
@@ -179,6 +181,7 @@ namespace JalroNia
             }
             // This reload runs whichever branch matched, including when none did.
             ShowPendingBTOAndOtherTrans();
+            tmrBTO.Start();
         }
 
         private void mnuAddons_Click(object sender, EventArgs e)
