@@ -303,7 +303,7 @@ namespace JalroNia
                 {
                     lblProductActivationDetails.Visible = true;
                     // Substring(4) throws when PRODUCTSERIAL has fewer than four characters. That
-                    // exception drops the rest of the load into the empty catch, so reminders,
+                    // exception drops the rest of the load into the catch below, so reminders,
                     // user messages and version setup are skipped.
                     lblProductActivationDetails.Text = "License: " + ZenbeVia.General.PRODUCTSERIAL.Substring(4);
                     btnSync.Left = lblProductActivationDetails.Right + 50;
@@ -338,6 +338,7 @@ namespace JalroNia
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // This call sits outside the try, so it runs even when loading fails partway. It also
             // overrides the button positions set earlier in the load, using a fixed 20-pixel gap
