@@ -295,8 +295,8 @@ namespace JalroNia
 
         /// <summary>
         /// Customers and suppliers share frmParties and differ only in the party type passed in.
-        /// Both instances have the same Name, so an open customer screen will be activated in place
-        /// of a supplier screen.
+        /// The supplier instance takes its own Name, so an open screen of one party type is not
+        /// activated in place of the other.
         /// </summary>
         private void mnuAccCustomersAdd_Click(object sender, EventArgs e)
         {
@@ -311,6 +311,7 @@ namespace JalroNia
         private void mnuAccSuppliersAdd_Click(object sender, EventArgs e)
         {
             frmParties f = new frmParties(ZenbeVia.General.PARTYSUPPLIER, false);
+            f.Name = f.Name + ZenbeVia.General.PARTYSUPPLIER;
             if (ActivateIfOpened(f.Name) == false)
             {
                 f.MdiParent = this;
