@@ -296,20 +296,21 @@ namespace JalroNia
                             if (isbackupcorrect)
                             {
                                 // Overwrite is true, but the name carries its own timestamp, so
-                                // normally no existing file is replaced. The copy keeps the
-                                // destination name strpath2 without ".gz" even when the source was
-                                // compressed.
-                                System.IO.File.Copy(strCompressedFilePath, strpath2, true);
+                                // normally no existing file is replaced. The copy gains ".gz" on
+                                // the destination name strpath2 when the source was compressed.
+                                System.IO.File.Copy(strCompressedFilePath, strCompressedFilePath.EndsWith(".gz") ? strpath2 + ".gz" : strpath2, true);
                             }
                         }
                     }
-                    // Set after every entry, including blank ones, so a blank first entry makes
-                    // the next folder a copy target, not the backup target.
-                    Isfirstitem = false;
+                    // Set only after a non-blank entry, so blank entries do not change which
+                    // folder becomes the backup target.
+                    if (str.Trim() != "")
+                        Isfirstitem = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.ToString(), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
