@@ -54,7 +54,7 @@ namespace JalroNia
         {
             // A row whose first cell is empty is ignored. The document name comes from that first
             // cell.
-            if (dgvReminder.Rows[e.RowIndex].Cells[0].Value != null)
+            if (e.RowIndex >= 0 && dgvReminder.Rows[e.RowIndex].Cells[0].Value != null)
             {
                 string docName = dgvReminder.Rows[e.RowIndex].Cells[0].Value.ToString();
                 HR.GridViewReports.frmDocExpiryRptView ObjfrmExpiryDate = new HR.GridViewReports.frmDocExpiryRptView();
