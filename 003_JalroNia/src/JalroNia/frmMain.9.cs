@@ -198,10 +198,10 @@ namespace JalroNia
 
         private void frmMain_Resize(object sender, EventArgs e)
         {
-            // The box is placed 50 pixels above the form's Bottom value, less its own height. With
-            // Bottom 800 and height 20, Top becomes 730. This runs on every resize, so the offset
+            // The box is placed 50 pixels above the bottom of the client area, less its own height. With
+            // client height 800 and height 20, Top becomes 730. This runs on every resize, so the offset
             // holds as the window changes size.
-            txtShortCut.Top = Bottom - txtShortCut.Height - 50;
+            txtShortCut.Top = ClientSize.Height - txtShortCut.Height - 50;
         }
         private void EnableFirwallPorts()
         {
