@@ -52,6 +52,7 @@ namespace JalroNia
             _barCode.DpiX = 72;
             _barCode.DpiY = 72;
             _barCode.Module = 2;
+            pictureBox1.Image = _barCode.BarCodeImage;
         }
 
         private void button2_Click(object sender, EventArgs e)
