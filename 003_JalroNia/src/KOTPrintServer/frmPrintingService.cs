@@ -113,7 +113,8 @@ namespace KOTPrintServer
             try
             {
                 string _strBranchId = "";
-                StreamReader reader = new StreamReader(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "PrintServerBranchID.txt"));
+                string _userFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrintServerBranchID.txt");
+                StreamReader reader = new StreamReader(File.Exists(_userFile) ? _userFile : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "PrintServerBranchID.txt"));
                 _strBranchId = reader.ReadLine();
                 Default_BranchID = Convert.ToInt32(_strBranchId);
                 cbBranch.SelectedValue = Default_BranchID;
@@ -127,7 +128,7 @@ namespace KOTPrintServer
         {
             // Writes the file that GetDefaultPrintServiceBranch reads. General.BRANCHID is set
             // only in Load, so a new branch applies on the next start.
-            StreamWriter writer = new StreamWriter(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "PrintServerBranchID.txt"));
+            StreamWriter writer = new StreamWriter(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrintServerBranchID.txt"));
             writer.WriteLine(cbBranch.SelectedValue.ToString());
             writer.Close();
         }
