@@ -273,6 +273,10 @@ namespace PelneTo
                 }
                 catch (Exception r)
                 {
+                    lblCustomerName.Text = "";
+                    lblAvailablePoints.Text = "0.00";
+                    MobileNumber = CustomerName = "";
+                    General.ShowMessageBox(r.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
                 }
 
