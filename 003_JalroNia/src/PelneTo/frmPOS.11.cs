@@ -348,7 +348,7 @@ namespace PelneTo
                     // Rows with zero or negative quantity are skipped by the rate checks.
                     if (Qty > 0)
                     {
-                        if (Sellingrate * Qty > amount)
+                        if (costrate * Qty > amount)
                             if (Sellingrate > 0)
                             {
                                 General.ShowMessageBox("Sellling Price of Row No." + (i7 + 1) + " is Lesser than the Cost Price", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
