@@ -52,8 +52,8 @@ namespace PelneTo
 
                     dgvInventory.Rows[i].Cells[Dgvcl_Quantity.Index].Value = dsitems.Tables[0].Rows[i]["Quantity"].ToString();
 
-                    dgvInventory.Rows[i].Cells[Dgvcl_Rate.Index].Value = General.Round(Convert.ToDouble(dsitems.Tables[0].Rows[i]["Rate"].ToString()),4).ToString();
-                    dgvInventory.Rows[i].Cells[Dgvcl_Amount.Index].Value = General.Round(Convert.ToDouble(dsitems.Tables[0].Rows[i]["Amount"].ToString()), 4).ToString();
+                    dgvInventory.Rows[i].Cells[Dgvcl_Rate.Index].Value = General.Round(General.Val(dsitems.Tables[0].Rows[i]["Rate"].ToString()),4).ToString();
+                    dgvInventory.Rows[i].Cells[Dgvcl_Amount.Index].Value = General.Round(General.Val(dsitems.Tables[0].Rows[i]["Amount"].ToString()), 4).ToString();
 
                     dgvInventory.Rows[i].Cells[Dgvcl_Amount.Index].Tag = dsitems.Tables[0].Rows[i]["Amount"].ToString();
 
@@ -67,20 +67,20 @@ namespace PelneTo
                     dgvInventory.Rows[i].Cells[Dgvcl_TableNo.Index].Value = dsitems.Tables[0].Rows[i]["TableNo"].ToString();
                     dgvInventory.Rows[i].Cells[Dgvcl_REQTAB.Index].Value = dsitems.Tables[0].Rows[i]["REQTAB"].ToString();
 
-                    dgvInventory.Rows[i].Cells[Dgvcl_DiscPerc.Index].Value = General.GetFormattedValue(Convert.ToDouble(dsitems.Tables[0].Rows[i]["DiscPerc"].ToString()));
-                    dgvInventory.Rows[i].Cells[Dgvcl_DiscAmount.Index].Value = General.GetFormattedValue(Convert.ToDouble(dsitems.Tables[0].Rows[i]["DiscAmount"].ToString()));
-                    dgvInventory.Rows[i].Cells[Dgvcl_NetAmount.Index].Value = General.GetFormattedValue(Convert.ToDouble(dsitems.Tables[0].Rows[i]["NetAmount"].ToString()));
+                    dgvInventory.Rows[i].Cells[Dgvcl_DiscPerc.Index].Value = General.GetFormattedValue(General.Val(dsitems.Tables[0].Rows[i]["DiscPerc"].ToString()));
+                    dgvInventory.Rows[i].Cells[Dgvcl_DiscAmount.Index].Value = General.GetFormattedValue(General.Val(dsitems.Tables[0].Rows[i]["DiscAmount"].ToString()));
+                    dgvInventory.Rows[i].Cells[Dgvcl_NetAmount.Index].Value = General.GetFormattedValue(General.Val(dsitems.Tables[0].Rows[i]["NetAmount"].ToString()));
 
                     dgvInventory.Rows[i].Cells[Dgvcl_SInvoiceNo.Index].Value = dsitems.Tables[0].Rows[i]["ReferenceNo"].ToString();
-                    dgvInventory.Rows[i].Cells[Dgvcl_MRP.Index].Value = General.GetFormattedValue(Convert.ToDouble(dsitems.Tables[0].Rows[i]["MRP"].ToString()));
+                    dgvInventory.Rows[i].Cells[Dgvcl_MRP.Index].Value = General.GetFormattedValue(General.Val(dsitems.Tables[0].Rows[i]["MRP"].ToString()));
                     dgvInventory.Rows[i].Cells[Dgvcl_SInvTransID.Index].Value = dsitems.Tables[0].Rows[i]["InvTransRefID"].ToString();
                     dgvInventory.Rows[i].Cells[Dgvcl_SinInvDate.Index].Value = dsitems.Tables[0].Rows[i]["SalesReturnDate"].ToString();
 
                     dgvInventory.Rows[i].Cells[Dgvcl_SalesInvoiceNo.Index].Value = dsitems.Tables[0].Rows[i]["SalesInvoiceNo"].ToString();
                     dgvInventory.Rows[i].Cells[Dgvcl_SaleReturnDate.Index].Value = dsitems.Tables[0].Rows[i]["SaleReturnDate"].ToString();
                     dgvInventory.Rows[i].Cells[Dgvcl_SalesmanID.Index].Value = dsitems.Tables[0].Rows[i]["SalesmanID"].ToString();
-                    dgvInventory.Rows[i].Cells[Dgvcl_AvailableStock.Index].Value = General.GetFormattedValue(Convert.ToDouble(dsitems.Tables[0].Rows[i]["AvailableStock"].ToString()));
-                    dgvInventory.Rows[i].Cells[Dgvcl_CostPrice.Index].Value = General.GetFormattedValue(Convert.ToDouble(dsitems.Tables[0].Rows[i]["CostPrice"].ToString()));
+                    dgvInventory.Rows[i].Cells[Dgvcl_AvailableStock.Index].Value = General.GetFormattedValue(General.Val(dsitems.Tables[0].Rows[i]["AvailableStock"].ToString()));
+                    dgvInventory.Rows[i].Cells[Dgvcl_CostPrice.Index].Value = General.GetFormattedValue(General.Val(dsitems.Tables[0].Rows[i]["CostPrice"].ToString()));
                     dgvInventory.Rows[i].Cells[Dgvcl_BatchNo.Index].Value = dsitems.Tables[0].Rows[i]["BatchNo"].ToString();
                     dgvInventory.Rows[i].Cells[Dgvcl_InvTransRefItemID.Index].Value = "";
                     dgvInventory.Rows[i].Cells[Dgvcl_NurseName.Index].Value = "";
@@ -200,7 +200,7 @@ namespace PelneTo
                 {
                 }
 
-                if (Convert.ToDecimal("0" + txtPnlDisc.Text) > 0)
+                if (ZenbeVia.General.Val(txtPnlDisc.Text) > 0)
                 {
                     lblDiscAuthPwsd.Visible = true;
                     txtDiscAuthenticationPswd.Visible = true;
