@@ -84,7 +84,7 @@ namespace PelneTo
                             // through and is deleted.
                             if (General.Val(dgvInventory.Rows[i].Cells[colQty.Name].Value) > 0 && General.Val(dgvInventory.Rows[i].Cells[colQty.Name].Value) - voidQty > 0)
                             {
-                                dgvInventory.Rows[i].Cells["colvalumn"].Value = (General.Val(dgvInventory.Rows[i].Cells[colQty.Name].Value) - voidQty).ToString();
+                                dgvInventory.Rows[i].Cells[colQty.Name].Value = (General.Val(dgvInventory.Rows[i].Cells[colQty.Name].Value) - voidQty).ToString();
                                 CalculateRowAmount(i);
                                 dgvInventory.ShowAutoSummary = true;
                                 dgvInventory.CalculateAutoSummary();
