@@ -386,7 +386,7 @@ namespace PelneTo
             {
                 // Closing asks for authorization only when the bill has content: a grand total
                 // above zero, or at least one row used in dgvInventory. An empty bill skips the
-                // authorization and the OpenedFormCount decrement.
+                // authorization.
                 if (General.Val(lblGrandTotal.Text) > 0 || dgvInventory.FirstFreeRow > 0)
                 {
                     if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales == true)
@@ -400,8 +400,7 @@ namespace PelneTo
                             if (IsAuthorised == false)
                                 return;
                         }
-                        // OpenedFormCount is decremented here and then again inside
-                        // SetHoldButtonText, so one close lowers the count by two.
+                        // OpenedFormCount is decremented once for each closed window.
                         OpenedFormCount -= 1;
                         this.Close();
                         SetHoldButtonText();
@@ -412,6 +411,12 @@ namespace PelneTo
                         this.Close();
                         SetHoldButtonText();
                     }
+                }
+                else
+                {
+                    OpenedFormCount -= 1;
+                    this.Close();
+                    SetHoldButtonText();
                 }
             }
             // This runs even when the user answered No to the close prompt. When OpenedFormCount
@@ -427,9 +432,6 @@ namespace PelneTo
 
         private void SetHoldButtonText()
         {
-            // A second decrement of OpenedFormCount. Every close that reaches this method has
-            // already subtracted one in btnClose_Click.
-            OpenedFormCount -= 1;
             // The Tag identifies which hold slot this window fills: "pos2Form", "pos3Form",
             // "pos4Form", or "" for hold 1. These must match the values assigned when the hold
             // windows are created. The comparison is a reference comparison against the
