@@ -55,6 +55,10 @@ namespace PelneTo
                             SetHoldButtonText();
                         }
                     }
+                    else
+                    {
+                        if (HasUnSavedTransactions) UnsavedTransactionCount--;
+                    }
                 }
                 else
                 {
