@@ -62,9 +62,8 @@ namespace PelneTo
                     dgvInventory.Rows[k].Cells[ccGroupAddedRate.Name].Value = dsInvTransDeatils.Tables[0].Rows[i]["PRODUCT_GROUP_ADDED_RATE"].ToString();
                     dgvInventory.Rows[k].Cells[ccLastPurchasedRate.Name].Value = dsInvTransDeatils.Tables[0].Rows[i]["LAST_PURCHASED_RATE"].ToString();
                     // MRP_PERCENTAGE is parsed and then shown again in the numeric format. A null
-                    // or non-numeric value throws here, and the outer catch then leaves the
-                    // remaining lines unfilled.
-                    dgvInventory.Rows[k].Cells[ccMRPPercentage.Name].Value = Convert.ToString(Convert.ToDecimal(dsInvTransDeatils.Tables[0].Rows[i]["MRP_PERCENTAGE"].ToString()).ToString(FORMAT));
+                    // or non-numeric value is read as zero.
+                    dgvInventory.Rows[k].Cells[ccMRPPercentage.Name].Value = Convert.ToString(ZenbeVia.General.Val(dsInvTransDeatils.Tables[0].Rows[i]["MRP_PERCENTAGE"].ToString()).ToString(FORMAT));
                     dgvInventory.Rows[k].Cells[ccInvSizeID.Name].Value = WarehouseID.ToString();
                     dgvInventory.Rows[k].Cells[ccBarcode.Name].Value = dsInvTransDeatils.Tables[0].Rows[i]["IBD_BARCODE"].ToString();
                     dgvInventory.Rows[k].Cells[ccRateB4Discount.Name].Value = dsInvTransDeatils.Tables[0].Rows[i]["ITD_PRODUCT_RATE_B4_DISCOUNT"].ToString();
@@ -78,9 +77,9 @@ namespace PelneTo
                     // only then parsed to a long. When no employee is found, the inner catch
                     // leaves the salesman and section cells empty but still fills the rest of the
                     // line.
-                    objEmployees.EmployeeID = Convert.ToInt64(ValraTo.Masters.Employees.ESSENTIAL_ACCOUNTS_EMPLOYEE_ID_START + dsInvTransDeatils.Tables[0].Rows[i]["ITD_SALES_MAN"].ToString());
                     try
                     {
+                        objEmployees.EmployeeID = Convert.ToInt64(ValraTo.Masters.Employees.ESSENTIAL_ACCOUNTS_EMPLOYEE_ID_START + dsInvTransDeatils.Tables[0].Rows[i]["ITD_SALES_MAN"].ToString());
                         dsEmployees = objEmployees.LoadEmployeeById();
                         dgvInventory.Rows[k].Cells[ccSalesMan.Name].Value = dsEmployees.Tables[0].Rows[0]["EMPLOYEE_NAME"].ToString();
                         dgvInventory.Rows[k].Cells[ccSubCategoryName.Name].Value = dsEmployees.Tables[0].Rows[0]["SEC_NAME"].ToString();
@@ -356,10 +355,9 @@ namespace PelneTo
                 if (dsParties.Tables[0].Rows.Count > 0)
                 {
                     dlbMaxcreditLimit = ZenbeVia.General.Val(dsParties.Tables[0].Rows[0]["MAX_CREDIT_LIMIT"].ToString());
-                    // Convert.ToInt32 throws if CREDIT_DAYS is empty or not a whole number. The
-                    // catch below then returns the flag as it stands at that point, which is false
-                    // because no test has run yet.
-                    CreditDays = Convert.ToInt32(dsParties.Tables[0].Rows[0]["CREDIT_DAYS"].ToString());
+                    // An empty or non-numeric CREDIT_DAYS is read as zero, so the overdue test
+                    // is skipped while the limit test still runs.
+                    CreditDays = (int)ZenbeVia.General.Val(dsParties.Tables[0].Rows[0]["CREDIT_DAYS"].ToString());
 
                     if (dlbMaxcreditLimit > 0)
                     {
