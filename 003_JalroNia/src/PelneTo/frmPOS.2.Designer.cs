@@ -331,13 +331,42 @@ namespace PelneTo
             objSMS.PrevilegeCardNumber = txtLoyaltyCardNo.Text;
             objSMS.CustomerName = txtPartyName.Text;
             objSMS.SendSMS("PrevilegePointRedeem", txtMobileNo.Text, true);
-            if (ZenbeVia.General.ShowMessageBox("A unique 4-digit PIN 'OTP' " + OTP + " has been sent to ur mobile for verification during redeem. If you did not get it , Press 'NO' to resend the OTP, Otherwise press 'YES'?", "OTP PIN", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes)
+            if (ZenbeVia.General.ShowMessageBox("A unique 4-digit PIN 'OTP' has been sent to ur mobile for verification during redeem. If you did not get it , Press 'NO' to resend the OTP, Otherwise press 'YES'?", "OTP PIN", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes)
             {
+                if (!string.Equals(PromptForOtp(), OTP, System.StringComparison.Ordinal))
+                {
+                    ZenbeVia.General.ShowMessageBox("The OTP PIN entered is not correct.", "WARNING!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+                    return;
+                }
                 lblBillDiscount.Text = btn.Tag.ToString();
                 RedeemDiscountAmt = ZenbeVia.General.Val(btn.ButtonValue);
                 RedeemPoint = ZenbeVia.General.Val(btn.Tag.ToString());
                 txtRedeem.Text = btn.ButtonValue.ToString();
                 CalculateTotal();
+            }
+        }
+
+        private string PromptForOtp()
+        {
+            using (System.Windows.Forms.Form frm = new System.Windows.Forms.Form())
+            {
+                System.Windows.Forms.TextBox txt = new System.Windows.Forms.TextBox();
+                System.Windows.Forms.Button btnOk = new System.Windows.Forms.Button();
+                frm.Text = "OTP PIN";
+                frm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+                frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                frm.MinimizeBox = false;
+                frm.MaximizeBox = false;
+                frm.ClientSize = new System.Drawing.Size(220, 70);
+                txt.SetBounds(10, 10, 200, 20);
+                txt.UseSystemPasswordChar = true;
+                btnOk.Text = "OK";
+                btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+                btnOk.SetBounds(135, 38, 75, 23);
+                frm.Controls.Add(txt);
+                frm.Controls.Add(btnOk);
+                frm.AcceptButton = btnOk;
+                return frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK ? txt.Text.Trim() : "";
             }
         }
 
