@@ -262,6 +262,8 @@ namespace PelneTo
 			{
 				for (int ctr = 0; ctr < dt.Rows.Count; ctr++)
 				{
+					while (this.RowNumber >= dgvInventory.Rows.Count || this.RowNumber == dgvInventory.NewRowIndex)
+						dgvInventory.Rows.Add();
 					dgvInventory.Rows[this.RowNumber].Cells[colProduct.Name].Value = dt.Rows[ctr]["ProductName"].ToString();
 					dgvInventory.Rows[this.RowNumber].Cells["colProductID"].Value = dt.Rows[ctr]["ProductID"].ToString();
 					dgvInventory.Rows[this.RowNumber].Cells["colBatchId"].Value = dt.Rows[ctr]["ProductBatchID"].ToString();
@@ -293,8 +295,10 @@ namespace PelneTo
 					dgvInventory.CurrentCell = dgvInventory.Rows[this.RowNumber].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
 					this.RowNumber++;
 				}
-				// After the loop RowNumber points past the last filled row; this indexes that row,
-				// so it throws if the grid has no row there.
+				// After the loop RowNumber points past the last filled row; a row is added there
+				// when the grid has none.
+				while (this.RowNumber >= dgvInventory.Rows.Count || this.RowNumber == dgvInventory.NewRowIndex)
+					dgvInventory.Rows.Add();
 				dgvInventory.CurrentCell = dgvInventory.Rows[this.RowNumber].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
 				dgvInventory.CalculateAutoSummary();
 			}
