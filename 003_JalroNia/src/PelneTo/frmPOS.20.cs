@@ -31,7 +31,7 @@ namespace PelneTo
                 { 
                     if (dgvInventory.Rows[intRowIndex].Cells["ScannedBarcode"].FormattedValue.ToString() == ScannedBarcode 
                         && dgvInventory.Rows[intRowIndex].Cells["BarCode"].FormattedValue.ToString() != "" 
-                        && dgvInventory.Rows[intRowIndex].Cells["ProductName"].FormattedValue == "")
+                        && dgvInventory.Rows[intRowIndex].Cells["ProductName"].FormattedValue.ToString() != "")
                     {
                         double dblQty = 0;
                         dblQty = General.Val(dgvInventory.Rows[intRowIndex].Cells["Qty"].Value);
@@ -75,7 +75,7 @@ namespace PelneTo
                 return;
             // A row with no product name, or a quantity of zero or less, gets a prompt instead of
             // an increment.
-            if ((string)( dgvInventory.Rows[LastSelectedRowNumber].Cells["ProductName"].Value)=="" || Convert.ToInt32(dgvInventory.Rows[LastSelectedRowNumber].Cells["Qty"].Value)<=0)
+            if ((string)( dgvInventory.Rows[LastSelectedRowNumber].Cells["ProductName"].Value)=="" || General.Val(dgvInventory.Rows[LastSelectedRowNumber].Cells["Qty"].Value)<=0)
             {
 
                 General.ShowMessageBox("select Item", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
