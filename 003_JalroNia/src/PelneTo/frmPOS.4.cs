@@ -188,10 +188,10 @@ namespace PelneTo
 
                     for (int i = 0; i <= RowNumber; i++)
                     {
-                        // FormattedValue is compared with "Yes" as an object against a string, so
-                        // this test matches on reference identity, not on text; line 157 compares
-                        // the string from ToString().
-                        if (System.Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == ProductBatchID && System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitID && dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].FormattedValue == "Yes")
+                        // FormattedValue is converted to a string before it is compared with "Yes",
+                        // so this test matches on text, as the count above does with the string
+                        // from ToString().
+                        if (System.Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == ProductBatchID && System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitID && System.Convert.ToString(dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].FormattedValue) == "Yes")
                         {
                             dgvInventory.Rows[i].Cells["RetailPrice"].Value = RetailSpecialPrice.ToString(GetNumericFormat());
                             dgvInventory.Rows[i].Cells["RetailOrginalPrice"].Value = RetailSpecialPrice.ToString(GetNumericFormat());
@@ -231,7 +231,7 @@ namespace PelneTo
                 UnitID = System.Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells["UnitID"].Value);
                 for (int i = 0; i <= RowNumber; i++)
                 {
-                    if (System.Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == ProductBatchID && System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitID  && dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].FormattedValue=="Yes")
+                    if (System.Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == ProductBatchID && System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitID  && System.Convert.ToString(dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].FormattedValue)=="Yes")
                     {
                         CutQty = CutQty + Val(dgvInventory.Rows[i].Cells["Qty"].Value);
                     }
@@ -247,7 +247,7 @@ namespace PelneTo
 
                     for (int i = 0; i <= RowNumber; i++)
                     {
-                        if (System.Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == ProductBatchID && System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitID && dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].FormattedValue == "Yes")
+                        if (System.Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == ProductBatchID && System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitID && System.Convert.ToString(dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].FormattedValue) == "Yes")
                         {
                             dgvInventory.Rows[i].Cells["IncludeSchemeDiscount"].Value = "No";
                         }
