@@ -322,7 +322,7 @@ namespace PelneTo {
                         // A lower quantity than the row holds needs authorisation when that
                         // setting is on. The dialog sets IsAuthorised, and the row is left
                         // unchanged if it stays false.
-                        if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales && Convert.ToDouble(StringTable.Get(1201657108 >> 5 ^ 37550618) + dgvInventory.CurrentRow.Cells[StringTable.Get(1388102321 ^ 1388101775)].Value) > Convert.ToDouble(StringTable.Get(unchecked(-1447375287 + 983201951) ^ -464174502) + txtQty.Text)) {
+                        if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales && Convert.ToDouble(StringTable.Get(1201657108 >> 5 ^ 37550618) + dgvInventory.CurrentRow.Cells[StringTable.Get(1388102321 ^ 1388101775)].Value) > General.Val(StringTable.Get(unchecked(-1447375287 + 983201951) ^ -464174502) + txtQty.Text)) {
                             IsAuthorised = false;
                             string ItemCode = StringTable.Get(1543335319 ^ 1543315775) + dgvInventory.CurrentRow.Cells[StringTable.Get(~-863008554 ^ 862996859)].Value;
                             frmAuthorisations frm = new frmAuthorisations(this, ItemCode, StringTable.Get(~-764925300 ^ 764909971));
