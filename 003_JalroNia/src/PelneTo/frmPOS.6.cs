@@ -611,9 +611,9 @@ namespace PelneTo
             if(ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales & ShowAuthenitcation)
             {
                 IsAuthorised = false;
-                // The authorization text is built from the row at RowNumber, not from the Row
-                // argument, so it names whichever line RowNumber points at when the two differ.
-                string Description = "Sales-" + dgvInventory.Rows[RowNumber].Cells["Item"].FormattedValue.ToString() + "==" + dgvInventory.Rows[RowNumber].Cells["Qty"].FormattedValue.ToString();
+                // The authorization text is built from the row given in the Row argument, so it
+                // names the line being deleted.
+                string Description = "Sales-" + dgvInventory.Rows[Row].Cells["Item"].FormattedValue.ToString() + "==" + dgvInventory.Rows[Row].Cells["Qty"].FormattedValue.ToString();
                 frmAuthorisations f = new frmAuthorisations(this, Description, "1");
                 f.ShowDialog();
                 // frmAuthorisations is expected to set IsAuthorised on this form before closing;
@@ -626,6 +626,7 @@ namespace PelneTo
             {
                 // After removing the line, one blank row is appended so the grid keeps the same
                 // row count for the next entry.
+                bool WasFilled = dgvInventory.Rows[Row].Cells["Item"].FormattedValue.ToString() != "";
                 dgvInventory.Rows.RemoveAt(Row);
                 dgvInventory.Rows.Add(1);
                 // Serial numbers are rewritten only from the removed position down to the first
@@ -644,9 +645,10 @@ namespace PelneTo
                     }
                 }
 
-                // RowNumber counts the filled lines, so it drops by one for each successful
-                // delete.
-                RowNumber--;
+                // RowNumber counts the filled lines, so it drops by one for each filled line
+                // deleted.
+                if (WasFilled)
+                    RowNumber--;
                 dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, Row];
                 // Auto summary is switched on only long enough to recalculate, then switched off
                 // again, matching the off state that ClearControls sets.
