@@ -151,7 +151,8 @@ namespace PelneTo
         /// <summary>
         /// Splits a kit product into its active components and saves one free ("F") detail line for
         /// each. Component prices are scaled so that their tax-inclusive total matches the Total
-        /// sold for the kit. The method returns true on every path, including when it fails.
+        /// sold for the kit. The method returns false if a component save fails or an error is
+        /// raised, and true otherwise.
         /// </summary>
         private bool SaveKITProductsToInvTransDetails(long MasterID, long ProductID, double qty, long WarehouseID, double Total)
         {
@@ -295,12 +296,14 @@ namespace PelneTo
                             else
                                 IDs.ToWarehouseID = 1;
                             ID = IDs.SaveDetails();
+                            if (ID == 0) return false;
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
