@@ -719,10 +719,10 @@ namespace PelneTo
             {
                 CydaVo.Transactions.AccTransactionMaster objMaster = new CydaVo.Transactions.AccTransactionMaster();
 
-                // Links the party entry to the cash received entry for the final cash amount. Both
-                // ids are used less one.
+                // Links the party entry to the cash received entry for the final cash amount. The
+                // cash received id is used less one.
                 if (ZenbeVia.General.Val(lblFinalCashRcvd.Text) > 0)
-                    objMaster.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(lblFinalCashRcvd.Text));
+                    objMaster.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(lblFinalCashRcvd.Text));
 
 
                 if (DsBillWiseTrans != null)
