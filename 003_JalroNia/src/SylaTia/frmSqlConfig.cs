@@ -78,7 +78,9 @@ namespace SylaTia
                 }
                 catch (Exception)
                 { }
-                if (ExecuteNonQuery("Backup Database " + QuoteName(cbDbList.Text) + " To Disk = " + "'" + EscapeLiteral(saveFileDialog1.FileName) + "'" + " With Name=" + "'" + EscapeLiteral(saveFileDialog1.FileName) + "'"))
+                bool backedUp = ExecuteNonQuery("Backup Database " + QuoteName(cbDbList.Text) + " To Disk = " + "'" + EscapeLiteral(saveFileDialog1.FileName) + "'" + " With Name=" + "'" + EscapeLiteral(saveFileDialog1.FileName) + "'");
+                ExecuteNonQuery("Alter Database " + QuoteName(cbDbList.Text) + " set multi_user");
+                if (backedUp)
                     MessageBox.Show("Backup created successfully", "Backup Successfully", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                     MessageBox.Show("Backup is failed", "Backup Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);                
@@ -113,7 +115,10 @@ namespace SylaTia
                         if (ExecuteNonQuery("Restore Database " + QuoteName(cbDbList.Text.Trim()) + " From Disk = " + "'" + EscapeLiteral(openFileDialog1.FileName) + "'" + " With Move '" + EscapeLiteral(backupDataFile) + "' To '" + EscapeLiteral(dataFile) + "',Move '" + EscapeLiteral(backupLogfile) + "' To '" + EscapeLiteral(logFile) + "'"))
                             MessageBox.Show("Backup Restored Successfully", "Restore Successfully", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         else
+                        {
+                            ExecuteNonQuery("Alter Database " + QuoteName(cbDbList.Text.Trim()) + " set multi_user");
                             MessageBox.Show("Restore is failed", "Restore Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                 }
                 btnRestore.Text = "Restore";
             }
@@ -239,16 +244,22 @@ namespace SylaTia
                 {
                     strConn = GetCustomeConnectionString();
                 }
-                SqlConnection oCon = new SqlConnection();
-                oCon.ConnectionString = strConn;
-                oCon.Open();
+                using (SqlConnection oCon = new SqlConnection())
+                {
+                    oCon.ConnectionString = strConn;
+                    oCon.Open();
 
-                SqlCommand oCmd = new SqlCommand();
-                oCmd.Connection = oCon;
-                oCmd.CommandText = QueryString;
-                oCmd.CommandType = CommandType.Text;
-                SqlDataAdapter da = new SqlDataAdapter(oCmd);
-                da.Fill(dataSet);
+                    using (SqlCommand oCmd = new SqlCommand())
+                    {
+                        oCmd.Connection = oCon;
+                        oCmd.CommandText = QueryString;
+                        oCmd.CommandType = CommandType.Text;
+                        using (SqlDataAdapter da = new SqlDataAdapter(oCmd))
+                        {
+                            da.Fill(dataSet);
+                        }
+                    }
+                }
             }
             catch (Exception)
             { }
@@ -294,16 +305,20 @@ namespace SylaTia
             try
             {
                 String strConn = "Data Source=" + txtServerName.Text.Trim() + "; Integrated Security=False; User ID=sa;Password=<sa-password>;";
-                SqlConnection oCon = new SqlConnection();
-                oCon.ConnectionString = strConn;
-                oCon.Open();
-                SqlCommand oCmd = new SqlCommand();
-                oCmd.Connection = oCon;
-                oCmd.CommandText = StrSQLQuery;
-                oCmd.CommandTimeout = 0;
-                oCmd.CommandType = CommandType.Text;
-                oCmd.ExecuteNonQuery();
-                return true;
+                using (SqlConnection oCon = new SqlConnection())
+                {
+                    oCon.ConnectionString = strConn;
+                    oCon.Open();
+                    using (SqlCommand oCmd = new SqlCommand())
+                    {
+                        oCmd.Connection = oCon;
+                        oCmd.CommandText = StrSQLQuery;
+                        oCmd.CommandTimeout = 0;
+                        oCmd.CommandType = CommandType.Text;
+                        oCmd.ExecuteNonQuery();
+                        return true;
+                    }
+                }
             }
             catch (Exception)
             {
@@ -397,8 +412,8 @@ namespace SylaTia
         /// <summary>
         /// Attaches the bundled Banking_ERPDB and Banking_ERPCentral files from the Data folder
         /// beside the executable. "use master" is run on its own connection, so it only serves as a
-        /// connectivity check. After the try block, DBchanged.txt is always rewritten with "False"
-        /// and Briterel_ERPDB, replacing anything written inside the block.
+        /// connectivity check. Unless the second attach succeeds, DBchanged.txt is then written
+        /// with "False" and Briterel_ERPDB after the try block.
         /// </summary>
         private void configureDB()
         {
@@ -417,6 +432,7 @@ namespace SylaTia
                         writer.WriteLine("True");
                         writer.WriteLine("Banking_ERPDB");
                         writer.Close();
+                        return;
                     }
                 }
             }
@@ -521,7 +537,7 @@ namespace SylaTia
                         logFile = getDbFilePath(long.Parse(cbDbList.SelectedValue.ToString()), 2);
                         getBackupDbFilePath(restorePath + "ERPDB.bak");
 
-                        if (ExecuteNonQuery("Restore Database " + QuoteName(cbDbList.Text.Trim()) + " From Disk = " + "'" + EscapeLiteral(restorePath) + "ERPDB.bak'" + " With Move '" + EscapeLiteral(backupDataFile) + "' To '" + EscapeLiteral(dataFile) + "',Move '" + EscapeLiteral(backupLogfile) + "' To '" + EscapeLiteral(logFile) + "'"))
+                        if (ExecuteNonQuery("Restore Database " + QuoteName(cbDbList.Text.Trim()) + " From Disk = " + "'" + EscapeLiteral(restorePath) + "ERPDB.bak'" + " With Move '" + EscapeLiteral(backupDataFile) + "' To '" + EscapeLiteral(dataFile) + "',Move '" + EscapeLiteral(backupLogfile) + "' To '" + EscapeLiteral(logFile) + "',Replace"))
                         {
                             lblProgressMessage.Text = "Database prepared";
                             dataFilePath = "DBCreatedSuc";
@@ -537,8 +553,11 @@ namespace SylaTia
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                lblProgressMessage.Visible = false;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
