@@ -40,26 +40,26 @@ namespace ValraTo.Masters
             {
                 object[,] param1 =
                 {
-                   { EmployeeID , EmployeeID},
-                   { Nationality , Nationality},
-                   { Gender , Gender},
-                   { BloodGroup , BloodGroup},
-                   { PassportNo , PassportNo},
-                   { PassportExpDate , PassportExpDate},
-                   { VisaDetails , VisaDetails},
-                   { VisaExpDate , VisaExpDate},
-                   { DOB , DOB},
-                   { DOJ , DOJ},
-                   { Incentive , Incentive},
-                   { SalaryCut , SalaryCut},
-                   { MedicalLeave , MedicalLeave},
-                   { IsResign , IsResign},
-                   { ResignDate , ResignDate},
-                   { Qualification , Qualification},
-                   { Notes , Notes},
-                   { Incv2 , Incv2},
-                   { OtherIncv , OtherIncv},
-                   { PFDeduct , PFDeduct},
+                   { "@EmployeeID" , EmployeeID},
+                   { "@Nationality" , Nationality},
+                   { "@Gender" , Gender},
+                   { "@BloodGroup" , BloodGroup},
+                   { "@PassportNo" , PassportNo},
+                   { "@PassportExpDate" , PassportExpDate},
+                   { "@VisaDetails" , VisaDetails},
+                   { "@VisaExpDate" , VisaExpDate},
+                   { "@DOB" , DOB},
+                   { "@DOJ" , DOJ},
+                   { "@Incentive" , Incentive},
+                   { "@SalaryCut" , SalaryCut},
+                   { "@MedicalLeave" , MedicalLeave},
+                   { "@IsResign" , IsResign},
+                   { "@ResignDate" , ResignDate},
+                   { "@Qualification" , Qualification},
+                   { "@Notes" , Notes},
+                   { "@Incv2" , Incv2},
+                   { "@OtherIncv" , OtherIncv},
+                   { "@PFDeduct" , PFDeduct},
                 };
                 // The procedure's scalar result is converted with Convert.ToInt32, so a
                 // non-numeric result throws and falls into the catch below.
@@ -86,7 +86,7 @@ namespace ValraTo.Masters
             {
                 object[,] param1 =
                 {
-                   { EmployeeID , EmployeeID},
+                   { "@EmployeeID" , EmployeeID},
 
                 };
                 return Convert.ToInt32(DB.ExecuteScalar_SP(clsHRCloudConstants.Employee_Delete_Emp, param1));
