@@ -208,7 +208,7 @@ END//
 
 CREATE PROCEDURE upUserMasterLoginByPassKey([@PassKey] varchar(200))
 BEGIN
-  SELECT u.UserID, u.BranchID, u.UserTypeCode, u.UserName, u.EmployeeID, b.UseMainBranchInventory, b.BranchName
+  SELECT u.UserID, u.BranchID, u.UserTypeCode, u.UserName, u.EmployeeID, b.UseMainBranchInventory, b.BranchName, u.MaxDiscPercAllowed
   FROM tblUsers u JOIN tblBranch b ON b.BranchID = u.BranchID
   WHERE IFNULL([@PassKey], '') <> '' AND u.PassKey = [@PassKey] COLLATE utf8mb4_bin AND u.IsActive;
 END//

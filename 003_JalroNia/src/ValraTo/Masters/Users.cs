@@ -240,6 +240,8 @@ namespace ValraTo.Masters
                         catch (Exception xp) { }
                         try { ZenbeVia.General.BRANCHNAME = ds.Tables[0].Rows[0]["BranchName"].ToString(); }
                         catch (Exception xp) { }
+                        try { ZenbeVia.General.User_MaxDiscPercAllowed = (float)Convert.ToDouble(ds.Tables[0].Rows[0]["MaxDiscPercAllowed"].ToString()); }
+                        catch (Exception xp) { ZenbeVia.General.User_MaxDiscPercAllowed = 0; }
                         return true;
                     }
                     else
