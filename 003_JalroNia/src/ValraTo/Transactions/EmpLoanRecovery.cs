@@ -87,9 +87,9 @@ namespace ValraTo.Transactions
                     int Up_Result = UpdatePaidAmount();
                     if (Up_Result != 1)
                     {
-                        // After this rollback, execution still falls through to CommitTrans and
-                        // the original result is returned.
+                        // After this rollback, the edit is reported as failed without committing.
                         ZenbeVia.DB.RollbackTrans();
+                        return 0;
                     }
                 }
                 ZenbeVia.DB.CommitTrans();
