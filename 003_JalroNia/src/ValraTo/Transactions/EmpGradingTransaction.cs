@@ -34,7 +34,7 @@ namespace ValraTo.Transactions
                 object[,] param = new object[,]
                 {   {"@EmployeeID",EmployeeID},             {"@branchid",ZenbeVia.General.BRANCHID},{"@Grade",Grade},
                     {"@GradingDate",GradingDate},           {"@DoneByEmpID",DoneByEmpID},                   {"@Remarks",Remarks},
-                    {"@UserID ",ZenbeVia.General.USERID}
+                    {"@UserID",ZenbeVia.General.USERID}
                 };
                 // Returns whatever integer the insert procedure selects; 0 here is also what the
                 // catch block returns, so a caller cannot tell a procedure result of 0 from an
@@ -63,7 +63,7 @@ namespace ValraTo.Transactions
                 object[,] param = new object[,]
                 {   {"@EmployeeID",EmployeeID},                 {"@PreviousGradeID",PreviousGradeID},           {"@branchid",ZenbeVia.General.BRANCHID},
                     {"@CurrentGradeID",GradeID},                {"@GradingDate",GradingDate},                   {"@DoneByEmpID",DoneByEmpID},
-                    {"@Remarks",Remarks},                       {"@UserID ",ZenbeVia.General.USERID}
+                    {"@Remarks",Remarks},                       {"@UserID",ZenbeVia.General.USERID}
                 };
                 int result = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("PRGUSP_EmpGradingHistoryInsert", param));
                 return result;
@@ -88,7 +88,7 @@ namespace ValraTo.Transactions
                 object[,] param = new object[,]
                 {   {"@EmpGradeTransID",EmpGradeTransID},       {"@EmployeeID",EmployeeID},        {"@branchid",ZenbeVia.General.BRANCHID},
                     {"@Grade",Grade},                           {"@GradingDate",GradingDate},     {"@DoneByEmpID",DoneByEmpID},
-                    {"@Remarks",Remarks},                       {"@UserID ",ZenbeVia.General.USERID}
+                    {"@Remarks",Remarks},                       {"@UserID",ZenbeVia.General.USERID}
                 };
                 int result = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("PRGUSP_EmpGradingTransUpdate", param));
                 return result;

@@ -36,7 +36,7 @@ namespace ValraTo.Transactions
                 {
                     {"@EmpTransID",EmpTransID},         {"@branchid",ZenbeVia.General.BRANCHID},
                     {"@RecoveryAmount",RecoveryAmount}, {"@RecoveryDate",RecoveryDate},                 {"@DoneByEmpID",DoneByEmpID},
-                    {"@Remarks",Remarks},               {"@UserID ",ZenbeVia.General.USERID}
+                    {"@Remarks",Remarks},               {"@UserID",ZenbeVia.General.USERID}
                 };
                 // CommitTrans is called before the insert runs, so the insert is not part of the
                 // transaction being committed.
@@ -74,7 +74,7 @@ namespace ValraTo.Transactions
                  {  {"@EmpLoanRecoveryID",EmpLoanRecoveryID},       {"@branchid",ZenbeVia.General.BRANCHID},
                     {"@RecoveryAmount",RecoveryAmount},            {"@RecoveryDate",RecoveryDate},
                     {"@DoneByEmpID",DoneByEmpID},                  {"@Remarks",Remarks},
-                    {"@UserID ",ZenbeVia.General.USERID}
+                    {"@UserID",ZenbeVia.General.USERID}
                  };
                 // A result of 1 from the update procedure is what triggers the paid amount update
                 // below.
@@ -115,7 +115,7 @@ namespace ValraTo.Transactions
                 object[,] param = new object[,]
                 {
                     {"@EmpTransID",EmpTransID},            {"@branchid",ZenbeVia.General.BRANCHID},
-                    {"@NewPaidAmt",UpdatedPaidMount},      {"@UserID ",ZenbeVia.General.USERID}
+                    {"@NewPaidAmt",UpdatedPaidMount},      {"@UserID",ZenbeVia.General.USERID}
                 };
                 int result = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("PRGUSP_EmpLoanRecoveryIUpdatePamd", param));
                 return result;

@@ -25,7 +25,7 @@ namespace ValraTo.Transactions
                 {
                     {"@LedgerID",LedgerID},                     {"@branchid",ZenbeVia.General.BRANCHID},
                     {"@Amount",Amount},
-                    {"@UserID ",ZenbeVia.General.USERID},
+                    {"@UserID",ZenbeVia.General.USERID},
                     {"@Action",Action}
                 };
                 int result = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("PRGUSP_EmployeeLedgerAccBalanceUpdate", param));
