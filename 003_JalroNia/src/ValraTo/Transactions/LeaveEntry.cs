@@ -124,7 +124,7 @@ namespace ValraTo.Transactions
             try
             {
                 object[,] objVal = { { "@BranchID", ZenbeVia.General.BRANCHID } };
-                ds = DB.ExecuteQuery_SP("SpPPR_LeaveEntry_LOAD");
+                ds = DB.ExecuteQuery_SP("SpPPR_LeaveEntry_LOAD", objVal);
                
                 // With no tables, the grid is left untouched and keeps its previous contents.
                 if(ds.Tables.Count > 0)
