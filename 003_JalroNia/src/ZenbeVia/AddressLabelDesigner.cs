@@ -293,7 +293,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Briterel", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
 
@@ -634,7 +634,7 @@ namespace ZenbeVia
             text.FFWidth = txtFFontWidth.Text;
 
             cbFField.SelectedItem = "Text";
-            text.FField = cbFField.SelectedItem.ToString();
+            text.FField = "Text";
             text.FValue = "";
             cbFFormat.SelectedItem = "<NOMAL>";
             text.FFormat = cbFFormat.Text;
@@ -940,16 +940,12 @@ namespace ZenbeVia
                 while (!w.EndOfStream)
                 {
                     line = w.ReadLine();
-                    // Lines whose first character is "." are skipped. Substring(0, 1) throws on an
-                    // empty line, and Substring(0, 4) throws on lines shorter than four
-                    // characters.
-                    if (line.Substring(0, 1) != ".")
-                    {
-                        if (line.Substring(0, 4) == ".TOP")
-                            ReadCommonSettings(line);
-                        else
-                            ReadControls(line);
-                    }
+                    // Lines starting with ".TOP" carry the settings. Other dotted lines and lines
+                    // with too few columns for an element are skipped.
+                    if (line.StartsWith(".TOP"))
+                        ReadCommonSettings(line);
+                    else if (!line.StartsWith(".") && line.Split(new Char[] { '^' }).Length > (int)BarcodeLebelFields.FFWidth)
+                        ReadControls(line);
 
                 }
                 w.Close();
@@ -999,9 +995,9 @@ namespace ZenbeVia
                 dtb.FFheight = line.Split(new Char[] { '^' })[(int)BarcodeLebelFields.FFHeight];
                 dtb.FFWidth = line.Split(new Char[] { '^' })[(int)BarcodeLebelFields.FFWidth];
 
-                // The allowed length comes from the saved value. Convert.ToInt32 throws if that
-                // column is empty.
-                dtb.MaxLength = Convert.ToInt32(dtb.FLength);
+                // The allowed length comes from the saved value. An empty column becomes 0
+                // through the "0" prefix.
+                dtb.MaxLength = Convert.ToInt32("0" + dtb.FLength);
                 dtb.Text = dtb.FField;
 
                 if (dtb.Text.ToUpper() == "TEXT")
