@@ -371,10 +371,10 @@ namespace ZenbeVia
             string td = "";
             int l = 0;
             int t = 0;
-            // One block is emitted per column, and txtCols must hold an integer or Convert throws.
+            // One block is emitted per column. An empty txtCols counts as 0; other non-integer text throws.
             // mi moves each block right by one label width plus the horizontal gap. For example,
             // width 400 and gap 20 give column offsets of 0, 420 and 840.
-            for (int i = 1; i <= System.Convert.ToInt32(txtCols.Text); i++)
+            for (int i = 1; i <= System.Convert.ToInt32("0" + txtCols.Text); i++)
             {
                 tl = tl + "" + System.Environment.NewLine;
                 foreach (System.Windows.Forms.Control ctr in this.pnlDesigner.Controls)
@@ -917,8 +917,8 @@ namespace ZenbeVia
 
         /// <summary>
         /// Clears the canvas first, then rebuilds it line by line. Lines that start with '*' are
-        /// skipped. An empty line makes Substring throw, and lines shorter than four characters
-        /// throw at the four-character check.
+        /// skipped. An empty line makes Substring throw. The line after the closing t tag holds
+        /// the page settings.
         /// </summary>
         private void OpenLabelDesign()
         {
@@ -931,17 +931,19 @@ namespace ZenbeVia
                 this.OpenedFileName = ON.FileName;
                 string line = "";
                 char[] word = new char[10];
+                bool settingsNext = false;
                 while (!SR.EndOfStream)
                 {
                     line = SR.ReadLine();
                     if (line.Substring(0, 1) != "*")
                     {
-                        // Substring(0, 4) returns four characters and never equals this
-                        // five-character literal, so every line goes to ReadControls.
-                        if (line.Substring(0, 4) == "\0\0\0\0\0")
+                        // The page settings line follows the closing t tag. Other lines go to
+                        // ReadControls.
+                        if (settingsNext || line.StartsWith("\0\0\0\0\0", StringComparison.Ordinal))
                             ReadCommonSettings(line);
                         else
                             ReadControls(line);
+                        settingsNext = line == "</t>";
                     }
                 }
                 SR.Close();
@@ -1028,12 +1030,12 @@ namespace ZenbeVia
             }
         }
         /// <summary>
-        /// Index 0 is skipped, so the values are read from index 1 onward. The order is the same as
+        /// The values are read from index 0 onward. The order is the same as
         /// the page settings line in saveLabelDesign. An empty language defaults to "ZPL".
         /// </summary>
         private void ReadCommonSettings(string line)
         {
-            int lineindex = 1;
+            int lineindex = 0;
             txtLabelTop.Text = line.Split('^')[lineindex++];
             txtLableLeft.Text = line.Split('^')[lineindex++];
             txtLabelWidth.Text = line.Split('^')[lineindex++];
