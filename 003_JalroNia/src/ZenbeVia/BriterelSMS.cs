@@ -75,10 +75,12 @@ namespace ZenbeVia
                 // already replaced, so they can no longer match it.
                 Message = Message.Replace("@BALANCE", Account_Balance);
 
-                // The worker thread reads MobileNumber and Message when it runs, not when it
-                // starts. Changing these fields on this instance before then changes what it
-                // sends.
-                Thread MyThread = new Thread(SendNowSMS);
+                // The worker thread sends from its own copy of MobileNumber and Message, so
+                // later changes to these fields on this instance do not change what it sends.
+                BriterelSMS Snapshot = new BriterelSMS();
+                Snapshot.MobileNumber = MobileNumber;
+                Snapshot.Message = Message;
+                Thread MyThread = new Thread(Snapshot.SendNowSMS);
                 MyThread.Start();
             }
             catch(Exception Ex)
@@ -92,7 +94,10 @@ namespace ZenbeVia
                 MobileNumber = MobNumber;
                 Message = strMessage;
 
-                Thread MyThread = new Thread(SendNowSMS);
+                BriterelSMS Snapshot = new BriterelSMS();
+                Snapshot.MobileNumber = MobileNumber;
+                Snapshot.Message = Message;
+                Thread MyThread = new Thread(Snapshot.SendNowSMS);
                 MyThread.Start();
             }
             catch (Exception Ex)
@@ -134,10 +139,10 @@ namespace ZenbeVia
             {
                 String myString = "";
                 myString = Settings.MainSettings.SMSURL;
-                // Number and message are put into the URL exactly as given. $MOBILENUMBER$ and
-                // $MESSAGE$ are the placeholders the settings URL must contain.
-                myString = myString.Replace("$MOBILENUMBER$", MobileNumber);
-                myString = myString.Replace("$MESSAGE$", Message);
+                // Number and message are escaped as URL data before being put into the URL.
+                // $MOBILENUMBER$ and $MESSAGE$ are the placeholders the settings URL must contain.
+                myString = myString.Replace("$MOBILENUMBER$", Uri.EscapeDataString(MobileNumber ?? ""));
+                myString = myString.Replace("$MESSAGE$", Uri.EscapeDataString(Message ?? ""));
 
                 // A plain GET request. The gateway's reply, or "Fail", is kept only in a local
                 // variable.
