@@ -62,6 +62,7 @@ namespace ZenbeVia
             {
                 object[,] ParamArray = {
 				{ "@CompanyID", CompanyID },
+				{ "@CompanyName", CompanyName },
 				{ "@RegistrationName", RegistrationName },
 				{ "@Address1", Address1 },
 				{ "@Address2", Address2 },
