@@ -76,9 +76,8 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Any exception from the stored procedures is swallowed. If a result set has no table, the
-        /// field keeps its earlier value, which is null on the first call. The failure then shows
-        /// up later when the rows are read.
+        /// Any exception from the stored procedures is passed on to the caller. If a result set has
+        /// no table, the field keeps its earlier value, which is null on the first call.
         /// </summary>
         void LoadInvData(long InvTransMasterID, string VOUCHERTYPE)
         {
@@ -108,6 +107,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -187,7 +187,7 @@ namespace ZenbeVia
                                     sb.Append(@"<td align='right' width='15%'>");
                                     sb.Append(dr[dc]);
                                     sb.Append(@"</td>");
-                                    if (dc.ColumnName == "Rate")
+                                    if (dc.ColumnName == "Qty")
                                     {
                                         TotalQty += General.Val(dr[dc]);
                                     }
