@@ -133,6 +133,7 @@ namespace ZenbeVia
             }
             catch (Exception e)
             {
+                return false;
             }
 
             return true;
@@ -162,7 +163,7 @@ namespace ZenbeVia
         /// <returns>First Row First Column Value</returns>
         public object ExecuteScalar_SP(string ProcedureName)
         {
-            // This empty string is returned when the call fails before a result is read.
+            // This empty string is held until a result is read.
             object ObjScalarValue = "";
 
             try
@@ -192,7 +193,7 @@ namespace ZenbeVia
             }
             catch (Exception e)
             {
-                return ObjScalarValue;
+                throw;
             }
         }
 
@@ -509,6 +510,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         /// <summary>
@@ -523,6 +525,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
