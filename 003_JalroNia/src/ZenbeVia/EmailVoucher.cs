@@ -98,8 +98,8 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Builds three alternate views. Only htmlView carries the linked image; plainView and
-        /// htmlEmbedded have their tags removed by the regex.
+        /// Builds three alternate views. Only htmlEmbedded carries the linked image; plainView
+        /// has its tags removed by the regex.
         /// </summary>
         public static void SendMessageWithEmbeddedImages()
         {
@@ -126,7 +126,7 @@ namespace ZenbeVia
 
             var plainView = AlternateView.CreateAlternateViewFromString(plainText, Encoding.UTF8, MediaTypeNames.Text.Plain);
 
-            var newHtmlBody = Regex.Replace("<h3>Embedded Image</h3><img src=\"cid:CPI-device-permission-1024x283.png\">", pattern, string.Empty);
+            var newHtmlBody = "<h3>Embedded Image</h3><img src=\"cid:CPI-device-permission-1024x283.png\">";
             var htmlEmbedded = AlternateView.CreateAlternateViewFromString(newHtmlBody, Encoding.UTF8, MediaTypeNames.Text.Html);
 
             // create a linked resource and set the content type, as well
@@ -144,7 +144,7 @@ namespace ZenbeVia
 
             // attach the linked resource to the mime message
 
-            htmlView.LinkedResources.Add(inline);
+            htmlEmbedded.LinkedResources.Add(inline);
 
             // add the different versions to the message
 
