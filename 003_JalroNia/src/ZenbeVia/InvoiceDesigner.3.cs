@@ -29,8 +29,9 @@ namespace ZenbeVia {
                 // relative path.
                 cbDesignName.Text = cbVoucherType.Text + cbFormType.Text + @"\" + Fileinfo.Name;
 
-                // This overwrites an existing design of the same name. It throws if the
-                // voucher/form subfolder does not exist yet.
+                // This overwrites an existing design of the same name. The voucher/form
+                // subfolder is created first if it does not exist yet.
+                Directory.CreateDirectory(Path.GetDirectoryName(outputFileName));
                 StreamWriter sw = new StreamWriter(outputFileName);
                 sw.WriteLine("Option Explicit");
                 sw.WriteLine(Environment.NewLine);
@@ -48,7 +49,6 @@ namespace ZenbeVia {
                 // These page and printer settings are positional in the same way. Check box values
                 // are written as True or False.
                 sw.WriteLine("  ScrollBackward = " + txtScrollBackward.Text + " '" + txtEjectLines.Text + " '" + txtPageHeight.Text + " '" + txtLinesPerPage.Text + " '" + txtMinLinesPerPage.Text + " '" + txtLinesBetweenPages.Text + " '" + cbPrintingFormat.Text + " '" + cbPortOrForm.Text + " '" + txtWidth.Text + " '" + txtHeight.Text + " '" + cbPaperSize.Text + " '" + chkLandScape.Checked + " '" + txtInvoiceFormFile.Text + " '" + txtItemGaps.Text + " '" + cbPrinter.Text + " '" + txtCopies.Text + " '" + chkSortGroupWise.Checked + " '" + txtGroupHeight.Text + " '" + txtTemplateName.Text + " '" + chkShowPrinterSelection.Checked);
-                sw.WriteLine("End Sub" + Environment.NewLine);
           
                 System.Data.DataTable dtbl = new System.Data.DataTable();
                 dtbl.Columns.Add("fieldName");
