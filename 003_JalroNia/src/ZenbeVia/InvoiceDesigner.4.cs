@@ -42,7 +42,7 @@ namespace ZenbeVia
                     // Lines that start with PMSERROR.CHARLONG1 are skipped. Every other line picks
                     // its record type from its first four characters: "0001" holds the common
                     // settings, "0002" the section positions, and anything else one text field.
-                    if (line.Substring(0,1) != PMSERROR.CHARLONG1) 
+                    if (line.Length >= 4 && line.Substring(0,1) != PMSERROR.CHARLONG1) 
                     {
                         if (line.Substring(0, 4) == "0001") 
                         {
