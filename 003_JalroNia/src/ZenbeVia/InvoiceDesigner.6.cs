@@ -27,8 +27,14 @@ namespace ZenbeVia
             LoadFields();
         }
 
+        // The fields the list holds before the first voucher type is chosen (the designer's and
+        // Variables.txt's); each type's fields are loaded after them.
+        private object[] BaseFields;
         private void LoadFields()
         {
+            if (BaseFields == null) { BaseFields = new object[cbField.Items.Count]; cbField.Items.CopyTo(BaseFields, 0); }
+            cbField.Items.Clear();
+            cbField.Items.AddRange(BaseFields);
             LoadGeneralFields();
             // Upper-casing lets the voucher type text match the cases here in any letter case.
             switch (cbVoucherType.Text.ToUpper())
