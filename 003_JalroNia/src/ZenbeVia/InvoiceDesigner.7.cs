@@ -54,8 +54,9 @@ namespace ZenbeVia
                     objInvoiceDesginTemplates.TemplateName = txtTemplateName.Text;
                     objInvoiceDesginTemplates.Save();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
