@@ -307,8 +307,10 @@ namespace ZenbeVia
             pnlDesigner.Controls.Add(dtb);
             dtb.Focus();
             ActiveTextBox = dtb;
-            // The length box must hold an integer here, or Convert throws.
-            dtb.MaxLength = Convert.ToInt32(txtLength.Text);
+            // A length box that does not hold an integer is taken as 0.
+            int maxLength;
+            int.TryParse(txtLength.Text, out maxLength);
+            dtb.MaxLength = maxLength;
             dtb.fieldName = "None";
             dtb.Location = e.Location;
 
