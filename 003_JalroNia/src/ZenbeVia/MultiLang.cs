@@ -42,20 +42,24 @@ namespace ZenbeVia
             }
             set
             {
+                bool blnLangChanged = !string.Equals(LangSettings.LangName, value, StringComparison.OrdinalIgnoreCase);
                 LangSettings.LangName = value;
                 General.LANGUAGE_CODE = LanguageName.Substring(0, 2);
                 // A change ID above 500 selects the database word table; otherwise the dictionary
-                // file is read. Both tables stay cached once loaded, so switching language here
-                // does not reload words already held.
+                // file is read. Both tables stay cached once loaded and are reloaded only when
+                // the language changes.
                 if (General.Multi_Lang_Dictionary_ChangeID > 500)
                 {
-                    if (dtLangFromDB == null)
+                    if (dtLangFromDB == null || blnLangChanged)
                         LoadMultiLangDictionaryWordsFromDB();
                 }
                 else
                 {
-                    if (dtLang == null)
+                    if (dtLang == null || blnLangChanged)
+                    {
+                        dtLang = null;
                         LoadLanguageStrings();
+                    }
                 }
                 
                 bool blnMain = false;
@@ -112,8 +116,8 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Loads the file dictionary only once; a later language change does not reload it, because
-        /// dtLang is no longer null.
+        /// Loads the file dictionary only while dtLang is null; the LanguageName setter clears it
+        /// when the language changes.
         /// </summary>
         public static void LoadLanguageStrings()
         {
