@@ -78,10 +78,10 @@ namespace ZenbeVia
                 {
                     stockUpdated = false;
                     ds = Get_InvTransactionSerialForUpLoad(General.BRANCHID, ServerMaxID);
-                    objSync.Insert_InvTransactionSerial(ds);
+                    if (!objSync.Insert_InvTransactionSerial(ds)) break;
                     i = ds.Tables[0].Rows.Count;
-                    // The insert result is not checked; the watermark moves forward even if the
-                    // server rejected the batch.
+                    // A rejected batch ends the loop, so the watermark only moves past batches
+                    // the server accepted.
                     ServerMaxID = Convert.ToInt64(ds.Tables[0].Rows[i - 1]["InvTransactionIDSerial"].ToString());
                     j++;
                     // The count shown is batches times the size of the latest batch, e.g. 3
@@ -109,7 +109,7 @@ namespace ZenbeVia
                 {
                     stockUpdated = false;
                     ds = Get_InvTransactionSerialForUpLoad(General.BRANCHID, ServerMaxID);
-                    objSync.Insert_InvTransactionSerial(ds);
+                    if (!objSync.Insert_InvTransactionSerial(ds)) break;
                     i = ds.Tables[0].Rows.Count;
                     ServerMaxID = Convert.ToInt64(ds.Tables[0].Rows[i - 1]["InvTransactionIDSerial"].ToString());
                     j++;
@@ -140,7 +140,7 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 ds = Get_InvTransactionMasterForUpLoad_BTI(General.BRANCHID, ServerMaxID);
-                objSync.Insert_InvTransactionMaster(ds);
+                if (!objSync.Insert_InvTransactionMaster(ds)) break;
                 i = ds.Tables[0].Rows.Count;
                 ServerMaxID = Convert.ToInt64(ds.Tables[0].Rows[i - 1]["InvTransactionIDMaster"].ToString());
                 j++;
@@ -169,7 +169,7 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 ds = Get_InvTransactionDetailsForUpLoad_BTI(General.BRANCHID, ServerMaxID);
-                objSync.Insert_InvTransactionDetails(ds);
+                if (!objSync.Insert_InvTransactionDetails(ds)) break;
                 i = ds.Tables[0].Rows.Count;
                 ServerMaxID = Convert.ToInt64(ds.Tables[0].Rows[i - 1]["InvTransactionIDDetails"].ToString());
                 j++;
