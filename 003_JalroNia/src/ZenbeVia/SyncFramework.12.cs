@@ -112,7 +112,7 @@ namespace ZenbeVia
             int j = 1;
             // ServerMaxID here is the local highest ID and BranchMaxID the remote one, so this
             // pulls pages until the local copy catches up. Each pass resumes after the last ID
-            // received, so if the remote call returns an empty table, Rows[recCount - 1] throws.
+            // received, and the loop stops when the remote call returns an empty table.
             while (ServerMaxID < BranchMaxID)
             {
                 ds = objSync.Get_ProductUnits(General.BRANCHID, ServerMaxID);
@@ -125,6 +125,8 @@ namespace ZenbeVia
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_ProductUnits_InsertDownload", ParamList).ToString();
                 recCount = ds.Tables[0].Rows.Count;
+                if (recCount == 0)
+                    break;
                 // The next request starts after the largest ID in this page. The last row only
                 // holds that ID if the remote list comes back in ascending ID order.
                 ServerMaxID = Convert.ToInt64("0" + ds.Tables[0].Rows[recCount - 1]["ID"].ToString());
