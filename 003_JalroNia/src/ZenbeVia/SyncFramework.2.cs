@@ -118,9 +118,8 @@ namespace ZenbeVia
             int recordCount = 0;
             int pageCount = 1;
             // Pages products from the server until the local high-water ID reaches the server's
-            // maximum. Each page is requested with the last ID seen, so the loop only ends if
-            // every page advances that ID. An empty page would make the ID lookup below throw,
-            // because it reads the row at index recordCount - 1.
+            // maximum. Each page is requested with the last ID seen. The loop also ends on an
+            // empty page or on a page that does not advance that ID.
             while (LocaMaxID < ServerMaxID)
             {
                 dsSR = objSync.Get_Products(General.BRANCHID, LocaMaxID);
@@ -143,10 +142,15 @@ namespace ZenbeVia
                 object[,] parameter = new object[,] { { Msgs.lMsg(-1970786033 << 3 ^ 1413681042), dsSR.Tables[0] } };
                 string sResult = DB.ExecuteNonQuery_SP(Msgs.lMsg(-705808684 ^ -705904944), parameter).ToString();
                 recordCount = dsSR.Tables[0].Rows.Count;
+                if (recordCount == 0)
+                    break;
+                long prevMaxID = LocaMaxID;
                 // The next page starts after the ID of the last row in this page, so the server
                 // must return rows in ascending ID order. If rows came back unsorted, pages could
                 // be skipped or repeated.
                 LocaMaxID = Convert.ToInt64(Msgs.lMsg(-1799207278 ^ -1799208416) + dsSR.Tables[0].Rows[recordCount - 1][Msgs.lMsg(-539000883 ^ 181166269 ^ -720167624)].ToString());
+                if (LocaMaxID <= prevMaxID)
+                    break;
 
                 pageCount++;
                 // The figure shown is pageCount times the size of the latest page. pageCount
@@ -160,9 +164,10 @@ namespace ZenbeVia
         /// <summary>
         /// The modified-date and change-ID sets are loaded first because the Upload of modified
         /// rows methods that follow run after them. Uploads run in a fixed sequence inside one try
-        /// block, so an exception in any step skips every later upload without notice.
+        /// block, so an exception in any step skips every later master upload and the method
+        /// returns false.
         /// </summary>
-        private void UploadMasters()
+        private bool UploadMasters()
         {
             try
             {
@@ -203,7 +208,8 @@ namespace ZenbeVia
                 UploaSalesRoutes();
                 UploadVehicles();
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
+            return true;
         }
 
         #endregion DownloadDataFromService

@@ -316,6 +316,7 @@ namespace ZenbeVia
             if (!IsServerConnected)
                 return false;
 
+            bool mastersUploaded = true;
             try
             {
                 if (!SyncProgresswindowLoaded && ShowProgressWindow)
@@ -330,7 +331,7 @@ namespace ZenbeVia
 
                 if (Settings.MainSettings.SyncMethod == "PROCEDURE" || Settings.MainSettings.SyncMethod == "BATCH" || Settings.MainSettings.SyncMethod == "EXCELXML")
                 {
-                    UploadMasters();
+                    mastersUploaded = UploadMasters();
                 }
                 else
                 {
@@ -392,7 +393,7 @@ namespace ZenbeVia
                 FinishProgresswindow();
                 if (SyncProgresswindowLoaded && ShowProgressWindow)
                     frmSyncPrgrss.Close();
-                return true;
+                return mastersUploaded;
             }
             catch (Exception ex)
             {
