@@ -26,7 +26,7 @@ namespace ZenbeVia
                 // Setting RowFilter on DefaultView changes the table's shared default view, so
                 // later readers of that view see this filter. Rows[0] throws if the filter matches
                 // no row.
-                dvMaxID.RowFilter = "'SERVERUPLOADED' <> '0'";
+                dvMaxID.RowFilter = "TABLENAME = 'PRIVILEGECARDISSUES'";
                 // Prefixing "0" makes an empty value parse as 0 and leaves digits unchanged ("15"
                 // becomes "015", which is 15). A negative value would become "0-5" and throw a
                 // FormatException.
@@ -58,7 +58,7 @@ namespace ZenbeVia
 
                         RecCount = dsTemp.Tables[0].Rows.Count;
                         // If a batch comes back with no rows, RecCount - 1 is -1 and the indexer
-                        // throws. The catch below swallows that and the method still returns true.
+                        // throws. The catch below turns that into a false return.
                         BranchValue = Convert.ToInt64("0" + dsTemp.Tables[0].Rows[RecCount - 1]["ID"].ToString());
                         Loop = Loop + 1;
                         // Loop starts at 1 and is incremented before the message, so the shown
@@ -80,6 +80,7 @@ namespace ZenbeVia
             }
             catch(Exception e3x3x34x)
             {
+                return false;
                
             }
             return true;
@@ -112,8 +113,8 @@ namespace ZenbeVia
                     {
 
                         RecCount = dsTemp.Tables[0].Rows.Count;
-                        // An empty batch makes this index -1. That exception is swallowed and the
-                        // method returns true.
+                        // An empty batch makes this index -1. That exception is caught and the
+                        // method returns false.
                         BranchValue = Convert.ToInt64("0" + dsTemp.Tables[0].Rows[RecCount - 1]["ID"].ToString());
                         Loop = Loop + 1;
 
@@ -130,6 +131,7 @@ namespace ZenbeVia
             }
             catch (Exception e3x3x34x)
             {
+                return false;
 
             }
             return true;
@@ -525,8 +527,8 @@ namespace ZenbeVia
             return true;
         }
         /// <summary>
-        /// This follows the same batch pattern as the other uploads. Exceptions are swallowed and
-        /// reported as success (true).
+        /// This follows the same batch pattern as the other uploads. Exceptions are caught and
+        /// reported as failure (false).
         /// </summary>
         private bool UploadPDCStatus()
         {
@@ -575,6 +577,7 @@ namespace ZenbeVia
             }
             catch (Exception e3y4)
             {
+                return false;
 
             }
             return true;
