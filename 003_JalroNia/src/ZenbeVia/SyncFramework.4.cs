@@ -30,7 +30,7 @@ namespace ZenbeVia
                         // them unsigned, so a minus sign is prefixed before parsing to get the
                         // local key back. For example, an ID1 of "42" becomes -42. This parse is
                         // Int32, so IDs beyond the int range throw, and the catch below turns that
-                        // into a true result.
+                        // into a false result.
                         SMId = Convert.ToInt32("-" + dsUpdatedMasters.Tables[0].Rows[i]["ID1"].ToString());
                         // Only rows the service accepted as a batch are cleared, so IsModified
                         // stays 1 for every row if the upload returns false and they are sent
@@ -42,17 +42,18 @@ namespace ZenbeVia
                 else
                 {
                     // Errcnt is declared inside this method and there is no loop, so it can only
-                    // reach 1 here and this branch never returns false.
+                    // reach 1 here and this branch returns false on the first failure.
                     Errcnt++;
-                    if (Errcnt > 1)
+                    if (Errcnt > 0)
                         return false;
                 }
             }
             catch (Exception err)
             {
+                return false;
             }
-            // Any exception, including a failed service call or a bad ID parse, is swallowed, so
-            // callers see true even when nothing was uploaded.
+            // Any exception, including a failed service call or a bad ID parse, makes the method
+            // return false, so callers see true only when the upload succeeded.
             return true;
         }
 
@@ -122,12 +123,13 @@ namespace ZenbeVia
                 else
                 {
                     Errcnt++;
-                    if (Errcnt > 1)
+                    if (Errcnt > 0)
                         return false;
                 }
             }
             catch (Exception err)
             {
+                return false;
             }
             return true;
         }
@@ -142,7 +144,7 @@ namespace ZenbeVia
                 DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
                 dv.RowFilter = "MasterName='PRCT'";
                 // dsServerMaxIDs and dsMaxIDs must each already hold a row for this MasterName, or
-                // Rows[0] throws and the catch returns true. Both values are negated, so the local
+                // Rows[0] throws and the catch returns false. Both values are negated, so the local
                 // side counts downward.
                 SMId = Convert.ToInt64("-" + dv.ToTable().Rows[0]["MaxID"].ToString());
                 dv = dsMaxIDs.Tables[0].DefaultView;
@@ -164,7 +166,7 @@ namespace ZenbeVia
                     if (res == true)
                     {
                         // If the batch comes back empty, cnt is 0 and Rows[-1] throws, which ends
-                        // the upload as a success.
+                        // the upload as a failure.
                         cnt = dsPriceCategory.Tables[0].Rows.Count;
                         SMId = Convert.ToInt64("-" + dsPriceCategory.Tables[0].Rows[cnt - 1]["ID"].ToString());
                         iterations++;
@@ -185,6 +187,7 @@ namespace ZenbeVia
             }
             catch (Exception err)
             {
+                return false;
             }
             return true;
         }
@@ -495,6 +498,7 @@ namespace ZenbeVia
             }
             catch (Exception err)
             {
+                return false;
             }
             return true;
         }
