@@ -20,8 +20,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// Uploads this branch's sales routes that the server lacks, one batch at a time. It
-        /// returns false only after a second rejected batch. An exception is absorbed and the
-        /// method returns true.
+        /// returns false after a second rejected batch or when an exception is thrown.
         /// </summary>
         bool UploaSalesRoutes()
         {
@@ -70,7 +69,7 @@ namespace ZenbeVia
                     {
                         newrows =dsNewVal.Tables[0].Rows.Count;
                         // If a batch comes back empty, newrows - 1 is -1 and the row lookup
-                        // throws. The catch ends the method with true.
+                        // throws. The catch ends the method with false.
                         lngOldID = Convert.ToInt64("0" + dsNewVal.Tables[0].Rows[newrows - 1]["SRID"].ToString());
                         TotalCount++;
                         SetProgressMessage("Uploaded Sales-Routes " + (TotalCount * newrows).ToString());
@@ -88,6 +87,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -633,7 +633,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// Pulls products changed on the server into the local database, in batches ordered by
-        /// ProductID. Any exception is absorbed, so this always returns true.
+        /// ProductID. It returns false if an exception is thrown.
         /// </summary>
         private bool DownloadModifiedProducts ()
         {
@@ -737,6 +737,7 @@ namespace ZenbeVia
 			}
             catch (Exception ex)
             {
+                return false;
             }
 				return true ;
 
