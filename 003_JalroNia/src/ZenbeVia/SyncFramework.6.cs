@@ -93,9 +93,10 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
-            // Every exception is swallowed above, so this method reports success even when the
-            // sync stopped part way. Callers cannot detect a failure from the return value.
+            // An exception above ends the sync part way and this method then returns false, so
+            // callers can detect the failure from the return value.
             return true;
         }
 
@@ -139,6 +140,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -182,6 +184,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -240,6 +243,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -368,6 +372,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
 
             return true;
@@ -453,7 +458,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                return false;
             }
 
             return true;
@@ -509,6 +514,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
