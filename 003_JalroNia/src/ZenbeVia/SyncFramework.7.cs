@@ -74,7 +74,7 @@ namespace ZenbeVia
                 }
             }
             catch (Exception ex)
-            { }
+            { return false; }
             return true;
         }
         /// <summary>
@@ -127,6 +127,8 @@ namespace ZenbeVia
                 var StrOut = DB.ExecuteNonQuery_SP("spr_Insert_ProductBatch",
                     new object[,] { { "tempProductBatch", ds.Tables[0] }, { "UseBranchWiseSalesPrice", Settings.MainSettings.UseBranchWiseSalesPrice } }).ToString();
                 Rows = ds.Tables[0].Rows.Count;
+                if (Rows == 0)
+                    break;
                 // The new local maximum comes from the last row of this page and becomes the
                 // starting WebID of the next request.
                 WMaxID = Convert.ToInt64("0" + ds.Tables[0].Rows[Rows - 1]["WebID"].ToString());
@@ -386,7 +388,7 @@ namespace ZenbeVia
                 }
             }
             catch (Exception ex)
-            { }
+            { return false; }
             return true;
         }
 
