@@ -196,8 +196,8 @@ public partial class SyncFramework
 
 
         /// <summary>
-        /// Any exception stops the loop and is discarded. Rows from batches that finished before it
-        /// stay inserted, and the method still returns true.
+        /// Any exception stops the loop and the method returns false. Rows from batches that
+        /// finished before it stay inserted.
         /// </summary>
         private bool DownloadInvTransactionSerial()
         {
@@ -227,12 +227,13 @@ public partial class SyncFramework
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
         /// <summary>
-        /// Same as above with caller-supplied bounds. An exception ends the loop silently and the
-        /// method returns true.
+        /// Same as above with caller-supplied bounds. An exception ends the loop and the
+        /// method returns false.
         /// </summary>
         public bool DownloadInvTransactionSerial(long ServerMaxID, long MaxID)
         {
@@ -254,13 +255,14 @@ public partial class SyncFramework
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
 
         /// <summary>
-        /// Service masters follow the same batch pattern. Exceptions are discarded and the method
-        /// returns true.
+        /// Service masters follow the same batch pattern. Exceptions end the download and the
+        /// method returns false.
         /// </summary>
         private bool DownloadServiceTransactionMaster()
         {
@@ -290,6 +292,7 @@ public partial class SyncFramework
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -313,6 +316,7 @@ public partial class SyncFramework
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -385,8 +389,8 @@ public partial class SyncFramework
         /// <summary>
         /// Pushes local transaction masters up to the server. Unlike the downloads, the local MaxID
         /// is ahead here, and ServerMaxID is the cursor. It moves forward only when the server
-        /// accepts a batch. The method returns true on every path, including failures and
-        /// exceptions.
+        /// accepts a batch. The method returns false if a batch is rejected twice or an
+        /// exception occurs.
         /// </summary>
         private bool UploadInvTransactionMaster()
         {
@@ -431,16 +435,17 @@ public partial class SyncFramework
                     else
                     {
                         // A rejected batch is retried with the same cursor. On the second
-                        // rejection the upload stops, and the method still reports true.
+                        // rejection the upload stops, and the method reports false.
                         cnt2++;
                         if (cnt2 > 1)
-                            return true;
+                            return false;
                     }
                     SetProgressMessage("Upload Inv Trans.Item Master.." + (cnt * rowaffecetd).ToString());
                 }
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
