@@ -375,8 +375,8 @@ namespace ZenbeVia
         #region ServiceTransactionMaster
 
         /// <summary>
-        /// Unlike the methods above, this one has no failure counter and no catch. The result of
-        /// the insert call is not checked, and ServerMaxID moves forward after every call. An
+        /// Unlike the methods above, this one has no failure counter and no catch. A rejected
+        /// batch ends the loop, and ServerMaxID moves forward only after an accepted batch. An
         /// exception or an empty batch leaves the method and reaches the caller.
         /// </summary>
         private bool UploadServiceTransactionMaster()
@@ -395,9 +395,9 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 ds = Get_ServiceTransactionMasterForUpLoad(General.BRANCHID, ServerMaxID);
-                // The return value is ignored, so a rejected batch is still treated as sent, and
-                // the loop moves past it.
-                objSync.Insert_InvServiceTransactionMaster(ds);
+                // A rejected batch ends the loop, so the resume point never moves past it.
+                if (!objSync.Insert_InvServiceTransactionMaster(ds))
+                    break;
                 count = ds.Tables[0].Rows.Count;
                 ServerMaxID = Convert.ToInt64("1" + ds.Tables[0].Rows[count - 1]["ServiceTransactionMasterID"].ToString());
                 upload_count = upload_count + 1;
@@ -452,7 +452,7 @@ namespace ZenbeVia
         }
         /// <summary>
         /// Overload that takes prefixed IDs from the caller. Like the parameterless version, it has
-        /// no failure limit and no catch, and it ignores the insert result.
+        /// no failure limit and no catch, and it stops at the first rejected batch.
         /// </summary>
         public bool UploadServiceTransactionMaster(long ServerMaxID, long MaxID)
         {
@@ -462,7 +462,8 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 ds = Get_ServiceTransactionMasterForUpLoad(General.BRANCHID, ServerMaxID);
-                objSync.Insert_InvServiceTransactionMaster(ds);
+                if (!objSync.Insert_InvServiceTransactionMaster(ds))
+                    break;
                 count = ds.Tables[0].Rows.Count;
                 ServerMaxID = Convert.ToInt64("1" + ds.Tables[0].Rows[count - 1]["ServiceTransactionMasterID"].ToString());
                 upload_count = upload_count + 1;
