@@ -163,7 +163,7 @@ namespace ZenbeVia
             {
                 nServerMaxID = Get_SQLCommandMaxIDs();
                 nBranchMaxID = objSync.Get_SQLCommandMaxIDs(General.BRANCHID);
-                if (nServerMaxID < nBranchMaxID)
+                if (nServerMaxID >= 0 && nServerMaxID < nBranchMaxID)
                 {
                     dsSQLCommands = objSync.SelectCommandsToBranch(General.BRANCHID, nServerMaxID);
                     object[,] param;
@@ -304,7 +304,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                nSQLMax = -1;
             }
             return nSQLMax;
         }
