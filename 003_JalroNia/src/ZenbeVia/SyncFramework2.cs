@@ -241,7 +241,7 @@ namespace ZenbeVia
                 if (SyncProgresswindowLoaded && ShowProgressWindow)
                     frmSyncPrgrss.Close();
                 // Runs after the window has closed, so any exception from the stock refresh
-                // reaches the outer catch, and Upload still returns true.
+                // reaches the outer catch, and Upload returns false.
                 UpdateServerstock();
                 return true;
             }
@@ -250,9 +250,8 @@ namespace ZenbeVia
                 
             }
 
-            // Upload reports true even when a step threw. Only a disconnected instance returns
-            // false.
-            return true;
+            // Upload reports false when a step threw, as does a disconnected instance.
+            return false;
         }
         /// <summary>
         /// Always records the message in the shared ProgressMessages. It only touches the form when
@@ -387,19 +386,18 @@ namespace ZenbeVia
                     frmSyncPrgrss.Close();
 
                 Updatestock();
-
+                return true;
             }
             catch (Exception exp)
             {
 
             }
-            // Closes the window again after the catch, so a failed download still closes it. On
-            // success Close has already been called once.
+            // Closes the window after the catch, so a failed download still closes it. A
+            // successful download has already closed it and returned.
             if (SyncProgresswindowLoaded && ShowProgressWindow)
                 frmSyncPrgrss.Close();
-            // Download returns true after any exception. Only a disconnected instance returns
-            // false.
-            return true;
+            // Download returns false after any exception, as does a disconnected instance.
+            return false;
         }
         private void DownloadNonActiveInvTransactions()
         {
