@@ -52,15 +52,15 @@ namespace ZenbeVia
                         iRowcountDetails = dsDetails.Tables[0].Rows.Count;
                         // The last row of the batch becomes the new server high-water mark. An
                         // empty batch makes the index -1 and throws, which the outer catch
-                        // swallows, ending the upload with true.
+                        // handles, ending the upload with false.
                         ServerMaxID = Convert.ToInt64("0" + dsDetails.Tables[0].Rows[iRowcountDetails - 1]["AccTransactionMasterID"].ToString());
                         iSynRowsFrom = iSynRowsFrom + 1;
                     }
                     else { ErrorCounter++; }
                     // Two failed inserts in total, not necessarily in a row, end the upload early;
-                    // the method still reports true.
+                    // the method reports false.
                     if (ErrorCounter > 1)
-                        return true;
+                        return false;
                     // The row count is only an estimate: the batch counter starts at 1 and is
                     // multiplied by the size of the latest batch. For example, after two batches
                     // of 500 rows it shows 3 × 500 = 1500.
@@ -68,10 +68,9 @@ namespace ZenbeVia
                 }
             }
             catch (Exception Ex)
-            { }
+            { return false; }
 
-            // Every path returns true, including exceptions and aborted uploads, so callers cannot
-            // use the result to detect failure.
+            // Reached only when the upload completes.
             return true;
         }
        /// <summary>
@@ -100,10 +99,10 @@ namespace ZenbeVia
                                 iSynRowsFrom = iSynRowsFrom + 1;
                             }
                             else { ErrorCounter++; }
-                            // The upload stops after a second failed insert and still returns
-                            // true.
+                            // The upload stops after a second failed insert and returns
+                            // false.
                             if (ErrorCounter > 1)
-                                return true;
+                                return false;
 
                         }
             return true;
@@ -125,7 +124,7 @@ namespace ZenbeVia
                 objSync.Update_NonActiveAccTransactionMaster(dsDetails);
             }
             catch (Exception Ex)
-            { }
+            { return false; }
             return true;
         }
         private bool UploadNonActiveInvTransactionMaster()
@@ -184,7 +183,7 @@ namespace ZenbeVia
                 }
             }
             catch (Exception Ex)
-            { }
+            { return false; }
             return true;
         }
         public Boolean DownloadAccTransactionDetails(Int64 ServerMaxID, Int64 MaxID)
@@ -195,8 +194,8 @@ namespace ZenbeVia
                 Int32 iRowcountDetails = 0;
                 Int32 iSynRowsFrom = 1;
                 // With no progress messages, this overload is meant for callers driving their own
-                // UI. Any failure, including an empty batch, is swallowed and the method returns
-                // true.
+                // UI. Any failure, including an empty batch, is caught and the method returns
+                // false.
                 while (MaxID < ServerMaxID)
                 {
                     dsDetails = objSync.Get_AccTransactionDetails(General.BRANCHID, MaxID);
@@ -208,7 +207,7 @@ namespace ZenbeVia
                 }
             }
             catch (Exception Ex)
-            { }
+            { return false; }
             return true;
         }
         /// <summary>
@@ -256,12 +255,12 @@ namespace ZenbeVia
                     }
                     else { ErrorCounter++; }
                     if (ErrorCounter > 1)
-                        return true;
+                        return false;
                     SetProgressMessage("Uploaded AccTransactionDetails...Rows : " + (iSynRowsFrom * iRowcountDetails).ToString());
                 }
             }
             catch (Exception Ex)
-            { }
+            { return false; }
 
             return true;
         }
@@ -292,7 +291,7 @@ namespace ZenbeVia
                             }
                             else { ErrorCounter++; }
                             if (ErrorCounter > 1)
-                                return true;
+                                return false;
                         }
                  
             }
