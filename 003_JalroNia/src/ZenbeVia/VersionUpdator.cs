@@ -127,7 +127,7 @@ namespace ZenbeVia
                                 // nVersion 1.1, 1.2 and 1.3 and the third failing, DB_Version
                                 // stays at 1.2. Doubling single quotes keeps Version inside its
                                 // SQL literal.
-                                DB.ExecuteNonQuery("Update DBVersion Set DB_Version = " + ds.Tables[0].Rows[Index]["nVersion"].ToString() + ",EXE_VERSION='" + ds.Tables[0].Rows[Index]["Version"].ToString().Replace("'", "''") + "'");
+                                DB.ExecuteNonQuery("Update DBVersion Set DB_Version = " + Convert.ToString(ds.Tables[0].Rows[Index]["nVersion"], System.Globalization.CultureInfo.InvariantCulture) + ",EXE_VERSION='" + ds.Tables[0].Rows[Index]["Version"].ToString().Replace("'", "''") + "'");
                                 General.EXEVERSION = ds.Tables[0].Rows[Index]["Version"].ToString();
                             }
                             else
@@ -154,10 +154,10 @@ namespace ZenbeVia
 
                                         return false;
                                     }
-                                    DB.ExecuteNonQuery("Update DBVersion Set DB_Version = " + ds.Tables[0].Rows[Index]["nVersion"].ToString() + ",EXE_VERSION='" + ds.Tables[0].Rows[Index]["Version"].ToString().Replace("'", "''") + "'");
-
-                                    General.EXEVERSION = ds.Tables[0].Rows[Index]["Version"].ToString();
                                 }
+                                DB.ExecuteNonQuery("Update DBVersion Set DB_Version = " + Convert.ToString(ds.Tables[0].Rows[Index]["nVersion"], System.Globalization.CultureInfo.InvariantCulture) + ",EXE_VERSION='" + ds.Tables[0].Rows[Index]["Version"].ToString().Replace("'", "''") + "'");
+
+                                General.EXEVERSION = ds.Tables[0].Rows[Index]["Version"].ToString();
                             }
                             
                             // The update runs on the UI thread, so pending window messages are
@@ -197,7 +197,7 @@ namespace ZenbeVia
             DataSet result = new DataSet();
             // Picks only statements newer than the recorded version, oldest first. Example: a
             // recorded 1.2 selects rows with nVersion 1.3 and up.
-            string SQL = "Select Version,nVersion,OSQL,TableName from DBUpdate where nVersion > " + Version.ToString() + " Order By nVersion";
+            string SQL = "Select Version,nVersion,OSQL,TableName from DBUpdate where nVersion > " + Version.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Order By nVersion";
             try
             {
                 OleDbDataAdapter Adapter = new OleDbDataAdapter(SQL, DbCon);
@@ -266,7 +266,7 @@ namespace ZenbeVia
                             // An empty PROJECT_CODE falls back to a fixed default code.
                             if (ProjectCode == "")
                                 ProjectCode = "20090101";
-                            return double.Parse(EXEVER.Tables[0].Rows[0][0].ToString());
+                            return double.Parse(EXEVER.Tables[0].Rows[0][0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         }
                        
                     }
@@ -281,7 +281,7 @@ namespace ZenbeVia
                         if (EXEVER.Tables[0].Rows[0][0].ToString() != "")
                         {
                             ProjectCode = EXEVER.Tables[0].Rows[0]["PROJECT_CODE"].ToString();
-                            return double.Parse(EXEVER.Tables[0].Rows[0][0].ToString());
+                            return double.Parse(EXEVER.Tables[0].Rows[0][0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
