@@ -115,8 +115,8 @@ namespace JalroNia.Inventory.Transactions
             DataTable dtwd = new DataTable();
             dtwd = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["AutoBarCode"].FormattedValue.ToString(), Barcode, Wareho, VOUCHERTYPE, false);
             dataView = dtwd.DefaultView;
-            // The auto summary is switched off while cells are filled and restored only on the
-            // single-match path. A return taken earlier leaves it off.
+            // The auto summary is switched off while cells are filled and restored on every path
+            // out of the lookup.
             Boolean AutoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             if (!UseProductCode)
@@ -193,7 +193,10 @@ namespace JalroNia.Inventory.Transactions
                 // here without changing the row.
                 if (dtwd.Rows.Count == 1) Units = ZenbeVia.General.Val(dtwd.Rows[0]["Units"].ToString());
                 else if (dtwd.Rows.Count > 1)
+                {
+                    dgvInventory.ShowAutoSummary = AutoSummary;
                     return;
+                }
 
             }
             #endregion
@@ -204,6 +207,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtwd.Rows.Count > 1)
             {
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(dtwd.Rows[0]["ProductId"].ToString()), dtwd.Rows[0]["AutoBarCode"].ToString() + " - " + dtwd.Rows[0]["ProductName"].ToString());
+                dgvInventory.ShowAutoSummary = AutoSummary;
                 return;
             }
             else if (dtwd.Rows.Count == 1)
@@ -406,6 +410,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else if (dtwd.Rows.Count == 0)
             {
+                dgvInventory.ShowAutoSummary = AutoSummary;
                 // With no match the barcode cells are cleared. Focus goes to ProductName for a
                 // name search, or back to the code cell in product-code mode.
                 dgvInventory.CurrentRow.Cells["AutoBarCode"].Value = "";

@@ -121,7 +121,7 @@ namespace JalroNia.Inventory.Transactions
                 WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
             dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["ccolbarcode"].FormattedValue.ToString(), BatchNo, WarehouseID, VOUCHERTYPE, false).DefaultView;
             // Auto summary is turned off while the row's cells are changed one by one and put back
-            // at the end of the single-match path.
+            // on every path out of the lookup.
             bool ShowAutoSummaryTemp = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             // The lookup tries several keys in a fixed order: numeric barcode (or product code),
@@ -168,6 +168,7 @@ namespace JalroNia.Inventory.Transactions
                 else
                     if (dt.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = ShowAutoSummaryTemp;
                     return;
                 }
             }
@@ -176,6 +177,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count > 1)
             {
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(dt.Rows[0]["productid"].ToString()), dt.Rows[0]["productcode"].ToString() + " : " + dt.Rows[0]["productdescription"].ToString());
+                dgvInventory.ShowAutoSummary = ShowAutoSummaryTemp;
             }
             else
                 if (dt.Rows.Count == 1)
@@ -285,6 +287,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
+                dgvInventory.ShowAutoSummary = ShowAutoSummaryTemp;
                 if (dt.Rows.Count > 1)
                 {
                     return;
