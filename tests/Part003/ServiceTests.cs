@@ -195,5 +195,62 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { number + "|" + serial + "|Issued" }, search);
             Assert.Equal(new[] { number + "|" + name + "|Issued" }, history);
         }
+
+        // A job closed on the Invoice tab whose number a journal voucher already has (its closing journal takes the job's
+        // number): the journal takes the next free number and the job is closed.
+        [Fact]
+        public void AJobIsClosedWhenAJournalVoucherHasItsNumber()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string code = "SV" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var service = new IxdeNex.Masters.Products
+            {
+                ProductCode = code, ProductName = "REPAIR " + code, ItemType = "Service", BatchCriteria = "None", BasicUnitID = 1,
+                StdSalesPrice = 40, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today, IsActive = true
+            };
+            Assert.True(service.SaveProducts() > 0);
+            DateTime today = ZenbeVia.General.SoftwareDate.Date;
+            string job = null;
+            long account = ZenbeVia.Settings.AccountsSettings.DefaultServiceAccount;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                    form.Show();
+                    T F<T>(string name) => (T)form.GetType().GetField(name, Any).GetValue(form);
+                    void Click(string handler) => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    F<ComboBox>("cbService").SelectedIndex = -1;
+                    F<ComboBox>("cbService").SelectedValue = service.ProductBatchID;
+                    F<DateTimePicker>("dtpOrderDate").Value = today;
+                    F<TextBox>("txtSerialNo").Text = "SN" + code;
+                    F<TextBox>("txtComplaints").Text = "No power";
+                    F<TextBox>("txtMobile").Text = "0501234567";
+                    job = F<TextBox>("txtJobNo").Text;
+                    Click("btnSaveOrder_Click");
+                    long journal = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "JOURNAL", FormType = "", VoucherPrefix = "",
+                        VoucherNumber = long.Parse(job), TransactionDate = today, TotalDebit = 1, TotalCredit = 1, CurrencyID = 1, CurrencyRate = 1,
+                        DrCr = "Dr", Particulars = "", ReferenceNumber = "", Remarks = "", CommonNarration = "" }.Save();
+                    Assert.True(journal > 0 || journal == -100);   // -100: a journal has that number already
+
+                    F<TabControl>("tabControl1").SelectedTab = F<TabPage>("Invoice");
+                    ZenbeVia.Settings.AccountsSettings.DefaultServiceAccount = Convert.ToInt64(F<ComboBox>("cbInvoiceCustomers").SelectedValue ?? 1L);
+                    F<TextBox>("txtJobNoinvoice").Text = job;
+                    F<ComboBox>("cbClosingRemarks").Text = "Service-Delivery";
+                    F<TextBox>("txtInvoiceUnitRate").Text = "70";
+                    F<DateTimePicker>("dtpInvoiceDate").Value = today;
+                    Click("btnSaveInvoice_Click");
+                    form.Close();
+                });
+            }
+            finally
+            {
+                ZenbeVia.Settings.AccountsSettings.DefaultServiceAccount = account;
+            }
+            Assert.Equal("Issued", ZenbeVia.DB.ExecuteQuery("select Status from tblServiceMaster where BranchID = 10001 and JobNo = " + job).Tables[0].Rows[0][0]);
+        }
     }
 }
