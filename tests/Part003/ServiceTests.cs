@@ -252,5 +252,25 @@ namespace Enterprise.Tests.Part003
             }
             Assert.Equal("Issued", ZenbeVia.DB.ExecuteQuery("select Status from tblServiceMaster where BranchID = 10001 and JobNo = " + job).Tables[0].Rows[0][0]);
         }
+
+        // The Agent tab's save pressed with no agent chosen and no job number, as its Clear leaves it: refused with a
+        // message, and the click returns.
+        [Fact]
+        public void AnAgentTransferWithNoAgentOrJobIsRefused()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            var seen = Ui.Run(() =>
+            {
+                var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                form.Show();
+                form.GetType().GetMethod("ClearAgent_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.GetType().GetMethod("btnSaveAgentTransfer_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Close();
+            });
+            Assert.Contains(seen, w => w.Contains("MessageBox"));
+        }
     }
 }
