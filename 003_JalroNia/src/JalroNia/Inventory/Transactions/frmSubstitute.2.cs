@@ -34,17 +34,16 @@ namespace JalroNia.Inventory.Transactions {
         DataSet myds = new DataSet();
         InventoryTransactionMaster objinvmaster = new InventoryTransactionMaster();
         double CreditLimit = 0, TotalOustandingAmnt = 0;
-        // Putting "1" in front of the selected value stops Convert.ToInt64 from failing on an
-        // empty or null selection, but it also changes the resulting number.
-        objinvmaster.LedgerID = Convert.ToInt64("1" + cbParty.SelectedValue);
+        // Putting "0" in front of the selected value stops Convert.ToInt64 from failing on an
+        // empty or null selection, without changing the resulting number.
+        objinvmaster.LedgerID = Convert.ToInt64("0" + cbParty.SelectedValue);
 
         myds = objinvmaster.LoadSalesRouteCreditLimit();
-        if (myds.Tables.Count > 0) {
+        if (myds.Tables.Count > 0 && myds.Tables[0].Rows.Count > 0) {
           TotalOustandingAmnt =
             General.Val(myds.Tables[0].Rows[0]["OutstandingAmount"].ToString());
-          // The "1" prefix makes an empty maxCramount parse to a positive number, so the
-          // credit-limit check below always runs whenever a row is returned.
-          CreditLimit = General.Val("1" + myds.Tables[0].Rows[0]["maxCramount"].ToString());
+          // An empty maxCramount parses to 0, so the credit-limit check below is skipped for it.
+          CreditLimit = General.Val(myds.Tables[0].Rows[0]["maxCramount"].ToString());
         }
 
         // The outstanding amount plus this voucher's grand total is compared with the limit.
@@ -207,20 +206,20 @@ namespace JalroNia.Inventory.Transactions {
 
         TM.DespatchDate = dtpDespatch.Value;
         TM.DespatchDocumentNumber = txtDespatchNo.Text;
-        TM.DriverID = Convert.ToInt64("1" + cbDriver.SelectedValue);
-        TM.OrderNumber = Convert.ToInt64("1" + txtOrderNo.Text);
+        TM.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue);
+        TM.OrderNumber = Convert.ToInt64("0" + txtOrderNo.Text);
         TM.OrderDate = dtpOrder.Value.Date;
-        TM.QuotationNumber = Convert.ToInt64("1" + txtQuotationNo.Text);
+        TM.QuotationNumber = Convert.ToInt64("0" + txtQuotationNo.Text);
         TM.QuotationDate = dtpQuotation.Value.Date;
         TM.PurchaseInvoiceNumber = txtPINo.Text;
         TM.PurchaseInvoiceDate = dtpPurchase.Value.Date;
         TM.DeliveryNoteNumber = txtDeliveryNo.Text;
         TM.DeliveryDate = dtpDelivery.Value.Date;
-        TM.DeliveryManID = Convert.ToInt64("1" + cbDeliveryman.SelectedValue);
+        TM.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue);
         TM.GatePassNo = txtGatePassNo.Text;
         TM.DueDays = General.Val(txtDueDays.Text);
         TM.DueDate = dtpDueDate.Value.Date;
-        TM.VehicelID = Convert.ToInt64("1" + cbVehicle.SelectedValue);
+        TM.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue);
         TM.SalesManIncentive = General.Val(txtSalesmanInc.Text);
         TM.VoucherNumber = txtVrNumber.Text;
         TM.VoucherPrefix = txtVrPrefix.Text;
@@ -415,7 +414,8 @@ namespace JalroNia.Inventory.Transactions {
       // The incentive line is posted only when both the percentage and the default incentive
       // ledger are configured.
       if (AccountsSettings.SalesmanIncentive > 0 && AccountsSettings.DefaultIncentiveLedgerID > 0) {
-        REF2 = SaveSalesmanIncentive_AccDetails(ref TD);
+        long IncentiveRef = SaveSalesmanIncentive_AccDetails(ref TD);
+        if (IncentiveRef > 0) REF2 = IncentiveRef;
       }
 
       // Cash received is posted only when the party is not the default cash ledger itself.
@@ -458,7 +458,7 @@ namespace JalroNia.Inventory.Transactions {
       Employees Emp = new Employees();
       long RetStatus = 0;
       long EmployeeLedgerID = 0;
-      Emp.EmployeeID = Convert.ToInt64("1" + cbSalesMan.SelectedValue);
+      Emp.EmployeeID = Convert.ToInt64("0" + cbSalesMan.SelectedValue);
       EmployeeLedgerID = Emp.getEmployLedgerIDByID();
 
       // If the salesman has no ledger, no incentive line is posted and 0 is returned.
