@@ -185,6 +185,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(5, Stock(p));   // a count records, it moves no stock (InventoryTransactionsDetails.SaveDetails)
         }
 
+        // A stock count whose line holds a part of a piece (2.5 in its pieces column) fails in its line's save
+        // (frmStockTransaction.SaveInvTransDetails): the window rolls the voucher back and says so, nothing is saved.
+        [Fact]
+        public void AStockCountWithAPartOfAPieceIsRolledBack()
+        {
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmStockTransaction("DT_SC", "", "Record", "Pending");
+            var refused = SaveFromWindow(open, "cbToGoDown", "dgvInventory", NewProduct(), f => Get<DataGridView>(f, "dgvInventory").Rows[0].Cells["NosQty"].Value = "2.5");
+            Assert.Equal(refused[0], refused[1]);
+            Assert.Equal(0, Found("DT_SC", refused[0]));
+        }
+
         [Fact]
         public void AVanLoadRequestSavedFromItsWindowIsFoundAgainAndLeavesTheStockAsItWas()
         {
