@@ -318,6 +318,28 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(5, Stock(p));   // in transit until received: its lines move no stock
         }
 
+        // A transfer in transit opened again by its number, then Clear answered No (frmTempStockTransfer.btnClear_Click):
+        // the window keeps the transfer and its number, which an edit saves again.
+        [Fact]
+        public void ATransferInTransitKeepsItsNumberWhenClearIsAnsweredNo()
+        {
+            Func<Form> open = () => new JalroNia.Inventory.Transactions.frmTempStockTransfer("STT", "", "0", "995");
+            string number = SaveFromWindow(open, "cbToGoDown", "dgvInventory", NewProduct(), f => { })[0];
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var f = open();
+                ShowDated(f);
+                var box = Get<TextBox>(f, "txtVrNumber");
+                box.Text = number;
+                f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { box, new KeyEventArgs(Keys.Return) });
+                f.GetType().GetMethod("btnClear_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });   // its question: not Yes
+                shown = box.Text;
+                f.Close();
+            });
+            Assert.Equal(number, shown);
+        }
+
         [Fact]
         public void TheStockReportShowsTheStockAPurchaseBroughtUpToItsDate()
         {
