@@ -90,6 +90,40 @@ namespace Enterprise.Tests.Part003
             Assert.Empty(bom.LoadBillofMaster().Tables[0].Rows);
         }
 
+        [Fact]
+        public void ABillOfMaterialsShownAfterALongerOneListsOnlyItsOwnRawMaterials()
+        {
+            Products two = NewProduct(true, false), one = NewProduct(true, false), flour = NewProduct(false, true), salt = NewProduct(false, true);
+            string second = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Production.frmBillofMaterials();
+                f.Show();
+                foreach (var (product, raws) in new[] { (two, new[] { flour, salt }), (one, new[] { flour }) })
+                {
+                    C<ComboBox>(f, "cbProducts").SelectedValue = product.ProductID;
+                    C<TextBox>(f, "txtBillofMaterial").Text = "BOM " + product.ProductCode;
+                    C<ComboBox>(f, "cbUnit").SelectedValue = 1L;
+                    for (int i = 0; i < raws.Length; i++)
+                    {
+                        DataGridViewRow line = C<DataGridView>(f, "dgvRM").Rows[i];
+                        line.Cells["RmItemName"].Value = raws[i].ProductName;
+                        line.Cells["RmQty"].Value = "1";
+                        line.Cells["RmProductID"].Value = raws[i].ProductID;
+                        line.Cells["RmBatchID"].Value = raws[i].ProductBatchID;
+                        line.Cells["RmUnitID"].Value = 1;
+                    }
+                    Call(f, "btnSave_Click");
+                }
+                // The bill of two raw materials is shown, then the bill of one.
+                C<ComboBox>(f, "cbProducts").SelectedValue = two.ProductID;
+                C<ComboBox>(f, "cbProducts").SelectedValue = one.ProductID;
+                second = Convert.ToString(C<DataGridView>(f, "dgvRM").Rows[1].Cells["RmItemName"].Value);
+                f.Close();
+            });
+            Assert.Equal("", second);
+        }
+
         static double Stock(Products p) =>
             Convert.ToDouble(new Products().GetProductBatches(p.ProductID, 1).Tables[0].Rows[0]["Stock"]);
 
