@@ -289,6 +289,27 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void AVanLoadRequestCopiedFromASalesOrderKeepsItsOwnNextNumber()
+        {
+            string order = new Random().Next(100000000, 999999999).ToString();
+            Assert.True(SaveVoucher("SO", "", order) > 0);
+            string[] numbers = null;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Transactions.frmVANItemLoadRequest();
+                ShowDated(f);
+                string next = Get<Control>(f, "txtVrNumber").Text;
+                // The order is copied in as the user does: Sales Order checked, its number typed and loaded.
+                Get<RadioButton>(f, "rdSO").Checked = true;
+                Get<Control>(f, "txtLoadVrNumber").Text = order;
+                f.GetType().GetMethod("btnLoadVouchers_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                numbers = new[] { next, Get<Control>(f, "txtVrNumber").Text };
+                f.Close();
+            }, 180000);
+            Assert.Equal(numbers[0], numbers[1]);
+        }
+
+        [Fact]
         public void AStockAdjusterSavesTheExcessAndTheShortageOfItsCountsAsTwoVouchers()
         {
             var more = NewProduct();
