@@ -231,6 +231,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "wrong", "" }, Restaurant003.Run(x => x.ItemDiscountPasswords()));
         }
 
+        // With authorisation in sales on, a discount typed with a minus (-5) is no discount: the password box stays hidden
+        // (and shows for 5).
+        [Fact]
+        public void AMinusDiscountInTheDiscountBoxIsNoDiscount()
+        {
+            Assert.Equal(new[] { false, true }, Restaurant003.Run(x => x.DiscountBoxPassword("-5", "5")));
+        }
+
         // The Item look-up lists an item with no barcode of its own (found by its search box too); picking it lists its
         // batches by auto barcode.
         [Fact]
@@ -500,6 +508,25 @@ namespace Enterprise.Tests.Part003
                     box.Text = password;
                     Press(pos, "btnApplydiscountstoItems_Click");   // the wrong one: "Authentication Failed"
                     r.Add(box.Text);
+                }
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>The point of sale's discount box given each text, with authorisation in sales on: whether the password box shows after each.</summary>
+        public bool[] DiscountBoxPassword(params string[] texts)
+        {
+            LogIn();
+            ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales = true;
+            var r = new List<bool>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                foreach (string text in texts)
+                {
+                    Field<Control>(pos, "txtPnlDisc").Text = text;
+                    r.Add(Field<Control>(pos, "txtDiscAuthenticationPswd").Visible);
                 }
                 pos.Close();
             });
