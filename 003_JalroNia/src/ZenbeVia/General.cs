@@ -1468,6 +1468,7 @@ namespace ZenbeVia
             //---------------------------------------------------------
             //Calling       General.GetComboxBoxTextByID(cboIntDesignation, 2);
             ComboBox _cbCombo = cbCombo;
+            int CurrentComboIndex = cbCombo.SelectedIndex;
             try
             {
                 for (int i = 0; i <= _cbCombo.Items.Count - 1; i++)
@@ -1480,6 +1481,8 @@ namespace ZenbeVia
                 }
             }
             catch (Exception) { }
+            //the user's selection is put back, found or not
+            finally { cbCombo.SelectedIndex = CurrentComboIndex; }
             return "";
         }
 
@@ -2253,7 +2256,13 @@ namespace ZenbeVia
                     {
                         throw new IOException("Archive entry is outside the destination folder: " + entry.FullName);
                     }
-                    entry.ExtractToFile(destinationPath);
+                    if (entry.Name.Length == 0)
+                    {
+                        Directory.CreateDirectory(destinationPath);
+                        continue;
+                    }
+                    Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
+                    entry.ExtractToFile(destinationPath, true);
                 }
             }
         }
