@@ -34,6 +34,22 @@ namespace Enterprise.Tests.Part003
             Assert.False(new Users { UserName = name, Passwd = "admin" }.loginUser("10001"));
         }
 
+        // A user who logs in by pass key after another's password login works under his own discount limit.
+        [Fact]
+        public void APassKeyLoginTakesTheUsersOwnDiscountLimit()
+        {
+            string first = "user" + Guid.NewGuid().ToString("N").Substring(0, 8), second = "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Users keyed = NewUser(second);
+            keyed.MaxDiscPercAllowed = 8;
+            keyed.PassKey = "key " + second;
+            Assert.True(NewUser(first).Save() > 0 && keyed.Save() > 0);
+
+            Assert.True(new Users { UserName = first, Passwd = "pw " + first }.loginUser("10001"));
+            Assert.True(new Users { PassKey = "key " + second }.loginUserByPassKey("10001"));
+            Assert.Equal(second, ZenbeVia.General.LOGGED_USERNAME);
+            Assert.Equal(8f, ZenbeVia.General.User_MaxDiscPercAllowed);
+        }
+
         [Fact]
         public void AUserNameIsTakenOnceSaved()
         {
