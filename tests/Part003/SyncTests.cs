@@ -152,5 +152,47 @@ namespace Enterprise.Tests.Part003
                 ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblAccTransactionMaster WHERE RefAccTransactionMasterID = " + id);
             }
         }
+
+        // With the setting SyncMethod PROCEDURE the upload sends the masters first; the stand-in takes none of them, so the
+        // upload reports a failure, and the vouchers of 10001 still go up.
+        [Fact]
+        public void AFailedMasterUploadIsReportedAndTheVouchersStillGoUp()
+        {
+            string prefix = "M" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DateTime today = DateTime.Today;
+            long id = new InventoryTransactionMaster
+            {
+                InvTransactionMasterID = 0, TransactionDate = today, Address1 = "", PartyName = "Walk-in", LedgerID = 1, InventoryLedgerID = 1,
+                VoucherNumber = "7", VoucherPrefix = prefix, VoucherForm = "INVOICE", VoucherType = "SALES", FromWarehouseID = 1,
+                OrderDate = today, QuotationDate = today, PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today,
+                TotalGross = 40, GrandTotal = 40, CashAmt = 40, CashOrCredit = "CASH",
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            Assert.True(id > 1);
+
+            int port = FreePort();
+            long branch = ZenbeVia.General.BRANCHID;
+            string systemCode = ZenbeVia.General.SYSTEMCODE, syncMethod = ZenbeVia.Settings.MainSettings.SyncMethod;
+            using (new SyncServerStandIn.SyncServer(port))
+            try
+            {
+                File.WriteAllText("SyncServer.txt", "http://127.0.0.1:" + port + "/SyncService.asmx");
+                ZenbeVia.General.BRANCHID = 10001;
+                ZenbeVia.General.SYSTEMCODE = "SYS10001";
+                ZenbeVia.Settings.MainSettings.SyncMethod = "PROCEDURE";
+                var main = new ZenbeVia.SyncFramework();
+                Assert.True(main.IsServerConnected);
+                Assert.False(main.Upload());
+                Assert.Single(new JalroNia.SYNCSERVICE.SyncService { Url = "http://127.0.0.1:" + port + "/SyncService.asmx" }
+                    .Get_InvTransactionMasterForDownload(10002, 0).Tables[0].Select("VoucherPrefix = '" + prefix + "'"));
+            }
+            finally
+            {
+                File.Delete("SyncServer.txt");
+                ZenbeVia.General.BRANCHID = branch;
+                ZenbeVia.General.SYSTEMCODE = systemCode;
+                ZenbeVia.Settings.MainSettings.SyncMethod = syncMethod;
+            }
+        }
     }
 }
