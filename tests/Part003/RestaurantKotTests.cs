@@ -94,6 +94,25 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Beach Road|5550" + customer + "|0" }, rows);
         }
 
+        // The party search's name box: typing part of a customer's name lists that customer.
+        [Fact]
+        public void ThePartySearchFindsACustomerByPartOfItsName()
+        {
+            long customer = InventoryReportTests.Ledger("Customer");
+            string name = ZenbeVia.DB.ExecuteQuery("SELECT LedgerName FROM tblAccLedger WHERE LedgerID = " + customer).Tables[0].Rows[0][0].ToString();
+            string[] ids = null;
+            Ui.Run(() =>
+            {
+                var combo = new ZenleTo.AccLedgerCombo();
+                var list = new JalroNia.frmLedgerList(ref combo) { PartyCategory = "PARTY", AccType = "DEBTORS" };
+                list.Show();
+                Get<TextBox>(list, "txtLedgerName").Text = name.Substring(1);
+                ids = Get<DataGridView>(list, "dgvLedgerList").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["LedgerID"].Value)).ToArray();
+                list.Close();
+            });
+            Assert.Equal(new[] { customer.ToString() }, ids);
+        }
+
         // The Product Description Report (its shortcut code): a product group's kitchen notes, as the description window saves them.
         [Fact]
         public void TheProductDescriptionReportListsAGroupsKitchenNotes()
