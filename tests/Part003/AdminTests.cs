@@ -61,6 +61,50 @@ namespace Enterprise.Tests.Part003
             Assert.False(UserExists(after));
             Directory.Delete(dir, true);
         }
+
+        // The backup folders setting beginning with a separator: the backup is still written into the folder that follows.
+        [Fact]
+        public void BackupAfterABlankFolderEntryWritesTheDatabase()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh());
+            Directory.CreateDirectory(dir);
+            ZenbeVia.Settings.MainSettings.backUpPath = ";" + dir;
+            ZenbeVia.Settings.MainSettings.CompressBackupFiles = false;
+            bool forced = ZenbeVia.General.IsForce_Close;
+            ZenbeVia.General.IsForce_Close = false;
+            try
+            {
+                var main = FormatterServices.GetUninitializedObject(typeof(JalroNia.frmMain));
+                GC.SuppressFinalize(main);   // never constructed: nothing to finalize
+                typeof(JalroNia.frmMain).GetMethod("DoDBBackups", Any).Invoke(main, new object[] { false });
+            }
+            finally { ZenbeVia.General.IsForce_Close = forced; }
+            Assert.EndsWith(".bak", Directory.GetFiles(dir).Single());
+            Directory.Delete(dir, true);
+        }
+
+        // Two backup folders with compression: the second gets the compressed copy under its .bak.gz name.
+        [Fact]
+        public void ACompressedBackupIsCopiedAsBakGz()
+        {
+            string first = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh()), second = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh());
+            Directory.CreateDirectory(first);
+            Directory.CreateDirectory(second);
+            ZenbeVia.Settings.MainSettings.backUpPath = first + ";" + second;
+            ZenbeVia.Settings.MainSettings.CompressBackupFiles = true;
+            bool forced = ZenbeVia.General.IsForce_Close;
+            ZenbeVia.General.IsForce_Close = false;
+            try
+            {
+                var main = FormatterServices.GetUninitializedObject(typeof(JalroNia.frmMain));
+                GC.SuppressFinalize(main);   // never constructed: nothing to finalize
+                typeof(JalroNia.frmMain).GetMethod("DoDBBackups", Any).Invoke(main, new object[] { false });
+            }
+            finally { ZenbeVia.General.IsForce_Close = forced; }
+            Assert.EndsWith(".bak.gz", Directory.GetFiles(second).Single());
+            Directory.Delete(first, true);
+            Directory.Delete(second, true);
+        }
             // System > Commands: a query lists its rows; a statement runs only with the day's password; a faulty query is
         // refused with the window's message.
         [Fact]
