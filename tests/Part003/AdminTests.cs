@@ -62,14 +62,11 @@ namespace Enterprise.Tests.Part003
             Directory.Delete(dir, true);
         }
 
-        // The backup folders setting beginning with a separator: the backup is still written into the folder that follows.
-        [Fact]
-        public void BackupAfterABlankFolderEntryWritesTheDatabase()
+        // The main window's backup (frmMain.DoDBBackups, as its Backup button runs it) into the folders given, compressed or not.
+        static void Backup(string folders, bool compress)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh());
-            Directory.CreateDirectory(dir);
-            ZenbeVia.Settings.MainSettings.backUpPath = ";" + dir;
-            ZenbeVia.Settings.MainSettings.CompressBackupFiles = false;
+            ZenbeVia.Settings.MainSettings.backUpPath = folders;
+            ZenbeVia.Settings.MainSettings.CompressBackupFiles = compress;
             bool forced = ZenbeVia.General.IsForce_Close;
             ZenbeVia.General.IsForce_Close = false;
             try
@@ -79,6 +76,15 @@ namespace Enterprise.Tests.Part003
                 typeof(JalroNia.frmMain).GetMethod("DoDBBackups", Any).Invoke(main, new object[] { false });
             }
             finally { ZenbeVia.General.IsForce_Close = forced; }
+        }
+
+        // The backup folders setting beginning with a separator: the backup is still written into the folder that follows.
+        [Fact]
+        public void BackupAfterABlankFolderEntryWritesTheDatabase()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh());
+            Directory.CreateDirectory(dir);
+            Backup(";" + dir, false);
             Assert.EndsWith(".bak", Directory.GetFiles(dir).Single());
             Directory.Delete(dir, true);
         }
@@ -90,17 +96,7 @@ namespace Enterprise.Tests.Part003
             string first = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh()), second = Path.Combine(Path.GetTempPath(), "erp-backup-" + Fresh());
             Directory.CreateDirectory(first);
             Directory.CreateDirectory(second);
-            ZenbeVia.Settings.MainSettings.backUpPath = first + ";" + second;
-            ZenbeVia.Settings.MainSettings.CompressBackupFiles = true;
-            bool forced = ZenbeVia.General.IsForce_Close;
-            ZenbeVia.General.IsForce_Close = false;
-            try
-            {
-                var main = FormatterServices.GetUninitializedObject(typeof(JalroNia.frmMain));
-                GC.SuppressFinalize(main);   // never constructed: nothing to finalize
-                typeof(JalroNia.frmMain).GetMethod("DoDBBackups", Any).Invoke(main, new object[] { false });
-            }
-            finally { ZenbeVia.General.IsForce_Close = forced; }
+            Backup(first + ";" + second, true);
             Assert.EndsWith(".bak.gz", Directory.GetFiles(second).Single());
             Directory.Delete(first, true);
             Directory.Delete(second, true);

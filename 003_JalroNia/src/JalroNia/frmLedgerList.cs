@@ -225,6 +225,21 @@ namespace JalroNia
 
         }
 
+        /// <summary>
+        /// Copies the current row's name, address, mobile, VAT number and address lines to the GST
+        /// sales invoice that opened the list, then closes the list.
+        /// </summary>
+        private void LoadNameAndAddressToGSTSales()
+        {
+            objGSTSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
+            objGSTSales.txtAddress.Text = dgvLedgerList.CurrentRow.Cells["Address"].FormattedValue.ToString();
+            objGSTSales.txtMobileNo.Text = dgvLedgerList.CurrentRow.Cells["MobileNo"].FormattedValue.ToString();
+            objGSTSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
+            objGSTSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
+            objGSTSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
+            Close();
+        }
+
         private void dgvLedgerList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
@@ -244,15 +259,7 @@ namespace JalroNia
                     Close();
                 }
                 if (LoadNameAndAddressOnly && objGSTSales != null && ZenbeVia.General.DBID_VALUE.Trim() == "0")
-                {
-                    objGSTSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
-                    objGSTSales.txtAddress.Text = dgvLedgerList.CurrentRow.Cells["Address"].FormattedValue.ToString();
-                    objGSTSales.txtMobileNo.Text = dgvLedgerList.CurrentRow.Cells["MobileNo"].FormattedValue.ToString();
-                    objGSTSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
-                    objGSTSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
-                    objGSTSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
-                    Close();
-                }
+                    LoadNameAndAddressToGSTSales();
 
                 if (dgvLedgerList.Rows.Count > 0)
                 {
@@ -330,15 +337,7 @@ namespace JalroNia
                     Close();
                 }
                 if (LoadNameAndAddressOnly && objGSTSales != null && ZenbeVia.General.DBID_VALUE.Trim() == "0")
-                {
-                    objGSTSales.txtPartyName.Text = dgvLedgerList.CurrentRow.Cells["LedgerName"].FormattedValue.ToString();
-                    objGSTSales.txtAddress.Text = dgvLedgerList.CurrentRow.Cells["Address"].FormattedValue.ToString();
-                    objGSTSales.txtMobileNo.Text = dgvLedgerList.CurrentRow.Cells["MobileNo"].FormattedValue.ToString();
-                    objGSTSales.txtVatNumber.Text = dgvLedgerList.CurrentRow.Cells["DLNo"].FormattedValue.ToString();
-                    objGSTSales.Address2 = dgvLedgerList.CurrentRow.Cells["Address2"].FormattedValue.ToString();
-                    objGSTSales.Address3 = dgvLedgerList.CurrentRow.Cells["Address3"].FormattedValue.ToString();
-                    Close();
-                }
+                    LoadNameAndAddressToGSTSales();
 
                 int LedgerID = 0;
 
