@@ -32,6 +32,7 @@ namespace JalroNia.Accounts.Transactions
             this.lblJVDebitCredit = new ZenbeVia.Windows.Forms.Label();
             this.cbJVDebitCredit = new ZenbeVia.Windows.Forms.ComboBox();
             this.upDownButton1 = new ZenbeVia.Windows.Forms.UpDownButton();
+            this.updnGridScroll = new ZenbeVia.Windows.Forms.UpDownButton();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.cbEmployee = new ZenleTo.EmployeeCombo();
             this.btnSave = new System.Windows.Forms.ToolStripButton();
@@ -218,6 +219,11 @@ namespace JalroNia.Accounts.Transactions
             this.dgvAccounts.Location = new System.Drawing.Point(8, 34);
             this.dgvAccounts.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvAccounts);
+            this.updnGridScroll.Name = "updnGridScroll";
+            this.updnGridScroll.Text = "updn Grid Scroll";
+            this.updnGridScroll.Location = new System.Drawing.Point(968, 34);
+            this.updnGridScroll.Size = new System.Drawing.Size(16, 50);
+            this.Controls.Add(this.updnGridScroll);
             this.pnlMasters.Name = "pnlMasters";
             this.pnlMasters.Location = new System.Drawing.Point(8, 220);
             this.pnlMasters.Size = new System.Drawing.Size(300, 140);
@@ -469,6 +475,8 @@ namespace JalroNia.Accounts.Transactions
             this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
             this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);

@@ -179,6 +179,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtCardAmt = new ZenbeVia.Windows.Forms.NumericTextBox();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.upDownButton1 = new ZenbeVia.Windows.Forms.UpDownButton();
+            this.updnGridScroll = new ZenbeVia.Windows.Forms.UpDownButton();
             this.cbWarehouse = new ZenleTo.WarehouseCombo();
             this.lblWarehouse = new ZenbeVia.Windows.Forms.Label();
             this.lblLedgerBal = new ZenbeVia.Windows.Forms.Label();
@@ -472,6 +473,11 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);
+            this.updnGridScroll.Name = "updnGridScroll";
+            this.updnGridScroll.Text = "updn Grid Scroll";
+            this.updnGridScroll.Location = new System.Drawing.Point(968, 154);
+            this.updnGridScroll.Size = new System.Drawing.Size(16, 50);
+            this.Controls.Add(this.updnGridScroll);
             this.chkPrintAfterSave.Name = "chkPrintAfterSave";
             this.chkPrintAfterSave.Text = "Print After Save";
             this.chkPrintAfterSave.Location = new System.Drawing.Point(8, 340);
@@ -888,6 +894,8 @@ namespace JalroNia.Inventory.Transactions
             this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
             this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
             this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
             this.lblpnlClose.Click += new System.EventHandler(this.lblpnlClose_Click);

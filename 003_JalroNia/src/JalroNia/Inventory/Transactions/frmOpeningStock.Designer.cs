@@ -19,6 +19,7 @@ namespace JalroNia.Inventory.Transactions
             this.pnlMasters = new ZenbeVia.Windows.Forms.Panel();
             this.dtpOpDate = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.Updwnbtn = new ZenbeVia.Windows.Forms.UpDownButton();
+            this.updnGridScroll = new ZenbeVia.Windows.Forms.UpDownButton();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.txtVrPrefix = new ZenbeVia.Windows.Forms.TextBox();
             this.txtRemarks = new ZenbeVia.Windows.Forms.TextBox();
@@ -283,6 +284,11 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Location = new System.Drawing.Point(8, 330);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);
+            this.updnGridScroll.Name = "updnGridScroll";
+            this.updnGridScroll.Text = "updn Grid Scroll";
+            this.updnGridScroll.Location = new System.Drawing.Point(954, 280);
+            this.updnGridScroll.Size = new System.Drawing.Size(16, 50);
+            this.Controls.Add(this.updnGridScroll);
             this.txtData.Name = "txtData";
             this.txtData.Location = new System.Drawing.Point(8, 516);
             this.txtData.Size = new System.Drawing.Size(130, 24);
@@ -336,6 +342,8 @@ namespace JalroNia.Inventory.Transactions
             this.Updwnbtn.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.Updwnbtn_UpClick);
             this.Updwnbtn.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.Updwnbtn_DownClick);
             this.Updwnbtn.Scroll += new System.Windows.Forms.ScrollEventHandler(this.Updwnbtn_Scroll);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.dgvInventory.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellValueChanged);
             this.btnBarcode.Click += new System.EventHandler(this.btnBarcode_Click);
             this.dgvInventory.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellContentClick);

@@ -61,6 +61,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtBillDiscount = new ZenbeVia.Windows.Forms.NumericTextBox();
             this.txtNetAmount = new ZenbeVia.Windows.Forms.TextBox();
             this.upDownButton1 = new ZenbeVia.Windows.Forms.UpDownButton();
+            this.updnGridScroll = new ZenbeVia.Windows.Forms.UpDownButton();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.txtVrPrefix = new ZenbeVia.Windows.Forms.TextBox();
             this.btnSave = new System.Windows.Forms.ToolStripButton();
@@ -481,6 +482,11 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Location = new System.Drawing.Point(8, 154);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
             this.Controls.Add(this.dgvInventory);
+            this.updnGridScroll.Name = "updnGridScroll";
+            this.updnGridScroll.Text = "updn Grid Scroll";
+            this.updnGridScroll.Location = new System.Drawing.Point(968, 154);
+            this.updnGridScroll.Size = new System.Drawing.Size(16, 50);
+            this.Controls.Add(this.updnGridScroll);
             this.chkPrintAfterSave.Name = "chkPrintAfterSave";
             this.chkPrintAfterSave.Text = "Print After Save";
             this.chkPrintAfterSave.Location = new System.Drawing.Point(8, 340);
@@ -840,6 +846,8 @@ namespace JalroNia.Inventory.Transactions
             this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
             this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
             this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.cbSizeTypes.Leave += new System.EventHandler(this.cbSizeTypes_Leave);
             this.dtpRefDate.ValueChanged += new System.EventHandler(this.dtpRefDate_ValueChanged);
             this.txtRefNo.TextChanged += new System.EventHandler(this.txtRefNo_TextChanged);

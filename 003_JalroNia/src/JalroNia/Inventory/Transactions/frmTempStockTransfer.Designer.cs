@@ -17,6 +17,7 @@ namespace JalroNia.Inventory.Transactions
             this.dtpTransDate = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.cbFromGoDown = new ZenleTo.WarehouseCombo();
             this.txtRemarks = new ZenbeVia.Windows.Forms.TextBox();
+            this.Updwnbtn = new ZenbeVia.Windows.Forms.UpDownButton();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.txtVrPrefix = new ZenbeVia.Windows.Forms.TextBox();
             this.dgvInventory = new ZenbeVia.Windows.Forms.DataGridView();
@@ -128,6 +129,11 @@ namespace JalroNia.Inventory.Transactions
             this.txtVrPrefix.Location = new System.Drawing.Point(144, 154);
             this.txtVrPrefix.Size = new System.Drawing.Size(130, 24);
             base.Controls.Add(this.txtVrPrefix);
+            this.Updwnbtn.Name = "Updwnbtn";
+            this.Updwnbtn.Text = "Updwnbtn";
+            this.Updwnbtn.Location = new System.Drawing.Point(280, 154);
+            this.Updwnbtn.Size = new System.Drawing.Size(16, 26);
+            base.Controls.Add(this.Updwnbtn);
             this.dgvInventory.Name = "dgvInventory";
             this.dgvInventory.Location = new System.Drawing.Point(8, 184);
             this.dgvInventory.Size = new System.Drawing.Size(960, 180);
@@ -352,6 +358,8 @@ namespace JalroNia.Inventory.Transactions
             this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
             this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
             this.updnGridScroll.Scroll += new System.Windows.Forms.ScrollEventHandler(this.updnGridScroll_Scroll);
+            this.Updwnbtn.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.Updwnbtn_UpClick);
+            this.Updwnbtn.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.Updwnbtn_DownClick);
             this.btnMannaulInvNumber.Click += new System.EventHandler(this.btnMannaulInvNumber_Click);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmStockTransaction_KeyUp);
             this.btnAccept.Click += new System.EventHandler(this.btnAccept_Click);
