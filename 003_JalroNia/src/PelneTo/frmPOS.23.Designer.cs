@@ -242,6 +242,7 @@ namespace PelneTo
             this.btnAuthorize = new ZenbeVia.Windows.Forms.Button();
             this.btnNextCustomer = new ZenbeVia.Windows.Forms.Button();
             this.btnCash = new ZenbeVia.Windows.Forms.Button();
+            this.btnHold1 = new ZenbeVia.Windows.Forms.Button();
             this.btnHold2 = new ZenbeVia.Windows.Forms.Button();
             this.btnHold3 = new ZenbeVia.Windows.Forms.Button();
             this.btnHold4 = new ZenbeVia.Windows.Forms.Button();
@@ -1385,6 +1386,11 @@ namespace PelneTo
             this.btnShiftOpenClose.Location = new System.Drawing.Point(688, 2970);
             this.btnShiftOpenClose.Size = new System.Drawing.Size(130, 24);
             this.Controls.Add(this.btnShiftOpenClose);
+            this.btnHold1.Name = "btnHold1";
+            this.btnHold1.Text = "Hold 1";
+            this.btnHold1.Location = new System.Drawing.Point(824, 2970);
+            this.btnHold1.Size = new System.Drawing.Size(130, 24);
+            this.Controls.Add(this.btnHold1);
             this.pnlSalesOrder.Name = "pnlSalesOrder";
             this.pnlSalesOrder.Location = new System.Drawing.Point(8, 3000);
             this.pnlSalesOrder.Size = new System.Drawing.Size(300, 140);
@@ -1899,6 +1905,7 @@ namespace PelneTo
             this.btnHold4.Click += new System.EventHandler(this.btnHold4_Click);
             this.btnHold3.Click += new System.EventHandler(this.btnHold3_Click);
             this.btnHold2.Click += new System.EventHandler(this.btnHold2_Click);
+            this.btnHold1.Click += new System.EventHandler(this.button54_Click);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.btnContinue.Click += new System.EventHandler(this.btnContinue_Click);
             this.btnNextCustomer.Click += new System.EventHandler(this.btnNextCustomer_Click);
