@@ -259,6 +259,14 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(r[0], r[1]);
             Assert.Equal("True|1", r[2]);
         }
+
+        // Hold 2 opens a second bill in a window of its own; that window's Hold 1 brings the first bill back, its line on it.
+        [Fact]
+        public void HoldTwoOpensASecondBillAndItsHoldOneBringsTheFirstBack()
+        {
+            string product = "DISH " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(new[] { "(Hold 2)|", "first|" + product }, Restaurant003.Run(x => x.HoldAndBack(product)));
+        }
     }
 
     /// <summary>The restaurant's windows in JalroNia.exe's domain, logged in as the administrator.</summary>
@@ -585,6 +593,35 @@ namespace Enterprise.Tests.Part003
                 Press(pick, "btnOK_Click");
                 r.Add(Convert.ToString(pos.dgvMultiSO.Rows[0].Cells["InvMasterID"].Value));
                 r.Add(pos.HasMultiSOSelected.ToString() + "|" + pos.dgvMultiSO.Rows.Count);   // the bill reads every row as an order
+                pos.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>
+        /// A line typed on the point of sale's bill, its Hold 2 pressed, then the hold window's Hold 1: after each the bill whose
+        /// barcode box has the keys (the first bill or the hold window's title) and its first line's product.
+        /// </summary>
+        public string[] HoldAndBack(string product)
+        {
+            LogIn();
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var pos = OpenPosWindow();
+                Field<DataGridView>(pos, "dgvInventory").Rows[0].Cells["lblProduct"].Value = product;
+                PelneTo.frmPOS front = null;
+                Func<string> inFront = () =>
+                {
+                    front = Application.OpenForms.OfType<PelneTo.frmPOS>().Single(f => Field<Control>(f, "txtBarcode").Focused);
+                    return (front == pos ? "first" : front.Text.Substring(front.Text.IndexOf('('))) + "|" + Field<DataGridView>(front, "dgvInventory").Rows[0].Cells["lblProduct"].Value;
+                };
+                Field<Button>(pos, "btnHold2").PerformClick();
+                r.Add(inFront());
+                var hold = front;
+                Field<Button>(hold, "btnHold1").PerformClick();
+                r.Add(inFront());
+                hold.Close();
                 pos.Close();
             });
             return r.ToArray();
