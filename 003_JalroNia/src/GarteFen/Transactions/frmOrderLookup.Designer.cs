@@ -62,6 +62,7 @@ namespace GarteFen.Transactions
             this.chkShowOnlyCurrentCouterOrder = new System.Windows.Forms.CheckBox();
             this.lblAdditionalAmt = new ZenbeVia.Windows.Forms.Label();
             this.lblTakeAwayCardOrCash = new ZenbeVia.Windows.Forms.Label();
+            this.btnKitchenMessage = new ZenbeVia.Windows.Forms.Button();
             this.SuspendLayout();
             this.btnTableSec5.Name = "btnTableSec5";
             this.btnTableSec5.Location = new System.Drawing.Point(8, 8);
@@ -315,6 +316,12 @@ namespace GarteFen.Transactions
             this.lblTakeAwayCardOrCash.Location = new System.Drawing.Point(416, 550);
             this.lblTakeAwayCardOrCash.Size = new System.Drawing.Size(130, 20);
             this.Controls.Add(this.lblTakeAwayCardOrCash);
+            this.btnKitchenMessage.Name = "btnKitchenMessage";
+            this.btnKitchenMessage.Text = "Kitchen Message";
+            this.btnKitchenMessage.Location = new System.Drawing.Point(552, 550);
+            this.btnKitchenMessage.Size = new System.Drawing.Size(130, 24);
+            this.btnKitchenMessage.Click += new System.EventHandler(this.BtnKitchenMessage_Click);
+            this.Controls.Add(this.btnKitchenMessage);
             this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
             this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
             this.btnSelectedTable.Click += new System.EventHandler(this.btnSelectedTable_Click);
