@@ -108,12 +108,13 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Waiter " + code, r[4]);
         }
 
-        // The order look-up's kitchen message: an empty one is refused ("Enter the message"), then one is sent with the order's details.
+        // The order look-up's Kitchen Message button, a table's order selected: an empty message is refused ("Enter the message"),
+        // then one is sent with the order's details.
         [Fact]
         public void AKitchenMessageIsSentWithTheOrdersDetails()
         {
-            string table = Fresh("M");
-            Assert.Equal(new[] { "", "no salt|A|Waiter X" }, Restaurant003.Run(x => x.SendKitchenMessage(table)));
+            string code = Fresh("M");
+            Assert.Equal(new[] { "", "no salt|A|Waiter " + code }, Restaurant003.Run(x => x.SendKitchenMessage(code)));
         }
 
         // Pending Order: the table of an order not billed yet is listed, and its seat's dishes.
@@ -782,25 +783,55 @@ namespace Enterprise.Tests.Part003
             return r.ToArray();
         }
 
-        /// <summary>The kitchen message window as the order look-up fills it, sent empty and then with a text; the table's messages after each.</summary>
-        public string[] SendKitchenMessage(string table)
+        /// <summary>
+        /// A dine-in order, its table picked in the order look-up and its Kitchen Message button pressed: the window it opens
+        /// sent empty, then with a text; the table's messages after each.
+        /// </summary>
+        public string[] SendKitchenMessage(string code)
         {
-            LogIn();
+            TakeOrder(code, false, 0);
             var r = new List<string>();
-            Func<string> saved = () => string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT KitchenRemarks, SeatNo, WaiterName FROM tblKitchenMessages WHERE TableNo = '" + table + "'")
+            Func<string> saved = () => string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT KitchenRemarks, SeatNo, WaiterName FROM tblKitchenMessages WHERE TableNo = 'T" + code + "'")
                 .Tables[0].Rows.Cast<System.Data.DataRow>().Select(m => m[0] + "|" + m[1] + "|" + m[2]));
-            Ui.Run(() =>
+            Exception error = null;
+            bool opened = false;
+            var thread = new System.Threading.Thread(() =>
             {
-                var message = new GarteFen.Transactions.frmKitchenMessage();
-                message.lblOrderNo.Text = "7"; message.lblTableNo.Text = table; message.lblSeatNo.Text = "A";
-                message.lblToken.Text = "0"; message.lblWaiter.Text = "Waiter X"; message.lblType.Text = "Dine In";
-                message.Show();
-                Click(message, "btnSend");   // refused: "Enter the message"
-                r.Add(saved());
-                Set(message, "txtMessage", "no salt");
-                Click(message, "btnSend");
-                r.Add(saved());
+                // the message window the button opens is sent from its own loop; other dialogs ("Enter the message") are answered
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        if (!(f is GarteFen.Transactions.frmKitchenMessage message)) f.DialogResult = DialogResult.Cancel;
+                        else if (!opened)
+                        {
+                            opened = true;
+                            message.BeginInvoke(new Action(() =>
+                            {
+                                Click(message, "btnSend");   // refused: "Enter the message"
+                                r.Add(saved());
+                                Set(message, "txtMessage", "no salt");
+                                Click(message, "btnSend");
+                                r.Add(saved());
+                            }));
+                        }
+                };
+                answer.Start();
+                try
+                {
+                    var lookUp = new GarteFen.Transactions.frmOrderLookup();
+                    lookUp.Show();
+                    Field<Control>(lookUp, "pnlTables").Controls.OfType<GarteFen.Transactions.TouchSittingTables>().Single(t => t.TableNumber == "T" + code).PerformClick();
+                    Field<Button>(lookUp, "btnKitchenMessage").PerformClick();
+                    lookUp.Close();
+                }
+                catch (Exception ex) { error = ex; }
+                answer.Dispose();
             });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            if (error != null) throw new Exception("failed", error);
             return r.ToArray();
         }
 
