@@ -178,6 +178,7 @@ namespace GarteFen.Transactions
             this.label16 = new ZenbeVia.Windows.Forms.Label();
             this.label7 = new ZenbeVia.Windows.Forms.Label();
             this.btnApplyPayments = new ZenbeVia.Windows.Forms.Button();
+            this.btnTip = new ZenbeVia.Windows.Forms.Button();
             this.txtPaymentDisc = new ZenbeVia.Windows.Forms.TouchTextBox();
             this.txtPaymentDiscPerc = new ZenbeVia.Windows.Forms.TouchTextBox();
             this.label6 = new ZenbeVia.Windows.Forms.Label();
@@ -638,6 +639,11 @@ namespace GarteFen.Transactions
             this.Controls.Add(this.label16);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.btnApplyPayments);
+            this.btnTip.Name = "btnTip";
+            this.btnTip.Text = "Tip";
+            this.btnTip.Location = new System.Drawing.Point(375, 289);
+            this.btnTip.Size = new System.Drawing.Size(130, 24);
+            this.Controls.Add(this.btnTip);
             this.Controls.Add(this.txtPaymentDisc);
             this.Controls.Add(this.txtPaymentDiscPerc);
             this.Controls.Add(this.label6);
@@ -785,6 +791,7 @@ namespace GarteFen.Transactions
             this.label42.Click += new System.EventHandler(this.label42_Click);
             this.txtFCAmount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtFCAmount_KeyUp);
             this.txtLargeViewSearch.TextChanged += new System.EventHandler(this.txtLargeViewSearch_TextChanged);
+            this.btnTip.Click += new System.EventHandler(this.BtnTip_Click);
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
