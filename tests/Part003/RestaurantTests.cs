@@ -133,6 +133,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "stock -2", "cash 25", "before payment 0", "orders 1", "net 25", "seat A", "kitchen none" }, r);
         }
 
+        // Billing: the Tip button's tip entry (cash 3, card 2, Apply) is saved with the bill settled from the payment panel.
+        [Fact]
+        public void ATipFromTheTipButtonIsSavedWithTheBill()
+        {
+            string code = Fresh("B");
+            Restaurant003.Run(x => x.TakeOrder(code, false, 30, tips: new[] { "3", "2" }));
+            System.Data.DataRow bill = ZenbeVia.DB.ExecuteQuery("SELECT m.Cash_Tip, m.Card_Tip FROM tblInvTransactionMaster m JOIN tblSittingTables t "
+                + "ON t.TableID = m.TableID WHERE m.VoucherType = 'SALES' AND t.TableNo = 'T" + code + "'").Tables[0].Rows[0];
+            Assert.Equal("3|2", Convert.ToDouble(bill[0]) + "|" + Convert.ToDouble(bill[1]));
+        }
+
         // The order look-up (Pending Orders) shows the table of the day's order, with its waiter.
         [Fact]
         public void TheOrderLookUpShowsTheTableOfAnOrder()
@@ -659,6 +670,17 @@ namespace Enterprise.Tests.Part003
             return shown;
         }
 
+        /// <summary>The action on an STA thread of its own (no Ui.Run timer cancelling its dialogs).</summary>
+        static void OwnThread(Action action)
+        {
+            Exception error = null;
+            var thread = new System.Threading.Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            if (error != null) throw new Exception("failed", error);
+        }
+
         /// <summary>The day's orders (SO) or bills (SALES) at seat A of a table, as the order look-up finds them.</summary>
         static System.Data.DataTable Orders(string tableNo, string type) => new IxdeNex.Transaction.InventoryTransactionMaster
         {
@@ -934,9 +956,10 @@ namespace Enterprise.Tests.Part003
         /// <summary>
         /// Two of a new dish ordered at a new table (eat type given) with F1; with cash &gt; 0 billed instead and
         /// settled from the payment panel. The batch's stock, the cash ledger's change, the orders the table's
-        /// look-up finds (and the first one's total and seat).
+        /// look-up finds (and the first one's total and seat). With tips, before the payment the Tip button pressed and its
+        /// tip entry given the cash and card tips (Apply).
         /// </summary>
-        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false, string guests = null)
+        public string[] TakeOrder(string code, bool takeAway, double cash, bool noWaiter = false, string guests = null, string[] tips = null)
         {
             LogIn();
             int beforePayment = -1;
@@ -944,7 +967,9 @@ namespace Enterprise.Tests.Part003
             var table = new IxdeNex.Masters.SittingTables { TableNo = "T" + code, NoofSeats = 4 };
             table.TableID = table.Save();
             double cashBefore = new CydaVo.Masters.AccountLedgers().GetLedgerBalance(1);
-            Ui.Run(() =>
+            Action<Action> run = a => Ui.Run(a);
+            if (tips != null) run = OwnThread;   // Ui.Run's timer would cancel the tip entry before it is filled
+            run(() =>
             {
                 var kot = OpenKot();
                 kot.PrintKOTFromOrder = true;   // the setting PrintKOTOnOrder.data
@@ -973,6 +998,19 @@ namespace Enterprise.Tests.Part003
                 if (cash > 0)
                 {
                     beforePayment = Orders(table.TableNo, "SALES").Rows.Count;
+                    if (tips != null)
+                    {
+                        // the Tip button's tip entry given the tips and Apply
+                        var answer = new Timer { Interval = 50 };
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.OfType<GarteFen.Transactions.frmTipEntry>().Where(f => f.Visible).ToList())
+                            { answer.Stop(); Set(f, "txtCashTip", tips[0]); Set(f, "txtCardTip", tips[1]); Click(f, "BtnApply"); }
+                        };
+                        answer.Start();
+                        ((Button)kot.Controls.Find("btnTip", true).Single()).PerformClick();
+                        answer.Dispose();
+                    }
                     Field<Control>(kot, "txtPaymentCashRcvd").Text = cash.ToString();
                     Press(kot, "btnApplyPayments_Click");
                 }
