@@ -815,9 +815,8 @@ namespace Enterprise.Tests.Part003
             var r = new List<string>();
             Func<string> saved = () => string.Join(";", ZenbeVia.DB.ExecuteQuery("SELECT KitchenRemarks, SeatNo, WaiterName FROM tblKitchenMessages WHERE TableNo = 'T" + code + "'")
                 .Tables[0].Rows.Cast<System.Data.DataRow>().Select(m => m[0] + "|" + m[1] + "|" + m[2]));
-            Exception error = null;
             bool opened = false;
-            var thread = new System.Threading.Thread(() =>
+            OwnThread(() =>
             {
                 // the message window the button opens is sent from its own loop; other dialogs ("Enter the message") are answered
                 var answer = new Timer { Interval = 200 };
@@ -847,13 +846,8 @@ namespace Enterprise.Tests.Part003
                     Field<Button>(lookUp, "btnKitchenMessage").PerformClick();
                     lookUp.Close();
                 }
-                catch (Exception ex) { error = ex; }
-                answer.Dispose();
+                finally { answer.Dispose(); }
             });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(60000));
-            if (error != null) throw new Exception("failed", error);
             return r.ToArray();
         }
 
