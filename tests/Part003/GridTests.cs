@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace Enterprise.Tests.Part003
@@ -49,6 +50,34 @@ namespace Enterprise.Tests.Part003
             sales.Rows.Add("Anu", 2, 2026, 20m);
             string[] rows = Program003.Run(p => p.MonthwiseReport(sales));
             Assert.Equal(new[] { "Anu|150|20|170", "Bala||30|30", "Grand Total|150|50|200" }, rows);
+        }
+
+        // A grid's summary row after a column is added: one total label per column, and the total shown follows the
+        // values (no label left behind with the old total).
+        [Fact]
+        public void AGridsSummaryRowAfterAColumnIsAddedShowsTheCurrentTotalOnly()
+        {
+            string[] totals = null;
+            Ui.Run(() =>
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var grid = new ZenbeVia.Windows.Forms.DataGridView();
+                    grid.Columns.Add("Item", "Item");
+                    grid.Columns.Add("Qty", "Qty");
+                    form.Controls.Add(grid);
+                    form.Show();
+                    grid.AddSummaryColumns(1);
+                    grid.ShowAutoSummary = true;
+                    grid.Rows.Add("Tea", "10");
+                    grid.Rows.Add("Juice", "20");
+                    grid.Columns.Add("Notes", "Notes");
+                    grid.Rows[0].Cells[1].Value = "5";
+                    totals = form.Controls.Cast<System.Windows.Forms.Control>().Where(c => c.Name.StartsWith(".SummaryLabel.")).Select(c => c.Name + "=" + c.Text).ToArray();
+                    form.Close();
+                }
+            });
+            Assert.Equal(new[] { ".SummaryLabel.0=", ".SummaryLabel.1=" + 25.0.ToString(ZenbeVia.General.GetNumericFormat()), ".SummaryLabel.2=" }, totals);
         }
     }
 }

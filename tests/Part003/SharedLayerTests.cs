@@ -260,6 +260,41 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Item code|120|True|False|MiddleLeft", "Item name|200|True|True|MiddleRight", "Notes|80|False|False|NotSet" }, seen);
         }
 
+        // A saved layout that names a column the grid no longer has is applied as far as it goes, and the grid's totals
+        // still follow the values typed.
+        [Fact]
+        public void AGridsTotalsFollowTheValuesAfterALayoutNamingAMissingColumn()
+        {
+            string code = "GRID" + Fresh();
+            var design = new ZenbeVia.GridDesign
+            {
+                GridCode = code, Title = "", FontName = "Tahoma", FontSize = 9, BackColour = Color.White.ToArgb(),
+                ForeColour = Color.Black.ToArgb(), GridColour = Color.Gray.ToArgb()
+            };
+            long master = design.SaveMaster();
+            Assert.True(design.SaveDetails(master, 0, "Item", "Item", 120, 0, 1, false, Color.Black.ToArgb(), 9, true, false) > 0);
+            Assert.True(design.SaveDetails(master, 2, "Gone", "Gone", 80, 1, 1, false, Color.Black.ToArgb(), 9, true, false) > 0);
+            string total = null;
+            Ui.Run(() =>
+            {
+                using (var form = new ZenbeVia.Windows.Forms.Form())
+                {
+                    var grid = new ZenbeVia.Windows.Forms.DataGridView { GridViewCode = code };
+                    grid.Columns.Add("Item", "Item");
+                    grid.Columns.Add("Qty", "Qty");
+                    form.Controls.Add(grid);
+                    grid.AddSummaryColumns(1);
+                    grid.ShowAutoSummary = true;
+                    form.Show();   // the grid turning visible applies its layout
+                    grid.Rows.Add("Tea", "10");
+                    grid.Rows.Add("Juice", "20");
+                    total = grid.GetSummaryValue(1);
+                    form.Close();
+                }
+            });
+            Assert.Equal(30.0.ToString(ZenbeVia.General.GetNumericFormat()), total);
+        }
+
         // The serial/IMEI checks of the voucher saves (the sales invoice's with BlockNonStockSerialSelling, the branch
         // transfer's, the sales return's: SelectCountofIMEI, GetDuplicateSerialVoucher): a serial bought is in stock once;
         // sold, it is out of stock and the sale is named for it; the voucher being edited is left out of both.

@@ -82,6 +82,7 @@ namespace ZenbeVia.Windows.Forms
                 // The cast throws for editors that are not a TextBox, such as combo or check
                 // cells. The catch leaves those editors without the text hook.
                 System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
+                tb.TextChanged -= new EventHandler(cellTextBox_TextChanged);
                 tb.TextChanged += new EventHandler(cellTextBox_TextChanged);
 
             }
@@ -245,7 +246,7 @@ namespace ZenbeVia.Windows.Forms
 
 
         /// <summary>
-        /// Returns a value taken from DisplayColumns for the first entry whose column is visible
+        /// Returns the column index at the first display position whose column is visible
         /// and has nonzero width. If none qualifies, or a lookup throws, it returns the last value
         /// found or assigned.
         /// </summary>
@@ -257,9 +258,10 @@ namespace ZenbeVia.Windows.Forms
                 {
                     for (int i = 0; i < DisplayColumns.Count; i++)
                     {
-                        if (this.Columns[(int)(DisplayColumns[i])].Visible && this.Columns[(int)(DisplayColumns[i])].Width > 0)
+                        int col = GetColumnIndexByDisplayIndex(i);
+                        if (this.Columns[col].Visible && this.Columns[col].Width > 0)
                         {
-                            firstVisibileWritableColumnIndex = (int)(DisplayColumns[i]);
+                            firstVisibileWritableColumnIndex = col;
                             return firstVisibileWritableColumnIndex;
                         }
                     }
@@ -856,6 +858,13 @@ namespace ZenbeVia.Windows.Forms
             {
                 // Requires Parent. Without it the exception is swallowed, SummaryRowAdded stays
                 // false, and the next ShowSummaryRow = true tries again.
+                if (this.SummaryLabel != null)
+                {
+                    foreach (Label oldLabel in this.SummaryLabel)
+                    {
+                        if (oldLabel != null) oldLabel.Dispose();
+                    }
+                }
                 this.SummaryLabel = new Label[this.Columns.Count];
                 for (int i = 0, j = this.SummaryLabel.Length; i < j; i++)
                 {
@@ -980,6 +989,8 @@ namespace ZenbeVia.Windows.Forms
                         // Auto summary is suspended so applying the layout does not trigger
                         // totals, then restored to its prior value.
                         ShowAutoSummary = false;
+                        try
+                        {
                         for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
                         {
                             colIndex = Convert.ToInt32(ds.Tables[1].Rows[i]["ColumnIndex"]);
@@ -1012,7 +1023,11 @@ namespace ZenbeVia.Windows.Forms
                                     break;
                             }
                         }
-                        ShowAutoSummary = olaugAutoSum;
+                        }
+                        finally
+                        {
+                            ShowAutoSummary = olaugAutoSum;
+                        }
                     }
                     // This is set even when table 1 has no rows, so an empty layout still counts
                     // as applied.
@@ -1433,7 +1448,12 @@ namespace ZenbeVia.Windows.Forms
         }
         public void ToPDF()
         {
-            iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(this.ColumnCount);
+            int pdfColumnCount = 0;
+            foreach (DataGridViewColumn pdfColumn in this.Columns)
+            {
+                if (pdfColumn.Visible && pdfColumn.Width > 0) pdfColumnCount++;
+            }
+            iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(pdfColumnCount);
             table.DefaultCell.Padding = 3;
             table.WidthPercentage = 30;
             table.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
