@@ -79,5 +79,45 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(new[] { ".SummaryLabel.0=", ".SummaryLabel.1=" + 25.0.ToString(ZenbeVia.General.GetNumericFormat()), ".SummaryLabel.2=" }, totals);
         }
+
+        // A group report takes F3 before it has data, and previews with no rows.
+        [Fact]
+        public void AGroupReportTakesF3BeforeItsDataAndPreviewsWithNoRows()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Item");
+            Assert.Equal(new[] { "", "", "" }, Program003.Run(p => p.GroupReport(rows, "F3", "data", "preview")));
+        }
+
+        // A group report's filter box over a column whose name holds a space ("Sales No", as the sales summaries have)
+        // keeps the rows that start with the text typed.
+        [Fact]
+        public void AGroupReportFiltersAColumnWhoseNameHoldsASpace()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Sales No");
+            rows.Columns.Add("Amount");
+            rows.Rows.Add("S1", "10");
+            rows.Rows.Add("S2", "20");
+            rows.Rows.Add("S10", "30");
+            Assert.Equal("S1|10;S10|30", Program003.Run(p => p.GroupReport(rows, "data", "search 0 S1"))[1]);
+        }
+
+        // A group report's dot-matrix print of twelve columns (wider than its dash line), one wider than its padding, after
+        // the user moved a column, prints each value under its own header.
+        [Fact]
+        public void AGroupReportsDotMatrixPrintOfAWideReportPutsEachValueUnderItsHeader()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Item");
+            rows.Columns.Add("Qty");
+            for (int i = 2; i < 12; i++) rows.Columns.Add("Note" + i);
+            rows.Rows.Add(new object[] { "Green tea", "12" });
+            string[] text = Program003.Run(p => p.GroupReport(rows, "data", "move 0 2", "width 11 800", "dos"));
+            string[] lines = text[3].Split('\n');
+            string header = lines.First(l => l.Contains("Item")), values = lines.First(l => l.Contains("Green tea"));
+            Assert.Equal(header.IndexOf("Item"), values.IndexOf("Green tea"));
+            Assert.Equal(header.IndexOf("Qty"), values.IndexOf("12"));
+        }
     }
 }

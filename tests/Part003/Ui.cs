@@ -105,6 +105,52 @@ namespace Enterprise.Tests.Part003
         }
 
         /// <summary>
+        /// A group report (GroupReportForm) shown, then each step in turn: "F3" (the key), "data" (the table given as its
+        /// rows, with the filter boxes), "move N D" (column N to display position D), "width N W" (column N's width),
+        /// "search N text" (typed in column N's filter box), "preview" (its pages drawn as the preview draws them), "dos"
+        /// (its dot-matrix print). Per step, the error it raised, else the grid's rows (cells joined by "|", rows by ";"),
+        /// or for "dos" the printed text.
+        /// </summary>
+        public string[] GroupReport(System.Data.DataTable rows, params string[] steps)
+        {
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+            string printer = System.Configuration.ConfigurationManager.AppSettings["DOSPRINT"];
+            var r = new List<string>();
+            Ui.Run(() =>
+            {
+                var report = new ZenbeVia.Windows.Forms.GroupReportForm();
+                report.Show();
+                var grid = (DataGridView)report.Controls.Find("dgvReport", true)[0];
+                foreach (string[] w in steps.Select(step => step.Split(new[] { ' ' }, 3)))
+                    try
+                    {
+                        if (w[0] == "F3") typeof(ZenbeVia.Windows.Forms.GroupReportForm).GetMethod("ReportForm_KeyDown", any).Invoke(report, new object[] { null, new KeyEventArgs(Keys.F3) });
+                        if (w[0] == "data") { report.SetDataTable(rows); report.SetupSearchBox(); }
+                        if (w[0] == "move") grid.Columns[int.Parse(w[1])].DisplayIndex = int.Parse(w[2]);
+                        if (w[0] == "width") grid.Columns[int.Parse(w[1])].Width = int.Parse(w[2]);
+                        if (w[0] == "search") report.txtSearchBox[int.Parse(w[1])].Text = w[2];
+                        if (w[0] == "preview")
+                        {
+                            var document = (System.Drawing.Printing.PrintDocument)typeof(ZenbeVia.Windows.Forms.GroupReportForm).GetField("printDocument1", any).GetValue(report);
+                            document.PrintController = new System.Drawing.Printing.PreviewPrintController();
+                            document.Print();
+                        }
+                        if (w[0] == "dos")
+                        {
+                            File.Delete(printer);
+                            typeof(ZenbeVia.Windows.Forms.GroupReportForm).GetMethod("btnDosPrint_Click", any).Invoke(report, new object[] { null, EventArgs.Empty });
+                            r.Add(File.ReadAllText(printer));
+                            continue;
+                        }
+                        r.Add(string.Join(";", grid.Rows.Cast<DataGridViewRow>().Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))))));
+                    }
+                    catch (Exception e) { r.Add((e.InnerException ?? e).GetType().Name); }
+                report.Close();
+            });
+            return r.ToArray();
+        }
+
+        /// <summary>
         /// Logs the administrator in as the logins do past the licence check (user, settings,
         /// financial year), then runs the window that login opens; the windows seen, and the
         /// errors its event handlers raised.

@@ -811,8 +811,8 @@ namespace ZenbeVia.Windows.Forms
 
 			rowHeight = dgvReport.ColumnHeadersHeight;
 			// Row height is the larger of the header height and the height of row 0; an empty grid
-			// throws here.
-			if(dgvReport.Rows[0].Height > rowHeight)
+			// uses the header height.
+			if(dgvReport.Rows.Count > 0 && dgvReport.Rows[0].Height > rowHeight)
 				rowHeight = dgvReport.Rows[0].Height;
 
 			Pen p = new Pen(System.Drawing.Color.Black,1);
@@ -1055,9 +1055,8 @@ namespace ZenbeVia.Windows.Forms
 			}
             if (e.KeyCode == System.Windows.Forms.Keys.F3)
             {
-                // F3 goes to the first slot, which is null if column 0 is hidden or the boxes are
-                // not built yet.
-                this.txtSearchBox[0].Focus();
+                // F3 goes to the box of the first visible column, if the boxes are built.
+                ForcustoSearchTextBox();
             }
 		}
 
@@ -1135,8 +1134,8 @@ namespace ZenbeVia.Windows.Forms
                 int X = 0;
                 int row = 0;
                 string s = "--------------------------------------------------------------------------------------------------------------------------------------------";
-                // The padding is 88 spaces. A column wider than about 88*8 px makes Substring
-                // throw, and the empty catch then stops the whole print without any message.
+                // The padding is 88 spaces; a column wider than about 88*8 px is padded further to
+                // its width before it is cut.
                 string sf = "                                                                                        ";
                 int colWidth = 0;
                 string strw = "";
@@ -1169,17 +1168,17 @@ namespace ZenbeVia.Windows.Forms
                         case System.Windows.Forms.DataGridViewContentAlignment.TopRight:
                         case System.Windows.Forms.DataGridViewContentAlignment.MiddleRight:
                         case System.Windows.Forms.DataGridViewContentAlignment.BottomRight:
-                            strw = sf + dgvReport.Columns[columnindex].HeaderText;
+                            strw = (sf + dgvReport.Columns[columnindex].HeaderText).PadLeft(colWidth);
                             strw = strw.Substring(strw.Length - colWidth, colWidth);
                             break;
                         case System.Windows.Forms.DataGridViewContentAlignment.TopCenter:
                         case System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter:
                         case System.Windows.Forms.DataGridViewContentAlignment.BottomCenter:
-                            strw = dgvReport.Columns[columnindex].HeaderText + sf;
+                            strw = (dgvReport.Columns[columnindex].HeaderText + sf).PadRight(colWidth);
                             strw = strw.Substring(0, colWidth);
                             break;
                         default:
-                            strw = dgvReport.Columns[columnindex].HeaderText + sf;
+                            strw = (dgvReport.Columns[columnindex].HeaderText + sf).PadRight(colWidth);
                             strw = strw.Substring(0, colWidth);
                             break;
                     }
@@ -1189,7 +1188,7 @@ namespace ZenbeVia.Windows.Forms
                 }
                 // Underlines the headings to the total character width; the dash string limits
                 // this to its own length.
-                drp.Write(s.Substring(0, X), 0);
+                drp.Write(s.Substring(0, Math.Min(X, s.Length)), 0);
                 drp.Bold = false;
                 for (row = 0; row < dgvReport.Rows.Count; row++)
                 {
@@ -1218,17 +1217,17 @@ namespace ZenbeVia.Windows.Forms
                             case System.Windows.Forms.DataGridViewContentAlignment.TopRight:
                             case System.Windows.Forms.DataGridViewContentAlignment.MiddleRight:
                             case System.Windows.Forms.DataGridViewContentAlignment.BottomRight:
-                                strw = sf + dgvReport.RowColValues(row, I);
+                                strw = (sf + dgvReport.RowColValues(row, i)).PadLeft(colWidth);
                                 strw = strw.Substring(strw.Length - colWidth, colWidth);
                                 break;
                             case System.Windows.Forms.DataGridViewContentAlignment.TopCenter:
                             case System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter:
                             case System.Windows.Forms.DataGridViewContentAlignment.BottomCenter:
-                                strw = dgvReport.RowColValues(row, I) + sf;
+                                strw = (dgvReport.RowColValues(row, i) + sf).PadRight(colWidth);
                                 strw = strw.Substring(0, colWidth);
                                 break;
                             default:
-                                strw = dgvReport.RowColValues(row, I) + sf;
+                                strw = (dgvReport.RowColValues(row, i) + sf).PadRight(colWidth);
                                 strw = strw.Substring(0, colWidth);
                                 break;
                         }
@@ -1298,11 +1297,16 @@ namespace ZenbeVia.Windows.Forms
 
         /// <summary>
         /// The same options panel is moved into a new modeless form on each call;
-        /// HidePrintOptionForm moves it back to this form. Each call makes a new form and only
-        /// hides the previous one.
+        /// HidePrintOptionForm moves it back to this form. Each call makes a new form, unless the
+        /// previous one is still showing, in which case that one is brought to the front.
         /// </summary>
         private void ShowPrintOptionForm()
         {
+            if (frmPrintOption != null && frmPrintOption.Visible)
+            {
+                frmPrintOption.Activate();
+                return;
+            }
             frmPrintOption = new Form();
             frmPrintOption.Controls.Add(this.pnlPrintOptions);
             pnlPrintOptions.Visible = true;
@@ -1592,6 +1596,14 @@ namespace ZenbeVia.Windows.Forms
         }
 
         /// <summary>
+        /// Wraps a column name in brackets for a DataView filter, escaping '\' and ']'.
+        /// </summary>
+        private static string QuoteColumnName(string name)
+        {
+            return "[" + name.Replace("\\", "\\\\").Replace("]", "\\]") + "]";
+        }
+
+        /// <summary>
         /// Rebuilds the grid from dtMaster using one filter box per column; every non-empty box
         /// adds an AND term, so an empty set of boxes gives the filter "1=1" and shows every row of
         /// dtMaster.
@@ -1617,17 +1629,17 @@ namespace ZenbeVia.Windows.Forms
                             // the bound DataTable column rather than the header text; the value is
                             // passed through EscapeLikeValue so wildcard and bracket characters
                             // match literally.
-                            str = str + " AND " + txtSearchBox[i].Tag.ToString() + " like '" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
+                            str = str + " AND " + QuoteColumnName(txtSearchBox[i].Tag.ToString()) + " like '" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
                         }
                         else if (rdContains.Checked)
                         {
-                            str = str + " AND " + txtSearchBox[i].Tag.ToString() + " like '%" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
+                            str = str + " AND " + QuoteColumnName(txtSearchBox[i].Tag.ToString()) + " like '%" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
                         }
                         else if (rdExactMatch.Checked)
                         {
                             // Exact match compares with "=", so only quotes need doubling here;
                             // LIKE wildcards have no special meaning in this branch.
-                            str = str + " AND " + txtSearchBox[i].Tag.ToString() + " = '" + txtSearchBox[i].Text.Replace("'", "''") + "'";
+                            str = str + " AND " + QuoteColumnName(txtSearchBox[i].Tag.ToString()) + " = '" + txtSearchBox[i].Text.Replace("'", "''") + "'";
                         }
                     }
                 }
