@@ -56,14 +56,13 @@ namespace ZenbeVia.Windows.Forms
         //this event defines what happens when the drop down button is pressed
         protected override void OnDropDown(EventArgs e)
         {
-            // FindForm returns null when the box is not on a form, and the position line below
-            // then throws.
+            // FindForm returns null when the box is not on a form.
             Form aForm = (Form)base.FindForm();
 
-            // Position is the form's screen origin plus the box's offsets within its parent, so a
-            // box nested inside a panel or group is placed relative to the wrong origin. Title bar
-            // and borders are only covered by the fixed 8 pixel pads.
-            frmMulti.Location = new System.Drawing.Point(aForm.Left + this.Left + 8, aForm.Top + this.Bottom + this.Height + 8);
+            // Position is the box's lower-left corner in screen coordinates, so a box nested
+            // inside a panel or group is placed under itself. Title bar and borders are already
+            // included by the screen conversion.
+            frmMulti.Location = this.PointToScreen(new System.Drawing.Point(0, this.Height));
             frmMulti.Show();
         }
 
