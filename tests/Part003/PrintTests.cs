@@ -29,6 +29,44 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("Green tea", text);
             Assert.Contains("12", text);
         }
+
+        // A wide report on the dot-matrix printer: eight columns (more than the 102 dashes of the rule), the first wider
+        // than the 52-space pad, the last dragged forward. It all prints, in the grid's order, each header over its value.
+        [Fact]
+        public void AWideReorderedReportPrintsEachHeaderOverItsValue()
+        {
+            var rows = new DataTable();
+            for (int i = 1; i <= 8; i++) rows.Columns.Add("Col" + i);
+            rows.Rows.Add("a1", "a2", "a3", "a4", "a5", "a6", "a7", "a8");
+            string text = Program003.Run(p => p.DosPrint("Wide report", rows, new[] { 480 }, new[] { 7, 0, 1, 2, 3, 4, 5, 6 }));
+            string[] lines = text.Split('\n');
+            string header = lines.First(l => l.Contains("Col1")), values = lines.First(l => l.Contains("a1"));
+            Assert.True(header.IndexOf("Col8") < header.IndexOf("Col2"), header);
+            for (int i = 1; i <= 8; i++) Assert.Equal(header.IndexOf("Col" + i), values.IndexOf("a" + i));
+        }
+
+        // The preview of a report with no rows draws its page.
+        [Fact]
+        public void AReportWithNoRowsPreviews()
+        {
+            foreach (Type type in new[] { typeof(ZenbeVia.Windows.Forms.ReportForm) })
+            {
+                var preview = new System.Drawing.Printing.PreviewPrintController();
+                Ui.Run(() =>
+                {
+                    var report = (Form)Activator.CreateInstance(type);
+                    report.Show();
+                    var rows = new DataTable();
+                    rows.Columns.Add("Item");
+                    ((DataGridView)report.Controls.Find("dgvReport", true)[0]).DataSource = rows;
+                    var doc = (System.Drawing.Printing.PrintDocument)type.GetField("printDocument1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
+                    doc.PrintController = preview;
+                    doc.Print();
+                    report.Close();
+                });
+                Assert.Single(preview.GetPreviewPageInfo());
+            }
+        }
     
         // The print template picker a voucher's print opens (frmInvoicePrintDevExpress): the designs stored for the
         // voucher's type and form are listed, and Select hands on the picked design's ID.

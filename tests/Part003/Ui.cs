@@ -87,8 +87,11 @@ namespace Enterprise.Tests.Part003
             return seen.ToArray();
         }
 
-        /// <summary>A report form's dot-matrix print of a table; the text that reached the printer file.</summary>
-        public string DosPrint(string title, System.Data.DataTable rows)
+        /// <summary>
+        /// A report form's dot-matrix print of a table (given, if so, the columns' widths and the columns in the order
+        /// the user dragged them into); the text that reached the printer file.
+        /// </summary>
+        public string DosPrint(string title, System.Data.DataTable rows, int[] widths = null, int[] order = null)
         {
             string printer = System.Configuration.ConfigurationManager.AppSettings["LocalPrinterName"];
             File.Delete(printer);
@@ -96,7 +99,10 @@ namespace Enterprise.Tests.Part003
             {
                 var report = new ZenbeVia.Windows.Forms.ReportForm();
                 report.Show();
-                ((DataGridView)report.Controls.Find("dgvReport", true)[0]).DataSource = rows;
+                var grid = (DataGridView)report.Controls.Find("dgvReport", true)[0];
+                grid.DataSource = rows;
+                for (int i = 0; widths != null && i < widths.Length; i++) grid.Columns[i].Width = widths[i];
+                for (int i = 0; order != null && i < order.Length; i++) grid.Columns[order[i]].DisplayIndex = i;
                 report.Controls.Find("lblReportTitle", true)[0].Text = title;
                 typeof(ZenbeVia.Windows.Forms.ReportForm).GetMethod("btnDosPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
                 report.Close();

@@ -725,8 +725,8 @@ namespace ZenbeVia.Windows.Forms
             start = 0;
 
             // Row height comes from the first grid row and is used for every printed line, header
-            // and data alike; the method reads Rows[0] and so needs at least one row.
-            int rowHeight = dgvReport.Rows[0].Height;
+            // and data alike; with no rows the grid's row template height is used.
+            int rowHeight = dgvReport.Rows.Count > 0 ? dgvReport.Rows[0].Height : dgvReport.RowTemplate.Height;
             float TotalWidth = 0;
             for (int i = 0; i < dgvReport.Columns.Count; i++)
             {
@@ -737,7 +737,7 @@ namespace ZenbeVia.Windows.Forms
             }
 
             // This compares Rows[0].Height with itself, so rowHeight keeps the value read above.
-            if (dgvReport.Rows[0].Height>rowHeight)
+            if (dgvReport.Rows.Count > 0 && dgvReport.Rows[0].Height>rowHeight)
                 rowHeight = dgvReport.Rows[0].Height;
 
             xPosition = printDocument1.DefaultPageSettings.Margins.Left;
@@ -1169,31 +1169,28 @@ namespace ZenbeVia.Windows.Forms
                     {
 
                         // RepLen can be larger than the 52-space pad plus the text when a column
-                        // is very wide. Substring then throws, and the catch below ends the whole
-                        // print without any notice.
+                        // is very wide, so the padded text is widened to RepLen before it is cut.
                         RepLen = dgvReport.Columns[ColPos].Width / 8;
                         switch (dgvReport.Columns[ColPos].DefaultCellStyle.Alignment)
                         {
                             case DataGridViewContentAlignment.BottomRight:
                             case DataGridViewContentAlignment.MiddleRight:
                             case DataGridViewContentAlignment.TopRight:
-                                // The header is looked up through
-                                // GetColumnIndexByDisplayIndex(ColPos), which uses the column
-                                // index already mapped rather than the display position. Only this
-                                // header lookup is affected; the cell values below use VisColNo
-                                // directly.
-                                ColHeader = SpaceString + dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(ColPos)].HeaderText;
+                                // The header is taken from the column at ColPos, which is already
+                                // mapped from the display position; the cell values below are
+                                // read by display position ij, which RowColValues maps itself.
+                                ColHeader = (SpaceString + dgvReport.Columns[ColPos].HeaderText).PadLeft(RepLen);
                                 ColHeader = ColHeader.Substring(ColHeader.Length - RepLen, RepLen);
 
                                 break;
                             case DataGridViewContentAlignment.BottomCenter:
                             case DataGridViewContentAlignment.MiddleCenter:
                             case DataGridViewContentAlignment.TopCenter:
-                                ColHeader = dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(ColPos)].HeaderText + SpaceString;
+                                ColHeader = (dgvReport.Columns[ColPos].HeaderText + SpaceString).PadRight(RepLen);
                                 ColHeader = ColHeader.Substring(0, RepLen);
                                 break;
                             default:
-                                ColHeader = dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(ColPos)].HeaderText + SpaceString;
+                                ColHeader = (dgvReport.Columns[ColPos].HeaderText + SpaceString).PadRight(RepLen);
                                 ColHeader = ColHeader.Substring(0, RepLen);
                                 break;
                         }
@@ -1206,7 +1203,7 @@ namespace ZenbeVia.Windows.Forms
 
                 // The underline is cut to the total character width of the header line; UnderLine
                 // holds 102 dashes.
-                Ept.Write(UnderLine.Substring(0, CLine), 0);
+                Ept.Write(UnderLine.PadRight(CLine, '-').Substring(0, CLine), 0);
                 Ept.Bold = false;
 
                 for (int Rr = 0; Rr < dgvReport.Rows.Count; Rr++)
@@ -1239,18 +1236,18 @@ namespace ZenbeVia.Windows.Forms
                                 case DataGridViewContentAlignment.BottomRight:
                                 case DataGridViewContentAlignment.MiddleRight:
                                 case DataGridViewContentAlignment.TopRight:
-                                    ColHeader = SpaceString + dgvReport.RowColValues(Rr, VisColNo);
+                                    ColHeader = (SpaceString + dgvReport.RowColValues(Rr, ij)).PadLeft(RepLen);
                                     ColHeader = ColHeader.Substring(ColHeader.Length - RepLen, RepLen);
 
                                     break;
                                 case DataGridViewContentAlignment.BottomCenter:
                                 case DataGridViewContentAlignment.MiddleCenter:
                                 case DataGridViewContentAlignment.TopCenter:
-                                    ColHeader = dgvReport.RowColValues(Rr, VisColNo) + SpaceString;
+                                    ColHeader = (dgvReport.RowColValues(Rr, ij) + SpaceString).PadRight(RepLen);
                                     ColHeader = ColHeader.Substring(0, RepLen);
                                     break;
                                 default:
-                                    ColHeader = dgvReport.RowColValues(Rr, VisColNo) + SpaceString;
+                                    ColHeader = (dgvReport.RowColValues(Rr, ij) + SpaceString).PadRight(RepLen);
                                     ColHeader = ColHeader.Substring(0, RepLen);
                                     break;
                             }
@@ -1415,8 +1412,8 @@ namespace ZenbeVia.Windows.Forms
             DialogResult Result = printDialog1.ShowDialog();
             if (txtLeftMargin.Text == "") txtLeftMargin.Text = "0.8";
             if (txtTopMargin.Text == "") txtTopMargin.Text = "0.8";
-            int LeftMargin = Convert.ToInt32(Convert.ToDouble(txtLeftMargin.Text) * 100);
-            int TopMargin = Convert.ToInt32(Convert.ToDouble(txtTopMargin.Text) * 100);
+            int LeftMargin = Convert.ToInt32(General.Val(txtLeftMargin.Text) * 100);
+            int TopMargin = Convert.ToInt32(General.Val(txtTopMargin.Text) * 100);
             if (LeftMargin < 0) LeftMargin = 0;
             if (TopMargin < 0) TopMargin = 0;
             System.Drawing.Printing.Margins m = new System.Drawing.Printing.Margins(LeftMargin, LeftMargin, TopMargin, TopMargin);
