@@ -119,5 +119,31 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(header.IndexOf("Item"), values.IndexOf("Green tea"));
             Assert.Equal(header.IndexOf("Qty"), values.IndexOf("12"));
         }
+
+        // A report's search box over a column whose name holds a space ("Item Name"): typing keeps the matching
+        // row, and so does picking Contains.
+        [Fact]
+        public void AReportSearchInAColumnNamedWithASpaceKeepsTheMatchingRow()
+        {
+            var found = new System.Collections.Generic.List<int>();
+            Ui.Run(() =>
+            {
+                var report = new ZenbeVia.Windows.Forms.ReportForm2();
+                var rows = new DataTable();
+                rows.Columns.Add("Item Name");
+                rows.Rows.Add("Green tea");
+                rows.Rows.Add("Black tea");
+                report.SetDataTable(rows);
+                report.Show();
+                report.SetupSearchBox();
+                var grid = (System.Windows.Forms.DataGridView)report.Controls.Find("dgvReport", true)[0];
+                report.txtSearchBox[0].Text = "Green";
+                found.Add(grid.Rows.Count);
+                report.rdContains.Checked = true;
+                found.Add(grid.Rows.Count);
+                report.Close();
+            });
+            Assert.Equal(new[] { 1, 1 }, found);
+        }
     }
 }

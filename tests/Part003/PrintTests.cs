@@ -67,6 +67,42 @@ namespace Enterprise.Tests.Part003
                 Assert.Single(preview.GetPreviewPageInfo());
             }
         }
+
+        // Preview with a left margin typed as "1 inch" (not a number) in both report windows: the preview opens.
+        [Fact]
+        public void APreviewWithAMarginThatIsNotANumberOpens()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+            // The options each window saves as it previews (ReportForm's, ReportForm2's), kept and put back.
+            string[] saved = { ZenbeVia.General.APPLICATIONFOLDER + "PrintOptions.pof", ZenbeVia.General.APPLICATIONFOLDER + "\\PrintingDefSettings.ini" };
+            string[] kept = saved.Select(f => File.Exists(f) ? File.ReadAllText(f) : null).ToArray();
+            foreach (string f in saved) File.Delete(f);   // the windows open on their own margins
+            try
+            {
+                foreach (Type type in new[] { typeof(ZenbeVia.Windows.Forms.ReportForm), typeof(ZenbeVia.Windows.Forms.ReportForm2) })
+                {
+                    var seen = Ui.Run(() =>
+                    {
+                        var report = (Form)Activator.CreateInstance(type);
+                        report.Show();
+                        var rows = new DataTable();
+                        rows.Columns.Add("Item");
+                        rows.Rows.Add("Green tea");
+                        ((DataGridView)report.Controls.Find("dgvReport", true)[0]).DataSource = rows;
+                        type.GetMethod("btnPreview_Click", Any).Invoke(report, new object[] { null, EventArgs.Empty });
+                        ((TextBox)type.GetField("txtLeftMargin", Any).GetValue(report)).Text = "1 inch";
+                        type.GetMethod("btnPreviewReport_Click", Any).Invoke(report, new object[] { null, EventArgs.Empty });
+                        report.Close();
+                    });
+                    Assert.Contains(typeof(PrintPreviewDialog).FullName, seen);
+                }
+            }
+            finally
+            {
+                for (int i = 0; i < saved.Length; i++)
+                    if (kept[i] != null) File.WriteAllText(saved[i], kept[i]); else File.Delete(saved[i]);
+            }
+        }
     
         // The print template picker a voucher's print opens (frmInvoicePrintDevExpress): the designs stored for the
         // voucher's type and form are listed, and Select hands on the picked design's ID.

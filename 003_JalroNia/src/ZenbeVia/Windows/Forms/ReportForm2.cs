@@ -475,7 +475,7 @@ namespace ZenbeVia.Windows.Forms
             this.txtTopMargin.Name = "txtTopMargin";
             this.txtTopMargin.Size = new System.Drawing.Size(49, 21);
             this.txtTopMargin.TabIndex = 22;
-            this.txtTopMargin.Text = "10";
+            this.txtTopMargin.Text = "0.1";
             // 
             // txtLeftMargin
             // 
@@ -489,7 +489,7 @@ namespace ZenbeVia.Windows.Forms
             this.txtLeftMargin.Name = "txtLeftMargin";
             this.txtLeftMargin.Size = new System.Drawing.Size(49, 21);
             this.txtLeftMargin.TabIndex = 21;
-            this.txtLeftMargin.Text = "30";
+            this.txtLeftMargin.Text = "0.3";
             // 
             // bntCancel
             // 
@@ -1243,8 +1243,8 @@ namespace ZenbeVia.Windows.Forms
                 printDocument1.DefaultPageSettings.Landscape = chkLandscape.Checked;
                 printDialog1.Document = printDocument1;
                 DialogResult S = printDialog1.ShowDialog();
-                if (txtLeftMargin.Text == "") txtLeftMargin.Text = "30";
-                if (txtTopMargin.Text == "") txtTopMargin.Text = "10";
+                if (txtLeftMargin.Text == "") txtLeftMargin.Text = "0.3";
+                if (txtTopMargin.Text == "") txtTopMargin.Text = "0.1";
                 int L = Convert.ToInt32(Convert.ToDouble(txtLeftMargin.Text) * 100);
                 int T = Convert.ToInt32(Convert.ToDouble(txtTopMargin.Text) * 100);
                 if (L < 0) L = 0;
@@ -1368,10 +1368,10 @@ namespace ZenbeVia.Windows.Forms
             printDialog1.Document = printDocument1;
             printDialog1.AllowSomePages = true;
             DialogResult Result = printDialog1.ShowDialog();
-            if (txtLeftMargin.Text == "") txtLeftMargin.Text = "30";
-            if (txtTopMargin.Text == "") txtTopMargin.Text = "10";
-            int L = Convert.ToInt32(Convert.ToDouble(txtLeftMargin.Text) * 100);
-            int T = Convert.ToInt32(Convert.ToDouble(txtTopMargin.Text) * 100);
+            if (txtLeftMargin.Text == "") txtLeftMargin.Text = "0.3";
+            if (txtTopMargin.Text == "") txtTopMargin.Text = "0.1";
+            int L = Convert.ToInt32(General.Val(txtLeftMargin.Text) * 100);
+            int T = Convert.ToInt32(General.Val(txtTopMargin.Text) * 100);
             if (L < 0) L = 0;
             if (T <0) T = 0;
             System.Drawing.Printing.Margins mar = new System.Drawing.Printing.Margins(L,L, T, T);
@@ -1573,16 +1573,16 @@ namespace ZenbeVia.Windows.Forms
                         {
                             // The search box Tag holds the grid column name that SetSearchBox
                             // stored, and it is used as the filter column.
-                            Condition = Condition + " and Convert(" + txtSearchBox[i].Tag.ToString() + ",System.String) like '" + EscapeFilterValue(txtSearchBox[i].Text, true) + "%'";
+                            Condition = Condition + " and Convert([" + txtSearchBox[i].Tag.ToString().Replace("\\", "\\\\").Replace("]", "\\]") + "],System.String) like '" + EscapeFilterValue(txtSearchBox[i].Text, true) + "%'";
                         }
                         // Convert([Type],System.String) like '0%'
                         else if (rdContains.Checked)
                         {
-                            Condition = Condition + " and Convert(" + txtSearchBox[i].Tag.ToString() + ",System.String) like '%" + EscapeFilterValue(txtSearchBox[i].Text, true) + "%'";
+                            Condition = Condition + " and Convert([" + txtSearchBox[i].Tag.ToString().Replace("\\", "\\\\").Replace("]", "\\]") + "],System.String) like '%" + EscapeFilterValue(txtSearchBox[i].Text, true) + "%'";
                         }
                         else if (rdExactMatch.Checked)
                         {
-                            Condition = Condition + " and Convert(" + txtSearchBox[i].Tag.ToString() + ",System.String) = '" + EscapeFilterValue(txtSearchBox[i].Text, false) + "'";
+                            Condition = Condition + " and Convert([" + txtSearchBox[i].Tag.ToString().Replace("\\", "\\\\").Replace("]", "\\]") + "],System.String) = '" + EscapeFilterValue(txtSearchBox[i].Text, false) + "'";
                         }
                     }
                 }
