@@ -104,6 +104,24 @@ namespace Enterprise.Tests.Part003
             }
         }
     
+        // An advanced report's Export To PDF writes ExportPDF.PDF as a PDF, and no Excel file.
+        [Fact]
+        public void AnAdvancedReportsExportToPdfWritesAPdf()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            File.Delete("ExportPDF.PDF");
+            File.Delete("ExportedExcel.xls");
+            Ui.Run(() =>
+            {
+                var report = new ZenbeVia.Windows.Forms.ReportFormAdvanced();
+                report.Show();
+                report.btnExportPDF.PerformClick();
+                report.Close();
+            });
+            Assert.StartsWith("%PDF", File.ReadAllText("ExportPDF.PDF"));
+            Assert.False(File.Exists("ExportedExcel.xls"));
+        }
+
         // The print template picker a voucher's print opens (frmInvoicePrintDevExpress): the designs stored for the
         // voucher's type and form are listed, and Select hands on the picked design's ID.
         [Fact]

@@ -187,8 +187,8 @@ namespace ZenbeVia.Windows.Forms
                 _link.Links.Add(headerLink);
                 _link.Links.Add(_pcLink);
                 _link.Links.Add(footerLink);
-                _link.ExportToXls("ExportedExcel.xls");
-                System.Diagnostics.Process.Start("ExportedExcel.xls");
+                _link.ExportToPdf("ExportPDF.PDF");
+                System.Diagnostics.Process.Start("ExportPDF.PDF");
 
             }
             catch (Exception)
