@@ -1,3 +1,4 @@
+extern alias WinFormsStandIn;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -621,6 +622,30 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { F(100), F(350) }, lines[1]);
             string[][] group = Reports.Run(r => r.CashFlowGroup(26, month, new[] { "Particulars", "Amount" }));
             Assert.Contains(new[] { " Net Increase(or Decrease) in Sundry Debtors", F(350) }, group);
+        }
+
+        // A pivot report's layout saved with a field named "Catégorie" in the row area is restored: the field, put in the
+        // filter area as a new window opens, goes back to the row area.
+        [Fact]
+        public void APivotReportsSavedLayoutWithAnAccentedFieldNameIsRestored()
+        {
+            string code = Fresh("Layout");
+            var restored = WinFormsStandIn::DevExpress.XtraPivotGrid.PivotArea.FilterArea;
+            Ui.Run(() =>
+            {
+                ZenbeVia.Windows.Forms.ReportFormDevExp Open(WinFormsStandIn::DevExpress.XtraPivotGrid.PivotArea area)
+                {
+                    var f = new ZenbeVia.Windows.Forms.ReportFormDevExp { GridViewCode = code };
+                    f.dGrid.Fields.Add("Catégorie", area);
+                    return f;
+                }
+                var saved = Open(WinFormsStandIn::DevExpress.XtraPivotGrid.PivotArea.RowArea);
+                saved.GetType().GetMethod("SaveDesign", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(saved, null);
+                var reopened = Open(WinFormsStandIn::DevExpress.XtraPivotGrid.PivotArea.FilterArea);
+                reopened.RestoreDesign();
+                restored = reopened.dGrid.Fields["Catégorie"].Area;
+            });
+            Assert.Equal(WinFormsStandIn::DevExpress.XtraPivotGrid.PivotArea.RowArea, restored);
         }
     }
 

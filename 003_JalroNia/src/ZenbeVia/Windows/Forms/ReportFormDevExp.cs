@@ -286,9 +286,9 @@ namespace ZenbeVia.Windows.Forms
                 strLayout = ds.Tables[0].Rows[0]["GRID_LAYOUT"].ToString();
                 if (strLayout != "")
                 {
-                    // The stored text is turned back into bytes as ASCII. The new stream starts at
+                    // The stored text is turned back into bytes as UTF-8. The new stream starts at
                     // position zero, so the grid reads it from the beginning.
-                    byte[] ba = Encoding.ASCII.GetBytes(strLayout);
+                    byte[] ba = Encoding.UTF8.GetBytes(strLayout);
                     System.IO.MemoryStream ms = new MemoryStream(ba);
                     dGrid.RestoreLayoutFromStream(ms, OptionsLayoutBase.FullLayout);
                     ms.Seek(0, SeekOrigin.Begin);
