@@ -34,6 +34,33 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "1", "0", "-1", "-1", "2025-03-07", "2025-03-08", System.DateTime.Today.ToString("yyyy-MM-dd") }, r);
         }
 
+        // The masked date box given a full date, with its own mask (the employee documents) and with the "00/00/0000"
+        // the cheque windows set: on leaving it the text is the same day, month and year, in that mask's layout.
+        [Fact]
+        public void AMaskedDateBoxKeepsAFullDateWhenLeft()
+        {
+            var r = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var form = new System.Windows.Forms.Form();
+                var own = new ZenbeVia.Windows.Forms.MaskedDateControl();
+                var cheque = new ZenbeVia.Windows.Forms.MaskedDateControl { Mask = "00/00/0000" };
+                form.Controls.Add(own);
+                form.Controls.Add(cheque);
+                form.Show();
+                own.Text = "20250307";
+                cheque.Text = "07032025";
+                foreach (var box in new[] { own, cheque })
+                {
+                    typeof(ZenbeVia.Windows.Forms.MaskedDateControl).GetMethod("MaskedDateControl_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { null, System.EventArgs.Empty });
+                    r.Add(box.Text);
+                }
+                form.Close();
+            });
+            Assert.Equal(new[] { "2025.03.07", "07/03/2025" }, r);
+        }
+
         // The month-wise sales report's pivot totals each party's sales by month, per party and
         // in all.
         [Fact]

@@ -1087,7 +1087,7 @@ namespace ZenbeVia.Windows.Forms
 
             this.Leave += new EventHandler(MaskedDateControl_Leave);
             // The mask expects four digits, two digits and two digits, with dots between them.
-            this.Mask = "0000.00.00)";
+            this.Mask = "0000.00.00";
             this.TextChanged += new EventHandler(MaskedDateControl_TextChanged);
 
         }
@@ -1105,9 +1105,10 @@ namespace ZenbeVia.Windows.Forms
                 // Parsing follows the current culture's date rules. Text the parser rejects,
                 // including a mask that is only partly filled, lands in the catch block.
                 dt = DateTime.Parse(this.Text).Date;
-                // On success, the text is rewritten with the date's default string for the current
-                // culture, which includes the time part.
-                this.Text = dt.ToString();
+                // On success, the text is rewritten as year, month and day in the layout of the
+                // control's own mask; a mask set by the form ("00/00/0000") gets the date's string
+                // for the current culture, which that mask cuts to the day, month and year.
+                this.Text = this.Mask == "0000.00.00" ? dt.ToString("yyyy.MM.dd") : dt.ToString();
             }
             catch (Exception)
             {
