@@ -320,6 +320,24 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("555 0100", new Parties().LoadPartiesByID(party.PartyID).Tables[0].Rows[0]["MobilePhone"]);
         }
 
+        // The list window's Save Layout: a layout the store keeps is saved without a word; one it refuses (no grid code,
+        // null) is told, not lost in silence.
+        [Fact]
+        public void TheListWindowTellsWhenItsLayoutIsNotSaved()
+        {
+            string code = Fresh("GRID").Replace(" ", "");
+            var said = new List<string>();
+            foreach (string grid in new[] { code, null })
+                said.AddRange(Run(() =>
+                {
+                    var list = new ZenbeVia.Windows.Forms.frmMasterViewAdvanced(grid);
+                    list.Show();
+                    list.SaveLayout();
+                }));
+            Assert.Equal(new[] { "There is a problem while saving the Grid Design" }, said);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM tblDesignGridView WHERE GridId = '" + code + "'"));
+        }
+
         [Fact]
         public void TaxOnExpensesShowsTheChosenLedgersCodeAndItsPartysNameAndTaxNumber()
         {

@@ -305,9 +305,10 @@ namespace ZenbeVia.Windows.Forms
                  };
             try
             {
-                // Save errors are also caught without a message, so a failed save looks the same
-                // as a successful one.
-                DB.ExecuteNonQuery_SP("sp_DesignGridView_Save", getParms);
+                // The call reports a failed save as false, and the user is then told with a message.
+                if (!DB.ExecuteNonQuery_SP("sp_DesignGridView_Save", getParms))
+                    General.ShowMessageBox("There is a problem while saving the Grid Design", "", MessageBoxButtons.OK, MessageBoxIcon.Information,
+                    MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
             }
             catch (Exception)
