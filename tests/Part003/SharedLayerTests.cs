@@ -295,6 +295,53 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(30.0.ToString(ZenbeVia.General.GetNumericFormat()), total);
         }
 
+        // The grid design window's Apply on columns with no font of their own: the layout is saved (their size as 0);
+        // the grid keeps its font until another is picked, and the font picked is the one the grid gets and the one saved.
+        [Fact]
+        public void TheGridDesignWindowSavesColumnsWithoutAFontAndAppliesTheFontItSaves()
+        {
+            string code = "GRID" + Fresh(), role = ZenbeVia.General.USERTYPECODE, family = null, pick = null;
+            var seen = new System.Collections.Generic.List<string>();
+            ZenbeVia.General.USERTYPECODE = "U1";   // Apply is for the user types U1 and U3
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new ZenbeVia.Windows.Forms.Form();
+                    var grid = new ZenbeVia.Windows.Forms.DataGridView { GridViewCode = code };
+                    grid.Columns.Add("Code", "Code");
+                    grid.Columns.Add("Name", "Name");
+                    form.Controls.Add(grid);   // not shown: Ui's timer closes what is shown
+                    family = grid.DefaultCellStyle.Font.FontFamily.Name;
+                    pick = family == "DejaVu Serif" ? "DejaVu Sans" : "DejaVu Serif";
+                    foreach (string font in new[] { null, pick })
+                    {
+                        bool applied = false;
+                        var timer = new Timer { Interval = 20 };
+                        timer.Tick += (s, e) =>
+                        {
+                            Form design = Application.OpenForms.OfType<ZenbeVia.frmGridDesign>().FirstOrDefault(f => f.Visible);
+                            if (design == null || applied) return;
+                            applied = true;
+                            if (font != null) design.Controls.Find("cbFontName", true)[0].Text = font;
+                            typeof(ZenbeVia.frmGridDesign).GetMethod("btnApply_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(design, new object[] { null, EventArgs.Empty });
+                            design.Close();
+                        };
+                        timer.Start();
+                        while (!applied) new ZenbeVia.frmGridDesign(grid, "Test");   // a dialog (again if Ui's timer closed it first)
+                        timer.Dispose();
+                        seen.Add(grid.DefaultCellStyle.Font.FontFamily.Name + "|" + string.Join("|", ZenbeVia.DB.ExecuteQuery("SELECT m.FontName, d.FontSize " +
+                            "FROM tblGridDesignMaster m JOIN tblGridDesignDetails d ON d.GridDesignMasterID = m.GridDesignMasterID WHERE m.GridCode = '" + code + "'")
+                            .Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]))));
+                    }
+                    form.Close();
+                });
+            }
+            finally { ZenbeVia.General.USERTYPECODE = role; }
+            Assert.Equal(new[] { $"{family}|{family} 0|{family} 0", $"{pick}|{pick} 0|{pick} 0" }, seen);
+        }
+
         // The serial/IMEI checks of the voucher saves (the sales invoice's with BlockNonStockSerialSelling, the branch
         // transfer's, the sales return's: SelectCountofIMEI, GetDuplicateSerialVoucher): a serial bought is in stock once;
         // sold, it is out of stock and the sale is named for it; the voucher being edited is left out of both.

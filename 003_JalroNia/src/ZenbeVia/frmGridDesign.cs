@@ -100,8 +100,8 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Rebuilds the preview font from the preview's current family, taking only the size and
-        /// the bold state from the controls. float.Parse throws on empty or partial text while the
+        /// Rebuilds the preview font from the family name, the size and the bold state in the
+        /// controls. float.Parse throws on empty or partial text while the
         /// user is typing, and the catch then leaves the previous font in place.
         /// </summary>
         private void applyFontSettingstoGrid()
@@ -111,7 +111,7 @@ namespace ZenbeVia
                 System.Drawing.FontStyle fontStyle = System.Drawing.FontStyle.Regular;
                 if (chkBold.Checked)
                     fontStyle = System.Drawing.FontStyle.Bold;
-                System.Drawing.Font font = new System.Drawing.Font(dgvGridDesign.DefaultCellStyle.Font.FontFamily, float.Parse(txtFontSize.Text), fontStyle);
+                System.Drawing.Font font = new System.Drawing.Font(cbFontName.Text, float.Parse(txtFontSize.Text), fontStyle);
                 dgvGridDesign.DefaultCellStyle.Font = font;
             }
             catch (Exception ex)
@@ -149,6 +149,7 @@ namespace ZenbeVia
                 dgvGridDesign.Rows.Clear();
                 dgv.SortDisplayOrderColumns();
                 int columnIndexByDisplayIndex = 0;
+                cbFontName.Text = dgv.DefaultCellStyle.Font.FontFamily.Name;
                 chkBold.Checked = dgv.DefaultCellStyle.Font.Bold;
                 txtFontSize.Text = dgv.DefaultCellStyle.Font.Size.ToString();
                 dgvGridDesign.Rows.Add(dgv.Columns.Count);
@@ -429,7 +430,7 @@ namespace ZenbeVia
                 for (int index = 0; index < dgvGridDesign.Rows.Count; ++index)
                 {
                     int num1 = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["ColumnIndex"].FormattedValue.ToString());
-                    int num2 = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["DisplayOrder"].FormattedValue.ToString());
+                    int num2 = index;
                     dgv.Columns[num1].DisplayIndex = num2;
                     dgv.Columns[num1].Width = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["Width"].FormattedValue.ToString());
                     // Check-box cells format as "True" or "False", so the comparison is done on
@@ -519,7 +520,7 @@ namespace ZenbeVia
                     // receive null.
                     dgvGridDesign.Rows[index].Cells["Width"].Value = dgvGridDesign.Rows[index].Cells["Width"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["Width"].Value;
                     dgvGridDesign.Rows[index].Cells["Align"].Value = dgvGridDesign.Rows[index].Cells["Align"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["Align"].Value;
-                    dgvGridDesign.Rows[index].Cells["FontSize"].Value = dgvGridDesign.Rows[index].Cells["FontSize"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["FontSize"].Value;
+                    dgvGridDesign.Rows[index].Cells["FontSize"].Value = dgvGridDesign.Rows[index].Cells["FontSize"].Value == null || dgvGridDesign.Rows[index].Cells["FontSize"].Value.ToString() == "" ? (object)0 : dgvGridDesign.Rows[index].Cells["FontSize"].Value;
                     dgvGridDesign.Rows[index].Cells["FontColour"].Value = dgvGridDesign.Rows[index].Cells["FontColour"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["FontColour"].Value;
                     // Bold per column is always stored as false.
                     dgvGridDesign.Rows[index].Cells["FontBold"].Value = false;
