@@ -60,5 +60,33 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "CB", prefix + " 2", "Cash", f(0), f(250), f(350) + " Cr" }, rows[1]);
             Assert.Equal(f(350), rows[rows.Length - 5][4]);   // the Total row the window adds
         }
+
+        // The report's ledger box for a user without the right to see salaries (AccLedgerCombo's All_Without_Salaries, as
+        // SetAccLedgerType sets it): a customer is listed, an employee's account is not.
+        [Fact]
+        public void TheLedgerBoxWithoutSalariesListsACustomerButNoEmployeeAccount()
+        {
+            string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            long employees = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery_SP("UDSP_ACC_AccGroup_SelectForEventAcc", new object[,] { { "@BRANCHID", 10001 } }).Tables[0].Rows[0][0]);
+            long customer = Ledger("Customer " + name, 26), employee = Ledger("Employee " + name, employees);
+            string[] ids = null;
+            Ui.Run(() =>
+            {
+                var dlg = new frmLedgerReport();
+                dlg.Show();
+                dlg.cbLedger.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.All_Without_Salaries;
+                dlg.cbLedger.refreshAccountLedgers();
+                ids = dlg.cbLedger.Items.Cast<DataRowView>().Select(r => r["LedgerID"].ToString()).ToArray();
+                dlg.Close();
+            });
+            Assert.Contains(customer.ToString(), ids);
+            Assert.DoesNotContain(employee.ToString(), ids);
+        }
+
+        static long Ledger(string name, long group) => new AccountLedgers
+        {
+            LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,
+            IsBillwiseApplicable = false, IsActive = true, Editable = true, Deletable = true, IsCommon = true
+        }.Save();
     }
 }

@@ -135,9 +135,8 @@ namespace ZenleTo
             {
                 string ledgerType = "";
 
-                // The first matching branch wins. Incomes and SalesAndDirectIncome share one code,
-                // and the second All_Without_Salaries branch can never be reached. Salaries and
-                // Salary_Account send different codes.
+                // The first matching branch wins. Incomes and SalesAndDirectIncome share one code.
+                // Salaries and Salary_Account send different codes.
                 if (this.AccLedgerType == LedgerType.All)
                     ledgerType = "";
                 else if (this.AccLedgerType == LedgerType.Supplier)
@@ -195,9 +194,7 @@ namespace ZenleTo
                 else if (this.AccLedgerType == LedgerType.Liabilities_Expenses)
                     ledgerType = "LIAEXPENSES";
                 else if (this.AccLedgerType == LedgerType.All_Without_Salaries)
-                    ledgerType = "LIAEXPENSES";
-                else if (this.AccLedgerType == LedgerType.All_Without_Salaries)
-                    ledgerType = "SLRYACC";
+                    ledgerType = "";
 
                 else if (this.AccLedgerType == LedgerType.Current_Assets)
                     ledgerType = "CURRNTASSTS";
@@ -225,6 +222,10 @@ namespace ZenleTo
                 ZenbeVia.Windows.Forms.ComboBox combo = this;
                 AccountLedgers clsAccountLedgers = new AccountLedgers();
                 clsAccountLedgers.LoadAccLedgersToDropdown(ref combo, ledgerType, ledgerID);
+                // All_Without_Salaries loads every ledger and then leaves out the employee and salary
+                // accounts (the kinds Salaries and Salary_Account ask for).
+                if (this.AccLedgerType == LedgerType.All_Without_Salaries && this.DataSource is DataTable)
+                    ((DataTable)this.DataSource).DefaultView.RowFilter = "ISNULL(AccType, '') NOT IN ('SALCSH', 'SLRYACC')";
                 refreshItems = false;
                 // Set again after binding because the loader is a separate class and may change
                 // this setting.
