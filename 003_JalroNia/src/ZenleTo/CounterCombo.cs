@@ -55,7 +55,7 @@ namespace ZenleTo
             int ID = 0;
             if (Convert.ToInt32(SelectedValue) > 0)
             {
-                ID = new Counter().GetCashLedgerID(Convert.ToInt32(SelectedValue));
+                ID = new Counter().GetWarehouseID(Convert.ToInt32(SelectedValue));
             }
             return ID;
         }
