@@ -93,8 +93,8 @@ namespace ZenleTo
                     pArray[pCount] = s;
                     pCount = pCount + 1;
                 }
-                // The names fill the inner cbPrinter combo, not this control.
-                cbPrinter.DataSource = pArray;
+                // The names fill this control's list.
+                this.DataSource = pArray;
 
             }
             catch(Exception)
