@@ -69,8 +69,8 @@ namespace ZenleTo
         {
             set
             {
-                // The stored unitID feeds MultiFactor; the getter reads SelectedValue, so the two
-                // can differ once the user picks another unit.
+                // MultiFactor reads the selected unit; the getter reads SelectedValue, so the
+                // stored unitID can differ once the user picks another unit.
                 unitID = value;
                 this.SelectedValue = value;
             }
@@ -100,7 +100,7 @@ namespace ZenleTo
             get
             {
                 // Every read creates a new Products object and asks it again; nothing is cached.
-                return (new Products().GetMultiFactorValue(productBatchID, unitID));
+                return (new Products().GetMultiFactorValue(productBatchID, this.UnitID));
             }
         }
 
@@ -213,9 +213,10 @@ namespace ZenleTo
             get
             {
                 this.AllowNonListItem = false;
-                // Reloads when the list is empty, but if it is still empty, setting SelectedIndex
-                // to 0 throws.
+                // Reloads when the list is empty; if it is still empty, the unit last set through
+                // UnitID is returned without moving the selection, so callers see no next unit.
                 if (this.Items.Count == 0) LoadProductUnits();
+                if (this.Items.Count == 0) return unitID;
                 if (this.SelectedIndex < Items.Count - 1)
                 {
                     this.SelectedIndex = this.SelectedIndex + 1;
