@@ -8,13 +8,13 @@ using IxdeNex.Masters;
 namespace ZenleTo
 {
    /// <summary>
-   /// Shift picker; its only constructor is private, so other classes cannot create it.
+   /// Shift picker; its only constructor is public, so other classes can create it.
    /// </summary>
    public  class ShiftMasterCombo:ZenbeVia.Windows.Forms.ComboBox
     {
          private bool refreshItems;
 
-         private ShiftMasterCombo()
+         public ShiftMasterCombo()
         {
             refreshItems = true;
             this.Enter += new System.EventHandler(ShiftMasterCombo_Enter);
