@@ -331,8 +331,8 @@ namespace ZenleTo
         /// Returns the column index, not the display index, of the nearest visible, non-zero-width,
         /// editable column in the given direction. Columns are walked in display order, so
         /// reordered columns are stepped through as the user sees them. Going right, -1 means there
-        /// is no such column after the current one. Going left, the result starts at -2 and stays
-        /// -2 only when the loop never runs, for example from the first column. On any exception
+        /// is no such column after the current one. Going left, -2 means there is no such column
+        /// before the current one. On any exception
         /// the last index looked at is returned as is.
         /// </summary>
         private int GetNextVisibleColumn(string Direction = "R", int CurrentCol = -1)
@@ -371,7 +371,7 @@ namespace ZenleTo
                         {
                             break;
                         }
-
+                        if (i == 0) intNextCol = -2;
                     }
                 }
                 return intNextCol;
@@ -1234,6 +1234,8 @@ namespace ZenleTo
             creditCardTypeCbo.Visible = false;
             payModeCbo.Visible = false;
             currencyCbo.Visible = false;
+            txtBarcode.Visible = false;
+            txtPCode.Visible = false;
         }
 
         protected bool IsValidColumn()
