@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
+using CG_Module;
 using UT_Module;
 using Xunit;
 
@@ -7,6 +9,16 @@ namespace Enterprise.Tests.Part004
 {
     public class UltrasonicTests
     {
+        // The thickness map's scrollbars, moved before any thickness was calculated, redraw nothing.
+        [Fact]
+        public void ThicknessMapScrollsBeforeAnyThicknessIsCalculated()
+        {
+            var map = new OutputWindow();
+            ((HScrollBar)map.Controls.Find("hScrollBar1", false)[0]).Value = 60;
+            typeof(OutputWindow).GetMethod("vScrollBar1_Scroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(map, new object[] { null, new ScrollEventArgs(ScrollEventType.SmallIncrement, 51) });
+        }
+
         [Fact]
         public void MaterialSpeedsAreLookedUpByNameIgnoringCase()
         {

@@ -526,11 +526,15 @@ namespace CG_Module
 			// The horizontal and vertical scrollbars both redraw on a black background with no
 			// selection, using the last colour map and the last calThick result. Before calThick
 			// has run, global_val is null.
+			if (global_val == null)
+				return;
 			DrawChart(Color.Black, global_cmap, global_val, new Point(-1, -1), true);
 		}
 
 		private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
 		{
+			if (global_val == null)
+				return;
 			DrawChart(Color.Black, global_cmap, global_val, new Point(-1, -1), true);
 		}
 
