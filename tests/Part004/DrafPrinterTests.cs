@@ -70,6 +70,20 @@ namespace Enterprise.Tests.Part004
                 + "   x" + NL + NL + NL, bytes);
         }
 
+        // The sizes that send bold on with their code leave Bold on, so Bold = false sends bold off.
+        [Fact]
+        public void BoldOffAfterAFontSizeThatTurnedBoldOnSendsTheOffCode()
+        {
+            string bytes = PrintThroughBatch(dp =>
+            {
+                dp.FontSize = 17;
+                dp.Bold = false;
+                dp.Write("x", 0);
+            }, 0, 0, 0);
+
+            Assert.Equal(Esc + "M" + Esc + "E" + Esc + "F" + " x", bytes);
+        }
+
         [Fact]
         public void PreviewShowsTheTextWithBoldCodesStripped()
         {

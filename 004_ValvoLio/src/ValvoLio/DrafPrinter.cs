@@ -246,6 +246,7 @@ namespace ValvoLio
 					this.Condensed = false;
 				}
 				this.myStreamWriter.Write(Strings.Chr(27).ToString() + Strings.Chr(77).ToString() + Strings.Chr(27).ToString() + "E");
+				this._Bold = true;
 			}
 			else
 			{
@@ -254,6 +255,7 @@ namespace ValvoLio
 				{
 					// Size 20 does not clear condensed mode first.
 					this.myStreamWriter.Write(Strings.Chr(27).ToString() + Strings.Chr(46).ToString() + Strings.Chr(27).ToString() + "E");
+					this._Bold = true;
 				}
 				else
 				{
@@ -265,6 +267,7 @@ namespace ValvoLio
 							this.Condensed = false;
 						}
 						this.myStreamWriter.Write(Strings.Chr(27).ToString() + Strings.Chr(87).ToString() + Strings.Chr(27).ToString() + "E");
+						this._Bold = true;
 					}
 					else
 					{
@@ -276,6 +279,7 @@ namespace ValvoLio
 								this.Condensed = false;
 							}
 							this.myStreamWriter.Write(Strings.Chr(27).ToString() + Strings.Chr(86).ToString() + Strings.Chr(27).ToString() + "E");
+							this._Bold = true;
 						}
 						else
 						{
@@ -287,6 +291,7 @@ namespace ValvoLio
 									this.Condensed = false;
 								}
 								this.myStreamWriter.Write(Strings.Chr(27).ToString() + Strings.Chr(120).ToString() + Strings.Chr(27).ToString() + "E");
+								this._Bold = true;
 							}
 							else
 							{
@@ -300,6 +305,7 @@ namespace ValvoLio
 									{
 										this.Condensed = true;
 										this.myStreamWriter.Write(Strings.Chr(27).ToString() + Strings.Chr(70).ToString() + Strings.Chr(27).ToString() + "E");
+										this._Bold = true;
 									}
 								}
 							}
