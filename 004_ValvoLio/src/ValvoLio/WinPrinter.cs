@@ -122,8 +122,9 @@ namespace ValvoLio
             // Only stored. Reading it needs a valid default printer.
             this._paperSourceCount = this.PD.PrinterSettings.PaperSources.Count;
             // Print sends the pages to the default printer and then leaves the page counter at 10.
-            // The preview that follows renders starting at page 10, so it shows a single page.
+            // The counter is reset so the preview that follows renders all the sample pages.
             this.PD.Print();
+            this._pageNumber = 0;
             this._previewDialog.ShowDialog();
 		}
 
