@@ -85,23 +85,23 @@ public class ImageProcessing
             for (int j = 0; j < height; j++)
             {
                 // Half-window from the pattern size; for a 5-wide pattern (5 - 1) / 2 = 2, giving
-                // x_left = i - 2 and x_right = i + 2.
+                // x_left = i - 2 and x_right = i + 2; a 4-wide one gives i - 1 and i + 2.
                 int x_left = i - (patternWidth - 1) / 2;
-                int x_right = i + (patternWidth - 1) / 2;
+                int x_right = i + patternWidth / 2;
                 int y_up = j - (patternHeight - 1) / 2;
-                int y_down = j + (patternHeight - 1) / 2;
+                int y_down = j + patternHeight / 2;
 
                 // count is tallied but not stored; only the raw sum e goes into the result.
                 int e = 0;
                 int count = 0;
 
-                for (int m = -(patternWidth - 1) / 2; m < (patternWidth - 1) / 2; m++)
-                    for (int n = -(patternHeight - 1) / 2; n < (patternHeight - 1) / 2; n++)
+                for (int m = -(patternWidth - 1) / 2; m <= patternWidth / 2; m++)
+                    for (int n = -(patternHeight - 1) / 2; n <= patternHeight / 2; n++)
                     {
 
                         // Handle coner case
 
-                        if (x_left >= 0 && x_right <= width && y_up >= 0 && y_down <= height)
+                        if (x_left >= 0 && x_right < width && y_up >= 0 && y_down < height)
                         {
                             int p1 = (bm.GetPixel(i + m, j + n).R + bm.GetPixel(i + m, j + n).G + bm.GetPixel(i + m, j + n).B) / 3;
                             int p2 = (pattern.GetPixel(m + (patternWidth - 1) / 2, n + (patternHeight - 1) / 2).R + pattern.GetPixel(m + (patternWidth - 1) / 2, n + (patternHeight - 1) / 2).G + pattern.GetPixel(m + (patternWidth - 1) / 2, n + (patternHeight - 1) / 2).B) / 3;

@@ -75,5 +75,26 @@ namespace Enterprise.Tests.Part004
             Assert.Equal(12, ImageProcessing.RegionPixelCount(Image(), 6, 3, 10));
             Assert.Equal(21 * 10 - 12, ImageProcessing.RegionPixelCount(Image(), 0, 0, 10));
         }
+
+        [Fact]
+        public void ImageCorrelationSumsTheWholePatternWindowUpToTheEdges()
+        {
+            Bitmap White(int w, int h)
+            {
+                var bm = new Bitmap(w, h);
+                using (var g = Graphics.FromImage(bm)) g.Clear(Color.White);
+                return bm;
+            }
+            const int white = 255 * 255;
+
+            int[,] odd = ImageProcessing.ImgCorrelation(White(5, 4), White(3, 3));
+            Assert.Equal(9 * white, odd[1, 1]);
+            Assert.Equal(9 * white, odd[3, 2]);   // the window reaches the last column and row
+            Assert.Equal(0, odd[4, 2]);           // the window passes the right edge
+            int[,] even = ImageProcessing.ImgCorrelation(White(5, 4), White(2, 2));
+            Assert.Equal(4 * white, even[0, 0]);
+            Assert.Equal(4 * white, even[3, 2]);
+            Assert.Equal(0, even[4, 3]);
+        }
     }
 }
