@@ -59,8 +59,8 @@ namespace KOTPrintServer
         {
             DataSet dsKot = new DataSet();
 
-            // This loop never returns. The thread is not a background thread, so Environment.Exit
-            // in btnStop_Click is what stops it.
+            // This loop never returns. The thread is a background thread, so it stops when the
+            // application exits.
             while (true)
                 {
                     try
@@ -148,9 +148,10 @@ namespace KOTPrintServer
             try
             {
                 string strDefaultBranchID = "";
-                // This relative path is resolved against the current directory, not the executable
-                // folder that Load and Shown check.
-                StreamReader streamReader = new StreamReader("DefaultPrintServiceBranch.txt");
+                // The file beside the executable, which Load and Shown check, is read; a branch saved
+                // in the working folder before is read when there is none there.
+                string strBranchFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DefaultPrintServiceBranch.txt");
+                StreamReader streamReader = new StreamReader(File.Exists(strBranchFile) ? strBranchFile : "DefaultPrintServiceBranch.txt");
                 strDefaultBranchID = streamReader.ReadLine();
                 // ReadLine returns null on an empty file and Convert.ToInt32(null) gives 0, so the
                 // branch becomes 0. A missing file or text like "abc" throws, is ignored, and
@@ -172,7 +173,9 @@ namespace KOTPrintServer
         {
             // This only saves the choice. The running poll keeps the branch taken in Load until
             // the next start.
-            StreamWriter streamWriter = new StreamWriter("DefaultPrintServiceBranch.txt"); ;
+            if (cbBranch.SelectedValue == null)
+                return;
+            StreamWriter streamWriter = new StreamWriter(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DefaultPrintServiceBranch.txt")); ;
             streamWriter.WriteLine(cbBranch.SelectedValue.ToString());
             streamWriter.Close();
         }
@@ -191,6 +194,7 @@ namespace KOTPrintServer
             if (!fi.Exists)
             {
                 Thread threadPrintKot = new Thread(new ThreadStart(DoKitchenPrint));
+                threadPrintKot.IsBackground = true;
                 threadPrintKot.Start(); 
             }
         }

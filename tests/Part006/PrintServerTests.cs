@@ -33,6 +33,23 @@ namespace Enterprise.Tests.Part006
                 });
             }
 
+            /// <summary>Set Branch with no branch picked; what the click threw.</summary>
+            public string SetBranchWithNoneSelected()
+            {
+                string thrown = "";
+                Ui.Run(() =>
+                {
+                    foreach (Form form in new Form[] { new KOT006::KOTPrintServer.frmPrintingService() })
+                    {
+                        ((ComboBox)form.Controls.Find("cbBranch", true)[0]).SelectedIndex = -1;
+                        try { form.GetType().GetMethod("btnSetBranch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }); }
+                        catch (TargetInvocationException e) { thrown += e.InnerException.GetType().Name + " "; }
+                        form.Dispose();
+                    }
+                });
+                return thrown;
+            }
+
             /// <summary>A kitchen message of a branch saved as the order look-up's message window saves it (KitchenMessage.Save); its id.</summary>
             public long SaveMessage(long branch)
             {
@@ -66,6 +83,13 @@ namespace Enterprise.Tests.Part006
             InDomain.Run<PrintServer, bool>("KOTPrintServer", p => { p.Serve(branch); return true; });
             for (int i = 0; i < 40 && queued(); i++) Thread.Sleep(500);
             Assert.False(queued());
+        }
+
+        // Set Branch with no branch picked saves nothing and raises no error.
+        [Fact]
+        public void SetBranchWithNoBranchPickedDoesNothing()
+        {
+            Assert.Equal("", InDomain.Run<PrintServer, string>("KOTPrintServer", p => p.SetBranchWithNoneSelected()));
         }
 
         // A kitchen message saved for the kitchen is polled by the service of its branch, handed to
