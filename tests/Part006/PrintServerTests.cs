@@ -33,13 +33,13 @@ namespace Enterprise.Tests.Part006
                 });
             }
 
-            /// <summary>Set Branch with no branch picked; what the click threw.</summary>
+            /// <summary>Set Branch with no branch picked, on 006's window and on 003's copy; what the clicks threw.</summary>
             public string SetBranchWithNoneSelected()
             {
                 string thrown = "";
                 Ui.Run(() =>
                 {
-                    foreach (Form form in new Form[] { new KOT006::KOTPrintServer.frmPrintingService() })
+                    foreach (Form form in new Form[] { new KOT006::KOTPrintServer.frmPrintingService(), new KOTPrintServer.frmPrintingService() })
                     {
                         ((ComboBox)form.Controls.Find("cbBranch", true)[0]).SelectedIndex = -1;
                         try { form.GetType().GetMethod("btnSetBranch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }); }
@@ -85,7 +85,7 @@ namespace Enterprise.Tests.Part006
             Assert.False(queued());
         }
 
-        // Set Branch with no branch picked saves nothing and raises no error.
+        // Set Branch with no branch picked saves nothing and raises no error (006's service and 003's copy).
         [Fact]
         public void SetBranchWithNoBranchPickedDoesNothing()
         {

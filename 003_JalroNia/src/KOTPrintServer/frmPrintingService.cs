@@ -128,6 +128,8 @@ namespace KOTPrintServer
         {
             // Writes the file that GetDefaultPrintServiceBranch reads. General.BRANCHID is set
             // only in Load, so a new branch applies on the next start.
+            if (cbBranch.SelectedValue == null)
+                return;
             StreamWriter writer = new StreamWriter(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrintServerBranchID.txt"));
             writer.WriteLine(cbBranch.SelectedValue.ToString());
             writer.Close();
@@ -148,6 +150,7 @@ namespace KOTPrintServer
             else
             {
                 Thread _t = new Thread(new ThreadStart(DoKitchenPrint));
+                _t.IsBackground = true;
                 _t.Start();
             }
         }
@@ -171,8 +174,8 @@ namespace KOTPrintServer
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            // The polling thread is a foreground thread in an endless loop, so the process ends
-            // only through Environment.Exit. The form has no close box either.
+            // The polling thread is a background thread, so it ends with the process. The form has
+            // no close box.
             Environment.Exit(0);
         }
 
