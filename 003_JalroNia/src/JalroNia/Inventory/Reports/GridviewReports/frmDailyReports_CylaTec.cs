@@ -620,8 +620,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             float tp = 0;        //Minimum height of a row
             int basecol = 0;
             // Every row is drawn with the height of row 0, which assumes uniform row heights. An
-            // empty grid throws here.
-            tp = dgvReport.Rows[0].Height;            //get the height of the row
+            // empty grid uses the row template's height.
+            tp = dgvReport.Rows.Count > 0 ? dgvReport.Rows[0].Height : dgvReport.RowTemplate.Height;            //get the height of the row
             float TotalColumnWidth = 0f;
 
             //To calculate the max width                                    
@@ -631,7 +631,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     TotalColumnWidth += dgvReport.Columns[col].Width;
             }
             
-            if (dgvReport.Rows[0].Height > tp) tp = dgvReport.Rows[0].Height;
+            if (dgvReport.Rows.Count > 0 && dgvReport.Rows[0].Height > tp) tp = dgvReport.Rows[0].Height;
 
             left = printDocument1.DefaultPageSettings.Margins.Left;
 
