@@ -651,9 +651,9 @@ namespace JalroNia.Inventory.Transactions
             int GridRowHeight = 0;
             float SetXPosn = 0;
             float SetYPosn = 0;
-            // The row height is taken from the first row, so printing needs at least one row in
-            // the grid.
-            rowheight = dgvAlertItems.Rows[0].Height;
+            // The row height is taken from the first row; an empty grid uses the row template's
+            // height.
+            rowheight = dgvAlertItems.Rows.Count > 0 ? dgvAlertItems.Rows[0].Height : dgvAlertItems.RowTemplate.Height;
             float GridWidth = 0;
             for (int i = 0; i < dgvAlertItems.Columns.Count; i++)
             {
@@ -662,8 +662,8 @@ namespace JalroNia.Inventory.Transactions
                     GridWidth += dgvAlertItems.Columns[i].Width;
                 }
             }
-            if (dgvAlertItems.Rows[0].Height > GridRowHeight)
-                GridRowHeight = dgvAlertItems.Rows[0].Height;
+            if (rowheight > GridRowHeight)
+                GridRowHeight = rowheight;
 
             PosX = printDocument1.DefaultPageSettings.Margins.Left;
             PosY = printDocument1.DefaultPageSettings.Margins.Top;
