@@ -258,7 +258,8 @@ namespace ZenbeVia.Windows.Forms
             obj = new object[,] { { "COMPANYBRANCH", General.BRANCHID }, { "GRIDVIEWCODE", GridViewCode }, { "LAYOUTTEXT", text }, { "DESIGNNAME", DesignName } };
             try
             {
-                DB.ExecuteNonQuery_SP("TBL_GRIDVIEW_DESIGN_IUD", obj);
+                if (!DB.ExecuteNonQuery_SP("TBL_GRIDVIEW_DESIGN_IUD", obj))
+                    General.ShowMessageBox("Sorry .... Save Layout not Completed... Please Save Again ", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             catch (Exception)
             {
