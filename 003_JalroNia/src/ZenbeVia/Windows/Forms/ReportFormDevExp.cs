@@ -233,7 +233,8 @@ namespace ZenbeVia.Windows.Forms
             , { "@Design_Name", DesignName }};
             try
             {
-                DB.ExecuteNonQuery_SP("RPTGRIDVIEW_SAVE", param);
+                if (!DB.ExecuteNonQuery_SP("RPTGRIDVIEW_SAVE", param))
+                    General.ShowMessageBox("There is a problem while saving the Layout", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             catch (Exception)
             {
