@@ -340,7 +340,8 @@ namespace JalroNia.Inventory.Masters
             objParams = new object[,] { { "@BranchID", General.BRANCHID }, { "@GridViewCode", GridViewCode }, { "@GridViewLayout", layout }, { "@DesignCode", DesignName } };
             try
             {
-                ZenbeVia.DB.ExecuteNonQuery_SP("spSaveGridViewDesign", objParams);
+                if (!ZenbeVia.DB.ExecuteNonQuery_SP("spSaveGridViewDesign", objParams))
+                    ZenbeVia.General.ShowMessageBox("There is a problem while saving the Layout");
             }
             catch (Exception ex)
             {
