@@ -45,11 +45,11 @@ namespace Enterprise.Tests.Part003
             for (int i = 1; i <= 8; i++) Assert.Equal(header.IndexOf("Col" + i), values.IndexOf("a" + i));
         }
 
-        // The preview of a report with no rows draws its page.
+        // The preview of a report with no rows draws its page, in both report windows.
         [Fact]
         public void AReportWithNoRowsPreviews()
         {
-            foreach (Type type in new[] { typeof(ZenbeVia.Windows.Forms.ReportForm) })
+            foreach (Type type in new[] { typeof(ZenbeVia.Windows.Forms.ReportForm), typeof(ZenbeVia.Windows.Forms.ReportForm2) })
             {
                 var preview = new System.Drawing.Printing.PreviewPrintController();
                 Ui.Run(() =>

@@ -805,8 +805,8 @@ namespace ZenbeVia.Windows.Forms
         /// <summary>
         /// Runs once per printed page. PrintRowIndex carries the next row across pages and is reset
         /// only in BeginPrint. The headers and column titles are redrawn on every page. Row height
-        /// is the larger of the header height and row 0's height, so the grid needs at least one
-        /// row. Columns are printed in display order, and hidden rows are skipped.
+        /// is the larger of the header height and row 0's height, or the header height when there
+        /// are no rows. Columns are printed in display order, and hidden rows are skipped.
         /// </summary>
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
@@ -815,7 +815,7 @@ namespace ZenbeVia.Windows.Forms
             float wid = 0;
             int rowHeight = 0;
             rowHeight = dgvReport.ColumnHeadersHeight;
-            if (dgvReport.Rows[0].Height > rowHeight)
+            if (dgvReport.Rows.Count > 0 && dgvReport.Rows[0].Height > rowHeight)
                 rowHeight = dgvReport.Rows[0].Height;
             X = printDocument1.DefaultPageSettings.Margins.Left;
             Y = printDocument1.DefaultPageSettings.Margins.Top;
@@ -1157,7 +1157,7 @@ namespace ZenbeVia.Windows.Forms
                             case DataGridViewContentAlignment.BottomRight:
                             case DataGridViewContentAlignment.MiddleRight:
                             case DataGridViewContentAlignment.TopRight:
-                                sr = (delimitermark + dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(j)].HeaderText).PadLeft(width);
+                                sr = (delimitermark + dgvReport.Columns[j].HeaderText).PadLeft(width);
                                 // Keeps the rightmost width characters, so long values lose their
                                 // start, e.g. width 15 keeps the last 15.
                                 sr = sr.Substring(sr.Length - width, width);
@@ -1165,12 +1165,12 @@ namespace ZenbeVia.Windows.Forms
                             case DataGridViewContentAlignment.BottomCenter:
                             case DataGridViewContentAlignment.MiddleCenter:
                             case DataGridViewContentAlignment.TopCenter:
-                                sr = (dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(j)].HeaderText + delimitermark).PadRight(width);
+                                sr = (dgvReport.Columns[j].HeaderText + delimitermark).PadRight(width);
                                 // Keeps the leftmost width characters, padded with spaces.
                                 sr = sr.Substring(0, width);
                                 break;
                             default:
-                                sr = (dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(j)].HeaderText + delimitermark).PadRight(width);
+                                sr = (dgvReport.Columns[j].HeaderText + delimitermark).PadRight(width);
                                 sr = sr.Substring(0, width);
                                 break;
                         }
@@ -1179,9 +1179,8 @@ namespace ZenbeVia.Windows.Forms
                         COL = COL + width + 1;
                     }
                 }
-                // The rule line matches the total header width in COL, which must not exceed the
-                // length of S.
-                Prntr.Write(S.Substring(0, COL));
+                // The rule line matches the total header width in COL; S is widened to COL first.
+                Prntr.Write(S.PadRight(COL, '-').Substring(0, COL));
                 Prntr.Bold = false;
                 for (int jj = 0; jj < dgvReport.Rows.Count; jj++)
                 {
@@ -1202,17 +1201,17 @@ namespace ZenbeVia.Windows.Forms
                                     case DataGridViewContentAlignment.BottomRight:
                                     case DataGridViewContentAlignment.MiddleRight:
                                     case DataGridViewContentAlignment.TopRight:
-                                        sr = (delimitermark + dgvReport.RowColValues(jj, xcol)).PadLeft(width);
+                                        sr = (delimitermark + dgvReport.RowColValues(jj, ii)).PadLeft(width);
                                         sr = sr.Substring(sr.Length - width, width);
                                         break;
                                     case DataGridViewContentAlignment.BottomCenter:
                                     case DataGridViewContentAlignment.MiddleCenter:
                                     case DataGridViewContentAlignment.TopCenter:
-                                        sr = (dgvReport.RowColValues(jj, xcol) + delimitermark).PadRight(width);
+                                        sr = (dgvReport.RowColValues(jj, ii) + delimitermark).PadRight(width);
                                         sr = sr.Substring(0, width);
                                         break;
                                     default:
-                                        sr = (dgvReport.RowColValues(jj, xcol) + delimitermark).PadRight(width);
+                                        sr = (dgvReport.RowColValues(jj, ii) + delimitermark).PadRight(width);
                                         sr = sr.Substring(0, width);
                                         break;
                                 }
