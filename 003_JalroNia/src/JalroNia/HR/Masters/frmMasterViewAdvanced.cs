@@ -640,10 +640,9 @@ namespace JalroNia.HR.Masters
                 str = ds.Tables[0].Rows[0]["View_Source"].ToString();
                 if (str != "")
                 {
-                    // The stored layout text is turned into bytes with ASCII, so characters
-                    // outside ASCII, such as captions, become '?' before RestoreLayoutFromStream
-                    // reads them.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(str);
+                    // The stored layout text is turned into bytes with UTF-8, as the list window
+                    // that saved it read it back with StreamReader's default UTF-8.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(str);
                     MemoryStream stream = new MemoryStream(byteArray);
                     dgvMaster.RestoreLayoutFromStream(stream);
                 }
