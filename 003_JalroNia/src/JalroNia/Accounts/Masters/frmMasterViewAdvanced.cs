@@ -997,9 +997,9 @@ namespace JalroNia.Accounts.Masters
                 DecLayout = ds.Tables[0].Rows[0]["Design"].ToString();
                 if (DecLayout != "")
                 {
-                    // The layout is stored as text and turned back into bytes with ASCII. Any
-                    // non-ASCII character becomes '?', which may stop the layout from loading.
-                    byte[] bb = System.Text.Encoding.ASCII.GetBytes(DecLayout);
+                    // The layout is stored as text and turned back into bytes with UTF-8, as the
+                    // list window that saved it read it back with StreamReader's default UTF-8.
+                    byte[] bb = System.Text.Encoding.UTF8.GetBytes(DecLayout);
                     MemoryStream memoryStram = new MemoryStream(bb);
                     dgvMaster.RestoreLayoutFromStream(memoryStram);
 
