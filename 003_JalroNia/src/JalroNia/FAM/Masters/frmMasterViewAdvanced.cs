@@ -453,10 +453,10 @@ namespace JalroNia.FAM.Masters
                 Design = ds.Tables[0].Rows[0]["DESIGN_VIEW"].ToString();
                 if (Design != "")
                 {
-                    // The stored layout string is turned back into bytes as ASCII before the grid
-                    // reads it. Any non-ASCII character in the saved text becomes '?' and can make
-                    // the stream unreadable.
-                    byte[] arr = ASCIIEncoding.ASCII.GetBytes(Design);
+                    // The stored layout string is turned back into bytes as UTF-8 before the grid
+                    // reads it, as the list window that saved it read it back with StreamReader's
+                    // default UTF-8.
+                    byte[] arr = Encoding.UTF8.GetBytes(Design);
                     MemoryStream m = new MemoryStream(arr);
                     dgvMaster.RestoreLayoutFromStream(m);
                 }
