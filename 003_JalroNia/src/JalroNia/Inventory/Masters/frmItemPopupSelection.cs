@@ -361,9 +361,9 @@ namespace JalroNia.Inventory.Masters
                 if (strDesign != "")
                 {
                     byte[] byt;
-                    // The layout is encoded back as ASCII, so any non-ASCII character in the
-                    // stored text becomes '?' before it is restored.
-                    byt = System.Text.Encoding.ASCII.GetBytes(strDesign);
+                    // The layout is encoded back as UTF-8, as Save Layout read it with
+                    // StreamReader's default UTF-8.
+                    byt = System.Text.Encoding.UTF8.GetBytes(strDesign);
                     System.IO.MemoryStream ms = new System.IO.MemoryStream(byt);
                     dgvMaster.RestoreLayoutFromStream(ms);
                 }
