@@ -540,8 +540,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // The margin boxes are read as inches and multiplied by 100 because Margins takes
             // hundredths of an inch. For example, 0.05 becomes 5 and 0.5 becomes 50. Negative
             // values are clamped to 0.
-            int leftMargin = Convert.ToInt32((Convert.ToDouble(txtLeftMargin.Text) * 100d));
-            int topMargin = Convert.ToInt32(Convert.ToDouble(txtTopMargin.Text) * 100d);
+            int leftMargin = Convert.ToInt32((ZenbeVia.General.Val(txtLeftMargin.Text) * 100d));
+            int topMargin = Convert.ToInt32(ZenbeVia.General.Val(txtTopMargin.Text) * 100d);
             if (leftMargin < 0) leftMargin = 0;
             if (topMargin < 0) topMargin = 0;
             // The same value is used for left and right, and for top and bottom.
