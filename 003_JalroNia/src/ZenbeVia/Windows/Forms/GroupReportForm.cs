@@ -1405,8 +1405,8 @@ namespace ZenbeVia.Windows.Forms
             if (txtTopMargin.Text == "")
                 txtTopMargin.Text = "0.2";
 
-            int left = Convert.ToInt32(Convert.ToDouble(txtLeftMargin.Text) * 100);
-            int top = Convert.ToInt32(Convert.ToDouble(txtTopMargin.Text) * 100);
+            int left = Convert.ToInt32(General.Val(txtLeftMargin.Text) * 100);
+            int top = Convert.ToInt32(General.Val(txtTopMargin.Text) * 100);
 
             if (left < 0)
                 left = 0;
