@@ -1272,10 +1272,15 @@ namespace ZenbeVia.Windows.Forms
         /// <summary>
         /// A control has only one parent, so adding the panel here takes it off this form.
         /// HidePrintOptionForm moves it back. The host form is created new on each call and shown
-        /// modeless.
+        /// modeless, unless the previous one is still showing, which is then brought to the front.
         /// </summary>
         private void ShowPrintOptionForm()
         {
+            if (frmPrintOption != null && frmPrintOption.Visible)
+            {
+                frmPrintOption.Activate();
+                return;
+            }
             frmPrintOption = new Form();
             frmPrintOption.Controls.Add(pnlPrintOptions);
             pnlPrintOptions.Visible = true;
