@@ -1311,11 +1311,17 @@ namespace ZenbeVia.Windows.Forms
         
         
         /// <summary>
-        /// Each call builds a new modeless Form that hosts the shared options panel. Moving the
+        /// Each call builds a new modeless Form that hosts the shared options panel, unless the
+        /// previous one is still showing, which is then brought to the front. Moving the
         /// panel into it takes it off the report form; HidePrintOptionForm returns it.
         /// </summary>
         private void ShowPrintOptionForm()
         {
+            if (frmPrintOption != null && frmPrintOption.Visible)
+            {
+                frmPrintOption.Activate();
+                return;
+            }
             frmPrintOption = new Form();
             frmPrintOption.Controls.Add(pnlPrintOptions);
             pnlPrintOptions.Visible = true;
