@@ -286,7 +286,7 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { true, false }, shown);
         }
 
-        // The item pop-up (shortcut code of frmMain.10.cs; its grid's menu): a column hidden and saved with Save Layout stays
+        // The item pop-up (shortcut code of frmMain.ShortCutKeys.cs; its grid's menu): a column hidden and saved with Save Layout stays
         // hidden when the pop-up opens again, and shows again after Reset Layout.
         [Fact]
         public void TheItemPopupRestoresItsSavedLayoutUntilReset()
