@@ -15,7 +15,7 @@ using static Enterprise.Tests.Part003.InventoryReportTests;
 namespace Enterprise.Tests.Part003
 {
     // The accounts and inventory report windows whose procedures the database lacked, and the two slips mended
-    // in place (the consolidated summary's damage; the VAT return's double count is InventoryReportGapTestsA's); each window opened as its menu item
+    // in place (the consolidated summary's damage; the VAT return's double count is InventorySummaryReportTests's); each window opened as its menu item
     // opens it, on vouchers saved here through the shared classes as the voucher windows save them, logged in as admin.
     public class AccountsInventoryReportTests
     {

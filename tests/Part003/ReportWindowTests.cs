@@ -15,11 +15,11 @@ namespace Enterprise.Tests.Part003
     // The report windows that stopped as they opened or showed for want of a procedure, each opened as its menu
     // item opens it, on vouchers saved here through the shared classes as the voucher windows save them, logged in as the
     // administrator. Grouped by module: sales reports, purchase reports, service, the sales receipt, HR.
-    public class WindowProcedureGapTests
+    public class ReportWindowTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public WindowProcedureGapTests()
+        public ReportWindowTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));

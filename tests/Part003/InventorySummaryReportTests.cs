@@ -14,12 +14,12 @@ namespace Enterprise.Tests.Part003
     // The inventory reports that stopped for want of a procedure (party-wise and month-wise party summaries, branch transfers, product summary, the
     // VAT transaction summary and return, the credit purchase summary), each through the window its menu item opens, on
     // vouchers saved through the shared classes as the voucher windows save them, logged in as the administrator.
-    public class InventoryReportGapTestsA
+    public class InventorySummaryReportTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
 
-        public InventoryReportGapTestsA()
+        public InventorySummaryReportTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));

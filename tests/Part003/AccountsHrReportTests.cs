@@ -11,9 +11,9 @@ namespace Enterprise.Tests.Part003
 {
     // The accounts and HR report windows whose procedures the database lacked, as their menu items open them, logged in as the
     // administrator: each report's rows against vouchers and masters the test saved (as AccountsReportTests saves them).
-    public class AccountsHrReportGapTests
+    public class AccountsHrReportTests
     {
-        public AccountsHrReportGapTests()
+        public AccountsHrReportTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
@@ -60,7 +60,7 @@ namespace Enterprise.Tests.Part003
             Voucher("CB", 1, c, day.AddDays(-5), 80);     // a payment set against no bill
             Voucher("CP", c, 1, day.AddDays(-90), 1000);  // before the period
 
-            DataTable rows = GapReports.Run(r => r.Aging(day.AddDays(-60), day));
+            DataTable rows = AccountsHrReports.Run(r => r.Aging(day.AddDays(-60), day));
             string[][] mine = rows.Rows.Cast<DataRow>().Where(r => r["LedgerName"].ToString() == name)
                 .Select(r => new[] { "Days", "Days_Amount", "Days1", "Days2", "Days3" }.Select(col => Convert.ToDouble(r[col]).ToString()).ToArray()).ToArray();
             Assert.Equal(new[] { "45", "500", "0", "500", "0" }, mine[0]);
@@ -81,7 +81,7 @@ namespace Enterprise.Tests.Part003
             Voucher("CB", 1, c, day, 150);
             Voucher("CP", c, 1, day.AddDays(1), 1000);     // after the date
 
-            DataTable rows = GapReports.Run(r => r.AccountBalances(day));
+            DataTable rows = AccountsHrReports.Run(r => r.AccountBalances(day));
             DataRow row = rows.Select("name = '" + name + "'").Single();
             Assert.Equal(new object[] { "Sundry Debtors", 450.0, "Dr", 100.0 },
                 new[] { row["AccountGroup"], Convert.ToDouble(row["Closing"]), row["ClosingBalance"], Convert.ToDouble(row["OpeningBalance"]) });
@@ -103,7 +103,7 @@ namespace Enterprise.Tests.Part003
             Sale(customer, day, cardID, 0, 20);
             Sale(customer, day.AddDays(1), cardID, 70, 0);   // after the period
 
-            string[][] rows = GapReports.Run(r => r.PrivilegeCard(card, day, new[] { "Date", "Card No", "Cash", "Credit", "Balance" }));
+            string[][] rows = AccountsHrReports.Run(r => r.PrivilegeCard(card, day, new[] { "Date", "Card No", "Cash", "Credit", "Balance" }));
             string f(double v) => v.ToString(ZenbeVia.General.GetNumericFormat());
             string date = day.ToString("dd/MM/yyyy");
             Assert.Equal(new[] { date, card, f(50), f(0), f(50) }, rows[0]);
@@ -138,7 +138,7 @@ namespace Enterprise.Tests.Part003
             Voucher("CP", ledger, 1, day.AddDays(3), 100);   // its first voucher
             Voucher("CP", ledger, 1, day.AddDays(9), 100);
 
-            string[][] rows = GapReports.Run(r => r.Counters(new[] { "COUNTER NAME", "CUST_ID", "OB DATE", "CASH/CREDIT", "CUST_SINCE" }));
+            string[][] rows = AccountsHrReports.Run(r => r.Counters(new[] { "COUNTER NAME", "CUST_ID", "OB DATE", "CASH/CREDIT", "CUST_SINCE" }));
             Assert.Contains(new[] { name, code, day.ToString("dd/MM/yyyy"), "CREDIT", day.AddDays(3).ToString("dd/MM/yyyy") }, rows);
             Assert.Equal("SUMMARY :", rows.Last()[0]);
         }
@@ -147,13 +147,13 @@ namespace Enterprise.Tests.Part003
         public void TheSalarySlipSetsTheWageAgainstThePfAndTheMonthsLoanRecovery()
         {
             string name = Fresh("Employee");
-            long[] employee = GapReports.Run(r => r.AddEmployee(name, "3000", "200"));
+            long[] employee = AccountsHrReports.Run(r => r.AddEmployee(name, "3000", "200"));
             long loans = Ledger(Fresh("Staff loans"), 25);   // Loans & Advances (Asset)
             DateTime day = FreshDay();
             Voucher("LR", employee[1], loans, day, 250);              // the month's loan recovery
             Voucher("LR", employee[1], loans, day.AddMonths(-2), 250); // an earlier month's
 
-            string[] slip = GapReports.Run(r => r.SalarySlip(employee[0], day.AddDays(-day.Day + 1), day));
+            string[] slip = AccountsHrReports.Run(r => r.SalarySlip(employee[0], day.AddDays(-day.Day + 1), day));
             Assert.Equal(name, slip[2]);
             Assert.Equal("3000", slip[6]);    // basic
             Assert.Equal("3000", slip[11]);   // gross pay
@@ -167,26 +167,26 @@ namespace Enterprise.Tests.Part003
         public void TheLoanReportListsTheRecoveriesProcessedAndWhatIsLeftOfTheLoan()
         {
             string name = Fresh("Employee");
-            long[] employee = GapReports.Run(r => r.AddEmployee(name, "2000", "0"));
+            long[] employee = AccountsHrReports.Run(r => r.AddEmployee(name, "2000", "0"));
             string[] shown;
             HrWindows.Run(w => w.AddLoan(name, "1200", "6", out shown));   // lent today
             long loans = Ledger(Fresh("Staff loans"), 25);   // Loans & Advances (Asset)
             Voucher("LR", employee[1], loans, DateTime.Today, 200);
             Voucher("LR", employee[1], loans, DateTime.Today, 300);
 
-            string[][] rows = GapReports.Run(r => r.LoanReport(employee[0], new[] { "TRANSID", "EMPLOYEENAME", "AMOUNT", "PRINTAMT", "PENDINGAMT" }));
+            string[][] rows = AccountsHrReports.Run(r => r.LoanReport(employee[0], new[] { "TRANSID", "EMPLOYEENAME", "AMOUNT", "PRINTAMT", "PENDINGAMT" }));
             Assert.Equal(new[] { "LR ", name, "1200", "200", "1000" }, rows[0]);
             Assert.Equal(new[] { "LR ", name, "1200", "300", "700" }, rows[1]);
             Assert.Equal(new[] { "2400", "500", "1700" }, rows[2].Skip(2));   // the total row (written into the table's number columns)
         }
     }
 
-    /// <summary>The report windows of AccountsHrReportGapTests in JalroNia's own domain, logged in as the administrator.</summary>
-    public sealed class GapReports : InDomain
+    /// <summary>The report windows of AccountsHrReportTests in JalroNia's own domain, logged in as the administrator.</summary>
+    public sealed class AccountsHrReports : InDomain
     {
-        public static T Run<T>(Func<GapReports, T> call) => Run("JalroNia", call);
+        public static T Run<T>(Func<AccountsHrReports, T> call) => Run("JalroNia", call);
 
-        public GapReports()
+        public AccountsHrReports()
         {
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
             ZenbeVia.Settings.LoadAllSettings();

@@ -17,12 +17,12 @@ namespace Enterprise.Tests.Part003
     // stock-journal reports, opened as their menu items open them, logged in as the administrator, on vouchers saved as
     // the invoice and voucher windows save them. The vouchers fall on a day of their own in the past, or on a route, a
     // salesman or a product of their own, so that the report holds only them there.
-    public class InventoryReportGapTestsB
+    public class InventoryAnalysisReportTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
 
-        public InventoryReportGapTestsB()
+        public InventoryAnalysisReportTests()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
