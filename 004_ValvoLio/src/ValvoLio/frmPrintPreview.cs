@@ -41,41 +41,37 @@ namespace ValvoLio
 		private static void __ENCAddToList(object value)
 		{
             List<WeakReference> list = __ENCList;
-			bool flag = false;
-			int num;
+			bool lockTaken = false;
+			int lastIndex;
 			try
 			{
-				Monitor.Enter(list, ref flag);
+				Monitor.Enter(list, ref lockTaken);
 				// Dead references are compacted out when the list is full, before the new one is
 				// added.
-				bool flag2 = __ENCList.Count == __ENCList.Capacity;
-				if (flag2)
+				if (__ENCList.Count == __ENCList.Capacity)
 				{
-					int num2 = 0;
-                    num = checked(__ENCList.Count - 1);
-					for (int index = 0; index <= num; index = checked(index + 1))
+					int liveCount = 0;
+                    lastIndex = checked(__ENCList.Count - 1);
+					for (int index = 0; index <= lastIndex; index = checked(index + 1))
 					{
 						WeakReference weakReference = __ENCList[index];
-						flag2 = weakReference.IsAlive;
-						if (flag2)
+						if (weakReference.IsAlive)
 						{
-							bool flag3 = index != num2;
-							if (flag3)
+							if (index != liveCount)
 							{
-								__ENCList[num2] = __ENCList[index];
+								__ENCList[liveCount] = __ENCList[index];
 							}
-							num2 = checked(num2 + 1);
+							liveCount = checked(liveCount + 1);
 						}
 					}
-					__ENCList.RemoveRange(num2, checked(__ENCList.Count - num2));
+					__ENCList.RemoveRange(liveCount, checked(__ENCList.Count - liveCount));
 					__ENCList.Capacity = __ENCList.Count;
 				}
 				__ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
 			}
 			finally
 			{
-				bool flag4 = flag;
-				if (flag4)
+				if (lockTaken)
 				{
 					Monitor.Exit(list);
 				}
