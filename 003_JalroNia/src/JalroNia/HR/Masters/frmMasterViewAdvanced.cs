@@ -230,15 +230,15 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            BenefitsAndDeductions objG8Fabrics = new BenefitsAndDeductions();
+                            BenefitsAndDeductions benefitDeduction = new BenefitsAndDeductions();
                             // Values pass through ToString before conversion, so a DBNull cell
                             // becomes an empty string and Convert.ToInt64 or Convert.ToBoolean
                             // throws; the click handler catches it and the edit form never opens.
-                            objG8Fabrics.BenefitDeductionID = Convert.ToInt64(dr["BenefitDeductionID"].ToString());
-                            objG8Fabrics.BenefitDeductionName = dr["BenefitDeductionName"].ToString();
-                            objG8Fabrics.BenefitDeductType = dr["BenefitDeductType"].ToString();
-                            objG8Fabrics.IsBasic = Convert.ToBoolean(dr["IsBasic"].ToString());
-                            frmBenefitsAndDeductions frm = new frmBenefitsAndDeductions(objG8Fabrics);
+                            benefitDeduction.BenefitDeductionID = Convert.ToInt64(dr["BenefitDeductionID"].ToString());
+                            benefitDeduction.BenefitDeductionName = dr["BenefitDeductionName"].ToString();
+                            benefitDeduction.BenefitDeductType = dr["BenefitDeductType"].ToString();
+                            benefitDeduction.IsBasic = Convert.ToBoolean(dr["IsBasic"].ToString());
+                            frmBenefitsAndDeductions frm = new frmBenefitsAndDeductions(benefitDeduction);
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -247,14 +247,14 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            BenefitsAndDeductions objG8Fabrics = new BenefitsAndDeductions();
-                            objG8Fabrics.BenefitDeductionID = Convert.ToInt64(dr["BenefitDeductionID"].ToString());
+                            BenefitsAndDeductions benefitDeduction = new BenefitsAndDeductions();
+                            benefitDeduction.BenefitDeductionID = Convert.ToInt64(dr["BenefitDeductionID"].ToString());
                             // The record is deleted only after the user answers Yes. A result of 0
                             // means nothing was deleted, and the grid is left as it is; any other
                             // result reloads it.
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
-                                int result = objG8Fabrics.Delete();
+                                int result = benefitDeduction.Delete();
                                 if (result == 0)
                                     General.ShowMessageBox("BenefitsAndDeductions.Deleted", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
@@ -283,14 +283,14 @@ namespace JalroNia.HR.Masters
                             // an empty value, and that is caught by the click handler.
                             if (bool.Parse(dr["IsEditable"].ToString()) == true)
                             {
-                                Designations objG8Fabrics = new Designations();
-                                objG8Fabrics.DesignationID = Convert.ToInt64(dr["DesignationID"].ToString());
-                                objG8Fabrics.DesignationName = dr["DesignationName"].ToString();
-                                objG8Fabrics.ShortName = dr["ShortName"].ToString();
-                                objG8Fabrics.Remarks = dr["Remarks"].ToString();
-                                objG8Fabrics.IsDeletable = Convert.ToBoolean(dr["IsDeletable"].ToString());
-                                objG8Fabrics.IsEditable = Convert.ToBoolean(dr["IsEditable"].ToString());
-                                frmEmpDesignation frm = new frmEmpDesignation(objG8Fabrics);
+                                Designations designation = new Designations();
+                                designation.DesignationID = Convert.ToInt64(dr["DesignationID"].ToString());
+                                designation.DesignationName = dr["DesignationName"].ToString();
+                                designation.ShortName = dr["ShortName"].ToString();
+                                designation.Remarks = dr["Remarks"].ToString();
+                                designation.IsDeletable = Convert.ToBoolean(dr["IsDeletable"].ToString());
+                                designation.IsEditable = Convert.ToBoolean(dr["IsEditable"].ToString());
+                                frmEmpDesignation frm = new frmEmpDesignation(designation);
                                 frm.ShowDialog();
                                 RefreshForm();
                             }
@@ -306,11 +306,11 @@ namespace JalroNia.HR.Masters
                             // false.
                             if (bool.Parse(dr["IsDeletable"].ToString()) == true)
                             {
-                                Designations objG8Fabrics = new Designations();
-                                objG8Fabrics.DesignationID = Convert.ToInt64(dr["DesignationID"].ToString());
+                                Designations designation = new Designations();
+                                designation.DesignationID = Convert.ToInt64(dr["DesignationID"].ToString());
                                 if (General.ShowDeleteMessage() == DialogResult.Yes)
                                 {
-                                    int result = objG8Fabrics.Delete();
+                                    int result = designation.Delete();
                                     if (result == 0)
                                         General.ShowMessageBox("Designation Deleted", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     else
@@ -338,68 +338,68 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            Employees objG8Fabrics = new Employees();
-                            objG8Fabrics.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
-                            objG8Fabrics.AccLedgerID = Convert.ToInt64(dr["AccLedgerID"].ToString());
-                            objG8Fabrics.DesignationID = Convert.ToInt64(dr["DesignationID"].ToString());
-                            objG8Fabrics.EmployeeCode = dr["EmployeeCode"].ToString();
-                            objG8Fabrics.EmployeeName = dr["EmployeeName"].ToString();
-                            objG8Fabrics.ShortName = dr["ShortName"].ToString();
-                            objG8Fabrics.Address1 = dr["Address1"].ToString();
-                            objG8Fabrics.Address2 = dr["Address2"].ToString();
-                            objG8Fabrics.Address3 = dr["Address3"].ToString();
-                            objG8Fabrics.StateName = dr["StateName"].ToString();
-                            objG8Fabrics.PIN = dr["PIN"].ToString();
-                            objG8Fabrics.Phone = dr["Phone"].ToString();
-                            objG8Fabrics.Mobile = dr["Mobile"].ToString();
-                            objG8Fabrics.Email = dr["Email"].ToString();
-                            objG8Fabrics.Qualification = dr["Qualification"].ToString();
-                            objG8Fabrics.BloodGroup = dr["BloodGroup"].ToString();
-                            objG8Fabrics.Nationality = dr["Nationality"].ToString();
-                            objG8Fabrics.PassportNo = dr["PassportNo"].ToString();
+                            Employees employee = new Employees();
+                            employee.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
+                            employee.AccLedgerID = Convert.ToInt64(dr["AccLedgerID"].ToString());
+                            employee.DesignationID = Convert.ToInt64(dr["DesignationID"].ToString());
+                            employee.EmployeeCode = dr["EmployeeCode"].ToString();
+                            employee.EmployeeName = dr["EmployeeName"].ToString();
+                            employee.ShortName = dr["ShortName"].ToString();
+                            employee.Address1 = dr["Address1"].ToString();
+                            employee.Address2 = dr["Address2"].ToString();
+                            employee.Address3 = dr["Address3"].ToString();
+                            employee.StateName = dr["StateName"].ToString();
+                            employee.PIN = dr["PIN"].ToString();
+                            employee.Phone = dr["Phone"].ToString();
+                            employee.Mobile = dr["Mobile"].ToString();
+                            employee.Email = dr["Email"].ToString();
+                            employee.Qualification = dr["Qualification"].ToString();
+                            employee.BloodGroup = dr["BloodGroup"].ToString();
+                            employee.Nationality = dr["Nationality"].ToString();
+                            employee.PassportNo = dr["PassportNo"].ToString();
                             // Every date goes through Convert.ToDateTime on its string form; an
                             // empty ResignDate is taken as today, the employee window's own default.
-                            objG8Fabrics.PassportExpDate = Convert.ToDateTime(dr["PassportExpDate"].ToString());
-                            objG8Fabrics.VisaExpDate = Convert.ToDateTime(dr["VisaExpDate"].ToString());
-                            objG8Fabrics.VisaDetails = dr["VisaDetails"].ToString();
-                            objG8Fabrics.ResignDate = dr["ResignDate"].ToString() != "" ? Convert.ToDateTime(dr["ResignDate"].ToString()) : DateTime.Today;
-                            objG8Fabrics.DOB = Convert.ToDateTime(dr["DOB"].ToString());
-                            objG8Fabrics.DOJ = Convert.ToDateTime(dr["DOJ"].ToString());
-                            objG8Fabrics.Probotion_Period1 = dr["Probotion_Period1"].ToString();
-                            objG8Fabrics.Remarks = dr["Remarks"].ToString();
-                            objG8Fabrics.Notes = dr["Notes"].ToString();
-                            objG8Fabrics.Gender = dr["Gender"].ToString();
-                            objG8Fabrics.IsResign = Convert.ToBoolean(dr["IsResign"].ToString());
-                            objG8Fabrics.IsActive = Convert.ToBoolean(dr["IsActive"].ToString());
+                            employee.PassportExpDate = Convert.ToDateTime(dr["PassportExpDate"].ToString());
+                            employee.VisaExpDate = Convert.ToDateTime(dr["VisaExpDate"].ToString());
+                            employee.VisaDetails = dr["VisaDetails"].ToString();
+                            employee.ResignDate = dr["ResignDate"].ToString() != "" ? Convert.ToDateTime(dr["ResignDate"].ToString()) : DateTime.Today;
+                            employee.DOB = Convert.ToDateTime(dr["DOB"].ToString());
+                            employee.DOJ = Convert.ToDateTime(dr["DOJ"].ToString());
+                            employee.Probotion_Period1 = dr["Probotion_Period1"].ToString();
+                            employee.Remarks = dr["Remarks"].ToString();
+                            employee.Notes = dr["Notes"].ToString();
+                            employee.Gender = dr["Gender"].ToString();
+                            employee.IsResign = Convert.ToBoolean(dr["IsResign"].ToString());
+                            employee.IsActive = Convert.ToBoolean(dr["IsActive"].ToString());
                             // ResignDate is assigned a second time from the same column, so this
                             // line leaves its value unchanged.
-                            objG8Fabrics.ResignDate = dr["ResignDate"].ToString() != "" ? Convert.ToDateTime(dr["ResignDate"].ToString()) : DateTime.Today;
-                            objG8Fabrics.WageType = dr["WageType"].ToString();
-                            objG8Fabrics.WageAmt = Convert.ToDouble(dr["WageAmt"].ToString());
-                            objG8Fabrics.CL = Convert.ToDouble(dr["CL"].ToString());
-                            objG8Fabrics.DA = Convert.ToDouble(dr["DA"].ToString());
-                            objG8Fabrics.PF = Convert.ToDouble(dr["PF"].ToString());
-                            objG8Fabrics.IncentivePerc = Convert.ToDouble(dr["IncentivePerc"].ToString());
+                            employee.ResignDate = dr["ResignDate"].ToString() != "" ? Convert.ToDateTime(dr["ResignDate"].ToString()) : DateTime.Today;
+                            employee.WageType = dr["WageType"].ToString();
+                            employee.WageAmt = Convert.ToDouble(dr["WageAmt"].ToString());
+                            employee.CL = Convert.ToDouble(dr["CL"].ToString());
+                            employee.DA = Convert.ToDouble(dr["DA"].ToString());
+                            employee.PF = Convert.ToDouble(dr["PF"].ToString());
+                            employee.IncentivePerc = Convert.ToDouble(dr["IncentivePerc"].ToString());
                             // Prefixing "0" makes an empty or DBNull CostCentreID parse as 0, so
                             // this field is the one that tolerates a null; for example "" becomes
                             // "0" and "12" becomes "012", which is 12.
-                            objG8Fabrics.CostCentreID = Convert.ToInt32("0" + dr["CostCentreID"].ToString());
-                            objG8Fabrics.OTAmount = Convert.ToDouble(dr["OTAmount"].ToString());
-                            objG8Fabrics.SalesTarget = Convert.ToDouble(dr["SalesTarget"].ToString());
-                            objG8Fabrics.TotalWorkingHrs = Convert.ToDouble(dr["TotalWorkingHrs"].ToString());
+                            employee.CostCentreID = Convert.ToInt32("0" + dr["CostCentreID"].ToString());
+                            employee.OTAmount = Convert.ToDouble(dr["OTAmount"].ToString());
+                            employee.SalesTarget = Convert.ToDouble(dr["SalesTarget"].ToString());
+                            employee.TotalWorkingHrs = Convert.ToDouble(dr["TotalWorkingHrs"].ToString());
                             // The image is optional. A DBNull cell is not null, so the cast to
                             // byte[] throws; the empty catch leaves WindowsEmpImage unset and the
                             // form opens anyway.
                             try
                             {
                                 if (dr["WindowsEmpImage"] != null)
-                                    objG8Fabrics.WindowsEmpImage = (byte[])dr["WindowsEmpImage"];
+                                    employee.WindowsEmpImage = (byte[])dr["WindowsEmpImage"];
                             }
                             catch (Exception ex)
                             {
 
                             }
-                            frmEmployee frm = new frmEmployee(objG8Fabrics);
+                            frmEmployee frm = new frmEmployee(employee);
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -408,14 +408,14 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            Employees objG8Fabrics = new Employees();
-                            objG8Fabrics.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
+                            Employees employee = new Employees();
+                            employee.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
                                 // Employees and JobWorks use a lowercase delete method, while the
                                 // other classes use Delete; both are used here with the same
                                 // 0-means-failure rule.
-                                int result = objG8Fabrics.delete();
+                                int result = employee.delete();
                                 if (result == 0)
                                     General.ShowMessageBox("Employees Can Not Be Delete", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
@@ -439,12 +439,12 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            LeaveType objG8Fabrics = new LeaveType();
-                            objG8Fabrics.leaveTypeID = Convert.ToInt64(dr["LeaveTypeID"].ToString());
-                            objG8Fabrics.LeaveTypeName = dr["LeaveTypeName"].ToString();
-                            objG8Fabrics.LeaveDescription = dr["LeaveDescription"].ToString();
-                            objG8Fabrics.AffectOnBasic = Convert.ToBoolean(dr["AffectOnBasic"].ToString());                         
-                            frmLeaveType frm = new frmLeaveType(objG8Fabrics);
+                            LeaveType leaveType = new LeaveType();
+                            leaveType.leaveTypeID = Convert.ToInt64(dr["LeaveTypeID"].ToString());
+                            leaveType.LeaveTypeName = dr["LeaveTypeName"].ToString();
+                            leaveType.LeaveDescription = dr["LeaveDescription"].ToString();
+                            leaveType.AffectOnBasic = Convert.ToBoolean(dr["AffectOnBasic"].ToString());                         
+                            frmLeaveType frm = new frmLeaveType(leaveType);
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -453,11 +453,11 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            LeaveType objG8Fabrics = new LeaveType();
-                            objG8Fabrics.leaveTypeID = Convert.ToInt64(dr["LeaveTypeID"].ToString());
+                            LeaveType leaveType = new LeaveType();
+                            leaveType.leaveTypeID = Convert.ToInt64(dr["LeaveTypeID"].ToString());
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
-                                int result = objG8Fabrics.Delete();
+                                int result = leaveType.Delete();
                                 if (result == 0)
                                     General.ShowMessageBox("this record can not be deleted", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
@@ -481,13 +481,13 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            EmpBenefitsDeducts objG8Fabrics = new EmpBenefitsDeducts();
-                            objG8Fabrics.EmpBenefitDeductID = Convert.ToInt64(dr["EmpBenefitDeductID"].ToString());
-                            objG8Fabrics.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
-                            objG8Fabrics.BenefitDeductionID = Convert.ToInt64(dr["BenefitDeductionID"].ToString());
-                            objG8Fabrics.AffectOnLeave = Convert.ToBoolean(dr["AffectOnLeave"].ToString());
-                            objG8Fabrics.Amount = Convert.ToDouble(dr["Amount"].ToString());
-                            JalroNia.HR.Transactions.frmEmpBenefitsDeducts frm = new JalroNia.HR.Transactions.frmEmpBenefitsDeducts(objG8Fabrics);
+                            EmpBenefitsDeducts employeeBenefitDeduct = new EmpBenefitsDeducts();
+                            employeeBenefitDeduct.EmpBenefitDeductID = Convert.ToInt64(dr["EmpBenefitDeductID"].ToString());
+                            employeeBenefitDeduct.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
+                            employeeBenefitDeduct.BenefitDeductionID = Convert.ToInt64(dr["BenefitDeductionID"].ToString());
+                            employeeBenefitDeduct.AffectOnLeave = Convert.ToBoolean(dr["AffectOnLeave"].ToString());
+                            employeeBenefitDeduct.Amount = Convert.ToDouble(dr["Amount"].ToString());
+                            JalroNia.HR.Transactions.frmEmpBenefitsDeducts frm = new JalroNia.HR.Transactions.frmEmpBenefitsDeducts(employeeBenefitDeduct);
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -496,11 +496,11 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            EmpBenefitsDeducts objG8Fabrics = new EmpBenefitsDeducts();
-                            objG8Fabrics.EmpBenefitDeductID = Convert.ToInt64(dr["EmpBenefitDeductID"].ToString());
+                            EmpBenefitsDeducts employeeBenefitDeduct = new EmpBenefitsDeducts();
+                            employeeBenefitDeduct.EmpBenefitDeductID = Convert.ToInt64(dr["EmpBenefitDeductID"].ToString());
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
-                                int result = objG8Fabrics.Delete();
+                                int result = employeeBenefitDeduct.Delete();
                                 if (result == 0)
                                     General.ShowMessageBox("EmpBenefitsDeducts Can Not Be Delete", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
@@ -524,16 +524,16 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            LeaveEntry objG8Fabrics = new LeaveEntry();
-                            objG8Fabrics.LeaveEntryID = Convert.ToInt64(dr["LeaveEntryID"].ToString());
-                            objG8Fabrics.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
-                            objG8Fabrics.LeaveTypeID = Convert.ToInt64(dr["LeaveTypeID"].ToString());
-                            objG8Fabrics.dtFrom = Convert.ToDateTime(dr["dtFrom"].ToString());
-                            objG8Fabrics.dtTo = Convert.ToDateTime(dr["dtTo"].ToString());
-                            objG8Fabrics.ReasonForLeave = dr["ReasonForLeave"].ToString();
-                            objG8Fabrics.Morning = Convert.ToBoolean(dr["Morning"].ToString());
-                            objG8Fabrics.Evening = Convert.ToBoolean(dr["Evening"].ToString());
-                            JalroNia.HR.Transactions.frmLeaveEntry_1 frm = new JalroNia.HR.Transactions.frmLeaveEntry_1(objG8Fabrics);
+                            LeaveEntry leaveEntry = new LeaveEntry();
+                            leaveEntry.LeaveEntryID = Convert.ToInt64(dr["LeaveEntryID"].ToString());
+                            leaveEntry.EmployeeID = Convert.ToInt64(dr["EmployeeID"].ToString());
+                            leaveEntry.LeaveTypeID = Convert.ToInt64(dr["LeaveTypeID"].ToString());
+                            leaveEntry.dtFrom = Convert.ToDateTime(dr["dtFrom"].ToString());
+                            leaveEntry.dtTo = Convert.ToDateTime(dr["dtTo"].ToString());
+                            leaveEntry.ReasonForLeave = dr["ReasonForLeave"].ToString();
+                            leaveEntry.Morning = Convert.ToBoolean(dr["Morning"].ToString());
+                            leaveEntry.Evening = Convert.ToBoolean(dr["Evening"].ToString());
+                            JalroNia.HR.Transactions.frmLeaveEntry_1 frm = new JalroNia.HR.Transactions.frmLeaveEntry_1(leaveEntry);
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -542,11 +542,11 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            LeaveEntry objG8Fabrics = new LeaveEntry();
-                            objG8Fabrics.LeaveEntryID = Convert.ToInt64(dr["LeaveEntryID"].ToString());
+                            LeaveEntry leaveEntry = new LeaveEntry();
+                            leaveEntry.LeaveEntryID = Convert.ToInt64(dr["LeaveEntryID"].ToString());
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
-                                int result = objG8Fabrics.Delete();
+                                int result = leaveEntry.Delete();
                                 if (result == 0)
                                     General.ShowMessageBox("LeaveEntry Can Not Be Delete", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
@@ -568,15 +568,15 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            JobWorks objG8Fabrics = new JobWorks();
+                            JobWorks jobWork = new JobWorks();
                             // JobID is converted with ToInt32, while the other record IDs here use
                             // ToInt64.
-                            objG8Fabrics.JobID = Convert.ToInt32(dr["JobID"].ToString());
-                            objG8Fabrics.JobCode = dr["JobCode"].ToString();
-                            objG8Fabrics.JobName = dr["JobName"].ToString();
-                            objG8Fabrics.UnitRate = General.Val(dr["UnitRate"].ToString());
-                            objG8Fabrics.Remarks = dr["Remarks"].ToString();
-                            frmJobWorks frm = new frmJobWorks(objG8Fabrics);
+                            jobWork.JobID = Convert.ToInt32(dr["JobID"].ToString());
+                            jobWork.JobCode = dr["JobCode"].ToString();
+                            jobWork.JobName = dr["JobName"].ToString();
+                            jobWork.UnitRate = General.Val(dr["UnitRate"].ToString());
+                            jobWork.Remarks = dr["Remarks"].ToString();
+                            frmJobWorks frm = new frmJobWorks(jobWork);
                             frm.ShowDialog();
                             RefreshForm();
                         }
@@ -585,11 +585,11 @@ namespace JalroNia.HR.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            JobWorks objG8Fabrics = new JobWorks();
-                            objG8Fabrics.JobID = Convert.ToInt32(dr["JobID"].ToString());
+                            JobWorks jobWork = new JobWorks();
+                            jobWork.JobID = Convert.ToInt32(dr["JobID"].ToString());
                             if (General.ShowDeleteMessage() == DialogResult.Yes)
                             {
-                                int result = objG8Fabrics.delete();
+                                int result = jobWork.delete();
                                 if (result == 0)
                                     General.ShowMessageBox("this record can not be deleted", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
