@@ -110,7 +110,7 @@ namespace PelneTo
                 CalculateTotal();
 
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
             }
 
@@ -177,7 +177,7 @@ namespace PelneTo
                     txtPnlDisc.Text = "0";
                 }
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
             }
         }
@@ -196,7 +196,7 @@ namespace PelneTo
                         lblDiscPnlBalance.Text = (Cash_Rec_Bal - ZenbeVia.General.Val(txtPnlDisc.Text)).ToString(General.GetNumericFormat());
                     }
                 }
-                catch (Exception ex4)
+                catch (Exception)
                 {
                 }
 
@@ -306,7 +306,7 @@ namespace PelneTo
                 {
                     LoadInvTransMaster(false, true, 0, "","","",false);
                 }
-                catch (Exception ex1)
+                catch (Exception)
                 {
                 }
             }

@@ -580,7 +580,7 @@ namespace ZenbeVia
                                 }
                             }
                         }
-                        catch (Exception ex1)
+                        catch (Exception)
                         {
                         }
                     }
@@ -672,7 +672,7 @@ namespace ZenbeVia
                                     }
 
                                 }
-                                catch(Exception ex1)
+                                catch(Exception)
                                 {
                                 }
                                 // Each child is recursed into even when its own text is empty, so

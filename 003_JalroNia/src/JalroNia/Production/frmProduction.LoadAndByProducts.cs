@@ -116,7 +116,7 @@ namespace JalroNia.Production
 
                 }
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
 
             }

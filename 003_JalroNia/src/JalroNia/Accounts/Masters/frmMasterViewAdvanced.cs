@@ -151,7 +151,7 @@ namespace JalroNia.Accounts.Masters
                 Action = Convert.ToInt32(ActionToPerform.DELETE);
                 PerformActions();
             }
-            catch (System.Exception ex1)
+            catch (System.Exception)
             {
 
                 
@@ -165,7 +165,7 @@ namespace JalroNia.Accounts.Masters
                 Action = Convert.ToInt32(ActionToPerform.EDIT);
                 PerformActions();
             }
-            catch (System.Exception ex1)
+            catch (System.Exception)
             {
 
                 
@@ -337,7 +337,7 @@ namespace JalroNia.Accounts.Masters
                 drwView = (DataRowView)dgvMaster.GetRow(intSelCnt[0]);
                 isSelected = true;
             }
-            catch (System.Exception ex1)
+            catch (System.Exception)
             {
                 isSelected = false;
             }
@@ -422,7 +422,7 @@ namespace JalroNia.Accounts.Masters
                             {
                                 frmAccountGroups.ParentGroupID = Convert.ToInt64(drwView["Parent Group ID"].ToString());
                             }
-                            catch (System.Exception ex1)
+                            catch (System.Exception)
                             {
                             }
                             frmAccountGroups.Remarks = drwView["Remarks"].ToString();
@@ -735,7 +735,7 @@ namespace JalroNia.Accounts.Masters
                                         photo_aray = null;
                                         photo_aray = (byte[])ds.Tables[0].Rows[0][35];
                                     }
-                                    catch (System.Exception ex1) 
+                                    catch (System.Exception) 
                                     {
                                     }
                                     party.PartyPhoto = photo_aray;
@@ -764,7 +764,7 @@ namespace JalroNia.Accounts.Masters
                                         party.Document1 = (byte[])ds.Tables[0].Rows[0]["Document1"];
                                        party.Document2 = (byte[])ds.Tables[0].Rows[0]["Document2"];
                                     }
-                                    catch (System.Exception ex1)
+                                    catch (System.Exception)
                                     {
                                     }
 
@@ -772,7 +772,7 @@ namespace JalroNia.Accounts.Masters
                                 }
 
                             }
-                            catch (System.Exception ex1)
+                            catch (System.Exception)
                             {
                                 General.ShowMessageBox("Could not load this Party!", "",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly,false);
                                 return;
@@ -974,7 +974,7 @@ namespace JalroNia.Accounts.Masters
                 }
                 RestoreDesign();
             }
-            catch (System.Exception ex1)
+            catch (System.Exception)
             {
 
                 
@@ -1005,7 +1005,7 @@ namespace JalroNia.Accounts.Masters
 
                 }
             }
-            catch (Exception ex1)
+            catch (Exception)
             { }
         }
 

@@ -346,7 +346,7 @@ namespace JalroNia.Inventory.Transactions
                 // events.
                 txtVrNumber_KeyUp(myObject, new KeyEventArgs(Keys.Up));
             }
-            catch (Exception ex1) { }
+            catch (Exception) { }
         }
 
         private void upDownButton1_DownClick(object myObject, string ButtonName)
