@@ -167,8 +167,7 @@ namespace ZenbeVia
                     // Colours are held as signed ARGB integers in text form. Opaque black, for
                     // example, is stored as "-16777216", and ApplySettings turns it back with
                     // Color.FromArgb.
-                    string str1 = foreColor.ToArgb().ToString();
-                    dataGridViewCell.Value = str1;
+                    dataGridViewCell.Value = foreColor.ToArgb().ToString();
                     dgvGridDesign.Rows[columnIndex].Cells["FontSize"].Value = dgv.Columns[columnIndexByDisplayIndex].DefaultCellStyle.Font == null ? "" : dgv.Columns[columnIndexByDisplayIndex].DefaultCellStyle.Font.Size.ToString();
                     dgvGridDesign.Rows[columnIndex].Cells["ColumnIndex"].Value = dgv.Columns[columnIndexByDisplayIndex].Index;
                     dgvGridDesign.Rows[columnIndex].Cells["DisplayOrder"].Value = dgv.Columns[columnIndexByDisplayIndex].DisplayIndex;
@@ -429,32 +428,31 @@ namespace ZenbeVia
                 dgv.ShowAutoSummary = false;
                 for (int index = 0; index < dgvGridDesign.Rows.Count; ++index)
                 {
-                    int num1 = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["ColumnIndex"].FormattedValue.ToString());
-                    int num2 = index;
-                    dgv.Columns[num1].DisplayIndex = num2;
-                    dgv.Columns[num1].Width = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["Width"].FormattedValue.ToString());
+                    int columnIndex = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["ColumnIndex"].FormattedValue.ToString());
+                    dgv.Columns[columnIndex].DisplayIndex = index;
+                    dgv.Columns[columnIndex].Width = Convert.ToInt32(dgvGridDesign.Rows[index].Cells["Width"].FormattedValue.ToString());
                     // Check-box cells format as "True" or "False", so the comparison is done on
                     // text.
-                    dgv.Columns[num1].Visible = dgvGridDesign.Rows[index].Cells["Visible"].FormattedValue.ToString() == "True" ? true : false;
-                    dgv.Columns[num1].ReadOnly = dgvGridDesign.Rows[index].Cells["ReadOnly"].FormattedValue.ToString() == "True" ? true : false;
-                    dgv.Columns[num1].HeaderText = dgvGridDesign.Rows[index].Cells["ColumnText"].FormattedValue.ToString();
-                    dgv.Columns[num1].DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dgvGridDesign.Rows[index].Cells["FontColour"].FormattedValue.ToString()));
+                    dgv.Columns[columnIndex].Visible = dgvGridDesign.Rows[index].Cells["Visible"].FormattedValue.ToString() == "True" ? true : false;
+                    dgv.Columns[columnIndex].ReadOnly = dgvGridDesign.Rows[index].Cells["ReadOnly"].FormattedValue.ToString() == "True" ? true : false;
+                    dgv.Columns[columnIndex].HeaderText = dgvGridDesign.Rows[index].Cells["ColumnText"].FormattedValue.ToString();
+                    dgv.Columns[columnIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dgvGridDesign.Rows[index].Cells["FontColour"].FormattedValue.ToString()));
                     switch (Convert.ToInt32(dgvGridDesign.Rows[index].Cells["Align"].FormattedValue.ToString()))
                     {
                         // Align 0 comes from cells that were empty when saved, and it is treated
                         // as left, the same as 1.
                         case 0:
                         case 1:
-                            dgv.Columns[num1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                            dgv.Columns[num1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                            dgv.Columns[columnIndex].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                            dgv.Columns[columnIndex].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
                             break;
                         case 2:
-                            dgv.Columns[num1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                            dgv.Columns[num1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                            dgv.Columns[columnIndex].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                            dgv.Columns[columnIndex].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                             break;
                         case 3:
-                            dgv.Columns[num1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                            dgv.Columns[num1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                            dgv.Columns[columnIndex].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                            dgv.Columns[columnIndex].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                             break;
                     }
                 }
@@ -493,9 +491,9 @@ namespace ZenbeVia
                 gridDesign.WordWrap = chkWordWrap.Checked;
                 // SaveMaster returns the new master id. Only a positive id lets the detail rows be
                 // written against it.
-                long num2 = gridDesign.SaveMaster();
-                if (num2 > 0L)
-                    return SavegridDetails(num2);
+                long masterId = gridDesign.SaveMaster();
+                if (masterId > 0L)
+                    return SavegridDetails(masterId);
             }
             catch (Exception ex)
             {

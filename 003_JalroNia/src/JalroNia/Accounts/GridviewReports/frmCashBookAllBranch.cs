@@ -159,8 +159,7 @@ namespace JalroNia.Accounts.GridviewReports
 					closingBal = General.Val(AdoDs.Tables[0].Rows[i]["Credit"]);
 					// Debit and Credit are netted per row: only the positive difference is shown
 					// and totalled, e.g. Debit 500, Credit 200 gives Debit 300 and a blank Credit.
-					bool flag1=amt - closingBal > 0.0;
-					if (flag1)
+					if (amt - closingBal > 0.0)
 					{
 						TotalDebit += amt - closingBal;
 						this.dgvReport.Rows[i].Cells["Debit"].Value = (amt - closingBal).ToString(General.GetNumericFormat());
@@ -170,8 +169,7 @@ namespace JalroNia.Accounts.GridviewReports
 					{
 						// When Debit equals Credit neither branch runs, so both cells stay empty
 						// and neither total changes.
-						bool flag2=closingBal - amt > 0.0;
-						if (flag2)
+						if (closingBal - amt > 0.0)
 						{
 							TotalCredit += closingBal - amt;
 							this.dgvReport.Rows[i].Cells["Credit"].Value = (closingBal - amt).ToString(General.GetNumericFormat());

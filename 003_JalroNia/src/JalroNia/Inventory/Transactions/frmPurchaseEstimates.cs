@@ -529,14 +529,12 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // An empty or non-numeric ProductID cell gives a value of 0 from Val, so it
                     // counts as blank, the same as an ID of 0.
-                    bool flag = General.Val(this.dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString()) == 0.0;
-                    if (flag)
+                    if (General.Val(this.dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString()) == 0.0)
                     {
                         // Each blank line gets its own question, and No is the default button.
                         // Answering Yes only moves on to the next row, so three blank lines mean
                         // up to three questions. Line numbers shown to the user are one-based.
-                        bool flag2 = General.ShowMessageBox("Product on Line No : " + (i + 1).ToString() + " is blank.\r\nDo you want to continue?", "POS ERP", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No;
-                        if (flag2)
+                        if (General.ShowMessageBox("Product on Line No : " + (i + 1).ToString() + " is blank.\r\nDo you want to continue?", "POS ERP", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                         {
                             // On No, focus goes to the blank product cell so the user can fill it
                             // in before saving again.
