@@ -536,9 +536,9 @@ namespace GarteFen.Transactions
                 // The password and the second description grid's ticks are cleared, so they do not
                 // carry over to the next edit.
                 txtSupervisorPassword.Text = "";
-                for (int i1 = 0; i1 < dgvDescription2.Rows.Count; i1++)
+                for (int descriptionRow = 0; descriptionRow < dgvDescription2.Rows.Count; descriptionRow++)
                 {
-                    dgvDescription2.Rows[i1].Cells[COL_DESCRIPTION_CK2].Value = false;
+                    dgvDescription2.Rows[descriptionRow].Cells[COL_DESCRIPTION_CK2].Value = false;
                 }
                 txtSearchDescription2.Text = "";
             }

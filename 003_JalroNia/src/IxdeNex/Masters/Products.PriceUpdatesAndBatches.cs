@@ -179,7 +179,7 @@ namespace IxdeNex.Masters
             };
             // The result is converted to a string only to be discarded. ExecuteNonQuery_SP is
             // still needed for its side effect on stock figures.
-            string str1 = ZenbeVia.DB.ExecuteNonQuery_SP("ERP_FIXSTOCKS", Parameters).ToString();
+            string fixStocksResult = ZenbeVia.DB.ExecuteNonQuery_SP("ERP_FIXSTOCKS", Parameters).ToString();
                                     
             return true;
         }

@@ -723,9 +723,9 @@ namespace JalroNia.General
             // matches. With no selection, the text is empty and RegisterAddons gets an empty code.
             var str = cbAddons.Text;
             var splt = str.Split(':');
-            var str1 = splt[0];
+            var addonCode = splt[0];
 
-            if (RegisterAddons(str1))
+            if (RegisterAddons(addonCode))
             {
                 ZenbeVia.General.ShowMessageBox("Addon has been registered, Please restart the software to complete the procedure.", "", MessageBoxButtons.OK,
             MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,

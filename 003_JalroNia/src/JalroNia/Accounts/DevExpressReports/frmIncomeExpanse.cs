@@ -62,9 +62,9 @@ namespace JalroNia.Accounts.DevExpressReports
             {
                 if (e.Field.FieldName == "Month")
                 {
-                    string text = e.Value1.ToString();
-                    string text2 = e.Value2.ToString();
-                    e.Result = GetMonthNumber(text).CompareTo(GetMonthNumber(text2));
+                    string firstMonth = e.Value1.ToString();
+                    string secondMonth = e.Value2.ToString();
+                    e.Result = GetMonthNumber(firstMonth).CompareTo(GetMonthNumber(secondMonth));
                     e.Handled = true;
                 }
             }

@@ -59,19 +59,19 @@ namespace JalroNia.Accounts.GridviewReports
                 string voucherPrefix, voucherNumber, voucherType, voucherForm;
                 string str = "";
                 str = dgvReport.CurrentRow.Cells["colReference"].FormattedValue.ToString();
-                string[] str1 = str.Split(' ');
-                voucherType = str1[0];
+                string[] referenceParts = str.Split(' ');
+                voucherType = referenceParts[0];
                 // The text after the first space is the form part. The first word is the type.
                 voucherForm = str.Substring(str.IndexOf(' ') + 1);
 
                 str = dgvReport.CurrentRow.Cells["colReferenceNo"].FormattedValue.ToString();
-                string[] str2 = str.Split(' ');
+                string[] referenceNoParts = str.Split(' ');
 
-                voucherPrefix = str2[0];
+                voucherPrefix = referenceNoParts[0];
                 // This assumes "prefix number" separated by a space. Rows without a space, such as
                 // the blank or summary rows, throw here, and the catch below ignores the
                 // double-click.
-                voucherNumber = str2[1];
+                voucherNumber = referenceNoParts[1];
                 // A voucher is opened only for a positive number.
                 if (ZenbeVia.General.Val(voucherNumber) > 0)
                 {

@@ -67,16 +67,16 @@ namespace JalroNia.Accounts.Masters
         void LoadCombo(long BranchId)
         {
             DataSet ds = new DataSet();
-            object[,] obj ={
+            object[,] purchaseLedgerParams ={
                                       {"@BranchId", BranchId},{"@ComboField", "PurchaseLedger"}, {"@WithDefault" ,0}
                                   };
 
-            object[,] obj1 ={
+            object[,] branchPayableParams ={
                                       {"@BranchId", BranchId},{"@ComboField", "BranchPayableLedger"}, {"@WithDefault" ,0}
                                   };
             // Keyed on the session branch rather than the picked one, so this list is the same
             // whichever branch is chosen.
-            object[,] obj2 ={
+            object[,] receivableParams ={
                                       {"@BranchId", ZenbeVia.General.BRANCHID},{"@ComboField", "ReceivableLedger" }, {"@WithDefault" ,0}
                                   };
             
@@ -84,7 +84,7 @@ namespace JalroNia.Accounts.Masters
             try
             {
 
-                ds = ZenbeVia.DB.ExecuteQuery_SP("FW_RefLedgerSelVw", obj);
+                ds = ZenbeVia.DB.ExecuteQuery_SP("FW_RefLedgerSelVw", purchaseLedgerParams);
                 if (ds.Tables.Count > 0)
                 {
                     cbPurchaseLedger.DataSource = ds.Tables[0];
@@ -92,7 +92,7 @@ namespace JalroNia.Accounts.Masters
                     cbPurchaseLedger.ValueMember = "Id";
                 }
 
-                ds = ZenbeVia.DB.ExecuteQuery_SP("FW_RefLedgerSelVw", obj1);
+                ds = ZenbeVia.DB.ExecuteQuery_SP("FW_RefLedgerSelVw", branchPayableParams);
                 if (ds.Tables.Count > 0)
                 {
                     cbBPayableLedger.DataSource = ds.Tables[0];
@@ -100,7 +100,7 @@ namespace JalroNia.Accounts.Masters
                     cbBPayableLedger.ValueMember = "Id";
                 }
 
-                ds = ZenbeVia.DB.ExecuteQuery_SP("FW_RefLedgerSelVw", obj2);
+                ds = ZenbeVia.DB.ExecuteQuery_SP("FW_RefLedgerSelVw", receivableParams);
                 if (ds.Tables.Count > 0)
                 {
                     cbReceivableledger.DataSource = ds.Tables[0];

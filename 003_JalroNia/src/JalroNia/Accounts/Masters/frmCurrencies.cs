@@ -42,13 +42,13 @@ namespace JalroNia.Accounts.Masters
             isEdit = false;
             obj.CurrecyID = 0;
         }
-        public frmCurrencies(CydaVo.Masters.Currencies obj1)
+        public frmCurrencies(CydaVo.Masters.Currencies currency)
         {
             isEdit = false;
             obj = new CydaVo.Masters.Currencies();
             // The caller's instance is kept, so saving in edit mode writes the changes into the
             // caller's object.
-            obj = obj1;
+            obj = currency;
             InitializeComponent();
             InitializeForms();
             // Runs after the countries are loaded, because setting SelectedValue on an empty list

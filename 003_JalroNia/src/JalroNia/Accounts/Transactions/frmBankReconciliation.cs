@@ -96,41 +96,41 @@ namespace JalroNia.Accounts
 
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        for (int i1 = 0; i1 < ds.Tables[0].Rows.Count; i1++)
+                        for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
                             dgvTransaction.Rows.Add();
-                            dgvTransaction.Rows[i1].Cells["Date"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i1]["TransDate"]).ToString(General.GetDateFormat());
-                            dgvTransaction.Rows[i1].Cells["VNo"].Value = ds.Tables[0].Rows[i1]["VNo"].ToString();
-                            dgvTransaction.Rows[i1].Cells["VType"].Value = ds.Tables[0].Rows[i1]["VType"].ToString();
-                            dgvTransaction.Rows[i1].Cells["Particulers"].Value = ds.Tables[0].Rows[i1]["Narration"].ToString();
-                            dgvTransaction.Rows[i1].Cells["Debit"].Value = ds.Tables[0].Rows[i1]["Debit"].ToString();
-                            dgvTransaction.Rows[i1].Cells["Credit"].Value = ds.Tables[0].Rows[i1]["Credit"].ToString();
-                            dgvTransaction.Rows[i1].Cells["Narration"].Value = ds.Tables[0].Rows[i1]["MasterNarration1"].ToString();
-                            dgvTransaction.Rows[i1].Cells["VPrefix"].Value = ds.Tables[0].Rows[i1]["VPrefix"].ToString();
-                            dgvTransaction.Rows[i1].Cells["RefNo"].Value = ds.Tables[0].Rows[i1]["RefNo"].ToString();
-                            dgvTransaction.Rows[i1].Cells["ChequeNumber"].Value = ds.Tables[0].Rows[i1]["ChequeNumber"].ToString();
-                            dgvTransaction.Rows[i1].Cells["Status"].Value = ds.Tables[0].Rows[i1]["Status"].ToString();
-                            dgvTransaction.Rows[i1].Cells["ChangeToPending"].Value = "Change to Pending";
-                            dgvTransaction.Rows[i1].Cells["ChequeDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i1]["ChequeDate"]).ToString(General.GetDateFormat());
-                            dgvTransaction.Rows[i1].Cells["RefDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i1]["RefDate"]).ToString(General.GetDateFormat());
-                            dgvTransaction.Rows[i1].Cells["AccTransactionDetailID"].Value = ds.Tables[0].Rows[i1]["AccTransactionDetailID"].ToString();
+                            dgvTransaction.Rows[i].Cells["Date"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["TransDate"]).ToString(General.GetDateFormat());
+                            dgvTransaction.Rows[i].Cells["VNo"].Value = ds.Tables[0].Rows[i]["VNo"].ToString();
+                            dgvTransaction.Rows[i].Cells["VType"].Value = ds.Tables[0].Rows[i]["VType"].ToString();
+                            dgvTransaction.Rows[i].Cells["Particulers"].Value = ds.Tables[0].Rows[i]["Narration"].ToString();
+                            dgvTransaction.Rows[i].Cells["Debit"].Value = ds.Tables[0].Rows[i]["Debit"].ToString();
+                            dgvTransaction.Rows[i].Cells["Credit"].Value = ds.Tables[0].Rows[i]["Credit"].ToString();
+                            dgvTransaction.Rows[i].Cells["Narration"].Value = ds.Tables[0].Rows[i]["MasterNarration1"].ToString();
+                            dgvTransaction.Rows[i].Cells["VPrefix"].Value = ds.Tables[0].Rows[i]["VPrefix"].ToString();
+                            dgvTransaction.Rows[i].Cells["RefNo"].Value = ds.Tables[0].Rows[i]["RefNo"].ToString();
+                            dgvTransaction.Rows[i].Cells["ChequeNumber"].Value = ds.Tables[0].Rows[i]["ChequeNumber"].ToString();
+                            dgvTransaction.Rows[i].Cells["Status"].Value = ds.Tables[0].Rows[i]["Status"].ToString();
+                            dgvTransaction.Rows[i].Cells["ChangeToPending"].Value = "Change to Pending";
+                            dgvTransaction.Rows[i].Cells["ChequeDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["ChequeDate"]).ToString(General.GetDateFormat());
+                            dgvTransaction.Rows[i].Cells["RefDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["RefDate"]).ToString(General.GetDateFormat());
+                            dgvTransaction.Rows[i].Cells["AccTransactionDetailID"].Value = ds.Tables[0].Rows[i]["AccTransactionDetailID"].ToString();
                             if (chkReconciled.Checked)
                             {
-                                if (ds.Tables[0].Rows[i1]["Status"].ToString() != "")
+                                if (ds.Tables[0].Rows[i]["Status"].ToString() != "")
                                 {
                                     // The database returns 01-Jan-1900 for an entry without a bank
                                     // date. Such entries keep an empty Bank Date cell instead of
                                     // showing that placeholder.
-                                    if (Convert.ToDateTime(ds.Tables[0].Rows[i1]["BankDate"]) != Convert.ToDateTime("01-Jan-1900"))
+                                    if (Convert.ToDateTime(ds.Tables[0].Rows[i]["BankDate"]) != Convert.ToDateTime("01-Jan-1900"))
                                     {
-                                        dgvTransaction.Rows[i1].Cells["BankDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i1]["BankDate"]).ToString(General.GetDateFormat());
+                                        dgvTransaction.Rows[i].Cells["BankDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["BankDate"]).ToString(General.GetDateFormat());
                                     }
                                 }
                             }
                             // Every cell is locked except Bank Date, which stays editable so a
                             // cleared date can be typed or pasted in.
-                            dgvTransaction.Rows[i1].ReadOnly = true;
-                            dgvTransaction.Rows[i1].Cells["BankDate"].ReadOnly = false;
+                            dgvTransaction.Rows[i].ReadOnly = true;
+                            dgvTransaction.Rows[i].Cells["BankDate"].ReadOnly = false;
                             dgvTransaction.Columns["Debit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                             dgvTransaction.Columns["Credit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }

@@ -95,7 +95,7 @@ namespace JalroNia.HR.Transactions
 
         private void btnLoad_Click(object sender, EventArgs e)
         {
-            double i1 = 0;
+            double incentiveAmount = 0;
             double iSpec1 = 0;
             double iperc1 = 0;
             double iamt1 = 0;
@@ -149,14 +149,14 @@ namespace JalroNia.HR.Transactions
                         // alone; otherwise it is worked out on total sales. At 5%, a share of 2000
                         // gives 100, and no share on 10000 gives 500.
                         if (iperc1 > 0)
-                            i1 = iperc1 * (iamt1 / 100);
+                            incentiveAmount = iperc1 * (iamt1 / 100);
                         else
-                            i1 = itotalamt1 * (iamt1 / 100);
+                            incentiveAmount = itotalamt1 * (iamt1 / 100);
 
-                        dgvIncentive.Rows[i].Cells["IncentAmt"].Value = i1.ToString(General.GetNumericFormat());
+                        dgvIncentive.Rows[i].Cells["IncentAmt"].Value = incentiveAmount.ToString(General.GetNumericFormat());
                         // Net is the incentive amount alone. A special share of 2000 at 5%
                         // gives 100.
-                        dgvIncentive.Rows[i].Cells["NetAmt"].Value = (i1).ToString(General.GetNumericFormat());
+                        dgvIncentive.Rows[i].Cells["NetAmt"].Value = (incentiveAmount).ToString(General.GetNumericFormat());
 
 
                     }

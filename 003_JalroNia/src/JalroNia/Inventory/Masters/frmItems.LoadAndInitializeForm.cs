@@ -130,16 +130,16 @@ namespace JalroNia.Inventory.Masters
             // rows. A pair that appears twice in the saved data ends with the later row's values.
             for (int k = 0; k < ds.Tables[0].Rows.Count; k++)
             {
-                for (int i1 = 0; i1 < dgvMRates.Rows.Count; i1++)
+                for (int rateRow = 0; rateRow < dgvMRates.Rows.Count; rateRow++)
                 {
                     // Rows are matched on the pair UnitID and PriceCategoryID, so a saved price
                     // lands only in the grid row prepared for that exact unit and category. A
                     // saved row with no matching grid row is dropped and not shown.
-                    if (dgvMRates.Rows[i1].Cells["UnitID"].Value.ToString() == ds.Tables[0].Rows[k]["UnitID"].ToString() && dgvMRates.Rows[i1].Cells["PriceCategoryID"].Value.ToString() == ds.Tables[0].Rows[k]["PriceCategoryID"].ToString())
+                    if (dgvMRates.Rows[rateRow].Cells["UnitID"].Value.ToString() == ds.Tables[0].Rows[k]["UnitID"].ToString() && dgvMRates.Rows[rateRow].Cells["PriceCategoryID"].Value.ToString() == ds.Tables[0].Rows[k]["PriceCategoryID"].ToString())
                     {
-                        dgvMRates.Rows[i1].Cells["SalesRate"].Value = ds.Tables[0].Rows[k]["SalesRate"].ToString();
-                        dgvMRates.Rows[i1].Cells["PurchaseRate"].Value = ds.Tables[0].Rows[k]["PurchaseRate"].ToString();
-                        dgvMRates.Rows[i1].Cells["SalesDiscPerc"].Value = ds.Tables[0].Rows[k]["SalesDiscPerc"].ToString();
+                        dgvMRates.Rows[rateRow].Cells["SalesRate"].Value = ds.Tables[0].Rows[k]["SalesRate"].ToString();
+                        dgvMRates.Rows[rateRow].Cells["PurchaseRate"].Value = ds.Tables[0].Rows[k]["PurchaseRate"].ToString();
+                        dgvMRates.Rows[rateRow].Cells["SalesDiscPerc"].Value = ds.Tables[0].Rows[k]["SalesDiscPerc"].ToString();
                     }
                 }
             }

@@ -349,13 +349,13 @@ namespace JalroNia.Inventory.Masters
 
         //CloseForm parameter returns true to close form after successfully Alter | Save.
         //Returns False to keep form open
-        public frmItems(IxdeNex.Masters.Products obj1, bool CloseForm = true)
+        public frmItems(IxdeNex.Masters.Products product, bool CloseForm = true)
         {
             InitializeComponent();
             btnEdit.Enabled = true;
             // Replaces the empty Products instance created by the field initializer with the
             // caller's product. Every later load step reads from this object.
-            obj = obj1;
+            obj = product;
             // Stores the caller's choice, which defaults to true, so the form closes after a
             // successful save.
             isCloseForm = CloseForm;

@@ -317,7 +317,7 @@ namespace JalroNia.Inventory.Masters
 
                             for (int i = 0; i < Row; i++)
                             {
-                                string i1 = dgvOfferProducts.Rows[i].Cells["Qty"].Value.ToString();
+                                string quantityText = dgvOfferProducts.Rows[i].Cells["Qty"].Value.ToString();
                                 // Rows whose quantity is zero or negative are left out of the
                                 // saved offer.
                                 if (Convert.ToDouble(dgvOfferProducts.Rows[i].Cells["Qty"].Value.ToString()) > 0)
@@ -388,7 +388,7 @@ namespace JalroNia.Inventory.Masters
 
                             for (int i = 0; i < Row; i++)
                             {
-                                string i1 = dgvOfferProducts.Rows[i].Cells["Qty"].Value.ToString();
+                                string quantityText = dgvOfferProducts.Rows[i].Cells["Qty"].Value.ToString();
                                 if (Convert.ToDouble(dgvOfferProducts.Rows[i].Cells["Qty"].Value.ToString()) > 0)
                                 {
                                     object[,] paramDetails =

@@ -107,12 +107,12 @@ namespace JalroNia.Inventory.Masters
         /// Edit constructor. It takes an existing product, shows the Batch button and fills the
         /// controls from that product.
         /// </summary>
-        public frmProducts(Products obj1)
+        public frmProducts(Products product)
         {
             InitializeComponent();
             isEdit = true;
             btnBatch.Visible = true;
-            obj = obj1;
+            obj = product;
             ProductID = obj.ProductID;
             // The lookup combos are filled before LoadProductDetails, so that setting
             // SelectedValue can match a loaded ID.

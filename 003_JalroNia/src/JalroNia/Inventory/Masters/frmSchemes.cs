@@ -73,12 +73,12 @@ namespace JalroNia.Inventory.Masters
         /// <summary>
         /// For Edit
         /// </summary>
-        public frmSchemes(Schems obj1, bool CloseForm = true)   /* For Edit Entry */
+        public frmSchemes(Schems scheme, bool CloseForm = true)   /* For Edit Entry */
         {
             InitializeComponent();
 
             IsEdit = true;
-            obj = obj1;
+            obj = scheme;
             isCloseForm = CloseForm;
 
             // Both product lists are filled before LoadItemDetails so that setting SelectedValue

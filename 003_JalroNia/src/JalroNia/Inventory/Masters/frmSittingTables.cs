@@ -57,14 +57,14 @@ namespace JalroNia.Inventory.Masters
 
         }
 
-        public frmSittingTables(IxdeNex.Masters.SittingTables obj1)
+        public frmSittingTables(IxdeNex.Masters.SittingTables sittingTables)
         {
             isEdit = false;
             TableID = 0;
             objTables = new IxdeNex.Masters.SittingTables();
             InitializeComponent();
             // This replaces the empty object built above with the table to edit.
-            objTables = obj1;
+            objTables = sittingTables;
             cbLocation.RefreshTableLocations();
             // This sets isEdit and shows pnlEdit over the prefix and range fields, so Save updates
             // this one table.

@@ -112,10 +112,10 @@ namespace JalroNia.Inventory.Transactions
 			{
 				if (InvTransMasterID > 0)
 				{
-					IxdeNex.Transaction.InvAccTransactions obj1 = new IxdeNex.Transaction.InvAccTransactions();
+					IxdeNex.Transaction.InvAccTransactions accTransactions = new IxdeNex.Transaction.InvAccTransactions();
 					// A closed date on or after the transaction's previous date blocks the delete.
 					// The comparison drops the time part of the closed date.
-					if (obj1.GetClosedDate("SALES").Date >= PrevTransDate)
+					if (accTransactions.GetClosedDate("SALES").Date >= PrevTransDate)
 					{
 						General.ShowMessageBox("Cant Delete Locked Date",
 										  "INVENTORY",

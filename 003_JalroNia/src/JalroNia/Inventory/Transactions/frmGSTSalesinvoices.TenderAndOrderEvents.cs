@@ -174,11 +174,11 @@ namespace JalroNia.Inventory.Transactions
                 // coupon. Example: 990 + 10 + 0.5 - 20 gives 980.5.
                 var ObjFrm = new frmTender((GrandTotal + AdditionalAmt + RoundAmt - CouponAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
                 DialogResult result = ObjFrm.ShowDialog(); // catch the result
-                string value1 = ObjFrm.ReturnValue1;  //values preserved after the dialog is closed
+                string tenderResult = ObjFrm.ReturnValue1;  //values preserved after the dialog is closed
 
                 // Only an explicit "TENDERED" return counts. Closing the dialog any other way
                 // stops the save.
-                if (value1 == "TENDERED")
+                if (tenderResult == "TENDERED")
                 {
                     return 1;
                 }

@@ -571,7 +571,7 @@ namespace JalroNia.Inventory.Transactions
                 // silently.
                 this.dgvInventory.Rows[RowToSave].Cells["Product"].Tag = this.cbProduct.SelectedValue.ToString();
                 this.dgvInventory.Rows[RowToSave].Cells["ProductBatchID"].Tag = this._ProductBatchID.ToString();
-                double num2 = 0.0;
+                double netValue = 0.0;
                 this.dgvInventory.Rows[RowToSave].Cells["Qty"].Value = this.txtQty.Text;
                 this.dgvInventory.Rows[RowToSave].Cells["Unit"].Value = this.cbUnit.Text;
                 this.dgvInventory.Rows[RowToSave].Cells["Unit"].Tag = this.cbUnit.SelectedValue.ToString();
@@ -584,8 +584,8 @@ namespace JalroNia.Inventory.Transactions
                 // Net value is rebuilt from gross and the rounded discount % label, so it can
                 // differ from gross minus discount in the last decimal. Example: gross 300,
                 // discount 1 gives 0.33 %, and 300 − 0.99 = 299.01, not 299.00.
-                num2 = ZenbeVia.General.Val(this.txtGross.Text) - ((ZenbeVia.General.Val(this.txtGross.Text) * ZenbeVia.General.Val(this.lblDiscPerc.Text)) / 100.0);
-                this.dgvInventory.Rows[RowToSave].Cells["NetValue"].Value = num2.ToString();
+                netValue = ZenbeVia.General.Val(this.txtGross.Text) - ((ZenbeVia.General.Val(this.txtGross.Text) * ZenbeVia.General.Val(this.lblDiscPerc.Text)) / 100.0);
+                this.dgvInventory.Rows[RowToSave].Cells["NetValue"].Value = netValue.ToString();
                 this.dgvInventory.Rows[RowToSave].Cells["Total"].Value = this.lblTotal.Text;
                 this.dgvInventory.Rows[RowToSave].Cells["RemoveCol"].Value = "Remove";
                 // Moves to the row below the one just written. On the last row this throws, and

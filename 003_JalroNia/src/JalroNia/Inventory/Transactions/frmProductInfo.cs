@@ -143,35 +143,35 @@ namespace JalroNia.Inventory.Transactions
                         // PP, leaves the panel hidden while the product fields above stay filled.
                         try
                         {
-                            double num2 = 0.0;
-                            num2 = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(this.BatchID, this.PriceCategoryID, this.UnitId);
-                            double num3 = 0.0;
-                            num3 = new IxdeNex.Masters.Products().GetProductPriceCategoryPurchasePrice(this.BatchID, this.PriceCategoryID, this.UnitId);
+                            double categorySalesPrice = 0.0;
+                            categorySalesPrice = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(this.BatchID, this.PriceCategoryID, this.UnitId);
+                            double categoryPurchasePrice = 0.0;
+                            categoryPurchasePrice = new IxdeNex.Masters.Products().GetProductPriceCategoryPurchasePrice(this.BatchID, this.PriceCategoryID, this.UnitId);
                             object[,] objArray2 = new object[,] { { "@BranchID", General.BRANCHID }, { "@BatchID", this.BatchID }, { "@UnitID", this.UnitId } };
                             // This overwrites ds; from here on Tables[0] is the unit price result,
                             // not the product row, so any later read of product columns must come
                             // before this line.
                             this.ds = DB.ExecuteQuery_SP(Convert.ToString("PInv_spGetProductUnitPriceDetails"), objArray2);
-                            double num4 = 0.0;
-                            num4 = Convert.ToDouble(this.ds.Tables[0].Rows[0]["SP"].ToString());
+                            double salesPrice = 0.0;
+                            salesPrice = Convert.ToDouble(this.ds.Tables[0].Rows[0]["SP"].ToString());
                             // A price-category price greater than zero wins over the unit's own
                             // SP; zero or negative falls back to it. Example: category 0 and SP
                             // 12.5 shows 12.5; category 11 shows 11.
-                            if (num2 > 0.0)
+                            if (categorySalesPrice > 0.0)
                             {
-                                num4 = num2;
+                                salesPrice = categorySalesPrice;
                             }
-                            double num5 = 0.0;
-                            num5 = Convert.ToDouble(this.ds.Tables[0].Rows[0]["PP"].ToString());
+                            double purchasePrice = 0.0;
+                            purchasePrice = Convert.ToDouble(this.ds.Tables[0].Rows[0]["PP"].ToString());
                             // Same rule for the purchase price against the unit's PP.
-                            if (num3 > 0.0)
+                            if (categoryPurchasePrice > 0.0)
                             {
-                                num5 = num3;
+                                purchasePrice = categoryPurchasePrice;
                             }
                             this.pnlOtherUnitPrice.Visible = true;
                             this.lblUnitName.Text = this.UnitName + " Price";
-                            this.lblOtherUnitPPrice.Text = num5.ToString();
-                            this.lblOtherUnitSPrice.Text = num4.ToString();
+                            this.lblOtherUnitPPrice.Text = purchasePrice.ToString();
+                            this.lblOtherUnitSPrice.Text = salesPrice.ToString();
                         }
                         catch (Exception)
                         {

@@ -282,8 +282,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The edit-mode string is read as "when;who;remarks"; fewer than three parts would
                 // throw here.
-                string[] str1 = str.Split(';');
-                ZenbeVia.General.ShowMessageBox("Saved for edit by " + str1[1] + "\non " + str1[0] +" with remarks : " + str1[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                string[] editParts = str.Split(';');
+                ZenbeVia.General.ShowMessageBox("Saved for edit by " + editParts[1] + "\non " + editParts[0] +" with remarks : " + editParts[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -376,8 +376,8 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                string[] str1 = str.Split(';');
-                ZenbeVia.General.ShowMessageBox("Saved for edit by " + str1[1] + "\non " + str1[0] + " with remarks : " + str1[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                string[] editParts = str.Split(';');
+                ZenbeVia.General.ShowMessageBox("Saved for edit by " + editParts[1] + "\non " + editParts[0] + " with remarks : " + editParts[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 

@@ -26,23 +26,23 @@ namespace JalroNia.Inventory.Transactions
             // Net amount comes from the grid footer summaries, so these reads only hold current
             // values after the grid has run its auto-summary. DeleteRow turns the summary on for
             // that reason before calling this method.
-            double val = (double)General.Val(this.dgvInventory.GetSummaryValue(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-932488315 ^ 932485744)));
-            double num = (double)General.Val(this.dgvInventory.GetSummaryValue(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-764925300 ^ 764925431)));
-            double num2 = (double)General.Val(this.dgvInventory.GetSummaryValue(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-943309802 - 897154354) ^ -1840480006)));
+            double grossAmount = (double)General.Val(this.dgvInventory.GetSummaryValue(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-932488315 ^ 932485744)));
+            double netAmount = (double)General.Val(this.dgvInventory.GetSummaryValue(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-764925300 ^ 764925431)));
+            double taxAmount = (double)General.Val(this.dgvInventory.GetSummaryValue(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-943309802 - 897154354) ^ -1840480006)));
             // The footer net total can drift from gross plus tax when each row was rounded
             // separately. When it does, net is rebuilt from the two totals. For example, gross 100
             // and tax 5 with a footer net of 104.99 gives a net of 105.
-            if (val + num2 != num)
+            if (grossAmount + taxAmount != netAmount)
             {
-                num = Math.Round(val + num2, Settings.MainSettings.decimalPoints);
+                netAmount = Math.Round(grossAmount + taxAmount, Settings.MainSettings.decimalPoints);
             }
-			double num3 = (double)General.Val(this.txtBillDiscount.Text);
-            double num4 = (double)General.Val(this.txtAdditionalAmount.Text);
-            this.lblTotTax.Text = num2.ToString(General.GetNumericFormat());
-            this.txtNetAmount.Text = num.ToString(General.GetNumericFormat());
+			double billDiscount = (double)General.Val(this.txtBillDiscount.Text);
+            double additionalAmount = (double)General.Val(this.txtAdditionalAmount.Text);
+            this.lblTotTax.Text = taxAmount.ToString(General.GetNumericFormat());
+            this.txtNetAmount.Text = netAmount.ToString(General.GetNumericFormat());
             // Grand total is net plus extra charges minus bill discount. For example, 105 + 10 - 3
             // = 112. Both text boxes go through General.Val before this point.
-            double val2 = num + num4 - num3;
+            double grandTotal = netAmount + additionalAmount - billDiscount;
             if (this.chkRound.Checked)
             {
                 try
@@ -51,10 +51,10 @@ namespace JalroNia.Inventory.Transactions
                     // So 112.4 gives -0.4 and 112.6 gives +0.4. Math.Round without a
                     // MidpointRounding uses round-half-to-even, so 112.5 becomes 112 and 113.5
                     // becomes 114.
-                    this.txtRoundAmt.Text = (Math.Round(Math.Round(val2, 0) - val2, 3)).ToString(General.GetNumericFormat());
-                    // The grand total label shows the rounded figure. val2 itself stays unrounded
+                    this.txtRoundAmt.Text = (Math.Round(Math.Round(grandTotal, 0) - grandTotal, 3)).ToString(General.GetNumericFormat());
+                    // The grand total label shows the rounded figure. grandTotal itself stays unrounded
                     // and is reused below.
-                    this.lblGrandTotal.Text = (Math.Round(val2, 0)).ToString(General.GetNumericFormat());
+                    this.lblGrandTotal.Text = (Math.Round(grandTotal, 0)).ToString(General.GetNumericFormat());
                 }
                 catch (Exception)
                 {
@@ -65,14 +65,14 @@ namespace JalroNia.Inventory.Transactions
                 // With rounding off, the round amount box is reset and the raw total is shown as
                 // it is.
                 this.txtRoundAmt.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-291697380 ^ -291698226);
-                this.lblGrandTotal.Text = val2.ToString(General.GetNumericFormat());
+                this.lblGrandTotal.Text = grandTotal.ToString(General.GetNumericFormat());
             }
             // The foreign-currency total is only computed while its label is shown and the rate is
             // positive. That avoids dividing by zero or a negative rate. It divides the unrounded
             // total, so 420 at a rate of 3.75 gives 112.
             if (this.lblGrandTotalFC.Visible && General.Val(this.txtExchangeRate.Text) > 0.0)
             {
-                this.lblGrandTotalFC.Text = (val2 / General.Val(this.txtExchangeRate.Text)).ToString(General.GetNumericFormat());
+                this.lblGrandTotalFC.Text = (grandTotal / General.Val(this.txtExchangeRate.Text)).ToString(General.GetNumericFormat());
             }
         }
 

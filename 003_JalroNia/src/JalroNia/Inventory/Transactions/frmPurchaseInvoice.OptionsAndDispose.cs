@@ -67,32 +67,32 @@ namespace JalroNia.Inventory.Transactions
 			try
 			{
 				int firstFreeRow = dgvInventory.FirstFreeRow;
-				double num = 0.0;
-				double num2 = 0.0;
-				double num3 = 0.0;
-				double num4 = 0.0;
-				double num5 = 0.0;
-				double num6 = 0.0;
-				num = ZenbeVia.General.Val(txtBillDiscount.Text);
+				double billDiscount = 0.0;
+				double totalAmount = 0.0;
+				double rowAmount = 0.0;
+				double rowShare = 0.0;
+				double rowDiscount = 0.0;
+				double discountPercent = 0.0;
+				billDiscount = ZenbeVia.General.Val(txtBillDiscount.Text);
 				// The bill discount is cleared once read, so it is not counted again on top of the
 				// row discounts.
 				txtBillDiscount.Text = "0.00";
-				num2 = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colAmount"));
+				totalAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colAmount"));
 				// Each row's discount is its share of the bill discount, stored as a percentage of
 				// that row's amount. Example: bill discount 50, total 1000, row 200 gives share
 				// 20%, row discount 10, so colDiscount 5. Since this reduces to bill discount /
 				// total * 100, every row gets the same percentage.
 				for (int i = 0; i < firstFreeRow; i++)
 				{
-					num3 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colAmount"].FormattedValue);
-					if (num3 == 0.0 || num2 == 0.0)
+					rowAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["colAmount"].FormattedValue);
+					if (rowAmount == 0.0 || totalAmount == 0.0)
 					{
 						continue;
 					}
-					num4 = num3 / num2 * 100.0;
-					num5 = num * num4 / 100.0;
-					num6 = num5 / num3 * 100.0;
-					dgvInventory.Rows[i].Cells["colDiscount"].Value = num6;
+					rowShare = rowAmount / totalAmount * 100.0;
+					rowDiscount = billDiscount * rowShare / 100.0;
+					discountPercent = rowDiscount / rowAmount * 100.0;
+					dgvInventory.Rows[i].Cells["colDiscount"].Value = discountPercent;
 					CalculateRowAmount(i);
 				}
 			}

@@ -481,9 +481,9 @@ namespace JalroNia.Inventory.Transactions
                     // Every size from SizeFrom to SizeTo in Step increments gets a row. Each pass
                     // appends one empty row, so the grid always ends with one row whose LastBoard
                     // is null. From 10 to 20 by 2 gives 6 filled rows.
-                    for (int i3 = SizeFrom; i3 <= SizeTo; i3 += Step)
+                    for (int boardSize = SizeFrom; boardSize <= SizeTo; boardSize += Step)
                     {
-                        dgvSize.Rows[rowNo].Cells["LastBoard"].Value = Convert.ToString(i3);
+                        dgvSize.Rows[rowNo].Cells["LastBoard"].Value = Convert.ToString(boardSize);
                         dgvSize.Rows[rowNo].Cells["boardnameNew"].Value = dgvInventory.CurrentRow.Cells["Description"].Value.ToString();
                         dgvSize.Rows[rowNo].Cells["Rate_New"].Value = Rate.ToString();
                         if (dblRate > 0.0)

@@ -227,9 +227,9 @@ namespace JalroNia.Inventory.Transactions
                         // 5 recalculate rows 2, 3 and 4.
                         if (currentRowIndex != dgvInventory.FirstFreeRow)
                         {
-                            int num = currentRowIndex;
-                            int num2 = dgvInventory.FirstFreeRow - 1;
-                            for (int i = num; i <= num2; i = checked(i + 1))
+                            int fromRow = currentRowIndex;
+                            int lastFilledRow = dgvInventory.FirstFreeRow - 1;
+                            for (int i = fromRow; i <= lastFilledRow; i = checked(i + 1))
                             {
                                 CalculateRowAmount(i);
                             }
@@ -253,13 +253,13 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentRow.Cells["UnitID"].Value = nextUnitID;
                             dgvInventory.CurrentRow.Cells["Size"].Value = cbProductUnits.UnitName;
                             dgvInventory.CurrentRow.Cells["UnitPrice"].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
-                            double num3 = 0.0;
-                            num3 = new Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value));
+                            double priceCategoryRate = 0.0;
+                            priceCategoryRate = new Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value));
                             // A category price of 0 counts as none. The standard unit price then
                             // stays, and NetRate and DiscPercent keep their old values.
-                            if (num3 != 0.0)
+                            if (priceCategoryRate != 0.0)
                             {
-                                dgvInventory.CurrentRow.Cells["NetRate"].Value = num3;
+                                dgvInventory.CurrentRow.Cells["NetRate"].Value = priceCategoryRate;
                                 double propductBatchDiscount = 0.0;
                                 propductBatchDiscount = new Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value));
                                 dgvInventory.CurrentRow.Cells["DiscPercent"].Value = propductBatchDiscount;
@@ -334,8 +334,8 @@ namespace JalroNia.Inventory.Transactions
                                             General.BRANCHID
                                         }
                                         };
-                                        int num21 = Convert.ToInt32(DB.ExecuteScalar_SP("sp_ProductFlavourApplicable", pARAMS));
-                                        if (num21 > 0)
+                                        int flavourCount = Convert.ToInt32(DB.ExecuteScalar_SP("sp_ProductFlavourApplicable", pARAMS));
+                                        if (flavourCount > 0)
                                         {
                                             string frmCaption2 = dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString();
                                             new frmSelectFlavor(ref dgvInventory, Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].FormattedValue), frmCaption2);
@@ -358,17 +358,17 @@ namespace JalroNia.Inventory.Transactions
                                     }
                                     if (dgvProduct.Rows.Count > 0)
                                     {
-                                        long num7 = 0L;
-                                        int num8 = 0;
-                                        num8 = ((dgvProduct.CurrentRow != null) ? dgvProduct.CurrentRow.Index : 0);
-                                        string value = dgvProduct.Rows[num8].Cells["Desc"].Value.ToString();
+                                        long autoNumber = 0L;
+                                        int productRow = 0;
+                                        productRow = ((dgvProduct.CurrentRow != null) ? dgvProduct.CurrentRow.Index : 0);
+                                        string value = dgvProduct.Rows[productRow].Cells["Desc"].Value.ToString();
                                         txtData.Text = value;
-                                        dgvInventory.CurrentRow.Cells["ProductID"].Value = dgvProduct.Rows[num8].Cells["ID"].Value;
-                                        dgvInventory.CurrentRow.Cells["ProductCode"].Value = dgvProduct.Rows[num8].Cells["Code"].Value;
+                                        dgvInventory.CurrentRow.Cells["ProductID"].Value = dgvProduct.Rows[productRow].Cells["ID"].Value;
+                                        dgvInventory.CurrentRow.Cells["ProductCode"].Value = dgvProduct.Rows[productRow].Cells["Code"].Value;
                                         // Batches are loaded by the row's AutoNumber, not by the
                                         // ID just written to ProductID.
-                                        num7 = Convert.ToInt64(dgvProduct.Rows[num8].Cells["AutoNumber"].Value);
-                                        LoadProductBatchGrid(num7);
+                                        autoNumber = Convert.ToInt64(dgvProduct.Rows[productRow].Cells["AutoNumber"].Value);
+                                        LoadProductBatchGrid(autoNumber);
                                         dgvInventory.CurrentRow.Cells["Details"].Value = value;
                                         if (dgvProductBatches.Rows.Count > 0)
                                         {
@@ -389,10 +389,10 @@ namespace JalroNia.Inventory.Transactions
                                     // From Qty, Return goes to the next visible column after it.
                                     // If there is none, it goes to the first writable column of
                                     // the next row.
-                                    int num5 = dgvInventory.GetNextVisibleColumn("17", dgvInventory.CurrentCell.ColumnIndex);
-                                    if (num5 != -1)
+                                    int nextColumn = dgvInventory.GetNextVisibleColumn("17", dgvInventory.CurrentCell.ColumnIndex);
+                                    if (nextColumn != -1)
                                     {
-                                        dgvInventory.CurrentCell = dgvInventory[num5, dgvInventory.CurrentCell.RowIndex];
+                                        dgvInventory.CurrentCell = dgvInventory[nextColumn, dgvInventory.CurrentCell.RowIndex];
                                     }
                                     else
                                     {

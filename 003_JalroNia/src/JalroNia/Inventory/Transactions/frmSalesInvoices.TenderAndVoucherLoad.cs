@@ -419,7 +419,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 double total = General.Val(dgvInventory.GetSummaryValue("TOTAM"));
-                double value1 = General.Val(txtBillDiscount.Text);
+                double billDiscount = General.Val(txtBillDiscount.Text);
                 double discPerc;
                 // A zero total would divide to infinity or NaN, so the percentage falls back to
                 // zero.
@@ -428,7 +428,7 @@ namespace JalroNia.Inventory.Transactions
                     // Percentage is taken against the grid's TOTAM summary, not the net amount
                     // used by the percentage box, so a round trip between the two boxes can drift.
                     // Example: discount 50 on a total of 1000 gives 5.
-                    discPerc = (value1 / total) * 100;
+                    discPerc = (billDiscount / total) * 100;
                 }
                 else
                 {

@@ -52,30 +52,30 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 		{
 			try
 			{
-				string text = null;
-				string text2 = null;
-				string text3 = null;
-				string text4 = null;
-				long num = 0L;
-				long num2 = 0L;
-				num = Convert.ToInt64(dgvReport.CurrentRow.Cells[StringResources.Get(-1732983121 ^ -1732968667)].FormattedValue.ToString());
-				text3 = dgvReport.CurrentRow.Cells[StringResources.Get(163805408 ^ 163820542)].FormattedValue.ToString();
-				text4 = dgvReport.CurrentRow.Cells[StringResources.Get(-688305429 << 5 ^ -551014124)].FormattedValue.ToString();
-				text = dgvReport.CurrentRow.Cells[StringResources.Get(-1799312288 ^ 640008626 ^ -1293592660)].FormattedValue.ToString();
-				text2 = dgvReport.CurrentRow.Cells[StringResources.Get(-1709479544 ^ -1709485292)].FormattedValue.ToString();
-				// The cell text is appended to a fixed prefix before parsing. The combined string
+				string voucherPrefix = null;
+				string voucherNumber = null;
+				string voucherType = null;
+				string voucherForm = null;
+				long masterId = 0L;
+				long financialYearId = 0L;
+				masterId = Convert.ToInt64(dgvReport.CurrentRow.Cells[StringResources.Get(-1732983121 ^ -1732968667)].FormattedValue.ToString());
+				voucherType = dgvReport.CurrentRow.Cells[StringResources.Get(163805408 ^ 163820542)].FormattedValue.ToString();
+				voucherForm = dgvReport.CurrentRow.Cells[StringResources.Get(-688305429 << 5 ^ -551014124)].FormattedValue.ToString();
+				voucherPrefix = dgvReport.CurrentRow.Cells[StringResources.Get(-1799312288 ^ 640008626 ^ -1293592660)].FormattedValue.ToString();
+				voucherNumber = dgvReport.CurrentRow.Cells[StringResources.Get(-1709479544 ^ -1709485292)].FormattedValue.ToString();
+				// The cell voucherPrefix is appended to a fixed prefix before parsing. The combined string
 				// must still parse as an Int64.
-				num2 = Convert.ToInt64(StringResources.Get(1388102321 ^ 1388103171) + dgvReport.CurrentRow.Cells[StringResources.Get(-479540206 ^ 1938327752 ^ -1864179414)].FormattedValue.ToString());
+				financialYearId = Convert.ToInt64(StringResources.Get(1388102321 ^ 1388103171) + dgvReport.CurrentRow.Cells[StringResources.Get(-479540206 ^ 1938327752 ^ -1864179414)].FormattedValue.ToString());
 				// A voucher opens only when the voucher number evaluates above zero.
-				if (ZenbeVia.General.Val(text2) > 0.0)
+				if (ZenbeVia.General.Val(voucherNumber) > 0.0)
 				{
 					TransactionInvoker transactionInvoker = new TransactionInvoker();
-					transactionInvoker.VoucherForm = text4;
-					transactionInvoker.VoucherPrefix = text;
-					transactionInvoker.VoucherType = text3;
-					transactionInvoker.FinancialYearID = num2;
-					transactionInvoker.TransactionMasterID = num;
-					transactionInvoker.VoucherNumber = Convert.ToInt64(text2);
+					transactionInvoker.VoucherForm = voucherForm;
+					transactionInvoker.VoucherPrefix = voucherPrefix;
+					transactionInvoker.VoucherType = voucherType;
+					transactionInvoker.FinancialYearID = financialYearId;
+					transactionInvoker.TransactionMasterID = masterId;
+					transactionInvoker.VoucherNumber = Convert.ToInt64(voucherNumber);
 					transactionInvoker.ShowTransactionForm();
 				}
 			}
