@@ -15,27 +15,27 @@ namespace PelneTo
 		/// </summary>
 		private decimal GetTotQtyofParticularItem(int ProductBatchID, int UnitID, int RowNumber, int TotalRows)
 		{
-			decimal num2 = default(decimal);
-			int num = RowNumber;
+			decimal totalQty = default(decimal);
+			int rowIndex = RowNumber;
 			// The bound is inclusive, so TotalRows must be the last row index, not a row count.
-			while (num <= TotalRows)
+			while (rowIndex <= TotalRows)
 			{
 				// Rows match on the displayed text of cell 2, so the batch ID must appear there
 				// exactly as int.ToString() writes it.
-				if (ProductBatchID.ToString() == dgvInventory.Rows[num].Cells[2].FormattedValue.ToString())
+				if (ProductBatchID.ToString() == dgvInventory.Rows[rowIndex].Cells[2].FormattedValue.ToString())
 				{
-					decimal num3 = General.ValDecimal(dgvInventory.Rows[num].Cells[3].FormattedValue);
-					decimal d = General.ValDecimal(dgvInventory.Rows[num].Cells[1].Tag);
+					decimal rowQty = General.ValDecimal(dgvInventory.Rows[rowIndex].Cells[3].FormattedValue);
+					decimal d = General.ValDecimal(dgvInventory.Rows[rowIndex].Cells[1].Tag);
 					// Cells[1].Tag is taken off the entered quantity before converting to base
 					// units. For example, quantity 5, tag 2 and unit quantity 12 add 36.
-					num3 -= d;
-					double productUnitQty = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[num].Cells[0].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[num].Cells[5].Value.ToString()));
-					num3 *= (decimal)productUnitQty;
-					num2 += num3;
+					rowQty -= d;
+					double productUnitQty = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[rowIndex].Cells[0].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[rowIndex].Cells[5].Value.ToString()));
+					rowQty *= (decimal)productUnitQty;
+					totalQty += rowQty;
 				}
-				num++;
+				rowIndex++;
 			}
-			return num2;
+			return totalQty;
 		}
 
 		private void DisableQtyChange(bool IsEnable)
@@ -57,8 +57,7 @@ namespace PelneTo
             CalculateTotal();
             // The cash labels and totals update even when validation fails. The pole display and
             // save run only when it passes.
-            bool flag = Validate();
-            if (flag)
+            if (Validate())
             {
                 General.ShowPoleDisplay("Total: " + lblGrandTotal.Text, "Change: " + lblFinalBalance.Text);
                 // Any non-empty sync status blocks the sale before a transaction is opened.
@@ -71,20 +70,17 @@ namespace PelneTo
                 // The transaction starts after the backup check, so no transaction is open when
                 // that check returns. Every branch below either commits or rolls back.
                 DB.BeginTrans("");
-                bool flag2 = !isEdit;
-                if (flag2)
+                if (!isEdit)
                 {
                     long invoiceVoucherID = Save();
                     InvMasterIDForReprint = invoiceVoucherID;
                     // A new sale counts as saved only when Save returns an ID above 1. The edit
                     // path below accepts any ID above 0.
-                    bool flag3 = invoiceVoucherID > 1L;
-                    if (flag3)
+                    if (invoiceVoucherID > 1L)
                     {
                         // Everything after a successful commit runs outside the transaction. A
                         // failure in SMS, logging or approvals cannot undo the saved sale.
-                        bool flag4 = DB.CommitTrans();
-                        if (flag4)
+                        if (DB.CommitTrans())
                         {
                             string vchrNumber = "";
                             string prefixWithVen = new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(invoiceVoucherID, ref vchrNumber);
@@ -95,8 +91,7 @@ namespace PelneTo
                                 SendSMS(vchrNumber);
                                 // The loyalty SMS goes only when SMS is on and points added plus
                                 // points redeemed is above zero.
-                                bool flag5 = General.Val(lblAddPrvAmount.Text) + General.Val(txtRedeem.Text) > 0.0;
-                                if (flag5)
+                                if (General.Val(lblAddPrvAmount.Text) + General.Val(txtRedeem.Text) > 0.0)
                                 {
                                     SendPrivilegePointSMS(vchrNumber);
                                 }
@@ -108,8 +103,7 @@ namespace PelneTo
                                 bool setAuthorizationinSales = ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales;
                                 if (setAuthorizationinSales)
                                 {
-                                    bool flag6 = General.Val(lblBillDiscount.Text) > 0.0;
-                                    if (flag6)
+                                    if (General.Val(lblBillDiscount.Text) > 0.0)
                                     {
                                         // @ComputerName carries the voucher key, not a machine
                                         // name: type, form type and prefix plus number, joined by
@@ -168,8 +162,7 @@ namespace PelneTo
                                     // Credit-sale approval uses the same stored procedure as
                                     // discount approval, with the authorising user as employee. It
                                     // is written only when that user ID is positive.
-                                    bool flag7 = General.Val(CreditSaleAuthorizedUserID) > 0.0;
-                                    if (flag7)
+                                    if (General.Val(CreditSaleAuthorizedUserID) > 0.0)
                                     {
                                         object[,] param = new object[,]
                                             {
@@ -219,8 +212,7 @@ namespace PelneTo
                             }
                             // The credit note is marked invoiced only when both its amount and the
                             // return voucher number are positive.
-                            bool flag8 = General.Val(lblCRNAmount.Text) > 0.0 && General.Val(txtSRVchrNo.Text) > 0.0;
-                            if (flag8)
+                            if (General.Val(lblCRNAmount.Text) > 0.0 && General.Val(txtSRVchrNo.Text) > 0.0)
                             {
                                 SetCreditNoteInvoiced();
                             }
@@ -228,11 +220,9 @@ namespace PelneTo
                                 PrintVoucher(invoiceVoucherID, false);
                             // When auto-print is off, the cashier is asked instead. No is the
                             // default button.
-                            bool flag9 = !chkPrintAfterSave.Checked;
-                            if (flag9)
+                            if (!chkPrintAfterSave.Checked)
                             {
-                                bool flag10 = General.ShowMessageBox("Do you Want to Print Invoice?", "Invoice Print", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes;
-                                if (flag10)
+                                if (General.ShowMessageBox("Do you Want to Print Invoice?", "Invoice Print", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                                 {
                                     PrintVoucher(invoiceVoucherID, false);
                                 }
@@ -259,8 +249,7 @@ namespace PelneTo
                         else
                         {
                             DB.RollbackTrans();
-                            bool flag11 = Msg == "";
-                            if (flag11)
+                            if (Msg == "")
                             {
                                 // This default applies only when Save left Msg empty. The edit
                                 // path shows Msg as it is.
@@ -272,8 +261,7 @@ namespace PelneTo
                     else
                     {
                         DB.RollbackTrans();
-                        bool flag12 = Msg == "";
-                        if (flag12)
+                        if (Msg == "")
                         {
                             Msg = "Save Fail .. ";
                         }
@@ -283,17 +271,14 @@ namespace PelneTo
                 else
                 {
                     long invoiceVoucherID2 = Save();
-                    bool flag13 = invoiceVoucherID2 > 0L;
-                    if (flag13)
+                    if (invoiceVoucherID2 > 0L)
                     {
-                        bool flag14 = DB.CommitTrans();
-                        if (flag14)
+                        if (DB.CommitTrans())
                         {
                             // The edit log builds the voucher key from the on-screen labels rather
                             // than looking it up.
                             General.SaveUserActions("Voucher Number: " + VOUCHERTYPE + "-" + FORMTYPE + "-" + lblVchrPrefix.Text + lblVoucherNum.Text, "Update", FormCode, "");
-                            bool flag15 = chkPrintAfterSave.Checked;
-                            if (flag15)
+                            if (chkPrintAfterSave.Checked)
                                 PrintVoucher(invoiceVoucherID2, false);
                             Activate();
                             BringToFront();
@@ -335,15 +320,13 @@ namespace PelneTo
 				briterelSMS.BillNumber = VoucherNumber;
 				briterelSMS.Bill_Amount = lblGrandTotal.Text;
 				briterelSMS.TransactionDate = dtpTransDate.Value.Date.ToShortDateString();
-				bool flag = VOUCHERTYPE == "SALES";
-				if (flag)
+				if (VOUCHERTYPE == "SALES")
 				{
 					briterelSMS.PrevilegePointAdded = lblAddPrvAmount.Text;
 				}
 				else
 				{
-					bool flag2 = VOUCHERTYPE == "SALES RETURN";
-					if (flag2)
+					if (VOUCHERTYPE == "SALES RETURN")
 					{
 						// A "-" is prefixed, then the absolute value is negated, so the added
 						// points are sent as zero or negative. For example, "12.5" becomes -12.5.
@@ -377,15 +360,13 @@ namespace PelneTo
 				briterelSMS.BillNumber = VoucherNumber;
 				briterelSMS.Bill_Amount = lblGrandTotal.Text;
 				briterelSMS.TransactionDate = dtpTransDate.Value.Date.ToShortDateString();
-				bool flag = VOUCHERTYPE == "SALES";
-				if (flag)
+				if (VOUCHERTYPE == "SALES")
 				{
 					briterelSMS.PrevilegePointAdded = lblAddPrvAmount.Text;
 				}
 				else
 				{
-					bool flag2 = VOUCHERTYPE == "SALES RETURN";
-					if (flag2)
+					if (VOUCHERTYPE == "SALES RETURN")
 					{
 						briterelSMS.PrevilegePointAdded = (-1.0 * Math.Abs(Convert.ToDouble("-" + lblAddPrvAmount.Text))).ToString();
 					}
@@ -444,11 +425,9 @@ namespace PelneTo
 			{
 				// A bill counts as unsaved when the grand total is positive or the grid holds at
 				// least one filled row.
-				bool flag = General.Val(lblGrandTotal.Text) > 0.0 || dgvInventory.FirstFreeRow > 0;
-				if (flag)
+				if (General.Val(lblGrandTotal.Text) > 0.0 || dgvInventory.FirstFreeRow > 0)
 				{
-					bool flag2 = General.ShowMessageBox("There are some Unsaved Transaction(s)... Are You Sure to Load Old Transactions?", "Briterel", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes;
-					if (flag2)
+					if (General.ShowMessageBox("There are some Unsaved Transaction(s)... Are You Sure to Load Old Transactions?", "Briterel", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
 					{
 						// Even after the cashier confirms, discarding still needs approval when
 						// sales authorisation is on.
@@ -459,8 +438,7 @@ namespace PelneTo
 							string authMsg = "Discount : " + lblGrandTotal.Text.ToString();
 							frmAuthorisations frmAuthorisations = new frmAuthorisations(this, authMsg, "Discount");
 							frmAuthorisations.ShowDialog();
-							bool flag3 = !IsAuthorised;
-							if (flag3)
+							if (!IsAuthorised)
 							{
 								// Returning true means loading an old voucher is blocked.
 								return true;
@@ -482,8 +460,7 @@ namespace PelneTo
 			if (!flag)
 			{
 				// The voucher number never drops below 1. At 1 the same voucher is reloaded.
-				bool flag2 = Convert.ToInt64(lblVoucherNum.Text) >= 2L;
-				if (flag2)
+				if (Convert.ToInt64(lblVoucherNum.Text) >= 2L)
 				{
 					lblVoucherNum.Text = (Convert.ToInt64(lblVoucherNum.Text) - 1L).ToString();
 				}

@@ -319,8 +319,7 @@ namespace ValvoLio
 		{
 			// A form size of 0 or less sends no form-length code, and Print then ejects with blank
 			// lines instead of a form feed.
-			bool flag = this._FormSize > 0.0;
-			if (flag)
+			if (this._FormSize > 0.0)
 			{
 				// The length goes out as a single character after ESC C, so the rounded size must
 				// fit one character code; for example 66.4 becomes 66.
@@ -335,8 +334,7 @@ namespace ValvoLio
 
 		private void InitPrinter(bool reset = false)
 		{
-			bool flag = reset;
-			if (flag)
+			if (reset)
 			{
 				// The reset code is sent only when asked; every constructor passes false.
 				this.myStreamWriter.Write(Strings.Chr(27).ToString() + "@");
@@ -351,8 +349,7 @@ namespace ValvoLio
 		/// </summary>
 		public void Write(string TextString, int LeftPos = 0)
 		{
-			bool flag = LeftPos > this.Left;
-			if (flag)
+			if (LeftPos > this.Left)
 			{
 				this.myStreamWriter.Write(Strings.Space(checked(LeftPos - this.Left)));
 				this.Left = LeftPos;
@@ -373,8 +370,7 @@ namespace ValvoLio
 		/// </summary>
 		public void WriteLine(string TextString, int LeftPos = 0)
 		{
-			bool flag = LeftPos > this.Left;
-			if (flag)
+			if (LeftPos > this.Left)
 			{
 				this.myStreamWriter.Write(Strings.Space(checked(LeftPos - this.Left)));
 			}

@@ -58,8 +58,7 @@ namespace JalroNia.Accounts.GridviewReports
 				string txt = "" + this.dgvReport.Rows[e.RowIndex].Cells["LedgerID"].Value;
 				long ledgerId;
 				long.TryParse(txt, out ledgerId);
-				bool flag=ledgerId > 0L;
-				if (flag)
+				if (ledgerId > 0L)
 				{
 					frmAccGroupMonthwiseRpt rpt = new frmAccGroupMonthwiseRpt();
 					rpt.ledgerID = Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["LedgerID"].Value);
@@ -206,8 +205,7 @@ namespace JalroNia.Accounts.GridviewReports
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
