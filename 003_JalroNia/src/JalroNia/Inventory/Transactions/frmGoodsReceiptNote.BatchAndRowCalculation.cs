@@ -245,7 +245,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                double num9;
+                double netAmount;
                 // Rows with no value in the key cell are skipped, whether it is null or the
                 // empty-string literal.
                 if (this.dgvInventory.CurrentRow.Cells[BusyIndicator.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(606)].Value == null)
@@ -256,56 +256,56 @@ namespace JalroNia.Inventory.Transactions
                 {
                     return;
                 }
-                double num = General.Val(this.dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
-                double num2 = General.Val(this.dgvInventory.CurrentRow.Cells["Rate"].FormattedValue.ToString());
-                double item = General.Round(num * num2, 5);
-                double num4 = General.Val(this.dgvInventory.CurrentRow.Cells["Discount_Amount"].FormattedValue.ToString());
-                double num5 = General.Val(this.dgvInventory.CurrentRow.Cells["Discount_Percent"].FormattedValue.ToString());
-                double num7 = 0.0;
+                double qty = General.Val(this.dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
+                double rate = General.Val(this.dgvInventory.CurrentRow.Cells["Rate"].FormattedValue.ToString());
+                double grossAmount = General.Round(qty * rate, 5);
+                double discountAmount = General.Val(this.dgvInventory.CurrentRow.Cells["Discount_Amount"].FormattedValue.ToString());
+                double discountPercent = General.Val(this.dgvInventory.CurrentRow.Cells["Discount_Percent"].FormattedValue.ToString());
+                double taxAmount = 0.0;
                 // The discount percent drives the amount unless the user is editing
                 // Discount_Amount. For example, Qty 10 at Rate 50 gives 500, and 10% of that is
                 // 50.
-                if ((num5 > 0.0) && (this.dgvInventory.Columns[this.dgvInventory.CurrentCell.ColumnIndex].Name != "Discount_Amount"))
+                if ((discountPercent > 0.0) && (this.dgvInventory.Columns[this.dgvInventory.CurrentCell.ColumnIndex].Name != "Discount_Amount"))
                 {
-                    if (((num5 * item) / 100.0) != num4)
+                    if (((discountPercent * grossAmount) / 100.0) != discountAmount)
                     {
-                        num4 = General.Round(((num5 * item) / 100.0), 5);
+                        discountAmount = General.Round(((discountPercent * grossAmount) / 100.0), 5);
                     }
                 }
                 // While Discount_Amount is being edited, the percent is derived back from the
                 // amount. For example, 50 off 500 gives 10%.
-                if ((num2 > 0.0) && (this.dgvInventory.Columns[this.dgvInventory.CurrentCell.ColumnIndex].Name == "Discount_Amount"))
+                if ((rate > 0.0) && (this.dgvInventory.Columns[this.dgvInventory.CurrentCell.ColumnIndex].Name == "Discount_Amount"))
                 {
-                    num5 = General.Round((double) ((100.0 * num4) / item), 5);
+                    discountPercent = General.Round((double) ((100.0 * discountAmount) / grossAmount), 5);
                 }
                 // For example, 500 - 50 = 450 before tax. At 5% tax that adds 22.5, giving a net
                 // of 472.5 before General.Round.
-                double num6 = item - num4;
-                this.dgvInventory.CurrentRow.Cells["Amount"].Value = General.GetFormattedValue(num6);
-                this.dgvInventory.CurrentRow.Cells["Discount_Percent"].Value = General.GetFormattedValue(num5);
-                this.dgvInventory.CurrentRow.Cells["Discount_Amount"].Value = General.GetFormattedValue(num4);
-                double num10 = General.Val(this.dgvInventory.CurrentRow.Cells["TaxPercent"].FormattedValue.ToString());
-                num7 = General.Round((double) ((num6 * num10) / 100.0), 4);
-                double num11 = 0.0;
+                double amount = grossAmount - discountAmount;
+                this.dgvInventory.CurrentRow.Cells["Amount"].Value = General.GetFormattedValue(amount);
+                this.dgvInventory.CurrentRow.Cells["Discount_Percent"].Value = General.GetFormattedValue(discountPercent);
+                this.dgvInventory.CurrentRow.Cells["Discount_Amount"].Value = General.GetFormattedValue(discountAmount);
+                double taxPercent = General.Val(this.dgvInventory.CurrentRow.Cells["TaxPercent"].FormattedValue.ToString());
+                taxAmount = General.Round((double) ((amount * taxPercent) / 100.0), 4);
+                double discountedRate = 0.0;
                 // Ex_Rate is the unit rate after the discount percent, with tax added on. For
                 // example, 50 less 10% is 45, plus 5% is 47.25.
-                num11 = General.Round(num2 - ((num2 * num5) / 100.0), 5);
-                double num12 = num11 + ((num11 * num10) / 100.0);
-                this.dgvInventory.CurrentRow.Cells["Ex_Rate"].Value = num12.ToString(General.GetNumericFormat());
-                this.dgvInventory.CurrentRow.Cells["Tax_Amount"].Value = General.GetFormattedValue(num7);
-                num9 = General.Round((double) (num6 + num7));
+                discountedRate = General.Round(rate - ((rate * discountPercent) / 100.0), 5);
+                double exRate = discountedRate + ((discountedRate * taxPercent) / 100.0);
+                this.dgvInventory.CurrentRow.Cells["Ex_Rate"].Value = exRate.ToString(General.GetNumericFormat());
+                this.dgvInventory.CurrentRow.Cells["Tax_Amount"].Value = General.GetFormattedValue(taxAmount);
+                netAmount = General.Round((double) (amount + taxAmount));
                 // PriceWithTax is filled with the gross quantity-times-rate figure, before both
                 // discount and tax.
-                this.dgvInventory.CurrentRow.Cells["PriceWithTax"].Value = General.GetFormattedValue(item);
-                this.dgvInventory.CurrentRow.Cells["NetAmount"].Value = num9.ToString(General.GetNumericFormat());
+                this.dgvInventory.CurrentRow.Cells["PriceWithTax"].Value = General.GetFormattedValue(grossAmount);
+                this.dgvInventory.CurrentRow.Cells["NetAmount"].Value = netAmount.ToString(General.GetNumericFormat());
                 this.CalculateMarginPerRow();
-                double num13 = General.Val(this.dgvInventory.CurrentRow.Cells[BusyIndicator.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(15988)].FormattedValue.ToString());
-                if (num13 > 0.0)
+                double salesPrice = General.Val(this.dgvInventory.CurrentRow.Cells[BusyIndicator.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(15988)].FormattedValue.ToString());
+                if (salesPrice > 0.0)
                 {
                     // Margin is the quantity times the sales price minus the taxed net unit rate.
                     // For example, 10 × (60 - 47.25) = 127.5. With no sales price, a fixed text
                     // value is written instead.
-                    this.dgvInventory.CurrentRow.Cells["Margin"].Value = (num * (num13 - num12)).ToString(General.GetNumericFormat());
+                    this.dgvInventory.CurrentRow.Cells["Margin"].Value = (qty * (salesPrice - exRate)).ToString(General.GetNumericFormat());
                 }
                 else
                 {
@@ -330,46 +330,46 @@ namespace JalroNia.Inventory.Transactions
 
         private void SetCommonExpenseCost()
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            num += General.Val(this.txtAdditionalAmount.Text) - General.Val(this.txtBillDiscount.Text);
+            double expenseToSpread = 0.0;
+            double netShare = 0.0;
+            double unitCost = 0.0;
+            expenseToSpread += General.Val(this.txtAdditionalAmount.Text) - General.Val(this.txtBillDiscount.Text);
             long firstFreeRow = this.dgvInventory.FirstFreeRow;
             // Extra charges minus the bill discount are spread over the rows in proportion to each
             // row's share of the net amount. When the two cancel out to zero, Ex_Rate is left as
             // computed per row.
-            if (num != 0.0)
+            if (expenseToSpread != 0.0)
             {
                 for (int i = 0; i < firstFreeRow; i++)
                 {
-                    num2 = General.Val(this.dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) / General.Val(this.txtNetAmount.Text);
+                    netShare = General.Val(this.dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) / General.Val(this.txtNetAmount.Text);
                     // The per-unit cost divides by Qty plus BaseQty, so free or base units lower
                     // the unit cost. For example, a row net of 100 over 10 units gives 10. With 30
                     // of extras, a net total of 300 and this row at 1/3 of it, the row takes 10
                     // more, so 10 / 10 adds 1 and gives 11.
-                    num3 = General.Val(this.dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) / (General.Val(this.dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(this.dgvInventory.Rows[i].Cells["BaseQty"].FormattedValue.ToString()));
+                    unitCost = General.Val(this.dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) / (General.Val(this.dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(this.dgvInventory.Rows[i].Cells["BaseQty"].FormattedValue.ToString()));
                     // The spread share is added only for rows with a positive unit count.
                     if ((General.Val(this.dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(this.dgvInventory.Rows[i].Cells["BaseQty"].FormattedValue.ToString())) > 0.0)
                     {
-                        num3 += (num * num2) / (General.Val(this.dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(this.dgvInventory.Rows[i].Cells["BaseQty"].FormattedValue.ToString()));
+                        unitCost += (expenseToSpread * netShare) / (General.Val(this.dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) + General.Val(this.dgvInventory.Rows[i].Cells["BaseQty"].FormattedValue.ToString()));
                     }
                     // This overwrites the Ex_Rate set by CalculateRowAmount with the landed unit
                     // cost, using the default ToString format.
-                    this.dgvInventory.Rows[i].Cells["Ex_Rate"].Value = num3.ToString();
+                    this.dgvInventory.Rows[i].Cells["Ex_Rate"].Value = unitCost.ToString();
                 }
             }
         }
 
         private decimal GetDiscountVatAmount()
         {
-            decimal num2 = new decimal();
-            decimal d = new decimal();
-            decimal num7 = new decimal();
-            decimal num8 = new decimal();
-            d = General.ValDecimal(this.dgvInventory.GetSummaryValue("Tax_Amount"));
-            num8 = Convert.ToDecimal(BusyIndicator.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1202) + this.txtBillDiscount.Text);
+            decimal discountVat = new decimal();
+            decimal rowTaxTotal = new decimal();
+            decimal highestTaxPercent = new decimal();
+            decimal billDiscount = new decimal();
+            rowTaxTotal = General.ValDecimal(this.dgvInventory.GetSummaryValue("Tax_Amount"));
+            billDiscount = Convert.ToDecimal(BusyIndicator.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1202) + this.txtBillDiscount.Text);
             // A zero or negative bill discount carries no tax share, so the rows are not scanned.
-            if (num8 <= decimal.Zero)
+            if (billDiscount <= decimal.Zero)
             {
                 return decimal.Zero;
             }
@@ -379,9 +379,9 @@ namespace JalroNia.Inventory.Transactions
                 // is used, not a weighted rate.
                 for (int i = 0; i < this.dgvInventory.FirstFreeRow; i++)
                 {
-                    if (Convert.ToDecimal(this.dgvInventory.Rows[i].Cells["TaxPercent"].Value) > num7)
+                    if (Convert.ToDecimal(this.dgvInventory.Rows[i].Cells["TaxPercent"].Value) > highestTaxPercent)
                     {
-                        num7 = Convert.ToDecimal(this.dgvInventory.Rows[i].Cells["TaxPercent"].Value);
+                        highestTaxPercent = Convert.ToDecimal(this.dgvInventory.Rows[i].Cells["TaxPercent"].Value);
                     }
                 }
             }
@@ -390,50 +390,50 @@ namespace JalroNia.Inventory.Transactions
             }
             // The bill discount is treated as tax-inclusive at the highest row tax rate. For
             // example, a discount of 115 at 15% gives 115 - 115 / 1.15 = 15.
-            num2 = num8 - (num8 / (1M + (num7 / 100M)));
+            discountVat = billDiscount - (billDiscount / (1M + (highestTaxPercent / 100M)));
             // The tax share is capped at the total row tax, so the reduced tax shown never goes
             // below zero.
-            if (num2 > d)
+            if (discountVat > rowTaxTotal)
             {
-                num2 = d;
+                discountVat = rowTaxTotal;
             }
-            return num2;
+            return discountVat;
         }
 
         private void CalculateTotal()
         {
-            double num = General.Val(this.dgvInventory.GetSummaryValue("NetAmount"));
-            double num2 = General.Val(this.dgvInventory.GetSummaryValue("Tax_Amount"));
-            double num3 = General.Val(this.dgvInventory.GetSummaryValue("Amount"));
+            double netAmount = General.Val(this.dgvInventory.GetSummaryValue("NetAmount"));
+            double taxAmount = General.Val(this.dgvInventory.GetSummaryValue("Tax_Amount"));
+            double amount = General.Val(this.dgvInventory.GetSummaryValue("Amount"));
             // The net amount is recomputed from the Amount and Tax_Amount summaries whenever it
             // differs from the NetAmount summary. Each row's NetAmount is rounded on its own, so
             // this total follows the unrounded parts, rounded to the configured decimal places.
-            if ((num3 + num2) != num)
+            if ((amount + taxAmount) != netAmount)
             {
-                num = Math.Round((double) (num3 + num2), Settings.MainSettings.decimalPoints);
+                netAmount = Math.Round((double) (amount + taxAmount), Settings.MainSettings.decimalPoints);
             }
             // With the KSA e-invoice setting on, the total tax is reduced by the tax share of the
             // bill discount and then rounded to 2 places.
             if (Settings.MainSettings.MaintainKSAEInvoice)
             {
-                decimal num8 = this.GetDiscountVatAmount();
-                num2 -= Convert.ToDouble(num8);
-                num2 = Math.Round(num2, 2);
+                decimal discountVat = this.GetDiscountVatAmount();
+                taxAmount -= Convert.ToDouble(discountVat);
+                taxAmount = Math.Round(taxAmount, 2);
             }
-            double num6 = General.Val(this.txtBillDiscount.Text);
-            double num7 = General.Val(this.txtAdditionalAmount.Text);
-            this.lblTotTax.Text = num2.ToString(General.GetNumericFormat());
-            this.txtNetAmount.Text = num.ToString(General.GetNumericFormat());
+            double billDiscount = General.Val(this.txtBillDiscount.Text);
+            double additionalAmount = General.Val(this.txtAdditionalAmount.Text);
+            this.lblTotTax.Text = taxAmount.ToString(General.GetNumericFormat());
+            this.txtNetAmount.Text = netAmount.ToString(General.GetNumericFormat());
             // The unrounded bill total is the net amount plus the additional amount, minus the
             // bill discount. Both text boxes go through General.Val.
-            double num9 = (num + num7) - num6;
+            double billTotal = (netAmount + additionalAmount) - billDiscount;
             // The rounding difference is the whole-number total minus the unrounded total. For
             // example, 1234.56 gives 1235 - 1234.56 = 0.44, and 1234.40 gives -0.40. The grand
             // total below uses the same whole-number rounding, so the two always agree.
-            this.txtRoundAmt.Text = Math.Round((double) (Math.Round(num9, 0) - num9), 2).ToString(General.GetNumericFormat());
+            this.txtRoundAmt.Text = Math.Round((double) (Math.Round(billTotal, 0) - billTotal), 2).ToString(General.GetNumericFormat());
             try
             {
-                this.lblGrandTotal.Text = Math.Round(num9, 0).ToString(General.GetNumericFormat());
+                this.lblGrandTotal.Text = Math.Round(billTotal, 0).ToString(General.GetNumericFormat());
             }
             catch (Exception)
             {
