@@ -296,16 +296,16 @@ namespace PelneTo
                 }
             }
             var count = dgvInventory.FirstFreeRow;
-            var i5 = 0;
-            for (var i4 = 0; i4 < count; i4++)
+            var serialNo = 0;
+            for (var i = 0; i < count; i++)
             {
                 // The "0" prefix turns an empty SNo cell into "0", so it parses as 0 instead of
                 // throwing. For example, "" becomes "0" and "12" becomes "012", which is 12. Any
                 // other non-numeric text still throws a FormatException.
-                i5 = Convert.ToInt32("0" + dgvInventory.Rows[i4].Cells["SNo"].FormattedValue);
-                if (i5 == 0)
+                serialNo = Convert.ToInt32("0" + dgvInventory.Rows[i].Cells["SNo"].FormattedValue);
+                if (serialNo == 0)
                 {
-                    General.ShowMessageBox("Master Item Not found in Row No " + (i4 + 1) + " Please Check the Entries", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    General.ShowMessageBox("Master Item Not found in Row No " + (i + 1) + " Please Check the Entries", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     return false;
                 }
             }
@@ -317,19 +317,19 @@ namespace PelneTo
                 if (VOUCHERTYPE == "SALES_INVOICE")
                 {
                     count = dgvInventory.FirstFreeRow;
-                    for (var i6 = 0; i6 < count; i6++)
+                    for (var i = 0; i < count; i++)
                     {
                         double SalesQty = 0;
-                        if (dgvInventory.Rows[i6].Cells["grpCombo"].FormattedValue.ToString() == "Stock Item")
+                        if (dgvInventory.Rows[i].Cells["grpCombo"].FormattedValue.ToString() == "Stock Item")
                         {
                             // The quantity returned for this row's item and unit is compared with
                             // the StockQty shown on this row.
-                            SalesQty = (double)GetTotQtyofParticularItem(System.Convert.ToInt32(dgvInventory.Rows[i6].Cells["SNo"].Value.ToString()), System.Convert.ToInt32(dgvInventory.Rows[i6].Cells["1"].Value.ToString()), i6, count);
+                            SalesQty = (double)GetTotQtyofParticularItem(System.Convert.ToInt32(dgvInventory.Rows[i].Cells["SNo"].Value.ToString()), System.Convert.ToInt32(dgvInventory.Rows[i].Cells["1"].Value.ToString()), i, count);
                             double Qty = 0;
-                            Qty = General.Val(dgvInventory.Rows[i6].Cells["StockQty"].FormattedValue);
+                            Qty = General.Val(dgvInventory.Rows[i].Cells["StockQty"].FormattedValue);
                             if (SalesQty > Qty)
                             {
-                                General.ShowMessageBox("Row No." + (i6 + 1) + " Sold Quantity is More than the Avaliable Stock. You can't Sale the Product.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                                General.ShowMessageBox("Row No." + (i + 1) + " Sold Quantity is More than the Avaliable Stock. You can't Sale the Product.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                 return false;
                             }
                         }
@@ -339,25 +339,25 @@ namespace PelneTo
             if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == "Y")
             {
                 count = dgvInventory.FirstFreeRow;
-                for (var i7 = 0; i7 < count; i7++)
+                for (var i = 0; i < count; i++)
                 {
-                    double costrate = General.Val(dgvInventory.Rows[i7].Cells["CostRate"].FormattedValue);
-                    double Sellingrate = General.Val(dgvInventory.Rows[i7].Cells["Rate"].FormattedValue);
-                    double Qty = General.Val(dgvInventory.Rows[i7].Cells["Qty"].FormattedValue);
-                    double amount = General.Val(dgvInventory.Rows[i7].Cells["Amount"].FormattedValue);
+                    double costrate = General.Val(dgvInventory.Rows[i].Cells["CostRate"].FormattedValue);
+                    double Sellingrate = General.Val(dgvInventory.Rows[i].Cells["Rate"].FormattedValue);
+                    double Qty = General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue);
+                    double amount = General.Val(dgvInventory.Rows[i].Cells["Amount"].FormattedValue);
                     // Rows with zero or negative quantity are skipped by the rate checks.
                     if (Qty > 0)
                     {
                         if (costrate * Qty > amount)
                             if (Sellingrate > 0)
                             {
-                                General.ShowMessageBox("Sellling Price of Row No." + (i7 + 1) + " is Lesser than the Cost Price", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                                General.ShowMessageBox("Sellling Price of Row No." + (i + 1) + " is Lesser than the Cost Price", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                 return false;
                             }
                         if (costrate * Qty > amount)
                             if (Sellingrate == 0)
                             {
-                                General.ShowMessageBox("Please provide the cost price of row: " + (i7 + 1), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                                General.ShowMessageBox("Please provide the cost price of row: " + (i + 1), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                 return false;
                             }
                     }

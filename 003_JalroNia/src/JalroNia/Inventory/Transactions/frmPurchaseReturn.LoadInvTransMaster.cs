@@ -34,37 +34,37 @@ namespace JalroNia.Inventory.Transactions {
 
             DataSet dsInvTransMaster = new DataSet();
 
-            InventoryTransactionMaster obj03 = new InventoryTransactionMaster();
+            InventoryTransactionMaster transactionMaster = new InventoryTransactionMaster();
             if (LoadVType == "PR") {
-                obj03.VoucherNumber = txtVrNumber.Text;
-                obj03.VoucherPrefix = txtVrPrefix.Text;
-                obj03.VoucherType = VOUCHERTYPE;
-                obj03.VoucherForm = FORMTYPE;
+                transactionMaster.VoucherNumber = txtVrNumber.Text;
+                transactionMaster.VoucherPrefix = txtVrPrefix.Text;
+                transactionMaster.VoucherType = VOUCHERTYPE;
+                transactionMaster.VoucherForm = FORMTYPE;
             }
             else if (LoadVType == "GRR") {
-                obj03.VoucherNumber = txtGRRno.Text;
-                obj03.VoucherPrefix = txtVrPrefix.Text;
-                obj03.VoucherType = "GRR";
-                obj03.VoucherForm = "";
+                transactionMaster.VoucherNumber = txtGRRno.Text;
+                transactionMaster.VoucherPrefix = txtVrPrefix.Text;
+                transactionMaster.VoucherType = "GRR";
+                transactionMaster.VoucherForm = "";
             }
             else if (LoadVType == "PI") {
                 // A purchase invoice is found by its reference number, not by a voucher number.
-                obj03.SearchingReferenceNumber = txtPIRefNo.Text;
-                obj03.VoucherPrefix = txtVrPrefix.Text;
-                obj03.VoucherType = "PI";
-                obj03.VoucherForm = "FORM_T3";
+                transactionMaster.SearchingReferenceNumber = txtPIRefNo.Text;
+                transactionMaster.VoucherPrefix = txtVrPrefix.Text;
+                transactionMaster.VoucherType = "PI";
+                transactionMaster.VoucherForm = "FORM_T3";
             }
 
             General.SaveUserActions("Purchase Return" + VOUCHERTYPE + ", " + FORMTYPE + ", " + txtVrPrefix.Text + txtVrNumber.Text, "Purchase Return", "Authorisation", txtVrPrefix.Text + txtVrNumber.Text);
 
             if (LoadVType == "PR") {
-                dsInvTransMaster = obj03.LoadInvTransactionMasterByMasterID(PDTInvTransMasterID);
+                dsInvTransMaster = transactionMaster.LoadInvTransactionMasterByMasterID(PDTInvTransMasterID);
             }
             else if (LoadVType == "PI") {
-                dsInvTransMaster = obj03.LoadInvTransactionMasterByReferenceNumber();
+                dsInvTransMaster = transactionMaster.LoadInvTransactionMasterByReferenceNumber();
             }
             else if (dsPRChangeToMain == null) {
-                dsInvTransMaster = obj03.LoadInvTransactionMasterByVouchNo(false);
+                dsInvTransMaster = transactionMaster.LoadInvTransactionMasterByVouchNo(false);
             }
             else {
                 General.SaveUserActions("Purchase Return" + VOUCHERTYPE + ", " + FORMTYPE + ", " + txtVrPrefix.Text + txtVrNumber.Text, "Purchase Return", FORMTYPE, "");

@@ -12,7 +12,7 @@ namespace JalroNia.Inventory.Transactions
     {
         private long SaveAccMaster(long InvTransMasterID)
         {
-            long num2;
+            long masterId;
             long num = 0L;
             CydaVo.Transactions.AccTransactionMaster master = new CydaVo.Transactions.AccTransactionMaster();
             try
@@ -66,16 +66,16 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
-                num2 = 0L;
+                masterId = 0L;
             }
-            return num2;
+            return masterId;
         }
 
         private long SaveAccDetails(long MasterID)
         {
             long num = 0L;
             long num2 = 0L;
-            long num3 = 0L;
+            long detailId = 0L;
             // One detail object is reused for every posted line, so each save method changes only
             // the fields it sets and inherits the rest, including narration, from the previous
             // line.
@@ -103,9 +103,9 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The card save writes its ID into PartyAccTransDetailID, but the party save
                     // that follows always overwrites it.
-                    num3 = this.SavePartyBankAccountDetails(ref tD);
+                    detailId = this.SavePartyBankAccountDetails(ref tD);
                     this.IsBoth = true;
-                    if (num3 == 0L)
+                    if (detailId == 0L)
                     {
                         // Any step returning zero stops the chain at once, and lines already saved
                         // stay saved.
@@ -115,23 +115,23 @@ namespace JalroNia.Inventory.Transactions
             }
             // The party line always posts, and it must run after the card line because its amount
             // depends on IsBoth.
-            num3 = this.SavePartyAccountDetails(ref tD);
-            if (num3 == 0L)
+            detailId = this.SavePartyAccountDetails(ref tD);
+            if (detailId == 0L)
             {
                 return 0L;
             }
             if (ZenbeVia.General.Val(this.lblTotTax.Text) > 0.0)
             {
-                num3 = this.SaveTaxAccountDetails(ref tD);
-                if (num3 == 0L)
+                detailId = this.SaveTaxAccountDetails(ref tD);
+                if (detailId == 0L)
                 {
                     return 0L;
                 }
             }
             if ((ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0.0) && (ZenbeVia.Settings.AccountsSettings.DefaultIncentiveLedgerID > 0L))
             {
-                num3 = this.SaveSalesmanIncentive_AccDetails(ref tD);
-                if (num3 == 0L)
+                detailId = this.SaveSalesmanIncentive_AccDetails(ref tD);
+                if (detailId == 0L)
                 {
                     return 0L;
                 }
@@ -140,15 +140,15 @@ namespace JalroNia.Inventory.Transactions
             // cash-in-hand ledger, which would otherwise post cash against cash.
             if (((ZenbeVia.General.Val(this.txtCashRcvd.Text) > 0.0) && (Convert.ToInt64(ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID) != Convert.ToInt64(this.cbParty.SelectedValue))) && !new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(this.cbParty.SelectedValue)))
             {
-                num3 = this.SaveCashRcvdDetails(ref tD);
-                if (num3 == 0L)
+                detailId = this.SaveCashRcvdDetails(ref tD);
+                if (detailId == 0L)
                 {
                     return 0L;
                 }
             }
             // The result is the ID of the last line saved, so a later caller sees only whether the
             // chain ended non-zero.
-            return num3;
+            return detailId;
         }
 
         private long SavePartyBankAccountDetails(ref CydaVo.Transactions.AccTransactionDetails TD)
@@ -173,9 +173,9 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                double num3 = 0.0;
-                num3 = ((ZenbeVia.General.Val(this.txtCashRcvd.Text) + ZenbeVia.General.Val(this.txtCardAmt.Text)) - ZenbeVia.General.Val(this.lblGrandTotal.Text));
-                TD.Amount = ZenbeVia.General.Val(this.txtCashRcvd.Text) - num3;
+                double changeAmount = 0.0;
+                changeAmount = ((ZenbeVia.General.Val(this.txtCashRcvd.Text) + ZenbeVia.General.Val(this.txtCardAmt.Text)) - ZenbeVia.General.Val(this.lblGrandTotal.Text));
+                TD.Amount = ZenbeVia.General.Val(this.txtCashRcvd.Text) - changeAmount;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
             num = TD.Save();
@@ -197,26 +197,26 @@ namespace JalroNia.Inventory.Transactions
 
         private long SaveSalesmanIncentive_AccDetails(ref CydaVo.Transactions.AccTransactionDetails TD)
         {
-            long num;
+            long incentiveLedgerId;
             ValraTo.Masters.Employees employees = new ValraTo.Masters.Employees();
-            long num2 = 0L;
+            long detailId = 0L;
             long num3 = 0L;
             employees.EmployeeID = Convert.ToInt64(StringEncryption.Decrypt("feji^C?", ";\x001b\x0013:/>Ebb9Ovh") + this.cbSalesMan.SelectedValue);
-            num = employees.getEmployLedgerIDByID();
+            incentiveLedgerId = employees.getEmployLedgerIDByID();
             // With no ledger linked to the salesman nothing is saved and zero returns, which makes
             // the caller abandon the remaining lines.
-            if (num > 0L)
+            if (incentiveLedgerId > 0L)
             {
                 TD.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultIncentiveLedgerID;
-                TD.RelatedLedgerID = num;
+                TD.RelatedLedgerID = incentiveLedgerId;
                 TD.ParticularsLedgerID = TD.RelatedLedgerID;
                 TD.Narration = StringEncryption.Decrypt("7d|c}]<63<>", "\x0011\x0014\x0010G>P=NJ");
                 // The incentive is a percentage of the grand total. Example: total 2000 at 2.5
                 // percent gives 50.
                 TD.Amount = ZenbeVia.General.Val(this.lblGrandTotal.Text) * (ZenbeVia.General.Val(ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100.0);
-                num2 = TD.Save();
+                detailId = TD.Save();
             }
-            return num2;
+            return detailId;
         }
 
         private long SaveCashRcvdDetails(ref CydaVo.Transactions.AccTransactionDetails TD)

@@ -380,29 +380,29 @@ namespace JalroNia.Inventory.Transactions
                         // list from staying alongside the new ones.
                         pnlVouchers.Controls.Clear();
                         CurrentSalesIDs = TempSalesIDs;
-                        double value = 0;
-                        double value1 = 0;
+                        double grandTotal = 0;
+                        double paidAmount = 0;
                         double lBalance = 0;
 
                         for (int i = 0; i < lDataSet.Tables[0].Rows.Count; i++)
                         {
                             ZenbeVia.Windows.Forms.Button btnVoucher = new ZenbeVia.Windows.Forms.Button();
                             pnlVouchers.Controls.Add(btnVoucher);
-                            value = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["GrandTotal"].ToString());
-                            value1 = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["PaidAmount"].ToString());
+                            grandTotal = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["GrandTotal"].ToString());
+                            paidAmount = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["PaidAmount"].ToString());
                             if (rbDeliveryCust.Checked)
                             {
                                 btnVoucher.Text = (lDataSet.Tables[0].Rows[i]["TransNumber"].ToString()) +
-                                                    Environment.NewLine + value.ToString("#.00") +
+                                                    Environment.NewLine + grandTotal.ToString("#.00") +
                                                     Environment.NewLine + (lDataSet.Tables[0].Rows[i]["PartyName"]).ToString();
                                 btnVoucher.Font = new Font("Rockwell", 11, FontStyle.Bold);
                             }
                             else if (rbCredit.Checked || rbCash.Checked)
                             {
-                                if (value1 == 0)
+                                if (paidAmount == 0)
                                 {
                                     btnVoucher.Text = (lDataSet.Tables[0].Rows[i]["TransNumber"].ToString()) +
-                                                    Environment.NewLine + value.ToString("#.00") +
+                                                    Environment.NewLine + grandTotal.ToString("#.00") +
                                                     Environment.NewLine + (lDataSet.Tables[0].Rows[i]["PartyName"]).ToString();
                                     btnVoucher.Font = new Font("Rockwell", 11, FontStyle.Bold);
                                 }
@@ -410,11 +410,11 @@ namespace JalroNia.Inventory.Transactions
                                 {
                                     // The balance shown is the row's Balance minus PaidAmount,
                                     // e.g. 300 - 100 = 200.
-                                    lBalance = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["Balance"].ToString()) - value1;
+                                    lBalance = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["Balance"].ToString()) - paidAmount;
                                     btnVoucher.Text = (lDataSet.Tables[0].Rows[i]["TransNumber"].ToString()) +
-                                                    Environment.NewLine + value.ToString("#.00") +
+                                                    Environment.NewLine + grandTotal.ToString("#.00") +
                                                     Environment.NewLine + (lDataSet.Tables[0].Rows[i]["PartyName"]).ToString() +
-                                                    Environment.NewLine + "Paid:"+ value1 +
+                                                    Environment.NewLine + "Paid:"+ paidAmount +
                                                     Environment.NewLine + "Bal:"+ lBalance ;
                                     // The smaller font leaves room for the two extra Paid and Bal
                                     // lines.
@@ -431,20 +431,20 @@ namespace JalroNia.Inventory.Transactions
                             }
                             else if (rbEditedInvoices.Checked)
                             {
-                                lBalance = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["Balance"].ToString()) - value1;
+                                lBalance = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["Balance"].ToString()) - paidAmount;
                                 btnVoucher.Text = (lDataSet.Tables[0].Rows[i]["TransNumber"]).ToString() +
-                                                    Environment.NewLine + value.ToString("#.00") +
+                                                    Environment.NewLine + grandTotal.ToString("#.00") +
                                                     Environment.NewLine + (lDataSet.Tables[0].Rows[i]["PartyName"]).ToString()
-                                                    + Environment.NewLine + "Paid:" + value1 +
+                                                    + Environment.NewLine + "Paid:" + paidAmount +
                                                     Environment.NewLine + "Bal:" + lBalance;
                                 btnVoucher.Font = new Font("Rockwell", 8, FontStyle.Bold);
                                 string x = "";
                             }
                             else if (rbReprint.Checked)
                             {
-                                lBalance = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["Balance"].ToString()) - value1;
+                                lBalance = Convert.ToDouble(lDataSet.Tables[0].Rows[i]["Balance"].ToString()) - paidAmount;
                                 btnVoucher.Text = (lDataSet.Tables[0].Rows[i]["TransNumber"]).ToString() +
-                                                    Environment.NewLine + value.ToString("#.00") +
+                                                    Environment.NewLine + grandTotal.ToString("#.00") +
                                                     Environment.NewLine + (lDataSet.Tables[0].Rows[i]["PartyName"]).ToString();
                                 btnVoucher.Font = new Font("Rockwell", 8, FontStyle.Bold);
                             }
@@ -462,13 +462,13 @@ namespace JalroNia.Inventory.Transactions
                             if (rbCash.Checked)
                             {
                                 btnVoucher.BackColor = Color.LightGreen;
-                                if (value1 > 0)
+                                if (paidAmount > 0)
                                     btnVoucher.BackColor = Color.LightSalmon;
                             }
                             else if (rbCredit.Checked)
                             {
                                 btnVoucher.BackColor = Color.LightPink;
-                                if (value1 > 0)
+                                if (paidAmount > 0)
                                     btnVoucher.BackColor = Color.LightSalmon;
                             }
                             else if (rbBillToBill.Checked)
