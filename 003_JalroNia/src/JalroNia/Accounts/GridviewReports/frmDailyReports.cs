@@ -131,22 +131,22 @@ namespace JalroNia.Accounts.GridviewReports
             DataRow row = objTable.NewRow();
             objTable.Rows.Add(row);
             string str = "";
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
-            double num8 = 0.0;
-            double num9 = 0.0;
-            double num10 = 0.0;
-            double num11 = 0.0;
-            double num12 = 0.0;
-            double num13 = 0.0;
-            double num14 = 0.0;
-            double num15 = 0.0;
-            double num16 = 0.0;
-            double num17 = 0.0;
+            double groupIssueCash = 0.0;
+            double groupCashCollection = 0.0;
+            double groupBalance = 0.0;
+            double groupSalesVat = 0.0;
+            double groupShortBalance = 0.0;
+            double totalClosingBalance = 0.0;
+            double totalIssueCash = 0.0;
+            double totalCashCollection = 0.0;
+            double totalBalance = 0.0;
+            double totalDifferenceShort = 0.0;
+            double totalSalesVat = 0.0;
+            double totalShortBalance = 0.0;
+            double groupMonthOpening = 0.0;
+            double groupMonthClosing = 0.0;
+            double groupDifferenceShort = 0.0;
+            double groupClosingBalance = 0.0;
             int index = 0;
             int cashOp = 1;
             try
@@ -167,20 +167,20 @@ namespace JalroNia.Accounts.GridviewReports
                         if (str != "")
                         {
                             objTable.Rows[index]["colSales"] = "Total Cash collection";
-                            objTable.Rows[index]["colIssueCash"] = num.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["colCashCollection"] = num2.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["colBalance"] = num3.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["colSalesVat"] = num4.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["colShortBalance"] = num5.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colIssueCash"] = groupIssueCash.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colCashCollection"] = groupCashCollection.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colBalance"] = groupBalance.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colSalesVat"] = groupSalesVat.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colShortBalance"] = groupShortBalance.ToString(ZenbeVia.General.GetNumericFormat());
                             // Recomputes the group difference from the two group sums, issued
                             // minus amountB. For example, 500 issued and 420 in amountB give 80.
-                            // The same figure is also built row by row in num16 and used for the
+                            // The same figure is also built row by row in groupDifferenceShort and used for the
                             // last group.
-                            num16 = Convert.ToDouble((num - num3).ToString());
-                            objTable.Rows[index]["colDifferenceShort"] = num16.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["colDifference"] = num14.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["colRemarks"] = num15.ToString(ZenbeVia.General.GetNumericFormat());
-                            objTable.Rows[index]["ClosingBalance"] = num17.ToString(ZenbeVia.General.GetNumericFormat());
+                            groupDifferenceShort = Convert.ToDouble((groupIssueCash - groupBalance).ToString());
+                            objTable.Rows[index]["colDifferenceShort"] = groupDifferenceShort.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colDifference"] = groupMonthOpening.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["colRemarks"] = groupMonthClosing.ToString(ZenbeVia.General.GetNumericFormat());
+                            objTable.Rows[index]["ClosingBalance"] = groupClosingBalance.ToString(ZenbeVia.General.GetNumericFormat());
                             str = table.Rows[i]["Description"].ToString();
                             // GridRed and GridBlue are lists of row indices, each followed by ';'.
                             // SetGridBold reads them back, so every index written here must match
@@ -188,22 +188,22 @@ namespace JalroNia.Accounts.GridviewReports
                             this.GridRed = this.GridRed + index.ToString() + ";";
                             // The group sums are rolled into the report-wide totals before they
                             // are cleared for the next counter.
-                            num8 += num;
-                            num9 += num2;
-                            num10 += num3;
-                            num11 += num16;
-                            num12 += num4;
-                            num13 += num5;
-                            num6 += num17;
-                            num = 0.0;
-                            num2 = 0.0;
-                            num3 = 0.0;
-                            num4 = 0.0;
-                            num5 = 0.0;
-                            num16 = 0.0;
-                            num14 = 0.0;
-                            num15 = 0.0;
-                            num17 = 0.0;
+                            totalIssueCash += groupIssueCash;
+                            totalCashCollection += groupCashCollection;
+                            totalBalance += groupBalance;
+                            totalDifferenceShort += groupDifferenceShort;
+                            totalSalesVat += groupSalesVat;
+                            totalShortBalance += groupShortBalance;
+                            totalClosingBalance += groupClosingBalance;
+                            groupIssueCash = 0.0;
+                            groupCashCollection = 0.0;
+                            groupBalance = 0.0;
+                            groupSalesVat = 0.0;
+                            groupShortBalance = 0.0;
+                            groupDifferenceShort = 0.0;
+                            groupMonthOpening = 0.0;
+                            groupMonthClosing = 0.0;
+                            groupClosingBalance = 0.0;
                             index++;
                             // An empty Description gets no header text or blue styling, but index
                             // still advances past the slot.
@@ -256,50 +256,50 @@ namespace JalroNia.Accounts.GridviewReports
                     objTable.Rows[index]["Code"] = table.Rows[i]["ID"].ToString();
                     // Every displayed figure is also added to the running group sums. A column
                     // added above needs a matching sum here and in both subtotal blocks.
-                    num15 += Convert.ToDouble(table.Rows[i]["ClosingBalanceOfMonth"].ToString());
-                    num14 += Convert.ToDouble(table.Rows[i]["OpeningBalanceOfMonth"].ToString());
-                    num += Convert.ToDouble(table.Rows[i]["amount"].ToString());
-                    num2 += Convert.ToDouble(table.Rows[i]["OpeningBalance"].ToString());
-                    num3 += Convert.ToDouble(table.Rows[i]["amountB"].ToString());
-                    num4 += Convert.ToDouble(table.Rows[i]["Sales"].ToString());
-                    num16 += (Convert.ToDouble(table.Rows[i]["amount"].ToString()) - Convert.ToDouble(table.Rows[i]["amountB"].ToString()));
-                    num5 += Convert.ToDouble(table.Rows[i]["Expense"].ToString());
-                    num17 += Convert.ToDouble(table.Rows[i]["ClosingBalance"].ToString());
+                    groupMonthClosing += Convert.ToDouble(table.Rows[i]["ClosingBalanceOfMonth"].ToString());
+                    groupMonthOpening += Convert.ToDouble(table.Rows[i]["OpeningBalanceOfMonth"].ToString());
+                    groupIssueCash += Convert.ToDouble(table.Rows[i]["amount"].ToString());
+                    groupCashCollection += Convert.ToDouble(table.Rows[i]["OpeningBalance"].ToString());
+                    groupBalance += Convert.ToDouble(table.Rows[i]["amountB"].ToString());
+                    groupSalesVat += Convert.ToDouble(table.Rows[i]["Sales"].ToString());
+                    groupDifferenceShort += (Convert.ToDouble(table.Rows[i]["amount"].ToString()) - Convert.ToDouble(table.Rows[i]["amountB"].ToString()));
+                    groupShortBalance += Convert.ToDouble(table.Rows[i]["Expense"].ToString());
+                    groupClosingBalance += Convert.ToDouble(table.Rows[i]["ClosingBalance"].ToString());
                     index++;
                 }
                 // Closes the last group, which the loop never closes because no later Description
                 // change follows it.
                 objTable.Rows[index]["colSales"] = "Total Cash collection";
-                objTable.Rows[index]["colDifference"] = num14.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colRemarks"] = num15.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colIssueCash"] = num.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colCashCollection"] = num2.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colBalance"] = num3.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colSalesVat"] = num4.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colDifferenceShort"] = num16.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colShortBalance"] = num5.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["ClosingBalance"] = num17.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colDifference"] = groupMonthOpening.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colRemarks"] = groupMonthClosing.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colIssueCash"] = groupIssueCash.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colCashCollection"] = groupCashCollection.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colBalance"] = groupBalance.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colSalesVat"] = groupSalesVat.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colDifferenceShort"] = groupDifferenceShort.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colShortBalance"] = groupShortBalance.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["ClosingBalance"] = groupClosingBalance.ToString(ZenbeVia.General.GetNumericFormat());
                 this.GridRed = this.GridRed + index.ToString() + ";";
                 index++;
                 row = objTable.NewRow();
                 objTable.Rows.Add(row);
-                num8 += num;
-                num9 += num2;
-                num10 += num3;
-                num11 += num16;
-                num12 += num4;
-                num13 += num5;
-                // num6 also takes the last group's num17 here, so the Net Total closing balance
+                totalIssueCash += groupIssueCash;
+                totalCashCollection += groupCashCollection;
+                totalBalance += groupBalance;
+                totalDifferenceShort += groupDifferenceShort;
+                totalSalesVat += groupSalesVat;
+                totalShortBalance += groupShortBalance;
+                // totalClosingBalance also takes the last group's groupClosingBalance here, so the Net Total closing balance
                 // covers every counter.
-                num6 += num17;
+                totalClosingBalance += groupClosingBalance;
                 objTable.Rows[index]["colSales"] = "Net Total";
-                objTable.Rows[index]["colIssueCash"] = num8.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colCashCollection"] = num9.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colBalance"] = num10.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colSalesVat"] = num12.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colShortBalance"] = num13.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["colDifferenceShort"] = num11.ToString(ZenbeVia.General.GetNumericFormat());
-                objTable.Rows[index]["ClosingBalance"] = num6.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colIssueCash"] = totalIssueCash.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colCashCollection"] = totalCashCollection.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colBalance"] = totalBalance.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colSalesVat"] = totalSalesVat.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colShortBalance"] = totalShortBalance.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["colDifferenceShort"] = totalDifferenceShort.ToString(ZenbeVia.General.GetNumericFormat());
+                objTable.Rows[index]["ClosingBalance"] = totalClosingBalance.ToString(ZenbeVia.General.GetNumericFormat());
                 this.GridBlue = this.GridBlue + index.ToString() + ";";
                 // The grid is bound to the full report only if the whole build succeeds. On any
                 // exception an empty table with the same columns is bound instead.
@@ -378,8 +378,8 @@ namespace JalroNia.Accounts.GridviewReports
                     this.dgvReport.SetRowBold(Convert.ToInt32(strArray[i]));
                 }
                 string[] strArray2 = this.GridBlue.Split(new char[] { ';' });
-                int num3 = strArray2.Length - 2;
-                for (int j = 0; j <= num3; j++)
+                int lastEntry = strArray2.Length - 2;
+                for (int j = 0; j <= lastEntry; j++)
                 {
                     this.dgvReport.Rows[Convert.ToInt32(strArray2[j])].DefaultCellStyle.Font = new System.Drawing.Font(this.Font.Name, this.Font.Size, System.Drawing.FontStyle.Bold);
                     this.dgvReport.Rows[Convert.ToInt32(strArray2[j])].DefaultCellStyle.ForeColor = System.Drawing.Color.Blue;
