@@ -220,7 +220,7 @@ namespace ZenbeVia
         /// </summary>
         public static object IsNull(object Value)
         {
-            return (Value == null || Value == DBNull.Value || Value.ToString() == "") ? (object)0 : Value;
+            return (Value == null || Value == DBNull.Value || Value.ToString() == "") ? 0 : Value;
         }
 
         #endregion

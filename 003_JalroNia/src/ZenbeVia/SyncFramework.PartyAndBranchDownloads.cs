@@ -120,7 +120,7 @@ namespace ZenbeVia
                 // can decide how prices in these rows are applied. This is the only download that
                 // depends on a setting.
                 Object[,] ParamList = {
-                        { "ProductUnitsTAble", (DataTable)ds.Tables[0] },
+                        { "ProductUnitsTAble", ds.Tables[0] },
                         { "UseBranchWiseSalesPrice",  Settings.MainSettings.UseBranchWiseSalesPrice}
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_ProductUnits_InsertDownload", ParamList).ToString();
@@ -166,7 +166,7 @@ namespace ZenbeVia
                 {
                     ds = objSync.Get_ProductMultiPrices(General.BRANCHID, ServerMaxID);
                     Object[,] ParamList = {
-                        { "ProductMultiPricesTAble", (DataTable)ds.Tables[0] }
+                        { "ProductMultiPricesTAble", ds.Tables[0] }
                     };
                     String TransNo = DB.ExecuteNonQuery_SP("Wsp_ProductMultiPrices_Download", ParamList).ToString();
                 }
@@ -200,7 +200,7 @@ namespace ZenbeVia
                 {
                     ds = objSync.Get_ProductBarcodes(General.BRANCHID, ServerMaxID);
                     Object[,] ParamList = {
-                        { "ProductBarcodesTAble", (DataTable)ds.Tables[0] }
+                        { "ProductBarcodesTAble", ds.Tables[0] }
                     };
                     String TransNo = DB.ExecuteNonQuery_SP("Wsp_ProductBarcodes_Download", ParamList).ToString();
                 }
@@ -257,7 +257,7 @@ namespace ZenbeVia
             {
                 ds = objSync.Get_PriceCategory(General.BRANCHID, ServerMaxID);
                 Object[,] ParamList = {
-                        { "PriceCategoryTable", (DataTable)ds.Tables[0] }
+                        { "PriceCategoryTable", ds.Tables[0] }
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_PriceCategory_Download", ParamList).ToString();
             }
@@ -284,7 +284,7 @@ namespace ZenbeVia
             if (ds.Tables[0].Rows.Count > 0)
             {
                 Object[,] ParamList = {
-                        { "WarehouseTable", (DataTable)ds.Tables[0] }
+                        { "WarehouseTable", ds.Tables[0] }
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_Warehouse_Download", ParamList).ToString();
             }
@@ -315,7 +315,7 @@ namespace ZenbeVia
             {
                 ds = objSync.Get_Parties(General.BRANCHID, ServerMaxID);
                 Object[,] ParamList = {
-                    {"PartyTable", (DataTable)ds.Tables[0]}
+                    {"PartyTable", ds.Tables[0]}
                 };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_Party_Download", ParamList).ToString();
             }
@@ -358,7 +358,7 @@ namespace ZenbeVia
                 {
                     ds = objSync.Get_SalesRoutes(General.BRANCHID, ServerMaxID);
                     Object[,] ParamList = {
-                        { "SalesRouteTable", (DataTable)ds.Tables[0] }
+                        { "SalesRouteTable", ds.Tables[0] }
                     };
                     String TransNo = DB.ExecuteNonQuery_SP("Wsp_SalesRoute_Download", ParamList).ToString();
                 }
@@ -387,7 +387,7 @@ namespace ZenbeVia
             {
                 ds = objSync.Get_SalesManRoute(General.BRANCHID, ServerMaxID);
                 Object[,] ParamList = {
-                        { "SalesManRouteTable", (DataTable)ds.Tables[0] }
+                        { "SalesManRouteTable", ds.Tables[0] }
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_SalesManRoute_Download", ParamList).ToString();
             }
@@ -413,7 +413,7 @@ namespace ZenbeVia
             {
                 ds = objSync.Get_Vehicles(General.BRANCHID, ServerMaxID);
                 Object[,] ParamList = {
-                        { "VehiclesTable", (DataTable)ds.Tables[0] }
+                        { "VehiclesTable", ds.Tables[0] }
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_Vehicles_Download", ParamList).ToString();
             }
@@ -439,7 +439,7 @@ namespace ZenbeVia
             {
                 ds = objSync.Get_EmpDesignations(General.BRANCHID, ServerMaxID);
                 Object[,] ParamList = {
-                        { "EmpDesignationsTable", (DataTable)ds.Tables[0] }
+                        { "EmpDesignationsTable", ds.Tables[0] }
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_EmpDesignations_Download", ParamList).ToString();
             }
@@ -467,7 +467,7 @@ namespace ZenbeVia
             {
                 ds = objSync.Get_Users(General.BRANCHID, ServerMaxID);
                 Object[,] ParamList = {
-                        { "UsersTable", (DataTable)ds.Tables[0] }
+                        { "UsersTable", ds.Tables[0] }
                     };
                 String TransNo = DB.ExecuteNonQuery_SP("Wsp_Users_Download", ParamList).ToString();
             }

@@ -79,7 +79,7 @@ namespace ZenbeVia
             try
             {
                 foreach (System.Drawing.FontFamily family in installedFontCollection.Families)
-                    cbFontName.Items.Add((object)family.Name);
+                    cbFontName.Items.Add(family.Name);
                 cbFontName.SelectedIndex = 0;
             }
             catch
@@ -161,7 +161,7 @@ namespace ZenbeVia
                     dgvGridDesign.Rows[columnIndex].Cells["ColumnText"].Value = dgv.Columns[columnIndexByDisplayIndex].HeaderText;
                     dgvGridDesign.Rows[columnIndex].Cells["ColumnName"].Value = dgv.Columns[columnIndexByDisplayIndex].Name;
                     dgvGridDesign.Rows[columnIndex].Cells["Width"].Value = dgv.Columns[columnIndexByDisplayIndex].Width;
-                    dgvGridDesign.Rows[columnIndex].Cells["FontBold"].Value = dgv.Columns[columnIndexByDisplayIndex].DefaultCellStyle.Font == null ? (object)0 : (object)0;
+                    dgvGridDesign.Rows[columnIndex].Cells["FontBold"].Value = dgv.Columns[columnIndexByDisplayIndex].DefaultCellStyle.Font == null ? 0 : 0;
                     DataGridViewCell dataGridViewCell = dgvGridDesign.Rows[columnIndex].Cells["FontColour"];
                     System.Drawing.Color foreColor = dgv.Columns[columnIndexByDisplayIndex].DefaultCellStyle.ForeColor;
                     // Colours are held as signed ARGB integers in text form. Opaque black, for
@@ -314,7 +314,7 @@ namespace ZenbeVia
         {
             try
             {
-                foreach (DataGridViewRow row in (IEnumerable)dgvGridDesign.Rows)
+                foreach (DataGridViewRow row in dgvGridDesign.Rows)
                     row.Height = int.Parse(txtRowHeight.Text);
             }
             catch (Exception ex)
@@ -516,10 +516,10 @@ namespace ZenbeVia
                     int columnIndex = index;
                     // Empty cells are set to 0 before parsing so that the parse calls below never
                     // receive null.
-                    dgvGridDesign.Rows[index].Cells["Width"].Value = dgvGridDesign.Rows[index].Cells["Width"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["Width"].Value;
-                    dgvGridDesign.Rows[index].Cells["Align"].Value = dgvGridDesign.Rows[index].Cells["Align"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["Align"].Value;
-                    dgvGridDesign.Rows[index].Cells["FontSize"].Value = dgvGridDesign.Rows[index].Cells["FontSize"].Value == null || dgvGridDesign.Rows[index].Cells["FontSize"].Value.ToString() == "" ? (object)0 : dgvGridDesign.Rows[index].Cells["FontSize"].Value;
-                    dgvGridDesign.Rows[index].Cells["FontColour"].Value = dgvGridDesign.Rows[index].Cells["FontColour"].Value == null ? (object)0 : dgvGridDesign.Rows[index].Cells["FontColour"].Value;
+                    dgvGridDesign.Rows[index].Cells["Width"].Value = dgvGridDesign.Rows[index].Cells["Width"].Value == null ? 0 : dgvGridDesign.Rows[index].Cells["Width"].Value;
+                    dgvGridDesign.Rows[index].Cells["Align"].Value = dgvGridDesign.Rows[index].Cells["Align"].Value == null ? 0 : dgvGridDesign.Rows[index].Cells["Align"].Value;
+                    dgvGridDesign.Rows[index].Cells["FontSize"].Value = dgvGridDesign.Rows[index].Cells["FontSize"].Value == null || dgvGridDesign.Rows[index].Cells["FontSize"].Value.ToString() == "" ? 0 : dgvGridDesign.Rows[index].Cells["FontSize"].Value;
+                    dgvGridDesign.Rows[index].Cells["FontColour"].Value = dgvGridDesign.Rows[index].Cells["FontColour"].Value == null ? 0 : dgvGridDesign.Rows[index].Cells["FontColour"].Value;
                     // Bold per column is always stored as false.
                     dgvGridDesign.Rows[index].Cells["FontBold"].Value = false;
                     if (new GridDesign().SaveDetails(gridMasterID, int.Parse(dgvGridDesign.Rows[index].Cells["ColumnIndex"].Value.ToString()), dgvGridDesign.Rows[index].Cells["ColumnName"].Value.ToString(), dgvGridDesign.Rows[index].Cells["ColumnText"].Value.ToString(), float.Parse(dgvGridDesign.Rows[index].Cells["Width"].Value.ToString()), columnIndex, int.Parse(dgvGridDesign.Rows[index].Cells["Align"].Value.ToString()), bool.Parse(dgvGridDesign.Rows[index].Cells["FontBold"].Value.ToString()), int.Parse(dgvGridDesign.Rows[index].Cells["FontColour"].Value.ToString()), float.Parse(dgvGridDesign.Rows[index].Cells["FontSize"].FormattedValue.ToString()), Convert.ToBoolean(dgvGridDesign.Rows[index].Cells["Visible"].Value), Convert.ToBoolean(dgvGridDesign.Rows[index].Cells["ReadOnly"].Value)) == 0)

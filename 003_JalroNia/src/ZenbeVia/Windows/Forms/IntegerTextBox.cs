@@ -52,8 +52,8 @@ namespace ZenbeVia.Windows.Forms
             try
             {
                 if ((Char.IsNumber(e.KeyChar)
-                                 || (e.KeyChar == (char)Convert.ToChar(Keys.Enter))
-                                 || (e.KeyChar == (char)Convert.ToChar(Keys.Back))))
+                                 || (e.KeyChar == Convert.ToChar(Keys.Enter))
+                                 || (e.KeyChar == Convert.ToChar(Keys.Back))))
                     e.Handled = false;
 
                 else

@@ -886,13 +886,13 @@ namespace ZenbeVia.Windows.Forms
             }
             FNT = new System.Drawing.Font(dgvReport.Font.Name, dgvReport.Font.Size, System.Drawing.FontStyle.Regular);
             if (chkPrintLineBetweenRow.Checked)
-                e.Graphics.DrawLine  (ThinBorder, (float)dgvReport.DisplayRectangle.Left + printDocument1.DefaultPageSettings.Margins.Left , Y, (float)dgvReport.DisplayRectangle.Right, Y);
+                e.Graphics.DrawLine  (ThinBorder, (float)dgvReport.DisplayRectangle.Left + printDocument1.DefaultPageSettings.Margins.Left , Y, dgvReport.DisplayRectangle.Right, Y);
 
             Y = Y +rowHeight;
             X = printDocument1.DefaultPageSettings.Margins.Left;
             
             if (chkPrintLineBetweenRow.Checked)
-                e.Graphics.DrawLine(ThinBorder, (float)dgvReport.DisplayRectangle.Left  + (float)printDocument1.DefaultPageSettings.Margins.Left , Y, (float)dgvReport.DisplayRectangle.Right, Y);
+                e.Graphics.DrawLine(ThinBorder, (float)dgvReport.DisplayRectangle.Left  + printDocument1.DefaultPageSettings.Margins.Left , Y, dgvReport.DisplayRectangle.Right, Y);
             Y++;
             while (PrintRowIndex < dgvReport.Rows.Count)
             {
@@ -982,7 +982,7 @@ namespace ZenbeVia.Windows.Forms
                 X = printDocument1.DefaultPageSettings.Margins.Left;
                 Y = Y +rowHeight;
                 if (chkPrintLineBetweenRow.Checked)
-                    e.Graphics.DrawLine(ThinBorder , X, Y - 2, (float)dgvReport.DisplayRectangle.Right, Y - 2);
+                    e.Graphics.DrawLine(ThinBorder , X, Y - 2, dgvReport.DisplayRectangle.Right, Y - 2);
                 PrintRowIndex++;
             }
         }

@@ -67,10 +67,10 @@ namespace ZenbeVia.Windows.Forms
             // The item is matched by its localized caption, so this works in any grid language;
             // the loop stops right after Remove because changing the collection while enumerating
             // it would throw.
-            foreach (DXMenuItem item in ((DXSubMenuItem)menu).Items)
+            foreach (DXMenuItem item in menu.Items)
                 if (item.Caption == GridLocalizer.Active.GetLocalizedString(gridStringId))
                 {
-                    ((DXSubMenuItem)menu).Items.Remove(item);
+                    menu.Items.Remove(item);
                     break;
                 }
         }
