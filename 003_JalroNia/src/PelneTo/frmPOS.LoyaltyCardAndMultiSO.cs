@@ -133,7 +133,7 @@ namespace PelneTo
                 isCellclick = false;
                 txtQty.Text = "1";
                 JalroNia.Inventory.Masters.frmItemListSearch frm =
-                    new JalroNia.Inventory.Masters.frmItemListSearch((ZenbeVia.Windows.Forms.TextBox)txtBarcode);
+                    new JalroNia.Inventory.Masters.frmItemListSearch(txtBarcode);
                 frm.ShowDialog();
                 txtBarcode.Focus();
             }

@@ -192,7 +192,7 @@ namespace PelneTo
                                 // through the currency format before use.
                                 dblBatchRate = General.Val((PerQText * qty).ToString(General.GetCurrencyFormat()));
                                 dblBatchQty = General.Val(dtKITItemDetails.Rows[i]["CostPerItem"].ToString());
-                                dblTotalBatchRate = General.Val((object)(dblBatchRate * dblBatchQty));
+                                dblTotalBatchRate = General.Val(dblBatchRate * dblBatchQty);
                                 dblTotTaxPercentage = General.Val(dtKITItemDetails.Rows[i]["TaxPercentage"].ToString());
                                 IDs.NetValue = IDs.GrossValue;
                                 double _TotTaxAmount = ((dblTotalBatchRate * dblTotTaxPercentage) / 100);
@@ -270,7 +270,7 @@ namespace PelneTo
                             IDs.CSTPerc = 0;
                             IDs.CSTAmt = 0;
                             IDs.TotalVatAmount = 0;
-                            IDs.GrossValue = General.Val((object)(IDs.Quantity * IDs.RateWithTax));
+                            IDs.GrossValue = General.Val(IDs.Quantity * IDs.RateWithTax);
                             IDs.MRP = General.Val(dtKITItemDetails.Rows[i]["MRP"].ToString());
                             IDs.NetValue = IDs.GrossValue;
                             double dblTaxAmount = (IDs.NetValue * IDs.VatPercentage) / 100;

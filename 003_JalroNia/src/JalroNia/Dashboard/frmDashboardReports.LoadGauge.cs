@@ -102,7 +102,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int j = 50; j <= 500; j += 50)
                         {
-                            if (num3 <= ((double)j))
+                            if (num3 <= j)
                             {
                                 num4 = j;
                                 break;
@@ -113,7 +113,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int k = 100; k <= 1000; k += 100)
                         {
-                            if (num3 <= ((double)k))
+                            if (num3 <= k)
                             {
                                 num4 = k;
                                 break;
@@ -124,7 +124,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int m = 500; m <= 5000; m += 500)
                         {
-                            if (num3 <= ((double)m))
+                            if (num3 <= m)
                             {
                                 num4 = m;
                                 break;
@@ -135,7 +135,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int n = 0x3e8; n <= 0x2710; n += 0x3e8)
                         {
-                            if (num3 <= ((double)n))
+                            if (num3 <= n)
                             {
                                 num4 = n;
                                 break;
@@ -146,7 +146,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num8 = 0x1388; num8 <= 0xc350; num8 += 0x1388)
                         {
-                            if (num3 <= ((double)num8))
+                            if (num3 <= num8)
                             {
                                 num4 = num8;
                                 break;
@@ -157,7 +157,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num9 = 0x2710; num9 <= 0x186a0; num9 += 0x2710)
                         {
-                            if (num3 <= ((double)num9))
+                            if (num3 <= num9)
                             {
                                 num4 = num9;
                                 break;
@@ -168,7 +168,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num10 = 0xc350; num10 <= 0x7a120; num10 += 0xc350)
                         {
-                            if (num3 <= ((double)num10))
+                            if (num3 <= num10)
                             {
                                 num4 = num10;
                                 break;
@@ -179,7 +179,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num11 = 100000; num11 <= 0xf4240; num11 += 100000)
                         {
-                            if (num3 <= ((double)num11))
+                            if (num3 <= num11)
                             {
                                 num4 = num11;
                                 break;
@@ -190,7 +190,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num12 = 500000; num12 <= 0x4c4b40; num12 += 500000)
                         {
-                            if (num3 <= ((double)num12))
+                            if (num3 <= num12)
                             {
                                 num4 = num12;
                                 break;
@@ -201,7 +201,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num13 = 0xf4240; num13 <= 0x989680; num13 += 0xf4240)
                         {
-                            if (num3 <= ((double)num13))
+                            if (num3 <= num13)
                             {
                                 num4 = num13;
                                 break;
@@ -212,7 +212,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num14 = 0x4c4b40; num14 <= 0x2faf080; num14 += 0x4c4b40)
                         {
-                            if (num3 <= ((double)num14))
+                            if (num3 <= num14)
                             {
                                 num4 = num14;
                                 break;
@@ -223,7 +223,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num15 = 0x989680; num15 <= 0x5f5e100; num15 += 0x989680)
                         {
-                            if (num3 <= ((double)num15))
+                            if (num3 <= num15)
                             {
                                 num4 = num15;
                                 break;
@@ -234,7 +234,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num16 = 0x2faf080; num16 <= 0x1dcd6500; num16 += 0x2faf080)
                         {
-                            if (num3 <= ((double)num16))
+                            if (num3 <= num16)
                             {
                                 num4 = num16;
                                 break;
@@ -245,7 +245,7 @@ namespace JalroNia.Dashboard
                     {
                         for (int num17 = 0x5f5e100; num17 <= 0x3b9aca00; num17 += 0x5f5e100)
                         {
-                            if (num3 <= ((double)num17))
+                            if (num3 <= num17)
                             {
                                 num4 = num17;
                                 break;
@@ -259,7 +259,7 @@ namespace JalroNia.Dashboard
                         // the limit without overflowing.
                         for (long num18 = 0x1dcd6500L; num18 <= 0x12a05f200L; num18 += 0x1dcd6500L)
                         {
-                            if (num3 <= ((double)num18))
+                            if (num3 <= num18)
                             {
                                 num4 = num18;
                                 break;
@@ -270,7 +270,7 @@ namespace JalroNia.Dashboard
                     {
                         for (long num19 = 0x3b9aca00L; num19 <= 0x2540be400L; num19 += 0x3b9aca00L)
                         {
-                            if (num3 <= ((double)num19))
+                            if (num3 <= num19)
                             {
                                 num4 = num19;
                                 break;

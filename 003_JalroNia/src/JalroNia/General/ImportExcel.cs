@@ -353,7 +353,7 @@ namespace JalroNia.General
                                 savPro.OpeningStock = 0;
                             // Save holds only the last saved row's result. The commit check after
                             // the loop depends on that last row alone, not on every row.
-                            Save = (Int64)savPro.SaveProducts();
+                            Save = savPro.SaveProducts();
                         }
                         else
                         {
@@ -459,7 +459,7 @@ namespace JalroNia.General
                                 savPro.OpeningStock = 0;
                             // SaveBatch adds a batch under the existing ProductID instead of
                             // inserting a new product.
-                            Save = (Int64)savPro.SaveBatch();
+                            Save = savPro.SaveBatch();
                         }
                         progressBar1.PerformStep();
                     }
@@ -930,7 +930,7 @@ namespace JalroNia.General
                     savProGrp.GStatus = "N/A";
                     savProGrp.Remarks = "";
                     // A new group is created at the root, with ParentGroupID 0.
-                    SavID = (int)savProGrp.Save();
+                    SavID = savProGrp.Save();
                 }
                 return SavID;
             }
@@ -959,7 +959,7 @@ namespace JalroNia.General
                     savProCat.ShortName = "";
                     savProCat.isCommon = true;
                     savProCat.Remarks = "";
-                    SavID = (int)savProCat.Save();
+                    SavID = savProCat.Save();
                 }
                 return SavID;
             }
@@ -994,7 +994,7 @@ namespace JalroNia.General
                     savUnit.SecondUnitID = 0;
                     savUnit.TotalUnitinBaseUnit = 0;
                     savUnit.DecimalPoints = 0;
-                    SavID = (int)savUnit.Save();
+                    SavID = savUnit.Save();
                 }
                 return SavID;
             }
@@ -1024,7 +1024,7 @@ namespace JalroNia.General
                     savWarehouse.WarehouseType = "";
                     savWarehouse.IsStockWarehouse = true;
                     savWarehouse.isCommon = true;
-                    SavID = (int)savWarehouse.Save();
+                    SavID = savWarehouse.Save();
                 }
                 return SavID;
             }
@@ -1076,7 +1076,7 @@ namespace JalroNia.General
                     savBrands.BrandShortName = "";
                     savBrands.Remarks = "";
                     savBrands.isCommon = true;
-                    SavID =(int) savBrands.Save();
+                    SavID =savBrands.Save();
                 }
                 return SavID;
             }
@@ -1105,7 +1105,7 @@ namespace JalroNia.General
                     savTaxCat.TaxCategoryName = TaxPercentage;
                     savTaxCat.SVatPerc = System.Convert.ToDouble(TaxPercentage);
                     savTaxCat.PVatPerc = System.Convert.ToDouble(TaxPercentage);
-                    SavID =(int) savTaxCat.Save();
+                    SavID =savTaxCat.Save();
                 }
                 return SavID;
             }
@@ -1177,7 +1177,7 @@ namespace JalroNia.General
                     savAccLedger.Isprotected = true;
                     savAccLedger.IsCommon = true;
                     savAccLedger.AccTransactionID = 1;
-                    SavID = (Int64)savAccLedger.Save();
+                    SavID = savAccLedger.Save();
                 }
                 return SavID;
             }
@@ -1224,7 +1224,7 @@ namespace JalroNia.General
                     savRoutes.ShortName = "";
                     savRoutes.ParentRouteID = 0;
                     savRoutes.Remarks = "";
-                    SavID = (int)savRoutes.save();
+                    SavID = savRoutes.save();
                 }
                 return SavID;
             }
@@ -1253,7 +1253,7 @@ namespace JalroNia.General
                     savPriceCat.DiscountPerc = 0;
                     savPriceCat.Remarks = "";
                     savPriceCat.MarginPerc = 0;
-                    SavID =(int) savPriceCat.Save();
+                    SavID =savPriceCat.Save();
                 }
                 return SavID;
             }
@@ -1284,7 +1284,7 @@ namespace JalroNia.General
                     savVoucher.PrintDesignFileName = "";
                     savVoucher.Descriptions = "";
                     savVoucher.isDefault = true;
-                    SavID =(int) savVoucher.Save();
+                    SavID =savVoucher.Save();
                 }
                 return SavID;
             }
@@ -1310,7 +1310,7 @@ namespace JalroNia.General
                     PartyCategory savPartyCategory = new PartyCategory();
                     savPartyCategory.PartyCategoryName = PartyCategoryName;
                     savPartyCategory.remarks = "";
-                    SavID =(int)savPartyCategory.Save();
+                    SavID =savPartyCategory.Save();
                 }
                 return SavID;
             }
@@ -1339,7 +1339,7 @@ namespace JalroNia.General
                     savDesignation.IsDeletable = true;
                     savDesignation.Remarks = "";
                     savDesignation.IsEditable = true;
-                    Save = (int)savDesignation.Save();
+                    Save = savDesignation.Save();
                 }
                 return Save;
             }
@@ -1378,7 +1378,7 @@ namespace JalroNia.General
                     savAccLedger.Isprotected = true;
                     savAccLedger.IsCommon = true;
                     savAccLedger.AccTransactionID = 1;
-                    SavID = (Int64)savAccLedger.Save();
+                    SavID = savAccLedger.Save();
                 }
                 return SavID;
             }

@@ -33,12 +33,12 @@ namespace JalroNia.General
 
     private void LoadUndoEditModeTransactions()
     {
-      this.dgvUndoEditMode.DataSource = (object) null;
+      this.dgvUndoEditMode.DataSource = null;
       object[,] parameters = new object[1, 2]
       {
         {
-          (object) "BranchId",
-          (object) ZenbeVia.General.BRANCHID
+          "BranchId",
+          ZenbeVia.General.BRANCHID
         }
       };
       DataSet dataSet = new DataSet();
@@ -47,7 +47,7 @@ namespace JalroNia.General
       // once a table is bound.
       if (dataSet.Tables[0].Rows.Count <= 0)
         return;
-      this.dgvUndoEditMode.DataSource = (object) dataSet.Tables[0];
+      this.dgvUndoEditMode.DataSource = dataSet.Tables[0];
       this.dgvUndoEditMode.Columns["ID"].Visible = false;
       this.dgvUndoEditMode.Columns["EditModeByID"].Visible = false;
       this.dgvUndoEditMode.Columns["InvoiceNo"].Width = 100;

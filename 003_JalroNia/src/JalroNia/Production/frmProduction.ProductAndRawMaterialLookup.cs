@@ -49,7 +49,7 @@ namespace JalroNia.Production
                 {
 
                     // The column name decides how Enter is handled for the cell now being edited.
-                    String ColName = (dgvRawMat.Columns[dgvRawMat.CurrentCell.ColumnIndex] as DataGridViewColumn).Name;
+                    String ColName = dgvRawMat.Columns[dgvRawMat.CurrentCell.ColumnIndex].Name;
 
                     if (ColName == "RmItemName")
                     {
@@ -223,7 +223,7 @@ namespace JalroNia.Production
         private void txtData_TextChanged(object sender, EventArgs e)
         {
 
-            String ColName = (dgvFGood.Columns[dgvFGood.CurrentCell.ColumnIndex] as DataGridViewColumn).Name;
+            String ColName = dgvFGood.Columns[dgvFGood.CurrentCell.ColumnIndex].Name;
 
             // The live product search runs only while the product name column is being edited.
             if (ColName != "ptProdN") return;

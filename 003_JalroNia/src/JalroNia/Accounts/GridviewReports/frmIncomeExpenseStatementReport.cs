@@ -89,7 +89,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             object[,] objParam = {
                                     {"@BRANCHID", General.BRANCHID},
-                                    {"@FromDate", (DateTime)FromDate},
+                                    {"@FromDate", FromDate},
                                     {"@ToDate", ToDate}};
 
             ds = DB.ExecuteQuery_SP("GET_INCOME_EXPENSE_STATEMENT_GRIDVIEW", objParam);

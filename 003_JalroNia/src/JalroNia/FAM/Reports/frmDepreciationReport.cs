@@ -108,7 +108,7 @@ namespace JalroNia.FAM.Reports
             object[,] param = { { "@pBranchId", BRANCHID },
                                     { "@pFrom", dtpDateFrom.Value.Date },
                                     { "@pTo", dtpTo.Value.Date } };
-            ds = (DataSet)ZenbeVia.DB.ExecuteQuery_SP("Sp_Fam_Depreciation_ReportDevexpress", param);
+            ds = ZenbeVia.DB.ExecuteQuery_SP("Sp_Fam_Depreciation_ReportDevexpress", param);
             // Only the first table of the returned set is shown; any further tables are ignored.
             dGrid.DataSource = ds.Tables[0];
             this.ReportTitle = "Depreciation Report From " + dtpDateFrom.Value.ToShortDateString() + "  To  " + dtpTo.Value.ToShortDateString();

@@ -271,7 +271,7 @@ namespace JalroNia.HR.Masters
                     if (Action == 0) //// For Add
                     {
                         frmEmpDesignation frmBill = new frmEmpDesignation();
-                        frmBill.MdiParent = (Form)GeneralClass.frmMdi;
+                        frmBill.MdiParent = GeneralClass.frmMdi;
                         frmBill.Show();
                     }
                     else if (Action == 1) // For Edit
@@ -331,7 +331,7 @@ namespace JalroNia.HR.Masters
                         // The form is shown with ShowDialog, owned by the MDI parent. The grid
                         // is refreshed through the refresh handler once the dialog closes.
                         frmEmployee frmEmployee = new frmEmployee();
-                        frmEmployee.ShowDialog((Form)GeneralClass.frmMdi);
+                        frmEmployee.ShowDialog(GeneralClass.frmMdi);
                         btnRefresh_Click(null, null);
                     }
                     else if (Action == 1) // For Edit
@@ -432,7 +432,7 @@ namespace JalroNia.HR.Masters
                         // Leave type add opens modeless under the application MDI parent, so the
                         // grid does not refresh when that form closes.
                         frmLeaveType frmLeaveType = new frmLeaveType();
-                        frmLeaveType.MdiParent = (Form)GeneralClass.frmMdi;
+                        frmLeaveType.MdiParent = GeneralClass.frmMdi;
                         frmLeaveType.Show();
                     }
                     else if (Action == 1) // For Edit
@@ -474,7 +474,7 @@ namespace JalroNia.HR.Masters
                         // Here MdiParent is this form, not GeneralClass.frmMdi as the other add
                         // paths use; the form opens modeless and the grid does not reload.
                         frmEmpBenefitsDeducts frmEmpBenefitsDeducts = new frmEmpBenefitsDeducts();
-                        frmEmpBenefitsDeducts.MdiParent = (Form)this;
+                        frmEmpBenefitsDeducts.MdiParent = this;
                         frmEmpBenefitsDeducts.Show();
                     }
                     else if (Action == 1) // For Edit
@@ -517,7 +517,7 @@ namespace JalroNia.HR.Masters
                         frmLeaveEntry_1 frmLeaveEntry_1 = new frmLeaveEntry_1();
                         // The leave entry add form is parented to this form in the same way as the
                         // EmpBenefitsDeducts add form.
-                        frmLeaveEntry_1.MdiParent = (Form)this;
+                        frmLeaveEntry_1.MdiParent = this;
                         frmLeaveEntry_1.Show();
                     }
                     else if (Action == 1) // For Edit

@@ -402,7 +402,7 @@ namespace JalroNia.Inventory.Transactions
                     // otherwise the list stays open.
                     if (dgvProductBatches.Rows.Count > 0)
                     {
-                        lblproductName.Text = (string)txtData.Text;
+                        lblproductName.Text = txtData.Text;
                         lblproductName.Visible = true;
                         pnlProductBatches.Visible = true;
                         dgvProductBatches.Visible = true;

@@ -191,7 +191,7 @@ namespace JalroNia.Inventory.Transactions
                                 // this kit line, and basicprice is its TotalCost. Their product is
                                 // the component's untaxed value, e.g. 2 per kit × 3 kits × 50 =
                                 // 300.
-                                RecalculatedSubTotal = General.Val((object)(tempSubTotal * basicprice));
+                                RecalculatedSubTotal = General.Val(tempSubTotal * basicprice);
                                 SGST = General.Val(dt.Rows[b]["SGST"].ToString());
                                 CGST = General.Val(dt.Rows[b]["CGST"].ToString());
                                 IGST = General.Val(dt.Rows[b]["IGST"].ToString());
@@ -313,7 +313,7 @@ namespace JalroNia.Inventory.Transactions
                             IT.AdditionalCess = 0;
                             IT.CalamityCess = 0;
 
-                            IT.GrossValue = General.Val((object)(IT.Quantity * IT.RateWithTax)); 
+                            IT.GrossValue = General.Val(IT.Quantity * IT.RateWithTax); 
                             IT.MRP = General.Val(dt.Rows[i]["CST"].ToString());
                             IT.NetValue = IT.GrossValue;
                             // Cess rates are left out here, unlike the scaling total above, so a

@@ -208,8 +208,8 @@ namespace JalroNia.Inventory.Transactions
         {
             // Default batch dates are wide placeholders: expiry 20 years after and manufacture 10
             // years before the software date, not the machine clock.
-            this.dtpExpDate.Value = (DateTime)General.SoftwareDate.Date.AddYears(20);
-            this.dtpMfr.Value = (DateTime)General.SoftwareDate.Date.AddYears(-10);
+            this.dtpExpDate.Value = General.SoftwareDate.Date.AddYears(20);
+            this.dtpMfr.Value = General.SoftwareDate.Date.AddYears(-10);
             this.txtBatchNo.Select();
         }
 

@@ -127,7 +127,7 @@ namespace JalroNia.Inventory.Transactions
             // GRRInvTransMasterID marks.
             if (GRRInvTransMasterID > 0)
             {
-                Temp.InsertConvertedSOGDTransactions(ZenbeVia.General.BRANCHID, InvTransMasterID, GRRInvTransMasterID, (int)BranchID);
+                Temp.InsertConvertedSOGDTransactions(ZenbeVia.General.BRANCHID, InvTransMasterID, GRRInvTransMasterID, BranchID);
             }
 
         }

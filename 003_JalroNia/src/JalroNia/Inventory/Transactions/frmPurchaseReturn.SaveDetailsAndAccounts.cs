@@ -176,7 +176,7 @@ namespace JalroNia.Inventory.Transactions
                         break;
                 }
                 AccMaster.TotDiscount = 0;
-                AccMaster.TransactionDate = (DateTime)dtpTransDate.Value;
+                AccMaster.TransactionDate = dtpTransDate.Value;
                 // Val then Convert.ToInt64 rounds a non-integer entry to the nearest whole number.
                 AccMaster.VoucherNumber = Convert.ToInt64(ZenbeVia.General.Val(txtVrNumber.Text));
                 AccMaster.VoucherPrefix = txtVrPrefix.Text;

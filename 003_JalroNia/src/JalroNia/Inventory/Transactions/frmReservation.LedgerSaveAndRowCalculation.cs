@@ -119,7 +119,7 @@ namespace JalroNia.Inventory.Transactions
 
                // The party id is used as stored and the cash id is taken one lower than stored. The cash row is linked only when some
                // cash was received, so on a zero receipt only the grid rows below are linked.
-               if (General.Val(txtCashRcvd.Text) > 0) AM.SaveBillwiseDetails((long)(PartyAccTransDetailID), (long)(PartyCashRcvdTransDetailID - 1), General.Val(txtCashRcvd.Text));  
+               if (General.Val(txtCashRcvd.Text) > 0) AM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));  
                if (DsBillWiseTrans != null)
                {
                    if (DsBillWiseTrans.Tables[0].Rows.Count > 0)

@@ -25,8 +25,8 @@ namespace JalroNia.Inventory.Transactions
         private bool isPostedTransaction = false;
         private long _ProductBatchID = 0;
         private DateTime PrevTransDate = new DateTime();
-        public frmSalesInvoices obParent = (frmSalesInvoices)null;
-        public frmSalesInvoices obChild = (frmSalesInvoices)null;
+        public frmSalesInvoices obParent = null;
+        public frmSalesInvoices obChild = null;
         private DataTable dtProductMaster = new DataTable();
         private DataSet dsPartyMaster = new DataSet();
         private bool isInvokingTrans = false;
@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
         private long PartyCashRcvdTransDetailID = 0;
         private long OldLedgerID = 0;
         private int PrivilageCardID = 0;
-        private DataSet DsBillWiseTrans = (DataSet)null;
+        private DataSet DsBillWiseTrans = null;
         private bool Constructor = false;
         public DataTable dtTemp = new DataTable();
         private string TableID = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-201448498 ^ -201447556);
@@ -48,7 +48,7 @@ namespace JalroNia.Inventory.Transactions
         private bool IsBoth = false;
         private bool CalculateThreadIsWorking = false;
         public bool loginStatus = false;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private ZenbeVia.Windows.Forms.Panel pnlMasters;
         private ZenbeVia.Windows.Forms.TextBox txtMannualInvoiceNumber;
         private ZenbeVia.Windows.Forms.Label lblSalesman;
@@ -303,7 +303,7 @@ namespace JalroNia.Inventory.Transactions
             this.FORMTYPE = FormType;
             // Runs the refresh handler directly with null sender and args, before the party ledger
             // type and form settings are applied, so the handler must not rely on either argument.
-            this.btnRefresh_Click((object)null, (EventArgs)null);
+            this.btnRefresh_Click(null, null);
             this.cbParty.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Customers;
             this.InitializeFormSettings();
             // The grid layout code joins voucher type and form type, so each voucher and form type
@@ -331,7 +331,7 @@ namespace JalroNia.Inventory.Transactions
             // enabled.
             if (General.EMPLOYEEID <= 0L)
                 return;
-            this.cbSalesMan.SelectedValue = (object)General.EMPLOYEEID.ToString();
+            this.cbSalesMan.SelectedValue = General.EMPLOYEEID.ToString();
             // The salesman combo stays editable only for the two user type codes tested here;
             // every other user type is locked to their own employee as salesman.
             if (General.USERTYPECODE == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-479540206 ^ 1938327752 ^ -1864216196) || General.USERTYPECODE == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-670620116 - 474158460) ^ -1144781522))
@@ -367,7 +367,7 @@ namespace JalroNia.Inventory.Transactions
             this.FORMTYPE = FormType;
             // Same refresh-before-settings order as the blank-entry constructor; the handler is
             // called with null sender and args.
-            this.btnRefresh_Click((object)null, (EventArgs)null);
+            this.btnRefresh_Click(null, null);
             this.cbParty.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Customers;
             this.InitializeFormSettings();
             this.InitializeSummaryColumns();
@@ -388,7 +388,7 @@ namespace JalroNia.Inventory.Transactions
             this.LoadInvTransMaster(false, InvokeUsingVoucherNumber, VoucherNo, "", "", "");
             if (General.EMPLOYEEID > 0L)
             {
-                this.cbSalesMan.SelectedValue = (object)General.EMPLOYEEID.ToString();
+                this.cbSalesMan.SelectedValue = General.EMPLOYEEID.ToString();
                 // Same rule as in the blank-entry constructor: only the two listed user type codes
                 // may pick another salesman after a voucher is loaded.
                 if (General.USERTYPECODE != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-2025694804 - -154890712) ^ -1870799326) && General.USERTYPECODE != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1709479544 ^ -1709474794))
@@ -437,7 +437,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Any exception thrown during the walk ends in null, so callers must handle a null
                 // result as well as a form.
-                return (frmSalesInvoices)null;
+                return null;
             }
         }
     }

@@ -290,7 +290,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             else
                             {
-                                TD.Amount = (double)Am;
+                                TD.Amount = Am;
                             }
                             Am = Am - TD.Amount;
                             TD.Debit = TD.Amount;
@@ -306,7 +306,7 @@ namespace JalroNia.Inventory.Transactions
                         if (Am > 0)
                         {
                             TD.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
-                            TD.Amount = (double)Am;
+                            TD.Amount = Am;
                             Am = Am - TD.Amount;
                             TD.Debit = TD.Amount;
                             TD.Credit = 0;
@@ -647,7 +647,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else
                     {
-                        TD.Amount = (double)Am;
+                        TD.Amount = Am;
                     }
                     Am = Am - TD.Amount;
                     TD.ParticularsLedgerID = TD.RelatedLedgerID;
@@ -660,7 +660,7 @@ namespace JalroNia.Inventory.Transactions
                 if (Am > 0)
                 {
                     TD.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
-                    TD.Amount = (double)Am;
+                    TD.Amount = Am;
                     Am = Am - TD.Amount;
                     TD.ParticularsLedgerID = TD.RelatedLedgerID;
 

@@ -203,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
                                 // times 3 kits gives 6.
                                 quantity = ZenbeVia.General.Val((IndividualQty * qty).ToString(ZenbeVia.General.GetCurrencyFormat()));
                                 purchaserate = ZenbeVia.General.Val(dtkitItems.Rows[tat]["ProductRawMaterial"].ToString());
-                                tot= ZenbeVia.General.Val((object)(quantity * purchaserate));
+                                tot= ZenbeVia.General.Val(quantity * purchaserate);
                                 disc=ZenbeVia.General.Val(dtkitItems.Rows[tat]["ProductDiscount"].ToString());
                                 ObjInvTransDeteail.NetValue = ObjInvTransDeteail.GrossValue;
                                 DisAmt = (double)(tot * disc) / 100;
@@ -275,7 +275,7 @@ namespace JalroNia.Inventory.Transactions
                             // is derived from it. For example, 118 at 18% VAT gives 100.
                             if (ObjInvTransDeteail.VatPercentage > 0)
                             {
-                                dTotalValue = ZenbeVia.General.Val((object)ObjInvTransDeteail.RateWithTax) / (1 + (ObjInvTransDeteail.VatPercentage / 100));
+                                dTotalValue = ZenbeVia.General.Val(ObjInvTransDeteail.RateWithTax) / (1 + (ObjInvTransDeteail.VatPercentage / 100));
                                 ObjInvTransDeteail.UnitPrice = Convert.ToDouble(ZenbeVia.General.GetFormattedValue(dTotalValue));
                             }
                             if (ObjInvTransDeteail.RateWithTax == 0) ObjInvTransDeteail.RateWithTax = ObjInvTransDeteail.UnitPrice;
@@ -300,7 +300,7 @@ namespace JalroNia.Inventory.Transactions
                             // Gross value uses the adjusted rate. VAT is added again on top to
                             // give NetAmount. For example, quantity 6 at rate 100 with 18% VAT
                             // gives a NetAmount of 708.
-                            ObjInvTransDeteail.GrossValue = ZenbeVia.General.Val((object)(ObjInvTransDeteail.Quantity * ObjInvTransDeteail.RateWithTax));
+                            ObjInvTransDeteail.GrossValue = ZenbeVia.General.Val(ObjInvTransDeteail.Quantity * ObjInvTransDeteail.RateWithTax);
                             ObjInvTransDeteail.MRP = ZenbeVia.General.Val(dtkitItems.Rows[i]["ProductMRP"].ToString());
                             ObjInvTransDeteail.NetValue = ObjInvTransDeteail.GrossValue;
                             double NetAmt = ((ObjInvTransDeteail.NetValue * ObjInvTransDeteail.VatPercentage) / 100);

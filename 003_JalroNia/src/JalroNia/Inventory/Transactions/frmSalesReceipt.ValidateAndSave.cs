@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
                                                { null, null }};
                         // The receipt date goes in as its date part only, while the voucher's own
                         // date is passed as text from the grid.
-                        Parameters[3, 1] = (object)dtpTransactionDate.Value.Date;
+                        Parameters[3, 1] = dtpTransactionDate.Value.Date;
                         Parameters[4, 0] = "@GenInvTransDate";
                         Parameters[4, 1] = dgvSelectedVouchers.Rows[i].Cells["TransactionDate"].Value.ToString();
                         Parameters[5, 0] = "@GenVoucherNo";

@@ -39,7 +39,7 @@ namespace JalroNia.Inventory.Transactions
                             // below.
                             foreach (Control U in pnlVouchers.Controls)
                             {
-                                ZenbeVia.Windows.Forms.Button VC = (ZenbeVia.Windows.Forms.Button)(U as Control);
+                                ZenbeVia.Windows.Forms.Button VC = (ZenbeVia.Windows.Forms.Button)U;
 
                                 if (!rbBillToBill.Checked)
                                 {
@@ -365,7 +365,7 @@ namespace JalroNia.Inventory.Transactions
                     string Searchkey = "+" + ActiveTextbox.Text;
                     foreach (Control U in pnlVouchers.Controls)
                     {
-                        ZenbeVia.Windows.Forms.Button VC = (ZenbeVia.Windows.Forms.Button)(U as Control);
+                        ZenbeVia.Windows.Forms.Button VC = (ZenbeVia.Windows.Forms.Button)U;
                         if (VC.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0] == Searchkey.Split(',').Last())
                         {
                             ActiveButton = VC;

@@ -31,7 +31,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 try
                 {
-                    IM.InvTransactionMasterID = (long)0;
+                    IM.InvTransactionMasterID = 0;
                     IM.PartyName = tDS.Tables[0].Rows[0]["PartyName"].ToString();
                     IM.TransactionDate = Convert.ToDateTime(tDS.Tables[0].Rows[0]["TransactionDate"].ToString());
                     IM.ActiveStatus = true;
@@ -47,7 +47,7 @@ namespace JalroNia.Inventory.Transactions
                     IM.CashReceived = ZenbeVia.General.Val(tDS.Tables[0].Rows[0]["CashReceived"].ToString());
                     IM.CashReturned = 0.00;
                     IM.PriceCategoryID = Convert.ToInt32(tDS.Tables[0].Rows[0]["PriceCategoryID"]);
-                    IM.EmployeeID = (long)Convert.ToInt64(tDS.Tables[0].Rows[0]["EmployeeID"].ToString());
+                    IM.EmployeeID = Convert.ToInt64(tDS.Tables[0].Rows[0]["EmployeeID"].ToString());
                     IM.InventoryLedgerID = Convert.ToInt64(Settings.InventorySettings.defaultSalesAccount);
                     IM.LedgerID = Convert.ToInt64(tDS.Tables[0].Rows[0]["LedgerID"]);
                     IM.ReferalAgentID = 0;
@@ -269,7 +269,7 @@ namespace JalroNia.Inventory.Transactions
             AccTransactionMaster AM = new AccTransactionMaster();
             try
             {
-                AM.AccTransactionMasterID = (long)0;
+                AM.AccTransactionMasterID = 0;
                 AM.InvTransactionID = InvTransMasterID;
                 AM.BankDate = System.DateTime.Today;
                 AM.CheckBouncedDate = System.DateTime.Today;
@@ -345,7 +345,7 @@ namespace JalroNia.Inventory.Transactions
                 if (RecStatus == 0) return 0;
             }
 
-            if (ZenbeVia.General.Val((object)TotalVAT) > 0)
+            if (ZenbeVia.General.Val(TotalVAT) > 0)
             {
                 RecStatus = SaveTaxAccountDetails(ref AD);
                 if (RecStatus == 0) return 0;

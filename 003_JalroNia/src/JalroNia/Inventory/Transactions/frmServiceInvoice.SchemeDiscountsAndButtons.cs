@@ -541,7 +541,7 @@ namespace JalroNia.Inventory.Transactions
                     
                         // ToTable(true, …) keeps only distinct rows over these five columns, so
                         // services that repeat across rows appear once.
-                        dgvProduct.DataSource = (System.Data.DataTable)DT.DefaultView.ToTable(true, ZenbeVia.BriterelERPInventoryContants.SPECIFICATION, ZenbeVia.BriterelERPInventoryContants.DESCRIPTION, ZenbeVia.BriterelERPInventoryContants.PID, ZenbeVia.BriterelERPInventoryContants.STOCKNAME, ZenbeVia.BriterelERPInventoryContants.PRODUCTCODE);
+                        dgvProduct.DataSource = DT.DefaultView.ToTable(true, ZenbeVia.BriterelERPInventoryContants.SPECIFICATION, ZenbeVia.BriterelERPInventoryContants.DESCRIPTION, ZenbeVia.BriterelERPInventoryContants.PID, ZenbeVia.BriterelERPInventoryContants.STOCKNAME, ZenbeVia.BriterelERPInventoryContants.PRODUCTCODE);
 
                         // The popup is placed directly under the cell being edited. Its horizontal
                         // position comes from the cell rectangle inside the grid.

@@ -240,7 +240,7 @@ namespace JalroNia.Inventory.Transactions {
         // incentive box. For example, a grand total of 1000 at 2 gives 1000 × 2 / 100 = 20.
         if (AccountsSettings.SalesmanIncentive > 0)
           TM.SalesManIncentive = (General.Val(lblGrandTotal.Text)) *
-                                 (General.Val((object) AccountsSettings.SalesmanIncentive) / 100);
+                                 (General.Val(AccountsSettings.SalesmanIncentive) / 100);
         Ret = TM.SaveMaster();
       }
       catch (Exception) {
@@ -470,7 +470,7 @@ namespace JalroNia.Inventory.Transactions {
         // This uses the same percentage formula as the header, so the posted incentive matches
         // TM.SalesManIncentive when both are computed from the same grand total.
         TD.Amount = (General.Val(lblGrandTotal.Text)) *
-                    (General.Val((object) AccountsSettings.SalesmanIncentive) / 100);
+                    (General.Val(AccountsSettings.SalesmanIncentive) / 100);
         RetStatus = TD.Save();
       }
 

@@ -186,7 +186,7 @@ namespace JalroNia.Inventory.Transactions
                 // Filter is a case-insensitive substring match on ProductCode. Every matching row
                 // is shown and selected.
                 this.dgvSubProducts.ClearSelection();
-                foreach (DataGridViewRow row in (IEnumerable)this.dgvSubProducts.Rows)
+                foreach (DataGridViewRow row in this.dgvSubProducts.Rows)
                 {
                     if (this.txtSubSearch.Text != "")
                     {

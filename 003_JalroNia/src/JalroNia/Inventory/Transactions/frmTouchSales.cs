@@ -341,7 +341,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void ClearItemPanel()
         {
-            foreach (TouchProductButton b in pnlItem.Controls.OfType<TouchProductButton>().Where(c => (Control)c != btnAllProductTbBill).ToList())
+            foreach (TouchProductButton b in pnlItem.Controls.OfType<TouchProductButton>().Where(c => c != btnAllProductTbBill).ToList())
             {
                 Font f = b.Font;
                 Image img = b.BackgroundImage;

@@ -99,7 +99,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // this form's BranchID field when set, otherwise from the global BRANCHID.
             object[,] arParams = new object[,]
              { 
-                  { "BranchID", BranchID != 0 ? (object)BranchID : ZenbeVia.General.BRANCHID },
+                  { "BranchID", BranchID != 0 ? BranchID : ZenbeVia.General.BRANCHID },
                   { "@FromDate", FromDate.Date },
                   { "@ToDate", ToDate.Date }
              };

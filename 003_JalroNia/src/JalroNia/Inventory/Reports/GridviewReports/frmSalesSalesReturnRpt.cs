@@ -296,7 +296,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
             // The header fonts are based on the grid font name so the printout matches the screen
             // typeface.
-            Font f = new Font(dgvRptMaster.Font.Name, (float)14, FontStyle.Bold);
+            Font f = new Font(dgvRptMaster.Font.Name, 14, FontStyle.Bold);
             //printing header text
             e.Graphics.DrawString(HeaderFooter.Header7, f, Brushes.Black, leftMargin, topMargin);
 

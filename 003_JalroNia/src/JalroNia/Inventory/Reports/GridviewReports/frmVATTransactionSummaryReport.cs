@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     invoker.VoucherForm = voucherform;
                     invoker.VoucherPrefix = voucherprefix;
                     invoker.VoucherType = vouchertype;
-                    invoker.VoucherNumber = (Int64)Convert.ToInt64(vouchernumberString);
+                    invoker.VoucherNumber = Convert.ToInt64(vouchernumberString);
                     invoker.ShowTransactionForm();
 
                 }
