@@ -541,7 +541,7 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.COUNTERSHIFTID = shift;   // as the counter login sets it: the shift's invoices
             try { Sale(ZenbeVia.General.VOUCHER_SALES_INVOICE, customer, DateTime.Today, Product(10), 12, 10); }
             finally { ZenbeVia.General.COUNTERSHIFTID = 0; }
-            Assert.Equal(shift, (long)new JalroNia.General.Classes.CounterShift { CounterShiftID = shift, CounterID = counter, ClosingCash = 70 }.Save());
+            Assert.Equal(shift, new JalroNia.General.Classes.CounterShift { CounterShiftID = shift, CounterID = counter, ClosingCash = 70 }.Save());
 
             string[][] rows = Reports.Run(r => r.CounterShift(counter, new[] { "GroupName", "ShiftName", "OpeningBalance", "UserSalesAmount", "ClosingDifference" }));
             Assert.Equal(till, rows[0][0]);   // the counter's heading, then its shift

@@ -796,7 +796,7 @@ namespace Enterprise.Tests.Part003
             var r = new List<string> { saved() };
             long id = new IxdeNex.Transaction.InventoryTransactionMaster
             {
-                InvTransactionMasterID = order, InOut = "TakeAway", TableID = (int)other.TableID, TransactionDate = ZenbeVia.General.SoftwareDate.Date,
+                InvTransactionMasterID = order, InOut = "TakeAway", TableID = other.TableID, TransactionDate = ZenbeVia.General.SoftwareDate.Date,
                 PartyName = "Guest " + code, Address1 = "", Address2 = "", Address3 = "", Address4 = "", SeatNumber = "B"
             }.UpdateTransacationEatType();
             r.Add(saved());
