@@ -312,7 +312,7 @@ namespace JalroNia.HR.Transactions
                 ZenbeVia.General.IsNumeric(txtData, e);
             }
             // Key code 13 is Enter, which writes the overlay text into the current cell.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 dgvEmp.CurrentCell.Value = txtData.Text;
                 txtData.Visible = false;

@@ -140,15 +140,15 @@ namespace JalroNia.Inventory.Transactions
         {
             // Comma (44), Enter (13) and '+' all act as the keypad comma. Backspace (8) goes to
             // keypad backspace, and '.' (46) clears.
-            if (e.KeyChar == 44 || e.KeyChar == 13)
+            if (e.KeyChar == ',' || e.KeyChar == '\r')
                 btnKeypadComma_Click(null, null);
             else if (e.KeyChar == '+')
                 btnKeypadComma_Click(null, null);
             else if (char.IsNumber(e.KeyChar))
                 keypadBtnPressed(e.KeyChar.ToString());
-            else if (e.KeyChar == 8)
+            else if (e.KeyChar == '\b')
                 btnKeypadBackSpace_Click(null, null);
-            else if (e.KeyChar == 46)
+            else if (e.KeyChar == '.')
                 btnKeypadClear_Click(null, null);
 
             // Every key is marked handled, so text changes only through the keypad handlers.

@@ -235,13 +235,13 @@ namespace JalroNia.Inventory.Transactions
         {
             // Comma, Enter and plus all confirm the number. Digits go through the keypad handler,
             // backspace removes the last character, and '.' clears the whole box.
-            if (e.KeyChar == (char)44 || e.KeyChar == (char)13 || e.KeyChar == (char)43)
+            if (e.KeyChar == ',' || e.KeyChar == '\r' || e.KeyChar == '+')
                 btnKeypadComma_Click(null, null);
             else if (char.IsNumber(e.KeyChar))
                 keypadBtnPressed(e.KeyChar.ToString());
-            else if (e.KeyChar == (char)8)
+            else if (e.KeyChar == '\b')
                 btnKeypadBackSpace_Click(null, null);
-            else if (e.KeyChar == (char)46)
+            else if (e.KeyChar == '.')
                 btnKeypadClear_Click(null, null);
 
             // The keystroke is always marked handled, so the box changes only through the keypad

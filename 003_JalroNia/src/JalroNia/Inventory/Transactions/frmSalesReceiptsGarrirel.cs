@@ -584,7 +584,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Acts only on Enter (character 13). If no box has been focused yet, the
                 // customer-name box becomes the target.
-                if (e.KeyChar == 13)
+                if (e.KeyChar == '\r')
                 {
                     if (ActiveTextbox == null)
                         ActiveTextbox = txtCustomerName;

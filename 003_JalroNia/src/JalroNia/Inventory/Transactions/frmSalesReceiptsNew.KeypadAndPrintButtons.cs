@@ -394,7 +394,7 @@ namespace JalroNia.Inventory.Transactions
             // the end.
             if (e.KeyChar == ',' || e.KeyChar == '\r' || e.KeyChar == '+') btnKeypadComma_Click(null, null);
             else if (Char.IsNumber(e.KeyChar)) keypadBtnPressed(e.KeyChar.ToString());
-            else if (e.KeyChar == (char)8) btnKeypadBackSpace_Click(null, null);
+            else if (e.KeyChar == '\b') btnKeypadBackSpace_Click(null, null);
             else if (e.KeyChar == '.') btnKeypadClear_Click(null, null);
             e.Handled = true;
             txtInvoiceNumber.SelectionStart = txtInvoiceNumber.Text.Length;

@@ -75,7 +75,7 @@ namespace JalroNia.Inventory.Transactions {
         // To check wether any quantity field contains 0
         if (General.Val(dgvInventory.Rows[Ctr].Cells["colQty"].FormattedValue.ToString()) == 0) {
           // Count is stored t 'Ctr' + 1 because colIndex starts 0
-          General.ShowMessageBox("Quantity in Row " + (Ctr + 1) + " is 0." + (char) 13 + "Provide a non-Zero valued Quantity", "",
+          General.ShowMessageBox("Quantity in Row " + (Ctr + 1) + " is 0." + '\r' + "Provide a non-Zero valued Quantity", "",
             MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
             MessageBoxOptions.DefaultDesktopOnly, false);
           return false;
@@ -112,7 +112,7 @@ namespace JalroNia.Inventory.Transactions {
       // For checking Zero Value of Amount
       for (int Ctr = 0; Ctr < RowCounter; Ctr++) {
         if (General.Val(dgvInventory.Rows[Ctr].Cells["colNetAmount"].FormattedValue.ToString()) == 0) {
-          if (General.ShowMessageBox("Amount in Row " + (Ctr + 1) + " is 0." + (char) 13 + "Want to continue?", "",
+          if (General.ShowMessageBox("Amount in Row " + (Ctr + 1) + " is 0." + '\r' + "Want to continue?", "",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
                 MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No) {
             // When the user declines, focus moves to the offending amount cell so it can be

@@ -466,7 +466,7 @@ namespace ZenbeVia.Windows.Forms
 
                 // This runs after the duplicate-point check, so a '.' reaching here is the first
                 // one.
-                if (char.IsNumber(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == 8 || e.KeyChar == '.') e.Handled = false;
+                if (char.IsNumber(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == '\b' || e.KeyChar == '.') e.Handled = false;
                 else e.Handled = true;
             }
             catch(Exception)
@@ -483,7 +483,7 @@ namespace ZenbeVia.Windows.Forms
             try
             {
                
-                if (char.IsNumber(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == 8) e.Handled = false;
+                if (char.IsNumber(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == '\b') e.Handled = false;
                 else e.Handled = true;
             }
             catch (Exception)
