@@ -37,8 +37,8 @@ namespace JalroNia.Dashboard
                 // CHART unset (DBNull). Example: COLOR "BLUE" with Fileid 7 gives "ChartBLUE7".
                 for (int i = 0; i < this.dsReport.Rows.Count; i++)
                 {
-                    string str4 = this.dsReport.Rows[i]["COLOR"].ToString();
-                    switch (str4)
+                    string colour = this.dsReport.Rows[i]["COLOR"].ToString();
+                    switch (colour)
                     {
                         case "BLUE":
                             this.dsReport.Rows[i]["CHART"] = "ChartBLUE" + this.dsReport.Rows[i]["Fileid"];
@@ -86,193 +86,193 @@ namespace JalroNia.Dashboard
                     // directly. On an empty table Compute returns DBNull, the conversion below
                     // throws, and no gauge is configured. Both results are kept as text because
                     // the needle-colour tests further down compare strings.
-                    string s = this.ds.Tables[0].Compute("MAX(Value)", string.Empty).ToString();
-                    string str2 = this.ds.Tables[0].Compute("MIN(RangeValue3)", string.Empty).ToString();
-                    double a = Convert.ToDouble(s) / 5.0;
-                    double num2 = Convert.ToDouble(s) - Convert.ToDouble(str2);
-                    double num3 = Convert.ToDouble(s);
-                    double num4 = 0.0;
+                    string maxValueText = this.ds.Tables[0].Compute("MAX(Value)", string.Empty).ToString();
+                    string minReadingText = this.ds.Tables[0].Compute("MIN(RangeValue3)", string.Empty).ToString();
+                    double majorStep = Convert.ToDouble(maxValueText) / 5.0;
+                    double maxMinusMinReading = Convert.ToDouble(maxValueText) - Convert.ToDouble(minReadingText);
+                    double maxValue = Convert.ToDouble(maxValueText);
+                    double scaleTop = 0.0;
                     // Rounds the overall maximum up to a neat top of scale. In each band the step
                     // is one tenth of the band's upper limit, and the loop takes the first
                     // multiple of that step that is not below the maximum. Examples: 12 gives 50,
                     // 730 gives 800, 4,120 gives 4,500 and 730,000 gives 800,000. A maximum of
                     // zero or below also gives 50, because 50 is the first candidate tried. A
-                    // maximum above 10,000,000,000 matches no band, so num4 stays 0.
-                    if (num3 <= 500.0)
+                    // maximum above 10,000,000,000 matches no band, so scaleTop stays 0.
+                    if (maxValue <= 500.0)
                     {
-                        for (int j = 50; j <= 500; j += 50)
+                        for (int candidateTop = 50; candidateTop <= 500; candidateTop += 50)
                         {
-                            if (num3 <= j)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = j;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 1000.0)
+                    else if (maxValue <= 1000.0)
                     {
-                        for (int k = 100; k <= 1000; k += 100)
+                        for (int candidateTop = 100; candidateTop <= 1000; candidateTop += 100)
                         {
-                            if (num3 <= k)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = k;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 5000.0)
+                    else if (maxValue <= 5000.0)
                     {
-                        for (int m = 500; m <= 5000; m += 500)
+                        for (int candidateTop = 500; candidateTop <= 5000; candidateTop += 500)
                         {
-                            if (num3 <= m)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = m;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 10000.0)
+                    else if (maxValue <= 10000.0)
                     {
-                        for (int n = 0x3e8; n <= 0x2710; n += 0x3e8)
+                        for (int candidateTop = 0x3e8; candidateTop <= 0x2710; candidateTop += 0x3e8)
                         {
-                            if (num3 <= n)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = n;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 50000.0)
+                    else if (maxValue <= 50000.0)
                     {
-                        for (int num8 = 0x1388; num8 <= 0xc350; num8 += 0x1388)
+                        for (int candidateTop = 0x1388; candidateTop <= 0xc350; candidateTop += 0x1388)
                         {
-                            if (num3 <= num8)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num8;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 100000.0)
+                    else if (maxValue <= 100000.0)
                     {
-                        for (int num9 = 0x2710; num9 <= 0x186a0; num9 += 0x2710)
+                        for (int candidateTop = 0x2710; candidateTop <= 0x186a0; candidateTop += 0x2710)
                         {
-                            if (num3 <= num9)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num9;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 500000.0)
+                    else if (maxValue <= 500000.0)
                     {
-                        for (int num10 = 0xc350; num10 <= 0x7a120; num10 += 0xc350)
+                        for (int candidateTop = 0xc350; candidateTop <= 0x7a120; candidateTop += 0xc350)
                         {
-                            if (num3 <= num10)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num10;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 1000000.0)
+                    else if (maxValue <= 1000000.0)
                     {
-                        for (int num11 = 100000; num11 <= 0xf4240; num11 += 100000)
+                        for (int candidateTop = 100000; candidateTop <= 0xf4240; candidateTop += 100000)
                         {
-                            if (num3 <= num11)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num11;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 5000000.0)
+                    else if (maxValue <= 5000000.0)
                     {
-                        for (int num12 = 500000; num12 <= 0x4c4b40; num12 += 500000)
+                        for (int candidateTop = 500000; candidateTop <= 0x4c4b40; candidateTop += 500000)
                         {
-                            if (num3 <= num12)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num12;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 1.00000E+07)
+                    else if (maxValue <= 1.00000E+07)
                     {
-                        for (int num13 = 0xf4240; num13 <= 0x989680; num13 += 0xf4240)
+                        for (int candidateTop = 0xf4240; candidateTop <= 0x989680; candidateTop += 0xf4240)
                         {
-                            if (num3 <= num13)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num13;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 5.00000E+07)
+                    else if (maxValue <= 5.00000E+07)
                     {
-                        for (int num14 = 0x4c4b40; num14 <= 0x2faf080; num14 += 0x4c4b40)
+                        for (int candidateTop = 0x4c4b40; candidateTop <= 0x2faf080; candidateTop += 0x4c4b40)
                         {
-                            if (num3 <= num14)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num14;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 1.00000E+08)
+                    else if (maxValue <= 1.00000E+08)
                     {
-                        for (int num15 = 0x989680; num15 <= 0x5f5e100; num15 += 0x989680)
+                        for (int candidateTop = 0x989680; candidateTop <= 0x5f5e100; candidateTop += 0x989680)
                         {
-                            if (num3 <= num15)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num15;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 5.00000E+08)
+                    else if (maxValue <= 5.00000E+08)
                     {
-                        for (int num16 = 0x2faf080; num16 <= 0x1dcd6500; num16 += 0x2faf080)
+                        for (int candidateTop = 0x2faf080; candidateTop <= 0x1dcd6500; candidateTop += 0x2faf080)
                         {
-                            if (num3 <= num16)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num16;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 1.00000E+09)
+                    else if (maxValue <= 1.00000E+09)
                     {
-                        for (int num17 = 0x5f5e100; num17 <= 0x3b9aca00; num17 += 0x5f5e100)
+                        for (int candidateTop = 0x5f5e100; candidateTop <= 0x3b9aca00; candidateTop += 0x5f5e100)
                         {
-                            if (num3 <= num17)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num17;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 5.00000E+09)
+                    else if (maxValue <= 5.00000E+09)
                     {
                         // From this band on, the limits pass int.MaxValue (5,000,000,000 is above
                         // 2,147,483,647), so the counter is a long. An int counter could not reach
                         // the limit without overflowing.
-                        for (long num18 = 0x1dcd6500L; num18 <= 0x12a05f200L; num18 += 0x1dcd6500L)
+                        for (long candidateTop = 0x1dcd6500L; candidateTop <= 0x12a05f200L; candidateTop += 0x1dcd6500L)
                         {
-                            if (num3 <= num18)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num18;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
                     }
-                    else if (num3 <= 1.00000E+10)
+                    else if (maxValue <= 1.00000E+10)
                     {
-                        for (long num19 = 0x3b9aca00L; num19 <= 0x2540be400L; num19 += 0x3b9aca00L)
+                        for (long candidateTop = 0x3b9aca00L; candidateTop <= 0x2540be400L; candidateTop += 0x3b9aca00L)
                         {
-                            if (num3 <= num19)
+                            if (maxValue <= candidateTop)
                             {
-                                num4 = num19;
+                                scaleTop = candidateTop;
                                 break;
                             }
                         }
@@ -281,13 +281,13 @@ namespace JalroNia.Dashboard
                     // the margin added below zero and above the top. Example: a rounded maximum of
                     // 800 gives a step of 160, MinValue -160 and MaxValue 960, so the marks fall
                     // at -160, 0, 160 … 960 and zero always lands on a mark. When no band matched,
-                    // num4 is 0, and the step, minimum and maximum all become 0.
-                    a = num4 / 5.0;
-                    float num5 = (float)(0.0 - a);
-                    float num6 = (float)(num4 + a);
-                    this.Interval = (float)a;
-                    this.agg1.MinValue = num5;
-                    this.agg1.MaxValue = num6;
+                    // scaleTop is 0, and the step, minimum and maximum all become 0.
+                    majorStep = scaleTop / 5.0;
+                    float scaleMin = (float)(0.0 - majorStep);
+                    float scaleMax = (float)(scaleTop + majorStep);
+                    this.Interval = (float)majorStep;
+                    this.agg1.MinValue = scaleMin;
+                    this.agg1.MaxValue = scaleMax;
                     this.agg1.ScaleLinesMajorStepValue = this.Interval;
                     // Row 0 feeds gauge 1, and each later gauge takes the next row, so rows 0 to
                     // 11 must exist. The reading is RangeValue3 converted through its text, so
@@ -300,7 +300,7 @@ namespace JalroNia.Dashboard
                     // Interval minus Interval is 0, so the coloured range runs from zero up to the
                     // top of the scale and leaves the negative margin outside it.
                     this.agg1.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg1.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg1.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg1.Visible = true;
                     this.lbl1.Text = this.ds.Tables[0].Rows[0]["CHART"].ToString();
                     this.lbl1.Visible = true;
@@ -314,49 +314,49 @@ namespace JalroNia.Dashboard
                     // not match. Green wins when both tests hold. When neither holds, this method
                     // leaves NeedleColor1 and ForeColor as it found them. Every gauge below
                     // follows the same rule with its own row.
-                    if (s == this.dsReport.Rows[0]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[0]["MaximumRangeValue"].ToString())
                     {
                         this.agg1.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt1.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[0]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[0]["MinimumRangeValue"].ToString())
                     {
                         this.agg1.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt1.ForeColor = Color.Red;
                     }
                     // Same setup as gauge 1, on the shared scale, using the second row.
-                    this.agg2.MinValue = num5;
-                    this.agg2.MaxValue = num6;
+                    this.agg2.MinValue = scaleMin;
+                    this.agg2.MaxValue = scaleMax;
                     this.agg2.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg2 = (float)Convert.ToDouble(this.dsReport.Rows[1]["RangeValue3"].ToString());
                     this.agg2.Value = 0f;
                     this.txt2.Text = this.dsReport.Rows[1]["R3"].ToString();
                     this.agg2.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg2.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg2.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg2.Visible = true;
                     this.lbl2.Text = this.ds.Tables[0].Rows[1]["CHART"].ToString();
                     this.lbl2.Visible = true;
                     this.txt2.Visible = true;
                     this.lbl2.BringToFront();
                     this.txt2.BringToFront();
-                    if (s == this.dsReport.Rows[1]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[1]["MaximumRangeValue"].ToString())
                     {
                         this.agg2.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt2.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[1]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[1]["MinimumRangeValue"].ToString())
                     {
                         this.agg2.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt2.ForeColor = Color.Red;
                     }
                     // Same setup as gauge 1, on the shared scale, using the third row.
-                    this.agg3.MinValue = num5;
-                    this.agg3.MaxValue = num6;
+                    this.agg3.MinValue = scaleMin;
+                    this.agg3.MaxValue = scaleMax;
                     this.agg3.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg3 = (float)Convert.ToDouble(this.ds.Tables[0].Rows[2]["RangeValue3"].ToString());
                     this.agg3.Value = 0f;
                     this.agg3.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg3.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg3.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg3.Visible = true;
                     this.txt3.Text = this.ds.Tables[0].Rows[2]["R3"].ToString();
                     this.lbl3.Text = this.ds.Tables[0].Rows[2]["CHART"].ToString();
@@ -364,24 +364,24 @@ namespace JalroNia.Dashboard
                     this.txt3.Visible = true;
                     this.lbl3.BringToFront();
                     this.txt3.BringToFront();
-                    if (s == this.dsReport.Rows[2]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[2]["MaximumRangeValue"].ToString())
                     {
                         this.agg3.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt3.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[2]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[2]["MinimumRangeValue"].ToString())
                     {
                         this.agg3.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt3.ForeColor = Color.Red;
                     }
                     // Same setup as gauge 1, on the shared scale, using the fourth row.
-                    this.agg4.MinValue = num5;
-                    this.agg4.MaxValue = num6;
+                    this.agg4.MinValue = scaleMin;
+                    this.agg4.MaxValue = scaleMax;
                     this.agg4.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg4 = (float)Convert.ToDouble(this.dsReport.Rows[3]["RangeValue3"].ToString());
                     this.agg4.Value = 0f;
                     this.agg4.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg4.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg4.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg4.Visible = true;
                     this.txt4.Text = this.dsReport.Rows[3]["R3"].ToString();
                     this.lbl4.Text = this.ds.Tables[0].Rows[3]["CHART"].ToString();
@@ -389,23 +389,23 @@ namespace JalroNia.Dashboard
                     this.txt4.Visible = true;
                     this.lbl4.BringToFront();
                     this.txt4.BringToFront();
-                    if (s == this.dsReport.Rows[3]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[3]["MaximumRangeValue"].ToString())
                     {
                         this.agg4.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt4.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[3]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[3]["MinimumRangeValue"].ToString())
                     {
                         this.agg4.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt4.ForeColor = Color.Red;
                     }
-                    this.agg5.MinValue = num5;
-                    this.agg5.MaxValue = num6;
+                    this.agg5.MinValue = scaleMin;
+                    this.agg5.MaxValue = scaleMax;
                     this.agg5.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg5 = (float)Convert.ToDouble(this.dsReport.Rows[4]["RangeValue3"].ToString());
                     this.agg5.Value = 0f;
                     this.agg5.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg5.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg5.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg5.Visible = true;
                     this.txt5.Text = this.dsReport.Rows[4]["R3"].ToString();
                     this.lbl5.Text = this.ds.Tables[0].Rows[4]["CHART"].ToString();
@@ -413,23 +413,23 @@ namespace JalroNia.Dashboard
                     this.txt5.Visible = true;
                     this.lbl5.BringToFront();
                     this.txt5.BringToFront();
-                    if (s == this.dsReport.Rows[4]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[4]["MaximumRangeValue"].ToString())
                     {
                         this.agg5.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt5.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[4]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[4]["MinimumRangeValue"].ToString())
                     {
                         this.agg5.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt5.ForeColor = Color.Red;
                     }
-                    this.agg6.MinValue = num5;
-                    this.agg6.MaxValue = num6;
+                    this.agg6.MinValue = scaleMin;
+                    this.agg6.MaxValue = scaleMax;
                     this.agg6.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg6 = (float)Convert.ToDouble(this.dsReport.Rows[5]["RangeValue3"].ToString());
                     this.agg6.Value = 0f;
                     this.agg6.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg6.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg6.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg6.Visible = true;
                     this.txt6.Text = this.dsReport.Rows[5]["R3"].ToString();
                     this.lbl6.Text = this.ds.Tables[0].Rows[5]["CHART"].ToString();
@@ -437,23 +437,23 @@ namespace JalroNia.Dashboard
                     this.txt6.Visible = true;
                     this.lbl6.BringToFront();
                     this.txt6.BringToFront();
-                    if (s == this.dsReport.Rows[5]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[5]["MaximumRangeValue"].ToString())
                     {
                         this.agg6.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt6.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[5]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[5]["MinimumRangeValue"].ToString())
                     {
                         this.agg6.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt6.ForeColor = Color.Red;
                     }
-                    this.agg7.MinValue = num5;
-                    this.agg7.MaxValue = num6;
+                    this.agg7.MinValue = scaleMin;
+                    this.agg7.MaxValue = scaleMax;
                     this.agg7.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg7 = (float)Convert.ToDouble(this.dsReport.Rows[6]["RangeValue3"].ToString());
                     this.agg7.Value = 0f;
                     this.agg7.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg7.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg7.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg7.Visible = true;
                     this.txt7.Text = this.dsReport.Rows[6]["R3"].ToString();
                     this.lbl7.Text = this.ds.Tables[0].Rows[6]["CHART"].ToString();
@@ -461,23 +461,23 @@ namespace JalroNia.Dashboard
                     this.txt7.Visible = true;
                     this.lbl7.BringToFront();
                     this.txt7.BringToFront();
-                    if (s == this.dsReport.Rows[6]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[6]["MaximumRangeValue"].ToString())
                     {
                         this.agg7.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt7.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[6]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[6]["MinimumRangeValue"].ToString())
                     {
                         this.agg7.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt7.ForeColor = Color.Red;
                     }
-                    this.agg8.MinValue = num5;
-                    this.agg8.MaxValue = num6;
+                    this.agg8.MinValue = scaleMin;
+                    this.agg8.MaxValue = scaleMax;
                     this.agg8.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg8 = (float)Convert.ToDouble(this.dsReport.Rows[7]["RangeValue3"].ToString());
                     this.agg8.Value = 0f;
                     this.agg8.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg8.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg8.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg8.Visible = true;
                     this.txt8.Text = this.dsReport.Rows[7]["R3"].ToString();
                     this.lbl8.Text = this.ds.Tables[0].Rows[7]["CHART"].ToString();
@@ -485,23 +485,23 @@ namespace JalroNia.Dashboard
                     this.txt8.Visible = true;
                     this.lbl8.BringToFront();
                     this.txt8.BringToFront();
-                    if (s == this.dsReport.Rows[7]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[7]["MaximumRangeValue"].ToString())
                     {
                         this.agg8.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt8.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[7]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[7]["MinimumRangeValue"].ToString())
                     {
                         this.agg8.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt8.ForeColor = Color.Red;
                     }
-                    this.agg9.MinValue = num5;
-                    this.agg9.MaxValue = num6;
+                    this.agg9.MinValue = scaleMin;
+                    this.agg9.MaxValue = scaleMax;
                     this.agg9.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg9 = (float)Convert.ToDouble(this.dsReport.Rows[8]["RangeValue3"].ToString());
                     this.agg9.Value = 0f;
                     this.agg9.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg9.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg9.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg9.Visible = true;
                     this.txt9.Text = this.dsReport.Rows[8]["R3"].ToString();
                     this.lbl9.Text = this.ds.Tables[0].Rows[8]["CHART"].ToString();
@@ -509,23 +509,23 @@ namespace JalroNia.Dashboard
                     this.txt9.Visible = true;
                     this.lbl9.BringToFront();
                     this.txt9.BringToFront();
-                    if (s == this.dsReport.Rows[8]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[8]["MaximumRangeValue"].ToString())
                     {
                         this.agg9.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt9.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[8]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[8]["MinimumRangeValue"].ToString())
                     {
                         this.agg9.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt9.ForeColor = Color.Red;
                     }
-                    this.agg10.MinValue = num5;
-                    this.agg10.MaxValue = num6;
+                    this.agg10.MinValue = scaleMin;
+                    this.agg10.MaxValue = scaleMax;
                     this.agg10.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg10 = (float)Convert.ToDouble(this.dsReport.Rows[9]["RangeValue3"].ToString());
                     this.agg10.Value = 0f;
                     this.agg10.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg10.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg10.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg10.Visible = true;
                     this.txt10.Text = this.dsReport.Rows[9]["R3"].ToString();
                     this.lbl10.Text = this.ds.Tables[0].Rows[9]["CHART"].ToString();
@@ -533,23 +533,23 @@ namespace JalroNia.Dashboard
                     this.txt10.Visible = true;
                     this.lbl10.BringToFront();
                     this.txt10.BringToFront();
-                    if (s == this.dsReport.Rows[9]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[9]["MaximumRangeValue"].ToString())
                     {
                         this.agg10.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt10.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[9]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[9]["MinimumRangeValue"].ToString())
                     {
                         this.agg10.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt10.ForeColor = Color.Red;
                     }
-                    this.agg11.MinValue = num5;
-                    this.agg11.MaxValue = num6;
+                    this.agg11.MinValue = scaleMin;
+                    this.agg11.MaxValue = scaleMax;
                     this.agg11.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg11 = (float)Convert.ToDouble(this.dsReport.Rows[10]["RangeValue3"].ToString());
                     this.agg11.Value = 0f;
                     this.agg11.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg11.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg11.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg11.Visible = true;
                     this.txt11.Text = this.dsReport.Rows[10]["R3"].ToString();
                     this.lbl11.Text = this.ds.Tables[0].Rows[10]["CHART"].ToString();
@@ -557,25 +557,25 @@ namespace JalroNia.Dashboard
                     this.txt11.Visible = true;
                     this.lbl11.BringToFront();
                     this.txt11.BringToFront();
-                    if (s == this.dsReport.Rows[10]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[10]["MaximumRangeValue"].ToString())
                     {
                         this.agg11.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt11.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[10]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[10]["MinimumRangeValue"].ToString())
                     {
                         this.agg11.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt11.ForeColor = Color.Red;
                     }
                     // Last gauge; it reads the twelfth row, so a table with eleven rows or fewer
                     // throws before this point.
-                    this.agg12.MinValue = num5;
-                    this.agg12.MaxValue = num6;
+                    this.agg12.MinValue = scaleMin;
+                    this.agg12.MaxValue = scaleMax;
                     this.agg12.ScaleLinesMajorStepValue = this.Interval;
                     this.ValAgg12 = (float)Convert.ToDouble(this.dsReport.Rows[11]["RangeValue3"].ToString());
                     this.agg12.Value = 0f;
                     this.agg12.RangeStartValue = (float)Convert.ToDouble((double)(this.Interval - this.Interval));
-                    this.agg12.RangeEndValue = (float)Convert.ToDouble(num6);
+                    this.agg12.RangeEndValue = (float)Convert.ToDouble(scaleMax);
                     this.agg12.Visible = true;
                     this.txt12.Text = this.dsReport.Rows[11]["R3"].ToString();
                     this.lbl12.Text = this.ds.Tables[0].Rows[11]["CHART"].ToString();
@@ -583,12 +583,12 @@ namespace JalroNia.Dashboard
                     this.txt12.Visible = true;
                     this.lbl12.BringToFront();
                     this.txt12.BringToFront();
-                    if (s == this.dsReport.Rows[11]["MaximumRangeValue"].ToString())
+                    if (maxValueText == this.dsReport.Rows[11]["MaximumRangeValue"].ToString())
                     {
                         this.agg12.NeedleColor1 = AGauge.NeedleColorEnum.Green;
                         this.txt12.ForeColor = Color.Green;
                     }
-                    else if (str2 == this.dsReport.Rows[11]["MinimumRangeValue"].ToString())
+                    else if (minReadingText == this.dsReport.Rows[11]["MinimumRangeValue"].ToString())
                     {
                         this.agg12.NeedleColor1 = AGauge.NeedleColorEnum.Red;
                         this.txt12.ForeColor = Color.Red;
