@@ -101,10 +101,10 @@ namespace Enterprise.Tests.Part003
             Directory.Delete(first, true);
             Directory.Delete(second, true);
         }
-            // System > Commands: a query lists its rows; a statement runs only with the day's password; a faulty query is
-        // refused with the window's message.
+            // System > Commands: a query lists its rows; a statement runs only with the user's own password (not with the
+        // day's date); a faulty query is refused with the window's message.
         [Fact]
-        public void SqlCommandsListAndRunWithTheDaysPassword()
+        public void SqlCommandsListAndRunWithTheUsersPassword()
         {
             string name = "q" + Fresh();
             Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = "SA", MaxDiscPercAllowed = 1 }.Save() > 0);
@@ -120,10 +120,10 @@ namespace Enterprise.Tests.Part003
                 var grid = Field<DataGridView>(sql, "dataGridView1");
                 listed = grid.Rows[0].Cells["UserName"].Value + ":" + Convert.ToDecimal(grid.Rows[0].Cells["MaxDiscPercAllowed"].Value);
                 text.Text = "update tblUsers set MaxDiscPercAllowed = 7 where UserName = '" + name + "'";
-                Field<Control>(sql, "txtPassword").Text = "wrong";
+                Field<Control>(sql, "txtPassword").Text = today;
                 Click(sql, "btnExecute_Click");
                 text.Text = "update tblUsers set MaxDiscPercAllowed = MaxDiscPercAllowed + 2 where UserName = '" + name + "'";
-                Field<Control>(sql, "txtPassword").Text = today;
+                Field<Control>(sql, "txtPassword").Text = "sysadmin";
                 Click(sql, "btnExecute_Click");
                 text.Text = "select nothing from nowhere";
                 Click(sql, "btnSelect_Click");

@@ -71,7 +71,7 @@ namespace JalroNia.General
 
         private void btnExecute_Click(object sender, EventArgs e)
         {
-            if (txtPassword.Text == GetDateFormat())
+            if (txtPassword.Text == ZenbeVia.General.Decrypt(new ValraTo.Masters.Users().LoadUsersByID(ZenbeVia.General.USERID).Tables[0].Rows[0]["Password"].ToString()))
             {
                 try
                 {
