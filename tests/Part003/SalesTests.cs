@@ -714,6 +714,25 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(20, ZenbeVia.General.Val(balance));
         }
 
+        // The privilege card's redeem (Privilege Card panel > Redeem 100 %) sends an OTP to the card holder and asks for it:
+        // the sales invoice does not show it to the operator, and a prompt answered without it gives no redemption.
+        [Fact]
+        public void ARedeemAnsweredWithoutTheCustomersOtpGivesNoDiscount()
+        {
+            string redeemed = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Call(form, "btnPrivilageCard_Click", null, EventArgs.Empty);
+                Field<Control>(form, "txtPCardMobileNo").Text = "55500001234";
+                Field<Button>(form, "btnRedeem100").PerformClick();
+                redeemed = Field<Control>(form, "txtRedeem").Text;
+                form.Close();
+            });
+            Assert.DoesNotContain(said, s => s.StartsWith("OTP No."));
+            Assert.Equal("0", redeemed);
+        }
+
         // The sales receipt (Inventory > Transactions > Sales Receipt) shows the day's unpaid invoices as buttons (prefix and
         // amount); a button picks its bill into the receipt, whose net total is then the bill's. The day's sales returns
         // show in the return panel as buttons with their number and amount.

@@ -309,9 +309,8 @@ namespace JalroNia.Inventory.Transactions
                 sms.SendSMS("privelege_redeem", txtPCardMobileNo.Text, true);
 
 
-                // Confirmation message of Customer               
-                if (General.ShowMessageBox("OTP No. " + RandNum + " Entered?", "Confirm?", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk,
-                   MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                // The OTP the customer received, typed in, must match the one sent
+                if (Microsoft.VisualBasic.Interaction.InputBox("Enter the OTP sent to the customer", "Confirm?", "") == RandNum)
                 {
                     txtBillDiscount.Text = btnSender.Tag.ToString();
                     lblRedeemPoints.Text = "Redeem Points : " + btnSender.Text;
