@@ -31,10 +31,11 @@ namespace Enterprise.Tests.Part003
             form.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
 
         // Runs the window's code on an STA thread; the texts of the message boxes it showed (each answered with its first button).
+        // A prompt (a window with a text box) is answered with the text given by code, when it is given.
         // The print's design list (frmPrintTemplates: every design of the voucher type saved before, the oldest first) is
         // answered with the design of the name given, or with its first row.
         static List<string> said;
-        static List<string> Run(Action action, string design = null)
+        static List<string> Run(Action action, string design = null, Func<string> code = null)
         {
             said = new List<string>();
             var thread = new System.Threading.Thread(() =>
@@ -60,6 +61,13 @@ namespace Enterprise.Tests.Part003
                                 .Select(r => Convert.ToString(r.Cells["User"].Value))));
                             Field<Control>(f, "txtDiscAuthenticationPswd").Text = "admin";
                             Call(f, "btnApply_Click", null, EventArgs.Empty);
+                            continue;
+                        }
+                        var box = f.Controls.OfType<TextBox>().FirstOrDefault();
+                        if (box != null && code != null)
+                        {
+                            box.Text = code();
+                            f.DialogResult = DialogResult.OK;
                             continue;
                         }
                         f.DialogResult = DialogResult.Yes;
@@ -731,6 +739,36 @@ namespace Enterprise.Tests.Part003
             });
             Assert.DoesNotContain(said, s => s.StartsWith("OTP No."));
             Assert.Equal("0", redeemed);
+        }
+
+        // The tax invoice's redeem takes the OTP the card holder received (the SMS gateway's stand-in on port 8735): a wrong
+        // one gives no redemption, the one sent does.
+        [Fact]
+        public void TheTaxInvoicesRedeemTakesOnlyTheOtpSentToTheCardHolder()
+        {
+            string log = Path.GetTempFileName();
+            var redeemed = new List<string>();
+            using (new SmsGatewayStandIn.SmsGateway(8735, log))
+                foreach (bool right in new[] { false, true })
+                {
+                    File.WriteAllText(log, "");
+                    Run(() =>
+                    {
+                        var form = new frmSalesTaxInvoice(ZenbeVia.General.VOUCHER_SALES_INVOICE, "", "VAT");
+                        form.Show();
+                        Call(form, "btnPrivilageCard_Click", null, EventArgs.Empty);
+                        Field<Control>(form, "txtPCardMobileNo").Text = "55500001234";
+                        Field<Button>(form, "btnRedeem100").PerformClick();
+                        redeemed.Add(Field<Control>(form, "txtRedeem").Text);
+                        form.Close();
+                    }, code: () =>
+                    {
+                        for (int i = 0; i < 50 && File.ReadAllText(log) == ""; i++) System.Threading.Thread.Sleep(100);
+                        string sent = File.ReadAllText(log).Trim();
+                        return right ? sent.Substring(sent.Length - 6) : "1";
+                    });
+                }
+            Assert.Equal(new[] { false, true }, redeemed.Select(r => r == "Redeem 100 %"));
         }
 
         // The sales receipt (Inventory > Transactions > Sales Receipt) shows the day's unpaid invoices as buttons (prefix and

@@ -275,12 +275,13 @@ namespace JalroNia.Inventory.Transactions
                 // example, 4294967295 % 1000000 = 967295, and a remainder of 42 is padded to
                 // "000042".
                 string verificationCode = (BitConverter.ToUInt32(codeBytes, 0) % 1000000).ToString("D6");
-                // The code goes out by SMS to the card holder's mobile number before confirmation
-                // is asked, so the code is sent even if the user answers No.
+                // The code goes out by SMS to the card holder's mobile number before it is asked
+                // for, so the code is sent even if no code or a wrong one is typed.
                 new ZenbeVia.BriterelSMS().SendTextSMS(txtPCardMobileNo.Text, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1834523978 ^ -1834911526) + redeemButton.Text + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1456673748 ^ -1456802128) + verificationCode);
-                // The discount is applied only on Yes. On No, the redeem box keeps the value set
-                // just above and no discount or amount is changed.
-                if (ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1641914110 ^ -1641912796) + verificationCode + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1752423660 ^ -1752548930), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1912518923 ^ -1912520385), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                // The discount is applied only when the code the customer received is typed in.
+                // Otherwise the redeem box keeps the value set just above and no discount or
+                // amount is changed.
+                if (Microsoft.VisualBasic.Interaction.InputBox("Enter the OTP sent to the customer", lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1912518923 ^ -1912520385), "") == verificationCode)
                 {
                     txtBillDiscount.Text = redeemButton.Tag.ToString();
                     lblRedeemPoints.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1731946782 ^ -1732080188) + redeemButton.Text;
