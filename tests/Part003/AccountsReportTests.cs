@@ -288,6 +288,19 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheAgingReportRefreshedAsOnADayBeforeAnyVoucherListsNone()
+        {
+            string name = Fresh("Customer");
+            long c = Ledger(name, 26);
+            DateTime day = FreshDay();
+            Voucher("CP", 1, c, day, 500);
+
+            // The report as on the voucher's day, then refreshed as on a day before every voucher.
+            string[][] rows = Reports.Run(r => r.AgingRefreshed(day, new DateTime(1900, 1, 1), new[] { "LEDGER_NAME" }));
+            Assert.DoesNotContain(rows, r => r[0] == name);
+        }
+
+        [Fact]
         public void TheBankFlowTotalsTheBankLedgersMonthByMonth()
         {
             long bank = Ledger(Fresh("Current account"), 28), party = Ledger(Fresh("Party"), 26);   // Bank Accounts (named to sort after Cash, which the point of sale opens on), Sundry Debtors
@@ -811,6 +824,19 @@ namespace Enterprise.Tests.Part003
             Click(dlg, "btnShow");
             return dlg;
         }, Open<JalroNia.Accounts.GridviewReports.frmARAPAgingReportView>, columns);
+
+        /// <summary>The aging report (as Aging opens it) as on a day, then as on another day and Refresh.</summary>
+        public string[][] AgingRefreshed(DateTime day, DateTime other, string[] columns) => Show(() =>
+        {
+            var dlg = new JalroNia.Accounts.GridviewReports.frmARAPAgingReportDialoge(ZenbeVia.Constants.RECEIVABLE);
+            dlg.Show();
+            dlg.dtpTo.Value = day;
+            Click(dlg, "btnShow");
+            var f = (JalroNia.Accounts.GridviewReports.frmARAPAgingReportView)Open<JalroNia.Accounts.GridviewReports.frmARAPAgingReportView>();
+            f.dtAson = other;
+            Click(f, "btnRefresh");
+            return f;
+        }, () => null, columns);
 
         /// <summary>General > Reports > Bank Flow: the window of the financial year's months (the menu sets the type Bank);
         /// its rows.</summary>

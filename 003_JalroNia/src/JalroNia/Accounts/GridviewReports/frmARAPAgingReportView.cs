@@ -240,6 +240,8 @@ namespace JalroNia.Accounts.GridviewReports
                     // in SetBlankForZero depends on this setting.
                     this.dgvReport.DefaultCellStyle.FormatProvider = System.Globalization.CultureInfo.GetCultureInfo("en-GB");
                 }
+                else
+                    this.dgvReport.DataSource = dSet.Tables[0];
             }
             catch (Exception)
             { }
