@@ -71,7 +71,7 @@ namespace JalroNia.Accounts.GridviewReports
                     // The last grid row is skipped. On header and total rows the CounterID cell is
                     // empty, so Convert.ToInt64 throws. The catch below swallows it, and nothing
                     // opens.
-                    if ((this.dgvReport.Rows.Count != (e.RowIndex + 1)) && (Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["CounterID"].Value.ToString()) > 0L) && (Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["colCounterID"].Value.ToString()) > 0L))
+                    if ((this.dgvReport.Rows.Count != (e.RowIndex + 1)) && (Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["CounterID"].Value.ToString()) > 0L) && (Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells["Reference"].Value.ToString()) > 0L))
                     {
                         frmInvCounterShiftReport report2 = new frmInvCounterShiftReport {
                             FromDate = this.FromDate.Date,
