@@ -83,9 +83,9 @@ namespace JalroNia.Accounts.GridviewReports
             {
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    cbGroupUnder.DataSource = ds.Tables[0];
                     cbGroupUnder.DisplayMember = "vchGroupName";
                     cbGroupUnder.ValueMember = "intAccGroupId";
+                    cbGroupUnder.DataSource = ds.Tables[0];
                 }
             }
         }
