@@ -2,7 +2,7 @@ namespace AlphaSecurityProfile.VariableUtility
 {
     /// <summary>
     /// The location and company codes the address-label print hands to its viewer, and the row
-    /// number prefix it puts before the label count (none). This program keeps the codes on
+    /// number it adds to the label count (none). This program keeps the codes on
     /// ZenbeVia.General.
     /// </summary>
     public static class VariableDataAccess

@@ -25,7 +25,7 @@ namespace JalroNia.Accounts.Masters
                     try
                     {
                         JalroNia.Accounts.DevExpressReports.frmAddressLabelViewer ObjfrmAddressLabelViewer = new JalroNia.Accounts.DevExpressReports.frmAddressLabelViewer(AlphaSecurityProfile.VariableUtility.VariableDataAccess.UserLocationCode, AlphaSecurityProfile.VariableUtility.VariableDataAccess.CompanyCode);
-                        ObjfrmAddressLabelViewer.AddressLabelcount = Convert.ToInt32(AlphaSecurityProfile.VariableUtility.VariableDataAccess.CombineRowNumber + txtNoOfLabel.Text);
+                        ObjfrmAddressLabelViewer.AddressLabelcount = Convert.ToInt32("0" + AlphaSecurityProfile.VariableUtility.VariableDataAccess.CombineRowNumber) + Convert.ToInt32(txtNoOfLabel.Text);
 
                         ObjfrmAddressLabelViewer.PartyCode = dgvDetails.CurrentRow.Cells["SP.CODE"].FormattedValue.ToString();
                         ObjfrmAddressLabelViewer.PartyName = dgvDetails.CurrentRow.Cells["SP.NAME"].FormattedValue.ToString();
