@@ -197,6 +197,40 @@ namespace Enterprise.Tests.Part003
             Assert.True(Jobs() > before, "no print job reached " + file);
         }
 
+        // A saved invoice of one line of 4 printed through a dot-matrix design (as SalesTests prints it): the page's
+        // quantity total is the line's 4.
+        [Fact]
+        public void AnInvoicesPageQuantityCountsEachLineOnce()
+        {
+            Assert.Equal("4", InDomain.Run<InvoicePrint, string>("JalroNia", p => p.PageQuantity()));
+        }
+
+        public sealed class InvoicePrint : InDomain
+        {
+            // Assertions do not cross the domain: a failure comes back as the text.
+            public string PageQuantity()
+            {
+                const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                try
+                {
+                    new SalesTests();
+                    object product = typeof(SalesTests).GetMethod("NewProduct", any).Invoke(null, new object[] { 25.0, "Inventory" });
+                    long id = (long)typeof(SalesTests).GetMethod("SaveSale", any).Invoke(null, new object[] { product, 4.0, 25.0, 15.0, 1L, ZenbeVia.General.VOUCHER_SALES_INVOICE });
+                    new ZenbeVia.InvoiceDesginTemplates
+                    {
+                        VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FormType = "", TemplateName = "Page quantity " + id,
+                        TemplateDesign = (string)typeof(SalesTests).GetField("Design", any).GetValue(null)
+                    }.Save();
+                    ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                    JalroNia.Accounts.Transactions.PrintTrans print = null;
+                    Action printIt = () => print = new JalroNia.Accounts.Transactions.PrintTrans(id, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), false, 1, false, "");
+                    typeof(SalesTests).GetMethod("Run", any).Invoke(null, new object[] { printIt, "Page quantity " + id });
+                    return Convert.ToString(typeof(JalroNia.Accounts.Transactions.PrintTrans).GetField("TotalPageQty", any).GetValue(print));
+                }
+                catch (Exception e) { return e.ToString(); }
+            }
+        }
+
         static System.Collections.Generic.IEnumerable<ToolStripItem> Items(Control c) =>
             c.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Concat(c.Controls.Cast<Control>().SelectMany(Items));
     }

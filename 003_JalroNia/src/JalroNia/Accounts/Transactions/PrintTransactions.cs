@@ -124,9 +124,6 @@ namespace JalroNia.Accounts.Transactions
                 //Total Qty
                 TotalQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
 
-                //Total Qty
-                TotalPageQty += General.Val(dtTransDetails.Rows[R - 1][Tran.InvQty].ToString());
-
                 PageTotFree += General.Val(dtTransDetails.Rows[R - 1][Tran.FreeQty].ToString());
 
                 TotalFree += General.Val(dtTransDetails.Rows[R - 1][Tran.FreeQty].ToString());
