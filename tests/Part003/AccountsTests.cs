@@ -433,6 +433,34 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(DateTime.Today, Convert.ToDateTime(cleared["BankDate"]));
         }
 
+        // A line whose cheque date is the 1900 placeholder (as the period closing saves it), ticked in cheque-date mode:
+        // its bank date is the voucher's date, not the placeholder.
+        [Fact]
+        public void BankReconciliationTicksALineWithoutAChequeDateOnItsVouchersDate()
+        {
+            long bank = new AccountLedgers { LedgerName = Fresh("Current Account"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("BR", 300, customer);
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = bank, RelatedLedgerID = customer, Amount = 300,
+                Narration = "", BankDate = new DateTime(1900, 1, 1), isDisplay = true, voucherType = "BR" }.Save();
+
+            string[] dates = null;
+            Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBankReconciliation();
+                form.Show();
+                Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvTransaction");
+                DataGridViewRow line = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["AccTransactionDetailID"].Value) != "");
+                grid.CurrentCell = line.Cells["Select"];
+                form.GetType().GetMethod("dgvTransaction_CellContentClick", Any).Invoke(form, new object[] { null, new DataGridViewCellEventArgs(line.Cells["Select"].ColumnIndex, line.Index) });
+                dates = new[] { Convert.ToString(line.Cells["Date"].Value), Convert.ToString(line.Cells["BankDate"].Value) };
+            });
+            Assert.Equal(dates[0], dates[1]);
+        }
+
         /// <summary>A bank payment by cheque, dated today, from the cash account (ledger 1) to the party; its id.</summary>
         static long ChequePayment(long party, string cheque, double amount)
         {

@@ -432,7 +432,7 @@ namespace JalroNia.Accounts
                     dgvTransaction.Rows[e.RowIndex].Cells["Select"].Value = !Convert.ToBoolean(dgvTransaction.Rows[e.RowIndex].Cells["Select"].Value);
                     if (Convert.ToBoolean(dgvTransaction.Rows[e.RowIndex].Cells["Select"].Value) == true)
                     {
-                        if (dgvTransaction.CurrentRow.Cells["VType"].FormattedValue == "01/01/1900" || dgvTransaction.CurrentRow.Cells["VType"].FormattedValue == "01-01-1900")
+                        if (Convert.ToDateTime(dgvTransaction.CurrentRow.Cells["ChequeDate"].Value).Date == Convert.ToDateTime("01-Jan-1900").Date)
                             dgvTransaction.CurrentRow.Cells["BankDate"].Value = Convert.ToDateTime(dgvTransaction.CurrentRow.Cells["Date"].Value).ToString(General.GetDateFormat());
                         else
                         {
