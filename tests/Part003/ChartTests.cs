@@ -165,6 +165,31 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "Amount In: JV " + Month(month) + "=300", "Amount Out: JV " + Month(month) + "=120" }, series);
         }
 
+        // The dashboard's stage gauges (LoadDRGauge): each row's SetValue is its gauge's reading, its DisplayValue the
+        // gauge's text, whether or not its stage has a colour code.
+        [Fact]
+        public void TheStageGaugesReadEachRowsSetValue()
+        {
+            var data = new System.Data.DataSet();
+            foreach (var rows in new[] { new object[] { "Sub Eqp", 40.0, "40 kg", "Boiler", 25.0, "25 kg" }, new object[] { "Drier", 10.0, "10 kg" }, new object[] { "Fat Tank", 30.0, "30 kg" } })
+            {
+                var table = data.Tables.Add();
+                table.Columns.Add("value"); table.Columns.Add("SetValue", typeof(double)); table.Columns.Add("DisplayValue");
+                for (int i = 0; i < rows.Length; i += 3) table.Rows.Add(rows[i], rows[i + 1], rows[i + 2]);
+            }
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var view = new JalroNia.Dashboard.frmDashboardReports();
+                view.GetType().GetField("ds", Any).SetValue(view, data);
+                view.LoadDRGauge("aGauge14");
+                Func<string, object> f = name => view.GetType().GetField(name, Any).GetValue(view);
+                shown = string.Join(", ", new[] { 1, 5, 2, 3 }.Select(n => ((Control)f("lbl" + n)).Text + "=" + f("ValAgg" + n) + " " + ((Control)f("txt" + n)).Text));
+                view.Dispose();
+            });
+            Assert.Equal("Sub Eqp=40 40 kg, Boiler=25 25 kg, Drier=10 10 kg, Fat Tank=30 30 kg", shown);
+        }
+
         // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a chart.
         public sealed class ChartMenus : InDomain
         {

@@ -91,8 +91,7 @@ namespace JalroNia.Dashboard
                                 break;
 
                             // Rows whose stage is not listed keep a null Color. The gauge blocks
-                            // parse this cell as the reading, and for such a row the parse fails,
-                            // so that block's catch skips the gauge.
+                            // read SetValue, not this cell, so such a row still gets its gauge.
                             default:
                                 break;
                         }
@@ -570,11 +569,11 @@ namespace JalroNia.Dashboard
                         agg1.MinValue = MinValue;
                         agg1.MaxValue = MaxValue;
                         agg1.ScaleLinesMajorStepValue = Interval;
-                        // The reading comes from the row's Color cell, parsed as a number. If the
+                        // The reading comes from the row's SetValue cell, parsed as a number. If the
                         // row does not exist or the text does not parse, the block stops here.
                         // ValAgg1 then keeps its previous value, and the gauge, label and text
                         // keep their previous visibility.
-                        ValAgg1 = (float)Convert.ToDouble(ds.Tables[0].Rows[0]["Color"].ToString());
+                        ValAgg1 = (float)Convert.ToDouble(ds.Tables[0].Rows[0]["SetValue"].ToString());
                         // The needle itself is set to 0; the parsed reading is held only in
                         // ValAgg1.
                         agg1.Value = 0;
@@ -600,13 +599,13 @@ namespace JalroNia.Dashboard
                         // so a row reading 0 turns red. This method only sets these colours and
                         // never resets them, so a gauge keeps an earlier colour when it matches
                         // neither.
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[0]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[0]["SetValue"].ToString()))
                         {
                             agg1.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt1.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[0]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[0]["SetValue"].ToString()))
                         {
                             agg1.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt1.ForeColor = System.Drawing.Color.Green;
@@ -621,7 +620,7 @@ namespace JalroNia.Dashboard
                         agg5.MinValue = MinValue;
                         agg5.MaxValue = MaxValue;
                         agg5.ScaleLinesMajorStepValue = Interval;
-                        ValAgg5 = (float)Convert.ToDouble(ds.Tables[0].Rows[1]["Color"].ToString());
+                        ValAgg5 = (float)Convert.ToDouble(ds.Tables[0].Rows[1]["SetValue"].ToString());
                         agg5.Value = 0;
                         agg5.RangeStartValue = MinValue;
                         agg5.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -633,13 +632,13 @@ namespace JalroNia.Dashboard
                         txt5.Visible = true;
                         lbl5.BringToFront();
                         txt5.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[1]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[1]["SetValue"].ToString()))
                         {
                             agg5.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt5.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[1]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[1]["SetValue"].ToString()))
                         {
                             agg5.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt5.ForeColor = System.Drawing.Color.Green;
@@ -656,7 +655,7 @@ namespace JalroNia.Dashboard
                         agg9.MinValue = MinValue;
                         agg9.MaxValue = MaxValue;
                         agg9.ScaleLinesMajorStepValue = Interval;
-                        ValAgg9 = (float)Convert.ToDouble(ds.Tables[0].Rows[2]["Color"].ToString());
+                        ValAgg9 = (float)Convert.ToDouble(ds.Tables[0].Rows[2]["SetValue"].ToString());
                         agg9.Value = 0;
                         agg9.RangeStartValue = MinValue;
                         agg9.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -668,13 +667,13 @@ namespace JalroNia.Dashboard
                         txt9.Visible = true;
                         lbl9.BringToFront();
                         txt9.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[2]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[2]["SetValue"].ToString()))
                         {
                             agg9.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt9.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[2]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[2]["SetValue"].ToString()))
                         {
                             agg9.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt9.ForeColor = System.Drawing.Color.Green;
@@ -689,7 +688,7 @@ namespace JalroNia.Dashboard
                         agg13.MinValue = MinValue;
                         agg13.MaxValue = MaxValue;
                         agg13.ScaleLinesMajorStepValue = Interval;
-                        ValAgg13 = (float)Convert.ToDouble(ds.Tables[0].Rows[3]["Color"].ToString());
+                        ValAgg13 = (float)Convert.ToDouble(ds.Tables[0].Rows[3]["SetValue"].ToString());
                         agg13.Value = 0;
                         agg13.RangeStartValue = MinValue;
                         agg13.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -701,13 +700,13 @@ namespace JalroNia.Dashboard
                         txt13.Visible = true;
                         lbl13.BringToFront();
                         txt13.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[3]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[3]["SetValue"].ToString()))
                         {
                             agg13.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt13.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[3]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[3]["SetValue"].ToString()))
                         {
                             agg13.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt13.ForeColor = System.Drawing.Color.Green;
@@ -724,7 +723,7 @@ namespace JalroNia.Dashboard
                         agg17.MinValue = MinValue;
                         agg17.MaxValue = MaxValue;
                         agg17.ScaleLinesMajorStepValue = Interval;
-                        ValAgg17 = (float)Convert.ToDouble(ds.Tables[0].Rows[4]["Color"].ToString());
+                        ValAgg17 = (float)Convert.ToDouble(ds.Tables[0].Rows[4]["SetValue"].ToString());
                         agg17.Value = 0;
                         agg17.RangeStartValue = MinValue;
                         agg17.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -735,13 +734,13 @@ namespace JalroNia.Dashboard
                         txt17.Visible = true;
                         lbl17.BringToFront();
                         txt17.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[4]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[4]["SetValue"].ToString()))
                         {
                             agg17.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt17.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[4]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[4]["SetValue"].ToString()))
                         {
                             agg17.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt17.ForeColor = System.Drawing.Color.Green;
@@ -757,7 +756,7 @@ namespace JalroNia.Dashboard
                         agg21.MinValue = MinValue;
                         agg21.MaxValue = MaxValue;
                         agg21.ScaleLinesMajorStepValue = Interval;
-                        ValAgg21 = (float)Convert.ToDouble(ds.Tables[0].Rows[5]["Color"].ToString());
+                        ValAgg21 = (float)Convert.ToDouble(ds.Tables[0].Rows[5]["SetValue"].ToString());
                         agg21.Value = 0;
                         agg21.RangeStartValue = MinValue;
                         agg21.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -768,13 +767,13 @@ namespace JalroNia.Dashboard
                         txt21.Visible = true;
                         lbl21.BringToFront();
                         txt21.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[5]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[5]["SetValue"].ToString()))
                         {
                             agg21.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt21.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[5]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[5]["SetValue"].ToString()))
                         {
                             agg21.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt21.ForeColor = System.Drawing.Color.Green;
@@ -790,7 +789,7 @@ namespace JalroNia.Dashboard
                         agg25.MinValue = MinValue;
                         agg25.MaxValue = MaxValue;
                         agg25.ScaleLinesMajorStepValue = Interval;
-                        ValAgg25 = (float)Convert.ToDouble(ds.Tables[0].Rows[6]["Color"].ToString());
+                        ValAgg25 = (float)Convert.ToDouble(ds.Tables[0].Rows[6]["SetValue"].ToString());
                         agg25.Value = 0;
                         agg25.RangeStartValue = MinValue;
                         agg25.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -802,13 +801,13 @@ namespace JalroNia.Dashboard
                         txt25.Visible = true;
                         lbl25.BringToFront();
                         txt25.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[6]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[6]["SetValue"].ToString()))
                         {
                             agg25.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt25.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[6]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[6]["SetValue"].ToString()))
                         {
                             agg25.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt25.ForeColor = System.Drawing.Color.Green;
@@ -826,7 +825,7 @@ namespace JalroNia.Dashboard
                         agg29.MinValue = MinValue;
                         agg29.MaxValue = MaxValue;
                         agg29.ScaleLinesMajorStepValue = Interval;
-                        ValAgg29 = (float)Convert.ToDouble(ds.Tables[0].Rows[7]["Color"].ToString());
+                        ValAgg29 = (float)Convert.ToDouble(ds.Tables[0].Rows[7]["SetValue"].ToString());
                         agg29.Value = 0;
                         agg29.RangeStartValue = MinValue;
                         agg29.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -837,13 +836,13 @@ namespace JalroNia.Dashboard
                         txt29.Visible = true;
                         lbl29.BringToFront();
                         txt29.BringToFront();
-                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[7]["Color"].ToString()))
+                        if (MinVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[7]["SetValue"].ToString()))
                         {
                             agg29.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt29.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[7]["Color"].ToString()))
+                        else if (MaxVal_Dsp == Convert.ToDouble(ds.Tables[0].Rows[7]["SetValue"].ToString()))
                         {
                             agg29.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt29.ForeColor = System.Drawing.Color.Green;
@@ -1054,7 +1053,7 @@ namespace JalroNia.Dashboard
                         agg2.MinValue = MinValue;
                         agg2.MaxValue = MaxValue;
                         agg2.ScaleLinesMajorStepValue = Interval;
-                        ValAgg2 = (float)Convert.ToDouble(ds.Tables[1].Rows[0]["Color"].ToString());
+                        ValAgg2 = (float)Convert.ToDouble(ds.Tables[1].Rows[0]["SetValue"].ToString());
                         agg2.Value = 0;
                         txt2.Text = ds.Tables[1].Rows[0]["DisplayValue"].ToString();
                         agg2.RangeStartValue = MinValue;
@@ -1065,13 +1064,13 @@ namespace JalroNia.Dashboard
                         txt2.Visible = true;
                         lbl2.BringToFront();
                         txt2.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[0]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[0]["SetValue"].ToString()))
                         {
                             agg2.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt2.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[0]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[0]["SetValue"].ToString()))
                         {
                             agg2.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt2.ForeColor = System.Drawing.Color.Green;
@@ -1087,25 +1086,25 @@ namespace JalroNia.Dashboard
                         agg6.MinValue = MinValue;
                         agg6.MaxValue = MaxValue;
                         agg6.ScaleLinesMajorStepValue = Interval;
-                        ValAgg6 = (float)Convert.ToDouble(ds.Tables[1].Rows[1]["Color"].ToString());
+                        ValAgg6 = (float)Convert.ToDouble(ds.Tables[1].Rows[1]["SetValue"].ToString());
                         agg6.Value = 0;
                         agg6.RangeStartValue = MinValue;
                         agg6.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg6.Visible = true;
-                        txt6.Text = ds.Tables[1].Rows[1]["Color"].ToString();
+                        txt6.Text = ds.Tables[1].Rows[1]["DisplayValue"].ToString();
 
                         lbl6.Text = ds.Tables[1].Rows[1]["value"].ToString();
                         lbl6.Visible = true;
                         txt6.Visible = true;
                         lbl6.BringToFront();
                         txt6.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[1]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[1]["SetValue"].ToString()))
                         {
                             agg6.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt6.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[1]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[1]["SetValue"].ToString()))
                         {
                             agg6.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt6.ForeColor = System.Drawing.Color.Green;
@@ -1121,7 +1120,7 @@ namespace JalroNia.Dashboard
                         agg10.MinValue = MinValue;
                         agg10.MaxValue = MaxValue;
                         agg10.ScaleLinesMajorStepValue = Interval;
-                        ValAgg10 = (float)Convert.ToDouble(ds.Tables[1].Rows[2]["Color"].ToString());
+                        ValAgg10 = (float)Convert.ToDouble(ds.Tables[1].Rows[2]["SetValue"].ToString());
                         agg10.Value = 0;
                         agg10.RangeStartValue = MinValue;
                         agg10.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -1133,13 +1132,13 @@ namespace JalroNia.Dashboard
                         txt10.Visible = true;
                         lbl10.BringToFront();
                         txt10.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[2]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[2]["SetValue"].ToString()))
                         {
                             agg10.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt10.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[2]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[2]["SetValue"].ToString()))
                         {
                             agg10.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt10.ForeColor = System.Drawing.Color.Green;
@@ -1156,7 +1155,7 @@ namespace JalroNia.Dashboard
                         agg14.MinValue = MinValue;
                         agg14.MaxValue = MaxValue;
                         agg14.ScaleLinesMajorStepValue = Interval;
-                        ValAgg14 = (float)Convert.ToDouble(ds.Tables[1].Rows[3]["Color"].ToString());
+                        ValAgg14 = (float)Convert.ToDouble(ds.Tables[1].Rows[3]["SetValue"].ToString());
                         agg14.Value = 0;
                         agg14.RangeStartValue = MinValue;
                         agg14.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -1168,13 +1167,13 @@ namespace JalroNia.Dashboard
                         txt14.Visible = true;
                         lbl14.BringToFront();
                         txt14.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[3]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[3]["SetValue"].ToString()))
                         {
                             agg14.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt14.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[3]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[3]["SetValue"].ToString()))
                         {
                             agg14.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt14.ForeColor = System.Drawing.Color.Green;
@@ -1190,7 +1189,7 @@ namespace JalroNia.Dashboard
                         agg18.MinValue = MinValue;
                         agg18.MaxValue = MaxValue;
                         agg18.ScaleLinesMajorStepValue = Interval;
-                        ValAgg18 = (float)Convert.ToDouble(ds.Tables[1].Rows[4]["Color"].ToString());
+                        ValAgg18 = (float)Convert.ToDouble(ds.Tables[1].Rows[4]["SetValue"].ToString());
                         agg18.Value = 0;
                         agg18.RangeStartValue = MinValue;
                         agg18.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -1202,13 +1201,13 @@ namespace JalroNia.Dashboard
                         txt18.Visible = true;
                         lbl18.BringToFront();
                         txt18.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[4]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[4]["SetValue"].ToString()))
                         {
                             agg18.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt18.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[4]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[4]["SetValue"].ToString()))
                         {
                             agg18.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt18.ForeColor = System.Drawing.Color.Green;
@@ -1224,7 +1223,7 @@ namespace JalroNia.Dashboard
                         agg22.MinValue = MinValue;
                         agg22.MaxValue = MaxValue;
                         agg22.ScaleLinesMajorStepValue = Interval;
-                        ValAgg22 = (float)Convert.ToDouble(ds.Tables[1].Rows[5]["Color"].ToString());
+                        ValAgg22 = (float)Convert.ToDouble(ds.Tables[1].Rows[5]["SetValue"].ToString());
                         agg22.Value = 0;
                         agg22.RangeStartValue = MinValue;
                         agg22.RangeEndValue = (float)Convert.ToDouble(MaxValue);
@@ -1236,13 +1235,13 @@ namespace JalroNia.Dashboard
                         txt22.Visible = true;
                         lbl22.BringToFront();
                         txt22.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[5]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[5]["SetValue"].ToString()))
                         {
                             agg22.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt22.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[5]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[5]["SetValue"].ToString()))
                         {
                             agg22.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt22.ForeColor = System.Drawing.Color.Green;
@@ -1259,7 +1258,7 @@ namespace JalroNia.Dashboard
                         agg26.MinValue = MinValue;
                         agg26.MaxValue = MaxValue;
                         agg26.ScaleLinesMajorStepValue = Interval;
-                        ValAgg26 = (float)Convert.ToDouble(ds.Tables[1].Rows[6]["Color"].ToString());
+                        ValAgg26 = (float)Convert.ToDouble(ds.Tables[1].Rows[6]["SetValue"].ToString());
                         agg26.Value = 0;
                         txt26.Text = ds.Tables[1].Rows[6]["DisplayValue"].ToString();
                         agg26.RangeStartValue = MinValue;
@@ -1270,13 +1269,13 @@ namespace JalroNia.Dashboard
                         txt26.Visible = true;
                         lbl26.BringToFront();
                         txt26.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[6]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[6]["SetValue"].ToString()))
                         {
                             agg26.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt26.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[6]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[6]["SetValue"].ToString()))
                         {
                             agg26.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt26.ForeColor = System.Drawing.Color.Green;
@@ -1291,7 +1290,7 @@ namespace JalroNia.Dashboard
                         agg30.MinValue = MinValue;
                         agg30.MaxValue = MaxValue;
                         agg30.ScaleLinesMajorStepValue = Interval;
-                        ValAgg30 = (float)Convert.ToDouble(ds.Tables[1].Rows[7]["Color"].ToString());
+                        ValAgg30 = (float)Convert.ToDouble(ds.Tables[1].Rows[7]["SetValue"].ToString());
                         agg30.Value = 0;
                         txt30.Text = ds.Tables[1].Rows[7]["DisplayValue"].ToString();
                         agg30.RangeStartValue = MinValue;
@@ -1302,13 +1301,13 @@ namespace JalroNia.Dashboard
                         txt30.Visible = true;
                         lbl30.BringToFront();
                         txt30.BringToFront();
-                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[7]["Color"].ToString()))
+                        if (MinVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[7]["SetValue"].ToString()))
                         {
                             agg30.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt30.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[7]["Color"].ToString()))
+                        else if (MaxVal_Rsp == Convert.ToDouble(ds.Tables[1].Rows[7]["SetValue"].ToString()))
                         {
                             agg30.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt30.ForeColor = System.Drawing.Color.Green;
@@ -1516,27 +1515,26 @@ namespace JalroNia.Dashboard
                         agg3.MinValue = MinValue;
                         agg3.MaxValue = MaxValue;
                         agg3.ScaleLinesMajorStepValue = Interval;
-                        ValAgg3 = (float)Convert.ToDouble(ds.Tables[2].Rows[0]["Color"].ToString());
+                        ValAgg3 = (float)Convert.ToDouble(ds.Tables[2].Rows[0]["SetValue"].ToString());
                         agg3.Value = 0;
                         agg3.RangeStartValue = MinValue;
                         agg3.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg3.Visible = true;
-                        // The text box shows the row's Color cell, the same text that was parsed
-                        // as the reading.
-                        txt3.Text = ds.Tables[2].Rows[0]["Color"].ToString();
+                        // The text box shows the row's DisplayValue, as in the other columns.
+                        txt3.Text = ds.Tables[2].Rows[0]["DisplayValue"].ToString();
 
                         lbl3.Text = ds.Tables[2].Rows[0]["value"].ToString();
                         lbl3.Visible = true;
                         txt3.Visible = true;
                         lbl3.BringToFront();
                         txt3.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[0]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[0]["SetValue"].ToString()))
                         {
                             agg3.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt3.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[0]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[0]["SetValue"].ToString()))
                         {
                             agg3.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt3.ForeColor = System.Drawing.Color.Green;
@@ -1552,25 +1550,25 @@ namespace JalroNia.Dashboard
                         agg7.MinValue = MinValue;
                         agg7.MaxValue = MaxValue;
                         agg7.ScaleLinesMajorStepValue = Interval;
-                        ValAgg7 = (float)Convert.ToDouble(ds.Tables[2].Rows[1]["Color"].ToString());
+                        ValAgg7 = (float)Convert.ToDouble(ds.Tables[2].Rows[1]["SetValue"].ToString());
                         agg7.Value = 0;
                         agg7.RangeStartValue = MinValue;
                         agg7.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg7.Visible = true;
-                        txt7.Text = ds.Tables[2].Rows[1]["Color"].ToString();
+                        txt7.Text = ds.Tables[2].Rows[1]["DisplayValue"].ToString();
 
                         lbl7.Text = ds.Tables[2].Rows[1]["value"].ToString();
                         lbl7.Visible = true;
                         txt7.Visible = true;
                         lbl7.BringToFront();
                         txt7.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[1]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[1]["SetValue"].ToString()))
                         {
                             agg7.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt7.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[1]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[1]["SetValue"].ToString()))
                         {
                             agg7.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt7.ForeColor = System.Drawing.Color.Green;
@@ -1587,25 +1585,25 @@ namespace JalroNia.Dashboard
                         agg11.MinValue = MinValue;
                         agg11.MaxValue = MaxValue;
                         agg11.ScaleLinesMajorStepValue = Interval;
-                        ValAgg11 = (float)Convert.ToDouble(ds.Tables[2].Rows[2]["Color"].ToString());
+                        ValAgg11 = (float)Convert.ToDouble(ds.Tables[2].Rows[2]["SetValue"].ToString());
                         agg11.Value = 0;
                         agg11.RangeStartValue = MinValue;
                         agg11.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg11.Visible = true;
-                        txt11.Text = ds.Tables[2].Rows[2]["Color"].ToString();
+                        txt11.Text = ds.Tables[2].Rows[2]["DisplayValue"].ToString();
 
                         lbl11.Text = ds.Tables[2].Rows[2]["value"].ToString();
                         lbl11.Visible = true;
                         txt11.Visible = true;
                         lbl11.BringToFront();
                         txt11.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[2]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[2]["SetValue"].ToString()))
                         {
                             agg11.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt11.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[2]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[2]["SetValue"].ToString()))
                         {
                             agg11.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt11.ForeColor = System.Drawing.Color.Green;
@@ -1621,25 +1619,25 @@ namespace JalroNia.Dashboard
                         agg15.MinValue = MinValue;
                         agg15.MaxValue = MaxValue;
                         agg15.ScaleLinesMajorStepValue = Interval;
-                        ValAgg15 = (float)Convert.ToDouble(ds.Tables[2].Rows[3]["Color"].ToString());
+                        ValAgg15 = (float)Convert.ToDouble(ds.Tables[2].Rows[3]["SetValue"].ToString());
                         agg15.Value = 0;
                         agg15.RangeStartValue = MinValue;
                         agg15.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg15.Visible = true;
-                        txt15.Text = ds.Tables[2].Rows[3]["Color"].ToString();
+                        txt15.Text = ds.Tables[2].Rows[3]["DisplayValue"].ToString();
 
                         lbl15.Text = ds.Tables[2].Rows[3]["value"].ToString();
                         lbl15.Visible = true;
                         txt15.Visible = true;
                         lbl15.BringToFront();
                         txt15.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[3]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[3]["SetValue"].ToString()))
                         {
                             agg15.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt15.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[3]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[3]["SetValue"].ToString()))
                         {
                             agg15.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt15.ForeColor = System.Drawing.Color.Green;
@@ -1654,25 +1652,25 @@ namespace JalroNia.Dashboard
                         agg19.MinValue = MinValue;
                         agg19.MaxValue = MaxValue;
                         agg19.ScaleLinesMajorStepValue = Interval;
-                        ValAgg19 = (float)Convert.ToDouble(ds.Tables[2].Rows[4]["Color"].ToString());
+                        ValAgg19 = (float)Convert.ToDouble(ds.Tables[2].Rows[4]["SetValue"].ToString());
                         agg19.Value = 0;
                         agg19.RangeStartValue = MinValue;
                         agg19.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg19.Visible = true;
-                        txt19.Text = ds.Tables[2].Rows[4]["Color"].ToString();
+                        txt19.Text = ds.Tables[2].Rows[4]["DisplayValue"].ToString();
 
                         lbl19.Text = ds.Tables[2].Rows[4]["value"].ToString();
                         lbl19.Visible = true;
                         txt19.Visible = true;
                         lbl19.BringToFront();
                         txt19.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[4]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[4]["SetValue"].ToString()))
                         {
                             agg19.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt19.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[4]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[4]["SetValue"].ToString()))
                         {
                             agg19.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt19.ForeColor = System.Drawing.Color.Green;
@@ -1688,25 +1686,25 @@ namespace JalroNia.Dashboard
                         agg23.MinValue = MinValue;
                         agg23.MaxValue = MaxValue;
                         agg23.ScaleLinesMajorStepValue = Interval;
-                        ValAgg23 = (float)Convert.ToDouble(ds.Tables[2].Rows[5]["Color"].ToString());
+                        ValAgg23 = (float)Convert.ToDouble(ds.Tables[2].Rows[5]["SetValue"].ToString());
                         agg23.Value = 0;
                         agg23.RangeStartValue = MinValue;
                         agg23.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg23.Visible = true;
-                        txt23.Text = ds.Tables[2].Rows[5]["Color"].ToString();
+                        txt23.Text = ds.Tables[2].Rows[5]["DisplayValue"].ToString();
 
                         lbl23.Text = ds.Tables[2].Rows[5]["value"].ToString();
                         lbl23.Visible = true;
                         txt23.Visible = true;
                         lbl23.BringToFront();
                         txt23.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[5]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[5]["SetValue"].ToString()))
                         {
                             agg23.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt23.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[5]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[5]["SetValue"].ToString()))
                         {
                             agg23.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt23.ForeColor = System.Drawing.Color.Green;
@@ -1723,25 +1721,25 @@ namespace JalroNia.Dashboard
                         agg27.MinValue = MinValue;
                         agg27.MaxValue = MaxValue;
                         agg27.ScaleLinesMajorStepValue = Interval;
-                        ValAgg27 = (float)Convert.ToDouble(ds.Tables[2].Rows[6]["Color"].ToString());
+                        ValAgg27 = (float)Convert.ToDouble(ds.Tables[2].Rows[6]["SetValue"].ToString());
                         agg27.Value = 0;
                         agg27.RangeStartValue = MinValue;
                         agg27.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg27.Visible = true;
-                        txt27.Text = ds.Tables[2].Rows[6]["Color"].ToString();
+                        txt27.Text = ds.Tables[2].Rows[6]["DisplayValue"].ToString();
 
                         lbl27.Text = ds.Tables[2].Rows[6]["value"].ToString();
                         lbl27.Visible = true;
                         txt27.Visible = true;
                         lbl27.BringToFront();
                         txt27.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[6]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[6]["SetValue"].ToString()))
                         {
                             agg27.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt27.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[6]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[6]["SetValue"].ToString()))
                         {
                             agg27.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt27.ForeColor = System.Drawing.Color.Green;
@@ -1757,24 +1755,24 @@ namespace JalroNia.Dashboard
                         agg31.MinValue = MinValue;
                         agg31.MaxValue = MaxValue;
                         agg31.ScaleLinesMajorStepValue = Interval;
-                        ValAgg31 = (float)Convert.ToDouble(ds.Tables[2].Rows[7]["Color"].ToString());
+                        ValAgg31 = (float)Convert.ToDouble(ds.Tables[2].Rows[7]["SetValue"].ToString());
                         agg31.Value = 0;
                         agg31.RangeStartValue = MinValue;
                         agg31.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg31.Visible = true;
-                        txt31.Text = ds.Tables[2].Rows[7]["Color"].ToString();
+                        txt31.Text = ds.Tables[2].Rows[7]["DisplayValue"].ToString();
                         lbl31.Text = ds.Tables[2].Rows[7]["value"].ToString();
                         lbl31.Visible = true;
                         txt31.Visible = true;
                         lbl31.BringToFront();
                         txt31.BringToFront();
-                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[7]["Color"].ToString()))
+                        if (MinVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[7]["SetValue"].ToString()))
                         {
                             agg31.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt31.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[7]["Color"].ToString()))
+                        else if (MaxVal_Tmp == Convert.ToDouble(ds.Tables[2].Rows[7]["SetValue"].ToString()))
                         {
                             agg31.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt31.ForeColor = System.Drawing.Color.Green;
@@ -1985,24 +1983,24 @@ namespace JalroNia.Dashboard
                         agg4.MaxValue = MaxValue;
                         agg4.ScaleLinesMajorStepValue = Interval;
                         // ValAgg4 takes the same parsed value as ValAgg3.
-                        ValAgg4 = (float)Convert.ToDouble(ds.Tables[2].Rows[0]["Color"].ToString());
+                        ValAgg4 = (float)Convert.ToDouble(ds.Tables[2].Rows[0]["SetValue"].ToString());
                         agg4.Value = 0;
                         agg4.RangeStartValue = MinValue;
                         agg4.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg4.Visible = true;
-                        txt4.Text = ds.Tables[2].Rows[0]["Color"].ToString();
+                        txt4.Text = ds.Tables[2].Rows[0]["DisplayValue"].ToString();
                         lbl4.Text = ds.Tables[2].Rows[0]["value"].ToString();
                         lbl4.Visible = true;
                         txt4.Visible = true;
                         lbl4.BringToFront();
                         txt4.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[0]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[0]["SetValue"].ToString()))
                         {
                             agg4.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt4.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[0]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[0]["SetValue"].ToString()))
                         {
                             agg4.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt4.ForeColor = System.Drawing.Color.Green;
@@ -2018,25 +2016,25 @@ namespace JalroNia.Dashboard
                         agg8.MinValue = MinValue;
                         agg8.MaxValue = MaxValue;
                         agg8.ScaleLinesMajorStepValue = Interval;
-                        ValAgg8 = (float)Convert.ToDouble(ds.Tables[2].Rows[1]["Color"].ToString());
+                        ValAgg8 = (float)Convert.ToDouble(ds.Tables[2].Rows[1]["SetValue"].ToString());
                         agg8.Value = 0;
                         agg8.RangeStartValue = MinValue;
                         agg8.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg8.Visible = true;
-                        txt8.Text = ds.Tables[2].Rows[1]["Color"].ToString();
+                        txt8.Text = ds.Tables[2].Rows[1]["DisplayValue"].ToString();
 
                         lbl8.Text = ds.Tables[2].Rows[1]["value"].ToString();
                         lbl8.Visible = true;
                         txt8.Visible = true;
                         lbl8.BringToFront();
                         txt8.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[1]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[1]["SetValue"].ToString()))
                         {
                             agg8.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt8.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[1]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[1]["SetValue"].ToString()))
                         {
                             agg8.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt8.ForeColor = System.Drawing.Color.Green;
@@ -2053,25 +2051,25 @@ namespace JalroNia.Dashboard
                         agg12.MinValue = MinValue;
                         agg12.MaxValue = MaxValue;
                         agg12.ScaleLinesMajorStepValue = Interval;
-                        ValAgg12 = (float)Convert.ToDouble(ds.Tables[2].Rows[2]["Color"].ToString());
+                        ValAgg12 = (float)Convert.ToDouble(ds.Tables[2].Rows[2]["SetValue"].ToString());
                         agg12.Value = 0;
                         agg12.RangeStartValue = MinValue;
                         agg12.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg12.Visible = true;
-                        txt12.Text = ds.Tables[2].Rows[2]["Color"].ToString();
+                        txt12.Text = ds.Tables[2].Rows[2]["DisplayValue"].ToString();
 
                         lbl12.Text = ds.Tables[2].Rows[2]["value"].ToString();
                         lbl12.Visible = true;
                         txt12.Visible = true;
                         lbl12.BringToFront();
                         txt12.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[2]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[2]["SetValue"].ToString()))
                         {
                             agg12.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt12.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[2]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[2]["SetValue"].ToString()))
                         {
                             agg12.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt12.ForeColor = System.Drawing.Color.Green;
@@ -2088,25 +2086,25 @@ namespace JalroNia.Dashboard
                         agg16.MinValue = MinValue;
                         agg16.MaxValue = MaxValue;
                         agg16.ScaleLinesMajorStepValue = Interval;
-                        ValAgg16 = (float)Convert.ToDouble(ds.Tables[2].Rows[3]["Color"].ToString());
+                        ValAgg16 = (float)Convert.ToDouble(ds.Tables[2].Rows[3]["SetValue"].ToString());
                         agg16.Value = 0;
                         agg16.RangeStartValue = MinValue;
                         agg16.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg16.Visible = true;
-                        txt16.Text = ds.Tables[2].Rows[3]["Color"].ToString();
+                        txt16.Text = ds.Tables[2].Rows[3]["DisplayValue"].ToString();
 
                         lbl16.Text = ds.Tables[2].Rows[3]["value"].ToString();
                         lbl16.Visible = true;
                         txt16.Visible = true;
                         lbl16.BringToFront();
                         txt16.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[3]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[3]["SetValue"].ToString()))
                         {
                             agg16.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt16.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[3]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[3]["SetValue"].ToString()))
                         {
                             agg16.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt16.ForeColor = System.Drawing.Color.Green;
@@ -2123,25 +2121,25 @@ namespace JalroNia.Dashboard
                         agg20.MinValue = MinValue;
                         agg20.MaxValue = MaxValue;
                         agg20.ScaleLinesMajorStepValue = Interval;
-                        ValAgg20 = (float)Convert.ToDouble(ds.Tables[2].Rows[4]["Color"].ToString());
+                        ValAgg20 = (float)Convert.ToDouble(ds.Tables[2].Rows[4]["SetValue"].ToString());
                         agg20.Value = 0;
                         agg20.RangeStartValue = MinValue;
                         agg20.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg20.Visible = true;
-                        txt20.Text = ds.Tables[2].Rows[4]["Color"].ToString();
+                        txt20.Text = ds.Tables[2].Rows[4]["DisplayValue"].ToString();
 
                         lbl20.Text = ds.Tables[2].Rows[4]["value"].ToString();
                         lbl20.Visible = true;
                         txt20.Visible = true;
                         lbl20.BringToFront();
                         txt20.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[4]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[4]["SetValue"].ToString()))
                         {
                             agg20.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt20.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[4]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[4]["SetValue"].ToString()))
                         {
                             agg20.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt20.ForeColor = System.Drawing.Color.Green;
@@ -2158,25 +2156,25 @@ namespace JalroNia.Dashboard
                         agg24.MinValue = MinValue;
                         agg24.MaxValue = MaxValue;
                         agg24.ScaleLinesMajorStepValue = Interval;
-                        ValAgg24 = (float)Convert.ToDouble(ds.Tables[2].Rows[5]["Color"].ToString());
+                        ValAgg24 = (float)Convert.ToDouble(ds.Tables[2].Rows[5]["SetValue"].ToString());
                         agg24.Value = 0;
                         agg24.RangeStartValue = MinValue;
                         agg24.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg24.Visible = true;
-                        txt24.Text = ds.Tables[2].Rows[5]["Color"].ToString();
+                        txt24.Text = ds.Tables[2].Rows[5]["DisplayValue"].ToString();
 
                         lbl24.Text = ds.Tables[2].Rows[5]["value"].ToString();
                         lbl24.Visible = true;
                         txt24.Visible = true;
                         lbl24.BringToFront();
                         txt24.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[5]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[5]["SetValue"].ToString()))
                         {
                             agg24.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt24.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[5]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[5]["SetValue"].ToString()))
                         {
                             agg24.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt24.ForeColor = System.Drawing.Color.Green;
@@ -2193,25 +2191,25 @@ namespace JalroNia.Dashboard
                         agg28.MinValue = MinValue;
                         agg28.MaxValue = MaxValue;
                         agg28.ScaleLinesMajorStepValue = Interval;
-                        ValAgg28 = (float)Convert.ToDouble(ds.Tables[2].Rows[6]["Color"].ToString());
+                        ValAgg28 = (float)Convert.ToDouble(ds.Tables[2].Rows[6]["SetValue"].ToString());
                         agg28.Value = 0;
                         agg28.RangeStartValue = MinValue;
                         agg28.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg28.Visible = true;
-                        txt28.Text = ds.Tables[2].Rows[6]["Color"].ToString();
+                        txt28.Text = ds.Tables[2].Rows[6]["DisplayValue"].ToString();
 
                         lbl28.Text = ds.Tables[2].Rows[6]["value"].ToString();
                         lbl28.Visible = true;
                         txt28.Visible = true;
                         lbl28.BringToFront();
                         txt28.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[6]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[6]["SetValue"].ToString()))
                         {
                             agg28.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt28.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[6]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[6]["SetValue"].ToString()))
                         {
                             agg28.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt28.ForeColor = System.Drawing.Color.Green;
@@ -2228,24 +2226,24 @@ namespace JalroNia.Dashboard
                         agg32.MinValue = MinValue;
                         agg32.MaxValue = MaxValue;
                         agg32.ScaleLinesMajorStepValue = Interval;
-                        ValAgg32 = (float)Convert.ToDouble(ds.Tables[2].Rows[7]["Color"].ToString());
+                        ValAgg32 = (float)Convert.ToDouble(ds.Tables[2].Rows[7]["SetValue"].ToString());
                         agg32.Value = 0;
                         agg32.RangeStartValue = MinValue;
                         agg32.RangeEndValue = (float)Convert.ToDouble(MaxValue);
                         agg32.Visible = true;
-                        txt32.Text = ds.Tables[2].Rows[7]["Color"].ToString();
+                        txt32.Text = ds.Tables[2].Rows[7]["DisplayValue"].ToString();
                         lbl32.Text = ds.Tables[2].Rows[7]["value"].ToString();
                         lbl32.Visible = true;
                         txt32.Visible = true;
                         lbl32.BringToFront();
                         txt32.BringToFront();
-                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[7]["Color"].ToString()))
+                        if (MinVal_Center == Convert.ToDouble(ds.Tables[2].Rows[7]["SetValue"].ToString()))
                         {
                             agg32.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
                             txt32.ForeColor = System.Drawing.Color.Red;
 
                         }
-                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[7]["Color"].ToString()))
+                        else if (MaxVal_Center == Convert.ToDouble(ds.Tables[2].Rows[7]["SetValue"].ToString()))
                         {
                             agg32.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Green;
                             txt32.ForeColor = System.Drawing.Color.Green;
