@@ -66,11 +66,10 @@ namespace JalroNia.General
         {
             try
             {
-                // CompanyName is not passed here, so an edit cannot change the name through this
-                // method.
                 object[,] args =
                         {
                              { "@CompanyID",CompanyID},
+                            { "@CompanyName",CompanyName},
                             { "@RegistrationName",RegistrationName},
                             { "@Address1",Address1},
                             { "@Address2",Address2},
