@@ -106,6 +106,25 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = code }.Delete());
         }
 
+        // The settings list (form code SETTINGS) is made with its columns sized by their names and lists the branch's settings.
+        [Fact]
+        public void SettingsListOpensWithItsColumns()
+        {
+            string width = null;
+            int rows = 0;
+            Ui.Run(() =>
+            {
+                var list = new JalroNia.General.frmMasterView("SETTINGS", "Settings", 600, 450);
+                var grid = Field<DataGridView>(list, "dgvMaster");
+                width = grid.Columns["SettingsName"].Width + "|" + grid.Columns["SettingsValue"].Width;
+                list.Show();
+                rows = grid.Rows.Count;
+                list.Close();
+            });
+            Assert.True(rows > 0);
+            Assert.Equal("150|150", width);
+        }
+
         // System > User Rights: the rights saved for a type are loaded again by type and by its user, and the window's
         // save clears them first; a user of the type then has exactly those rights.
         [Fact]

@@ -224,16 +224,14 @@ namespace JalroNia.General
                     break;
                 case "SETTINGS":
                     dgvMaster.Columns["SI."].Width = 50;
-                    dgvMaster.Columns["UserTypeRankOrder"].Width = 50;
-                    dgvMaster.Columns["UserTypeCode"].Width = 50;
-                    dgvMaster.Columns["UserTypeName"].Width = 100;
-                    dgvMaster.Columns["Remarks"].Width = 100;
-                    dgvMaster.Columns["isEdit"].Width = 100;
-                    dgvMaster.Columns["RemaindingDate"].Width = 150;
-                    dgvMaster.Columns["Numberofdays"].Width = 150;
-                    dgvMaster.Columns["AddedUserID"].Width = 50;
+                    dgvMaster.Columns["CompanyID"].Width = 50;
+                    dgvMaster.Columns["IntValue"].Width = 50;
+                    dgvMaster.Columns["SettingsType"].Width = 100;
+                    dgvMaster.Columns["CharValue"].Width = 100;
+                    dgvMaster.Columns["BoolValue"].Width = 100;
+                    dgvMaster.Columns["SettingsName"].Width = 150;
+                    dgvMaster.Columns["SettingsValue"].Width = 150;
                     dgvMaster.Columns["AddedDate"].Width = 30;
-                    dgvMaster.Columns["notify"].Width = 150;
                     dgvMaster.Columns["TimeStamp"].Width = 80;
                     break;
             }
