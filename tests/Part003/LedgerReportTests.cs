@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
@@ -21,19 +22,19 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.getGeneralValues();
         }
 
-        // A cash receipt from the customer (as VoucherTests posts it) on a date.
-        static void Receive(long customer, string prefix, int number, DateTime date, double amount)
+        // A cash receipt from the customer (as VoucherTests posts it) on a date; or a voucher of another type, or by cheque.
+        static void Receive(long customer, string prefix, int number, DateTime date, double amount, string type = "CB", string cheque = "")
         {
             long master = new AccTransactionMaster
             {
-                VoucherType = "CB", FormType = "CB", VoucherPrefix = prefix, VoucherNumber = number, TransactionDate = date,
+                VoucherType = type, FormType = type, VoucherPrefix = prefix, VoucherNumber = number, TransactionDate = date,
                 TotalDebit = amount, TotalCredit = amount, CurrencyID = 1, CurrencyRate = 1, DrCr = "Dr", Particulars = "Cash",
                 ReferenceNumber = "", Remarks = "", CommonNarration = "received"
             }.Save();
             Assert.True(new AccTransactionDetails
             {
                 AccTransactionMasterID = master, LedgerID = 1, RelatedLedgerID = customer, ParticularsLedgerID = customer,
-                Amount = amount, Narration = "", isDisplay = true, voucherType = "CB"
+                Amount = amount, Narration = "", isDisplay = true, voucherType = type, ChequeNumber = cheque, BankDate = date
             }.Save() > 0);
         }
 
@@ -81,6 +82,28 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Contains(customer.ToString(), ids);
             Assert.DoesNotContain(employee.ToString(), ids);
+        }
+
+        // Enter on a voucher line opens its voucher: the type, form and year come from the row's Vtype, CFormName and FCYear.
+        [Fact]
+        public void EnterOnAVoucherLineOpensItsVoucher()
+        {
+            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = Ledger(name, 26);
+            Receive(customer, "J" + name.Substring(9), 1, DateTime.Now, 80, "JOURNAL");
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the main window loads them
+            string[] open = null;
+            Ui.Run(() =>
+            {
+                var view = new frmLedgerReportView { LedgerID = customer, LedgerName = name, FromDate = DateTime.Today, ToDate = DateTime.Today };
+                view.Show();
+                var grid = (DataGridView)view.Controls.Find("dgvReport", true)[0];
+                grid.CurrentCell = grid.Rows[1].Cells["Vtype"];
+                typeof(frmLedgerReportView).GetMethod("InvokeTransaction", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                open = Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToArray();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            });
+            Assert.Contains("frmAccTransaction", open);
         }
 
         static long Ledger(string name, long group) => new AccountLedgers

@@ -222,21 +222,17 @@ namespace JalroNia.Accounts.GridviewReports
                     // If a cell here does not parse, an exception is thrown and the catch below
                     // ends the attempt silently.
                     vNo = Convert.ToInt64(dgvReport.CurrentRow.Cells["VNo"].FormattedValue.ToString());
-                    string str = dgvReport.CurrentRow.Cells["FCYear"].FormattedValue.ToString();
-                    // In the FCYear cell text, the first space-separated token is the voucher type
-                    // and everything after the first space is the form name.
-                    string[] FCStrArr = str.Split(' ');
-                    vType = FCStrArr[0];
-                    vFormName = str.Substring(str.IndexOf(' ')+1);
-                    str = dgvReport.CurrentRow.Cells["Prefix"].FormattedValue.ToString();
+                    // The row carries the voucher type in Vtype and the form name in CFormName.
+                    vType = dgvReport.CurrentRow.Cells["Vtype"].FormattedValue.ToString();
+                    vFormName = dgvReport.CurrentRow.Cells["CFormName"].FormattedValue.ToString();
+                    string str = dgvReport.CurrentRow.Cells["Prefix"].FormattedValue.ToString();
                     // The Prefix cell needs at least two space-separated tokens; the second one
                     // becomes the voucher number.
                     string[] StrArr = str.Split(' ');
                     Prefix = StrArr[0];
                     vSubType = StrArr[1];
-                    // "1" is prefixed to the whole FCYear text before parsing, so "23" becomes
-                    // 123.
-                    fcYear = Convert.ToInt64("1" + dgvReport.CurrentRow.Cells["FCYear"].FormattedValue.ToString());
+                    // FCYear holds the voucher's financial year id.
+                    fcYear = Convert.ToInt64(dgvReport.CurrentRow.Cells["FCYear"].FormattedValue.ToString());
                     // The voucher opens only when the second Prefix token is a positive number.
                     if (ZenbeVia.General.Val(vSubType)>0)
                     {
