@@ -106,6 +106,32 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("frmAccTransaction", open);
         }
 
+        // Post Dated Cheques with Party Wise ticked: the report is of the party picked, and lists its cheque.
+        [Fact]
+        public void ThePostDatedChequesOfAPartyListItsCheque()
+        {
+            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customer = Ledger(name, 26);
+            Receive(customer, "Q" + name.Substring(9), 1, DateTime.Now, 60, "CB", "Q" + name.Substring(9));
+            long party = 0;
+            string[] cheques = null;
+            Ui.Run(() =>
+            {
+                var dlg = new frmPDCDialoge();
+                dlg.Show();
+                dlg.dtpFrom.Value = dlg.dtpTo.Value = DateTime.Today;
+                dlg.chkParty.Checked = true;
+                dlg.cbParty.SelectedValue = customer;
+                typeof(frmPDCDialoge).GetMethod("btnShow_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                var report = Application.OpenForms.OfType<frmPDCReport>().Single();
+                party = report.AccLedgerID;
+                cheques = ((DataGridView)report.Controls.Find("dgvReport", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChequeNo"].Value)).ToArray();
+                report.Close();
+            });
+            Assert.Equal(customer, party);
+            Assert.Contains("Q" + name.Substring(9), cheques);
+        }
+
         static long Ledger(string name, long group) => new AccountLedgers
         {
             LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,

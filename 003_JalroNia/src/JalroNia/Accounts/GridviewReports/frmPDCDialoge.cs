@@ -80,10 +80,8 @@ namespace JalroNia.Accounts.GridviewReports
             // report's own defaults.
             if (chkParty.Checked)
             {
-                // The party id is the literal "11" followed by the selected value, e.g. 245 gives
-                // 11245. A null value yields 11, and a non-numeric or over-long value makes
-                // Convert.ToInt64 throw.
-                frm.AccLedgerID = Convert.ToInt64("11" + this.cbParty.SelectedValue);
+                // The party id is the selected ledger id, as spAccPDCReport matches it.
+                frm.AccLedgerID = Convert.ToInt64(this.cbParty.SelectedValue);
                 frm.PartyName = this.cbParty.Text;
             }
             if (chkChequeNo.Checked)
