@@ -132,6 +132,30 @@ namespace Enterprise.Tests.Part003
             Assert.Contains("Q" + name.Substring(9), cheques);
         }
 
+        // Options on a payment or receipt report filtered by a ledger, a group and a type: the filter window shows them.
+        [Fact]
+        public void ThePaymentAndReceiptReportOptionsShowTheirFilters()
+        {
+            long customer = Ledger("Customer " + Guid.NewGuid().ToString("N").Substring(0, 8), 26);
+            object[] payments = null, receipts = null;
+            Ui.Run(() =>
+            {
+                var view = new frmPaymentReportView { FromDate = DateTime.Today, ToDate = DateTime.Today, AccLedgerID = customer, AccGroupID = 26, VoucherType = "BANK" };
+                view.Show();
+                typeof(frmPaymentReportView).GetMethod("btnOptions_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+                var dlg = Application.OpenForms.OfType<frmPaymentReport>().Single();
+                payments = new object[] { Convert.ToInt64(dlg.cbAccLedger.SelectedValue), Convert.ToInt64(dlg.cbAccGroup.SelectedValue), dlg.cbPaymentType.Text };
+                var receipt = new frmReceiptReportView { FromDate = DateTime.Today, ToDate = DateTime.Today, AccLedgerID = customer, AccGroupID = 26, VoucherType = "Journal" };
+                receipt.Show();
+                typeof(frmReceiptReportView).GetMethod("btnOptions_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(receipt, new object[] { null, EventArgs.Empty });
+                var options = Application.OpenForms.OfType<frmReceiptReport>().Single();
+                receipts = new object[] { Convert.ToInt64(options.cbAccLedger.SelectedValue), Convert.ToInt64(options.cbAccGroup.SelectedValue), options.cbReceiptType.Text };
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            });
+            Assert.Equal(new object[] { customer, 26L, "BANK" }, payments);
+            Assert.Equal(new object[] { customer, 26L, "Journal" }, receipts);
+        }
+
         static long Ledger(string name, long group) => new AccountLedgers
         {
             LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,

@@ -93,10 +93,12 @@ namespace JalroNia.Accounts.GridviewReports
         {
             frmPaymentReport frm = new frmPaymentReport();
             // The filter screen is filled from this report's values only when a new one opens. An
-            // already open instance is activated unchanged.
+            // already open instance is activated unchanged. It is shown first, so that its Load
+            // does not reset the values set here.
             if (!ActivateIfOpened(frm.Name))
             {
                 frm.MdiParent = this.MdiParent;
+                frm.Show();
                 frm.dtpFromDate.Value = FromDate;
                 frm.dtpToDate.Value = ToDate;
                 if (AccLedgerID >= 0)
@@ -107,7 +109,6 @@ namespace JalroNia.Accounts.GridviewReports
                 frm.chkAccGroup.Checked = (AccGroupID >= 0) ? true : false;
                 frm.cbPaymentType.Text = VoucherType;
                 frm.MdiParent = this.MdiParent;
-                frm.Show();
             }
         }
 

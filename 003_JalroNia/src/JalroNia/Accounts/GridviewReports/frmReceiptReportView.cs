@@ -102,10 +102,11 @@ namespace JalroNia.Accounts.GridviewReports
         {
             frmReceiptReport frm = new frmReceiptReport();
             // Current filters are copied into the options screen only when ActivateIfOpened
-            // returns false.
+            // returns false. It is shown first, so that its Load does not reset them.
             if (!ActivateIfOpened(frm.Name))
             {
                 frm.MdiParent = MdiParent;
+                frm.Show();
                 frm.dtpFromDate.Value = FromDate;
                 frm.dtpToDate.Value = ToDate;
                 if (AccLedgerID >= 0) frm.cbAccLedger.SelectedValue = AccLedgerID;
@@ -115,7 +116,6 @@ namespace JalroNia.Accounts.GridviewReports
                 frm.chkAccGroup.Checked = (AccGroupID >= 0);
                 frm.cbReceiptType.Text = VoucherType;
                 frm.MdiParent = MdiParent;
-                frm.Show();
             }
         }
 
