@@ -274,6 +274,8 @@ namespace JalroNia.Accounts.GridviewReports
                     }
                     ds.Tables[0].Rows[i]["amt"] = var;
                 }
+                // The first row's balance is blanked for display only after every pass has read it.
+                ds.Tables[0].Rows[0]["BAL"] = "";
                 #endregion
 
 
