@@ -68,9 +68,8 @@ namespace JalroNia.Accounts.GridviewReports
                 string[] words = dummy.Split(' ');
                 prefix = words[0];
                 voucherNo = words[1];
-                // The cell text gets a "1" prefixed before parsing, so "5" becomes 15. An empty
-                // cell gives 1.
-                long FinancialYearID = Convert.ToInt64("1" + dgvReport.CurrentRow.Cells["FinancialYearID"].FormattedValue.ToString());
+                // The cell holds the voucher's financial year id.
+                long FinancialYearID = Convert.ToInt64(dgvReport.CurrentRow.Cells["FinancialYearID"].FormattedValue.ToString());
                 // Only a positive voucher number opens a transaction.
                 if (ZenbeVia.General.Val(voucherNo) > 0)
                 {

@@ -78,10 +78,9 @@ namespace JalroNia.Accounts.GridviewReports
                 VoucherPrefix = str[0];
                 VoucherNumber = str[1];
 
-                // The year id is made negative by prefixing "-" to the hidden column's text, so
-                // "3" becomes -3. Text with no space, or an empty year cell, throws; the catch
-                // below then leaves no voucher opened.
-                Int64 FinancialYearID = Convert.ToInt64("-" + dgvReport.CurrentRow.Cells["clnFinancialYearID"].FormattedValue.ToString());
+                // The hidden column holds the voucher's financial year id. Text with no space, or
+                // an empty year cell, throws; the catch below then leaves no voucher opened.
+                Int64 FinancialYearID = Convert.ToInt64(dgvReport.CurrentRow.Cells["clnFinancialYearID"].FormattedValue.ToString());
                 // Only a number above zero opens a voucher, so a zero or non-numeric number is
                 // ignored.
                 if (ZenbeVia.General.Val(VoucherNumber) > 0)
