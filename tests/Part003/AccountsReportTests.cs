@@ -576,10 +576,10 @@ namespace Enterprise.Tests.Part003
 
             string[][][] grids = Reports.Run(r => r.PartySummary(customer, day));
             Assert.Equal(name, grids[0][0][0]);
-            Assert.Equal(new[] { "Balance as on", "100", "", "100.00 Cr" }, grids[1][0]);
+            Assert.Equal(new[] { "Balance as on", "", "100", "100.00 Cr" }, grids[1][0]);
             Assert.Equal(new[] { "Cash", "", "250", "350.00 Cr" }, grids[1][1]);
             Assert.Equal(new[] { "Cash", "40", "", "310.00 Cr" }, grids[1][2]);
-            Assert.Equal(new[] { "Closing Balance", "140.00", "250.00", "-310.00" }, grids[1][3]);
+            Assert.Equal(new[] { "Closing Balance", "40.00", "350.00", "-310.00" }, grids[1][3]);
             Assert.Equal(new[] { "Cash", "250" }, grids[2][0]);   // the collections: the receipt, then its summary
             Assert.Equal("Summary of CR", grids[2].Last()[0]);
         }

@@ -156,28 +156,6 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new object[] { customer, 26L, "Journal" }, receipts);
         }
 
-        // The party summary's ledger tab: the balance as on, then each voucher line with the balance after it.
-        [Fact]
-        public void ThePartySummaryLedgerTabRunsTheBalanceFromTheBalanceAsOn()
-        {
-            string name = "Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            long customer = Ledger(name, 26);
-            Assert.Equal(1, new Parties { PartyName = name, PartyCode = "P" + name.Substring(9), DisplayName = name, LedgerID = customer,
-                PartyType = "Customers", IsActive = true, IsCommon = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1) }.Save());
-            Receive(customer, "S" + name.Substring(9), 1, DateTime.Today.AddDays(-40), 100);   // before the 30 days the window shows
-            Receive(customer, "S" + name.Substring(9), 2, DateTime.Now, 250);
-            string[] balances = null;
-            Ui.Run(() =>
-            {
-                var f = new frmPartySummaryReport(customer);
-                f.Show();
-                ((TabControl)f.Controls.Find("tabParty", true)[0]).SelectedTab = (TabPage)f.Controls.Find("tbAccLedger", true)[0];
-                balances = ((DataGridView)f.Controls.Find("dgvAccledger", true)[0]).Rows.Cast<DataGridViewRow>().Take(2).Select(r => Convert.ToString(r.Cells["amt"].Value)).ToArray();
-                f.Close();
-            });
-            Assert.Equal(new[] { "100.00 Cr", "350.00 Cr" }, balances);
-        }
-
         static long Ledger(string name, long group) => new AccountLedgers
         {
             LedgerName = name, LedgerCode = "", AliasName = "", remarks = "", AccGroupID = group,

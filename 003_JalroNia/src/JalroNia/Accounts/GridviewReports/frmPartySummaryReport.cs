@@ -241,8 +241,8 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 else
                 {
-                    ds.Tables[0].Rows[0]["dr"] = Math.Abs(Convert.ToDouble(ds.Tables[0].Rows[0]["amt"]));
-                    ds.Tables[0].Rows[0]["cr"] = "";
+                    ds.Tables[0].Rows[0]["cr"] = Math.Abs(Convert.ToDouble(ds.Tables[0].Rows[0]["amt"]));
+                    ds.Tables[0].Rows[0]["dr"] = "";
                 }
                 
                 ds.Tables[0].Rows[0]["Closing"] = "";
