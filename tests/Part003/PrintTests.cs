@@ -224,7 +224,7 @@ namespace Enterprise.Tests.Part003
                     ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
                     JalroNia.Accounts.Transactions.PrintTrans print = null;
                     Action printIt = () => print = new JalroNia.Accounts.Transactions.PrintTrans(id, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), false, 1, false, "");
-                    typeof(SalesTests).GetMethod("Run", any).Invoke(null, new object[] { printIt, "Page quantity " + id });
+                    typeof(SalesTests).GetMethod("Run", any).Invoke(null, new object[] { printIt, "Page quantity " + id, null });
                     return Convert.ToString(typeof(JalroNia.Accounts.Transactions.PrintTrans).GetField("TotalPageQty", any).GetValue(print));
                 }
                 catch (Exception e) { return e.ToString(); }
