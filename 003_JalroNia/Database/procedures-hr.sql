@@ -728,12 +728,13 @@ DELIMITER ;
 DELIMITER //
 
 -- VWS_HR_SALARY_SLIP (frmSalarySlip, which lays out the first row): the branch's active employees (one, EmpID above 0) by name,
--- with the company, the wage as the basic salary, the PF deduction, the loan instalments recovered from FromDate to ToDate
--- (AdvAdj) and what is left to pay (NetSalary). The employee master keeps no tiffin, house rent or medical allowance, union
--- deduction or gratuity: those are 0.
+-- with the company, the employee's address lines joined (Address), the wage as the basic salary, the PF deduction, the loan
+-- instalments recovered from FromDate to ToDate (AdvAdj) and what is left to pay (NetSalary). The employee master keeps no
+-- tiffin, house rent or medical allowance, union deduction or gratuity: those are 0.
 CREATE PROCEDURE VWS_HR_SALARY_SLIP([@BranchId] bigint, [@FromDate] datetime, [@ToDate] datetime, [@EmpID] bigint)
 BEGIN
   SELECT c.CompanyName, e.EmployeeCode, e.EmployeeName, '' AS DeptTitle, CAST(e.WageAmt AS double) AS BasicSalary,
+         CONCAT_WS(', ', NULLIF(e.Address1, ''), NULLIF(e.Address2, ''), NULLIF(e.Address3, '')) AS Address,
          CAST(0 AS double) AS TiffinAllowance, CAST(0 AS double) AS HouseRentAllowance, CAST(0 AS double) AS MedicalAllowance,
          CAST(e.PF AS double) AS PfDed, CAST(IFNULL(r.Recovered, 0) AS double) AS AdvAdj, CAST(0 AS double) AS UnionDed,
          CAST(0 AS double) AS Gratuity, CAST(e.WageAmt - e.PF - IFNULL(r.Recovered, 0) AS double) AS NetSalary

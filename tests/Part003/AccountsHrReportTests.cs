@@ -164,6 +164,16 @@ namespace Enterprise.Tests.Part003
         }
 
         [Fact]
+        public void TheSalarySlipShowsTheEmployeesAddress()
+        {
+            string name = Fresh("Employee");
+            long[] employee = AccountsHrReports.Run(r => r.AddEmployee(name, "3000", "200", "12 Mill Road"));
+            DateTime day = FreshDay();
+            string[] slip = AccountsHrReports.Run(r => r.SalarySlip(employee[0], day, day));
+            Assert.Equal("12 Mill Road", slip[3]);   // Present Address
+        }
+
+        [Fact]
         public void TheLoanReportListsTheRecoveriesProcessedAndWhatIsLeftOfTheLoan()
         {
             string name = Fresh("Employee");
@@ -270,9 +280,9 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
-        /// <summary>The employee window (HR > Masters > Employees, Add): a fresh code, the name, wage and PF, then Save; the
-        /// employee's id and salary ledger.</summary>
-        public long[] AddEmployee(string name, string wage, string pf)
+        /// <summary>The employee window (HR > Masters > Employees, Add): a fresh code, the name, wage, PF and first address line,
+        /// then Save; the employee's id and salary ledger.</summary>
+        public long[] AddEmployee(string name, string wage, string pf, string address = "")
         {
             string code = "E" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Ui.Run(() =>
@@ -283,6 +293,7 @@ namespace Enterprise.Tests.Part003
                 Field(form, "txtEmpName").Text = name;
                 Field(form, "txtWageAmt").Text = wage;
                 Field(form, "txtPF").Text = pf;
+                Field(form, "txtAddress1").Text = address;
                 ((CheckBox)Field(form, "chkIsActive")).Checked = true;
                 Click(form, "btnSave");
                 form.Close();

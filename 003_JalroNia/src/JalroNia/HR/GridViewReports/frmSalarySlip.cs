@@ -152,7 +152,7 @@ namespace JalroNia.HR.GridViewReports
             drNew = dtReport.NewRow();
             dtReport.Rows.Add(drNew);
             dtReport.Rows[r]["Heading"] = "Present Address:";
-            dtReport.Rows[r]["Earnings"] = dt.Rows[0]["CompanyName"].ToString();
+            dtReport.Rows[r]["Earnings"] = dt.Rows[0]["Address"].ToString();
             r++;
 
             drNew = dtReport.NewRow();
