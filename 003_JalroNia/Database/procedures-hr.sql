@@ -328,10 +328,10 @@ BEGIN
 END//
 
 -- frmLoanMaster's edit of a loan (BENEFITID): 1 when updated.
-CREATE PROCEDURE SP_UPDATE_EMP_LOAN([@BRANCHID] bigint, [@EID] bigint, [@AMOUNT] decimal(18,4), [@BENEFITID] bigint, [@USERID] bigint,
-  [@SYS_DATETIME] datetime, [@USERPCNAME] varchar(100), [@LOG_COMMENT] varchar(500))
+CREATE PROCEDURE SP_UPDATE_EMP_LOAN([@BRANCHID] bigint, [@EID] bigint, [@AMOUNT] decimal(18,4), [@MONTHS] int, [@BENEFITID] bigint,
+  [@USERID] bigint, [@SYS_DATETIME] datetime, [@USERPCNAME] varchar(100), [@LOG_COMMENT] varchar(500))
 BEGIN
-  UPDATE tblEmployeeLoan SET EmployeeID = [@EID], Amount = [@AMOUNT], TransDate = [@SYS_DATETIME], UserID = [@USERID]
+  UPDATE tblEmployeeLoan SET EmployeeID = [@EID], Amount = [@AMOUNT], Months = [@MONTHS], TransDate = [@SYS_DATETIME], UserID = [@USERID]
   WHERE LoanID = [@BENEFITID] AND BranchID = [@BRANCHID];
   SELECT IF(ROW_COUNT() > 0, 1, 0);
 END//

@@ -242,6 +242,27 @@ namespace Enterprise.Tests.Part003
             return rows;
         }
 
+        /// <summary>The loan master's Edit on the employee's loan, another month count, Enter in the amount; the months the list
+        /// then shows for the employee.</summary>
+        public string[] EditLoanMonths(string employee, string months)
+        {
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var form = new frmLoanMaster();
+                form.Show();
+                var grid = (DataGridView)Field(form, "dgvEmployeeLoanList");
+                int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["LEmployee"].Value) == employee).Index;
+                form.GetType().GetMethod("dgvEmployeeList_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, row) });
+                ((ComboBox)Field(form, "cbMonths")).SelectedIndex = ((ComboBox)Field(form, "cbMonths")).FindStringExact(months);
+                form.GetType().GetMethod("txtAmount_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["LEmployee"].Value) == employee)
+                    .Select(r => r.Cells["Months"].Value.ToString()).ToArray();
+                form.Close();
+            });
+            return rows;
+        }
+
         /// <summary>A fixed-asset master window's Save (asset type, asset department) with a code and a name.</summary>
         public void AddAssetMaster(string window, string code, string name)
         {
@@ -507,6 +528,16 @@ namespace Enterprise.Tests.Part003
             rows = HrWindows.Run(w => w.AddLoan(name, "1200", "6", out shown));
             Assert.Contains(shown, f => f.Contains("MessageBox"));      // "This Transaction Has Occured Again"
             Assert.Single(rows, r => r[0] == name);
+        }
+
+        [Fact]
+        public void AnEditedLoanKeepsItsNewMonthCount()
+        {
+            string name = Fresh("Emp ");
+            HrWindows.Run(w => w.AddEmployee(null, name, "900"));
+            string[] shown = null;
+            HrWindows.Run(w => w.AddLoan(name, "1200", "6", out shown));
+            Assert.Equal("3", HrWindows.Run(w => w.EditLoanMonths(name, "3")).Single());
         }
 
         [Fact]

@@ -167,6 +167,7 @@ namespace JalroNia.HR.Masters
                 { "BRANCHID",General.BRANCHID },               
                 { "EID",Convert.ToInt64(cbEmployee.SelectedValue) },
                 { "AMOUNT", Convert.ToDouble (txtAmount.Text)},
+                { "MONTHS", Convert.ToInt32 (cbMonths.Text)},
                 { "BENEFITID", b_id},
                 { "USERID",General.USERID },
                 { "SYS_DATETIME",dtpTransDate.Value},
