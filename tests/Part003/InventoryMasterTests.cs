@@ -588,6 +588,37 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, held);
         }
 
+        // Discount scheme settings: a click on a product's Add box ticks it, and Save puts the product in the scheme.
+        [Fact]
+        public void AClickOnAnAddBoxPutsTheProductInTheScheme()
+        {
+            string code = Fresh("SC");
+            long id = new Schems
+            {
+                SchemeCode = code, SchemeName = "SCHEME " + code, SchemeType = "Discount", SchemeStatus = "Active", DiscPerc = 5,
+                DateFrom = DateTime.Today.ToShortDateString(), DateTo = DateTime.Today.AddMonths(1).ToShortDateString()
+            }.Save();
+            long group = new ProductGroup { GroupName = Fresh("GRP "), ParentGroupID = 1, IsEditable = true, IsDeletable = true }.Save();
+            NewProduct(group);
+            int held = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.frmSchemeSettings();
+                f.Show();
+                C<ComboBox>(f, "cbSchemes").SelectedValue = id;
+                C<ComboBox>(f, "cbProductGroup").SelectedValue = group;
+                var add = C<DataGridView>(f, "dgvSchemeAdd");
+                add.CurrentCell = add.Rows[0].Cells["chkAdd"];
+                Call(f, "dgvSchemeAdd_CellContentClick", null, new DataGridViewCellEventArgs(add.CurrentCell.ColumnIndex, 0));
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                C<ComboBox>(f, "cbSchemes").SelectedValue = id;
+                C<ComboBox>(f, "cbProductGroup").SelectedValue = group;
+                held = C<DataGridView>(f, "dgvSchemeRemove").Rows.Count;
+                f.Close();
+            });
+            Assert.Equal(1, held);
+        }
+
         // A product with one batch, as the item master saves it.
         static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0, string code = null)
         {

@@ -180,16 +180,16 @@ namespace JalroNia.Inventory.Masters
                 dg = (DataGridViewCheckBoxCell)dgvSchemeRemove.Rows[dgvSchemeRemove.CurrentRow.Index].Cells["chkRemove"];
                 if (e.ColumnIndex == this.dgvSchemeRemove.Columns["chkRemove"].Index)
                 {
-                    // The switch writes back the value the cell already holds, so the displayed
-                    // state is unchanged; a null value throws here, outside any try.
+                    // The grid is read-only, so the click itself ticks nothing: the switch flips the
+                    // cell's value. A null value throws here, outside any try.
                     string strState = dg.Value.ToString();
                     switch (strState)
                     {
                         case "False":
-                            dg.Value = false;
+                            dg.Value = true;
                             break;
                         case "True":
-                            dg.Value = true;
+                            dg.Value = false;
                             break;
                     }
                 }
@@ -212,10 +212,10 @@ namespace JalroNia.Inventory.Masters
                         switch (strState)
                         {
                             case "False":
-                                dg.Value = false;
+                                dg.Value = true;
                                 break;
                             case "True":
-                                dg.Value = true;
+                                dg.Value = false;
                                 break;
                         }
                     }
