@@ -187,7 +187,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         /// <summary>
         /// Builds the summary grid row by row from the tables returned by
-        /// SP_GET_DAILYREPORT_SALES_B2B. Tables 0 to 7 and 9 are each read at Rows[0]["AMOUNT"]. If
+        /// SP_GET_DAILYREPORT_SALES_B2B. Tables 0 to 9 are each read at Rows[0]["AMOUNT"]. If
         /// any of them is empty or null, the exception is swallowed and only the rows added so far
         /// stay in the grid.
         /// </summary>
@@ -307,14 +307,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvSummary.Rows.Add();
                 dgvSummary.Rows[i].Cells["VTYPE"].Value = "CASH RETURN";
                 dgvSummary.Rows[i].Cells["DESCRIPTION"].Value = "TOTAL CASH SALES RETURN";
-                dgvSummary.Rows[i].Cells["AMOUNT"].Value = Convert.ToDouble(ds.Tables[4].Rows[0]["AMOUNT"]).ToString(ZenbeVia.General.GetNumericFormat());
+                dgvSummary.Rows[i].Cells["AMOUNT"].Value = Convert.ToDouble(ds.Tables[8].Rows[0]["AMOUNT"]).ToString(ZenbeVia.General.GetNumericFormat());
                 i++;
 
                 //NET CASH SALES Return row
                 dgvSummary.Rows.Add();
                 dgvSummary.Rows[i].Cells["VTYPE"].Value = "NET CASH";
                 dgvSummary.Rows[i].Cells["DESCRIPTION"].Value = "NET ACTUAL CASH - B2B";
-                dgvSummary.Rows[i].Cells["AMOUNT"].Value = (Convert.ToDouble(ds.Tables[3].Rows[0]["AMOUNT"]) - Convert.ToDouble(ds.Tables[4].Rows[0]["AMOUNT"]) - Convert.ToDouble(ds.Tables[4].Rows[0]["AMOUNT"])).ToString(ZenbeVia.General.GetNumericFormat());
+                dgvSummary.Rows[i].Cells["AMOUNT"].Value = (Convert.ToDouble(ds.Tables[3].Rows[0]["AMOUNT"]) - Convert.ToDouble(ds.Tables[4].Rows[0]["AMOUNT"]) - Convert.ToDouble(ds.Tables[8].Rows[0]["AMOUNT"])).ToString(ZenbeVia.General.GetNumericFormat());
                 // The balance drops by table 3 minus table 4. For example, credit 300 and table 4
                 // at 50 give 1150 - 250 = 900.
                 SalesTotal -= Convert.ToDouble(ds.Tables[3].Rows[0]["AMOUNT"]) - Convert.ToDouble(ds.Tables[4].Rows[0]["AMOUNT"]);
