@@ -230,8 +230,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             string colNamesSummary = GetSummaryColsFormatted();
             // The summary columns are aggregated in the outer query over the inner grouped rows.
             commandText = "SELECT " + colNamesNot + colNamesSummary + " FROM (SELECT ";
-            commandText = commandText + colNames + " FROM Welrilin_vewSalesSummaryReportQtyBased GROUP BY ";
-            commandText = commandText + colNames;
+            commandText = commandText + colNames + colNamesSummary + " FROM Welrilin_vewSalesSummaryReportQtyBased GROUP BY ";
+            commandText = commandText + colNames + ") T GROUP BY " + colNames;
             DataSet ds;
             ds = DB.ExecuteQuery(commandText);
             DataTable dt = ds.Tables[0];
