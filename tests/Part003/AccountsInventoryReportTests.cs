@@ -262,6 +262,34 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { day.Month + "|30", day.AddMonths(1).Month + "|50" }, rows);
         }
 
+        // A double click on a month of the book: the summary of that month's vouchers alone.
+        [Fact]
+        public void TheInventorySummarysMonthOpensThatMonthsVouchers()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            string form = "BOOK " + Fresh();
+            DateTime day = Day();
+            Save(day, ZenbeVia.General.SALES_INVOICE, form, customer, true, 0, (tea, 2, 10));
+            Save(day.AddMonths(1), ZenbeVia.General.SALES_INVOICE, form, customer, true, 0, (tea, 5, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var months = new frmInvSummaryMonthWise
+                {
+                    VType = ZenbeVia.General.SALES_INVOICE, FormType = form, AsonDate = DateTime.Today, BranchID = (int)ZenbeVia.General.BRANCHID
+                };
+                months.Show();
+                months.GetType().GetMethod("dgvReport_CellDoubleClick", Any).Invoke(months, new object[] { null, new DataGridViewCellEventArgs(2, 0) });
+                Form summary = Application.OpenForms.OfType<frmSummaryReport>().Last();
+                rows = Rows(summary).Select(r => Num(r.Cells["NetAmount"].Value)).ToArray();
+                summary.Close();
+                months.Close();
+            });
+            Assert.Equal(new[] { "20", "20" }, rows);   // the month's invoice, then the total
+        }
+
         // ---------- Accounts reports ----------
 
         // Profit and loss, a double click on an expense group: the group view lists its ledgers and its subgroups' with

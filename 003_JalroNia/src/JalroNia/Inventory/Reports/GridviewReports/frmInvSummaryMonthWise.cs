@@ -38,17 +38,19 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         
 
         /// <summary>
-        /// Every double-click, including one on the header, spacer or total row, opens the same
-        /// summary for the financial period start up to the as-on date; the clicked row is not
-        /// used.
+        /// A double-click on a month row opens the branch's summary of that month, up to the as-on
+        /// date; the header, the spacer and the total row hold no MonthCode and open nothing.
         /// </summary>
         private void dgvReport_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || Convert.ToString(dgvReport.Rows[e.RowIndex].Cells["MonthCode"].Value) == "") return;
+            DateTime MonthFrom = new DateTime(Convert.ToInt32(dgvReport.Rows[e.RowIndex].Cells["Year"].Value), Convert.ToInt32(dgvReport.Rows[e.RowIndex].Cells["MonthCode"].Value), 1);
             frmSummaryReport objMonthSmryDtlRep = new frmSummaryReport();
             objMonthSmryDtlRep.VoucherForm = FormType;
             objMonthSmryDtlRep.VoucherType = VType;
-            objMonthSmryDtlRep.FromDate = ZenbeVia.General.FINANCIALPERIODFROM;
-            objMonthSmryDtlRep.ToDate = AsonDate;
+            objMonthSmryDtlRep.BranchID = BranchID;
+            objMonthSmryDtlRep.FromDate = MonthFrom;
+            objMonthSmryDtlRep.ToDate = MonthFrom.AddMonths(1).AddDays(-1) < AsonDate ? MonthFrom.AddMonths(1).AddDays(-1) : AsonDate;
             objMonthSmryDtlRep.Show();
         }
 

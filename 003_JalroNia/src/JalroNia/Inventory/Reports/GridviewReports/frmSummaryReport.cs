@@ -33,6 +33,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         public long ProductID=-1;
         public long PartyID=-1;
         public long WarehouseID=-1;
+        // The branch whose vouchers are listed: the session's, unless the caller names another.
+        public long BranchID=ZenbeVia.General.BRANCHID;
         public bool IsVchForm=false;
         public bool CashSales=false;
         public bool CreditSales=false;
@@ -272,7 +274,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             DataSet dsSumReport = new DataSet();
 
             object[,] prams = {			
-										   {"@BranchID",ZenbeVia.General.BRANCHID},							             							 
+										   {"@BranchID",BranchID},							             							 
                                          {"@VoucherType",VoucherType},
                                            {"@FromDate",FromDate.Date},
                                          { "@ToDate", ToDate.Date },
@@ -303,7 +305,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             DataSet dsSumReport = new DataSet();
             object[,] prams = {			
-										   {"@BranchID",ZenbeVia.General.BRANCHID},							             							 
+										   {"@BranchID",BranchID},							             							 
                                          {"@VoucherType",VoucherType},
                                            {"@FromDate",FromDate.Date},
                                          { "@ToDate", ToDate.Date },
@@ -334,7 +336,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             DataSet dsSumReport = new DataSet();
 
             object[,] prams = {			
-										   {"@BranchID",ZenbeVia.General.BRANCHID},							             							 
+										   {"@BranchID",BranchID},							             							 
                                          {"@VoucherType",VoucherType},
                                            {"@FromDate",FromDate.Date},
                                          { "@ToDate", ToDate.Date },
