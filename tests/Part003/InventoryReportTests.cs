@@ -530,6 +530,32 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "10|80|2|16|3|30|5" }, rows);
         }
 
+        // STOCK FLOW's Refresh: the report runs its query again with the dialog's filters, so a sale saved since shows.
+        [Fact]
+        public void TheStockFlowsRefreshShowsASaleSavedSince()
+        {
+            Products tea = Product(10);
+            long party = Ledger("Party");
+            Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 3, 10));
+
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var dialog = new frmStockFlowDialoge();
+                dialog.Show();
+                Get<CheckBox>(dialog, "chkPCode").Checked = true;
+                Get<Control>(dialog, "txtProductCode").Text = tea.ProductCode;
+                Get<Button>(dialog, "btnShow").PerformClick();
+                var report = Application.OpenForms.OfType<frmStockFlowReport>().Last();
+                Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", party, true, (tea, 4, 10));
+                report.btnRefresh.PerformClick();
+                rows = Rows(report).Where(r => Convert.ToString(r.Cells["ProductName"].Value) != "")
+                    .Select(r => r.Cells["ProductName"].Value + "|" + Dec(r.Cells["SaleQty"].Value).ToString("0.##")).ToArray();
+                report.Close();
+            });
+            Assert.Equal(new[] { tea.ProductName + "|7" }, rows);
+        }
+
         // Sales-Reports > Brandwise Sales Report (the pivot by product and month): a product's sales amount of the period.
         [Fact]
         public void TheBrandwiseSalesPivotTotalsAProductsSales()

@@ -57,8 +57,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
 
             InitializeComponent();
-            // The supplied DataSet replaces the empty one created at declaration. ShowReport reads
-            // its first table.
+            // The supplied DataSet replaces the empty one created at declaration; getReport
+            // replaces it again with the report's own query on Load and Refresh.
             ds = ds1;
 
             ReportCode = Program.StockFlow;
@@ -252,7 +252,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         void getReport()
         {
             DataSet DsLocal = new DataSet();
-            object[,] param1 = new object[7, 2];
+            object[,] param1 = new object[8, 2];
             param1[0, 0] = "@BranchID";
             param1[0, 1] = General.BRANCHID;
             param1[1, 0] = "@FromDate";
@@ -270,7 +270,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             param1[5, 1] = WarehouseID;
             param1[6, 0] = "@BrandID";
             param1[6, 1] = BrandID;
+            param1[7, 0] = "@ProductCode";
+            param1[7, 1] = ProductCode;
             DsLocal = DB.ExecuteQuery_SP("StockFlowReport", param1);
+            ds = DsLocal;
         }
 
         /// <summary>
