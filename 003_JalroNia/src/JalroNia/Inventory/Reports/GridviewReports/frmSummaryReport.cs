@@ -220,8 +220,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             dgvReport.DataSource = null;
             DataSet dsSumReport = new DataSet();
-            // The inactive path calls the same procedure as the default path but never passes
-            // PartyCategoryID or CostCenterID.
+            // The inactive path calls the same procedure, with the same parameters, as the
+            // default path.
             if (InactiveSummary == false)
             {
                 // Only the BRARITO database gets the separate procedure together with the
@@ -347,6 +347,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                                           {"@PartyID",PartyID},
                                            {"@VoucherForm",VoucherForm},
                                              {"@WarehouseID",WarehouseID},
+                                            {"@PartyCategoryID",PartyCategoryID},
                                         };
             dsSumReport = DB.ExecuteQuery_SP("RptSummaryReport", prams);
             return dsSumReport;
