@@ -153,6 +153,41 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { 32m, 32m }, summary(true));
         }
 
+        // A double click on a voucher row of the summary opens that voucher (its prefix) in the invoice window, for a user
+        // whose type may open sales invoices (S_INV_1).
+        [Fact]
+        public void TheSalesSummaryOpensAVoucherOnADoubleClick()
+        {
+            Products tea = Product(10);
+            long customer = Ledger("Customer");
+            long id = Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10));
+            string prefix = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT VoucherPrefix FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0]);
+            string type = "R" + Fresh().Substring(0, 6), user = "u" + Fresh();
+            Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = type, UserTypeName = type, isDeletable = true }.Save());
+            Assert.Equal(1, new ZenbeVia.UserRights().Save(type, "S_INV_1", "S", 1));
+            Assert.True(new ValraTo.Masters.Users { UserName = user, Passwd = "pw", UserTypeCode = type }.Save() > 0);
+            Assert.True(new ValraTo.Masters.Users { UserName = user, Passwd = "pw" }.loginUser("10001"));
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+
+            string[] opened = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var report = new frmSummaryReport { VoucherType = "SI", PartyID = customer, FromDate = DateTime.Today, ToDate = DateTime.Today };
+                    report.Show();
+                    var grid = Get<DataGridView>(report, "dgvReport");
+                    grid.CurrentCell = grid.Rows[0].Cells["VoucherNo"];
+                    report.GetType().GetMethod("dgvReport_CellDoubleClick", Any).Invoke(report, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+                    opened = Application.OpenForms.OfType<JalroNia.Inventory.Transactions.frmSalesInvoices>()
+                        .Select(f => Get<Control>(f, "txtVrPrefix").Text).ToArray();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                });
+            }
+            finally { ZenbeVia.UserRights.dsUserRights = null; ZenbeVia.UserRights.dtUserRights = null; }   // the session's cache, as before
+            Assert.Equal(new[] { prefix }, opened);   // the invoice window, on the row's voucher
+        }
+
         [Fact]
         public void ThePurchaseRegisterListsTheLinesOfAProductAndTotalsThem()
         {

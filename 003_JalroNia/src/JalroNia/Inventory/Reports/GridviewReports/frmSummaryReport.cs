@@ -104,10 +104,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 Prefix = sNo[0];
                 Number = sNo[1];
 
-                // The FY cell text is prefixed with "1" before parsing, so a cell showing 24
-                // yields financial year ID 124. A blank FY cell yields 1, and a non-numeric one
+                // The FY cell holds the voucher's financial year id. A blank or non-numeric one
                 // throws and is swallowed below.
-                long financialyear = System.Convert.ToInt64("1" + dgvReport.CurrentRow.Cells["FY"].FormattedValue.ToString());
+                long financialyear = System.Convert.ToInt64(dgvReport.CurrentRow.Cells["FY"].FormattedValue.ToString());
                 // Only a positive voucher number opens a form, which filters out rows whose number
                 // part is zero or not numeric.
                 if (ZenbeVia.General.Val(Number) > 0)
