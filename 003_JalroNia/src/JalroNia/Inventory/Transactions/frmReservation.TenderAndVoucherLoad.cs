@@ -613,7 +613,7 @@ namespace JalroNia.Inventory.Transactions
                         isPostedTransaction = Convert.ToBoolean(dsInvTransMaster.Tables[0].Rows[0]["IsPosted"].ToString());
                         PrivilageCardID = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["PrivilegeCardID"].ToString());
                         txtAddPrvAmount.Text = General.Val(dsInvTransMaster.Tables[0].Rows[0]["PrivilageAmount"].ToString()).ToString();
-                        txtRedeem.Text = General.Val(dsInvTransMaster.Tables[0].Rows[0]["RefDate"].ToString()).ToString();
+                        txtRedeem.Text = General.Val(dsInvTransMaster.Tables[0].Rows[0]["PrivilageRedeem"].ToString()).ToString();
                         if (PrivilageCardID > 0)
                             LoadPrivilageCardHolder();
 
