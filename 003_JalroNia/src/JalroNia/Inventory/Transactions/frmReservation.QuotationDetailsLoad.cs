@@ -75,13 +75,12 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         ds = MaintainEmployee.LoadEmployeeById();
-                        // When the employee is found, the Code and Description cells set above are
-                        // overwritten with the employee's SexMark and name. The raw EmployeeId is
-                        // kept in the Description Tag. When the lookup fails, the item values set
-                        // above stay.
-                        dgvInventory.Rows[i].Cells[(int)ColList.Code].Value = ds.Tables[0].Rows[0]["SexMark"].ToString();
-                        dgvInventory.Rows[i].Cells[(int)ColList.Description].Value = ds.Tables[0].Rows[0]["EmployeeName"].ToString();
-                        dgvInventory.Rows[i].Cells[(int)ColList.Description].Tag = dsQuot.Tables[0].Rows[i]["EmployeeId"].ToString();
+                        // When the employee is found, the line's salesman cells get the employee's
+                        // SexMark and name. The raw EmployeeId is kept in the SalesMan Tag. When the
+                        // lookup fails, those cells stay empty.
+                        dgvInventory.Rows[i].Cells[nameof(SMCode)].Value = ds.Tables[0].Rows[0]["SexMark"].ToString();
+                        dgvInventory.Rows[i].Cells[nameof(SalesMan)].Value = ds.Tables[0].Rows[0]["EmployeeName"].ToString();
+                        dgvInventory.Rows[i].Cells[nameof(SalesMan)].Tag = dsQuot.Tables[0].Rows[i]["EmployeeId"].ToString();
                     }
                     catch (Exception ex)
                     {
