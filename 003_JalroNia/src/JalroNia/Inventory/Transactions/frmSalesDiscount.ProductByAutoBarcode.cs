@@ -79,7 +79,7 @@ namespace JalroNia.Inventory.Transactions
             // same id.
             long WarehouseMasID = 1;
             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
-                WarehouseMasID = Convert.ToInt64("Select WarehouseMasID  from InventoryWarehouse  where WarehouseCode='" + cbWarehouse.SelectedValue);
+                WarehouseMasID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
 
             Dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), WarehouseCode, WarehouseMasID, VOUCHERTYPE, false).DefaultView;
             // The auto summary is switched off while cells are filled one by one, and the saved
