@@ -754,7 +754,7 @@ namespace JalroNia.Inventory.Transactions
             UndoEditMode();
 
             if (ZenbeVia.General.Val(lblGrandTotal.Text) > 0)
-                if (MessageBox.Show("Do you want to save this voucher and then exit? ", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("Do you want to exit without saving?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Dispose(true);
                 }
