@@ -419,6 +419,33 @@ namespace Enterprise.Tests.Part003
             return seen.ToArray();
         }
 
+        /// <summary>The pending order list opened from the GST sales invoice (frmGSTSalesinvoices) for the sales orders, an order of
+        /// today ticked and Process pressed: the order ids the invoice receives.</summary>
+        public string PendingOrderToGstInvoice()
+        {
+            LogIn();
+            DateTime today = DateTime.Today;
+            long so = new InventoryTransactionMaster
+            {
+                TransactionDate = today, Address1 = "", PartyName = "Party", LedgerID = 1, VoucherNumber = new Random().Next(100000000, 999999999).ToString(),
+                VoucherPrefix = "", VoucherForm = "SO", VoucherType = ZenbeVia.General.SALES_ORDER, FromWarehouseID = 1, OrderDate = today, QuotationDate = today,
+                PurchaseInvoiceDate = today, DeliveryDate = today, DueDate = today, DespatchDate = today, TotalGross = 6, GrandTotal = 6, CreditAmt = 6,
+                CashOrCredit = "CREDIT", FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID), PriceCategoryID = 1
+            }.SaveMaster();
+            string received = null;
+            Ui.Run(() =>
+            {
+                var invoice = new JalroNia.Inventory.Transactions.frmGSTSalesinvoices();
+                var form = new JalroNia.Inventory.Transactions.frmPendingOrderList(invoice, 0, "S_O");
+                form.Show();
+                Field<DataGridView>(form, "dgvPendingOrderList").Rows.Cast<DataGridViewRow>()
+                    .Single(r => Convert.ToInt64(r.Cells["TransMasterId"].Value) == so).Cells["Select"].Value = true;
+                Call(form, "btnProcessSelected_Click");
+                received = invoice.StrPendingOrdListMasterIDs + "/" + so;
+            });
+            return received;
+        }
+
         /// <summary>The period closing window's check (code OPENING_DATE) with the backup box ticked and a password typed twice:
         /// whether it passes, for each password.</summary>
         public bool[] PeriodClosingCheck(params string[] passwords)
@@ -574,6 +601,13 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(2, seen.Length);
             Assert.Matches("^0:BPO\\w+\\|3\\|3$", seen[0]);
             Assert.Matches("^1:BPO\\w+\\|3\\|2$", seen[1]);
+        }
+        // The pending order list opened from the GST sales invoice hands the ticked order to that invoice.
+        [Fact]
+        public void ThePendingOrderListHandsTheTickedOrderToTheGstInvoice()
+        {
+            string[] received = ShortcutWindows.Run(w => w.PendingOrderToGstInvoice()).Split('/');
+            Assert.Equal(received[1] + ",", received[0]);
         }
         // The period closing starts only for the logged-in user's own password (another is refused with "Invalid User.").
         [Fact]

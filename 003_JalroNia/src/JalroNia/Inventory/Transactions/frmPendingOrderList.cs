@@ -252,6 +252,13 @@ namespace JalroNia.Inventory.Transactions
                     objFrmsalestax.StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs;
                     objFrmsalestax.StrPendingOrdListVoucherNumbers = StrPendingOrdListVoucherNumbers;
                 }
+                else if (objFrmGSTsales != null)
+                {
+                    objFrmGSTsales.StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs;
+                    objFrmGSTsales.StrPendingOrdListBranchIDs = StrPendingOrdListBranchIDs;
+                    objFrmGSTsales.StrPendingOrdListVoucherNumbers = StrPendingOrdListVoucherNumbers;
+                    objFrmGSTsales.StrPendingRefNo = StrPendingRefNo;
+                }
                 else
                 {
                     objFrmsales.StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs;
