@@ -143,10 +143,8 @@ namespace JalroNia.Inventory.Transactions
                         dtpDueDate.Value =
                             Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-892907769 ^ -893101629)].ToString());
 
-                        // This reads the combo's current value rather than a column of the row, so
-                        // the vehicle is never taken from the loaded record.
                         cbVehicle.SelectedValue =  Convert.ToInt32(
-                            lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-513597112 ^ -513595910) + cbVehicle.SelectedValue);
+                            lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-513597112 ^ -513595910) + DsInvTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = DsInvTransMaster.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(941378698 >> 5 ^ 29704582)].ToString();
                         cbWarehouse.SelectedValue =DsInvTransMaster.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(742741042)) ^ -742735120)].ToString();
                         // The party is set after the other fields; selecting it may raise change

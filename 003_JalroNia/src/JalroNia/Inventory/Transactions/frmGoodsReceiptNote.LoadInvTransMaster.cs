@@ -248,7 +248,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsMaster.Tables[0].Rows[0]["DeliverymanID"].ToString());
                     txtGatePassNo.Text = DsMaster.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + DsMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = DsMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     cbWarehouse.SelectedValue = DsMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
                     isPostedTransaction = Convert.ToBoolean(DsMaster.Tables[0].Rows[0]["IsPosted"].ToString());

@@ -379,7 +379,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32(General.Val(ds.Tables[0].Rows[0]["DeliveryPersonID"]));
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32(General.Val(cbVehicle.SelectedValue));
+                    cbVehicle.SelectedValue = Convert.ToInt32(General.Val(ds.Tables[0].Rows[0]["VehicleID"]));
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["salesManIncentive"].ToString();
                     //***Add Warehouse to Bill
 

@@ -401,7 +401,7 @@ namespace JalroNia.Inventory.Transactions
                     this.cbDeliveryman.SelectedValue = Convert.ToInt32(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-1359509720 ^ 1359510629) + dataSet.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1025599959 + -712121620) ^ 313516701)].ToString());
                     this.txtGatePassNo.Text = dataSet.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1836645930 ^ 1836619532)].ToString();
                     this.dtpDueDate.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-534132858 ^ -534064830)].ToString());
-                    this.cbVehicle.SelectedValue = Convert.ToInt32(string.Concat(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1486004615 ^ -1486005557), this.cbVehicle.SelectedValue));
+                    this.cbVehicle.SelectedValue = Convert.ToInt32(string.Concat(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1486004615 ^ -1486005557), dataSet.Tables[0].Rows[0]["VehicleID"].ToString()));
                     this.txtSalesmanInc.Text = dataSet.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(436475940 ^ 436321222)].ToString();
                     this.cbWarehouse.SelectedValue = dataSet.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1211074905 ^ -1211097191)].ToString();
                     this.isPostedTransaction = Convert.ToBoolean(dataSet.Tables[0].Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(145833670 ^ 145840052)].ToString());
