@@ -216,9 +216,8 @@ namespace JalroNia.Inventory.Transactions
 
                     dtpDespatch.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = DsMaster.Tables[0].Rows[0]["DespatchNumber"].ToString();
-                    // Putting "1" in front keeps an empty DriverID from failing Convert.ToInt32.
-                    // The result is not the raw id, though; an id of 5 becomes 15.
-                    cbDriver.SelectedValue = Convert.ToInt32("1" + DsMaster.Tables[0].Rows[0]["DriverID"].ToString());
+                    // Putting "0" in front keeps an empty DriverID from failing Convert.ToInt32.
+                    cbDriver.SelectedValue = Convert.ToInt32("0" + DsMaster.Tables[0].Rows[0]["DriverID"].ToString());
 
                     txtOrderNo.Text = DsMaster.Tables[0].Rows[0]["OrderNumber"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["OrderDate"].ToString());
@@ -237,9 +236,7 @@ namespace JalroNia.Inventory.Transactions
                         cbCurrency.SelectedIndex = -1;
                     }
 
-                    // An empty ExchangeRate turns into 1 here. A stored rate such as 2.5 is read
-                    // as 12.5, because the "1" is placed before it.
-                    txtExchangeRate.Text = Convert.ToDouble("1" + DsMaster.Tables[0].Rows[0]["ExchangeRate"].ToString()).ToString(General.GetNumericFormat());
+                    txtExchangeRate.Text = Convert.ToDouble("0" + DsMaster.Tables[0].Rows[0]["ExchangeRate"].ToString()).ToString(General.GetNumericFormat());
 
                     txtPINo.Text = DsMaster.Tables[0].Rows[0]["PINumber"].ToString();
                     dtpPurchase.Value = Convert.ToDateTime(DsMaster.Tables[0].Rows[0]["PIDate"].ToString());
