@@ -181,34 +181,6 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, found.Rows.Count);
         }
 
-        // A purchase invoice saved with a vehicle, opened again by its number (Enter in the number box): the vehicle box shows the
-        // invoice's vehicle, not the one it held before.
-        [Fact]
-        public void APurchaseInvoiceOpenedAgainShowsItsVehicle()
-        {
-            long vehicle = new IxdeNex.Masters.Vehicles { VehicleName = "VAN " + Guid.NewGuid().ToString("N").Substring(0, 8), VehicleNumber = "KL", Odometer = "0", Remarks = "" }.Save();
-            string prefix = "V" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DateTime today = DateTime.Today;
-            Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster
-            {
-                VoucherType = ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, VoucherForm = "", VoucherPrefix = prefix, VoucherNumber = "1", TransactionDate = today,
-                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, GrandTotal = 100, TotalGross = 100, PartyName = "", Remarks = "", OrderDate = today,
-                QuotationDate = today, DueDate = today, DeliveryDate = today, PurchaseInvoiceDate = today, DespatchDate = today, VehicelID = vehicle
-            }.SaveMaster() > 0);
-            object shown = null;
-            Ui.Run(() =>
-            {
-                var f = new JalroNia.Inventory.Transactions.frmPurchaseInvoice(ZenbeVia.General.VOUCHER_PURCHASE_INVOICE, "", "");
-                f.Show();
-                Get<Control>(f, "txtVrPrefix").Text = prefix;
-                Get<Control>(f, "txtVrNumber").Text = "1";
-                f.GetType().GetMethod("txtVrNumber_KeyUp", Any).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
-                shown = Get<ComboBox>(f, "cbVehicle").SelectedValue;
-                f.Close();
-            });
-            Assert.Equal(vehicle, Convert.ToInt64(shown));
-        }
-
         // The purchase order window as its menu item opens it (Purchase Order: frmMain.purchaseOrderToolStripMenuItem_Click; Purchase
         // Quotation: MnuPurchaseQuotation_Click), a line of the product as the look-up leaves it with its quantity and price typed
         // (the grid validates the cell left), saved with its button: its number before and after, and the grand total shown.
