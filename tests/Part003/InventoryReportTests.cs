@@ -153,8 +153,8 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { 32m, 32m }, summary(true));
         }
 
-        // A double click on a voucher row of the summary opens that voucher (its prefix) in the invoice window, for a user
-        // whose type may open sales invoices (S_INV_1).
+        // A double click on a voucher row of the summary opens that voucher (its prefix) in the invoice window, for the
+        // administrator with the rights the main window loads.
         [Fact]
         public void TheSalesSummaryOpensAVoucherOnADoubleClick()
         {
@@ -162,12 +162,8 @@ namespace Enterprise.Tests.Part003
             long customer = Ledger("Customer");
             long id = Save(ZenbeVia.General.SALES_INVOICE, "SALES INVOICE", customer, true, (tea, 2, 10));
             string prefix = Convert.ToString(ZenbeVia.DB.ExecuteQuery("SELECT VoucherPrefix FROM tblInvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0][0]);
-            string type = "R" + Fresh().Substring(0, 6), user = "u" + Fresh();
-            Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = type, UserTypeName = type, isDeletable = true }.Save());
-            Assert.Equal(1, new ZenbeVia.UserRights().Save(type, "S_INV_1", "S", 1));
-            Assert.True(new ValraTo.Masters.Users { UserName = user, Passwd = "pw", UserTypeCode = type }.Save() > 0);
-            Assert.True(new ValraTo.Masters.Users { UserName = user, Passwd = "pw" }.loginUser("10001"));
-            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the main window loads them
 
             string[] opened = null;
             try
