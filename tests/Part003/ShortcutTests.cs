@@ -467,6 +467,38 @@ namespace Enterprise.Tests.Part003
             return passed.ToArray();
         }
 
+        /// <summary>The main window's shortcut box with CREDIT_NOTE and Enter, for a user whose type may see the credit note menu item
+        /// (UID0158) and its window (fm_crdt_nt): the windows it opened.</summary>
+        public string[] CreditNoteByCode()
+        {
+            LogIn();
+            string type = "C" + Guid.NewGuid().ToString("N").Substring(0, 6), name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(1, new JalroNia.General.Classes.UserTypes { UserTypeCode = type, UserTypeName = type }.Save());
+            Assert.Equal(1, new ZenbeVia.UserRights().Save(type, "UID0158", "S", 1));
+            Assert.Equal(1, new ZenbeVia.UserRights().Save(type, "fm_crdt_nt", "S", 2));
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw", UserTypeCode = type }.Save() > 0);
+            Assert.True(new ValraTo.Masters.Users { UserName = name, Passwd = "pw" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();   // as the main window loads them
+            string[] opened = null;
+            Ui.Run(() =>
+            {
+                var main = new JalroNia.frmMain(name);
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(main, true);
+                main.Show();
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                Field<Control>(main, "txtShortCut").Text = "CREDIT_NOTE";
+                main.GetType().GetMethod("txtShortCut_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                var fresh = Application.OpenForms.Cast<Form>().Except(before).ToList();
+                opened = fresh.Select(f => f.GetType().Name).ToArray();
+                fresh.ForEach(f => f.Close());
+                main.Hide();   // (closing the main window ends the program)
+            });
+            return opened;
+        }
+
         /// <summary>The group SMS window (code GROUP_SMS): numbers, a message, Send.</summary>
         public void GroupSms(string numbers, string message)
         {
@@ -608,6 +640,12 @@ namespace Enterprise.Tests.Part003
         {
             string[] received = ShortcutWindows.Run(w => w.PendingOrderToGstInvoice()).Split('/');
             Assert.Equal(received[1] + ",", received[0]);
+        }
+        // The shortcut code CREDIT_NOTE opens the credit note for a user whose type may see its menu item and window.
+        [Fact]
+        public void TheCreditNoteCodeOpensTheCreditNoteForAUserWithItsRight()
+        {
+            Assert.Equal(new[] { "frmAccTransaction" }, ShortcutWindows.Run(w => w.CreditNoteByCode()));
         }
         // The period closing starts only for the logged-in user's own password (another is refused with "Invalid User.").
         [Fact]

@@ -18,6 +18,7 @@ namespace JalroNia
         public const string ACTUV_CASH_RECEIPT = "CASH_RECEIPT";
         public const string CASH_RECEIPT = "UID0154";
         public const string ACTUV_CREDIT_NOTE = "CREDIT_NOTE";
+        public const string CREDIT_NOTE = "UID0158";
         public const string ACTUV_BALANCE_SHEET = "BALANCE_SHEET";
         public const string SHOW_BALANCE = "SHOW_BALANCE";
         public const string BALANCE = "Normal";

@@ -59,10 +59,7 @@ namespace JalroNia
                         txtShortCut.Text = "";
                         break;
                     case AccountsConst.ACTUV_CREDIT_NOTE:
-                        // This check uses the shortcut constant itself as the right key, while the
-                        // other cases pass a separate right constant. Changing the shortcut text
-                        // would also change which right is checked.
-                        if (UserRights.HasShowRight(AccountsConst.ACTUV_CREDIT_NOTE))
+                        if (UserRights.HasShowRight(AccountsConst.CREDIT_NOTE))
                             creditNoteToolStripMenuItem_Click(null, null);
                         txtShortCut.Text = "";
                         break;
