@@ -213,7 +213,7 @@ namespace JalroNia.Production
                     // having several batches in the search result.
                     dgvBYProduct.DataSource
                         = dt.DefaultView.ToTable(true, new string[]
-                        {"HistoryProductID", "Name", "Account", "HeadGroup", "StockItem", "BratchCode"});
+                        {"HistoryProductID", "ProductID", "Name", "Account", "HeadGroup", "StockItem", "BratchCode"});
                     // The search panel is placed just below the edited cell, offset by the height
                     // of the overlay textbox, so it does not cover the text being typed.
                     pnlBYProducts.Top = txtBYData.Height + dgvByProducts.GetCellDisplayRectangle
@@ -385,7 +385,7 @@ namespace JalroNia.Production
                 if (dgvBYProduct.Rows.Count > 0)
                 {
                     long productID = 0;
-                    productID = Convert.ToInt64(dgvBYProduct.CurrentRow.Cells["colPID"].Value);
+                    productID = Convert.ToInt64(dgvBYProduct.CurrentRow.Cells["ProductID"].Value);
                     LoadProdBratchBYGrid(productID);
                     if (dgvBYProductBatches.Rows.Count > 0)
                     {
