@@ -19,7 +19,7 @@ namespace ValraTo.Masters
             DataSet ds = new DataSet();
             object[,] param = 
             {
-                { clsHRCloudConstants.Employee_Get_EmpGradeDetails, General.BRANCHID },
+                { "@BranchID", General.BRANCHID },
             };
             try
             {
