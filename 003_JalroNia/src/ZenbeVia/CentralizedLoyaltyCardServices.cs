@@ -188,7 +188,7 @@ namespace ZenbeVia
                     int iSuccessCount = 0;
                     while (LastCardTransactionID > FromCardTransactionID)
                     {
-                        param = new object[4, 2] { { "@BranchID", General.BRANCHID }, { "@ClientMasterID", ClientMasterID }, { "@FromCardTransactionID", FromCardTransactionID }, { "@TakeCount", BranchID } };
+                        param = new object[4, 2] { { "@BranchID", General.BRANCHID }, { "@ClientMasterID", ClientMasterID }, { "@FromCardTransactionID", FromCardTransactionID }, { "@TakeCount", 500 } };
                         dsPrivilegeCardTransactions =DB.ExecuteQuery_SP("Select top (@TakeCount) * from CardTransaction WHERE BranchID=@BranchID and Redeemed = 0 and CouponDiscPer = 0 and ClientMasterID = @ClientMasterID and CardTransactionID > @FromCardTransactionID order by CardTransactionID", param);
                         string retVal = "";
                         if (dsPrivilegeCardTransactions.Tables.Count > 0)
@@ -246,7 +246,7 @@ namespace ZenbeVia
                     int RecordsCount = 0;
                     int iSuccessCount = 0;
                     int LoopCount = 1;
-                    param = new object[4, 2] { { "@BranchID", General.BRANCHID }, { "@ClientMasterID", ClientMasterID }, { "@FromCardTransactionID", FromCardTransactionID }, { "@TakeCount", BranchID } };
+                    param = new object[4, 2] { { "@BranchID", General.BRANCHID }, { "@ClientMasterID", ClientMasterID }, { "@FromCardTransactionID", FromCardTransactionID }, { "@TakeCount", 500 } };
                     // This query has no order by, so which rows fill the top count is not fixed.
                     dsPrivilegeCardTransactions = DB.ExecuteQuery_SP("Select top (@TakeCount)  * from CardTransaction Where BranchID = @BranchID and Redeemed = 1 and CouponDiscPer > 0 and ClientMasterID = @ClientMasterID and  isnull(CardTransactionID , 0) > @FromCardTransactionID", param);
                     string retVal = "";
