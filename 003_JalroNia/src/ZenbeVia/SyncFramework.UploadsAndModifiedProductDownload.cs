@@ -213,7 +213,7 @@ namespace ZenbeVia
 
  
         /// <summary>
-        /// Same batch upload pattern for vehicles. The cursor reads the SMRID column of the
+        /// Same batch upload pattern for vehicles. The cursor reads the VehicleID column of the
         /// returned rows.
         /// </summary>
         private bool UploadVehicles()
@@ -251,7 +251,7 @@ namespace ZenbeVia
                     if (blOk == true)
                     {
                         newrows = dsNewVal.Tables[0].Rows.Count;
-                        lngOldID = Convert.ToInt64("0" + dsNewVal.Tables[0].Rows[newrows - 1]["SMRID"].ToString());
+                        lngOldID = Convert.ToInt64("0" + dsNewVal.Tables[0].Rows[newrows - 1]["VehicleID"].ToString());
                         TotalCount++;
                         SetProgressMessage("Uploaded Vehicles " + (TotalCount * newrows).ToString());
                     }
@@ -271,7 +271,7 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Same batch upload pattern for product units. The cursor reads the SMRID column of the
+        /// Same batch upload pattern for product units. The cursor reads the ProductUnitID column of the
         /// returned rows.
         /// </summary>
         private bool UploadProductUnits()
@@ -310,7 +310,7 @@ namespace ZenbeVia
                     if (blOk == true)
                     {
                         newrows = dsNewVal.Tables[0].Rows.Count;
-                        lngOldID = Convert.ToInt64("0" + dsNewVal.Tables[0].Rows[newrows - 1]["SMRID"].ToString());
+                        lngOldID = Convert.ToInt64("0" + dsNewVal.Tables[0].Rows[newrows - 1]["ProductUnitID"].ToString());
                         TotalCount++;
                         SetProgressMessage("Uploaded Product Units " + (TotalCount * newrows).ToString());
                     }
