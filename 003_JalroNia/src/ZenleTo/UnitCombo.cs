@@ -48,14 +48,10 @@ namespace ZenleTo
             try
             {
                 ComboBox _combo = this;
-                // Loads only while ProductBatchID is 0. In the constructor it always is, so the
-                // list is filled on creation.
-                if (this.ProductBatchID == 0)
-                {
-                    UnitofMeasures _units = new UnitofMeasures();
-                    _units.ProductBatchID = this.ProductBatchID;
-                    _units.LoadUnitToDropdown(ref _combo);
-                }
+                // In the constructor ProductBatchID is still 0, so the list is filled on creation.
+                UnitofMeasures _units = new UnitofMeasures();
+                _units.ProductBatchID = this.ProductBatchID;
+                _units.LoadUnitToDropdown(ref _combo);
             }
             catch (Exception _exp)
             {
