@@ -44,6 +44,17 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("SA|False|True|True", InDomain.Run<SystemRunner, string>("JalroNia", r => r.MainWindow("admin", null, null)));
         }
 
+        // Language > Arabic translates the grid of an open window that sits in a panel, such as Product Description's.
+        [Fact]
+        public void ArabicTranslatesTheHeadersOfAGridInAPanel()
+        {
+            long id = 900000 + new Random().Next(99999);
+            string word = "Wasf" + Fresh(6);
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblMultiLangDictionary (ID, DictionaryID, EN_GB, RU_RU) VALUES (" + id + ", " + id + ", 'Description', '" + word + "')");
+            try { Assert.Equal(word, InDomain.Run<SystemRunner, string>("JalroNia", r => r.Arabic())); }
+            finally { ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblMultiLangDictionary WHERE ID = " + id); }
+        }
+
         // System > Users lists the branch's users (the columns its summary hides are there); a user saved through the
         // user window is listed, and its name, once taken, is refused on edit as on save.
         [Fact]
@@ -721,6 +732,40 @@ namespace Enterprise.Tests.Part003
                     main.ShowReminders();
                     var grid = (DataGridView)main.GetType().GetField("dgvReminder", Any).GetValue(main);
                     result = passports + "|" + main.pnlRemainder.Visible + "|" + string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+                    main.Close();
+                };
+                timer.Start();
+                Application.Run(main);
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            return result;
+        }
+
+        // The main window, once its start has read the dictionary, opens Inventory > Product Description and switches to
+        // Arabic: the header of the window's Description column.
+        public string Arabic()
+        {
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser("10001"));
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            string result = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                var main = new JalroNia.frmMain("admin");
+                ZenbeVia.General.IsForce_Close = true;
+                main.GetType().GetField("Exiting", Any)?.SetValue(main, true);
+                int ticks = 0;
+                var timer = new Timer { Interval = 250 };
+                timer.Tick += (s, e) =>
+                {
+                    if (ZenbeVia.MultiLang.dtLangFromDB == null && ++ticks < 80) return;
+                    timer.Stop();
+                    SystemTests.Click(main, "MnuproductDescription_Click");
+                    Form window = main.MdiChildren.Last();
+                    SystemTests.Click(main, "tsArabic_Click");
+                    result = SystemTests.Field<DataGridView>(window, "dgvProductDescriptions").Columns["Description"].HeaderText;
                     main.Close();
                 };
                 timer.Start();

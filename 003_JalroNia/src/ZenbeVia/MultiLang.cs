@@ -656,29 +656,9 @@ namespace ZenbeVia
                     {
                         if (rootControl.Controls.Count > 0)
                         {
-                            foreach (Control cntl in rootControl.Controls)
-                            {
-                                tem = "";
-                                try
-                                {
-                                    string strText = cntl.Text;
-                                    if (cntl.Text.Trim() != "")
-                                    {
-                                        tem = GetLangText(strText);
-                                        if (tem != "")
-                                        {
-                                            cntl.Text = tem;
-                                        }
-                                    }
-
-                                }
-                                catch(Exception)
-                                {
-                                }
-                                // Each child is recursed into even when its own text is empty, so
-                                // nested panels are still reached.
-                                SetupForm(cntl);
-                            }
+                            // Its children get the same handling as the form's own, so a grid, tree
+                            // or tool strip inside a panel or group box is translated too.
+                            SetupForm(rootControl);
                         }
 
                         try
