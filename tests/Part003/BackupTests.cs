@@ -23,5 +23,12 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(content, File.ReadAllText(backup));
             Directory.Delete(dir, true);
         }
+
+        // A backup file that cannot be read (here: gone) is not reported compressed, so the backup keeps it.
+        [Fact]
+        public void AnUnreadableBackupIsNotReportedCompressed()
+        {
+            Assert.False(ZenbeVia.CompressDecompress.CompressFile(Path.Combine(Path.GetTempPath(), "erp-backup-" + Guid.NewGuid().ToString("N") + ".bak")));
+        }
     }
 }

@@ -28,8 +28,8 @@ namespace ZenbeVia
                 string Extention = fileInfo.Extension;
 
                 string fileDestination = DestinationFolder + "\\" + fileName + Extention + ".gz";
-                // Returns true whenever no exception escapes. CompressFileLZMA catches its own
-                // exceptions, so those never reach this catch.
+                // Returns true whenever no exception escapes; CompressFileLZMA passes its own
+                // exceptions on, so a failed compression reaches this catch.
                 CompressFileLZMA(SourceFileName, fileDestination);
                 return true;
             }
@@ -131,7 +131,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
