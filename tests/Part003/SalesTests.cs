@@ -91,12 +91,12 @@ namespace Enterprise.Tests.Part003
             Deletable = true, IsCommon = true
         }.Save();
 
-        static IxdeNex.Masters.Products NewProduct(double price, string itemType = "Inventory")
+        static IxdeNex.Masters.Products NewProduct(double price, string itemType = "Inventory", string name = "SALE ITEM ")
         {
             string code = "S" + DateTime.Now.Ticks;
             var product = new IxdeNex.Masters.Products
             {
-                ProductCode = code, ProductName = "SALE ITEM " + code, ItemType = itemType, BatchCriteria = "None",
+                ProductCode = code, ProductName = name + code, ItemType = itemType, BatchCriteria = "None",
                 IsActive = true, CanSale = true, CanPurchase = true, StdPurchasePrice = price / 2, StdSalesPrice = price,
                 MfgDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), OpeningDate = DateTime.Today
             };
@@ -378,6 +378,23 @@ namespace Enterprise.Tests.Part003
             string qr = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(doc.Descendants().Last(e => e.Name.LocalName == "EmbeddedDocumentBinaryObject").Value));
             Assert.Contains("My Company", qr);
             Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd") + "T", qr);
+        }
+
+        // The e-invoice of an invoice of an item with an Arabic name keeps the name (the XML is read as the UTF-8 it is).
+        [Fact]
+        public void ASavedInvoicesEInvoiceKeepsAnArabicItemName()
+        {
+            var product = NewProduct(50, name: "حليب طازج ");
+            long id = SaveSale(product, 1, 50, 0);
+            string xml = null;
+            var said = Run(() =>
+            {
+                var form = new JalroNia.General.frmShowEInvoice(id);
+                xml = Field<TextBox>(form, "txtEInvoice").Text;
+                form.Dispose();
+            });
+            Assert.Empty(said);
+            Assert.Equal(product.ProductName, System.Xml.Linq.XDocument.Parse(xml.Trim()).Descendants().First(e => e.Name.LocalName == "Name").Value);
         }
 
         // A sales invoice of one line saved as the invoice window saves it (SaveInvTranMaster, SaveInvTransDetails:

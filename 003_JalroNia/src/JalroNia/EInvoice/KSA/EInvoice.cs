@@ -71,8 +71,8 @@ namespace JalroNia.EInvoice.KSA
             E_IN_SubmitDateTime = Convert.ToDateTime(DS_InvoiceMaster.Tables[0].Rows[0]["E_IN_SubmitDateTime"].ToString());
             TransDateTime = Convert.ToDateTime(DS_InvoiceMaster.Tables[0].Rows[0]["TransDateTime"].ToString());
             // The QR text is built before the try block. Errors here, or from the data loads and
-            // date conversions above, reach the caller, while later errors are swallowed by the
-            // empty catch.
+            // date conversions above, reach the caller, as do later errors, which the catch
+            // rethrows.
             qrCode = General.GetQRCode_KSA(TransDateTime, DS_InvoiceMaster.Tables[0].Rows[0]["SupplierLocalNameOfIdentification"].ToString(), DS_InvoiceMaster.Tables[0].Rows[0]["VAT_No"].ToString());
             try
             {
@@ -391,7 +391,7 @@ namespace JalroNia.EInvoice.KSA
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             // The cac and cbc prefixes registered here must match the literal namespace text that
@@ -415,18 +415,15 @@ namespace JalroNia.EInvoice.KSA
             var serializer = new System.Xml.Serialization.XmlSerializer(InvoiceType.GetType());
 
             serializer.Serialize(stream, InvoiceType);
-            // XmlSerializer writes UTF-8 by default, so ASCII decoding turns every non-ASCII byte
-            // (such as Arabic names or item descriptions) into '?'. The re-encode through
-            // Encoding.Default and UTF8 in the next lines cannot recover characters already
-            // replaced here.
-            var templateXml = System.Text.Encoding.ASCII.GetString(stream.ToArray());
+            // XmlSerializer writes UTF-8 by default, so the text is decoded as UTF-8 and Arabic
+            // names or item descriptions are kept.
+            var templateXml = System.Text.Encoding.UTF8.GetString(stream.ToArray());
             // The search string must match the serializer's root tag exactly, prefix order
             // included. If the namespaces or their order change, Replace finds nothing and the
             // output is left as is, with no error.
             templateXml = templateXml.Replace("<Invoice xmlns:cac=\"urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2\" xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\">", Environment.NewLine + "<Invoice xmlns:cac=\"urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2\" xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\">");
-            // Encoding.Default is the system ANSI code page on .NET Framework. Since the text is
-            // already ASCII-only, this round trip leaves it unchanged.
-            var encoding = Encoding.Default;
+            // UTF-8 both ways, so this round trip leaves the text unchanged.
+            var encoding = Encoding.UTF8;
             var bytes = encoding.GetBytes(templateXml);
             templateXml = System.Text.Encoding.UTF8.GetString(bytes);
 
