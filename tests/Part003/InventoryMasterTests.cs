@@ -719,6 +719,30 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, chosen);
         }
 
+        // A listed row whose Order Qty the user emptied does not stop the save: a ticked row after it is still kept.
+        [Fact]
+        public void TheWarehouseStockAlertKeepsATickedRowAfterOneWithAnEmptyOrderQty()
+        {
+            Products first = NewProduct(stockMin: 5, openingStock: 2), second = NewProduct(stockMin: 5, openingStock: 2);
+            int chosen = 0;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Reports.GridviewReports.frmWarehouseStockAlert();
+                f.Show();
+                var grid = C<DataGridView>(f, "dgvProductList");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToInt64(r.Cells["ItemID"].Value) == first.ProductBatchID ||
+                    Convert.ToInt64(r.Cells["ItemID"].Value) == second.ProductBatchID).OrderBy(r => r.Index).ToList();
+                rows[0].Cells["Order Qty"].Value = DBNull.Value;
+                rows[1].Cells["Select"].Value = true;
+                long kept = Convert.ToInt64(rows[1].Cells["ItemID"].Value);
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                f.LoadProductList();
+                chosen = grid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToInt64(r.Cells["ItemID"].Value) == kept && Equals(true, r.Cells["Select"].Value));
+                f.Close();
+            });
+            Assert.Equal(1, chosen);
+        }
+
         [Fact]
         public void TheBarcodeWindowKeepsABatchsOtherBarcodesAndRefusesOneAnotherBatchHas()
         {

@@ -142,13 +142,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 {
                     dgvProductList.Columns[i].ReadOnly = true;
                 }
-                // Cell 0 is the Select checkbox column that the designer added first. A null value
-                // throws here, and the catch then skips making Order Qty editable.
+                // Cell 0 is the Select checkbox column that the designer added first.
                 for (int i = 0; i < dgvProductList.Rows.Count; i++)
                 {
                     DataGridViewCheckBoxCell chkBoxCell = new DataGridViewCheckBoxCell();
                     chkBoxCell = (DataGridViewCheckBoxCell)dgvProductList.Rows[i].Cells[0];
-                    string chk = chkBoxCell.Value.ToString();
+                    string chk = Convert.ToString(chkBoxCell.Value);
                     if (chk == "True")
                     {
                         dgvProductList.Rows[i].DefaultCellStyle.BackColor = Color.LemonChiffon;
@@ -247,12 +246,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
                     // A null cell converts to 0; DBNull throws and ends the loop.
                     ItemID = Convert.ToInt64(dgvProductList.Rows[i].Cells["ItemID"].Value);
-                     // Order Qty becomes a whole number before it is passed on as a double.
-                     Qty = Convert.ToInt64(dgvProductList.Rows[i].Cells["Order Qty"].Value);
+                     // Order Qty becomes a whole number before it is passed on as a double; an
+                     // empty cell gives 0.
+                     Qty = Convert.ToInt64(ZenbeVia.General.Val(dgvProductList.Rows[i].Cells["Order Qty"].Value));
 
-                    // A bool value gives "True" or "False", and DBNull gives "". A null value
-                    // throws, and the rows after it are not processed.
-                    switch (chkBoxCell.Value.ToString())
+                    // A bool value gives "True" or "False", and DBNull or null gives "".
+                    switch (Convert.ToString(chkBoxCell.Value))
                     {
                         case "True":
                             long Result = SaveItems(ItemID,Qty);
@@ -303,7 +302,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     {
                         DataGridViewCheckBoxCell chkBoxCell = new DataGridViewCheckBoxCell();
                         chkBoxCell = (DataGridViewCheckBoxCell)dgvProductList.Rows[i].Cells[0];
-                        if (chkBoxCell.Value.ToString() == "False" || chkBoxCell.Value.ToString() == "")
+                        if (Convert.ToString(chkBoxCell.Value) == "False" || Convert.ToString(chkBoxCell.Value) == "")
                         {
                             // A row holding the current cell cannot be hidden, so the current cell
                             // is cleared first.
