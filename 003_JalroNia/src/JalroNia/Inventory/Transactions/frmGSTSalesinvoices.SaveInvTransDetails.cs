@@ -142,7 +142,11 @@ namespace JalroNia.Inventory.Transactions
                 // using its final warehouse and NetAmount.
                 if (dgvInventory.Rows[i].Cells["KITProduct"].FormattedValue.ToString() == "true")
                 {
-                    SaveKITProductsToInvTransDetails(MasterID, IT.ProductID, IT.Quantity, IT.WareHouseID, IT.NetAmount);
+                    if (!SaveKITProductsToInvTransDetails(MasterID, IT.ProductID, IT.Quantity, IT.WareHouseID, IT.NetAmount))
+                    {
+                        Msg += "\nDetailsError" + (i + 1).ToString();
+                        return 0;
+                    }
                 }
                 lblChecking.Text = "";
               
@@ -348,9 +352,8 @@ namespace JalroNia.Inventory.Transactions
 
 
 
-                            // A failed component save is not checked. The method returns true
-                            // whatever happens, and the caller ignores the result.
                             IR = IT.SaveDetails();
+                            if (IR == 0) return false;
 
                         }
                     }
@@ -359,7 +362,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception e)
             {
-
+                return false;
             }
             return true;
         }

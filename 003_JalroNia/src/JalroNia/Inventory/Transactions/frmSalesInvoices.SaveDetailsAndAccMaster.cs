@@ -141,11 +141,15 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 // Kit components are saved after the kit row itself, using that row's quantity,
-                // warehouse and net amount. The component save's return value is not checked.
+                // warehouse and net amount. A failed component save fails the row.
                 // The item's type is the one the line's look-up fills (ProductType).
                 if(dgvInventory.Rows[i].Cells[psProductType.Index].FormattedValue.ToString() == "KIT")
                 {
-                    SaveKITProductsToInvTransDetails(MasterID, ObjInvTransDet.ProductID, ObjInvTransDet.Quantity, ObjInvTransDet.WareHouseID,ObjInvTransDet.NetAmount);
+                    if (!SaveKITProductsToInvTransDetails(MasterID, ObjInvTransDet.ProductID, ObjInvTransDet.Quantity, ObjInvTransDet.WareHouseID,ObjInvTransDet.NetAmount))
+                    {
+                        Msg = Msg + "\n\nError Saving Transactions Details in Row No-" + (i + 1).ToString();
+                        return 0;
+                    }
                 }
                 lblChecking.Text = "Saved Details";
             }
@@ -155,8 +159,8 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Writes one detail row for each component of a kit. Component unit prices are scaled so
-        /// that their combined value matches the kit's sold total. All exceptions are swallowed and
-        /// the method always returns true, so failures leave no trace.
+        /// that their combined value matches the kit's sold total. It returns false when a component
+        /// save fails or an error is thrown.
         /// </summary>
         private bool SaveKITProductsToInvTransDetails(Int64 MasterID, Int64 ProductID,double qty,Int64 WarehouseID,double Total)
         {
@@ -330,6 +334,7 @@ namespace JalroNia.Inventory.Transactions
                             else
                                 ObjInvTransDeteail.WareHouseID = 1;
                             iResultval = ObjInvTransDeteail.SaveDetails();
+                            if (iResultval == 0) return false;
                         }
                     }
 
@@ -337,7 +342,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                
+                return false;
             }
             return true;
         }
