@@ -874,11 +874,10 @@ namespace CydaVo.Masters
                 DS = DB.ExecuteQuery_SP("ACC_LoadDutiesAndTaxOnAccheads", values);
                 if (DS.Tables.Count > 0)
                 {
-                    // Unlike the other DropDownList loaders, this sets the source without calling
-                    // DataBind, so the list is not filled until the page binds it.
                     cbtAccountLedgers.DataSource = DS.Tables[0];
                     cbtAccountLedgers.DataTextField = "LedgerName";
                     cbtAccountLedgers.DataValueField = "LedgerID";
+                    cbtAccountLedgers.DataBind();
                 }
             }
             catch (Exception)
