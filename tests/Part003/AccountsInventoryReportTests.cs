@@ -341,6 +341,33 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "300|0|300", "120|120|0", "-20|-20|0" }, rows);
         }
 
+        // The ageing detail refreshed after the customer's only voucher is deleted: the grid empties, not keeping the deleted
+        // voucher under its old total.
+        [Fact]
+        public void TheAgeingDetailRefreshedAfterItsVoucherIsDeletedShowsNothing()
+        {
+            long customer = AccLedger("Customer", 26);
+            DateTime day = AccDay();
+            Voucher("CP", 1, customer, day.AddDays(-5), 120);
+            long voucher = Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT AccTransactionMasterID FROM tblAccTransactionDetails WHERE LedgerID = @L",
+                new object[,] { { "@L", customer } }).Tables[0].Rows[0][0]);
+
+            int[] counts = null;
+            Ui.Run(() =>
+            {
+                var detail = new frmAgingAnalysisReport(ZenbeVia.Constants.RECEIVABLE)
+                {
+                    AgingType = ZenbeVia.Constants.RECEIVABLE, dtAson = day, P1 = 30, P2 = 60, P7 = 90, LedgerID = customer
+                };
+                detail.Show();
+                int before = Rows(detail).Length, deleted = new AccTransactionMaster { AccTransactionMasterID = voucher }.Delete();
+                detail.btnRefresh.PerformClick();
+                counts = new[] { before, deleted, Rows(detail).Length };
+                detail.Close();
+            });
+            Assert.Equal(new[] { 2, 1, 0 }, counts);   // the voucher and the totals row; deleted; nothing left
+        }
+
         // The chart window's Contra: the month's cash-to-bank transfers (a voucher only on cash and bank ledgers); its
         // Credit: what went out of cash in the month's other vouchers.
         [Fact]

@@ -153,17 +153,17 @@ namespace JalroNia.Accounts.GridviewReports
             
             try
             {
-                // When the query returns no rows, no totals row is added and the grid keeps its
-                // previous source. The formatting that follows then writes into the last row of
-                // that old data, or throws and is swallowed when the grid is empty.
+                // When the query returns no rows, no totals row is added and the grid shows the
+                // empty result. The formatting that follows then throws on the missing last row
+                // and is swallowed.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     // An empty row is appended to hold the totals. Later steps treat the last grid
                     // row as the totals row, so this must stay the final row added.
                     DataRow dr = ds.Tables[0].NewRow();
                     ds.Tables[0].Rows.Add(dr);
-                    dgvReport.DataSource = ds.Tables[0];
                 }
+                dgvReport.DataSource = ds.Tables[0];
             }
             catch (Exception ex)
             {
