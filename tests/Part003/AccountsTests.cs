@@ -461,6 +461,38 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(dates[0], dates[1]);
         }
 
+        // Change to Pending clicked on the Total row of the reconciled view (its bank date empty) and confirmed: the window
+        // goes on, and the reconciled line stays reconciled.
+        [Fact]
+        public void BankReconciliationsChangeToPendingOnTheTotalRowLeavesTheLinesAsTheyAre()
+        {
+            long bank = new AccountLedgers { LedgerName = Fresh("Current Account"), LedgerCode = "", AliasName = "", remarks = "", AccGroupID = 28,
+                IsActive = true, Editable = true, Deletable = true, IsCommon = true }.Save();
+            long customer = Customer(Fresh("Customer"));
+            long master = Voucher("BR", 150, customer);
+            new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, LedgerID = bank, RelatedLedgerID = customer, Amount = 150,
+                Narration = "", isDisplay = true, voucherType = "BR" }.Save();
+            Func<DataRow> line = () => ZenbeVia.DB.ExecuteQuery_SP("spBankReconciliation_List", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },
+                { "@LedgerID", bank }, { "@ReconciledAndPending", true } }).Tables[0].Rows[0];
+            ZenbeVia.DB.ExecuteScalar_SP("spAccUpdateBankReconcileDate", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },
+                { "@AccTransactionDetailID", line()["AccTransactionDetailID"] }, { "@BankReconcileDate", DateTime.Today }, { "@LedgerID", bank } });
+
+            var said = Run(() =>
+            {
+                var form = new JalroNia.Accounts.Transactions.frmBankReconciliation();
+                form.Show();
+                Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                Get<CheckBox>(form, "chkReconciled").Checked = true;
+                Click(form, "btnShow_Click");
+                var grid = Get<DataGridView>(form, "dgvTransaction");
+                DataGridViewRow total = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Particulers"].Value) == "Total");
+                form.GetType().GetMethod("dgvTransaction_CellContentClick", Any).Invoke(form, new object[] { null,
+                    new DataGridViewCellEventArgs(total.Cells["ChangeToPending"].ColumnIndex, total.Index) });
+            });
+            Assert.Equal(new[] { "Are you Sure ?to change this transaction to pending" }, said);
+            Assert.Equal("R", line()["Status"]);
+        }
+
         /// <summary>A bank payment by cheque, dated today, from the cash account (ledger 1) to the party; its id.</summary>
         static long ChequePayment(long party, string cheque, double amount)
         {

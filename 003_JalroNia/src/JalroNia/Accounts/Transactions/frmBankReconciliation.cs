@@ -410,10 +410,11 @@ namespace JalroNia.Accounts
                     {
                         return;
                     }
-                    // The Bank Date must parse here, or the conversion throws. The grid is not
-                    // reloaded afterwards, so the row still shows its old state until Show is
-                    // pressed again.
-                    DateTime D = Convert.ToDateTime(dgvTransaction.Rows[e.RowIndex].Cells["BankDate"].FormattedValue.ToString());
+                    // A Bank Date that is empty or does not parse is sent as 01-Jan-1900, the form's
+                    // "no date". The grid is not reloaded afterwards, so the row still shows its old
+                    // state until Show is pressed again.
+                    DateTime D;
+                    if (!DateTime.TryParse(dgvTransaction.Rows[e.RowIndex].Cells["BankDate"].FormattedValue.ToString(), out D)) D = Convert.ToDateTime("01-Jan-1900");
                     Int64 ID = Convert.ToInt64(dgvTransaction.Rows[e.RowIndex].Cells["AccTransactionDetailID"].Value);
                     object[,] param = {
                     { "@BranchID", General.BRANCHID },
