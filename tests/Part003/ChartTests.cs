@@ -190,6 +190,31 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Sub Eqp=40 40 kg, Boiler=25 25 kg, Drier=10 10 kg, Fat Tank=30 30 kg", shown);
         }
 
+        // The stage gauges loaded a second time on the same data (a refresh whose load brought nothing new): the call
+        // returns, and the gauges keep their readings.
+        [Fact]
+        public void TheStageGaugesLoadedAgainOnTheSameDataKeepTheirReadings()
+        {
+            var data = new System.Data.DataSet();
+            foreach (var stage in new[] { "Sub Eqp", "Drier", "Fat Tank" })
+            {
+                var table = data.Tables.Add();
+                table.Columns.Add("value"); table.Columns.Add("SetValue", typeof(double)); table.Columns.Add("DisplayValue");
+                table.Rows.Add(stage, 40.0, "40 kg");
+            }
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var view = new JalroNia.Dashboard.frmDashboardReports();
+                view.GetType().GetField("ds", Any).SetValue(view, data);
+                view.LoadDRGauge("aGauge14");
+                view.LoadDRGauge("aGauge14");
+                shown = ((Control)view.GetType().GetField("lbl1", Any).GetValue(view)).Text + "=" + view.GetType().GetField("ValAgg1", Any).GetValue(view);
+                view.Dispose();
+            });
+            Assert.Equal("Sub Eqp=40", shown);
+        }
+
         // The main window in a domain of its own (its start changes WinForms' state), logged in, opening a chart.
         public sealed class ChartMenus : InDomain
         {

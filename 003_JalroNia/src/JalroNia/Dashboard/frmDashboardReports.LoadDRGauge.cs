@@ -24,12 +24,6 @@ namespace JalroNia.Dashboard
             // range from its own group's largest reading.
             ckbIsCommon.Visible = true;
 
-            // Columns.Add throws when the table already has a Color column, so a second call on
-            // the same ds stops here. The outer catch then ends the method before any gauge is
-            // updated. The same happens when ds holds fewer than three tables.
-            ds.Tables[0].Columns.Add("Color", typeof(string));
-            ds.Tables[1].Columns.Add("Color", typeof(string));
-            ds.Tables[2].Columns.Add("Color", typeof(string));
             // The four column titles are shown up front, whether or not any gauge below gets data.
             lblTitle1.Visible = true;
             lblTitle2.Visible = true;
@@ -37,6 +31,12 @@ namespace JalroNia.Dashboard
             lblTitle4.Visible = true;
             try
             {
+                // Columns.Add throws when the table already has a Color column, so a second call on
+                // the same ds stops here. The outer catch then ends the method before any gauge is
+                // updated. The same happens when ds holds fewer than three tables.
+                ds.Tables[0].Columns.Add("Color", typeof(string));
+                ds.Tables[1].Columns.Add("Color", typeof(string));
+                ds.Tables[2].Columns.Add("Color", typeof(string));
                 // Only the first three tables get a stage code; the fixed bound matches the three
                 // Color columns added above.
                 for (int i = 0; i < 3; i++)
