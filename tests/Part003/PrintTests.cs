@@ -205,8 +205,42 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("4", InDomain.Run<InvoicePrint, string>("JalroNia", p => p.PageQuantity()));
         }
 
+        // The same invoice through that design with 5 as its minimum lines per page (of 10): the page footer still comes
+        // after the page's 10 lines (the line's own and 9 blank ones), as without a minimum.
+        [Fact]
+        public void AShortLastPageIsFilledToItsLinesPerPageWithAMinimumSet()
+        {
+            Assert.Equal("9", InDomain.Run<InvoicePrint, string>("JalroNia", p => p.BlankLinesBeforeTheFooter()));
+        }
+
         public sealed class InvoicePrint : InDomain
         {
+            public string BlankLinesBeforeTheFooter()
+            {
+                const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                try
+                {
+                    new SalesTests();
+                    object product = typeof(SalesTests).GetMethod("NewProduct", any).Invoke(null, new object[] { 25.0, "Inventory" });
+                    long id = (long)typeof(SalesTests).GetMethod("SaveSale", any).Invoke(null, new object[] { product, 4.0, 25.0, 15.0, 1L, ZenbeVia.General.VOUCHER_SALES_INVOICE });
+                    string design = ((string)typeof(SalesTests).GetField("Design", any).GetValue(null)).Replace("C^0^0^66^10^0^", "C^0^0^66^10^5^");
+                    new ZenbeVia.InvoiceDesginTemplates
+                    {
+                        VoucherType = ZenbeVia.General.VOUCHER_SALES_INVOICE, FormType = "", TemplateName = "Minimum lines " + id, TemplateDesign = design
+                    }.Save();
+                    ZenbeVia.Settings.MainSettings.UseTemplateSelectionForPrinting = true;
+                    string printer = System.Configuration.ConfigurationManager.AppSettings["TempFileName"];
+                    File.Delete(printer);
+                    Action printIt = () => new JalroNia.Accounts.Transactions.PrintTrans(id, ZenbeVia.General.VOUCHER_SALES_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), false, 1, false, "");
+                    typeof(SalesTests).GetMethod("Run", any).Invoke(null, new object[] { printIt, "Minimum lines " + id, null });
+                    string[] lines = File.ReadAllLines(printer);
+                    string name = ((IxdeNex.Masters.Products)product).ProductName;
+                    int line = Array.FindIndex(lines, l => l.Contains(name)), footer = Array.FindIndex(lines, line + 1, l => l.Trim() != "");
+                    return (footer < 0 ? "no footer: " + string.Join("|", lines) : lines.Skip(line + 1).Take(footer - line - 1).Count(l => l == " ").ToString());
+                }
+                catch (Exception e) { return e.ToString(); }
+            }
+
             // Assertions do not cross the domain: a failure comes back as the text.
             public string PageQuantity()
             {

@@ -310,7 +310,7 @@ namespace JalroNia.Accounts.Transactions
                     }
                 }
             }
-            for (int i = LP + MinLinesPerPage; i < LinesPerPage; i++)
+            for (int i = Math.Max(LP, MinLinesPerPage); i < LinesPerPage; i++)
             {
                 if (DosPrint == true)
                 {
@@ -438,7 +438,7 @@ namespace JalroNia.Accounts.Transactions
             }
             #endregion
             #region Print Empty Lines
-            for (int i = LP + MinLinesPerPage; i < LinesPerPage; i++)
+            for (int i = Math.Max(LP, MinLinesPerPage); i < LinesPerPage; i++)
             {
                 if (DosPrint == true)
                 {

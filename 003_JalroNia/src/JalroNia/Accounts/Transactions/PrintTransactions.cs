@@ -287,9 +287,9 @@ namespace JalroNia.Accounts.Transactions
                 }
             }
 
-            // Starts at LP + MinLinesPerPage, not LP. Rows already padded above are counted once
-            // through LP and again through the start value.
-            for (int LB = LP + MinLinesPerPage; LB < LinesPerPage; LB++)
+            // The rest of the page is padded up to LinesPerPage, from the lines already out: LP,
+            // or MinLinesPerPage when the text-mode padding above wrote more without counting them.
+            for (int LB = Math.Max(LP, MinLinesPerPage); LB < LinesPerPage; LB++)
             {
                 if (DosPrint)
                 {
