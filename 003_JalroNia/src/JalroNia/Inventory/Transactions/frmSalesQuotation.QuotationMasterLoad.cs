@@ -124,9 +124,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32(Resources.PicPicResources.Yc + ds.Tables[0].Rows[0][Resources.PicPicResources.OA].ToString());
                     txtGatePassNo.Text = ds.Tables[0].Rows[0][Resources.PicPicResources.or].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0][Resources.PicPicResources.QB].ToString());
-                    // This is built from the vehicle combo's own current value, not from the
-                    // loaded row.
-                    cbVehicle.SelectedValue = Convert.ToInt32(Resources.PicPicResources.s3 + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32(Resources.PicPicResources.s3 + ds.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0][Resources.PicPicResources.Si].ToString();
                     txtTaxOnDisc.Text = General.Val(ds.Tables[0].Rows[0][Resources.PicPicResources.DI]).ToString(General.GetNumericFormat());
                     OldLedgerID = Convert.ToInt64(ds.Tables[0].Rows[0][Resources.PicPicResources.BZ].ToString());
