@@ -298,9 +298,9 @@ namespace JalroNia.Inventory.Transactions
 					dgvInventory.CurrentRow.Cells["DISCOUNT"].Value = Discount;
 				}
 				bool IsRateManaullyEntered = false;
-				// RATE is overwritten with MRP at this point, which discards every rate chosen
-				// above.
-				dgvInventory.CurrentRow.Cells["RATE"].Value = dgvInventory.CurrentRow.Cells["MRP"].Value;
+				// MRP fills RATE only when no rate was chosen above.
+				if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["RATE"].FormattedValue.ToString()) == 0)
+					dgvInventory.CurrentRow.Cells["RATE"].Value = dgvInventory.CurrentRow.Cells["MRP"].Value;
 				double TaxPer = 0;
 				// The "0" prefix lets an empty TAX_PER parse as 0. A negative value such as "-5"
 				// becomes "0-5" and fails to parse.
