@@ -859,6 +859,56 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { id, id, id }, new[] { byNumber, byEmptyBox, byZero });
         }
 
+        // A row of the detailed collection report clicked (the reprint's pick of a sale), then Print Receipt: it prints that
+        // row's sale.
+        [Fact]
+        public void AClickedRowOfTheDetailedCollectionReportIsTheSaleThatPrints()
+        {
+            long number = DateTime.Now.Ticks % 1000000000 + 1000000000;
+            long id = SaveSale(NewProduct(16), 2, 16, 0, number);
+            long printed = 0;
+            var said = Run(() =>
+            {
+                var form = new frmSalesReceipt();
+                form.Show();
+                Field<CheckBox>(form, "chkDetailed").Checked = true;
+                var grid = Field<DataGridView>(form, "dgvCollectionReport");
+                // the newest sale first (its ID's header clicked twice), and its row clicked
+                grid.Sort(grid.Columns["SalesMasterID"], System.ComponentModel.ListSortDirection.Descending);
+                grid.CurrentCell = grid.Rows[0].Cells["Particulars"];
+                Call(form, "dgvCollectionReport_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex));
+                form.SalesMasterID = 0;
+                Call(form, "btnPrintReceipt_Click", null, EventArgs.Empty);
+                printed = form.SalesMasterID;
+                form.Close();
+            });
+            Assert.False(said.Any(s => s.StartsWith("EXCEPTION")), string.Join("\n", said));
+            Assert.Equal(id, printed);
+        }
+
+        // The sales receipt with All Branches ticked and refreshed: the other branches' return panel shows another branch's
+        // sales return of the day, not this branch's unpaid sales.
+        [Fact]
+        public void TheOtherBranchesReturnPanelShowsAnotherBranchsReturn()
+        {
+            long sale = SaveSale(NewProduct(11), 1, 11, 0);
+            long back = SaveSale(NewProduct(7), 1, 7, 0, DateTime.Now.Ticks % 1000000000 + 1000000000, ZenbeVia.General.VOUCHER_SALES_RETURN);
+            ZenbeVia.DB.ExecuteQuery("UPDATE tblInvTransactionMaster SET BranchID = @branch WHERE InvTransactionMasterID = @id",
+                new object[,] { { "@branch", ZenbeVia.General.BRANCHID + 1 }, { "@id", back } });
+            string[] shown = null;
+            var said = Run(() =>
+            {
+                var form = new frmSalesReceipt();
+                form.Show();
+                Field<CheckBox>(form, "chkAllBranches").Checked = true;
+                Call(form, "btnRefresh_Click", null, EventArgs.Empty);
+                shown = Field<Panel>(form, "pnlReturnOtherBranch").Controls.OfType<Button>().Select(b => Convert.ToString(b.Tag)).ToArray();
+                form.Close();
+            });
+            Assert.Contains(back.ToString(), shown);
+            Assert.DoesNotContain(sale.ToString(), shown);
+        }
+
         // A sales invoice printed more than once, printed again with the reprint check on (POS_ShowReprintAuthorisation): the
         // authorisation window lists its earlier prints with their user, takes the administrator's password, records who
         // authorised it, and the print goes on.

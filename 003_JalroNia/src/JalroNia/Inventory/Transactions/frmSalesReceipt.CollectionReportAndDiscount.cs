@@ -313,10 +313,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (chkDetailed.Checked)
                 {
-                    rbtnBillNo.Checked = true;
-                    // Clicking a detailed row switches to bill-number mode and fills in that row's
-                    // bill, ready for reprinting.
-                    txtPrintReceipt.Text = dgvCollectionReport.CurrentRow.Cells["Bill"].Value.ToString();
+                    rbtnReceiptNo.Checked = true;
+                    // Clicking a detailed row switches to receipt-number mode and fills in that
+                    // row's sale, ready for reprinting.
+                    txtPrintReceipt.Text = dgvCollectionReport.CurrentRow.Cells["SalesMasterID"].Value.ToString();
                 }
             }
             catch (Exception ex)
