@@ -99,7 +99,7 @@ namespace JalroNia.Inventory.Transactions
                 DV.RowFilter = "LID=" + cbParty.SelectedValue.ToString();
 
                 DT = DV.ToTable();
-                string strLCode = DT.Rows[0]["Address"].ToString();
+                string strLCode = DT.Rows[0]["LCode"].ToString();
                 return strLCode;
             }
             catch (Exception ex)
