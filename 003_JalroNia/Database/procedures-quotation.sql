@@ -25,7 +25,7 @@ BEGIN
          IFNULL(m.GatePassNo, '') AS GATEPASSNO, IFNULL(m.DueDate, m.TransactionDate) AS DUEDATE,
          m.SalesManIncentive AS MEMBERCARDNO, m.FromWarehouseID AS WAREHOUSEID, m.LedgerID AS PARTICULARSLEDGERID,
          m.LedgerID AS VBPROCESSSTATE, m.BankAmt AS TRANSAMOUNT, m.IsPosted AS POSTED, m.PrivilageCardId AS PRIVILEGECARDID,
-         m.PrivilageAddAmount AS PRIVILEGEAMOUNT, m.PrivilageRedeem AS REDEEMAMOUNT
+         m.PrivilageAddAmount AS PRIVILEGEAMOUNT, m.PrivilageRedeem AS REDEEMAMOUNT, m.VehicleID AS VEHICLEID
   FROM tblInvTransactionMaster m
   WHERE m.BranchID = [@BranchID] AND m.VoucherType = 'SalesQuotation' AND m.IsActive
     AND CAST(m.VoucherNumber AS char) = TRIM([@QuotationNumber]) AND IFNULL(m.VoucherPrefix, '') = IFNULL([@VoucherPrefix], '')

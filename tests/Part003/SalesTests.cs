@@ -353,6 +353,35 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "True", "Quoted " + prefix, "", "quoted", "5", product.ProductID.ToString(), "", "Quoted " + prefix }, shown);
         }
 
+        // A sales quotation saved with a vehicle, loaded into the invoice by its number (Delivery Quote Load): the invoice's
+        // vehicle box shows the quotation's vehicle.
+        [Fact]
+        public void AQuotationLoadedIntoTheInvoiceBringsItsVehicle()
+        {
+            long vehicle = new IxdeNex.Masters.Vehicles { VehicleName = "VAN " + Guid.NewGuid().ToString("N").Substring(0, 8), VehicleNumber = "KL", Odometer = "0", Remarks = "" }.Save();
+            string prefix = "Q" + DateTime.Now.Ticks % 100000;
+            Assert.True(new InventoryTransactionMaster
+            {
+                TransactionDate = Today, Address1 = "", PartyName = "", LedgerID = 1, VoucherNumber = "1", VoucherPrefix = prefix, VoucherForm = "",
+                VoucherType = "SalesQuotation", FromWarehouseID = 1, Remarks = "", OrderDate = Today, QuotationDate = Today, PurchaseInvoiceDate = Today,
+                DeliveryDate = Today, DueDate = Today, DespatchDate = Today, TotalGross = 10, GrandTotal = 10, PriceCategoryID = 1, VehicelID = vehicle,
+                FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID)
+            }.SaveMaster() > 0);
+            object shown = null;
+            var said = Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ToolStripMenuItem>(form, "createInvoiceFromOtherVoucherToolStripMenuItem").PerformClick();
+                Field<Control>(form, "txtDeliveryQuotePref").Text = prefix;
+                Field<Control>(form, "txtDeliveryQuotVNO").Text = "1";
+                Call(form, "btnLoadDeliveryQuot_Click", null, EventArgs.Empty);
+                shown = Field<ComboBox>(form, "cbVehicle").SelectedValue;
+                form.Close();
+            });
+            Assert.DoesNotContain(said, m => m.StartsWith("EXCEPTION"));
+            Assert.Equal(vehicle, Convert.ToInt64(shown));
+        }
+
         // The KSA e-invoice of a saved invoice (the invoice window's Show EInvoice: frmShowEInvoice through EInvoice.KSA and
         // the UblSharp stand-in): the UBL XML with the invoice's number, its line (item, quantity, amount, tax) and totals,
         // and the QR (the TLV: seller, timestamp ...) embedded.

@@ -78,7 +78,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsTrans.Tables[0].Rows[0]["DeliveryemployeeID"].ToString());
                     txtGatePassNo.Text = dsTrans.Tables[0].Rows[0]["RefDespatchNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsTrans.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + dsTrans.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = dsTrans.Tables[0].Rows[0]["IncentiveAmount"].ToString();
                     cbWarehouse.SelectedValue = dsTrans.Tables[0].Rows[0]["WarehouseID"].ToString();
                     cbParty.SelectedValue = dsTrans.Tables[0].Rows[0]["LedgerID"].ToString();

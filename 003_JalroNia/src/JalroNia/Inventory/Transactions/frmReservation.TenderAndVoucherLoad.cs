@@ -601,9 +601,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["DeliveryManID"].ToString());
                         txtGatePassNo.Text = dsInvTransMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(dsInvTransMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                        // This re-reads the vehicle combo's own value and does not take it from
-                        // the quotation row.
-                        cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
 
                         txtSalesmanInc.Text = dsInvTransMaster.Tables[0].Rows[0]["SalesManInc"].ToString();
                         cbWarehouse.SelectedValue = dsInvTransMaster.Tables[0].Rows[0]["WarehouseID"].ToString();

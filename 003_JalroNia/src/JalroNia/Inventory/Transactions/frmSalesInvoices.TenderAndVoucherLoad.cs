@@ -506,7 +506,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32(General.COMPANYID_CODE + ds.Tables[0].Rows[0]["DELIVEREDBY"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GATEPASSNO"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DUEDATE"].ToString());
-                        cbVehicle.SelectedValue = Convert.ToInt32(General.COMPANYID_CODE + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32(General.COMPANYID_CODE + ds.Tables[0].Rows[0]["VEHICLEID"].ToString());
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["MEMBERCARDNO"].ToString();
                         cbWarehouse.SelectedValue = (ds.Tables[0].Rows[0]["WAREHOUSEID"].ToString());
                         cbParty.SelectedValue = ds.Tables[0].Rows[0]["PARTICULARSLEDGERID"].ToString();
