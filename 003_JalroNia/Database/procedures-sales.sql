@@ -497,15 +497,4 @@ BEGIN
   ORDER BY BranchID, InvTransactionMasterID;
 END//
 
--- frmSalesReceipt with All Branches: the other branches' sales returns of the day, as the return panel lists the
--- branch's own (usp_InvSalesMaster_ListForTouchScreenToPrint), under the names the other-branch panels read.
-CREATE PROCEDURE spGetReturnVouchersOtherBranch([@pTransactionDate] datetime, [@pBranchID] bigint)
-BEGIN
-  SELECT InvTransactionMasterID AS ID, InvTransactionMasterID AS CmnVoucherMasterID, IFNULL(VoucherPrefix, '') AS VouchPrefix,
-         VoucherNumber AS VouchNumber, GrandTotal, BranchID
-  FROM tblInvTransactionMaster
-  WHERE BranchID <> [@pBranchID] AND VoucherType = 'SALES_RETURN' AND IsActive AND DATE(TransactionDate) = DATE([@pTransactionDate])
-  ORDER BY BranchID, InvTransactionMasterID;
-END//
-
 DELIMITER ;

@@ -915,29 +915,6 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(id, printed);
         }
 
-        // The sales receipt with All Branches ticked and refreshed: the other branches' return panel shows another branch's
-        // sales return of the day, not this branch's unpaid sales.
-        [Fact]
-        public void TheOtherBranchesReturnPanelShowsAnotherBranchsReturn()
-        {
-            long sale = SaveSale(NewProduct(11), 1, 11, 0);
-            long back = SaveSale(NewProduct(7), 1, 7, 0, DateTime.Now.Ticks % 1000000000 + 1000000000, ZenbeVia.General.VOUCHER_SALES_RETURN);
-            ZenbeVia.DB.ExecuteQuery("UPDATE tblInvTransactionMaster SET BranchID = @branch WHERE InvTransactionMasterID = @id",
-                new object[,] { { "@branch", ZenbeVia.General.BRANCHID + 1 }, { "@id", back } });
-            string[] shown = null;
-            var said = Run(() =>
-            {
-                var form = new frmSalesReceipt();
-                form.Show();
-                Field<CheckBox>(form, "chkAllBranches").Checked = true;
-                Call(form, "btnRefresh_Click", null, EventArgs.Empty);
-                shown = Field<Panel>(form, "pnlReturnOtherBranch").Controls.OfType<Button>().Select(b => Convert.ToString(b.Tag)).ToArray();
-                form.Close();
-            });
-            Assert.Contains(back.ToString(), shown);
-            Assert.DoesNotContain(sale.ToString(), shown);
-        }
-
         // A sales invoice printed more than once, printed again with the reprint check on (POS_ShowReprintAuthorisation): the
         // authorisation window lists its earlier prints with their user, takes the administrator's password, records who
         // authorised it, and the print goes on.

@@ -360,7 +360,7 @@ namespace JalroNia.Inventory.Transactions
                 // first so the first row never refers to a button from an earlier build.
                 this.ActiveButton = null;
                 DataSet dsresult = new DataSet();
-                dsresult = ZenbeVia.DB.ExecuteQuery_SP("spGetReturnVouchersOtherBranch",
+                dsresult = ZenbeVia.DB.ExecuteQuery_SP("spGetVouchersReceipt",
                     new object[,] { 
                         { "@pTransactionDate", dtpTransactionDate.Value.Date },
                         { "@pBranchID", ZenbeVia.General.BRANCHID } });
