@@ -221,7 +221,7 @@ namespace Enterprise.Tests.Part003
                 try
                 {
                     new SalesTests();
-                    object product = typeof(SalesTests).GetMethod("NewProduct", any).Invoke(null, new object[] { 25.0, "Inventory" });
+                    object product = typeof(SalesTests).GetMethod("NewProduct", any).Invoke(null, new object[] { 25.0, "Inventory", "SALE ITEM " });
                     long id = (long)typeof(SalesTests).GetMethod("SaveSale", any).Invoke(null, new object[] { product, 4.0, 25.0, 15.0, 1L, ZenbeVia.General.VOUCHER_SALES_INVOICE });
                     string design = ((string)typeof(SalesTests).GetField("Design", any).GetValue(null)).Replace("C^0^0^66^10^0^", "C^0^0^66^10^5^");
                     new ZenbeVia.InvoiceDesginTemplates
@@ -248,7 +248,7 @@ namespace Enterprise.Tests.Part003
                 try
                 {
                     new SalesTests();
-                    object product = typeof(SalesTests).GetMethod("NewProduct", any).Invoke(null, new object[] { 25.0, "Inventory" });
+                    object product = typeof(SalesTests).GetMethod("NewProduct", any).Invoke(null, new object[] { 25.0, "Inventory", "SALE ITEM " });
                     long id = (long)typeof(SalesTests).GetMethod("SaveSale", any).Invoke(null, new object[] { product, 4.0, 25.0, 15.0, 1L, ZenbeVia.General.VOUCHER_SALES_INVOICE });
                     new ZenbeVia.InvoiceDesginTemplates
                     {
