@@ -50,9 +50,10 @@ namespace Enterprise.Tests.Part003
         {
             long id = 900000 + new Random().Next(99999);
             string word = "Wasf" + Fresh(6);
-            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblMultiLangDictionary (ID, DictionaryID, EN_GB, RU_RU) VALUES (" + id + ", " + id + ", 'Description', '" + word + "')");
+            ZenbeVia.DB.ExecuteQuery("INSERT INTO tblMultiLangDictionary (ID, DictionaryID, EN_GB, RU_RU) VALUES (@id, @id, 'Description', @word)",
+                new object[,] { { "@id", id }, { "@word", word } });
             try { Assert.Equal(word, InDomain.Run<SystemRunner, string>("JalroNia", r => r.Arabic())); }
-            finally { ZenbeVia.DB.ExecuteNonQuery("DELETE FROM tblMultiLangDictionary WHERE ID = " + id); }
+            finally { ZenbeVia.DB.ExecuteQuery("DELETE FROM tblMultiLangDictionary WHERE ID = @id", new object[,] { { "@id", id } }); }
         }
 
         // System > Users lists the branch's users (the columns its summary hides are there); a user saved through the
