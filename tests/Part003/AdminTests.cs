@@ -434,5 +434,31 @@ namespace Enterprise.Tests.Part003
             Assert.Contains(form, forms);
             Assert.Equal(new[] { "Can't Save The Report Design Without Setting Report Design Name." }, said);
         }
+
+        // System > Barcode Label Design > Address Label Design: a design saved and opened again shows the label settings
+        // and background picture it was saved with, each in its own box. (Saved beside the executable.)
+        [Fact]
+        public void AnAddressLabelDesignOpensWithTheSettingsItWasSavedWith()
+        {
+            string dir = Path.GetDirectoryName(Application.ExecutablePath), name = "a" + Fresh(), picture = Path.Combine(Path.GetTempPath(), name + ".png");
+            new System.Drawing.Bitmap(8, 8).Save(picture);
+            string[] boxes = { "txtLabelTop", "txtLableLeft", "txtLabelWidth", "txtLableHeight", "txtHGaps", "txtVGaps", "txtRows", "txtCols" }, shown = null;
+            var said = DbConfigRunner.Answer(new System.Collections.Generic.Queue<string>(new[] { name + ".lbl", Path.Combine(dir, name + ".lbl") }), () =>
+            {
+                var design = new ZenbeVia.AddressLabelDesigner();
+                design.Show();
+                for (int i = 0; i < boxes.Length; i++) Field<Control>(design, boxes[i]).Text = (i + 1).ToString();
+                Field<Control>(design, "txtImage").Text = picture;
+                Click(design, "btnSave_Click");
+                foreach (string box in boxes) Field<Control>(design, box).Text = "";
+                Click(design, "btnOpen_Click");
+                shown = boxes.Select(b => Field<Control>(design, b).Text).Append(Field<Control>(design, "pnlDesigner").BackgroundImage == null ? "none" : "picture").ToArray();
+                design.Close();
+            });
+            foreach (string file in new[] { name + ".lbl", "PDF" + name + ".PDFT", "PrinterLangauge.POLOC" }) File.Delete(Path.Combine(dir, file));
+            File.Delete(picture);
+            Assert.Empty(said);
+            Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8", "picture" }, shown);
+        }
     }
 }

@@ -112,7 +112,7 @@ namespace Enterprise.Tests.Part003
 
         // Runs window code on an STA thread: each file dialog is given the next file and accepted, each message box answered
         // with its first button (Yes, OK); the messages' texts.
-        static string[] Answer(Queue<string> files, Action action)
+        internal static string[] Answer(Queue<string> files, Action action)
         {
             var said = new List<string>();
             Exception error = null;

@@ -936,16 +936,18 @@ namespace ZenbeVia
                 StreamReader w = new StreamReader(openFileDialog1.FileName);
                 OpenedFileName = openFileDialog1.FileName;
                 String line = "";
+                bool settingsNext = false;
 
                 while (!w.EndOfStream)
                 {
                     line = w.ReadLine();
-                    // Lines starting with ".TOP" carry the settings. Other dotted lines and lines
-                    // with too few columns for an element are skipped.
-                    if (line.StartsWith(".TOP"))
+                    // The settings line follows the ".TOP^LEFT^..." header. Other dotted lines and
+                    // lines with too few columns for an element are skipped.
+                    if (settingsNext)
                         ReadCommonSettings(line);
                     else if (!line.StartsWith(".") && line.Split(new Char[] { '^' }).Length > (int)BarcodeLebelFields.FFWidth)
                         ReadControls(line);
+                    settingsNext = line.StartsWith(".TOP^");
 
                 }
                 w.Close();
@@ -1035,12 +1037,12 @@ namespace ZenbeVia
 
         }
         /// <summary>
-        /// Reads the settings line from column 1 onward, with the language at column 11. A missing
+        /// Reads the settings line from column 0 onward, with the language at column 10. A missing
         /// column throws an IndexOutOfRange exception.
         /// </summary>
         private void ReadCommonSettings(String line)
         {
-            int t = 1;
+            int t = 0;
 
             txtLabelTop.Text = line.Split(new Char[] { '^' })[t]; t++;
 
@@ -1070,9 +1072,9 @@ namespace ZenbeVia
                 {
                     int width = GraphicExtensions.ConvertTwipsToXPixels(this.CreateGraphics(), pnlDesigner.Width);
                     int height = GraphicExtensions.ConvertTwipsToXPixels(this.CreateGraphics(), pnlDesigner.Height);
-                    // The image path is read from the column after the language. Any load failure
-                    // shows a message and leaves the canvas without a background.
-                    System.Drawing.Bitmap b = (Bitmap)Image.FromFile(line.Split(new Char[] { '^' })[t]);
+                    // The image path is the one read into txtImage above. Any load failure shows a
+                    // message and leaves the canvas without a background.
+                    System.Drawing.Bitmap b = (Bitmap)Image.FromFile(txtImage.Text);
                     System.Drawing.Bitmap b2 = new Bitmap(b, new Size(width, height));
 
                     pnlDesigner.BackgroundImage = b2;

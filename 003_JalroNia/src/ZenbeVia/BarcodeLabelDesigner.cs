@@ -1053,11 +1053,11 @@ namespace ZenbeVia
                 if (txtImage.Text != "")
                 {
                     // Both the width and the height are converted with the X-pixel conversion. The
-                    // background image path is read from the element after the printer language.
+                    // background image path is the one read into txtImage above.
                     // Any failure, such as a missing or unreadable file, shows the message box.
                     int W = GraphicExtensions.ConvertTwipsToXPixels(this.CreateGraphics(), pnlDesigner.Width);
                     int h = GraphicExtensions.ConvertTwipsToXPixels(this.CreateGraphics(), pnlDesigner.Height);
-                    Bitmap bit = (Bitmap)Image.FromFile(line.Split('^')[lineindex]);
+                    Bitmap bit = (Bitmap)Image.FromFile(txtImage.Text);
                     Bitmap bmp = new Bitmap(bit, new Size(W, h));
 
                     pnlDesigner.BackgroundImage = bmp;
