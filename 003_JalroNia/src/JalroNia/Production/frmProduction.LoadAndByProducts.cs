@@ -299,21 +299,18 @@ namespace JalroNia.Production
                                     long productID = 0;
                                     string bpValue;
                                     int activeRowIndex = 0;
-                                    if (dgvByProducts.CurrentRow == null)
+                                    if (dgvBYProduct.CurrentRow == null)
                                     {
                                         activeRowIndex = 0;
                                     }
                                     else
                                     {
-                                        activeRowIndex = dgvByProducts.CurrentRow.Index;
+                                        activeRowIndex = dgvBYProduct.CurrentRow.Index;
                                     }
                                     // The colBPP value is captured first and written back after
                                     // the batch grid loads, so choosing a product here does not
                                     // lose the row's existing colBPP entry.
-                                    bpValue = dgvByProducts.Rows[activeRowIndex].Cells["BPBatchID"].Value.ToString();
-                                    // The search-result row is taken at the same index as the
-                                    // current by-product row, so the selection depends on both
-                                    // grids having matching row positions.
+                                    bpValue = dgvByProducts.CurrentRow.Cells["BPBatchID"].Value.ToString();
                                     dgvByProducts.CurrentRow.Cells["colBPPPart"].Value = dgvBYProduct.Rows[activeRowIndex].Cells["Name"].Value;
                                     dgvByProducts.CurrentRow.Cells["colBPProduct"].Value = dgvBYProduct.Rows[activeRowIndex].Cells["HistoryProductID"].Value;
                                     productID = Convert.ToInt64(dgvBYProduct.Rows[activeRowIndex].Cells["ProductID"].Value);
