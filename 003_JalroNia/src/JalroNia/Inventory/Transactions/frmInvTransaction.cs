@@ -324,9 +324,8 @@ namespace JalroNia.Inventory.Transactions
 
 
 				// Sales invoices and purchase returns are stored as "Cr" with the grand total as
-				// TotalDebit. Purchase invoices, debit notes and sales returns are "Dr" with the
-				// total as TotalCredit. "CREDIT NOTE" matches neither case, so DrCr and both
-				// totals keep whatever the object defaults them to.
+				// TotalDebit. Purchase invoices, debit notes, sales returns and credit notes are
+				// "Dr" with the total as TotalCredit.
 				switch (this.VOUCHERTYPE)
 				{
 					case "SALES INVOICE":
@@ -340,6 +339,7 @@ namespace JalroNia.Inventory.Transactions
 					case "DEBIT NOTE":
 					case "PURCHASE INVOICE":
 					case "SALES RETURN":
+					case "CREDIT NOTE":
 						objAccMaster.DrCr = "Dr";
 						objAccMaster.TotalCredit = ZenbeVia.General.Val(lblGrandTotal.Text);
 						objAccMaster.TotalDebit = 0.0;
@@ -389,9 +389,9 @@ namespace JalroNia.Inventory.Transactions
 			objAccDetails.Narration = "";
 			objAccDetails.ProjectSiteID = 0L;
 
-			// Purchases, debit notes and sales returns put the default account in LedgerID and the
-			// party in RelatedLedgerID. Sales and purchase returns put the party in LedgerID.
-			// "CREDIT NOTE" sets neither, so both keep their defaults.
+			// Purchases, debit notes, sales returns and credit notes put the default account in
+			// LedgerID and the party in RelatedLedgerID. Sales and purchase returns put the party
+			// in LedgerID.
 			switch (this.VOUCHERTYPE)
 			{
 				case "DEBIT NOTE":
@@ -401,6 +401,7 @@ namespace JalroNia.Inventory.Transactions
 					break;
 
 				case "SALES RETURN":
+				case "CREDIT NOTE":
 					objAccDetails.LedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesReturnAccount);
 					objAccDetails.RelatedLedgerID = Convert.ToInt64(this.cbParty.SelectedValue);
 					break;
