@@ -48,9 +48,9 @@ namespace JalroNia.Inventory.Transactions
             // other types the typed text is looked up as it stands.
             if (ZenbeVia.Settings.MainSettings.BusinessType == "GROCERY" || ZenbeVia.Settings.MainSettings.BusinessType == "MEDICAL")
             {
-                // The order of these branches decides which decoder runs. The first match wins, so
-                // a 13-character code starting with "1" never reaches the next branch, which tests
-                // the same condition.
+                // The order of these branches decides which decoder runs. The first match wins.
+                // 13-character codes starting with "1" carry a quantity under the "Type-EAN13"
+                // setting and a price under the Prefix2DigitPrice setting.
                 if (AutoBarcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "Type-EAN13" && AutoBarcode.Substring(0, 1) == "1")
                 {
                     // The decoder rewrites AutoBarcode in place to the product part and returns
@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells["AutoBarCode"].Value = AutoBarcode;
                 }
 
-                else if (AutoBarcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "Type-EAN13" && AutoBarcode.Substring(0, 1) == "1")
+                else if (AutoBarcode.Length == 13 && ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType) == (int)ZenbeVia.Settings.WeighingBarcodeTypes.Prefix2DigitPrice && AutoBarcode.Substring(0, 1) == "1")
                 {
                     GetPriceAndBarcodeWhegingBarcode(ref AutoBarcode, ref Price, true);
                     // Price-type barcodes fix the quantity at 1. The decoded Price overrides
