@@ -688,6 +688,25 @@ namespace Enterprise.Tests.Part003
                     .Select(r => g + ":" + Dec(r.Cells["Amount"].Value).ToString("0.##"))).ToArray()));
         }
 
+        // The job-track display's minute refresh: a branch's last assigned job, once finished, leaves the Assigned grid.
+        [Fact]
+        public void TheJobTrackDisplayDropsTheLastAssignedJobOnRefresh()
+        {
+            long id = Save(ZenbeVia.General.SALES_INVOICE, "", Ledger("Customer"), true, (Product(10), 1, 10)), branch = ZenbeVia.General.BRANCHID;
+            ZenbeVia.General.BRANCHID = 900000 + id;   // a branch whose one job is this invoice's
+            try
+            {
+                ZenbeVia.DB.ExecuteQuery("INSERT INTO tblJobTracking (BranchID, InvTransactionMasterID, InvoiceNumber) VALUES (" + ZenbeVia.General.BRANCHID + ", " + id + ", 1)");
+                Assert.Equal(new[] { 1, 0 }, Report(new JobTrackDisplayReport(), f => new[] { false, true }.Select(finish =>
+                {
+                    if (finish) ZenbeVia.DB.ExecuteQuery_SP("spFinishJobSlip", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID }, { "@EmployeeID", 0 } });
+                    f.GetType().GetMethod("tmrJobTrack_Tick", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    return Get<DataGridView>(f, "dgvAssigned").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                }).ToArray()));
+            }
+            finally { ZenbeVia.General.BRANCHID = branch; }
+        }
+
         // Hotel Reports > Daily Summary Report (DSR2, the pivot of the day's sales): today's amount grows by a new invoice's.
         [Fact]
         public void TheDailySummaryPivotTotalsTheDaysSales()

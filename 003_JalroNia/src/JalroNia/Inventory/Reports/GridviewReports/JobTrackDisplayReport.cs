@@ -36,15 +36,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // No error handling here. A failed query throws out of the constructor or the timer
             // tick.
             ds = ZenbeVia.DB.ExecuteQuery_SP("PaJobTracker", param);
-            // Each grid is replaced only when its table has rows; otherwise it keeps its previous
-            // data.
-            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+            // Each grid is replaced by its table, so a list that has become empty empties its grid.
+            if (ds.Tables.Count > 0)
             {
                 dgvAssigned.DataSource = ds.Tables[0];
                 dgvAssigned.RowsDefaultCellStyle.BackColor = Color.White;
                 dgvAssigned.AlternatingRowsDefaultCellStyle.BackColor = Color.Gold;
             }
-            if (ds.Tables.Count > 1 && ds.Tables[1].Rows.Count > 0)
+            if (ds.Tables.Count > 1)
             {
                 dgvFinished.DataSource = ds.Tables[1];
                 dgvFinished.RowsDefaultCellStyle.BackColor = Color.White;
