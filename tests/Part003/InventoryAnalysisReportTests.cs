@@ -213,6 +213,27 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(day, opened);
         }
 
+        // The day's bills (the day-wise summary's double click): the totals row's Profit % is the day's profit of its
+        // amount without tax, not the sum of the bills' percentages.
+        [Fact]
+        public void TheDaysBillsTotalTheProfitPercentOfTheDay()
+        {
+            Products tea = Product(10);
+            DateTime day = FreshDay();
+            long customer = Customer("CUSTOMER " + Fresh());
+            Save("SALES", "W" + Fresh(), 1, day, customer, null, L(tea, 2, 10, 0, 0, 5));   // 10 profit of 20: 50 %
+            Save("SALES", "W" + Fresh(), 1, day, customer, null, L(tea, 1, 10, 0, 0, 8));   // 2 of 10: 20 %
+            string[] rows = null;
+            Ui.Run(() =>
+            {
+                var report = new frmDayWiseSummarywithProfit { Date = day, TransactionTimeProfit = true };
+                report.Show();
+                rows = Cells(report, "#Profit", "#Profit%");
+                report.Close();
+            });
+            Assert.Equal("12|40", rows.Last());
+        }
+
         // SALESMAN INCENTIVE: per salesman, his bills of the period, their total and the incentive they were saved with.
         [Fact]
         public void TheSalesmanIncentiveReportTotalsTheIncentiveOfASalesmansBills()

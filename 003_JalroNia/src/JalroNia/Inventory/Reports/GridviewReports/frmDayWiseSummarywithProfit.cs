@@ -159,8 +159,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             dgvReport.Columns["TransactionType"].Visible = false;
             dgvReport.Columns["VoucherForm"].Visible = false;
 
-            // Totals are stored as text formatted with AMOUNTFORMAT. Profit% is summed across rows
-            // like the other columns.
+            // Totals are stored as text formatted with AMOUNTFORMAT. Profit% is the total profit of
+            // the total amount without tax, which is the profit plus the purchase cost.
             dgvReport.Rows[intRowsCount].Cells["TotalAmount"].Value = dgvReport.CalculateColumnSum("TotalAmount").ToString(ZenbeVia.General.AMOUNTFORMAT);
             dgvReport.Rows[intRowsCount].Cells["TotalDiscount"].Value = dgvReport.CalculateColumnSum("TotalDiscount").ToString(ZenbeVia.General.AMOUNTFORMAT);
             dgvReport.Rows[intRowsCount].Cells["TotalVAT"].Value = dgvReport.CalculateColumnSum("TotalVAT").ToString(ZenbeVia.General.AMOUNTFORMAT);
@@ -168,7 +168,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             dgvReport.Rows[intRowsCount].Cells["PurchaseCost"].Value = dgvReport.CalculateColumnSum("PurchaseCost").ToString(ZenbeVia.General.AMOUNTFORMAT);
             dgvReport.Rows[intRowsCount].Cells["Expense"].Value = dgvReport.CalculateColumnSum("Expense").ToString(ZenbeVia.General.AMOUNTFORMAT);
             dgvReport.Rows[intRowsCount].Cells["Profit"].Value = dgvReport.CalculateColumnSum("Profit").ToString(ZenbeVia.General.AMOUNTFORMAT);
-            dgvReport.Rows[intRowsCount].Cells["Profit%"].Value = dgvReport.CalculateColumnSum("Profit%").ToString(ZenbeVia.General.AMOUNTFORMAT);
+            double Profit = ZenbeVia.General.Val(dgvReport.Rows[intRowsCount].Cells["Profit"].Value), Sales = Profit + ZenbeVia.General.Val(dgvReport.Rows[intRowsCount].Cells["PurchaseCost"].Value);
+            dgvReport.Rows[intRowsCount].Cells["Profit%"].Value = (Sales == 0 ? 0 : Profit / Sales * 100).ToString(ZenbeVia.General.AMOUNTFORMAT);
 
             //critical
             dgvReport.SetRowBold(intRowsCount);
