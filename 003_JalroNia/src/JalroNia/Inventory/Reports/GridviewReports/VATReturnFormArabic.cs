@@ -349,6 +349,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void btnShow_Click(object sender, EventArgs e)
         {
             GenerateReport();
+            // A previous Show left the amounts, typed ones included, in Arabic digits, which
+            // General.Val reads as zero, so they are turned back into Western digits first.
+            foreach (DataGridViewRow row in dgvReport.Rows)
+                foreach (DataGridViewCell cell in row.Cells)
+                    if (cell.ColumnIndex > 0 && cell.Value is string text)
+                        cell.Value = new string(Array.ConvertAll(text.ToCharArray(), c => char.IsDigit(c) ? (char)('0' + (int)char.GetNumericValue(c)) : c));
 
             // The order matters. Each step reads cells written by an earlier one: totals feed row
             // 14, and row 14 feeds row 17. All of them parse cell text with General.Val, so they
