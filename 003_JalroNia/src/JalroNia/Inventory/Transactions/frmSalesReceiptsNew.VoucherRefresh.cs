@@ -292,9 +292,9 @@ namespace JalroNia.Inventory.Transactions
                         }
                         else if (dgvSelectedVouchers.Rows[iRow].Cells["DocumentNo"].Value.ToString() != "")
                         {
-                            // On edited invoices a Tax_DrCr row contributes its GrandTotal to the
-                            // net amount.
-                            if (dgvSelectedVouchers.Rows[iRow].Cells["PartyName"].Value.ToString() == "Tax_DrCr" && rbEditedInvoices.Checked)
+                            // An invoice row contributes its GrandTotal to the net amount; a
+                            // Tax_DrCr row does so only on edited invoices.
+                            if (dgvSelectedVouchers.Rows[iRow].Cells["PartyName"].Value.ToString() != "Tax_DrCr" || rbEditedInvoices.Checked)
                             {
                                 txtNetTotal.Text = (Convert.ToDouble(txtNetTotal.Text) +
                                             Convert.ToDouble(dgvSelectedVouchers.Rows[iRow].Cells["GrandTotal"].Value.ToString())).ToString(General.GetNumericFormat());
