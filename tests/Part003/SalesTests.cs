@@ -222,6 +222,34 @@ namespace Enterprise.Tests.Part003
             Assert.Equal("Dr: 120 ", new CydaVo.Masters.AccountLedgers().GetLedgerBalanceString(customer));
         }
 
+        // A cash sale (the Cash ledger as party) saved with the card amount box left blank is saved with its accounts, the
+        // Cash ledger debited with the total (the blank box threw in the save and nothing was saved).
+        [Fact]
+        public void ACashSaleWithTheCardBoxLeftBlankIsSavedWithItsAccounts()
+        {
+            var product = NewProduct(40);
+            Run(() =>
+            {
+                var form = OpenInvoice();
+                Field<ComboBox>(form, "cbParty").SelectedValue = 1L;
+                Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                var grid = Field<DataGridView>(form, "dgvInventory");
+                var data = Field<TextBox>(form, "txtData");
+                grid.CurrentCell = grid.Rows[0].Cells["ProductCode"];
+                data.Text = product.ProductCode;
+                Call(form, "txtData_KeyDown", data, new KeyEventArgs(Keys.Return));
+                grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                grid.CurrentCell.Value = "2";
+                Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                Field<Control>(form, "txtCardAmt").Text = "";
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal(80, ZenbeVia.General.Val(ZenbeVia.DB.ExecuteQuery("SELECT SUM(d.Debit) FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster a " +
+                "ON a.AccTransactionMasterID = d.AccTransactionMasterID WHERE d.LedgerID = 1 AND a.InvTransactionID = (SELECT InvTransactionMasterID " +
+                "FROM tblInvTransactionDetails WHERE ProductID = " + product.ProductID + ")").Tables[0].Rows[0][0]));
+        }
+
         // Under the KSA e-invoice in country 1, a customer without a VAT number counts as B2C; its invoice is saved (a B2C
         // customer only must not carry a VAT number).
         [Fact]

@@ -298,8 +298,8 @@ namespace JalroNia.Inventory.Transactions
                 if (AccountsSettings.SalesmanIncentive > 0)
                 invMaster.SalesManIncentive  = General.Val(lblGrandTotal.Text) * (General.Val(AccountsSettings.SalesmanIncentive) / 100);
 
-                invMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                invMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                invMaster.CashAmt = General.Val(txtCashRcvd.Text);
+                invMaster.BankAmt = General.Val(txtCardAmt.Text);
 
                 if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue))) {
                     // The credit part is recorded only when the party ledger is not a cash or bank

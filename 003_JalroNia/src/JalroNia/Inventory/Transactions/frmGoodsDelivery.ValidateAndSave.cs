@@ -450,8 +450,8 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.AccountsSettings.SalesmanIncentive > 0)
                     clsInvTranMaster.SalesManIncentive = General.Val(lblGrandTotal.Text) * (General.Val(Settings.AccountsSettings.SalesmanIncentive) / 100);
 
-                clsInvTranMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                clsInvTranMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                clsInvTranMaster.CashAmt = General.Val(txtCashRcvd.Text);
+                clsInvTranMaster.BankAmt = General.Val(txtCardAmt.Text);
                 // Credit is the grand total less cash and card; for example a total of 500 with
                 // 200 cash and 100 card gives 200, and overpayment is clamped to 0.
                 if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)))

@@ -339,8 +339,8 @@ namespace JalroNia.Inventory.Transactions
                 // Example: grand total 2000 at a setting of 2 gives 40.
                 if (Settings.AccountsSettings.SalesmanIncentive > 0)
                     masterTrans.SalesManIncentive = General.Val(lblGrandTotal.Text) * (General.Val(Settings.AccountsSettings.SalesmanIncentive) / 100);
-                masterTrans.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                masterTrans.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                masterTrans.CashAmt = General.Val(txtCashRcvd.Text);
+                masterTrans.BankAmt = General.Val(txtCardAmt.Text);
                 // Credit is recorded only for parties whose ledger is not under cash or bank. A
                 // cash or bank party keeps CreditAmt at its default.
                 if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)))

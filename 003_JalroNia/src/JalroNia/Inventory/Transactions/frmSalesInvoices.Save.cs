@@ -334,8 +334,8 @@ namespace JalroNia.Inventory.Transactions
                 // incentive, e.g. a grand total of 1000 at 2 gives 1000 * (2 / 100) = 20.
                 if (ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0)
                     Master.SalesManIncentive = ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.General.Val(ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100);
-                Master.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                Master.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                Master.CashAmt = ZenbeVia.General.Val(txtCashRcvd.Text);
+                Master.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text);
                 Master.CouponAmt = ZenbeVia.General.Val(lblCouponAmt.Text);
 
                 // The credit share is only worked out when the party ledger is not under cash or

@@ -233,7 +233,7 @@ namespace JalroNia.Inventory.Transactions
                     // is card 30 and cash 70, with nothing left over.
                     if (Am > 0)
                     {
-                        if (Convert.ToDouble(txtCardAmt.Text) > 0)
+                        if (ZenbeVia.General.Val(txtCardAmt.Text) > 0)
                         {
                             TD.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultBankAccID;
                             if (ZenbeVia.Settings.AccountsSettings.DefaultCreditCardAccID > 0)
@@ -249,7 +249,7 @@ namespace JalroNia.Inventory.Transactions
 
 
 
-                            TD.Amount = Convert.ToDouble(txtCardAmt.Text);
+                            TD.Amount = ZenbeVia.General.Val(txtCardAmt.Text);
                             // Card is not capped at the amount due, so a card amount above the
                             // total makes Am negative. The cash and remainder steps then skip, and
                             // any difference is left for the balance check.
@@ -265,7 +265,7 @@ namespace JalroNia.Inventory.Transactions
                             if (ID == 0)
                                 return 0;
                         }
-                        if (Am > 0 && Convert.ToDouble(txtCashRcvd.Text) > 0)
+                        if (Am > 0 && ZenbeVia.General.Val(txtCashRcvd.Text) > 0)
                         {
                             // Cash normally goes to the warehouse cash ledger, or the counter cash
                             // ledger when counters are enabled. If the party is itself a
@@ -284,9 +284,9 @@ namespace JalroNia.Inventory.Transactions
                             }
                             // Cash is capped at the amount still due, so change handed back is
                             // never posted.
-                            if (Convert.ToDouble(txtCashRcvd.Text) <= Am)
+                            if (ZenbeVia.General.Val(txtCashRcvd.Text) <= Am)
                             {
-                                TD.Amount = Convert.ToDouble(txtCashRcvd.Text);
+                                TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text);
                             }
                             else
                             {
@@ -607,7 +607,7 @@ namespace JalroNia.Inventory.Transactions
             Am = GrandTotal;
             if (Am > 0)
             {
-                if (Convert.ToDouble(txtCardAmt.Text) > 0)
+                if (ZenbeVia.General.Val(txtCardAmt.Text) > 0)
                 {
                     TD.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultBankAccID;
                     if (ZenbeVia.Settings.AccountsSettings.DefaultCreditCardAccID > 0)
@@ -618,7 +618,7 @@ namespace JalroNia.Inventory.Transactions
                         TD.LedgerID = Convert.ToInt64(cbBankAccount.SelectedValue);
                     }
 
-                    TD.Amount = Convert.ToDouble(txtCardAmt.Text);
+                    TD.Amount = ZenbeVia.General.Val(txtCardAmt.Text);
                     Am = Am - TD.Amount;
                     TD.ParticularsLedgerID = TD.RelatedLedgerID;
 
@@ -627,7 +627,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ID == 0)
                         return 0;
                 }
-                if (Am > 0 && Convert.ToDouble(txtCashRcvd.Text) > 0)
+                if (Am > 0 && ZenbeVia.General.Val(txtCashRcvd.Text) > 0)
                 {
                     if (!new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue)))
                     {
@@ -641,9 +641,9 @@ namespace JalroNia.Inventory.Transactions
                     {
                         TD.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
                     }
-                    if (Convert.ToDouble(txtCashRcvd.Text) <= Am)
+                    if (ZenbeVia.General.Val(txtCashRcvd.Text) <= Am)
                     {
-                        TD.Amount = Convert.ToDouble(txtCashRcvd.Text);
+                        TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text);
                     }
                     else
                     {

@@ -327,8 +327,8 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.AccountsSettings.SalesmanIncentive > 0)
                     objInvMaster.SalesManIncentive = General.Val(lblGrandTotal.Text) * (General.Val(Settings.AccountsSettings.SalesmanIncentive) / 100);
 
-                objInvMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                objInvMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                objInvMaster.CashAmt = General.Val(txtCashRcvd.Text);
+                objInvMaster.BankAmt = General.Val(txtCardAmt.Text);
 
 
                 // Credit is recorded only for parties whose ledger is not a cash or bank ledger.

@@ -87,8 +87,8 @@ namespace JalroNia.Inventory.Transactions
                     ITM.FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID);
                     if (ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0)
                         ITM.SalesManIncentive = ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.General.Val(ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100);
-                    ITM.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                    ITM.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                    ITM.CashAmt = ZenbeVia.General.Val(txtCashRcvd.Text);
+                    ITM.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text);
                     CydaVo.Masters.AccountLedgers LED = new CydaVo.Masters.AccountLedgers();
                     if (!LED.CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)))
                     {
@@ -413,7 +413,7 @@ namespace JalroNia.Inventory.Transactions
                 double ReturnAmt = 0;
                 // Under a split payment the party is posted with the cash net of change. Example:
                 // total 1000, cash 700, card 500 gives a return of 200, so the amount is 500.
-                ReturnAmt = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
+                ReturnAmt = ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
                 TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text) - ReturnAmt;
             }
             if (Convert.ToInt64(ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID) != Convert.ToInt64(cbParty.SelectedValue))
