@@ -184,6 +184,11 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(new[] { "stock 0", "cash 0", "orders 0", "SO at table 0" }, r);
         }
 
+        // A second take-away order taken in the same window after the first (its amount boxes left blank by the clear) is
+        // saved too.
+        [Fact]
+        public void ASecondOrderInTheSameWindowIsSaved() => Assert.Equal(2, Restaurant003.Run(x => x.TwoOrders(Fresh("W"))));
+
         // F11 Take-away list: a take-away order is listed under its waiter as delivery man; Reset takes it off him
         // (listed unassigned), Assign gives it back; settled, it leaves the list as a bill (WSO) of its total.
         [Fact]
@@ -410,6 +415,27 @@ namespace Enterprise.Tests.Part003
 
         static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        /// <summary>Two take-away orders of a dish taken one after the other in one restaurant window: the orders saved.</summary>
+        public int TwoOrders(string code)
+        {
+            LogIn();
+            long batch = NewDish(code);
+            Ui.Run(() =>
+            {
+                var kot = OpenKot();
+                var waiters = Field<ComboBox>(kot, "cbwaiter");
+                for (int i = 0; i < 2; i++)
+                {
+                    waiters.SelectedValue = ((System.Data.DataTable)waiters.DataSource).Rows.Cast<System.Data.DataRow>().Single(w => w["EmployeeName"].ToString() == "Waiter " + code)["EmployeeID"];
+                    Press(kot, "ProductButtons_Click", new GarteFen.Transactions.TouchProductButton { ProductBatchID = (int)batch });
+                    Field<RadioButton>(kot, "rdEatOutPanel").Checked = true;
+                    Press(kot, "btnSave_Click");
+                }
+                kot.Close();
+            });
+            return Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(DISTINCT InvTransactionMasterID) FROM tblInvTransactionDetails WHERE ProductBatchID = " + batch).Tables[0].Rows[0][0]);
+        }
 
         /// <summary>A dish as the item master saves it (with a unit, rate 12.50) and a waiter; the dish's batch.</summary>
         static long NewDish(string code)

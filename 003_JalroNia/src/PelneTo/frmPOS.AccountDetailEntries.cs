@@ -183,7 +183,7 @@ namespace PelneTo
 
                     // Cash is booked only while some balance is still open after the card. It is
                     // capped at that balance, so change handed back is never posted.
-                    if ((tmBalance > 0) && (Convert.ToDouble(txtCashRcvd.Text) > 0))
+                    if ((tmBalance > 0) && (ZenbeVia.General.Val(txtCashRcvd.Text) > 0))
                     {
                         // Cash received from a party that is not the cash-in-hand ledger goes to
                         // the warehouse cash ledger. When sales counters are allowed and a counter
@@ -201,8 +201,8 @@ namespace PelneTo
                             TD.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
                         }
 
-                        if (Convert.ToDouble(txtCashRcvd.Text) <= tmBalance)
-                            TD.Amount = Convert.ToDouble(txtCashRcvd.Text);
+                        if (ZenbeVia.General.Val(txtCashRcvd.Text) <= tmBalance)
+                            TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text);
                         else
                             TD.Amount = tmBalance;
 

@@ -549,8 +549,8 @@ namespace GarteFen.Transactions
                 }
                 ObjInv.FinancialYearID = Convert.ToInt32(General.FINANCIALYEARID);
                 ObjInv.SalesManIncentive = 0;
-                ObjInv.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                ObjInv.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                ObjInv.CashAmt = General.Val(txtCashRcvd.Text);
+                ObjInv.BankAmt = General.Val(txtCardAmt.Text);
 
                 if (!new CydaVo.Masters.AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)))
                 {

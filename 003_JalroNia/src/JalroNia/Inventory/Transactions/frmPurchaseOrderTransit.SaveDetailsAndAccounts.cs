@@ -298,7 +298,7 @@ namespace JalroNia.Inventory.Transactions
                 // With both card and cash, the party is charged the grand total less the card
                 // amount. Example: cash 600, card 500, total 1000 gives otherAmount 100 and party
                 // amount 500.
-                otherAmount = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
+                otherAmount = General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
                 TD.Amount = General.Val(txtCashRcvd.Text) - otherAmount;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;

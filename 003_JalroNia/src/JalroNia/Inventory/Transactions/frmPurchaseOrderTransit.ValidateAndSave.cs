@@ -356,8 +356,8 @@ namespace JalroNia.Inventory.Transactions
                 if (ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0) InvTransMaster.SalesManIncentive = General.Val(lblGrandTotal.Text) * (General.Val(ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100);
 
 
-                InvTransMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                InvTransMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                InvTransMaster.CashAmt = General.Val(txtCashRcvd.Text);
+                InvTransMaster.BankAmt = General.Val(txtCardAmt.Text);
                 if (new CydaVo.Masters.AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)) == false)
                 {
                     // The credit part is what remains after cash and bank, with a minimum of 0. It
