@@ -198,15 +198,15 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     if (dgvReport.Columns[selectedIndex].Visible == true)
                     {
                         GroupBY = GroupBY + "[" + dgvReport.Columns[selectedIndex].Name + "],";
-                        // Each visible column is selected under the alias Sort_<name> and also
-                        // becomes a grouping key.
-                        SelectCols = SelectCols + "[" + dgvReport.Columns[selectedIndex].Name + "] as [Sort_" + dgvReport.Columns[selectedIndex].Name + "],";
+                        // Each visible column is selected under its own name, which the next
+                        // regroup reads from the grid, and also becomes a grouping key.
+                        SelectCols = SelectCols + "[" + dgvReport.Columns[selectedIndex].Name + "] as [" + dgvReport.Columns[selectedIndex].Name + "],";
                     }
                     if (dgvReport.Columns[selectedIndex].Visible == false)
                     {
-                        // Hidden columns still yield a NULL Sort_<name> column, so the result
+                        // Hidden columns still yield a NULL column under their name, so the result
                         // keeps the same column set whichever columns are hidden.
-                        SelectCols = SelectCols + " NULL as [Sort_" + dgvReport.Columns[selectedIndex].Name + "] ,";
+                        SelectCols = SelectCols + " NULL as [" + dgvReport.Columns[selectedIndex].Name + "] ,";
                     }
                 }
             }
