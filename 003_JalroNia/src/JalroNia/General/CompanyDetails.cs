@@ -19,7 +19,7 @@ namespace JalroNia.General
         /// the only failure signal.
         /// </summary>
         public int Save(string CompanyName, string RegistrationName, string Address1, string Address2,
-            string Address3, string Address4, string City, string Country, string PinCode, string Mobile,
+            string Address3, string Address4, string City, string District, string State, string Country, string PinCode, string Mobile,
             string Tax1_Reg_No, string Tax2_Reg_No, string Tax3_Reg_No, string Tax4_Reg_No,
             string Work_Phone, string Office_Phone, string Contact_Phone, string Fax, string Remarks)
 
@@ -35,6 +35,8 @@ namespace JalroNia.General
                             { "@Address3",Address3},
                             { "@Address4",Address4},
                             { "@City",City},
+                            { "@District",District},
+                            { "@State",State},
                             { "@Country",Country},
                             { "@PinCode",PinCode},
                             { "@Mobile",Mobile},
@@ -60,7 +62,7 @@ namespace JalroNia.General
         }
 
         public int Edit(long CompanyID, string CompanyName, string RegistrationName, string Address1, string Address2,
-            string Address3, string Address4, string City, string Country, string PinCode, string Mobile,
+            string Address3, string Address4, string City, string District, string State, string Country, string PinCode, string Mobile,
             string Tax1_Reg_No, string Tax2_Reg_No, string Tax3_Reg_No, string Tax4_Reg_No,
             string Work_Phone, string Office_Phone, string Contact_Phone, string Fax, string Remarks)
         {
@@ -76,6 +78,8 @@ namespace JalroNia.General
                             { "@Address3",Address3},
                             { "@Address4",Address4},
                             { "@City",City},
+                            { "@District",District},
+                            { "@State",State},
                             { "@Country",Country},
                             { "@PinCode",PinCode},
                             { "@Mobile",Mobile},

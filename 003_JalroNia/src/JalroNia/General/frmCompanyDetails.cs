@@ -91,7 +91,7 @@ namespace JalroNia.General
 			{
 				CompanyDetails mCompanyDetails = new CompanyDetails();
 				return mCompanyDetails.Save(txtCompanyName.Text, txtRegistrationName.Text, txtAddress1.Text, txtAddress2.Text,
-						txtAddress3.Text, txtAddress4.Text, txtCity.Text, txtCountry.Text, txtPin.Text, txtWorkPhone.Text,
+						txtAddress3.Text, txtAddress4.Text, txtCity.Text, txtDistrict.Text, txtState.Text, txtCountry.Text, txtPin.Text, txtWorkPhone.Text,
 						txtTaxRegNo1.Text, txtTaxRegNo2.Text, txtTaxRegNo3.Text, txtTaxRegNo4.Text,
 						txtWorkPhone.Text, txtOfficePhone.Text, txtContactPhone.Text, txtFax.Text, txtRemarks.Text);
 			}
@@ -111,7 +111,7 @@ namespace JalroNia.General
 			{
 				CompanyDetails mCompanyDetails = new CompanyDetails();
 				return mCompanyDetails.Edit(companyID, txtCompanyName.Text, txtRegistrationName.Text, txtAddress1.Text, txtAddress2.Text,
-						txtAddress3.Text, txtAddress4.Text, txtCity.Text, txtCountry.Text, txtPin.Text, txtWorkPhone.Text,
+						txtAddress3.Text, txtAddress4.Text, txtCity.Text, txtDistrict.Text, txtState.Text, txtCountry.Text, txtPin.Text, txtWorkPhone.Text,
 						txtTaxRegNo1.Text, txtTaxRegNo2.Text, txtTaxRegNo3.Text, txtTaxRegNo4.Text,
 						txtWorkPhone.Text, txtOfficePhone.Text, txtContactPhone.Text, txtFax.Text, txtRemarks.Text);
 			}
