@@ -53,15 +53,15 @@ namespace JalroNia.HR.GridViewReports
         {
             if (dgvReport.CurrentRow == null)
                 return;
-            // Overwrites the form's EmployeeID, so a later refresh passes this row's value as
-            // pEmployeeId. The hidden "Device ID" cell must hold text that parses as a whole
+            // The row's value goes to the opened window only, so a later refresh keeps the form's
+            // EmployeeID. The hidden "Device ID" cell must hold text that parses as a whole
             // number, or Convert.ToInt64 throws.
-            EmployeeID = Convert.ToInt64(dgvReport.CurrentRow.Cells["Device ID"].FormattedValue.ToString());
+            long deviceID = Convert.ToInt64(dgvReport.CurrentRow.Cells["Device ID"].FormattedValue.ToString());
 
             JalroNia.HR.Transactions.frmPunchTransactions frm = new JalroNia.HR.Transactions.frmPunchTransactions();
             frm.FromDate = this.FromDate;
             frm.ToDate = this.ToDate;
-            frm.EmployeeID = this.EmployeeID;
+            frm.EmployeeID = deviceID;
             frm.EmployeeName = this.EmployeeName;
             frm.BranchID = this.BranchID;
             frm.Show();
