@@ -619,6 +619,22 @@ namespace Enterprise.Tests.Part003
             Assert.Equal(1, held);
         }
 
+        // The batch window with no batch row opens with its own title, and Save leaves it open.
+        [Fact]
+        public void TheBatchWindowWithNoBatchOpensAndSavesNothing()
+        {
+            bool open = false;
+            Ui.Run(() =>
+            {
+                var f = new JalroNia.Inventory.Masters.Batch();
+                f.Show();
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+                open = f.Visible;
+                f.Close();
+            });
+            Assert.True(open);
+        }
+
         // A product with one batch, as the item master saves it.
         static Products NewProduct(long group = 1, double stockMin = 0, double openingStock = 0, string code = null)
         {

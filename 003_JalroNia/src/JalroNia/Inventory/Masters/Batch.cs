@@ -58,7 +58,8 @@ namespace JalroNia.Inventory.Masters
         private WarehouseCombo cbWarehouseCombo;
         long i = 0;
         /// <summary>
-        /// Does not bind the grid, so Save and the Load-time title lookup have no row to read.
+        /// Does not bind the grid, so Save and the Load-time title lookup have no row to read;
+        /// Load then keeps the designer title and Save does nothing.
         /// </summary>
         public Batch()
         {
@@ -74,7 +75,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Binds the product's batches before Load runs, because Batch_Load takes the title from
-        /// the selected grid row.
+        /// the selected grid row, if there is one.
         /// </summary>
         public Batch(long ProductID)
         {
@@ -95,13 +96,14 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Load must run after the grid is bound, since the title lookup needs a selected batch
-        /// row.
+        /// row; with no row the designer title stays.
         /// </summary>
         private void Batch_Load(object sender, System.EventArgs e)
         {
             //Activity Log
             General.SaveUserActions("Load", "Batch - Load", this.FormCode, "");
-            lblTitle.Text = GetProductNameByID();
+            if (dgvBatches.SelectedRows.Count > 0)
+                lblTitle.Text = GetProductNameByID();
 
         }
 
@@ -114,6 +116,8 @@ namespace JalroNia.Inventory.Masters
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e)
         {
+            if (dgvBatches.SelectedRows.Count == 0)
+                return;
             try
             {
                 long i = Save();
@@ -233,8 +237,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Reads ProductBatchID from the selected grid row, so it throws if the grid is empty or
-        /// nothing is selected. Batch_Load calls it, so with the parameterless constructor, which
-        /// never binds the grid, loading the form fails here.
+        /// nothing is selected; Batch_Load calls it only when a row is selected.
         /// </summary>
         private string GetProductNameByID()
         {
