@@ -80,9 +80,9 @@ namespace JalroNia.Inventory.Masters
                     );
 
                     dvVoucher = dsVoucher.Tables[0].DefaultView;
-                    // Unlike the later filters, this one compares against General.Val of the text
-                    // without quotes.
-                    dvVoucher.RowFilter = "SPBarcode1=" + General.Val(txtBarcode.Text);
+                    // Like the later filters, this one compares the column as text against
+                    // General.Val of the entered text.
+                    dvVoucher.RowFilter = "SPBarcode1='" + General.Val(txtBarcode.Text) + "' ";
                     DataTable dtblBarcodePicker = dvVoucher.ToTable();
 
                     bool spItem = false;
