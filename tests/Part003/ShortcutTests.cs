@@ -495,7 +495,7 @@ namespace Enterprise.Tests.Part003
                 opened = fresh.Select(f => f.GetType().Name).ToArray();
                 fresh.ForEach(f => f.Close());
                 main.Hide();   // (closing the main window ends the program)
-            });
+            }, 180000);   // late in a whole run the main window alone can take a minute to open (as in StockTests)
             return opened;
         }
 
