@@ -696,7 +696,8 @@ namespace Enterprise.Tests.Part003
             ZenbeVia.General.BRANCHID = 900000 + id;   // a branch whose one job is this invoice's
             try
             {
-                ZenbeVia.DB.ExecuteQuery("INSERT INTO tblJobTracking (BranchID, InvTransactionMasterID, InvoiceNumber) VALUES (" + ZenbeVia.General.BRANCHID + ", " + id + ", 1)");
+                ZenbeVia.DB.ExecuteQuery("INSERT INTO tblJobTracking (BranchID, InvTransactionMasterID, InvoiceNumber) VALUES (@branch, @id, 1)",
+                    new object[,] { { "@branch", ZenbeVia.General.BRANCHID }, { "@id", id } });
                 Assert.Equal(new[] { 1, 0 }, Report(new JobTrackDisplayReport(), f => new[] { false, true }.Select(finish =>
                 {
                     if (finish) ZenbeVia.DB.ExecuteQuery_SP("spFinishJobSlip", new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID }, { "@EmployeeID", 0 } });

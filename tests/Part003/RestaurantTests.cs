@@ -434,7 +434,8 @@ namespace Enterprise.Tests.Part003
                 }
                 kot.Close();
             });
-            return Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(DISTINCT InvTransactionMasterID) FROM tblInvTransactionDetails WHERE ProductBatchID = " + batch).Tables[0].Rows[0][0]);
+            return Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT COUNT(DISTINCT InvTransactionMasterID) FROM tblInvTransactionDetails WHERE ProductBatchID = @batch",
+                new object[,] { { "@batch", batch } }).Tables[0].Rows[0][0]);
         }
 
         /// <summary>A dish as the item master saves it (with a unit, rate 12.50) and a waiter; the dish's batch.</summary>

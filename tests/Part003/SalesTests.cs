@@ -247,7 +247,7 @@ namespace Enterprise.Tests.Part003
             });
             Assert.Equal(80, ZenbeVia.General.Val(ZenbeVia.DB.ExecuteQuery("SELECT SUM(d.Debit) FROM tblAccTransactionDetails d JOIN tblAccTransactionMaster a " +
                 "ON a.AccTransactionMasterID = d.AccTransactionMasterID WHERE d.LedgerID = 1 AND a.InvTransactionID = (SELECT InvTransactionMasterID " +
-                "FROM tblInvTransactionDetails WHERE ProductID = " + product.ProductID + ")").Tables[0].Rows[0][0]));
+                "FROM tblInvTransactionDetails WHERE ProductID = @product)", new object[,] { { "@product", product.ProductID } }).Tables[0].Rows[0][0]));
         }
 
         // Under the KSA e-invoice in country 1, a customer without a VAT number counts as B2C; its invoice is saved (a B2C
